@@ -1,0 +1,30 @@
+using REX.API.Interfaces;
+using REX.API.Reinforcement.Column;
+using REX.Common;
+
+namespace REX.DReinfColumn
+{
+    /// <summary>
+    /// Extension definitions for reinforcement
+    /// </summary>
+    public class ExtensionAPIReinforcementColumn : REXExtensionObject, IReinforcementColumn
+    {
+        public ExtensionAPIReinforcementColumn(REXExtension Ext)
+            : base(Ext) { }
+
+        Geometry IReinforcementColumn.Geometry
+        {
+            // Each property asks the ColumnExtension on every read, so callers get whatever it
+            // currently holds.
+            get { return (this.ThisExtension as ColumnCore.ColumnExtension).GetGeometry(); }
+        }
+        Bars IReinforcementColumn.Bars
+        {
+            get { return (this.ThisExtension as ColumnCore.ColumnExtension).GetBars(); }
+        }
+        Stirrup IReinforcementColumn.Stirrup
+        {
+            get { return (this.ThisExtension as ColumnCore.ColumnExtension).GetStirrup(); }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Badges
+{
+    /// <summary>
+    /// Three values from zero; default is Member0.
+    /// </summary>
+    internal enum BadgeKind
+    {
+        Member0 = 0,
+        Member1 = 1,
+        Member2 = 2
+    }
+}

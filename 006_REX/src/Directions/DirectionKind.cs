@@ -1,0 +1,11 @@
+namespace Directions
+{
+    /// <summary>
+    /// Two values; an uninitialised field reads as Member0.
+    /// </summary>
+    internal enum DirectionKind
+    {
+        Member0 = 0,
+        Member1 = 1
+    }
+}

@@ -1,0 +1,12 @@
+namespace Levels
+{
+    /// <summary>
+    /// Three values from zero; default is Member0.
+    /// </summary>
+    internal enum LevelKind
+    {
+        Member0 = 0,
+        Member1 = 1,
+        Member2 = 2
+    }
+}

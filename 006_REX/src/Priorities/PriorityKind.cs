@@ -1,0 +1,12 @@
+namespace Priorities
+{
+    /// <summary>
+    /// Three values from zero; default is Member0.
+    /// </summary>
+    internal enum PriorityKind
+    {
+        Member0 = 0,
+        Member1 = 1,
+        Member2 = 2
+    }
+}

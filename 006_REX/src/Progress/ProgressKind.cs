@@ -1,0 +1,19 @@
+namespace Progress
+{
+    using System;
+
+    /// <summary>
+    /// Eight contiguous values from zero; default is Member0.
+    /// </summary>
+    internal enum ProgressKind
+    {
+        Member0 = 0,
+        Member1 = 1,
+        Member2 = 2,
+        Member3 = 3,
+        Member4 = 4,
+        Member5 = 5,
+        Member6 = 6,
+        Member7 = 7
+    }
+}

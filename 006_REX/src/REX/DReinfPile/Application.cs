@@ -1,0 +1,48 @@
+using System;
+using Autodesk.REX.Common;
+using Autodesk.Revit.Structural;
+using REX.Common;
+using REX.DReinf;
+namespace REX.DReinfPile
+{
+	/// <summary>
+	/// Entry object the REX framework queries for the extension, its version string and its
+	/// localized texts.
+	/// </summary>
+	public class Application : REXApplication
+	{
+		private HostExtensions.MainExtension extension;
+		public Application()
+		{
+			this.extension = new HostExtensions.MainExtension(this);
+		}
+		public override REXExtension GetExtension()
+		{
+			return this.extension;
+		}
+		/// <summary>
+		/// NOT_DEFINED and both 1.0 variants map to "1.0"; any unlisted version yields an empty
+		/// string.
+		/// </summary>
+		public override string GetVersion(REXVersionType Version)
+		{
+			switch (Version)
+			{
+			case REXVersionType.NOT_DEFINED:
+			case REXVersionType.VERSION_1_0:
+			case REXVersionType.VERSION_1_0_18:
+				return "1.0";
+			case REXVersionType.VERSION_1_1:
+				return "1.1";
+			case REXVersionType.VERSION_1_1_6:
+				return "1.5";
+			default:
+				return "";
+			}
+		}
+		public override string GetText(string Name)
+		{
+			return this.extension.OnGetText(Name);
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace Rcad.Common.Reinforcement
+{
+    /// <summary>
+    /// HORIZONTAL is zero and is the default description direction.
+    /// </summary>
+    public enum EDescDirection
+    {
+        HORIZONTAL = 0,
+        VERTICAL = 1,
+        PERPENDICULAR = 2,
+    }
+}

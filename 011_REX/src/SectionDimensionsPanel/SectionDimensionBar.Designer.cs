@@ -1,0 +1,767 @@
+namespace SectionDimensionsPanel
+{
+    partial class SectionDimensionBar
+    {
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.GroupBox groupBox2;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.Label label24;
+        private Autodesk.REX.Controls.REXComboBox bottomCoverCombo;
+        private System.Windows.Forms.Label label31;
+        private ImageComboBoxes.ImageComboBox arrangementCombo;
+        private System.Windows.Forms.Label label5;
+        private Autodesk.REX.Controls.REXComboBox topCoverCombo;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.Panel panel1;
+        private Autodesk.REX.Controls.CREXEditbox.EditBox topDiameterBox;
+        private System.Windows.Forms.Label label16;
+        private DcbRQb6uQ6sxfUTj7kU.ItemComboBox topHookCombo;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Label label14;
+        private ImageComboBoxes.ImageComboBox horizontalEndCombo;
+        private System.Windows.Forms.Label label13;
+        private DcbRQb6uQ6sxfUTj7kU.ItemComboBox topBarCombo;
+        private DcbRQb6uQ6sxfUTj7kU.ItemComboBox topSpecCombo;
+        private System.Windows.Forms.Panel panel9;
+        private System.Windows.Forms.Label label36;
+        private System.Windows.Forms.Label label37;
+        private System.Windows.Forms.Label label38;
+        private Autodesk.REX.Controls.CREXEditbox.EditBox editBox7;
+        private System.Windows.Forms.Panel panel4;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label9;
+        private Autodesk.REX.Controls.CREXEditbox.EditBox editBox6;
+        private System.Windows.Forms.PictureBox sectionPicture;
+        private System.Windows.Forms.Panel panel7;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.Label label23;
+        private Autodesk.REX.Controls.CREXEditbox.EditBox editBox5;
+        private System.Windows.Forms.Panel panel6;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Label label19;
+        private Autodesk.REX.Controls.CREXEditbox.EditBox editBox4;
+        private System.Windows.Forms.ImageList arrangementImages;
+        private System.Windows.Forms.ImageList horizontalEndImages;
+        private System.Windows.Forms.Panel panel10;
+        private System.Windows.Forms.Panel panel8;
+        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label6;
+        private Autodesk.REX.Controls.CREXEditbox.EditBox editBox9;
+        private System.Windows.Forms.Panel panel5;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label label12;
+        private Autodesk.REX.Controls.CREXEditbox.EditBox editBox8;
+        private System.Windows.Forms.Panel panel11;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.Label label28;
+        private Autodesk.REX.Controls.CREXEditbox.EditBox editBox10;
+        private Autodesk.REX.Controls.CREXEditbox.EditBox bottomDiameterBox;
+        private System.Windows.Forms.Label label29;
+        private DcbRQb6uQ6sxfUTj7kU.ItemComboBox bottomHookCombo;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.Label label33;
+        private DcbRQb6uQ6sxfUTj7kU.ItemComboBox bottomBarCombo;
+        private DcbRQb6uQ6sxfUTj7kU.ItemComboBox bottomSpecCombo;
+        private ImageComboBoxes.ImageComboBox verticalEndCombo;
+        private System.Windows.Forms.Panel panel12;
+        private System.Windows.Forms.Label label34;
+        private System.Windows.Forms.Label label35;
+        private System.Windows.Forms.Label label39;
+        private Autodesk.REX.Controls.REXComboBox sideCoverCombo;
+        private System.Windows.Forms.ImageList verticalEndImages;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SectionDimensionBar));
+            groupBox2 = new System.Windows.Forms.GroupBox();
+            panel12 = new System.Windows.Forms.Panel();
+            label34 = new System.Windows.Forms.Label();
+            label35 = new System.Windows.Forms.Label();
+            label39 = new System.Windows.Forms.Label();
+            sideCoverCombo = new Autodesk.REX.Controls.REXComboBox();
+            panel10 = new System.Windows.Forms.Panel();
+            label26 = new System.Windows.Forms.Label();
+            label25 = new System.Windows.Forms.Label();
+            label24 = new System.Windows.Forms.Label();
+            bottomCoverCombo = new Autodesk.REX.Controls.REXComboBox();
+            panel8 = new System.Windows.Forms.Panel();
+            label31 = new System.Windows.Forms.Label();
+            topCoverCombo = new Autodesk.REX.Controls.REXComboBox();
+            arrangementCombo = new ImageComboBoxes.ImageComboBox();
+            label5 = new System.Windows.Forms.Label();
+            groupBox1 = new System.Windows.Forms.GroupBox();
+            label1 = new System.Windows.Forms.Label();
+            panel1 = new System.Windows.Forms.Panel();
+            panel7 = new System.Windows.Forms.Panel();
+            label20 = new System.Windows.Forms.Label();
+            label22 = new System.Windows.Forms.Label();
+            label23 = new System.Windows.Forms.Label();
+            editBox5 = new Autodesk.REX.Controls.CREXEditbox.EditBox();
+            panel6 = new System.Windows.Forms.Panel();
+            label17 = new System.Windows.Forms.Label();
+            label18 = new System.Windows.Forms.Label();
+            label19 = new System.Windows.Forms.Label();
+            editBox4 = new Autodesk.REX.Controls.CREXEditbox.EditBox();
+            panel9 = new System.Windows.Forms.Panel();
+            label36 = new System.Windows.Forms.Label();
+            label37 = new System.Windows.Forms.Label();
+            label38 = new System.Windows.Forms.Label();
+            editBox7 = new Autodesk.REX.Controls.CREXEditbox.EditBox();
+            panel4 = new System.Windows.Forms.Panel();
+            label7 = new System.Windows.Forms.Label();
+            label8 = new System.Windows.Forms.Label();
+            label9 = new System.Windows.Forms.Label();
+            editBox6 = new Autodesk.REX.Controls.CREXEditbox.EditBox();
+            topDiameterBox = new Autodesk.REX.Controls.CREXEditbox.EditBox();
+            label16 = new System.Windows.Forms.Label();
+            topHookCombo = new DcbRQb6uQ6sxfUTj7kU.ItemComboBox();
+            label15 = new System.Windows.Forms.Label();
+            label14 = new System.Windows.Forms.Label();
+            label13 = new System.Windows.Forms.Label();
+            topBarCombo = new DcbRQb6uQ6sxfUTj7kU.ItemComboBox();
+            topSpecCombo = new DcbRQb6uQ6sxfUTj7kU.ItemComboBox();
+            horizontalEndCombo = new ImageComboBoxes.ImageComboBox();
+            arrangementImages = new System.Windows.Forms.ImageList(components);
+            horizontalEndImages = new System.Windows.Forms.ImageList(components);
+            sectionPicture = new System.Windows.Forms.PictureBox();
+            groupBox3 = new System.Windows.Forms.GroupBox();
+            label2 = new System.Windows.Forms.Label();
+            panel2 = new System.Windows.Forms.Panel();
+            panel3 = new System.Windows.Forms.Panel();
+            label3 = new System.Windows.Forms.Label();
+            label4 = new System.Windows.Forms.Label();
+            label6 = new System.Windows.Forms.Label();
+            editBox9 = new Autodesk.REX.Controls.CREXEditbox.EditBox();
+            panel5 = new System.Windows.Forms.Panel();
+            label10 = new System.Windows.Forms.Label();
+            label11 = new System.Windows.Forms.Label();
+            label12 = new System.Windows.Forms.Label();
+            editBox8 = new Autodesk.REX.Controls.CREXEditbox.EditBox();
+            panel11 = new System.Windows.Forms.Panel();
+            label21 = new System.Windows.Forms.Label();
+            label27 = new System.Windows.Forms.Label();
+            label28 = new System.Windows.Forms.Label();
+            editBox10 = new Autodesk.REX.Controls.CREXEditbox.EditBox();
+            bottomDiameterBox = new Autodesk.REX.Controls.CREXEditbox.EditBox();
+            label29 = new System.Windows.Forms.Label();
+            bottomHookCombo = new DcbRQb6uQ6sxfUTj7kU.ItemComboBox();
+            label30 = new System.Windows.Forms.Label();
+            label32 = new System.Windows.Forms.Label();
+            label33 = new System.Windows.Forms.Label();
+            bottomBarCombo = new DcbRQb6uQ6sxfUTj7kU.ItemComboBox();
+            bottomSpecCombo = new DcbRQb6uQ6sxfUTj7kU.ItemComboBox();
+            verticalEndCombo = new ImageComboBoxes.ImageComboBox();
+            verticalEndImages = new System.Windows.Forms.ImageList(components);
+            groupBox2.SuspendLayout();
+            panel12.SuspendLayout();
+            panel10.SuspendLayout();
+            panel8.SuspendLayout();
+            groupBox1.SuspendLayout();
+            panel1.SuspendLayout();
+            panel7.SuspendLayout();
+            panel6.SuspendLayout();
+            panel9.SuspendLayout();
+            panel4.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)sectionPicture).BeginInit();
+            groupBox3.SuspendLayout();
+            panel2.SuspendLayout();
+            panel3.SuspendLayout();
+            panel5.SuspendLayout();
+            panel11.SuspendLayout();
+            SuspendLayout();
+
+            groupBox2.Controls.Add(panel12);
+            groupBox2.Controls.Add(panel10);
+            groupBox2.Controls.Add(panel8);
+            groupBox2.Controls.Add(arrangementCombo);
+            groupBox2.Controls.Add(label5);
+            resources.ApplyResources(groupBox2, "groupBox2");
+            groupBox2.Name = "groupBox2";
+            groupBox2.TabStop = false;
+
+            panel12.Controls.Add(label34);
+            panel12.Controls.Add(label35);
+            panel12.Controls.Add(label39);
+            panel12.Controls.Add(sideCoverCombo);
+            resources.ApplyResources(panel12, "panel12");
+            panel12.Name = "panel12";
+
+            resources.ApplyResources(label34, "label34");
+            label34.Name = "label34";
+            resources.ApplyResources(label35, "label35");
+            label35.Name = "label35";
+            resources.ApplyResources(label39, "label39");
+            label39.Name = "label39";
+
+            sideCoverCombo.BackColor = System.Drawing.Color.LightCoral;
+            sideCoverCombo.ColorBackgroundDisabled = System.Drawing.SystemColors.Control;
+            sideCoverCombo.ColorBackgroundStandard = System.Drawing.SystemColors.Window;
+            sideCoverCombo.Complex = false;
+            sideCoverCombo.ComplexSpaceSeparator = false;
+            sideCoverCombo.ComplexUnitOnEnd = false;
+            sideCoverCombo.CorrectValue = "";
+            sideCoverCombo.DataType = default(Autodesk.REX.Controls.Common.EControlType);
+            sideCoverCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            sideCoverCombo.DropDownWidthLimit = 400;
+            sideCoverCombo.Epsilon = 0;
+            sideCoverCombo.InvalidCharacters = "";
+            resources.ApplyResources(sideCoverCombo, "editBox1");
+            sideCoverCombo.MaxTokens = 0;
+            sideCoverCombo.MinTokens = 0;
+            sideCoverCombo.Name = "editBox1";
+            sideCoverCombo.OnDisableAction = Autodesk.REX.Controls.Common.EOnDisable.ClearText;
+            sideCoverCombo.OriginalTextOnEnter = false;
+            sideCoverCombo.RangeMax = 0;
+            sideCoverCombo.RangeMin = 0;
+            sideCoverCombo.RememberCorrect = true;
+            sideCoverCombo.RoundingFractional = default(Autodesk.REX.Controls.Common.EFractialRound);
+            sideCoverCombo.RoundingIncrement = 0.01;
+            sideCoverCombo.Separator = ".";
+            sideCoverCombo.Tag = "UC_SectionDim";
+            sideCoverCombo.TextBoxMode = false;
+            sideCoverCombo.SelectedIndexChanged += new System.EventHandler(OnSideCoverSelected);
+            sideCoverCombo.Leave += new System.EventHandler(OnSideCoverLeave);
+            sideCoverCombo.TextChanged += new System.EventHandler(OnSideCoverTextChanged);
+
+            panel10.Controls.Add(label26);
+            panel10.Controls.Add(label25);
+            panel10.Controls.Add(label24);
+            panel10.Controls.Add(bottomCoverCombo);
+            resources.ApplyResources(panel10, "panel10");
+            panel10.Name = "panel10";
+
+            resources.ApplyResources(label26, "label26");
+            label26.Name = "label26";
+            resources.ApplyResources(label25, "label25");
+            label25.Name = "label25";
+            resources.ApplyResources(label24, "label24");
+            label24.Name = "label24";
+
+            bottomCoverCombo.BackColor = System.Drawing.Color.LightCoral;
+            bottomCoverCombo.ColorBackgroundDisabled = System.Drawing.SystemColors.Control;
+            bottomCoverCombo.ColorBackgroundStandard = System.Drawing.SystemColors.Window;
+            bottomCoverCombo.Complex = false;
+            bottomCoverCombo.ComplexSpaceSeparator = false;
+            bottomCoverCombo.ComplexUnitOnEnd = false;
+            bottomCoverCombo.CorrectValue = "";
+            bottomCoverCombo.DataType = default(Autodesk.REX.Controls.Common.EControlType);
+            bottomCoverCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            bottomCoverCombo.DropDownWidthLimit = 400;
+            bottomCoverCombo.Epsilon = 0;
+            bottomCoverCombo.InvalidCharacters = "";
+            resources.ApplyResources(bottomCoverCombo, "editBox2");
+            bottomCoverCombo.MaxTokens = 0;
+            bottomCoverCombo.MinTokens = 0;
+            bottomCoverCombo.Name = "editBox2";
+            bottomCoverCombo.OnDisableAction = Autodesk.REX.Controls.Common.EOnDisable.ClearText;
+            bottomCoverCombo.OriginalTextOnEnter = false;
+            bottomCoverCombo.RangeMax = 0;
+            bottomCoverCombo.RangeMin = 0;
+            bottomCoverCombo.RememberCorrect = true;
+            bottomCoverCombo.RoundingFractional = default(Autodesk.REX.Controls.Common.EFractialRound);
+            bottomCoverCombo.RoundingIncrement = 0.01;
+            bottomCoverCombo.Separator = ".";
+            bottomCoverCombo.Tag = "UC_SectionDim";
+            bottomCoverCombo.TextBoxMode = false;
+            bottomCoverCombo.SelectedIndexChanged += new System.EventHandler(OnBottomCoverSelected);
+            bottomCoverCombo.Leave += new System.EventHandler(OnBottomCoverLeave);
+            bottomCoverCombo.TextChanged += new System.EventHandler(OnBottomCoverTextChanged);
+
+            panel8.Controls.Add(label31);
+            panel8.Controls.Add(topCoverCombo);
+            resources.ApplyResources(panel8, "panel8");
+            panel8.Name = "panel8";
+
+            resources.ApplyResources(label31, "label31");
+            label31.Name = "label31";
+
+            topCoverCombo.BackColor = System.Drawing.Color.LightCoral;
+            topCoverCombo.ColorBackgroundDisabled = System.Drawing.SystemColors.Control;
+            topCoverCombo.ColorBackgroundStandard = System.Drawing.SystemColors.Window;
+            topCoverCombo.Complex = false;
+            topCoverCombo.ComplexSpaceSeparator = false;
+            topCoverCombo.ComplexUnitOnEnd = false;
+            topCoverCombo.CorrectValue = "";
+            topCoverCombo.DataType = default(Autodesk.REX.Controls.Common.EControlType);
+            topCoverCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            topCoverCombo.DropDownWidthLimit = 400;
+            topCoverCombo.Epsilon = 0;
+            topCoverCombo.InvalidCharacters = "";
+            resources.ApplyResources(topCoverCombo, "editBox3");
+            topCoverCombo.MaxTokens = 0;
+            topCoverCombo.MinTokens = 0;
+            topCoverCombo.Name = "editBox3";
+            topCoverCombo.OnDisableAction = Autodesk.REX.Controls.Common.EOnDisable.ClearText;
+            topCoverCombo.OriginalTextOnEnter = false;
+            topCoverCombo.RangeMax = 0;
+            topCoverCombo.RangeMin = 0;
+            topCoverCombo.RememberCorrect = true;
+            topCoverCombo.RoundingFractional = default(Autodesk.REX.Controls.Common.EFractialRound);
+            topCoverCombo.RoundingIncrement = 0.01;
+            topCoverCombo.Separator = ".";
+            topCoverCombo.Tag = "UC_SectionDim";
+            topCoverCombo.TextBoxMode = false;
+            topCoverCombo.SelectedIndexChanged += new System.EventHandler(OnTopCoverSelected);
+            topCoverCombo.TextChanged += new System.EventHandler(OnTopCoverTextChanged);
+
+            arrangementCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            arrangementCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            arrangementCombo.FormattingEnabled = true;
+            resources.ApplyResources(arrangementCombo, "comboBoxImage1");
+            arrangementCombo.Name = "comboBoxImage1";
+            arrangementCombo.SelectedIndexChanged += new System.EventHandler(OnArrangementChanged);
+
+            resources.ApplyResources(label5, "label5");
+            label5.Name = "label5";
+
+            groupBox1.Controls.Add(label1);
+            groupBox1.Controls.Add(panel1);
+            groupBox1.Controls.Add(horizontalEndCombo);
+            resources.ApplyResources(groupBox1, "groupBox1");
+            groupBox1.Name = "groupBox1";
+            groupBox1.TabStop = false;
+
+            resources.ApplyResources(label1, "label1");
+            label1.Name = "label1";
+
+            panel1.Controls.Add(panel7);
+            panel1.Controls.Add(panel6);
+            panel1.Controls.Add(panel9);
+            panel1.Controls.Add(panel4);
+            panel1.Controls.Add(topDiameterBox);
+            panel1.Controls.Add(label16);
+            panel1.Controls.Add(topHookCombo);
+            panel1.Controls.Add(label15);
+            panel1.Controls.Add(label14);
+            panel1.Controls.Add(label13);
+            panel1.Controls.Add(topBarCombo);
+            panel1.Controls.Add(topSpecCombo);
+            resources.ApplyResources(panel1, "panel1");
+            panel1.Name = "panel1";
+
+            panel7.Controls.Add(label20);
+            panel7.Controls.Add(label22);
+            panel7.Controls.Add(label23);
+            panel7.Controls.Add(editBox5);
+            resources.ApplyResources(panel7, "panel7");
+            panel7.Name = "panel7";
+
+            resources.ApplyResources(label20, "label20");
+            label20.Name = "label20";
+            resources.ApplyResources(label22, "label22");
+            label22.Name = "label22";
+            resources.ApplyResources(label23, "label23");
+            label23.Name = "label23";
+
+            editBox5.ColorBackgroundDisabled = System.Drawing.SystemColors.Control;
+            editBox5.ColorBackgroundStandard = System.Drawing.SystemColors.Window;
+            editBox5.CorrectValue = "";
+            editBox5.DataType = default(Autodesk.REX.Controls.CREXEditbox.EditBox.EControlType);
+            editBox5.Epsilon = 0;
+            editBox5.InvalidCharacters = "";
+            resources.ApplyResources(editBox5, "editBox5");
+            editBox5.Name = "editBox5";
+            editBox5.OnDisableAction = Autodesk.REX.Controls.CREXEditbox.EditBox.EOnDisable.ClearText;
+            editBox5.RangeMax = 0;
+            editBox5.RangeMin = 0;
+            editBox5.RememberCorrect = false;
+            editBox5.RoundingFractional = default(Autodesk.REX.Controls.CREXEditbox.EFractialRound);
+            editBox5.RoundingIncrement = 0.01;
+            editBox5.Separator = ".";
+            editBox5.Tag = "UC_SectionDim";
+
+            panel6.Controls.Add(label17);
+            panel6.Controls.Add(label18);
+            panel6.Controls.Add(label19);
+            panel6.Controls.Add(editBox4);
+            resources.ApplyResources(panel6, "panel6");
+            panel6.Name = "panel6";
+
+            resources.ApplyResources(label17, "label17");
+            label17.Name = "label17";
+            resources.ApplyResources(label18, "label18");
+            label18.Name = "label18";
+            resources.ApplyResources(label19, "label19");
+            label19.Name = "label19";
+
+            editBox4.ColorBackgroundDisabled = System.Drawing.SystemColors.Control;
+            editBox4.ColorBackgroundStandard = System.Drawing.SystemColors.Window;
+            editBox4.CorrectValue = "";
+            editBox4.DataType = default(Autodesk.REX.Controls.CREXEditbox.EditBox.EControlType);
+            editBox4.Epsilon = 0;
+            editBox4.InvalidCharacters = "";
+            resources.ApplyResources(editBox4, "editBox4");
+            editBox4.Name = "editBox4";
+            editBox4.OnDisableAction = Autodesk.REX.Controls.CREXEditbox.EditBox.EOnDisable.ClearText;
+            editBox4.RangeMax = 0;
+            editBox4.RangeMin = 0;
+            editBox4.RememberCorrect = false;
+            editBox4.RoundingFractional = default(Autodesk.REX.Controls.CREXEditbox.EFractialRound);
+            editBox4.RoundingIncrement = 0.01;
+            editBox4.Separator = ".";
+            editBox4.Tag = "UC_SectionDim";
+
+            panel9.Controls.Add(label36);
+            panel9.Controls.Add(label37);
+            panel9.Controls.Add(label38);
+            panel9.Controls.Add(editBox7);
+            resources.ApplyResources(panel9, "panel9");
+            panel9.Name = "panel9";
+
+            resources.ApplyResources(label36, "label36");
+            label36.Name = "label36";
+            resources.ApplyResources(label37, "label37");
+            label37.Name = "label37";
+            resources.ApplyResources(label38, "label38");
+            label38.Name = "label38";
+
+            editBox7.ColorBackgroundDisabled = System.Drawing.SystemColors.Control;
+            editBox7.ColorBackgroundStandard = System.Drawing.SystemColors.Window;
+            editBox7.CorrectValue = "";
+            editBox7.DataType = default(Autodesk.REX.Controls.CREXEditbox.EditBox.EControlType);
+            editBox7.Epsilon = 0;
+            editBox7.InvalidCharacters = "";
+            resources.ApplyResources(editBox7, "editBox7");
+            editBox7.Name = "editBox7";
+            editBox7.OnDisableAction = Autodesk.REX.Controls.CREXEditbox.EditBox.EOnDisable.ClearText;
+            editBox7.RangeMax = 0;
+            editBox7.RangeMin = 0;
+            editBox7.RememberCorrect = false;
+            editBox7.RoundingFractional = default(Autodesk.REX.Controls.CREXEditbox.EFractialRound);
+            editBox7.RoundingIncrement = 0.01;
+            editBox7.Separator = ".";
+            editBox7.Tag = "UC_SectionDim";
+
+            panel4.Controls.Add(label7);
+            panel4.Controls.Add(label8);
+            panel4.Controls.Add(label9);
+            panel4.Controls.Add(editBox6);
+            resources.ApplyResources(panel4, "panel4");
+            panel4.Name = "panel4";
+
+            resources.ApplyResources(label7, "label7");
+            label7.Name = "label7";
+            resources.ApplyResources(label8, "label8");
+            label8.Name = "label8";
+            resources.ApplyResources(label9, "label9");
+            label9.Name = "label9";
+
+            editBox6.ColorBackgroundDisabled = System.Drawing.SystemColors.Control;
+            editBox6.ColorBackgroundStandard = System.Drawing.SystemColors.Window;
+            editBox6.CorrectValue = "";
+            editBox6.DataType = default(Autodesk.REX.Controls.CREXEditbox.EditBox.EControlType);
+            editBox6.Epsilon = 0;
+            editBox6.InvalidCharacters = "";
+            resources.ApplyResources(editBox6, "editBox6");
+            editBox6.Name = "editBox6";
+            editBox6.OnDisableAction = Autodesk.REX.Controls.CREXEditbox.EditBox.EOnDisable.ClearText;
+            editBox6.RangeMax = 0;
+            editBox6.RangeMin = 0;
+            editBox6.RememberCorrect = false;
+            editBox6.RoundingFractional = default(Autodesk.REX.Controls.CREXEditbox.EFractialRound);
+            editBox6.RoundingIncrement = 0.01;
+            editBox6.Separator = ".";
+            editBox6.Tag = "UC_SectionDim";
+
+            topDiameterBox.ColorBackgroundDisabled = System.Drawing.SystemColors.Control;
+            topDiameterBox.ColorBackgroundStandard = System.Drawing.SystemColors.Window;
+            topDiameterBox.CorrectValue = "";
+            topDiameterBox.DataType = default(Autodesk.REX.Controls.CREXEditbox.EditBox.EControlType);
+            resources.ApplyResources(topDiameterBox, "editBox11");
+            topDiameterBox.Epsilon = 0;
+            topDiameterBox.InvalidCharacters = "";
+            topDiameterBox.Name = "editBox11";
+            topDiameterBox.OnDisableAction = default(Autodesk.REX.Controls.CREXEditbox.EditBox.EOnDisable);
+            topDiameterBox.RangeMax = 0;
+            topDiameterBox.RangeMin = 0;
+            topDiameterBox.RememberCorrect = false;
+            topDiameterBox.RoundingFractional = default(Autodesk.REX.Controls.CREXEditbox.EFractialRound);
+            topDiameterBox.RoundingIncrement = 0.01;
+            topDiameterBox.Separator = ".";
+            topDiameterBox.Tag = "UC_SectionDiam";
+
+            resources.ApplyResources(label16, "label16");
+            label16.Name = "label16";
+
+            topHookCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            topHookCombo.FormattingEnabled = true;
+            resources.ApplyResources(topHookCombo, "comboBox3");
+            topHookCombo.Name = "comboBox3";
+            topHookCombo.SelectedIndexChanged += new System.EventHandler(OnTopHookChanged);
+
+            resources.ApplyResources(label15, "label15");
+            label15.Name = "label15";
+            resources.ApplyResources(label14, "label14");
+            label14.Name = "label14";
+            resources.ApplyResources(label13, "label13");
+            label13.Name = "label13";
+
+            topBarCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            topBarCombo.FormattingEnabled = true;
+            resources.ApplyResources(topBarCombo, "comboBox2");
+            topBarCombo.Name = "comboBox2";
+            topBarCombo.Tag = "N";
+            topBarCombo.SelectedIndexChanged += new System.EventHandler(OnTopBarChanged);
+
+            topSpecCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            topSpecCombo.FormattingEnabled = true;
+            resources.ApplyResources(topSpecCombo, "comboBox1");
+            topSpecCombo.Name = "comboBox1";
+            topSpecCombo.SelectedIndexChanged += new System.EventHandler(OnTopSpecChanged);
+
+            horizontalEndCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            horizontalEndCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            horizontalEndCombo.FormattingEnabled = true;
+            resources.ApplyResources(horizontalEndCombo, "comboBoxImage2");
+            horizontalEndCombo.Name = "comboBoxImage2";
+            horizontalEndCombo.SelectedIndexChanged += new System.EventHandler(OnHorizontalEndChanged);
+
+            arrangementImages.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            resources.ApplyResources(arrangementImages, "imageList1");
+            arrangementImages.TransparentColor = System.Drawing.Color.Transparent;
+
+            horizontalEndImages.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            resources.ApplyResources(horizontalEndImages, "imageList2");
+            horizontalEndImages.TransparentColor = System.Drawing.Color.Transparent;
+
+            sectionPicture.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            resources.ApplyResources(sectionPicture, "pictureBox1");
+            sectionPicture.Name = "pictureBox1";
+            sectionPicture.TabStop = false;
+
+            groupBox3.Controls.Add(label2);
+            groupBox3.Controls.Add(panel2);
+            groupBox3.Controls.Add(verticalEndCombo);
+            resources.ApplyResources(groupBox3, "groupBox3");
+            groupBox3.Name = "groupBox3";
+            groupBox3.TabStop = false;
+
+            resources.ApplyResources(label2, "label2");
+            label2.Name = "label2";
+
+            panel2.Controls.Add(panel3);
+            panel2.Controls.Add(panel5);
+            panel2.Controls.Add(panel11);
+            panel2.Controls.Add(bottomDiameterBox);
+            panel2.Controls.Add(label29);
+            panel2.Controls.Add(bottomHookCombo);
+            panel2.Controls.Add(label30);
+            panel2.Controls.Add(label32);
+            panel2.Controls.Add(label33);
+            panel2.Controls.Add(bottomBarCombo);
+            panel2.Controls.Add(bottomSpecCombo);
+            resources.ApplyResources(panel2, "panel2");
+            panel2.Name = "panel2";
+
+            panel3.Controls.Add(label3);
+            panel3.Controls.Add(label4);
+            panel3.Controls.Add(label6);
+            panel3.Controls.Add(editBox9);
+            resources.ApplyResources(panel3, "panel3");
+            panel3.Name = "panel3";
+
+            resources.ApplyResources(label3, "label3");
+            label3.Name = "label3";
+            resources.ApplyResources(label4, "label4");
+            label4.Name = "label4";
+            resources.ApplyResources(label6, "label6");
+            label6.Name = "label6";
+
+            editBox9.ColorBackgroundDisabled = System.Drawing.SystemColors.Control;
+            editBox9.ColorBackgroundStandard = System.Drawing.SystemColors.Window;
+            editBox9.CorrectValue = "";
+            editBox9.DataType = default(Autodesk.REX.Controls.CREXEditbox.EditBox.EControlType);
+            editBox9.Epsilon = 0;
+            editBox9.InvalidCharacters = "";
+            resources.ApplyResources(editBox9, "editBox9");
+            editBox9.Name = "editBox9";
+            editBox9.OnDisableAction = Autodesk.REX.Controls.CREXEditbox.EditBox.EOnDisable.ClearText;
+            editBox9.RangeMax = 0;
+            editBox9.RangeMin = 0;
+            editBox9.RememberCorrect = false;
+            editBox9.RoundingFractional = default(Autodesk.REX.Controls.CREXEditbox.EFractialRound);
+            editBox9.RoundingIncrement = 0.01;
+            editBox9.Separator = ".";
+            editBox9.Tag = "UC_SectionDim";
+
+            panel5.Controls.Add(label10);
+            panel5.Controls.Add(label11);
+            panel5.Controls.Add(label12);
+            panel5.Controls.Add(editBox8);
+            resources.ApplyResources(panel5, "panel5");
+            panel5.Name = "panel5";
+
+            resources.ApplyResources(label10, "label10");
+            label10.Name = "label10";
+            resources.ApplyResources(label11, "label11");
+            label11.Name = "label11";
+            resources.ApplyResources(label12, "label12");
+            label12.Name = "label12";
+
+            editBox8.ColorBackgroundDisabled = System.Drawing.SystemColors.Control;
+            editBox8.ColorBackgroundStandard = System.Drawing.SystemColors.Window;
+            editBox8.CorrectValue = "";
+            editBox8.DataType = default(Autodesk.REX.Controls.CREXEditbox.EditBox.EControlType);
+            editBox8.Epsilon = 0;
+            editBox8.InvalidCharacters = "";
+            resources.ApplyResources(editBox8, "editBox8");
+            editBox8.Name = "editBox8";
+            editBox8.OnDisableAction = Autodesk.REX.Controls.CREXEditbox.EditBox.EOnDisable.ClearText;
+            editBox8.RangeMax = 0;
+            editBox8.RangeMin = 0;
+            editBox8.RememberCorrect = false;
+            editBox8.RoundingFractional = default(Autodesk.REX.Controls.CREXEditbox.EFractialRound);
+            editBox8.RoundingIncrement = 0.01;
+            editBox8.Separator = ".";
+            editBox8.Tag = "UC_SectionDim";
+
+            panel11.Controls.Add(label21);
+            panel11.Controls.Add(label27);
+            panel11.Controls.Add(label28);
+            panel11.Controls.Add(editBox10);
+            resources.ApplyResources(panel11, "panel11");
+            panel11.Name = "panel11";
+
+            resources.ApplyResources(label21, "label21");
+            label21.Name = "label21";
+            resources.ApplyResources(label27, "label27");
+            label27.Name = "label27";
+            resources.ApplyResources(label28, "label28");
+            label28.Name = "label28";
+
+            editBox10.ColorBackgroundDisabled = System.Drawing.SystemColors.Control;
+            editBox10.ColorBackgroundStandard = System.Drawing.SystemColors.Window;
+            editBox10.CorrectValue = "";
+            editBox10.DataType = default(Autodesk.REX.Controls.CREXEditbox.EditBox.EControlType);
+            editBox10.Epsilon = 0;
+            editBox10.InvalidCharacters = "";
+            resources.ApplyResources(editBox10, "editBox10");
+            editBox10.Name = "editBox10";
+            editBox10.OnDisableAction = Autodesk.REX.Controls.CREXEditbox.EditBox.EOnDisable.ClearText;
+            editBox10.RangeMax = 0;
+            editBox10.RangeMin = 0;
+            editBox10.RememberCorrect = false;
+            editBox10.RoundingFractional = default(Autodesk.REX.Controls.CREXEditbox.EFractialRound);
+            editBox10.RoundingIncrement = 0.01;
+            editBox10.Separator = ".";
+            editBox10.Tag = "UC_SectionDim";
+
+            bottomDiameterBox.ColorBackgroundDisabled = System.Drawing.SystemColors.Control;
+            bottomDiameterBox.ColorBackgroundStandard = System.Drawing.SystemColors.Window;
+            bottomDiameterBox.CorrectValue = "";
+            bottomDiameterBox.DataType = default(Autodesk.REX.Controls.CREXEditbox.EditBox.EControlType);
+            resources.ApplyResources(bottomDiameterBox, "editBox12");
+            bottomDiameterBox.Epsilon = 0;
+            bottomDiameterBox.InvalidCharacters = "";
+            bottomDiameterBox.Name = "editBox12";
+            bottomDiameterBox.OnDisableAction = default(Autodesk.REX.Controls.CREXEditbox.EditBox.EOnDisable);
+            bottomDiameterBox.RangeMax = 0;
+            bottomDiameterBox.RangeMin = 0;
+            bottomDiameterBox.RememberCorrect = false;
+            bottomDiameterBox.RoundingFractional = default(Autodesk.REX.Controls.CREXEditbox.EFractialRound);
+            bottomDiameterBox.RoundingIncrement = 0.01;
+            bottomDiameterBox.Separator = ".";
+            bottomDiameterBox.Tag = "UC_SectionDiam";
+
+            resources.ApplyResources(label29, "label29");
+            label29.Name = "label29";
+
+            bottomHookCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            bottomHookCombo.FormattingEnabled = true;
+            resources.ApplyResources(bottomHookCombo, "comboBox6");
+            bottomHookCombo.Name = "comboBox6";
+            bottomHookCombo.SelectedIndexChanged += new System.EventHandler(OnBottomHookChanged);
+
+            resources.ApplyResources(label30, "label30");
+            label30.Name = "label30";
+            resources.ApplyResources(label32, "label32");
+            label32.Name = "label32";
+            resources.ApplyResources(label33, "label33");
+            label33.Name = "label33";
+
+            bottomBarCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            bottomBarCombo.FormattingEnabled = true;
+            resources.ApplyResources(bottomBarCombo, "comboBox5");
+            bottomBarCombo.Name = "comboBox5";
+            bottomBarCombo.Tag = "N";
+            bottomBarCombo.SelectedIndexChanged += new System.EventHandler(OnBottomBarChanged);
+
+            bottomSpecCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            bottomSpecCombo.FormattingEnabled = true;
+            resources.ApplyResources(bottomSpecCombo, "comboBox4");
+            bottomSpecCombo.Name = "comboBox4";
+            bottomSpecCombo.SelectedIndexChanged += new System.EventHandler(OnBottomSpecChanged);
+
+            verticalEndCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            verticalEndCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            verticalEndCombo.FormattingEnabled = true;
+            resources.ApplyResources(verticalEndCombo, "comboBoxImage3");
+            verticalEndCombo.Name = "comboBoxImage3";
+            verticalEndCombo.SelectedIndexChanged += new System.EventHandler(OnVerticalEndChanged);
+
+            verticalEndImages.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            resources.ApplyResources(verticalEndImages, "imageList3");
+            verticalEndImages.TransparentColor = System.Drawing.Color.Transparent;
+
+            resources.ApplyResources(this, "$this");
+            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            Controls.Add(groupBox3);
+            Controls.Add(sectionPicture);
+            Controls.Add(groupBox1);
+            Controls.Add(groupBox2);
+            Name = "UserControlBarH";
+
+            groupBox2.ResumeLayout(false);
+            panel12.ResumeLayout(false);
+            panel12.PerformLayout();
+            panel10.ResumeLayout(false);
+            panel10.PerformLayout();
+            panel8.ResumeLayout(false);
+            panel8.PerformLayout();
+            groupBox1.ResumeLayout(false);
+            panel1.ResumeLayout(false);
+            panel1.PerformLayout();
+            panel7.ResumeLayout(false);
+            panel7.PerformLayout();
+            panel6.ResumeLayout(false);
+            panel6.PerformLayout();
+            panel9.ResumeLayout(false);
+            panel9.PerformLayout();
+            panel4.ResumeLayout(false);
+            panel4.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)sectionPicture).EndInit();
+            groupBox3.ResumeLayout(false);
+            panel2.ResumeLayout(false);
+            panel2.PerformLayout();
+            panel3.ResumeLayout(false);
+            panel3.PerformLayout();
+            panel5.ResumeLayout(false);
+            panel5.PerformLayout();
+            panel11.ResumeLayout(false);
+            panel11.PerformLayout();
+            ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,760 @@
+using System;
+using REX.Common.ActionEdit;
+using REX.Common.Attributes;
+
+namespace SectionDimensionsPanel
+{
+    partial class SectionDimensionBar
+    {
+        /// <summary>
+        /// Current selections that SaveData writes back. Each stays null until the matching combo
+        /// or the wall data supplies one.
+        /// </summary>
+        RebarSpecs.RebarSpec topSpec;
+        RebarData2.BarParameters topBar;
+        RebarHooks.RebarHook topHook;
+        RebarSpecs.RebarSpec bottomSpec;
+        RebarData2.BarParameters bottomBar;
+        RebarHooks.RebarHook bottomHook;
+        
+        /// <summary>
+        /// Cover choices. In Revit mode they come from typed text. Otherwise they come from a list
+        /// item or a typed value. A null cover is skipped when distances are saved.
+        /// </summary>
+        CoverDistances.CoverDistance topCover;
+        CoverDistances.CoverDistance bottomCover;
+        CoverDistances.CoverDistance sideCover;
+        /// <summary>
+        /// Indices of the three image combos. InitializeFromExtension keeps them inside each
+        /// combo's item range.
+        /// </summary>
+        int arrangementIndex = 0;
+        int horizontalEndIndex = 0;
+        int verticalEndIndex = 0;
+        /// <summary>
+        /// InitializeFromExtension sets this when the host product is Revit. It switches the cover
+        /// combos to text-box mode.
+        /// </summary>
+        bool isRevitMode = false;
+
+        BAfrqxLlBnshxu6Kywm.ReinforcementSettingsData wallData;
+        UnitBinding.UnitBinder unitBinder;
+
+        /// <summary>
+        /// Copies the panel state into wallData.hFawa2lmN. Nothing happens until
+        /// InitializeFromExtension has set both wallData and unitBinder.
+        /// </summary>
+        public void SaveData()
+        {
+            if (wallData != null && unitBinder != null)
+            {
+                wallData.hFawa2lmN.lcrcoOTUI = arrangementIndex;
+                wallData.hFawa2lmN.GradeIndex = horizontalEndIndex;
+                wallData.hFawa2lmN.LayerCount = verticalEndIndex;
+                wallData.hFawa2lmN.TopBarCategoryIndex = GetTopCategoryIndex();
+                wallData.hFawa2lmN.TopBarOptionIndex = GetTopBarOptionIndex();
+                wallData.hFawa2lmN.RT7mEIEAP = GetTopHookIndex();
+                wallData.hFawa2lmN.BottomBarOptionIndex = GetBottomCategoryIndex();
+                wallData.hFawa2lmN.UqvEvA6Ra = GetBottomBarOptionIndex();
+                wallData.hFawa2lmN.nGqaBNkwh = GetBottomHookIndex();
+                wallData.hFawa2lmN.E1ldra4KL = GetTopCoverIndex();
+                wallData.hFawa2lmN.hh = GetBottomCoverIndex();
+                wallData.hFawa2lmN.Z8do6UQld = GetSideCoverIndex();
+
+                // In Revit mode the distances are read from the edit boxes themselves. Otherwise
+                // the stored cover objects supply them, and a null cover leaves the previous value
+                // in place.
+                if (isRevitMode)
+                {
+                    wallData.hFawa2lmN.SideCover = ThisExtension.DFM.GetDataBase(sideCoverCombo.EditBox);
+                    wallData.hFawa2lmN.BottomCover = ThisExtension.DFM.GetDataBase(bottomCoverCombo.EditBox);
+                    wallData.hFawa2lmN.TopCover = ThisExtension.DFM.GetDataBase(topCoverCombo.EditBox);
+                }
+                else
+                {
+                    if (sideCover != null)
+                        wallData.hFawa2lmN.SideCover = sideCover.Distance;
+
+                    if(bottomCover != null)
+                        wallData.hFawa2lmN.BottomCover = bottomCover.Distance;
+
+                    if(topCover != null)
+                        wallData.hFawa2lmN.TopCover = topCover.Distance;
+                }
+
+                // Unit binder slots 3 to 9 are editBox4, editBox5, editBox6, editBox7, editBox9,
+                // editBox8 and editBox10, in the order bound in InitializeFromExtension. Slots 7
+                // and 8 swap box numbers.
+                wallData.hFawa2lmN.HV2OHq6Qs0 = unitBinder.vR2oIxyns(3);
+                wallData.hFawa2lmN.Vj3OfOFdai = unitBinder.vR2oIxyns(4);
+                wallData.hFawa2lmN.VbBOA9g7R9 = unitBinder.vR2oIxyns(5);
+                wallData.hFawa2lmN.qfVOZeIo7S = unitBinder.vR2oIxyns(6);
+                wallData.hFawa2lmN.JZlOwZcjYT = unitBinder.vR2oIxyns(7);
+                wallData.hFawa2lmN.Mf2ODMkj2L = unitBinder.vR2oIxyns(8);
+                wallData.hFawa2lmN.cXFOkberVj = unitBinder.vR2oIxyns(9);
+
+                wallData.hFawa2lmN.LocationMode = GetArrangementFlag();
+                wallData.hFawa2lmN.TopAnchor = GetHorizontalEndState();
+                wallData.hFawa2lmN.BottomAnchor = GetVerticalEndState();
+                wallData.hFawa2lmN.TopCategory = topSpec;
+                wallData.hFawa2lmN.BottomCategory = bottomSpec;
+                wallData.hFawa2lmN.TopDefinition = topHook;
+                wallData.hFawa2lmN.BottomDefinition = bottomHook;
+                wallData.hFawa2lmN.TopSelection = topBar;
+                wallData.hFawa2lmN.BottomSelection = bottomBar;
+                wallData.hFawa2lmN.ogcOrKQaa8 = topCover;
+                wallData.hFawa2lmN.j6BOP948IN = bottomCover;
+                wallData.hFawa2lmN.sP8O6Cdil2 = sideCover;
+
+                // The name calls below dereference topSpec, topBar, topHook, bottomSpec, bottomBar
+                // and bottomHook without a null check, so all six must be set before saving.
+                wallData.hFawa2lmN.TopBarCategoryName = topSpec.fTj0BSuT7();
+                wallData.hFawa2lmN.TopBarOptionName = topBar.Material.lH3P8cm6e();
+                wallData.hFawa2lmN.BottomBarCategoryName = topHook.fTj0BSuT7();
+                wallData.hFawa2lmN.BottomBarOptionName = bottomSpec.fTj0BSuT7();
+                wallData.hFawa2lmN.WOunALv3T = bottomBar.Material.lH3P8cm6e();
+                wallData.hFawa2lmN.nSiUmDOYb = bottomHook.fTj0BSuT7();
+                // Cover names are stored only outside Revit mode, where a cover can come from the
+                // list.
+                if(!isRevitMode && topCover != null)
+                    wallData.hFawa2lmN.MOjFNGCA8 = topCover.fTj0BSuT7();
+                if(!isRevitMode && bottomCover != null)
+                    wallData.hFawa2lmN.wZAuHITyb = bottomCover.fTj0BSuT7();
+                if(!isRevitMode && sideCover != null)
+                    wallData.hFawa2lmN.pDElGiX68 = sideCover.fTj0BSuT7();
+            }
+        }
+    
+        /// <summary>
+        /// Arrangement index 0 maps to FfErrm6Ks and 1 maps to Active. Any other index yields the
+        /// enum default.
+        /// </summary>
+        private StatusFlags.StatusFlag GetArrangementFlag() 
+        {
+            if (arrangementIndex == 0)
+                return StatusFlags.StatusFlag.FfErrm6Ks;
+            else if(arrangementIndex == 1)
+                return StatusFlags.StatusFlag.Active;
+
+            return default(StatusFlags.StatusFlag);
+        }
+        /// <summary>
+        /// Horizontal end index 0 maps to Selected and 1 maps to FfErrm6Ks. Any other index yields
+        /// the enum default.
+        /// </summary>
+        private Selection.SelectionState GetHorizontalEndState()
+        {            
+            if (horizontalEndIndex == 0)
+                return Selection.SelectionState.Selected;
+            else if(horizontalEndIndex == 1)
+                return Selection.SelectionState.FfErrm6Ks;
+
+            return default(Selection.SelectionState);
+        }
+        /// <summary>
+        /// Same mapping as the horizontal end. The vertical end combo only ever holds index 0.
+        /// </summary>
+        private Selection.SelectionState GetVerticalEndState()
+        {
+            if (verticalEndIndex == 0)
+                return Selection.SelectionState.Selected;
+            else if (verticalEndIndex == 1)
+                return Selection.SelectionState.FfErrm6Ks;
+
+            return default(Selection.SelectionState);
+        }
+        /// <summary>
+        /// The index getters below pass the current field unchanged to the lookups in
+        /// wallData.Units or in the spec.
+        /// </summary>
+        private int GetTopHookIndex()
+        {
+            return wallData.Units.gFuZG64om(topHook);
+        }
+        private int GetBottomHookIndex()
+        {
+            return wallData.Units.gFuZG64om(bottomHook);
+        }
+        private int GetTopBarOptionIndex()
+        {
+            return topSpec.aPdry9Nqp(topBar);
+        }
+        private int GetBottomBarOptionIndex()
+        {
+            return bottomSpec.aPdry9Nqp(bottomBar);
+        }
+        private int GetTopCategoryIndex()
+        {
+            return wallData.Units.YH8H9S5Xk(topSpec);
+        }
+        private int GetBottomCategoryIndex()
+        {
+            return wallData.Units.YH8H9S5Xk(bottomSpec);
+        }
+        private int GetTopCoverIndex()
+        {
+            return wallData.Units.iq(topCover);
+        }
+        private int GetBottomCoverIndex()
+        {
+            return wallData.Units.iq(bottomCover);
+        }
+        private int GetSideCoverIndex()
+        {
+            return wallData.Units.iq(sideCover);
+        }
+
+        /// <summary>
+        /// In text-box mode this returns the top cover edit box value. Otherwise it returns the
+        /// selected top cover's distance, falling back to the combo's own value when no cover is
+        /// held. Checking only the side combo's mode works because InitializeFromExtension sets all
+        /// three modes together.
+        /// </summary>
+        public double GetActiveDimension()
+        {
+            if (sideCoverCombo.TextBoxMode)
+                return ThisExtension.DFM.GetDataBase(topCoverCombo.EditBox);
+
+            if(topCover != null)
+                return topCover.Distance;
+
+            return ThisExtension.DFM.GetDataBase(topCoverCombo);
+        }
+
+        /// <summary>
+        /// Returns the value of slot 5 (editBox6), or 0 before InitializeFromExtension creates the
+        /// binder.
+        /// </summary>
+        public double GetOffsetValue()
+        {
+            if (unitBinder != null)
+                return unitBinder.vR2oIxyns(5);
+
+            return 0;
+        }
+
+        /// <summary>
+        /// Returns the value of slot 9 (editBox10), or 0 before the binder exists.
+        /// </summary>
+        public double GetPitchDiameterValue()
+        {
+            if (unitBinder != null)
+                return unitBinder.vR2oIxyns(9);
+
+            return 0;
+        }
+
+
+        /// <summary>
+        /// Pushes limits and stored values from wallData.hFawa2lmN into the controls. Ranges go in
+        /// before the values they bound. Requires wallData and unitBinder to be set.
+        /// </summary>
+        private void LoadValues()
+        {
+            BAfrqxLlBnshxu6Kywm.ReinforcementSettingsData.SectionParameters d = wallData.hFawa2lmN;
+
+            // In Revit mode the limits go to the inner edit boxes, because DFM registered those
+            // rather than the combos.
+            if (isRevitMode)
+            {
+                ThisExtension.DFM.SetBaseMaxValue(sideCoverCombo.EditBox, true, d.uCBOFOvLC());
+                ThisExtension.DFM.SetBaseMaxValue(bottomCoverCombo.EditBox, true, d.uCBOFOvLC());
+                ThisExtension.DFM.SetBaseMaxValue(topCoverCombo.EditBox, true, d.aPdry9Nqp());
+
+                ThisExtension.DFM.SetBaseMinValue(sideCoverCombo.EditBox, true, d.kKRWWSHaj());
+                ThisExtension.DFM.SetBaseMinValue(bottomCoverCombo.EditBox, true, d.kKRWWSHaj());
+                ThisExtension.DFM.SetBaseMinValue(topCoverCombo.EditBox, true, d.Qh2Y10Ia0());
+            }
+            else
+            {
+                ThisExtension.DFM.SetBaseMaxValue(sideCoverCombo, true, d.uCBOFOvLC());
+                ThisExtension.DFM.SetBaseMaxValue(bottomCoverCombo, true, d.uCBOFOvLC());
+                ThisExtension.DFM.SetBaseMaxValue(topCoverCombo, true, 0.02);
+
+                ThisExtension.DFM.SetBaseMinValue(sideCoverCombo, true, d.kKRWWSHaj());
+                ThisExtension.DFM.SetBaseMinValue(bottomCoverCombo, true, d.kKRWWSHaj());
+                ThisExtension.DFM.SetBaseMinValue(topCoverCombo, true, d.Qh2Y10Ia0());
+            }
+
+            // Display ranges for slots 3 to 9: maximums first, then minimums.
+            unitBinder.SetMaxDisplayRangeByIndex(3, true, d.hp());
+            unitBinder.SetMaxDisplayRangeByIndex(4, true, d.YUvGZ4qNG());
+            unitBinder.SetMaxDisplayRangeByIndex(5, true, d.fRBNXrFt2());
+            unitBinder.SetMaxDisplayRangeByIndex(6, true, d.cyusDGVTh());
+            unitBinder.SetMaxDisplayRangeByIndex(7, true, d.YH8H9S5Xk());
+            unitBinder.SetMaxDisplayRangeByIndex(8, true, d.gFuZG64om());
+            unitBinder.SetMaxDisplayRangeByIndex(9, true, d.hq());
+
+            unitBinder.SetMinDisplayRangeByIndex(3, true, d.jKTCDS5ue());
+            unitBinder.SetMinDisplayRangeByIndex(4, true, d.hr());
+            unitBinder.SetMinDisplayRangeByIndex(5, true, d.Sed11rFYi());
+            unitBinder.SetMinDisplayRangeByIndex(6, true, d.UCcJQyviX());
+            unitBinder.SetMinDisplayRangeByIndex(7, true, d.rsI9DaaTl());
+            unitBinder.SetMinDisplayRangeByIndex(8, true, d.XmM4tGhP8());
+            unitBinder.SetMinDisplayRangeByIndex(9, true, d.hs());
+
+            if (isRevitMode)
+            {
+                ThisExtension.DFM.SetDataBase(sideCoverCombo.EditBox, d.SideCover);
+                ThisExtension.DFM.SetDataBase(bottomCoverCombo.EditBox, d.BottomCover);
+                ThisExtension.DFM.SetDataBase(topCoverCombo.EditBox, d.TopCover);
+            }
+            else
+            {
+                // Side and bottom covers are filled only when lcrcoOTUI is 0, the arrangement that
+                // enables their panels. The top cover is always filled.
+                if (d.lcrcoOTUI == 0)
+                {
+                    // When PopulateOptionCombo returns false, the stored distance is written as a
+                    // plain value instead.
+                    if (!wallData.PopulateOptionCombo(sideCoverCombo, wallData.Units.ip(), d.sP8O6Cdil2))
+                        ThisExtension.DFM.SetDataBase(sideCoverCombo, d.SideCover);
+
+                    if (!wallData.PopulateOptionCombo(bottomCoverCombo, wallData.Units.ip(), d.j6BOP948IN))
+                        ThisExtension.DFM.SetDataBase(bottomCoverCombo, d.BottomCover);
+                }
+
+                if (!wallData.PopulateOptionCombo(topCoverCombo, wallData.Units.ip(), d.ogcOrKQaa8))
+                    ThisExtension.DFM.SetDataBase(topCoverCombo, d.TopCover);
+            }
+
+            unitBinder.SetDisplayValueByIndex(3, d.HV2OHq6Qs0);
+            unitBinder.SetDisplayValueByIndex(4, d.Vj3OfOFdai);
+            unitBinder.SetDisplayValueByIndex(5, d.VbBOA9g7R9);
+            unitBinder.SetDisplayValueByIndex(6, d.qfVOZeIo7S);
+            unitBinder.SetDisplayValueByIndex(7, d.JZlOwZcjYT);
+            unitBinder.SetDisplayValueByIndex(8, d.Mf2ODMkj2L);
+            unitBinder.SetDisplayValueByIndex(9, d.cXFOkberVj);
+        }
+
+
+        /// <summary>
+        /// Rebuilds the image lists and the item lists. Each ImageComboItem number is a position in
+        /// its image list, so images must be added in this order. The vertical end combo gets a
+        /// single item.
+        /// </summary>
+        private void FillCombos()
+        {
+            arrangementImages.Images.Clear();
+            verticalEndImages.Images.Clear();
+
+            arrangementImages.Images.Add( REX.DReinfWall.Resources.Images.Images.vipOfs0p7A());
+            arrangementImages.Images.Add( REX.DReinfWall.Resources.Images.Images.Po5OonnDYL());
+
+            horizontalEndImages.Images.Add( REX.DReinfWall.Resources.Images.Images.ComboEndHType1Bitmap());
+            horizontalEndImages.Images.Add( REX.DReinfWall.Resources.Images.Images.ComboEndHType2Bitmap());
+
+            verticalEndImages.Images.Add( REX.DReinfWall.Resources.Images.Images.ComboEndVType1Bitmap());
+
+            arrangementCombo.Items.Clear();
+            horizontalEndCombo.Items.Clear();
+            verticalEndCombo.Items.Clear();
+
+            arrangementCombo.SetImageList(arrangementImages);
+            horizontalEndCombo.SetImageList(horizontalEndImages);
+            verticalEndCombo.SetImageList(verticalEndImages);
+
+            arrangementCombo.Items.Add(new REX.Common.Engine.Controls.ImageComboItem(0));
+            arrangementCombo.Items.Add(new REX.Common.Engine.Controls.ImageComboItem(1));
+
+            horizontalEndCombo.Items.Add(new REX.Common.Engine.Controls.ImageComboItem(0));
+            horizontalEndCombo.Items.Add(new REX.Common.Engine.Controls.ImageComboItem(1));
+
+            verticalEndCombo.Items.Add(new REX.Common.Engine.Controls.ImageComboItem(0));
+
+            topSpecCombo.Items.Clear();
+            topBarCombo.Items.Clear();
+            topHookCombo.Items.Clear();
+            bottomHookCombo.Items.Clear();
+            bottomBarCombo.Items.Clear();
+            bottomSpecCombo.Items.Clear();
+
+            // Diameter boxes and bar combos start disabled. The bar combos are filled later from
+            // the selected spec.
+            topDiameterBox.Enabled      = false;
+            bottomDiameterBox.Enabled   = false;
+            topBarCombo.Enabled         = false;
+            bottomBarCombo.Enabled      = false;
+
+            topBarCombo.BackColor = System.Drawing.SystemColors.Window;
+            bottomBarCombo.BackColor = System.Drawing.SystemColors.Window;
+
+            System.Collections.ObjectModel.ReadOnlyCollection<RebarSpecs.RebarSpec> specs = wallData.Units.kKRWWSHaj();
+
+            // Top and bottom share the same spec and hook collections.
+            topSpecCombo.FfErrm6Ks(specs);
+            bottomSpecCombo.FfErrm6Ks(specs);
+
+			System.Collections.ObjectModel.ReadOnlyCollection<RebarHooks.RebarHook> hooks = wallData.Units.Qh2Y10Ia0();
+            topHookCombo.kt(hooks);
+            bottomHookCombo.kt(hooks);
+        }
+
+        /// <summary>
+        /// Refills barCombo from the spec selected in specCombo and shows its diameter in unit slot
+        /// boxIndex (10 for top, 11 for bottom). When wallData.Units.Sed11rFYi() is not positive,
+        /// the list stays empty and the diameter shown is 0. A null spec leaves the list empty and
+        /// the diameter unchanged.
+        /// </summary>
+        private void FillBarCombo(DcbRQb6uQ6sxfUTj7kU.ItemComboBox specCombo, DcbRQb6uQ6sxfUTj7kU.ItemComboBox barCombo, RebarData2.BarParameters selection, int boxIndex)
+        {
+            RebarSpecs.RebarSpec spec = specCombo.ZTwwJNmFT() as RebarSpecs.RebarSpec;
+            barCombo.Items.Clear();
+
+            if (spec != null)
+            {
+                double diameter = 0;
+
+                if (wallData.Units.Sed11rFYi() > 0)
+                {
+                    diameter = spec.GetDiameter();
+                    barCombo.ks(spec.GetItems());
+                }
+
+                unitBinder.SetDisplayValueByIndex(boxIndex, diameter);
+
+                // Restores the previous bar where possible. If nothing ends up selected, the first
+                // item is taken, so a non-empty list always has a selection.
+                if (selection != null && barCombo.Items.Count > 0)
+                    barCombo.MIZUKOV4X(selection);
+
+                if (barCombo.ZTwwJNmFT() == null && barCombo.Items.Count > 0)
+                    barCombo.SelectedIndex = 0;
+            }
+        }
+
+        /// <summary>
+        /// Arrangement FfErrm6Ks offers both end types and restores horizontalEndIndex. Any other
+        /// arrangement offers and selects type 0 only. Clearing drops the selection, so the
+        /// assignment raises OnHorizontalEndChanged, which refreshes panel9 and the picture.
+        /// </summary>
+        private void UpdateHorizontalEndCombo()
+        {
+            horizontalEndCombo.Items.Clear();
+            horizontalEndCombo.SetImageList(horizontalEndImages);
+
+            if(GetArrangementFlag() == StatusFlags.StatusFlag.FfErrm6Ks)
+            {
+                horizontalEndCombo.Items.Add(new REX.Common.Engine.Controls.ImageComboItem(0));
+                horizontalEndCombo.Items.Add(new REX.Common.Engine.Controls.ImageComboItem(1));
+
+                horizontalEndCombo.SelectedIndex = horizontalEndIndex;
+            }
+            else
+            {
+                horizontalEndCombo.Items.Add(new REX.Common.Engine.Controls.ImageComboItem(0));
+                horizontalEndCombo.SelectedIndex = 0;
+            }
+        }
+
+        /// <summary>
+        /// Arrangement FfErrm6Ks enables the bottom and side cover panels and the include option on
+        /// the pins page. Any other arrangement disables them.
+        /// </summary>
+        private void UpdateArrangementControls()
+        {
+            WallReinforcement.Extension.WallReinforcementExtension extension = (WallReinforcement.Extension.WallReinforcementExtension)ThisExtension;
+            WallStudControls.StudPanelControl pinsPage = extension.GetPinsPage();
+            bool enabled = false;
+
+            if (GetArrangementFlag() == StatusFlags.StatusFlag.FfErrm6Ks)
+                enabled = true;
+
+            pinsPage.SetIncludeEnabled(enabled);
+
+            App.FormControls.FormControls2.SCMiLVAGY(panel10.Controls, enabled);
+            App.FormControls.FormControls2.SCMiLVAGY(panel12.Controls, enabled);
+        }
+        
+        /// <summary>
+        /// panel9 (editBox7) is enabled only for end state FfErrm6Ks, which is horizontal end index
+        /// 1.
+        /// </summary>
+        private void UpdateHorizontalEndPanel()
+        {
+            bool enabled = false;
+
+            if (GetHorizontalEndState() == Selection.SelectionState.FfErrm6Ks)
+                enabled = true;
+
+            App.FormControls.FormControls2.SCMiLVAGY(panel9.Controls, enabled);
+        }
+
+        private void UpdateVerticalEnd()
+        {
+            GetVerticalEndState();
+        }
+
+        /// <summary>
+        /// Picks one of four pictures, first by whether the wall has openings, then by the
+        /// horizontal end state. The vertical end choice does not change it.
+        /// </summary>
+        private void UpdateSectionImage()
+        {
+            if (wallData.WallGeometry.NumberOpening == 0)
+            {
+                if (GetHorizontalEndState() == Selection.SelectionState.FfErrm6Ks)
+                    sectionPicture.BackgroundImage = REX.DReinfWall.Resources.Images.Images.BarsH21Bitmap();
+                else
+                    sectionPicture.BackgroundImage = REX.DReinfWall.Resources.Images.Images.BarsH11Bitmap();
+            }
+            else
+            {
+                if (GetHorizontalEndState() == Selection.SelectionState.FfErrm6Ks)
+                    sectionPicture.BackgroundImage = REX.DReinfWall.Resources.Images.Images.BarsH22Bitmap();
+                else
+                    sectionPicture.BackgroundImage = REX.DReinfWall.Resources.Images.Images.BarsH12Bitmap();
+            }
+        }
+
+        /// <summary>
+        /// Writes the held covers back into the combos, and only for arrangement FfErrm6Ks. In
+        /// Revit mode all three cover fields must be non-null here. Outside Revit a null cover
+        /// falls back to the extension's saved wall value.
+        /// </summary>
+        private void ResetCoverValues()
+        {
+            if (GetArrangementFlag() == StatusFlags.StatusFlag.FfErrm6Ks)
+            {
+                if (isRevitMode)
+                {
+                    ThisExtension.DFM.SetDataBase(sideCoverCombo.EditBox, sideCover.Distance);
+                    ThisExtension.DFM.SetDataBase(bottomCoverCombo.EditBox, bottomCover.Distance);
+                    ThisExtension.DFM.SetDataBase(topCoverCombo.EditBox, topCover.Distance);
+                }
+                else
+                {
+                    if (!wallData.PopulateOptionCombo(sideCoverCombo, wallData.Units.ip(), sideCover))
+                    {
+                        if(sideCover != null)
+                            ThisExtension.DFM.SetDataBase(sideCoverCombo, sideCover.Distance);
+                        else
+                            ThisExtension.DFM.SetDataBase(sideCoverCombo, ((WallReinforcement.Extension.WallReinforcementExtension)ThisExtension).WallData().hFawa2lmN.SideCover);
+                    }
+                    
+                    if (!wallData.PopulateOptionCombo(bottomCoverCombo, wallData.Units.ip(), bottomCover))
+                    {
+                        if (bottomCover != null)
+                            ThisExtension.DFM.SetDataBase(bottomCoverCombo, bottomCover.Distance);
+                        else
+                            ThisExtension.DFM.SetDataBase(bottomCoverCombo, ((WallReinforcement.Extension.WallReinforcementExtension)ThisExtension).WallData().hFawa2lmN.BottomCover);
+                    }                        
+
+                    if (!wallData.PopulateOptionCombo(topCoverCombo, wallData.Units.ip(), topCover))
+                    {
+                        if (topCover != null)
+                            ThisExtension.DFM.SetDataBase(topCoverCombo, topCover.Distance);
+                        else
+                            ThisExtension.DFM.SetDataBase(topCoverCombo, ((WallReinforcement.Extension.WallReinforcementExtension)ThisExtension).WallData().hFawa2lmN.TopCover);
+                    }
+                }
+            }
+        }
+        #region События
+
+        /// <summary>
+        /// Slots 0 and 1 are the temporary boxes that are never placed on the panel. A commit on
+        /// either one makes the pins page recompute its spacing limits.
+        /// </summary>
+        private void OnCommitRequested(object sender, int index)
+        {
+            WallReinforcement.Extension.WallReinforcementExtension extension = (WallReinforcement.Extension.WallReinforcementExtension)ThisExtension;
+            WallStudControls.StudPanelControl pinsPage = extension.GetPinsPage();
+            
+            switch (index)
+            {
+                case 0:
+                case 1:
+                    pinsPage.UpdateSpacingLimits();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// arrangementIndex is stored first because all three update steps read it through
+        /// GetArrangementFlag. A negative index, as seen while the list is cleared, is ignored.
+        /// </summary>
+        private void OnArrangementChanged(object sender, System.EventArgs e)
+        {
+            if (arrangementCombo.SelectedIndex >= 0)
+            {
+                arrangementIndex = arrangementCombo.SelectedIndex;
+                UpdateArrangementControls();
+                UpdateHorizontalEndCombo();
+                ResetCoverValues();
+            }
+        }
+    
+        private void OnHorizontalEndChanged(object sender, System.EventArgs e)
+        {
+            if (horizontalEndCombo.SelectedIndex >= 0)
+            {
+                horizontalEndIndex = horizontalEndCombo.SelectedIndex;
+                UpdateHorizontalEndPanel();
+                UpdateSectionImage();
+            }
+        }
+
+        private void OnVerticalEndChanged(object sender, System.EventArgs e)
+        {
+            if (verticalEndCombo.SelectedIndex >= 0)
+            {
+                verticalEndIndex = verticalEndCombo.SelectedIndex;
+                UpdateVerticalEnd();
+                UpdateSectionImage();
+            }
+        }
+
+        /// <summary>
+        /// topSpec keeps its old value when nothing is selected, but the bar list is still rebuilt.
+        /// Slot 10 is topDiameterBox.
+        /// </summary>
+        private void OnTopSpecChanged(object sender, System.EventArgs e)
+        {
+            if (topSpecCombo.SelectedIndex >= 0)
+                topSpec = topSpecCombo.ZTwwJNmFT() as RebarSpecs.RebarSpec;
+
+            FillBarCombo(topSpecCombo, topBarCombo, topBar, 10);
+        }
+
+        private void OnTopBarChanged(object sender, System.EventArgs e)
+        {
+            if (topBarCombo.SelectedIndex >= 0)
+                topBar = topBarCombo.ZTwwJNmFT() as RebarData2.BarParameters;
+        }
+
+        private void OnBottomBarChanged(object sender, System.EventArgs e)
+        {
+            if (bottomBarCombo.SelectedIndex >= 0)
+                bottomBar = bottomBarCombo.ZTwwJNmFT() as RebarData2.BarParameters;
+        }
+
+        private void OnTopHookChanged(object sender, System.EventArgs e)
+        {
+            if (topHookCombo.SelectedIndex >= 0)
+                topHook = topHookCombo.ZTwwJNmFT() as RebarHooks.RebarHook;
+        }
+
+        /// <summary>
+        /// bottomSpec keeps its old value when nothing is selected. Slot 11 is bottomDiameterBox.
+        /// </summary>
+        private void OnBottomSpecChanged(object sender, System.EventArgs e)
+        {
+            if (bottomSpecCombo.SelectedIndex >= 0)
+                bottomSpec = bottomSpecCombo.ZTwwJNmFT() as RebarSpecs.RebarSpec;
+
+            FillBarCombo(bottomSpecCombo, bottomBarCombo, bottomBar, 11);
+        }
+
+        private void OnBottomHookChanged(object sender, System.EventArgs e)
+        {
+            if (bottomHookCombo.SelectedIndex >= 0)
+                bottomHook = bottomHookCombo.ZTwwJNmFT() as RebarHooks.RebarHook;
+        }
+
+        /// <summary>
+        /// List picks count only outside text-box mode. The selected index is looked up in
+        /// wallData.Units.
+        /// </summary>
+        private void OnSideCoverSelected(object sender, System.EventArgs e)
+        {
+            if (!sideCoverCombo.TextBoxMode)
+            {
+                if (sideCoverCombo.SelectedIndex >= 0)
+                    sideCover = wallData.Units.hFawa2lmN(sideCoverCombo.SelectedIndex);
+            }
+        }
+
+        /// <summary>
+        /// Typed values of 0.0001 or less are ignored, so the previous cover stays. For example,
+        /// entering 0.00005 keeps the old cover. An accepted value becomes an unnamed cover.
+        /// </summary>
+        private void OnSideCoverTextChanged(object sender, System.EventArgs e)
+        {
+            if (isRevitMode)
+            {
+                double value = ThisExtension.DFM.GetDataBase(sideCoverCombo.EditBox);
+                if (value > 0.0001)
+                    sideCover = new CoverDistances.CoverDistance("", ThisExtension.DFM.GetDataBase(sideCoverCombo.EditBox));
+            }
+            else
+            {
+                double value = ThisExtension.DFM.GetDataBase(sideCoverCombo);
+                if (value > 0.0001)
+                    sideCover = new CoverDistances.CoverDistance("", ThisExtension.DFM.GetDataBase(sideCoverCombo));
+            }
+        }
+
+        private void OnBottomCoverSelected(object sender, System.EventArgs e)
+        {
+            if (!bottomCoverCombo.TextBoxMode)
+            {
+                if (bottomCoverCombo.SelectedIndex >= 0)
+                    bottomCover = wallData.Units.hFawa2lmN(bottomCoverCombo.SelectedIndex);
+            }
+        }
+
+        private void OnBottomCoverTextChanged(object sender, System.EventArgs e)
+        {
+            if (isRevitMode)
+            {
+                double value = ThisExtension.DFM.GetDataBase(bottomCoverCombo.EditBox);
+                if (value > 0.0001)
+                    bottomCover = new CoverDistances.CoverDistance("", ThisExtension.DFM.GetDataBase(bottomCoverCombo.EditBox));
+            }
+            else
+            {
+                double value = ThisExtension.DFM.GetDataBase(bottomCoverCombo);
+                if (value > 0.0001)
+                    bottomCover = new CoverDistances.CoverDistance("", ThisExtension.DFM.GetDataBase(bottomCoverCombo));
+            }
+        }
+
+        private void OnTopCoverSelected(object sender, System.EventArgs e)
+        {
+            if (!topCoverCombo.TextBoxMode)
+            {
+                if (topCoverCombo.SelectedIndex >= 0)
+                    topCover = wallData.Units.hFawa2lmN(topCoverCombo.SelectedIndex);
+            }
+        }
+
+        private void OnTopCoverTextChanged(object sender, System.EventArgs e)
+        {
+            if (isRevitMode)
+            {
+                double value = ThisExtension.DFM.GetDataBase(topCoverCombo.EditBox);
+                if (value > 0.0001)
+                    topCover = new CoverDistances.CoverDistance("", ThisExtension.DFM.GetDataBase(topCoverCombo.EditBox));
+            }
+            else
+            {
+                double value = ThisExtension.DFM.GetDataBase(topCoverCombo);
+                if (value > 0.0001)
+                    topCover = new CoverDistances.CoverDistance("", ThisExtension.DFM.GetDataBase(topCoverCombo));
+            }
+        }
+
+        /// <summary>
+        /// Leaving the side cover box refreshes the spacing limits on the pins page.
+        /// </summary>
+        private void OnSideCoverLeave(object sender, System.EventArgs e)
+        {
+
+            WallReinforcement.Extension.WallReinforcementExtension extension = (WallReinforcement.Extension.WallReinforcementExtension)ThisExtension;
+            WallStudControls.StudPanelControl pinsPage = extension.GetPinsPage();
+            pinsPage.UpdateSpacingLimits();
+        }
+
+        /// <summary>
+        /// Leaving the bottom cover box refreshes the spacing limits on the pins page.
+        /// </summary>
+        private void OnBottomCoverLeave(object sender, System.EventArgs e)
+        {
+            WallReinforcement.Extension.WallReinforcementExtension extension = (WallReinforcement.Extension.WallReinforcementExtension)ThisExtension;
+            WallStudControls.StudPanelControl pinsPage = extension.GetPinsPage();
+            pinsPage.UpdateSpacingLimits();
+        }
+        #endregion
+    }
+}

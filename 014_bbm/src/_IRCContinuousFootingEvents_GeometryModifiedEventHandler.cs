@@ -1,0 +1,9 @@
+namespace bbm {
+  using System.Runtime.InteropServices;
+  
+  /// <summary>
+  /// Handler for the footing's GeometryModified event.
+  /// </summary>
+  [ComVisible(false)]
+  public delegate void _IRCContinuousFootingEvents_GeometryModifiedEventHandler();
+}

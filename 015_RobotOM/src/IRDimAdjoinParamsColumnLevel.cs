@@ -1,0 +1,21 @@
+namespace RobotOM
+{
+    using System;
+
+    using BSTR = System.String;
+    using method_result = System.Int32;
+    using HRESULT = System.Int32;
+    using RBSTR = System.String;
+    using VBBOOL = System.Int16;
+    using VBREAL = System.Double;
+
+    /// <summary>
+    /// Explicit values 1 to 3; 0 is not a member.
+    /// </summary>
+    public enum IRDimAdjoinParamsColumnLevel
+    {
+        I_DAPCL_DOWN = 1,
+        I_DAPCL_MIDDLE = 2,
+        I_DAPCL_UP = 3
+    }
+}

@@ -1,0 +1,84 @@
+namespace RobotOM
+{
+  /// <summary>
+  /// Generic parameter container keyed by integer ids, with separate slots for double, integer and
+  /// string values.
+  /// </summary>
+  [System.Runtime.InteropServices.ComImport]
+  [System.Runtime.InteropServices.TypeLibType((short) 2)]
+  [System.Runtime.InteropServices.ClassInterface((short) 0)]
+  [System.Runtime.InteropServices.Guid("7B7EAC75-B395-11D3-9978-0080C86BE4DF")]
+  public class RBestMemberDataClass : IRBestMemberData, RBestMemberData
+  {
+    /// <summary>
+    /// The int return is a status from the COM object; the out value should only be relied on when
+    /// that status reports success.
+    /// </summary>
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    [System.Runtime.InteropServices.DispId(1610743808)]
+    public virtual extern int GetDouble([System.Runtime.InteropServices.In] int param_id, [System.Runtime.InteropServices.Out] out double _value);
+
+    /// <summary>
+    /// The int return reports whether the value was accepted; IsValidDouble can check a value
+    /// beforehand without storing it.
+    /// </summary>
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    [System.Runtime.InteropServices.DispId(1610743809)]
+    public virtual extern int SetDouble([System.Runtime.InteropServices.In] int param_id, [System.Runtime.InteropServices.In] double _value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    [System.Runtime.InteropServices.DispId(1610743810)]
+    public virtual extern int GetInteger([System.Runtime.InteropServices.In] int param_id, [System.Runtime.InteropServices.Out] out int _value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    [System.Runtime.InteropServices.DispId(1610743811)]
+    public virtual extern int SetInteger([System.Runtime.InteropServices.In] int param_id, [System.Runtime.InteropServices.In] int _value);
+
+    /// <summary>
+    /// Strings cross the boundary as BStr, so the marshaller frees the native copy and the caller
+    /// receives a managed string.
+    /// </summary>
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    [System.Runtime.InteropServices.DispId(1610743812)]
+    public virtual extern int GetString([System.Runtime.InteropServices.In] int param_id, [System.Runtime.InteropServices.Out] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string _value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    [System.Runtime.InteropServices.DispId(1610743813)]
+    public virtual extern int SetString([System.Runtime.InteropServices.In] int param_id, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string _value);
+
+    /// <summary>
+    /// Clear resets every slot, while ClearInteger, ClearDouble and ClearString each reset one id
+    /// of one value type only.
+    /// </summary>
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    [System.Runtime.InteropServices.DispId(1610743814)]
+    public virtual extern void Clear();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    [System.Runtime.InteropServices.DispId(1610743815)]
+    public virtual extern void ClearInteger([System.Runtime.InteropServices.In] int param_id);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    [System.Runtime.InteropServices.DispId(1610743816)]
+    public virtual extern void ClearDouble([System.Runtime.InteropServices.In] int param_id);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    [System.Runtime.InteropServices.DispId(1610743817)]
+    public virtual extern void ClearString([System.Runtime.InteropServices.In] int param_id);
+
+    /// <summary>
+    /// Checks a candidate value for the id without storing it; the int result is the verdict.
+    /// </summary>
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    [System.Runtime.InteropServices.DispId(1610743818)]
+    public virtual extern int IsValidDouble([System.Runtime.InteropServices.In] int param_id, [System.Runtime.InteropServices.In] double _value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    [System.Runtime.InteropServices.DispId(1610743819)]
+    public virtual extern int IsValidInteger([System.Runtime.InteropServices.In] int param_id, [System.Runtime.InteropServices.In] int _value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    [System.Runtime.InteropServices.DispId(1610743820)]
+    public virtual extern int IsValidString([System.Runtime.InteropServices.In] int param_id, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string _value);
+  }
+}

@@ -1,0 +1,18 @@
+namespace DrasaRex
+{
+    /// <summary>
+    /// ByBlock is 0 and ByLayer is 256; 1 to 7 are the named colours.
+    /// </summary>
+    public enum ESelrozoAcadColor
+    {
+        selrozo_acByBlock = 0,
+        selrozo_acRed = 1,
+        selrozo_acYellow = 2,
+        selrozo_acGreen = 3,
+        selrozo_acCyan = 4,
+        selrozo_acBlue = 5,
+        selrozo_acMagenta = 6,
+        selrozo_acWhite = 7,
+        selrozo_acByLayer = 256,
+    }
+}

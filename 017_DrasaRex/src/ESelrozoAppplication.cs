@@ -1,0 +1,15 @@
+namespace DrasaRex
+{
+    public enum ESelrozoAppplication
+    {
+        SELROZO_A_SELROZO = 0,
+        SELROZO_A_RBCR = 1,
+        SELROZO_A_RBCS = 2,
+        SELROZO_A_RBCX = 3,
+        SELROZO_A_DRAW = 4,
+        /// <summary>
+        /// Sentinel count of the application kinds.
+        /// </summary>
+        SELROZO_A_MAX = 5,
+    }
+}

@@ -1,0 +1,11 @@
+namespace DrasaRex
+{
+    public enum ESelrozoEditorType
+    {
+        TET_DEFAULT = 0,
+        /// <summary>
+        /// Sentinel count; only the default type is real.
+        /// </summary>
+        TET_MAX = 1,
+    }
+}
