@@ -1,0 +1,76 @@
+// Stand-in for the CAD host API (not the real program): namespaces Autodesk.Revit.Structural and
+// Autodesk.Revit.Structural.Enums — analytical models derived from the element's shape, and the enums.
+using System;
+using Autodesk.Revit.Geometry;
+
+namespace Autodesk.Revit.Structural
+{
+    public abstract class AnalyticalModel { }
+
+    /// <summary>A column or beam: its axis and its section.</summary>
+    public class AnalyticalModelFrame : AnalyticalModel
+    {
+        internal AnalyticalModelFrame(AnalyticalModelProfile profile) { Profile = profile; }
+        public AnalyticalModelProfile Profile { get; private set; }
+    }
+
+    public class AnalyticalModelProfile
+    {
+        internal AnalyticalModelProfile(Curve drivingCurve, Profile sweptProfile) { DrivingCurve = drivingCurve; SweptProfile = sweptProfile; }
+        public Curve DrivingCurve { get; private set; }
+        public Profile SweptProfile { get; private set; }
+    }
+
+    /// <summary>A wall or floor: its mid-surface outline.</summary>
+    public class AnalyticalModelWall : AnalyticalModel
+    {
+        private readonly CurveArray curves = new CurveArray();
+        public CurveArray Curves { get { return curves; } }
+    }
+
+    public class AnalyticalModelFloor : AnalyticalModel
+    {
+        private readonly CurveArray curves = new CurveArray();
+        public CurveArray Curves { get { return curves; } }
+    }
+
+    /// <summary>A footing: its outline curves.</summary>
+    public class AnalyticalModel3D : AnalyticalModel
+    {
+        private readonly CurveArray curves = new CurveArray();
+        public CurveArray Curves { get { return curves; } }
+    }
+
+    /// <summary>An isolated footing or pile: a point.</summary>
+    public class AnalyticalModelLocation : AnalyticalModel
+    {
+        internal AnalyticalModelLocation(XYZ point) { Point = point; }
+        public XYZ Point { get; private set; }
+    }
+}
+
+namespace Autodesk.Revit.Structural.Enums
+{
+    /// <summary>Structural material of an instance; several spellings of precast are one value.</summary>
+    public enum Material
+    {
+        Undefined = 0,
+        Steel = 1,
+        Concrete = 2,
+        Wood = 3,
+        Other = 4,
+        PrecastConcrete = 5,
+        PreCastConcrete = 5,
+        Precast = 5,
+        GenericType = 6,
+        PostTensioned = 7
+    }
+
+    public enum StructuralType { NonStructural, Beam, Brace, Column, Footing, UnknownFraming }
+
+    public enum RebarStyle { Standard, StirrupTie }
+
+    public enum RebarHookOrientation { Right = -1, Left = 1 }
+
+    public enum RebarLayoutRule { Single, FixedNumber, MaximumSpacing, NumberWithSpacing }
+}
