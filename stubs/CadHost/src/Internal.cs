@@ -1,5 +1,5 @@
 // Stand-in for the CAD host API (not the real program): helpers of the stand-in itself (shapes, built-in
-// parameter rules, categories, the model file). First version: declarations only.
+// parameters of created reinforcement, categories).
 using System;
 using System.Collections.Generic;
 using Autodesk.Revit.Parameters;
@@ -17,6 +17,7 @@ namespace Autodesk.Revit
         OST_StructuralFoundation = -2001300,
         OST_Rebar = -2009000,
         OST_AreaRein = -2009011,
+        OST_Openings = -2000898,
         OST_Materials = -2000700,
         OST_Levels = -2000240,
     }
@@ -31,6 +32,7 @@ namespace Autodesk.Revit
             if (e is Elements.ContFooting) return BuiltInCategory.OST_StructuralFoundation;
             if (e is Elements.Rebar || e is Symbols.RebarBarType || e is Symbols.RebarHookType || e is Symbols.RebarShape) return BuiltInCategory.OST_Rebar;
             if (e is Elements.AreaReinforcement) return BuiltInCategory.OST_AreaRein;
+            if (e is Elements.Opening) return BuiltInCategory.OST_Openings;
             if (e is Elements.ProjectInfo) return BuiltInCategory.OST_ProjectInformation;
             if (e is Elements.Material) return BuiltInCategory.OST_Materials;
             if (e is Elements.Level) return BuiltInCategory.OST_Levels;
@@ -38,28 +40,56 @@ namespace Autodesk.Revit
         }
     }
 
-    internal class Shape
-    {
-        internal double Thickness;
-        internal Geometry.Element Build(Element owner) { return new Geometry.Element(); }
-        internal Structural.AnalyticalModel Analytical(Element owner) { return null; }
-    }
-
-    internal static class BuiltInParameters
-    {
-        internal static Parameter Derived(Element e, BuiltInParameter id) { return null; }
-        internal static void Apply(Element e, BuiltInParameter id, Parameter p) { }
-    }
-
+    /// <summary>The parameters a created rebar set or area reinforcement carries from the start.</summary>
     internal static class RebarParameters
     {
-        internal static void Init(Element e) { }
-    }
+        private static void Put(Element e, BuiltInParameter id, StorageType t, object v)
+        {
+            if (e.get_Parameter(id) == null) e.SetStored(id, null, t, v, false).Persist = true;
+        }
 
-    internal static class ModelFile
-    {
-        internal static Document Read(string path) { Document d = new Document(); d.PathName = path; return d; }
-        internal static void Write(Document d, string path) { }
-        internal static void WriteReport(Document d, string path) { }
+        internal static void Init(Elements.Rebar r)
+        {
+            Put(r, BuiltInParameter.REBAR_ELEM_LAYOUT_RULE, StorageType.Integer, (int)Structural.Enums.RebarLayoutRule.Single);
+            Put(r, BuiltInParameter.REBAR_ELEM_QUANTITY_OF_BARS, StorageType.Integer, 1);
+            Put(r, BuiltInParameter.REBAR_ELEM_BAR_SPACING, StorageType.Double, 0.0);
+            double length = 0;
+            foreach (Geometry.Curve c in r.curves) length += c.Length;
+            r.SetStored(BuiltInParameter.REBAR_ELEM_LENGTH, null, StorageType.Double, length, true);
+        }
+
+        /// <summary>Four layers (top and bottom, two directions), all active, the document's first bar type, no hooks, 200 mm.</summary>
+        internal static void Init(Elements.AreaReinforcement a)
+        {
+            Document d = a.Document;
+            ElementId bar = d.OfType<Symbols.RebarBarType>().Count > 0 ? d.OfType<Symbols.RebarBarType>()[0].Id : new ElementId(-1);
+            double spacing = 0.2 * ModelFile.FeetPerMetre;
+            a.SetStored(BuiltInParameter.HOST_ID_PARAM, null, StorageType.ElementId, a.Host == null ? new ElementId(-1) : a.Host.Id, true);
+            BuiltInParameter[] active = { BuiltInParameter.REBAR_SYSTEM_ACTIVE_TOP_DIR_1, BuiltInParameter.REBAR_SYSTEM_ACTIVE_TOP_DIR_2, BuiltInParameter.REBAR_SYSTEM_ACTIVE_BOTTOM_DIR_1, BuiltInParameter.REBAR_SYSTEM_ACTIVE_BOTTOM_DIR_2 };
+            BuiltInParameter[] bars = { BuiltInParameter.REBAR_SYSTEM_BAR_TYPE_TOP_DIR_1, BuiltInParameter.REBAR_SYSTEM_BAR_TYPE_TOP_DIR_2, BuiltInParameter.REBAR_SYSTEM_BAR_TYPE_BOTTOM_DIR_1, BuiltInParameter.REBAR_SYSTEM_BAR_TYPE_BOTTOM_DIR_2 };
+            BuiltInParameter[] hooks = { BuiltInParameter.REBAR_SYSTEM_HOOK_TYPE_TOP_DIR_1, BuiltInParameter.REBAR_SYSTEM_HOOK_TYPE_TOP_DIR_2, BuiltInParameter.REBAR_SYSTEM_HOOK_TYPE_BOTTOM_DIR_1, BuiltInParameter.REBAR_SYSTEM_HOOK_TYPE_BOTTOM_DIR_2 };
+            BuiltInParameter[] spacings = { BuiltInParameter.REBAR_SYSTEM_SPACING_TOP_DIR_1, BuiltInParameter.REBAR_SYSTEM_SPACING_TOP_DIR_2, BuiltInParameter.REBAR_SYSTEM_SPACING_BOTTOM_DIR_1, BuiltInParameter.REBAR_SYSTEM_SPACING_BOTTOM_DIR_2 };
+            for (int i = 0; i < 4; i++)
+            {
+                Put(a, active[i], StorageType.Integer, 1);
+                Put(a, bars[i], StorageType.ElementId, bar);
+                Put(a, hooks[i], StorageType.ElementId, new ElementId(-1));
+                Put(a, spacings[i], StorageType.Double, spacing);
+            }
+            BuiltInParameter[,] faces =
+            {
+                { BuiltInParameter.REBAR_SYSTEM_MAJOR_BAR_TYPE, BuiltInParameter.REBAR_SYSTEM_MAJOR_BAR_SPACING, BuiltInParameter.REBAR_SYSTEM_MAJOR_BAR_SPACING_TYPE, BuiltInParameter.REBAR_SYSTEM_BAR_ON_MAJOR_NUMBER },
+                { BuiltInParameter.REBAR_SYSTEM_MINOR_BAR_TYPE, BuiltInParameter.REBAR_SYSTEM_MINOR_BAR_SPACING, BuiltInParameter.REBAR_SYSTEM_MINOR_BAR_SPACING_TYPE, BuiltInParameter.REBAR_SYSTEM_BAR_ON_MINOR_NUMBER },
+                { BuiltInParameter.REBAR_SYSTEM_MAJOR_BAR_TYPE2, BuiltInParameter.REBAR_SYSTEM_MAJOR_BAR_SPACING2, BuiltInParameter.REBAR_SYSTEM_MAJOR_BAR_SPACING_TYPE2, BuiltInParameter.REBAR_SYSTEM_BAR_ON_MAJOR_NUMBER2 },
+                { BuiltInParameter.REBAR_SYSTEM_MINOR_BAR_TYPE2, BuiltInParameter.REBAR_SYSTEM_MINOR_BAR_SPACING2, BuiltInParameter.REBAR_SYSTEM_MINOR_BAR_SPACING_TYPE2, BuiltInParameter.REBAR_SYSTEM_BAR_ON_MINOR_NUMBER2 },
+            };
+            for (int i = 0; i < 4; i++)
+            {
+                Put(a, faces[i, 0], StorageType.ElementId, bar);
+                Put(a, faces[i, 1], StorageType.Double, spacing);
+                Put(a, faces[i, 2], StorageType.Integer, 0);
+                Put(a, faces[i, 3], StorageType.Integer, 0);
+            }
+        }
     }
 }

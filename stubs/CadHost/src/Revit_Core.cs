@@ -30,8 +30,6 @@ namespace Autodesk.Revit
         public Creation.Application Create { get { return create; } }
         public ApplicationOptions Options { get { return options; } }
         public string VersionBuild { get { return "20090612_1530"; } }
-        public string VersionNumber { get { return "2010"; } }
-        public string VersionName { get { return "Stand-in 2010"; } }
 
         /// <summary>Opens the shared-parameter file named in Options (created empty when missing); null without a name.</summary>
         public DefinitionFile OpenSharedParameterFile()
@@ -46,7 +44,6 @@ namespace Autodesk.Revit
     {
         public ExternalCommandData(Application application) { Application = application; }
         public Application Application { get; private set; }
-        public IDictionary<string, string> Data { get; } = new Dictionary<string, string>();
     }
 
     /// <summary>A command the host starts with the user's selection.</summary>
@@ -79,7 +76,7 @@ namespace Autodesk.Revit
     }
 
     /// <summary>Iterates elements: Reset, MoveNext, Current.</summary>
-    public class ElementIterator : IEnumerator, IEnumerable
+    public class ElementIterator : IEnumerator
     {
         private readonly List<Element> items;
         private int index = -1;
@@ -87,7 +84,6 @@ namespace Autodesk.Revit
         public object Current { get { return index >= 0 && index < items.Count ? items[index] : null; } }
         public bool MoveNext() { index++; return index < items.Count; }
         public void Reset() { index = -1; }
-        public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
     /// <summary>A set of elements, e.g. the user's selection.</summary>
@@ -95,40 +91,31 @@ namespace Autodesk.Revit
     {
         private readonly List<Element> items = new List<Element>();
         public int Size { get { return items.Count; } }
-        public bool IsEmpty { get { return items.Count == 0; } }
         public bool Insert(Element element)
         {
             if (element == null || Contains(element)) return false;
             items.Add(element);
             return true;
         }
-        public bool Erase(Element element) { return items.RemoveAll(e => e.Id == element.Id) > 0; }
-        public bool Contains(Element element) { return element != null && items.Exists(e => e.Id == element.Id); }
-        public void Clear() { items.Clear(); }
-        public ElementSetIterator ForwardIterator() { return new ElementSetIterator(items); }
+        internal void Erase(Element element) { items.RemoveAll(e => e.Id == element.Id); }
+        private bool Contains(Element element) { return items.Exists(e => e.Id == element.Id); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
-    public class ElementSetIterator : ElementIterator
-    {
-        internal ElementSetIterator(IEnumerable<Element> items) : base(items) { }
-    }
-
     /// <summary>The current selection of a document.</summary>
-    public class SelElementSet : ElementSet { }
+    public class SelElementSet : ElementSet { internal SelElementSet() { } }
 
     public class Selection
     {
+        internal Selection() { }
         private readonly SelElementSet elements = new SelElementSet();
         public SelElementSet Elements { get { return elements; } }
     }
 
     public class Color
     {
-        public Color(byte red, byte green, byte blue) { Red = red; Green = green; Blue = blue; }
-        public byte Red { get; private set; }
-        public byte Green { get; private set; }
-        public byte Blue { get; private set; }
+        private readonly byte red, green, blue;
+        public Color(byte red, byte green, byte blue) { this.red = red; this.green = green; this.blue = blue; }
     }
 
     /// <summary>An element category: id is the built-in category's value.</summary>
@@ -144,9 +131,8 @@ namespace Autodesk.Revit
     public class CategorySet : IEnumerable
     {
         private readonly List<Category> items = new List<Category>();
-        public int Size { get { return items.Count; } }
         public bool Insert(Category category) { if (items.Contains(category)) return false; items.Add(category); return true; }
-        public bool Contains(Category category) { return items.Exists(c => c.Id == category.Id); }
+        internal bool Contains(Category category) { return items.Exists(c => c.Id == category.Id); }
         public void Clear() { items.Clear(); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
@@ -154,13 +140,17 @@ namespace Autodesk.Revit
     public class Categories : IEnumerable
     {
         private readonly Dictionary<BuiltInCategory, Category> items = new Dictionary<BuiltInCategory, Category>();
-        public Category get_Item(BuiltInCategory id)
+        internal Categories()
+        {
+            // every category the stand-in knows is offered, as the parts enumerate them
+            foreach (BuiltInCategory c in Enum.GetValues(typeof(BuiltInCategory))) if (c != BuiltInCategory.INVALID) get_Item(c);
+        }
+        internal Category get_Item(BuiltInCategory id)
         {
             Category c;
             if (!items.TryGetValue(id, out c)) items[id] = c = new Category(id, CategoryNames.Name(id));
             return c;
         }
-        public int Size { get { return items.Count; } }
         public IEnumerator GetEnumerator() { return items.Values.GetEnumerator(); }
     }
 
@@ -179,13 +169,10 @@ namespace Autodesk.Revit
     {
         private readonly Document document;
         internal Materials(Document document) { this.document = document; }
-        private List<Elements.Material> All() { return document.OfType<Elements.Material>(); }
-        public int Size { get { return All().Count; } }
-        public Elements.Material get_Item(string name) { return All().Find(m => m.Name == name); }
-        public Elements.MaterialConcrete AddConcrete(string name) { return document.Add(new Elements.MaterialConcrete { Name = name }); }
-        public Elements.MaterialSteel AddSteel(string name) { return document.Add(new Elements.MaterialSteel { Name = name }); }
-        public Elements.Material AddOther(string name) { return document.Add(new Elements.Material { Name = name }); }
-        public IEnumerator GetEnumerator() { return All().GetEnumerator(); }
+        public Elements.MaterialConcrete AddConcrete(string name) { return Touched(document.Add(new Elements.MaterialConcrete { Name = name })); }
+        public Elements.MaterialSteel AddSteel(string name) { return Touched(document.Add(new Elements.MaterialSteel { Name = name })); }
+        private static T Touched<T>(T e) where T : Element { e.Changed(); return e; }
+        public IEnumerator GetEnumerator() { return document.OfType<Elements.Material>().GetEnumerator(); }
     }
 
     /// <summary>Where an element stands.</summary>
@@ -193,15 +180,14 @@ namespace Autodesk.Revit
 
     public class LocationCurve : Location
     {
-        public LocationCurve(Geometry.Curve curve) { Curve = curve; }
-        public Geometry.Curve Curve { get; set; }
+        internal LocationCurve(Geometry.Curve curve) { Curve = curve; }
+        public Geometry.Curve Curve { get; private set; }
     }
 
     public class LocationPoint : Location
     {
-        public LocationPoint(Geometry.XYZ point, double rotation) { Point = point; Rotation = rotation; }
-        public Geometry.XYZ Point { get; set; }
-        public double Rotation { get; set; }
+        internal LocationPoint(Geometry.XYZ point) { Point = point; }
+        public Geometry.XYZ Point { get; private set; }
     }
 
     /// <summary>Holds back regeneration while a batch of changes is made (nothing to hold here).</summary>
@@ -214,6 +200,7 @@ namespace Autodesk.Revit
     /// <summary>How a unit type is shown.</summary>
     public class FormatOptions
     {
+        internal FormatOptions() { }
         public double Rounding { get; set; }
         public Enums.DisplayUnitType Units { get; set; }
         public Enums.UnitSymbolType Unitsymbol { get; set; }
@@ -222,6 +209,7 @@ namespace Autodesk.Revit
     /// <summary>The project's units: format options per unit type.</summary>
     public class ProjectUnit
     {
+        internal ProjectUnit() { }
         private readonly Dictionary<Enums.UnitType, FormatOptions> formats = new Dictionary<Enums.UnitType, FormatOptions>();
         public FormatOptions get_FormatOptions(Enums.UnitType unitType)
         {

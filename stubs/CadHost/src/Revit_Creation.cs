@@ -12,12 +12,12 @@ namespace Autodesk.Revit.Creation
 {
     public class Application
     {
+        internal Application() { }
+
         public Arc NewArc(XYZ center, double radius, double startAngle, double endAngle, XYZ xAxis, XYZ yAxis)
         {
             return new Arc(center, radius, startAngle, endAngle, xAxis, yAxis);
         }
-
-        public Arc NewArc(XYZ start, XYZ end, XYZ pointOnArc) { return Arc.ThroughPoints(start, end, pointOnArc); }
 
         public Line NewLineBound(XYZ start, XYZ end) { return new Line(start, end); }
 
@@ -26,8 +26,6 @@ namespace Autodesk.Revit.Creation
         public CategorySet NewCategorySet() { return new CategorySet(); }
 
         public InstanceBinding NewInstanceBinding(CategorySet categories) { return new InstanceBinding(categories); }
-
-        public TypeBinding NewTypeBinding(CategorySet categories) { return new TypeBinding(categories); }
     }
 
     public class Document
@@ -47,8 +45,7 @@ namespace Autodesk.Revit.Creation
             Rebar r = new Rebar
             {
                 Host = host, ObjectType = barType, StartHook = startHook, EndHook = endHook,
-                StartHookOrientation = startHookOrient, EndHookOrientation = endHookOrient,
-                LayoutRule = RebarLayoutRule.Single, NumberOfBars = 1, Normal = norm
+                StartHookOrientation = startHookOrient, EndHookOrientation = endHookOrient, Normal = norm
             };
             foreach (Curve c in curves) r.curves.Add(c);
             r.RebarShape = ShapeFor(style, r.curves);
@@ -71,7 +68,7 @@ namespace Autodesk.Revit.Creation
         }
 
         /// <summary>Finds the document's shape of that style and number of segments, or adds one.</summary>
-        private RebarShape ShapeFor(RebarStyle style, List<Curve> curves)
+        internal RebarShape ShapeFor(RebarStyle style, List<Curve> curves)
         {
             string name = (style == RebarStyle.StirrupTie ? "T" : "S") + curves.Count.ToString("00");
             RebarShape shape = document.OfType<RebarShape>().Find(s => s.Name == name);

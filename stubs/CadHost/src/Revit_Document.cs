@@ -14,7 +14,7 @@ namespace Autodesk.Revit
         private readonly List<string> deleted = new List<string>();
         private int nextId = 1000;
 
-        public Document()
+        internal Document()
         {
             Create = new Creation.Document(this);
             Settings = new Settings(this);
@@ -51,36 +51,28 @@ namespace Autodesk.Revit
             return elements.Find(e => e.Id.Value == v);
         }
 
-        public Element get_Element(string uniqueId)
-        {
-            return elements.Find(e => e.UniqueId == uniqueId);
-        }
-
         public RebarBarTypeSet RebarBarTypes { get { return new RebarBarTypeSet(OfType<RebarBarType>()); } }
         public RebarHookTypeSet RebarHookTypes { get { return new RebarHookTypeSet(OfType<RebarHookType>()); } }
         public RebarCoverTypeSet RebarCoverTypes { get { return new RebarCoverTypeSet(OfType<RebarCoverType>()); } }
         public RebarShapeSet RebarShapes { get { return new RebarShapeSet(OfType<RebarShape>()); } }
 
-        /// <summary>Removes the element and what it hosts (rebars, openings); returns the ids removed.</summary>
-        public ElementIdSet Delete(Element element)
+        /// <summary>Removes the element and what it hosts (rebars, openings).</summary>
+        public void Delete(Element element)
         {
-            ElementIdSet ids = new ElementIdSet();
-            if (element == null || !elements.Contains(element)) return ids;
-            foreach (Element hosted in elements.FindAll(e => HostOf(e) == element)) foreach (ElementId i in Delete(hosted)) ids.Insert(i);
+            if (element == null || !elements.Contains(element)) return;
+            foreach (Element hosted in elements.FindAll(e => HostOf(e) == element)) Delete(hosted);
             elements.Remove(element);
             Selection.Elements.Erase(element);
             deleted.Add(element.GetType().Name + " " + element.Id.Value + " " + element.Name);
-            ids.Insert(element.Id);
-            return ids;
         }
 
-        public ElementIdSet Delete(ref ElementId id) { return Delete(get_Element(ref id)); }
+        public void Delete(ref ElementId id) { Delete(get_Element(ref id)); }
 
         /// <summary>A family's own document: the family's instances as its elements.</summary>
         public Document EditFamily(Elements.Family family)
         {
             Document d = new Document { Title = family.Name, Application = Application };
-            foreach (Element e in family.NestedInstances) d.Add(e);
+            d.elements.AddRange(family.NestedInstances);
             return d;
         }
 
@@ -124,13 +116,5 @@ namespace Autodesk.Revit
             if (e is Elements.Opening) return ((Elements.Opening)e).Host;
             return null;
         }
-    }
-
-    public class ElementIdSet : System.Collections.IEnumerable
-    {
-        private readonly List<ElementId> items = new List<ElementId>();
-        public int Size { get { return items.Count; } }
-        public bool Insert(ElementId id) { if (items.Contains(id)) return false; items.Add(id); return true; }
-        public System.Collections.IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 }

@@ -10,6 +10,8 @@ namespace Autodesk.Revit
     /// <summary>One element of a document.</summary>
     public class Element : IDisposable
     {
+        internal Element() { }
+
         internal List<Parameter> parameterList = new List<Parameter>();
 
         public ElementId Id { get; internal set; }
@@ -19,13 +21,13 @@ namespace Autodesk.Revit
         public Category Category { get; internal set; }
         public Location Location { get; set; }
         public Symbol ObjectType { get; set; }
-        /// <summary>The level the element stands on.</summary>
-        public Elements.Level Level { get; set; }
 
         /// <summary>The element's shape in the model file; null for elements without geometry.</summary>
         internal Shape Shape { get; set; }
         /// <summary>Set when a run creates or changes the element; the report lists these.</summary>
         internal bool Touched { get; set; }
+        /// <summary>The element's description in the model file it was read from (null for created ones).</summary>
+        internal System.Xml.Linq.XElement Source { get; set; }
 
         public ParameterSet Parameters
         {
@@ -41,17 +43,7 @@ namespace Autodesk.Revit
 
         public Parameter get_Parameter(BuiltInParameter id)
         {
-            Parameter p = parameterList.Find(x => x.BuiltIn == id);
-            return p ?? BuiltInParameters.Derived(this, id);
-        }
-
-        public Parameter get_Parameter(string name)
-        {
-            Parameter p = parameterList.Find(x => x.Definition.Name == name);
-            if (p == null && Document != null)
-                foreach (ExternalDefinition d in Document.ParameterBindings.DefinitionsFor(this))
-                    if (d.Name == name) return get_Parameter(d.GUID);
-            return p;
+            return parameterList.Find(x => x.BuiltIn == id);
         }
 
         /// <summary>A shared parameter: there when its definition is bound to the element's category.</summary>
@@ -67,12 +59,6 @@ namespace Autodesk.Revit
                     return p;
                 }
             return null;
-        }
-
-        public Parameter get_Parameter(Definition definition)
-        {
-            ExternalDefinition e = definition as ExternalDefinition;
-            return e != null ? get_Parameter(e.GUID) : get_Parameter(definition.Name);
         }
 
         /// <summary>The element's geometry, from its shape (see Shape).</summary>
@@ -104,12 +90,16 @@ namespace Autodesk.Revit
     /// <summary>A type (symbol) element.</summary>
     public class Symbol : Element
     {
+        internal Symbol() { }
+
         /// <summary>A copy of this type under a new name, added to the document.</summary>
         public Symbol Duplicate(string name)
         {
             Symbol copy = (Symbol)MemberwiseClone();
             copy.parameterList = parameterList.ConvertAll(p => p.CopyFor(copy));
             copy.Name = name;
+            copy.Id = new ElementId();
+            copy.Source = null;
             Document.Add(copy);
             copy.Changed();
             return copy;
@@ -130,17 +120,17 @@ namespace Autodesk.Revit
         internal BuiltInParameter BuiltIn { get; set; }
         internal Guid Guid { get { ExternalDefinition e = Definition as ExternalDefinition; return e == null ? Guid.Empty : e.GUID; } }
         internal object Value { get { return value; } }
+        /// <summary>Kept in the model file by Save: values read from the file or written by a run.</summary>
+        internal bool Persist { get; set; }
 
         public Definition Definition { get; private set; }
         public StorageType StorageType { get; private set; }
         public bool IsReadOnly { get; internal set; }
-        public bool HasValue { get { return value != null; } }
 
         public double AsDouble() { return value is double ? (double)value : value is int ? (int)value : 0.0; }
         public int AsInteger() { return value is int ? (int)value : value is double ? (int)Math.Round((double)value) : value is ElementId ? ((ElementId)value).Value : 0; }
         public string AsString() { return value == null ? (StorageType == StorageType.String ? "" : null) : value as string ?? (StorageType == StorageType.String ? value.ToString() : null); }
         public ElementId AsElementId() { return value is ElementId ? (ElementId)value : new ElementId(-1); }
-        public string AsValueString() { return value == null ? "" : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture); }
 
         public bool Set(double v) { return Write(StorageType.Double, v); }
         public bool Set(int v) { return Write(StorageType.Integer, v); }
@@ -153,8 +143,8 @@ namespace Autodesk.Revit
             if (StorageType == StorageType.None) StorageType = type;
             if (type != StorageType && !(StorageType == StorageType.Double && type == StorageType.Integer)) return false;
             value = StorageType == StorageType.Double ? Convert.ToDouble(v) : v;
+            Persist = true;
             owner.Changed();
-            BuiltInParameters.Apply(owner, BuiltIn, this);
             return true;
         }
 
@@ -167,7 +157,7 @@ namespace Autodesk.Revit
 
         internal Parameter CopyFor(Element newOwner)
         {
-            Parameter p = new Parameter(newOwner, Definition, StorageType, IsReadOnly) { BuiltIn = BuiltIn };
+            Parameter p = new Parameter(newOwner, Definition, StorageType, IsReadOnly) { BuiltIn = BuiltIn, Persist = Persist };
             p.value = value;
             return p;
         }
@@ -176,8 +166,7 @@ namespace Autodesk.Revit
     public class ParameterSet : IEnumerable
     {
         private readonly List<Parameter> items = new List<Parameter>();
-        public int Size { get { return items.Count; } }
-        public bool Insert(Parameter p) { if (p == null || items.Contains(p)) return false; items.Add(p); return true; }
+        internal void Insert(Parameter p) { if (p != null && !items.Contains(p)) items.Add(p); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 }

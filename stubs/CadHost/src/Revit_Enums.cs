@@ -8,7 +8,7 @@ namespace Autodesk.Revit.Enums
     /// <summary>Kinds of values the project formats.</summary>
     public enum UnitType { UT_Undefined = -2, UT_Custom = -1, UT_Length = 0, UT_Area, UT_Volume, UT_Angle, UT_Number, UT_Force, UT_Stress, UT_Mass, UT_Reinforcement_Length, UT_Reinforcement_Spacing, UT_Reinforcement_Cover, UT_Bar_Diameter }
 
-    public enum UnitSymbolType { UST_NONE, UST_M, UST_CM, UST_MM, UST_FT, UST_IN, UST_DEG }
+    public enum UnitSymbolType { UST_NONE }
 
     public enum DisplayUnitType { DUT_METERS, DUT_CENTIMETERS, DUT_MILLIMETERS, DUT_DECIMAL_FEET, DUT_DECIMAL_INCHES, DUT_DECIMAL_DEGREES, DUT_GENERAL, DUT_SQUARE_METERS, DUT_CUBIC_METERS, DUT_KILONEWTONS, DUT_MEGAPASCALS, DUT_KILOGRAMS_MASS }
 

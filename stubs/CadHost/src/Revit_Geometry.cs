@@ -17,23 +17,16 @@ namespace Autodesk.Revit.Geometry
         public XYZ(double x, double y, double z) { X = x; Y = y; Z = z; }
         public XYZ(XYZ source) { X = source.X; Y = source.Y; Z = source.Z; }
 
-        public double Distance(XYZ other) { return (this - other).Length; }
-        public double Length { get { return Math.Sqrt(X * X + Y * Y + Z * Z); } }
-        public double DotProduct(XYZ v) { return X * v.X + Y * v.Y + Z * v.Z; }
-        public XYZ CrossProduct(XYZ v) { return new XYZ(Y * v.Z - Z * v.Y, Z * v.X - X * v.Z, X * v.Y - Y * v.X); }
-        public XYZ Normalized
-        {
-            get { double l = Length; return l < 1e-12 ? new XYZ(this) : new XYZ(X / l, Y / l, Z / l); }
-        }
+        public double Distance(XYZ other) { return Sub(this, other).Length; }
 
-        public static XYZ operator +(XYZ a, XYZ b) { return new XYZ(a.X + b.X, a.Y + b.Y, a.Z + b.Z); }
-        public static XYZ operator -(XYZ a, XYZ b) { return new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z); }
-        public static XYZ operator -(XYZ a) { return new XYZ(-a.X, -a.Y, -a.Z); }
-        public static XYZ operator *(XYZ a, double k) { return new XYZ(a.X * k, a.Y * k, a.Z * k); }
-        public static XYZ operator *(double k, XYZ a) { return new XYZ(a.X * k, a.Y * k, a.Z * k); }
-        public static XYZ operator /(XYZ a, double k) { return new XYZ(a.X / k, a.Y / k, a.Z / k); }
-
-        internal bool AlmostEquals(XYZ o) { return Distance(o) < 1e-9; }
+        // vector math the stand-in itself uses
+        internal double Length { get { return Math.Sqrt(X * X + Y * Y + Z * Z); } }
+        internal double Dot(XYZ v) { return X * v.X + Y * v.Y + Z * v.Z; }
+        internal XYZ Cross(XYZ v) { return new XYZ(Y * v.Z - Z * v.Y, Z * v.X - X * v.Z, X * v.Y - Y * v.X); }
+        internal XYZ Unit() { double l = Length; return l < 1e-12 ? new XYZ(this) : new XYZ(X / l, Y / l, Z / l); }
+        internal static XYZ Add(XYZ a, XYZ b) { return new XYZ(a.X + b.X, a.Y + b.Y, a.Z + b.Z); }
+        internal static XYZ Sub(XYZ a, XYZ b) { return new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z); }
+        internal static XYZ Mul(XYZ a, double k) { return new XYZ(a.X * k, a.Y * k, a.Z * k); }
 
         public override string ToString()
         {
@@ -51,9 +44,7 @@ namespace Autodesk.Revit.Geometry
         public int Size { get { return items.Count; } }
         public XYZ this[int index] { get { return items[index]; } set { items[index] = value; } }
         public void Append(XYZ point) { items.Add(point); }
-        public void Insert(XYZ point, int index) { items.Insert(index, point); }
         public void Clear() { items.Clear(); }
-        public bool IsEmpty { get { return items.Count == 0; } }
         public void Dispose() { items.Clear(); }
         public IEnumerator<XYZ> GetEnumerator() { return items.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return items.GetEnumerator(); }
@@ -67,15 +58,16 @@ namespace Autodesk.Revit.Geometry
     public class GeometryObjectArray : IEnumerable
     {
         private readonly List<GeometryObject> items = new List<GeometryObject>();
+        internal GeometryObjectArray() { }
         public int Size { get { return items.Count; } }
-        public GeometryObject this[int index] { get { return items[index]; } }
-        public void Append(GeometryObject item) { items.Add(item); }
+        internal void Append(GeometryObject item) { items.Add(item); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
     /// <summary>The geometry of one element: curves, solids and instances.</summary>
     public class Element
     {
+        internal Element() { }
         private readonly GeometryObjectArray objects = new GeometryObjectArray();
         public GeometryObjectArray Objects { get { return objects; } }
     }
@@ -87,20 +79,17 @@ namespace Autodesk.Revit.Geometry
         public XYZ BasisZ { get; set; }
         public XYZ Origin { get; set; }
 
-        public Transform()
+        internal Transform()
         {
             BasisX = new XYZ(1, 0, 0); BasisY = new XYZ(0, 1, 0); BasisZ = new XYZ(0, 0, 1); Origin = new XYZ();
         }
-        public Transform(XYZ origin, XYZ basisX, XYZ basisY, XYZ basisZ)
+        internal Transform(XYZ origin, XYZ basisX, XYZ basisY, XYZ basisZ)
         {
             Origin = origin; BasisX = basisX; BasisY = basisY; BasisZ = basisZ;
         }
-        public static Transform Identity { get { return new Transform(); } }
 
-        public XYZ OfVector(XYZ v) { return BasisX * v.X + BasisY * v.Y + BasisZ * v.Z; }
-        public XYZ OfPoint(XYZ p) { return Origin + OfVector(p); }
-        /// <summary>World point to this frame (orthonormal bases).</summary>
-        public XYZ ToLocal(XYZ p) { XYZ d = p - Origin; return new XYZ(d.DotProduct(BasisX), d.DotProduct(BasisY), d.DotProduct(BasisZ)); }
+        internal XYZ OfVector(XYZ v) { return XYZ.Add(XYZ.Add(XYZ.Mul(BasisX, v.X), XYZ.Mul(BasisY, v.Y)), XYZ.Mul(BasisZ, v.Z)); }
+        internal XYZ OfPoint(XYZ p) { return XYZ.Add(Origin, OfVector(p)); }
     }
 
     /// <summary>A curve; a bare Curve() is an empty placeholder the parts overwrite.</summary>
@@ -115,11 +104,10 @@ namespace Autodesk.Revit.Geometry
     public class Line : Curve
     {
         private readonly XYZ start, end;
-        public Line(XYZ start, XYZ end) { this.start = new XYZ(start); this.end = new XYZ(end); }
+        internal Line(XYZ start, XYZ end) { this.start = new XYZ(start); this.end = new XYZ(end); }
         public override XYZ get_EndPoint(int index) { return new XYZ(index == 0 ? start : end); }
         public override XYZArray Tessellate() { return new XYZArray(new[] { new XYZ(start), new XYZ(end) }); }
         public override double Length { get { return start.Distance(end); } }
-        public XYZ Direction { get { return (end - start).Normalized; } }
         internal override GeometryObject Transformed(Transform t) { return new Line(t.OfPoint(start), t.OfPoint(end)); }
     }
 
@@ -131,47 +119,22 @@ namespace Autodesk.Revit.Geometry
 
         public Arc() : this(new XYZ(), 0, 0, 0, new XYZ(1, 0, 0), new XYZ(0, 1, 0)) { }
 
-        public Arc(XYZ center, double radius, double startAngle, double endAngle, XYZ xAxis, XYZ yAxis)
+        internal Arc(XYZ center, double radius, double startAngle, double endAngle, XYZ xAxis, XYZ yAxis)
         {
             this.center = new XYZ(center); this.radius = radius;
             this.startAngle = startAngle; this.endAngle = endAngle;
-            xDir = xAxis.Normalized; yDir = yAxis.Normalized;
-        }
-
-        /// <summary>The arc through three points: start, end and one point on it.</summary>
-        public static Arc ThroughPoints(XYZ start, XYZ end, XYZ onArc)
-        {
-            XYZ a = start, b = onArc, c = end;
-            XYZ ab = b - a, ac = c - a;
-            XYZ n = ab.CrossProduct(ac);
-            double n2 = n.DotProduct(n);
-            if (n2 < 1e-18) return null;
-            XYZ toCenter = (n.CrossProduct(ab) * ac.DotProduct(ac) + ac.CrossProduct(n) * ab.DotProduct(ab)) / (2 * n2);
-            XYZ center = a + toCenter;
-            double r = toCenter.Length;
-            XYZ x = (a - center).Normalized;
-            XYZ y = n.Normalized.CrossProduct(x);
-            double end2 = AngleOf(c - center, x, y);
-            return new Arc(center, r, 0, end2, x, y);
-        }
-
-        private static double AngleOf(XYZ v, XYZ x, XYZ y)
-        {
-            double ang = Math.Atan2(v.DotProduct(y), v.DotProduct(x));
-            if (ang < 0) ang += 2 * Math.PI;
-            return ang;
+            xDir = xAxis.Unit(); yDir = yAxis.Unit();
         }
 
         public XYZ Center { get { return new XYZ(center); } }
         public double Radius { get { return radius; } }
-        public XYZ XDirection { get { return new XYZ(xDir); } }
-        public XYZ YDirection { get { return new XYZ(yDir); } }
-        public XYZ Normal { get { return xDir.CrossProduct(yDir); } }
-        public double StartAngle { get { return startAngle; } }
-        public double EndAngle { get { return endAngle; } }
+        internal XYZ XDirection { get { return new XYZ(xDir); } }
+        internal XYZ YDirection { get { return new XYZ(yDir); } }
+        internal double StartAngle { get { return startAngle; } }
+        internal double EndAngle { get { return endAngle; } }
         public override double Length { get { return radius * Math.Abs(endAngle - startAngle); } }
 
-        internal XYZ PointAt(double angle) { return center + xDir * (radius * Math.Cos(angle)) + yDir * (radius * Math.Sin(angle)); }
+        internal XYZ PointAt(double angle) { return XYZ.Add(center, XYZ.Add(XYZ.Mul(xDir, radius * Math.Cos(angle)), XYZ.Mul(yDir, radius * Math.Sin(angle)))); }
         public override XYZ get_EndPoint(int index) { return PointAt(index == 0 ? startAngle : endAngle); }
 
         /// <summary>Points along the arc, about one every 10 degrees, ends included.</summary>
@@ -196,22 +159,19 @@ namespace Autodesk.Revit.Geometry
         public Curve this[int index] { get { return items[index]; } }
         public void Append(Curve curve) { items.Add(curve); }
         public void Clear() { items.Clear(); }
-        public bool IsEmpty { get { return items.Count == 0; } }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
-    public class CurveArrArray : IEnumerable
+    public class CurveArrArray
     {
         private readonly List<CurveArray> items = new List<CurveArray>();
         public int Size { get { return items.Count; } }
         public CurveArray this[int index] { get { return items[index]; } }
-        public void Append(CurveArray loop) { items.Add(loop); }
-        public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
     public class Plane
     {
-        public Plane(XYZ normal, XYZ origin) { Normal = normal.Normalized; Origin = origin; Frame(); }
+        internal Plane(XYZ normal, XYZ origin) { Normal = normal.Unit(); Origin = origin; Frame(); }
         public XYZ Normal { get; private set; }
         public XYZ Origin { get; private set; }
         public XYZ XVec { get; private set; }
@@ -220,10 +180,8 @@ namespace Autodesk.Revit.Geometry
         private void Frame()
         {
             XYZ helper = Math.Abs(Normal.Z) < 0.9 ? new XYZ(0, 0, 1) : new XYZ(1, 0, 0);
-            XVec = helper.CrossProduct(Normal).Normalized;
-            if (Math.Abs(Normal.Z) > 0.9) XVec = new XYZ(1, 0, 0) - Normal * Normal.X;
-            XVec = XVec.Normalized;
-            YVec = Normal.CrossProduct(XVec);
+            XVec = helper.Cross(Normal).Unit();
+            YVec = Normal.Cross(XVec);
         }
     }
 
@@ -235,7 +193,7 @@ namespace Autodesk.Revit.Geometry
 
     public class Options
     {
-        public enum DetailLevels { Coarse, Medium, Fine }
+        public enum DetailLevels { Fine }
         public bool ComputeReferences { get; set; }
         public DetailLevels DetailLevel { get; set; }
     }
@@ -253,25 +211,23 @@ namespace Autodesk.Revit.Geometry
         private readonly Curve curve;
         internal Edge(Curve curve) { this.curve = curve; }
         public XYZArray Tessellate() { return curve.Tessellate(); }
-        public Curve AsCurve() { return curve; }
         internal override GeometryObject Transformed(Transform t) { return new Edge((Curve)curve.Transformed(t)); }
     }
 
     public class EdgeArray : IEnumerable
     {
         private readonly List<Edge> items = new List<Edge>();
+        internal EdgeArray() { }
         public int Size { get { return items.Count; } }
-        public Edge this[int index] { get { return items[index]; } }
-        public void Append(Edge edge) { items.Add(edge); }
+        internal void Append(Edge edge) { items.Add(edge); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
     public class EdgeArrayArray : IEnumerable
     {
         private readonly List<EdgeArray> items = new List<EdgeArray>();
-        public int Size { get { return items.Count; } }
-        public EdgeArray this[int index] { get { return items[index]; } }
-        public void Append(EdgeArray loop) { items.Add(loop); }
+        internal EdgeArrayArray() { }
+        internal void Append(EdgeArray loop) { items.Add(loop); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
@@ -306,9 +262,9 @@ namespace Autodesk.Revit.Geometry
 
     public class PlanarFace : Face
     {
-        internal PlanarFace(XYZ origin, XYZ normal) { Origin = origin; Normal = normal.Normalized; }
+        internal PlanarFace(XYZ origin, XYZ normal) { Origin = origin; Normal = normal.Unit(); }
         public XYZ Normal { get; private set; }
-        public XYZ Origin { get; private set; }
+        internal XYZ Origin { get; private set; }
         internal override GeometryObject Transformed(Transform t)
         {
             PlanarFace f = new PlanarFace(t.OfPoint(Origin), t.OfVector(Normal));
@@ -319,10 +275,10 @@ namespace Autodesk.Revit.Geometry
 
     public class CylindricalFace : Face
     {
-        internal CylindricalFace(XYZ origin, XYZ axis, double radius) { Origin = origin; Axis = axis.Normalized; Radius = radius; }
-        public XYZ Origin { get; private set; }
+        internal CylindricalFace(XYZ origin, XYZ axis, double radius) { Origin = origin; Axis = axis.Unit(); Radius = radius; }
+        internal XYZ Origin { get; private set; }
         public XYZ Axis { get; private set; }
-        public double Radius { get; private set; }
+        internal double Radius { get; private set; }
         internal override GeometryObject Transformed(Transform t)
         {
             CylindricalFace f = new CylindricalFace(t.OfPoint(Origin), t.OfVector(Axis), Radius);
@@ -345,6 +301,7 @@ namespace Autodesk.Revit.Geometry
         private readonly FaceArray faces = new FaceArray();
         private readonly EdgeArray edges = new EdgeArray();
         internal double volume;
+        internal Solid() { }
 
         public FaceArray Faces { get { return faces; } }
         public EdgeArray Edges { get { return edges; } }

@@ -8,96 +8,107 @@ using System.IO;
 
 namespace Autodesk.Revit.Parameters
 {
-    /// <summary>Built-in parameter ids. The numbers the parts write as casts keep their meaning here:
-    /// -1017012 bar count, -1017013 bar spacing, -1013435/-1013436/-1013437 top/bottom/other cover type,
-    /// -1001364 a foundation's cover distance, -1002108 the host of area reinforcement.</summary>
+    /// <summary>Built-in parameter ids. The parts name some values under several names and write others as
+    /// numbers; names that stand for one value are given the same number here, so a value set under one
+    /// name reads back under the others.</summary>
     public enum BuiltInParameter
     {
-        INVALID = 0,
-        CLEAR_COVER = -1100001,
-        CLEAR_COVER_BOTTOM = -1013436,
-        CLEAR_COVER_EXTERIOR = -1100002,
-        CLEAR_COVER_INTERIOR = -1100003,
-        CLEAR_COVER_OTHER = -1013437,
-        CLEAR_COVER_TOP = -1013435,
-        FAMILY_BASE_LEVEL_OFFSET_PARAM = -1100004,
-        FAMILY_BASE_LEVEL_PARAM = -1100005,
-        FAMILY_LEVEL_PARAM = -1100006,
-        FAMILY_TOP_LEVEL_OFFSET_PARAM = -1100007,
-        FAMILY_TOP_LEVEL_PARAM = -1100008,
-        INSTANCE_ELEVATION_PARAM = -1100009,
-        INSTANCE_REFERENCE_LEVEL_PARAM = -1100010,
-        REBAR_ARRAY_QUANTITY = -1100011,
-        REBAR_ARRAY_SPACING = -1100012,
-        REBAR_BAR_DIAMETER = -1100013,
-        REBAR_BAR_MATERIAL = -1100014,
-        REBAR_BAR_STIRRUP_DIAMETER = -1100015,
-        REBAR_BAR_TIE_DIAMETER = -1100016,
-        REBAR_ELEM_BAR_SPACING = -1017013,
-        REBAR_ELEM_HOOK_ORIENTATION = -1100017,
-        REBAR_ELEM_HOOK_START_ANGLE = -1100018,
-        REBAR_ELEM_LAYOUT_RULE = -1100019,
-        REBAR_ELEM_LENGTH = -1100020,
-        REBAR_ELEM_LOW_LEVEL = -1100021,
-        REBAR_ELEM_QUANTITY_OF_BARS = -1017012,
-        REBAR_ELEM_WORKPLANE = -1100022,
-        REBAR_HOOK_FACTOR = -1100023,
-        REBAR_HOOK_ORIENTATION = -1100024,
-        REBAR_HOOK_ORIENTATION_VARIABLE = -1100025,
-        REBAR_NUMBER = -1100026,
-        REBAR_SHAPE = -1100027,
-        REBAR_SHAPE_DRIVER = -1100028,
-        REBAR_SYSTEM_ACTIVE_BOTTOM_DIR_1 = -1100029,
-        REBAR_SYSTEM_ACTIVE_BOTTOM_DIR_2 = -1100030,
-        REBAR_SYSTEM_ACTIVE_TOP_DIR_1 = -1100031,
-        REBAR_SYSTEM_ACTIVE_TOP_DIR_2 = -1100032,
-        REBAR_SYSTEM_ARRAY_HOST_ID = -1100033,
-        REBAR_SYSTEM_BAR_ON_MAJOR_NUMBER = -1100034,
-        REBAR_SYSTEM_BAR_ON_MAJOR_NUMBER2 = -1100035,
-        REBAR_SYSTEM_BAR_ON_MINOR_NUMBER = -1100036,
-        REBAR_SYSTEM_BAR_ON_MINOR_NUMBER2 = -1100037,
-        REBAR_SYSTEM_BAR_TYPE_BOTTOM_DIR_1 = -1100038,
-        REBAR_SYSTEM_BAR_TYPE_BOTTOM_DIR_2 = -1100039,
-        REBAR_SYSTEM_BAR_TYPE_TOP_DIR_1 = -1100040,
-        REBAR_SYSTEM_BAR_TYPE_TOP_DIR_2 = -1100041,
-        REBAR_SYSTEM_HOOK_TYPE_BOTTOM_DIR_1 = -1100042,
-        REBAR_SYSTEM_HOOK_TYPE_BOTTOM_DIR_2 = -1100043,
-        REBAR_SYSTEM_HOOK_TYPE_TOP_DIR_1 = -1100044,
-        REBAR_SYSTEM_HOOK_TYPE_TOP_DIR_2 = -1100045,
-        REBAR_SYSTEM_MAJOR_BAR_SPACING = -1100046,
-        REBAR_SYSTEM_MAJOR_BAR_SPACING2 = -1100047,
-        REBAR_SYSTEM_MAJOR_BAR_SPACING_TYPE = -1100048,
-        REBAR_SYSTEM_MAJOR_BAR_SPACING_TYPE2 = -1100049,
-        REBAR_SYSTEM_MAJOR_BAR_TYPE = -1100050,
-        REBAR_SYSTEM_MAJOR_BAR_TYPE2 = -1100051,
-        REBAR_SYSTEM_MINOR_BAR_SPACING = -1100052,
-        REBAR_SYSTEM_MINOR_BAR_SPACING2 = -1100053,
-        REBAR_SYSTEM_MINOR_BAR_SPACING_TYPE = -1100054,
-        REBAR_SYSTEM_MINOR_BAR_SPACING_TYPE2 = -1100055,
-        REBAR_SYSTEM_MINOR_BAR_TYPE = -1100056,
-        REBAR_SYSTEM_MINOR_BAR_TYPE2 = -1100057,
-        REBAR_SYSTEM_SPACING_BOTTOM_DIR_1 = -1100058,
-        REBAR_SYSTEM_SPACING_BOTTOM_DIR_2 = -1100059,
-        REBAR_SYSTEM_SPACING_TOP_DIR_1 = -1100060,
-        REBAR_SYSTEM_SPACING_TOP_DIR_2 = -1100061,
-        ROOM_LEVEL_ID = -1100062,
-        ROOM_LOWER_OFFSET = -1100063,
-        STRUCTURAL_BEAM_END0_ELEVATION = -1100064,
-        STRUCTURAL_BEAM_END1_ELEVATION = -1100065,
-        SYMBOL_FAMILY_NAME_PARAM = -1100066,
-        SYMBOL_NAME_PARAM = -1100067,
-        WALL_BASE_CONSTRAINT = -1100068,
-        WALL_BASE_OFFSET = -1100069,
-        WALL_HEIGHT_TYPE = -1100070,
-        WALL_TOP_OFFSET = -1100071,
-        REBAR_HOOK_ANGLE = -1100072,
-        FOUNDATION_COVER = -1001364,
+        // type names
+        SYMBOL_NAME_PARAM = -1002001,
+        SYMBOL_FAMILY_NAME_PARAM = -1002002,
+        // levels and offsets of instances, walls and floors
+        FAMILY_LEVEL_PARAM = -1001100,
+        FAMILY_BASE_LEVEL_PARAM = -1001101,
+        FAMILY_BASE_LEVEL_OFFSET_PARAM = -1001102,
+        FAMILY_TOP_LEVEL_PARAM = -1001103,
+        FAMILY_TOP_LEVEL_OFFSET_PARAM = -1001104,
+        INSTANCE_REFERENCE_LEVEL_PARAM = -1001105,
+        INSTANCE_ELEVATION_PARAM = -1001106,
+        STRUCTURAL_BEAM_END0_ELEVATION = -1001110,
+        STRUCTURAL_BEAM_END1_ELEVATION = -1001111,
+        WALL_BASE_CONSTRAINT = -1001120,
+        WALL_BASE_OFFSET = -1001121,
+        WALL_HEIGHT_TYPE = -1001122,
+        WALL_TOP_OFFSET = -1001123,
+        ROOM_LEVEL_ID = -1001130,
+        ROOM_LOWER_OFFSET = -1001131,
+        /// <summary>The host of area reinforcement (an element id).</summary>
         HOST_ID_PARAM = -1002108,
+        REBAR_SYSTEM_ARRAY_HOST_ID = -1002108,
+        // cover types of a host's faces (element ids of cover types)
+        CLEAR_COVER_TOP = -1013435,
+        CLEAR_COVER_BOTTOM = -1013436,
+        CLEAR_COVER_OTHER = -1013437,
+        CLEAR_COVER_EXTERIOR = -1013438,
+        CLEAR_COVER_INTERIOR = -1013439,
+        CLEAR_COVER = -1013440,
+        // bar types
+        REBAR_BAR_DIAMETER = -1017000,
+        /// <summary>Bar style of a bar type: element id -2009000 is standard, any other stirrup/tie.</summary>
+        REBAR_SHAPE = -1017002,
+        REBAR_BAR_STIRRUP_DIAMETER = -1017010,
+        REBAR_BAR_TIE_DIAMETER = -1017019,
+        REBAR_BAR_MATERIAL = -1017020,
+        // hook types
+        /// <summary>Hook angle (radians).</summary>
+        REBAR_HOOK_FACTOR = -1017003,
+        /// <summary>Hook extension in bar diameters.</summary>
+        REBAR_HOOK_ORIENTATION = -1017004,
+        /// <summary>Hook style: 1 stirrup/tie, 0 standard.</summary>
+        REBAR_HOOK_ORIENTATION_VARIABLE = -1017017,
+        // rebar sets: layout rule, number of bars, spacing
+        REBAR_ELEM_LAYOUT_RULE = -1017011,
+        REBAR_SHAPE_DRIVER = -1017011,
+        REBAR_ELEM_QUANTITY_OF_BARS = -1017012,
+        REBAR_ARRAY_QUANTITY = -1017012,
+        REBAR_ELEM_WORKPLANE = -1017012,
+        REBAR_NUMBER = -1017012,
+        REBAR_ELEM_HOOK_START_ANGLE = -1017012,
+        REBAR_ELEM_BAR_SPACING = -1017013,
+        REBAR_ARRAY_SPACING = -1017013,
+        REBAR_ELEM_LOW_LEVEL = -1017013,
+        REBAR_ELEM_HOOK_ORIENTATION = -1017013,
+        /// <summary>Length of one bar.</summary>
+        REBAR_ELEM_LENGTH = -1017014,
+        // area reinforcement: four layers (top and bottom, two directions each)
+        REBAR_SYSTEM_ACTIVE_TOP_DIR_1 = -1018200,
+        REBAR_SYSTEM_ACTIVE_TOP_DIR_2 = -1018203,
+        REBAR_SYSTEM_ACTIVE_BOTTOM_DIR_1 = -1018204,
+        REBAR_SYSTEM_ACTIVE_BOTTOM_DIR_2 = -1018205,
+        REBAR_SYSTEM_BAR_TYPE_TOP_DIR_1 = -1018206,
+        REBAR_SYSTEM_BAR_TYPE_TOP_DIR_2 = -1018207,
+        REBAR_SYSTEM_BAR_TYPE_BOTTOM_DIR_1 = -1018208,
+        REBAR_SYSTEM_BAR_TYPE_BOTTOM_DIR_2 = -1018209,
+        REBAR_SYSTEM_HOOK_TYPE_TOP_DIR_1 = -1018214,
+        REBAR_SYSTEM_HOOK_TYPE_TOP_DIR_2 = -1018215,
+        REBAR_SYSTEM_HOOK_TYPE_BOTTOM_DIR_1 = -1018216,
+        REBAR_SYSTEM_HOOK_TYPE_BOTTOM_DIR_2 = -1018217,
+        REBAR_SYSTEM_SPACING_TOP_DIR_1 = -1018222,
+        REBAR_SYSTEM_SPACING_TOP_DIR_2 = -1018223,
+        REBAR_SYSTEM_SPACING_BOTTOM_DIR_1 = -1018224,
+        REBAR_SYSTEM_SPACING_BOTTOM_DIR_2 = -1018225,
+        // area reinforcement described as major and minor bars, on two faces
+        REBAR_SYSTEM_MAJOR_BAR_TYPE = -1018300,
+        REBAR_SYSTEM_MAJOR_BAR_SPACING = -1018301,
+        REBAR_SYSTEM_MAJOR_BAR_SPACING_TYPE = -1018302,
+        REBAR_SYSTEM_BAR_ON_MAJOR_NUMBER = -1018303,
+        REBAR_SYSTEM_MINOR_BAR_TYPE = -1018304,
+        REBAR_SYSTEM_MINOR_BAR_SPACING = -1018305,
+        REBAR_SYSTEM_MINOR_BAR_SPACING_TYPE = -1018306,
+        REBAR_SYSTEM_BAR_ON_MINOR_NUMBER = -1018307,
+        REBAR_SYSTEM_MAJOR_BAR_TYPE2 = -1018310,
+        REBAR_SYSTEM_MAJOR_BAR_SPACING2 = -1018311,
+        REBAR_SYSTEM_MAJOR_BAR_SPACING_TYPE2 = -1018312,
+        REBAR_SYSTEM_BAR_ON_MAJOR_NUMBER2 = -1018313,
+        REBAR_SYSTEM_MINOR_BAR_TYPE2 = -1018314,
+        REBAR_SYSTEM_MINOR_BAR_SPACING2 = -1018315,
+        REBAR_SYSTEM_MINOR_BAR_SPACING_TYPE2 = -1018316,
+        REBAR_SYSTEM_BAR_ON_MINOR_NUMBER2 = -1018317,
     }
 
     public enum StorageType { None, Integer, Double, String, ElementId }
 
-    public enum ParameterType { Invalid, Text, Integer, Number, Length, Area, Volume, Angle, YesNo, Material, URL }
+    public enum ParameterType { Text, Material }
 
     public abstract class Definition
     {
@@ -106,7 +117,7 @@ namespace Autodesk.Revit.Parameters
     }
 
     /// <summary>A parameter defined by the host itself (built-in or from the model file).</summary>
-    public class InternalDefinition : Definition
+    internal class InternalDefinition : Definition
     {
         internal InternalDefinition(string name) { Name = name; ParameterType = ParameterType.Text; }
     }
@@ -114,50 +125,39 @@ namespace Autodesk.Revit.Parameters
     /// <summary>A shared parameter: name and GUID from a shared-parameter file.</summary>
     public class ExternalDefinition : Definition
     {
-        internal ExternalDefinition(Guid guid, string name, ParameterType type, DefinitionGroup group)
+        internal ExternalDefinition(Guid guid, string name, ParameterType type)
         {
-            GUID = guid; Name = name; ParameterType = type; OwnerGroup = group;
+            GUID = guid; Name = name; ParameterType = type;
         }
         public Guid GUID { get; private set; }
-        public DefinitionGroup OwnerGroup { get; private set; }
     }
 
     public class Definitions : IEnumerable
     {
         private readonly List<ExternalDefinition> items = new List<ExternalDefinition>();
-        private readonly DefinitionGroup group;
-        internal Definitions(DefinitionGroup group) { this.group = group; }
+        internal Definitions() { }
         public int Size { get { return items.Count; } }
-        public Definition get_Item(string name) { return items.Find(d => d.Name == name); }
-        /// <summary>Adds a definition with a new GUID and writes the file.</summary>
-        public Definition Create(string name, ParameterType type)
-        {
-            ExternalDefinition d = new ExternalDefinition(Guid.NewGuid(), name, type, group);
-            items.Add(d);
-            group.File.Write();
-            return d;
-        }
         internal void Add(ExternalDefinition d) { items.Add(d); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
     public class DefinitionGroup
     {
-        internal DefinitionGroup(string name, DefinitionFile file) { Name = name; File = file; Definitions = new Definitions(this); }
+        internal DefinitionGroup(string name) { Name = name; Definitions = new Definitions(); }
         public string Name { get; private set; }
         public Definitions Definitions { get; private set; }
-        internal DefinitionFile File { get; private set; }
     }
 
     public class DefinitionGroups : IEnumerable
     {
         private readonly List<DefinitionGroup> items = new List<DefinitionGroup>();
-        private readonly DefinitionFile file;
-        internal DefinitionGroups(DefinitionFile file) { this.file = file; }
-        public int Size { get { return items.Count; } }
-        public DefinitionGroup get_Item(string name) { return items.Find(g => g.Name == name); }
-        public DefinitionGroup Create(string name) { DefinitionGroup g = new DefinitionGroup(name, file); items.Add(g); file.Write(); return g; }
-        internal DefinitionGroup GetOrAdd(string name) { DefinitionGroup g = get_Item(name); if (g == null) { g = new DefinitionGroup(name, file); items.Add(g); } return g; }
+        internal DefinitionGroups() { }
+        internal DefinitionGroup GetOrAdd(string name)
+        {
+            DefinitionGroup g = items.Find(x => x.Name == name);
+            if (g == null) { g = new DefinitionGroup(name); items.Add(g); }
+            return g;
+        }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
@@ -165,13 +165,12 @@ namespace Autodesk.Revit.Parameters
     /// <c>GROUP name</c> and <c>PARAM guid name type group</c>; lines starting with # are comments.</summary>
     public class DefinitionFile
     {
-        private DefinitionFile(string path) { Filename = path; Groups = new DefinitionGroups(this); }
-        public string Filename { get; private set; }
+        private DefinitionFile() { Groups = new DefinitionGroups(); }
         public DefinitionGroups Groups { get; private set; }
 
         internal static DefinitionFile Open(string path)
         {
-            DefinitionFile f = new DefinitionFile(path);
+            DefinitionFile f = new DefinitionFile();
             if (!System.IO.File.Exists(path)) return f;
             foreach (string raw in System.IO.File.ReadAllLines(path))
             {
@@ -184,45 +183,28 @@ namespace Autodesk.Revit.Parameters
                     DefinitionGroup g = f.Groups.GetOrAdd(p[4]);
                     ParameterType t;
                     if (!Enum.TryParse(p[3], true, out t)) t = ParameterType.Text;
-                    g.Definitions.Add(new ExternalDefinition(new Guid(p[1]), p[2], t, g));
+                    g.Definitions.Add(new ExternalDefinition(new Guid(p[1]), p[2], t));
                 }
             }
             return f;
         }
-
-        internal void Write()
-        {
-            List<string> lines = new List<string> { "# shared parameters (CAD host stand-in): GROUP name / PARAM guid name type group" };
-            foreach (DefinitionGroup g in Groups) lines.Add("GROUP\t" + g.Name);
-            foreach (DefinitionGroup g in Groups)
-                foreach (ExternalDefinition d in g.Definitions) lines.Add(string.Join("\t", "PARAM", d.GUID.ToString(), d.Name, d.ParameterType.ToString(), g.Name));
-            System.IO.File.WriteAllLines(Filename, lines.ToArray());
-        }
     }
 
-    public abstract class Binding { }
+    public abstract class Binding { internal Binding() { } }
 
     /// <summary>Binds definitions to every element of the given categories.</summary>
     public class InstanceBinding : Binding
     {
-        public InstanceBinding(CategorySet categories) { Categories = categories ?? new CategorySet(); }
-        public CategorySet Categories { get; set; }
-    }
-
-    public class TypeBinding : Binding
-    {
-        public TypeBinding(CategorySet categories) { Categories = categories ?? new CategorySet(); }
-        public CategorySet Categories { get; set; }
+        internal InstanceBinding(CategorySet categories) { Categories = categories ?? new CategorySet(); }
+        internal CategorySet Categories { get; private set; }
     }
 
     /// <summary>The document's shared-parameter bindings.</summary>
-    public class BindingMap : IEnumerable
+    public class BindingMap
     {
         private readonly Document document;
         private readonly Dictionary<Guid, KeyValuePair<ExternalDefinition, Binding>> items = new Dictionary<Guid, KeyValuePair<ExternalDefinition, Binding>>();
         internal BindingMap(Document document) { this.document = document; }
-
-        public int Size { get { return items.Count; } }
 
         public bool Insert(Definition definition, Binding binding)
         {
@@ -230,12 +212,6 @@ namespace Autodesk.Revit.Parameters
             if (d == null || binding == null || items.ContainsKey(d.GUID)) return false;
             items[d.GUID] = new KeyValuePair<ExternalDefinition, Binding>(d, binding);
             return true;
-        }
-
-        public bool ReInsert(Definition definition, Binding binding)
-        {
-            Remove(definition);
-            return Insert(definition, binding);
         }
 
         /// <summary>Unbinds the definition; the values elements hold for it are dropped.</summary>
@@ -247,12 +223,6 @@ namespace Autodesk.Revit.Parameters
             return true;
         }
 
-        public bool Contains(Definition definition)
-        {
-            ExternalDefinition d = definition as ExternalDefinition;
-            return d != null && items.ContainsKey(d.GUID);
-        }
-
         /// <summary>The definitions bound to the element's category.</summary>
         internal IEnumerable<ExternalDefinition> DefinitionsFor(Element e)
         {
@@ -260,14 +230,10 @@ namespace Autodesk.Revit.Parameters
             foreach (KeyValuePair<ExternalDefinition, Binding> kv in items.Values)
             {
                 InstanceBinding ib = kv.Value as InstanceBinding;
-                TypeBinding tb = kv.Value as TypeBinding;
-                CategorySet cats = ib != null ? ib.Categories : tb != null ? tb.Categories : null;
-                if (cats != null && cats.Contains(e.Category)) yield return kv.Key;
+                if (ib != null && ib.Categories.Contains(e.Category)) yield return kv.Key;
             }
         }
 
         internal IEnumerable<KeyValuePair<ExternalDefinition, Binding>> Entries { get { return items.Values; } }
-
-        public IEnumerator GetEnumerator() { return items.Values.GetEnumerator(); }
     }
 }

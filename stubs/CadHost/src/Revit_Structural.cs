@@ -5,7 +5,7 @@ using Autodesk.Revit.Geometry;
 
 namespace Autodesk.Revit.Structural
 {
-    public abstract class AnalyticalModel { }
+    public abstract class AnalyticalModel { internal AnalyticalModel() { } }
 
     /// <summary>A column or beam: its axis and its section.</summary>
     public class AnalyticalModelFrame : AnalyticalModel
@@ -21,25 +21,19 @@ namespace Autodesk.Revit.Structural
         public Profile SweptProfile { get; private set; }
     }
 
-    /// <summary>A wall or floor: its mid-surface outline.</summary>
-    public class AnalyticalModelWall : AnalyticalModel
-    {
-        private readonly CurveArray curves = new CurveArray();
-        public CurveArray Curves { get { return curves; } }
-    }
+    /// <summary>A wall.</summary>
+    public class AnalyticalModelWall : AnalyticalModel { internal AnalyticalModelWall() { } }
 
+    /// <summary>A floor: its outline and holes.</summary>
     public class AnalyticalModelFloor : AnalyticalModel
     {
         private readonly CurveArray curves = new CurveArray();
+        internal AnalyticalModelFloor() { }
         public CurveArray Curves { get { return curves; } }
     }
 
-    /// <summary>A footing: its outline curves.</summary>
-    public class AnalyticalModel3D : AnalyticalModel
-    {
-        private readonly CurveArray curves = new CurveArray();
-        public CurveArray Curves { get { return curves; } }
-    }
+    /// <summary>A continuous footing.</summary>
+    public class AnalyticalModel3D : AnalyticalModel { internal AnalyticalModel3D() { } }
 
     /// <summary>An isolated footing or pile: a point.</summary>
     public class AnalyticalModelLocation : AnalyticalModel
@@ -54,10 +48,7 @@ namespace Autodesk.Revit.Structural.Enums
     /// <summary>Structural material of an instance; several spellings of precast are one value.</summary>
     public enum Material
     {
-        Undefined = 0,
-        Steel = 1,
         Concrete = 2,
-        Wood = 3,
         Other = 4,
         PrecastConcrete = 5,
         PreCastConcrete = 5,
@@ -66,7 +57,7 @@ namespace Autodesk.Revit.Structural.Enums
         PostTensioned = 7
     }
 
-    public enum StructuralType { NonStructural, Beam, Brace, Column, Footing, UnknownFraming }
+    public enum StructuralType { Beam = 1, Brace, Column, Footing }
 
     public enum RebarStyle { Standard, StirrupTie }
 

@@ -10,29 +10,32 @@ namespace Autodesk.Revit.Symbols
 {
     public class FamilySymbol : Symbol
     {
-        public Family Family { get; set; }
+        internal FamilySymbol() { }
+        public Family Family { get; internal set; }
     }
 
     public class WallType : Symbol
     {
-        public double Width { get; set; }
-        public CompoundStructure CompoundStructure { get; set; }
+        internal WallType() { }
+        public CompoundStructure CompoundStructure { get; internal set; }
     }
 
     public class FloorType : Symbol
     {
-        public CompoundStructure CompoundStructure { get; set; }
+        internal FloorType() { }
+        public CompoundStructure CompoundStructure { get; internal set; }
     }
 
-    public class ContFootingType : Symbol { }
+    internal class ContFootingType : Symbol { }
 
     /// <summary>A bar type: diameter (feet), and per hook type whether it may be used and its length.</summary>
     public class RebarBarType : Symbol
     {
         private readonly Dictionary<int, double> hookLengths = new Dictionary<int, double>();
         private readonly Dictionary<int, bool> hookPermissions = new Dictionary<int, bool>();
+        internal RebarBarType() { }
 
-        public double BarDiameter
+        internal double BarDiameter
         {
             get { Parameter p = get_Parameter(Autodesk.Revit.Parameters.BuiltInParameter.REBAR_BAR_DIAMETER); return p == null ? 0 : p.AsDouble(); }
         }
@@ -44,30 +47,32 @@ namespace Autodesk.Revit.Symbols
             return hook != null && hookLengths.TryGetValue(hook.Id.Value, out l) ? l : 12 * BarDiameter;
         }
         public void set_HookLength(RebarHookType hook, double length) { hookLengths[hook.Id.Value] = length; Changed(); }
-        public bool get_HookPermission(RebarHookType hook) { bool b; return hook == null || !hookPermissions.TryGetValue(hook.Id.Value, out b) || b; }
         public void set_HookPermission(RebarHookType hook, bool allowed) { hookPermissions[hook.Id.Value] = allowed; Changed(); }
     }
 
     /// <summary>A hook type: bend angle (radians), style and the extension multiplier (in bar diameters).</summary>
     public class RebarHookType : Symbol
     {
-        public double HookAngle
+        internal RebarHookType() { }
+        internal double HookAngle
         {
-            get { Parameter p = get_Parameter(Autodesk.Revit.Parameters.BuiltInParameter.REBAR_HOOK_ANGLE); return p == null ? 0 : p.AsDouble(); }
+            get { Parameter p = get_Parameter(Autodesk.Revit.Parameters.BuiltInParameter.REBAR_HOOK_FACTOR); return p == null ? 0 : p.AsDouble(); }
         }
-        public RebarStyle Style { get; set; }
+        internal RebarStyle Style { get; set; }
     }
 
     /// <summary>A cover type: a named cover distance (feet).</summary>
     public class RebarCoverType : Symbol
     {
+        internal RebarCoverType() { }
         public double CoverDistance { get; set; }
     }
 
     /// <summary>A rebar shape: its style (standard or stirrup/tie).</summary>
     public class RebarShape : Symbol
     {
-        public RebarStyle RebarStyle { get; set; }
+        internal RebarShape() { }
+        public RebarStyle RebarStyle { get; internal set; }
     }
 
     /// <summary>Base of the typed symbol sets the document offers.</summary>
@@ -76,8 +81,6 @@ namespace Autodesk.Revit.Symbols
         private readonly List<T> items;
         internal SymbolSet(IEnumerable<T> items) { this.items = new List<T>(items); }
         public int Size { get { return items.Count; } }
-        public bool IsEmpty { get { return items.Count == 0; } }
-        public T this[int index] { get { return items[index]; } }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
@@ -93,6 +96,7 @@ namespace Autodesk.Revit
     public class CompoundStructure
     {
         private readonly CompoundStructureLayerArray layers = new CompoundStructureLayerArray();
+        internal CompoundStructure() { }
         public CompoundStructureLayerArray Layers { get { return layers; } }
     }
 
@@ -100,17 +104,18 @@ namespace Autodesk.Revit
     {
         private readonly List<CompoundStructureLayer> items = new List<CompoundStructureLayer>();
         public int Size { get { return items.Count; } }
+        internal CompoundStructureLayerArray() { }
         public CompoundStructureLayer this[int index] { get { return items[index]; } }
-        public void Append(CompoundStructureLayer layer) { items.Add(layer); }
+        internal void Append(CompoundStructureLayer layer) { items.Add(layer); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
     public class CompoundStructureLayer
     {
-        public CompoundStructureLayerFunction Function { get; set; }
-        public double Thickness { get; set; }
-        public Elements.Material Material { get; set; }
+        internal CompoundStructureLayer() { }
+        public CompoundStructureLayerFunction Function { get; internal set; }
+        public double Thickness { get; internal set; }
     }
 
-    public enum CompoundStructureLayerFunction { Structure, Substrate, Insulation, Finish1, Finish2, Membrane }
+    public enum CompoundStructureLayerFunction { Structure }
 }
