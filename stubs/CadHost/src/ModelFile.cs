@@ -344,6 +344,9 @@ namespace Autodesk.Revit
                 p.Category = doc.Settings.Categories.get_Item(BuiltInCategory.OST_StructuralFoundation);
                 p.Location = new LocationPoint(top);
                 p.Shape = Shape.Member(bottom, length, Deg(x, "angle"), b, b, d);
+                // a pile is a foundation: analysed at its head point, like an isolated footing
+                p.Shape.Analytic = AnalyticalKind.Location;
+                p.Shape.AnalyticalPoint = top;
                 Level lv = LevelOf(x, top.Z);
                 LevelParams(p, lv, top.Z, BuiltInParameter.INSTANCE_REFERENCE_LEVEL_PARAM, BuiltInParameter.INSTANCE_ELEVATION_PARAM);
                 if (cap != null)
@@ -694,17 +697,39 @@ namespace Autodesk.Revit
             foreach (Curve c in a.boundary) sb.AppendLine("  boundary " + P(c.get_EndPoint(0)) + " -> " + P(c.get_EndPoint(1)));
         }
 
+        /// <summary>Names for the ids the parts write under several names.</summary>
+        private static readonly Dictionary<BuiltInParameter, string> Plain = new Dictionary<BuiltInParameter, string>
+        {
+            { BuiltInParameter.REBAR_ELEM_LAYOUT_RULE, "layout rule" }, { BuiltInParameter.REBAR_ELEM_QUANTITY_OF_BARS, "number of bars" },
+            { BuiltInParameter.REBAR_ELEM_BAR_SPACING, "bar spacing" }, { BuiltInParameter.REBAR_ELEM_LENGTH, "bar length" },
+            { BuiltInParameter.HOST_ID_PARAM, "host" }, { BuiltInParameter.REBAR_HOOK_FACTOR, "hook angle" },
+            { BuiltInParameter.REBAR_HOOK_ORIENTATION, "hook extension (bar diameters)" }, { BuiltInParameter.REBAR_HOOK_ORIENTATION_VARIABLE, "hook style" },
+            { BuiltInParameter.REBAR_SHAPE, "bar style" }, { BuiltInParameter.REBAR_BAR_STIRRUP_DIAMETER, "bend diameter" },
+            { BuiltInParameter.REBAR_BAR_TIE_DIAMETER, "hook bend diameter" },
+        };
+
+        /// <summary>Length parameters: shown in metres.</summary>
+        private static bool IsLength(BuiltInParameter id)
+        {
+            string n = id.ToString();
+            return id == BuiltInParameter.REBAR_ELEM_BAR_SPACING || id == BuiltInParameter.REBAR_ELEM_LENGTH || id == BuiltInParameter.REBAR_BAR_DIAMETER
+                || id == BuiltInParameter.REBAR_BAR_STIRRUP_DIAMETER || id == BuiltInParameter.REBAR_BAR_TIE_DIAMETER
+                || (n.StartsWith("REBAR_SYSTEM_") && n.Contains("SPACING") && !n.Contains("SPACING_TYPE"));
+        }
+
         private static string ParamName(Parameter p)
         {
             if (p.Definition is ExternalDefinition) return "shared \"" + p.Definition.Name + "\"";
-            return p.BuiltIn != 0 ? Enum.GetName(typeof(BuiltInParameter), p.BuiltIn) ?? p.BuiltIn.ToString() : "\"" + p.Definition.Name + "\"";
+            string plain;
+            if (p.BuiltIn != 0) return Plain.TryGetValue(p.BuiltIn, out plain) ? plain : p.BuiltIn.ToString();
+            return "\"" + p.Definition.Name + "\"";
         }
 
         private static string ParamText(Document doc, Parameter p)
         {
             object v = p.Value;
             if (v is ElementId) { Element t = doc.Find(((ElementId)v).Value); return "id " + ((ElementId)v).Value + (t != null ? " (" + t.Name + ")" : ""); }
-            if (v is double) return ((double)v).ToString("0.######", Inv) + " (internal)";
+            if (v is double) return p.BuiltIn != 0 && IsLength(p.BuiltIn) ? M((double)v) + " m" : ((double)v).ToString("0.######", Inv);
             string s = v == null ? "" : v.ToString();
             return s.Length > 200 ? s.Substring(0, 200) + "..." : s;
         }
