@@ -4,28 +4,56 @@ using System.Windows.Forms;
 
 namespace Autodesk.REX.Common
 {
-    /// <summary>Host product part of the context: product type, its version and the host objects handed in.</summary>
+    /// <summary>Host product as the application context holds it: the host objects and strings in arrays.</summary>
     public class REXProduct
     {
         public REXInterfaceType Type;
-        public string Version = "";
+        public System.Version Version;
+        public string VersionName = "";
+        /// <summary>Host objects in order (the command data first, then the element set).</summary>
+        public object[] Objects = new object[0];
+        /// <summary>Host strings in order (the message first).</summary>
+        public string[] Data = new string[0];
+    }
+
+    /// <summary>Host product part of a REXContext: product type, its version and the host objects handed in by name.</summary>
+    public class REXContextProduct
+    {
+        public REXInterfaceType Type;
+        /// <summary>Version of the host product (null when unknown).</summary>
+        public System.Version Version;
         public string VersionName = "";
         /// <summary>Host objects (e.g. "ExternalCommandData", "Elements", "RobotApplication").</summary>
         public Dictionary<string, object> Objects = new Dictionary<string, object>();
         /// <summary>Host strings (e.g. "Message", "REX_Language").</summary>
         public Dictionary<string, string> Data = new Dictionary<string, string>();
 
-        internal void CopyTo(REXProduct p)
+        internal void CopyTo(REXContextProduct p)
         {
             p.Type = Type; p.Version = Version; p.VersionName = VersionName;
             p.Objects = new Dictionary<string, object>(Objects);
             p.Data = new Dictionary<string, string>(Data);
         }
-    }
 
-    /// <summary>Host product part of a REXContext.</summary>
-    public class REXContextProduct : REXProduct
-    {
+        /// <summary>The product with its objects and strings in arrays, in the order they were added.</summary>
+        internal REXProduct ToProduct()
+        {
+            REXProduct p = new REXProduct { Type = Type, Version = Version, VersionName = VersionName };
+            p.Objects = new List<object>(Objects.Values).ToArray();
+            p.Data = new List<string>(Data.Values).ToArray();
+            return p;
+        }
+
+        /// <summary>The product of an application context, its array entries named by their position ("0", "1", ...).</summary>
+        internal static REXContextProduct FromProduct(REXProduct p)
+        {
+            REXContextProduct c = new REXContextProduct { Type = p.Type, Version = p.Version, VersionName = p.VersionName };
+            for (int i = 0; p.Objects != null && i < p.Objects.Length; i++)
+                c.Objects[i.ToString()] = p.Objects[i];
+            for (int i = 0; p.Data != null && i < p.Data.Length; i++)
+                c.Data[i.ToString()] = p.Data[i];
+            return c;
+        }
     }
 
     /// <summary>Extension part of the context: its name, the result it leaves and the references passed both ways.</summary>
@@ -99,28 +127,27 @@ namespace Autodesk.REX.Common
             Source.Engine.CopyTo(Target.Engine);
         }
 
-        /// <summary>Builds a REXContext from an application context; both then share the same parts.</summary>
+        /// <summary>Builds a REXContext from an application context; both then share the extension, control and engine parts.</summary>
         public static void Set(ref REXContext Target, ref REXApplicationContext Source)
         {
             if (Target == null)
                 Target = new REXContext();
             if (Source == null)
                 return;
-            Source.Product.CopyTo(Target.Product);
+            Target.Product = REXContextProduct.FromProduct(Source.Product);
             Target.Extension = Source.Extension;
             Target.Control = Source.Control;
             Target.Engine = Source.Engine;
-            Source.Product = Target.Product;
         }
 
-        /// <summary>Builds an application context from a REXContext; both then share the same parts.</summary>
+        /// <summary>Builds an application context from a REXContext; both then share the extension, control and engine parts.</summary>
         public static void Set(ref REXApplicationContext Target, ref REXContext Source)
         {
             if (Target == null)
                 Target = new REXApplicationContext();
             if (Source == null)
                 return;
-            Target.Product = Source.Product;
+            Target.Product = Source.Product.ToProduct();
             Target.Extension = Source.Extension;
             Target.Control = Source.Control;
             Target.Engine = Source.Engine;
@@ -130,7 +157,7 @@ namespace Autodesk.REX.Common
     /// <summary>Context as the second application contract sees it.</summary>
     public class REXApplicationContext
     {
-        public REXProduct Product = new REXContextProduct();
+        public REXProduct Product = new REXProduct();
         public REXContextExtension Extension = new REXContextExtension();
         public REXContextControl Control = new REXContextControl();
         public REXContextEngine Engine = new REXContextEngine();

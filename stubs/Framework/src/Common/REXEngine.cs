@@ -71,7 +71,21 @@ namespace Autodesk.REX.Common
         {
             REXEngineError e = new REXEngineError { Name = Name, Description = Description ?? "", Data = Data, Level = Level };
             list.Add(e);
-            REXEnvironment.Messages.Add(Level + " (" + Context + "): " + e.Description);
+            REXEnvironment.Messages.Add(LevelName(Level) + (Context == REXErrorContext.None ? "" : " (" + Context + ")") + ": " + e.Description);
+        }
+
+        /// <summary>Name of a level (the parts spell each level in several ways).</summary>
+        internal static string LevelName(REXErrorLevel Level)
+        {
+            switch (Level)
+            {
+                case REXErrorLevel.Error: return "Error";
+                case REXErrorLevel.Warning: return "Warning";
+                case REXErrorLevel.Info: return "Info";
+                case REXErrorLevel.Fatal: return "Fatal";
+                case REXErrorLevel.REXErrorLevel_Cancel: return "Cancel";
+                default: return "Message";
+            }
         }
 
         public string GetDescription(string Name)
@@ -101,7 +115,7 @@ namespace Autodesk.REX.Common
                 view.Columns.Add("Level", 90);
                 view.Columns.Add("Message", 400);
                 foreach (REXEngineError e in list)
-                    view.Items.Add(new ListViewItem(new[] { e.Level.ToString(), e.Description }) { Tag = e });
+                    view.Items.Add(new ListViewItem(new[] { LevelName(e.Level), e.Description }) { Tag = e });
                 view.SelectedIndexChanged += delegate
                 {
                     if (view.SelectedItems.Count == 1 && ErrorsEventHandler != null)
@@ -184,6 +198,12 @@ namespace Autodesk.REX.Common
             if (position < steps)
                 position++;
             Update();
+        }
+
+        public void Step(string Text)
+        {
+            this.Text = Text;
+            Step();
         }
 
         public void Hide()

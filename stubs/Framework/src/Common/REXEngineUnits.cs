@@ -33,7 +33,7 @@ namespace Autodesk.REX.Common
             { "m", 1 }, { "cm", 0.01 }, { "mm", 0.001 }, { "ft", Foot }, { "in", Foot / 12 },
             { "m2", 1 }, { "cm2", 1e-4 }, { "mm2", 1e-6 }, { "ft2", Foot * Foot }, { "in2", Foot * Foot / 144 },
             { "m3", 1 }, { "cm3", 1e-6 }, { "ft3", Foot * Foot * Foot },
-            { "rad", 1 }, { "deg", Math.PI / 180 }, { "Deg", Math.PI / 180 },
+            { "rad", 1 }, { "deg", Math.PI / 180 },
             { "N", 1 }, { "kN", 1000 }, { "MN", 1e6 }, { "lbf", 4.4482216152605 }, { "kip", 4448.2216152605 },
             { "Nm", 1 }, { "kNm", 1000 }, { "kip-ft", 4448.2216152605 * Foot }, { "kip-in", 4448.2216152605 * Foot / 12 },
             { "Pa", 1 }, { "kPa", 1000 }, { "MPa", 1e6 }, { "psi", 6894.757293168 }, { "ksi", 6894757.293168 }, { "psf", 47.88025898 },

@@ -63,6 +63,8 @@ namespace Autodesk.REX.Common
             if (Context == null)
                 return false;
             REXEngine.Load(Context);
+            if (AutoRun)
+                REXAutoRun.Start();
             Context.Control.EngineVersion = version;
             Context.Extension.Result = REXResultType.Exit;
             return true;

@@ -72,6 +72,7 @@ namespace Autodesk.REX.Controls.Common
         EControlState GetState();
         double GetValue();
         void SetValue(double Value);
+        void SetValue(string Value);
         List<double> GetComplexDoubleValue();
         void SetComplexValue(List<double> Values);
         void Reset();

@@ -67,6 +67,11 @@ namespace Autodesk.REX.Controls
             Text = editBox.Text;
         }
 
+        public void SetValue(string Value)
+        {
+            Text = Value ?? "";
+        }
+
         public void SetComplexValue(List<double> Values)
         {
             editBox.SetComplexValue(Values);
