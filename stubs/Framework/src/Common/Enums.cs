@@ -2,14 +2,17 @@
 // The parts spell the same member in several ways; every spelling is carried, synonyms share one value.
 namespace Autodesk.REX.Common
 {
-    /// <summary>Host product the extension runs in.</summary>
+    /// <summary>
+    /// Host product the extension runs in. The synonyms of a value are ordered so that the runtime names the value
+    /// with its plain spelling (Revit, AutoCAD, Robot, REX, REXInstance), as the settings and run contexts spell it.
+    /// </summary>
     public enum REXInterfaceType
     {
-        Revit = 0, RevitDlls = Revit, REXInterfaceRevit = Revit, REX_INTERFACE_TYPE_REVIT = Revit, REX_for_Revit = Revit,
-        AutoCAD = 1, REXInterfaceAutoCAD = AutoCAD, REX_INTERFACE_TYPE_AUTOCAD = AutoCAD, ACD = AutoCAD,
-        Robot = 2, REXInterfaceTypeREXAnalysis = Robot, RobotBIM = 3,
-        REX = 4, REX_IT_REX = REX, REXInterfaceTypeBaseRex = REX, REX_REXX = REX,
-        REXInstance = 5, REXInterfaceTypeRE = REXInstance,
+        RevitDlls = 0, REXInterfaceRevit = 0, REX_INTERFACE_TYPE_REVIT = 0, REX_for_Revit = 0, Revit = 0,
+        REXInterfaceAutoCAD = 1, AutoCAD = 1, REX_INTERFACE_TYPE_AUTOCAD = 1, ACD = 1,
+        Robot = 2, REXInterfaceTypeREXAnalysis = 2, RobotBIM = 3,
+        REX_IT_REX = 4, REXInterfaceTypeBaseRex = 4, REX = 4, REX_REXX = 4,
+        REXInterfaceTypeRE = 5, REXInstance = 5,
         RCADOR = 6, ASD = 7, OrganizerAPI = 8, REX_Bridge = 9, BRIDGE = 10, CIVIL = 11, ACADCivil3D = 12,
         IFC = 13, RFEM = 14, Steel = 15, Concrete = 16, Structural = 17, Metric = 18, Finder = 19,
         APPLICATION = 20, CONTEXTWORK = 21, Internal = 22, RIFRUA = 23, UNDEFINED = 24, REX_IF_CUSTOM = 25,

@@ -63,11 +63,35 @@ namespace Autodesk.REX.Controls.CREXToolbox
             internal ItemCollection(Toolbox Toolbox) { toolbox = Toolbox; }
             internal ItemCollection(Tab Tab) { tab = Tab; }
 
+            private Toolbox Owner
+            {
+                get { return toolbox ?? tab.Owner; }
+            }
+
             protected override void InsertItem(int index, Item item)
             {
-                item.Toolbox = toolbox ?? tab.Owner;
+                item.Toolbox = Owner;
                 base.InsertItem(index, item);
+                Changed(Owner);
             }
+
+            protected override void RemoveItem(int index)
+            {
+                base.RemoveItem(index);
+                Changed(Owner);
+            }
+
+            protected override void ClearItems()
+            {
+                base.ClearItems();
+                Changed(Owner);
+            }
+        }
+
+        private static void Changed(Toolbox t)
+        {
+            if (t != null)
+                t.dirty = true;
         }
 
         /// <summary>Tabs of a toolbox; an added tab's items learn their toolbox.</summary>
@@ -83,12 +107,26 @@ namespace Autodesk.REX.Controls.CREXToolbox
                 foreach (Item i in tab.Items)
                     i.Toolbox = toolbox;
                 base.InsertItem(index, tab);
+                Changed(toolbox);
+            }
+
+            protected override void RemoveItem(int index)
+            {
+                base.RemoveItem(index);
+                Changed(toolbox);
+            }
+
+            protected override void ClearItems()
+            {
+                base.ClearItems();
+                Changed(toolbox);
             }
         }
 
         private readonly ListView list = new ListView();
         private Item selected;
         private bool filling;
+        private bool dirty;
 
         public event ItemSelectionEventHandler SelectItem;
         public event ItemSelectionEventHandler DeselectItem;
@@ -146,11 +184,9 @@ namespace Autodesk.REX.Controls.CREXToolbox
 
         private void Refill()
         {
-            int count = Items.Count;
-            foreach (Tab t in Categories)
-                count += t.Items.Count;
-            if (count == list.Items.Count)
+            if (!dirty)
                 return;
+            dirty = false;
             filling = true;
             list.BeginUpdate();
             list.Items.Clear();
