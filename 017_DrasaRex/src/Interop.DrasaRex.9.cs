@@ -240,7 +240,7 @@ namespace DrasaRex {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
-        int Numeric2String([In] double value, [MarshalAs(UnmanagedType.BStr)] out string pStr, [In] ESelrozoUnitsType unitType = ESelrozoUnitsType.UT_NONE, [Optional, In, DefaultParameterValue(-1)] int luprec);
+        int Numeric2String([In] double value, [MarshalAs(UnmanagedType.BStr)] out string pStr, [In] ESelrozoUnitsType unitType = ESelrozoUnitsType.UT_NONE, [In] int luprec = -1);
         /// <summary>
         /// The parsed value is only meaningful when the returned status indicates success; unitType
         /// must match the one used for formatting for the round trip to agree.

@@ -1,0 +1,7 @@
+namespace DrasaRex
+{
+    public enum eRbCSEditorType
+    {
+        RbCS_ET_Basic = 0,
+    }
+}

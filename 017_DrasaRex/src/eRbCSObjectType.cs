@@ -1,0 +1,6 @@
+namespace DrasaRex
+{
+    public enum eRbCSObjectType
+    {
+    }
+}
