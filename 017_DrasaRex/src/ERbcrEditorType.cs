@@ -14,5 +14,14 @@ namespace DrasaRex
         /// Sentinel one past the last real editor type, not an editor kind.
         /// </summary>
         ET_MAX = 4,
+        // Names the parts use for the values above.
+        rbcr_ET_RE = ET_DEFAULT,
+        RbcrEtRegular = ET_DEFAULT,
+        RbcrEditorCreateOnly = ET_DEFAULT,
+        RBCR_EDT_FREE = ET_DEFAULT,
+        RbcrInstanceSDbEditorType = ET_DEFAULT,
+        rbcrEtOneManual = ET_DEFAULT,
+        rbcrEditorPick = ET_DEFAULT,
+        RBCR_EDITOR_TEMP = ET_WITHOUT_ENTITY,
     }
 }

@@ -85,5 +85,20 @@ namespace DrasaRex
         /// Sentinel count, equal to the number of real kinds before it.
         /// </summary>
         OT_MAX = 71,
+        // Names the parts use for the values above.
+        RbcrObjectInvalid = OT_NULL,
+        RBCR_OBJ_BAR = OT_BAR,
+        RbcrBarType = OT_BAR,
+        SelrozoTypeBar = OT_BAR,
+        RbcrBarStirrupType = OT_BAR,
+        RbcrBarDistributedType = OT_BAR_SPRING_TOP,
+        RbcrCrossingType = OT_BAR_SPRING_SIDE,
+        SelrozoTypeLinerZonesVarBarDistr = OT_DISTR_LINE_VAR_ZONE,
+        SelrozoTypeLinearZoneDistr = OT_DISTR_LINE_CONST_ZONE,
+        SelrozoTypeFreePointDistr = OT_DISTR_POINT_FREE,
+        RBCR_OBJ_DESC_BAR_SHAPE = OT_SHAPE_DESCR,
+        rbcrStrBarMain = OT_SHAPE_DESCR,
+        RBCR_OBJ_BARDESC_DISTRIBUTION = OT_DISTR_DESCR,
+        selrozoObjAssociation = OT_OBJECT,
     }
 }

@@ -25,5 +25,7 @@ namespace DrasaRex
         selrozo_acAlignmentTopCenter = 7,
         selrozo_acAlignmentTopLeft = 6,
         selrozo_acAlignmentTopRight = 8,
+        // Names the parts use for the values above.
+        SELROZO_A_MIDDLECENTER = selrozo_acAlignmentMiddleCenter,
     }
 }

@@ -8,5 +8,7 @@ namespace DrasaRex
         selrozo_acDimLineWithText = 0,
         selrozo_acMoveTextAddLeader = 1,
         selrozo_acMoveTextNoLeader = 2,
+        // Names the parts use for the values above.
+        rbctacMoveTextNoLeader = selrozo_acMoveTextNoLeader,
     }
 }

@@ -13,5 +13,7 @@ namespace DrasaRex
         selrozo_acSelectionSetPrevious = 3,
         selrozo_acSelectionSetWindow = 0,
         selrozo_acSelectionSetWindowPolygon = 6,
+        // Names the parts use for the values above.
+        acsAll = selrozo_acSelectionSetAll,
     }
 }

@@ -14,5 +14,17 @@ namespace DrasaRex
         selrozo_acMagenta = 6,
         selrozo_acWhite = 7,
         selrozo_acByLayer = 256,
+        // Names the parts use for the values above.
+        CRED = selrozo_acRed,
+        SELROZO_COLOR_RED = selrozo_acRed,
+        SELROZO_RED = selrozo_acRed,
+        cRed = selrozo_acRed,
+        eSelrozoAcadColor_1 = selrozo_acRed,
+        rbctacRed = selrozo_acRed,
+        selrozoRed = selrozo_acRed,
+        EBBT_LAYER = selrozo_acByLayer,
+        SELROZO_ACAD_COLOR_BYLAYER = selrozo_acByLayer,
+        SELROZO_AC_ByLayer = selrozo_acByLayer,
+        acByLayer = selrozo_acByLayer,
     }
 }

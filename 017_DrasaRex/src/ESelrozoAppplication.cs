@@ -11,5 +11,10 @@ namespace DrasaRex
         /// Sentinel count of the application kinds.
         /// </summary>
         SELROZO_A_MAX = 5,
+        // Names the parts use for the values above.
+        SELROZO_APP_RBCR = SELROZO_A_RBCR,
+        EAPP_ReinfObjBarBend = SELROZO_A_RBCR,
+        ercAppRevitBuilding = SELROZO_A_RBCR,
+        SelrozoApRexTools = SELROZO_A_RBCR,
     }
 }

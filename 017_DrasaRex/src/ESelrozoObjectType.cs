@@ -11,5 +11,10 @@ namespace DrasaRex
         /// Sentinel count, not a symbol kind.
         /// </summary>
         TOT_MAX = 5,
+        // Names the parts use for the values above.
+        selrozoObjDimBase = TOT_SYMBOL_AXIS,
+        selrozoObjReference = TOT_SYMBOL_SECTION_DESC,
+        selrozoObjMark = TOT_SYMBOL_SECTION_MARK,
+        selrozoObjCote = TOT_SYMBOL_COTE,
     }
 }

@@ -22,5 +22,7 @@ namespace DrasaRex
         UT_XANGLE = 7,
         UT_LENFIX = 8,
         UT_USERDEF = 9,
+        // Names the parts use for the values above.
+        SELROZO_UNIT_TYPE_LENGTH_Coord_X = UT_LENGTH,
     }
 }

@@ -7,5 +7,8 @@ namespace DrasaRex {
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IRbCSTools {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1)]
+        void printString([In, MarshalAs(UnmanagedType.BStr)] string text);
     }
 }

@@ -7,5 +7,23 @@ namespace DrasaRex {
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IRbcrBarOptionsJobSettings {
+        [DispId(1)]
+        ERbcrBarDrawMode BarDrawMode {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1)]
+            get;
+        }
+        [DispId(2)]
+        double BarDrawUnderFi {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(2)]
+            get;
+        }
+        [DispId(3)]
+        double BarDrawUnderFiValue {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(3)]
+            get;
+        }
     }
 }

@@ -7,5 +7,26 @@ namespace DrasaRex {
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IRbcrBarStyleJobSettings {
+        [DispId(1)]
+        string ViewDescription {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+        [DispId(2)]
+        string SchemDescription {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(2)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+        [DispId(3)]
+        string SchapeDescription {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(3)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
     }
 }

@@ -7,5 +7,25 @@ namespace DrasaRex {
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface ISelrozoAcadObject {
+        [DispId(1)]
+        string ObjectName {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+        [DispId(2)]
+        string Handle {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(2)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+        [DispId(3)]
+        int ObjectID {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(3)]
+            get;
+        }
     }
 }

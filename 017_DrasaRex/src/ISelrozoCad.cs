@@ -7,5 +7,13 @@ namespace DrasaRex {
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface ISelrozoCad {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        SelrozoRcad GetRcad();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(2)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        SelrozoAutoCAD GetAutoCAD();
     }
 }

@@ -310,6 +310,27 @@ namespace DrasaRex {
     [ComSourceInterfaces("DrasaRex.DiSelrozoAutoCADEvents\0\0")]
     [ComImport]
     public class SelrozoAutoCADClass : ISelrozoAutoCAD, SelrozoAutoCAD, DiSelrozoAutoCADEvents_Event {
+        [DispId(1)]
+        public virtual extern ISelrozoAcadDocument ActiveDocument {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        [DispId(2)]
+        public virtual extern ISelrozoAcadPreferences Preferences {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(2)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        [DispId(3)]
+        public virtual extern object AcadApplication {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(3)]
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(4)]
         public virtual extern void ZoomExtents();

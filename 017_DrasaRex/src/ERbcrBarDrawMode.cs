@@ -1,0 +1,7 @@
+namespace DrasaRex
+{
+    public enum ERbcrBarDrawMode
+    {
+        rbcrDrawRealDiameter = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace DrasaRex
+{
+    public enum ERbcrEditModes
+    {
+        RBCR_EDIT_MODE_CURRENT = 1,
+    }
+}

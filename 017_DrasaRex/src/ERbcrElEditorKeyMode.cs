@@ -1,0 +1,7 @@
+namespace DrasaRex
+{
+    public enum ERbcrElEditorKeyMode
+    {
+        RBCR_ELEDITOR_KEYMODE_URL = 1,
+    }
+}

@@ -1,0 +1,8 @@
+namespace DrasaRex
+{
+    public enum ESelrozoOpen
+    {
+        selrozoOpenForRead = 0,
+        selrozoOpenForUpdate = 1,
+    }
+}
