@@ -122,10 +122,10 @@ namespace DrasaRex
         IEnumerator GetEnumerator();
 
         /// <summary>
-        /// Unlike the groups collection, this indexer takes only an int.
+        /// Like the groups collection, this indexer takes the index as a VARIANT.
         /// </summary>
         [DispId(0)]
-        ISelrozoAcadEntity this[[In] int idx] { [return: MarshalAs(UnmanagedType.Interface)] [DispId(0)] get; }
+        ISelrozoAcadEntity this[[In, MarshalAs(UnmanagedType.Struct)] object idx] { [return: MarshalAs(UnmanagedType.Interface)] [DispId(0)] get; }
         /// <summary>
         /// The items argument is passed as a single VARIANT.
         /// </summary>
