@@ -235,7 +235,7 @@ namespace DrasaRex {
         int IsImperialUnitModeOn();
         /// <summary>
         /// Conversion result comes back through the out parameter, and the int return is a status
-        /// flag. unitType defaults to UT_NONE. luprec defaults to -1 through DefaultParameterValue,
+        /// flag. unitType defaults to UT_NONE. luprec defaults to -1 as a declared default value,
         /// so callers that omit it pass -1 rather than 0.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
