@@ -1,4 +1,5 @@
 namespace bsf {
+    using System.Runtime.InteropServices.ComTypes;
 
     /// <summary>
     /// Mirrors the Win32 FILETIME layout as two 32-bit halves, so the low and high words must stay

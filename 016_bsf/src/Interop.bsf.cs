@@ -2,6 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Threading;
+using System.Runtime.InteropServices.ComTypes;
 namespace bsf
 {
     /// <summary>
@@ -467,7 +468,7 @@ namespace bsf
 		/// </summary>
 		public void Dispose()
 		{
-            Finalize();
+            GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 

@@ -1,0 +1,12 @@
+namespace bwl
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Coclass interface of RCWallOpeningsClass, whose default interface is IRCWallOpenings.
+    /// </summary>
+    [ComImport, Guid("C47B602E-5FE6-4C00-9D58-C1B8752F4AAE"), CoClass(typeof(RCWallOpeningsClass))]
+    public interface RCWallOpenings : IRCWallOpenings
+    {
+    }
+}

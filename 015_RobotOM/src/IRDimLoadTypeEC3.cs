@@ -1,0 +1,9 @@
+namespace RobotOM
+{
+    /// <summary>
+    /// Enumeration named in signatures only; no file uses one of its values.
+    /// </summary>
+    public enum IRDimLoadTypeEC3
+    {
+    }
+}

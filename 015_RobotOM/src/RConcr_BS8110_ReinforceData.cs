@@ -1,0 +1,12 @@
+namespace RobotOM
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Coclass interface of RConcr_BS8110_ReinforceDataClass, whose default interface is IRConcr_BS8110_ReinforceData.
+    /// </summary>
+    [ComImport, Guid("4E96DFF9-A86F-42FF-99EE-5DE6074C4ADE"), CoClass(typeof(RConcr_BS8110_ReinforceDataClass))]
+    public interface RConcr_BS8110_ReinforceData : IRConcr_BS8110_ReinforceData
+    {
+    }
+}

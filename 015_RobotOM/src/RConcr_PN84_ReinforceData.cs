@@ -1,0 +1,12 @@
+namespace RobotOM
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Coclass interface of RConcr_PN84_ReinforceDataClass, whose default interface is IRConcr_PN84_ReinforceData.
+    /// </summary>
+    [ComImport, Guid("BF48F2C8-5180-11D4-B83E-0050DA76755E"), CoClass(typeof(RConcr_PN84_ReinforceDataClass))]
+    public interface RConcr_PN84_ReinforceData : IRConcr_PN84_ReinforceData
+    {
+    }
+}

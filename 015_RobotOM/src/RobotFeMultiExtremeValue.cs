@@ -1,0 +1,12 @@
+namespace RobotOM
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Coclass interface of RobotFeMultiExtremeValueClass, whose default interface is IRobotFeMultiExtremeValue.
+    /// </summary>
+    [ComImport, Guid("3B05F3DB-BD6A-4FB0-9540-94BC7E2B6706"), CoClass(typeof(RobotFeMultiExtremeValueClass))]
+    public interface RobotFeMultiExtremeValue : IRobotFeMultiExtremeValue
+    {
+    }
+}

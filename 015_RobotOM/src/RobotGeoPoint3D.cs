@@ -1,0 +1,12 @@
+namespace RobotOM
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Coclass interface of RobotGeoPoint3DClass, whose default interface is IRobotGeoPoint3D.
+    /// </summary>
+    [ComImport, Guid("5A3594B2-B23D-11D3-9975-0080C86BE4DF"), CoClass(typeof(RobotGeoPoint3DClass))]
+    public interface RobotGeoPoint3D : IRobotGeoPoint3D
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace RobotOM
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Coclass interface of RobotLoadRecordThermalIn3PointsClass, whose default interface is IRobotLoadRecordThermalIn3Points.
+    /// </summary>
+    [ComImport, Guid("7E464D52-F1B0-11D2-98A2-0080C86BE4DF"), CoClass(typeof(RobotLoadRecordThermalIn3PointsClass))]
+    public interface RobotLoadRecordThermalIn3Points : IRobotLoadRecordThermalIn3Points
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace RobotOM
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Coclass interface of RobotNonlinearLinkServerClass, whose default interface is IRobotNonlinearLinkServer.
+    /// </summary>
+    [ComImport, Guid("73F13E38-49A3-473D-94F4-ADA69BA9F1D0"), CoClass(typeof(RobotNonlinearLinkServerClass))]
+    public interface RobotNonlinearLinkServer : IRobotNonlinearLinkServer
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace RobotOM
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Coclass interface of RobotObjModificationCollectionClass, whose default interface is IRobotCollection.
+    /// </summary>
+    [ComImport, Guid("93ED3020-A634-11D2-9840-0080C86BE4DF"), CoClass(typeof(RobotObjModificationCollectionClass))]
+    public interface RobotObjModificationCollection : IRobotCollection
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace RobotOM
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Coclass interface of RobotStructureClass, whose default interface is IRobotStructure.
+    /// </summary>
+    [ComImport, Guid("F5E4E9F0-B604-11D2-984C-0080C86BE4DF"), CoClass(typeof(RobotStructureClass))]
+    public interface RobotStructure : IRobotStructure
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace RobotOM
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Handler type of one event of the matching event interface; its parameters are those the
+    /// sink helper passes on.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void _IRobotProjectPreferencesEvents_OnDialogOKEventHandler();
+}

@@ -1,0 +1,12 @@
+namespace bsf
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Coclass interface of RCRetainingWallClass, whose default interface is IRCRetainingWall.
+    /// </summary>
+    [ComImport, Guid("5BFF5B83-0EDD-401D-9118-9C20EA8FC3B4"), CoClass(typeof(RCRetainingWallClass))]
+    public interface RCRetainingWall : IRCRetainingWall
+    {
+    }
+}
