@@ -481,7 +481,7 @@ using System.Runtime.InteropServices;
         I_CMRT_FOR_NONZERO_AS = 1,
         I_CMRT_FOR_WHOLE_PANEL = 2,
     }
-    public enum tagIRConcrReinforceBarType {
+    public enum IRConcrReinforceBarType {
         I_RBT_D1_TOP = 0,
         I_RBT_D1_BOTTOM = 1,
         I_RBT_D2_TOP = 2,
@@ -495,7 +495,7 @@ using System.Runtime.InteropServices;
         I_CRCT_BENDING_COMPRESSION_TENSION = 2,
         I_CRCT_COMPRESSION_TENSION = 3,
     }
-    public enum tagIRConcrReinforceDirection {
+    public enum IRConcrReinforceDirection {
         I_CRD_ALONG_X = 0,
         I_CRD_ALONG_Y = 1,
         I_CRD_ALONG_Z = 2,
@@ -507,7 +507,7 @@ using System.Runtime.InteropServices;
     /// Members are list positions, not bar numbers. I_ACI318_BR_14 is 9, so casting the integer 14
     /// gives a value with no name in this enum.
     /// </summary>
-    public enum tagIRConcr_ACI318_BarDim {
+    public enum IRConcr_ACI318_BarDim {
         I_ACI318_BR_3 = 0,
         I_ACI318_BR_4 = 1,
         I_ACI318_BR_5 = 2,

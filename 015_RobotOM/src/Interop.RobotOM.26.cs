@@ -313,7 +313,7 @@ namespace RobotOM
 		I_BDRV_REL = 13
 	}
 
-	public enum tagIRobotBarEndBracketDataValue
+	public enum IRobotBarEndBracketDataValue
 	{
 		I_BEBDV_LENGTH = 1,
 		I_BEBDV_HEIGHT = 2,
@@ -374,13 +374,13 @@ namespace RobotOM
 	/// <summary>
 	/// Z is declared first, but Y is 0 and is therefore the default(enum) value.
 	/// </summary>
-	public enum tagIRobotBarGeoImperfectionsAxis
+	public enum IRobotBarGeoImperfectionsAxis
 	{
 		I_BGIA_Z = 1,
 		I_BGIA_Y = 0
 	}
 
-	public enum tagIRobotBarIntersectRelationship
+	public enum IRobotBarIntersectRelationship
 	{
 		I_BIR_UNKNOWN = 0,
 		I_BIR_NOT_INTERSECT = 1,

@@ -364,7 +364,7 @@ namespace RobotOM
     /// Values are grouped in bands: load cases in the low range, nodes from 21 and bars from 31,
     /// with gaps between, so they are not indexes.
     /// </summary>
-    public enum tagIRobotPredefinedSelection : int
+    public enum IRobotPredefinedSelection : int
     {
         I_PS_CASE_SIMPLE_CASES = 2,
         I_PS_CASE_COMBINATIONS = 3,
@@ -800,7 +800,7 @@ namespace RobotOM
         I_SAST_PS_69_FLEXIBLE = 1
     }
 
-    public enum tagIRobotSeismicAnalysis_PS_92_2008_SiteType : int
+    public enum IRobotSeismicAnalysis_PS_92_2008_SiteType : int
     {
         I_SAST_PS_92_2008_S0 = 0,
         I_SAST_PS_92_2008_S1 = 1,
@@ -834,7 +834,7 @@ namespace RobotOM
     /// <summary>
     /// ENVELOPE is 4, placed after the four site classes S0 to S3.
     /// </summary>
-    public enum tagIRobotSeismicAnalysis_PS_92_SiteType : int
+    public enum IRobotSeismicAnalysis_PS_92_SiteType : int
     {
         I_SAST_PS_92_S0 = 0,
         I_SAST_PS_92_S1 = 1,

@@ -146,7 +146,7 @@ namespace RobotOM
 		I_THAM_MODAL_DECOMPOSITION = 1,
 		I_THAM_PREDICTOR_CORECTOR = 2
 	}
-	public enum tagIRobotTranslateOptions
+	public enum IRobotTranslateOptions
 	{
 		I_TO_COPY = 0,
 		I_TO_COPY_WITH_DRAG = 1,
@@ -178,7 +178,7 @@ namespace RobotOM
 	/// <summary>
 	/// This numbering is 1-based with no gaps. A zero value therefore names no unit category.
 	/// </summary>
-	public enum tagIRobotUnitType
+	public enum IRobotUnitType
 	{
 		I_UT_STRUCTURE_DIMENSION = 1,
 		I_UT_SECTION_DIMENSION = 2,
@@ -202,7 +202,7 @@ namespace RobotOM
 	/// UNKNOWN is 0 even though it is declared last, so a default(tagIRobotUniversalResultType)
 	/// reads as UNKNOWN.
 	/// </summary>
-	public enum tagIRobotUniversalResultType
+	public enum IRobotUniversalResultType
 	{
 		I_URT_VALUE = 1,
 		I_URT_VALUE_3D = 2,
