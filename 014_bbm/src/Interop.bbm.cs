@@ -801,6 +801,17 @@ namespace bbm
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(29)]
 		bool CreateFromBars([In] [MarshalAs(UnmanagedType.BStr)] string selText);
+
+		// Members the parts call that the declaration above lacks (ids not known).
+		bool IsActive { get; }
+
+		object Steel { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+
+		object Concrete { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+
+		object Reinforcement { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+
+		IRCBeamGeometry Geometry { [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 
 	/// <summary>
@@ -823,6 +834,16 @@ namespace bbm
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(9)]
 		void UpdateInternalGeometryData();
+
+		// Members the parts call that the declaration above lacks (ids not known).
+		bool LeftCantilever { get; set; }
+
+		bool RightCantilever { get; set; }
+
+		short SpanNumber { get; set; }
+
+		[return: MarshalAs(UnmanagedType.IDispatch)]
+		object get_Span([In] short nSpanNo);
 	}
 
 	/// <summary>
@@ -890,7 +911,10 @@ namespace bbm
 		I_RC_BEAM_PL_CALC,
 		I_RC_BEAM_PR_CALC,
 		I_RC_BEAM_CL,
-		I_RC_BEAM_CR
+		I_RC_BEAM_CR,
+		V_B,
+		V_Hmax,
+		V_Hmin
 	}
 
 	/// <summary>
@@ -909,7 +933,8 @@ namespace bbm
 		I_RC_BEAM_RG_NP,
 		I_RC_BEAM_RG_LP,
 		I_RC_BEAM_RG_RP,
-		I_RC_BEAM_RG_BP
+		I_RC_BEAM_RG_BP,
+		V_RECTANGS
 	}
 
 	[ComImport]
@@ -948,6 +973,9 @@ namespace bbm
 	{
 		I_RC_BEAM_SUPP_PINNED = 1,
 		I_RC_BEAM_SUPP_FIXED,
-		I_RC_BEAM_SUPP_SWAY
+		I_RC_BEAM_SUPP_SWAY,
+		V_EDGE_WALL,
+		V_INTERNAL_WALL,
+		V_VARIABLE
 	}
 }

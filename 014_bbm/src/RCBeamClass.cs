@@ -82,5 +82,15 @@ namespace bbm {
     [DispId(29)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern bool CreateFromBars([In, MarshalAs(UnmanagedType.BStr)] string selText);
+
+    public virtual extern bool IsActive { get; }
+
+    public virtual extern object Steel { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+
+    public virtual extern object Concrete { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+
+    public virtual extern object Reinforcement { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+
+    public virtual extern IRCBeamGeometry Geometry { [return: MarshalAs(UnmanagedType.Interface)] get; }
   }
 }

@@ -17,5 +17,14 @@ namespace bbm {
     [DispId(9)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void UpdateInternalGeometryData();
+
+    public virtual extern bool LeftCantilever { get; set; }
+
+    public virtual extern bool RightCantilever { get; set; }
+
+    public virtual extern short SpanNumber { get; set; }
+
+    [return: MarshalAs(UnmanagedType.IDispatch)]
+    public virtual extern object get_Span([In] short nSpanNo);
   }
 }

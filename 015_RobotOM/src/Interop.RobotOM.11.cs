@@ -338,7 +338,9 @@ namespace RobotOM
 	{
 		I_L_WORK = 1,
 		I_L_PRINTOUT,
-		I_L_REGIONAL
+		I_L_REGIONAL,
+		// The interface language the parts ask for.
+		I_L_INTERFACE
 	}
 
 	/// <summary>

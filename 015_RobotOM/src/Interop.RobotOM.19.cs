@@ -256,6 +256,14 @@ namespace RobotOM
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Quit([In] IRobotQuitOption quit_option);
 
+        public virtual extern RobotProject Project { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        public virtual extern int Interactive { get; set; }
+
+        public virtual extern string ProgramVersion { [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        public virtual extern IRobotPreferences Preferences { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
         /// <summary>
         /// Embeded defaults to true and pInput may be omitted, so callers can pass only the first
         /// three arguments. The optional object is marshaled as IDispatch, so it must be null or an
@@ -363,6 +371,8 @@ namespace RobotOM
     [ClassInterface(ClassInterfaceType.None)]
     public class RobotBarCollectionClass : IRobotCollection, RobotBarCollection
     {
+        public virtual extern int Count { get; }
+
 
         /// <summary>
         /// DispId 2 is a fixed number instead of the 0x6002xxxx pattern used by the other members.

@@ -91,6 +91,8 @@ namespace RobotOM
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class RobotCodeCmbActiveCaseCollectionClass : global::RobotOM.IRobotCollection, global::RobotOM.RobotCodeCmbActiveCaseCollection
     {
+        public virtual extern int Count { get; }
+
         /// <summary>
         /// The result is marshalled as IDispatch into a plain object. The caller has to cast it to
         /// a concrete interface, and a cast the object does not support throws InvalidCastException

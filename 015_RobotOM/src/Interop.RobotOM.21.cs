@@ -106,6 +106,8 @@ namespace RobotOM
     [ComImport()]
     public class RobotGeoPoint3DCollectionClass : IRobotCollection, RobotGeoPoint3DCollection
     {
+        public virtual extern int Count { get; }
+
         
         /// <summary>
         /// Get
@@ -182,6 +184,8 @@ namespace RobotOM
     [ComImport()]
     public class RobotGeoSegmentCollectionClass : IRobotCollection, RobotGeoSegmentCollection
     {
+        public virtual extern int Count { get; }
+
         
         /// <summary>
         /// Get
@@ -479,6 +483,8 @@ namespace RobotOM
     [ComImport()]
     public class RobotLabelCollectionClass : IRobotCollection, RobotLabelCollection
     {
+        public virtual extern int Count { get; }
+
         
         /// <summary>
         /// Get

@@ -528,6 +528,15 @@ namespace RobotOM
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(1610743816)]
         void Quit([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.I4)] IRobotQuitOption quit_option);
+        
+        // Members the parts call that the declaration above lacks (ids not known).
+        RobotProject Project { [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        
+        int Interactive { get; set; }
+        
+        string ProgramVersion { [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        
+        IRobotPreferences Preferences { [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     }
     
     /// <summary>

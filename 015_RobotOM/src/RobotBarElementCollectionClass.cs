@@ -8,6 +8,8 @@ namespace RobotOM
     [System.Runtime.InteropServices.Guid("270A9DCE-4ABD-40D8-B1B0-F198B532259E")]
     public class RobotBarElementCollectionClass : IRobotCollection, RobotBarElementCollection
     {
+        public virtual extern int Count { get; }
+
         /// <summary>
         /// The result is marshalled as IDispatch, so callers must cast it to the element interface
         /// they expect.

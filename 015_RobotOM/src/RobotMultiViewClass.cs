@@ -10,6 +10,8 @@ namespace RobotOM
       IRobotCollection,
       RobotMultiView
     {
+        public virtual extern int Count { get; }
+
         /// <summary>
         /// DispId 2 is the collection's Get slot. Items come back as IDispatch objects, so callers
         /// must cast them.

@@ -10,6 +10,8 @@ namespace RobotOM
       IRobotCollection,
       RobotNodeCollection
     {
+        public virtual extern int Count { get; }
+
         /// <summary>
         /// Nodes come back as IDispatch objects and must be cast to the node interface.
         /// </summary>

@@ -554,6 +554,8 @@ namespace RobotOM {
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)]
         object Get([System.Runtime.InteropServices.In()]int idx);
         
+        // Called by the parts; the id is not known.
+        int Count { get; }
     }
 
     /// <summary>

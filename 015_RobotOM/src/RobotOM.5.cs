@@ -385,6 +385,9 @@ namespace RobotOM
         [System.Runtime.InteropServices.DispId(1610743847)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         bool LoadCurrent();
+
+        // Called by the parts; the id is not known.
+        RobotVariableMngr Variables { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     }
 
     public enum IRobotPageSetupFrameType

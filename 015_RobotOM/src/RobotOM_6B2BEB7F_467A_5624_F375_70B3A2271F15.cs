@@ -21,6 +21,14 @@ namespace RobotOM
         I_PCT_CONTINUOUS_FOOT = 11,
         I_PCT_CONCRETE_JOINT = 12,
         I_PCT_WALL = 13,
+        // Names the parts use for the RC beam, column and footing components.
+        I_PCT_BEAM_RC = 3,
+        I_PCT_RC_BEAM = 3,
+        I_PCT_COLUMN_RC = 4,
+        I_PCT_RC_COLUMN = 4,
+        I_PCT_FOOTING_RC = 5,
+        I_PCT_RC_FOOTING = 5,
+        I_PCT_FOOT_SPREAD = 5,
     }
 
     /// <summary>
@@ -47,6 +55,9 @@ namespace RobotOM
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6001000D)]
         bool SetActiveCodeNumber([In] IRobotCodeType _code_type, [In] int _code_number);
+
+        // Called by the parts; the id is not known.
+        IRobotUnitMngr Units { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     public enum IRobotProjectSaveFormat
@@ -96,6 +107,10 @@ namespace RobotOM
         /// </summary>
         I_PT_CONCRETE_DEEP_BEAM = 18,
         I_PT_BUILDING = 19,
+        // Names the parts use: no project yet, and the RC footing project (a foundation project).
+        I_PT_UNKNOWN = 0,
+        I_PT_CONCRETE_FOOTING = 12,
+        I_PT_CONCRETE_SPREAD_FOOTING = 12,
     }
 
     [Guid("D2CE81B2-944E-11D4-B866-0050DA76755E"), ComImport, TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]

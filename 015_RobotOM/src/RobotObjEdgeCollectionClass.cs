@@ -5,6 +5,8 @@ namespace RobotOM
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class RobotObjEdgeCollectionClass : IRobotCollection, RobotObjEdgeCollection
     {
+        public virtual extern int Count { get; }
+
 
         /// <summary>
         /// DispId 2 is the collection Get slot shared by the other IRobotCollection classes, and

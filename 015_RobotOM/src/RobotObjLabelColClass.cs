@@ -6,6 +6,8 @@ namespace RobotOM
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class RobotObjLabelColClass : IRobotCollection, RobotObjLabelCol
     {
+        public virtual extern int Count { get; }
+
 
         /// <summary>
         /// The class is marked FHidden in the type library, so browsers hide it; instances are

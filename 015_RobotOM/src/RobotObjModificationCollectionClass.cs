@@ -5,6 +5,8 @@ namespace RobotOM
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class RobotObjModificationCollectionClass : IRobotCollection, RobotObjModificationCollection
     {
+        public virtual extern int Count { get; }
+
 
         /// <summary>
         /// Items come back as IDispatch and have to be cast to the specific modification interface

@@ -5,6 +5,8 @@ namespace RobotOM
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class RobotObjObjectCollectionClass : IRobotCollection, RobotObjObjectCollection
     {
+        public virtual extern int Count { get; }
+
 
         /// <summary>
         /// Items come back as IDispatch, so each one is cast to the object interface before its

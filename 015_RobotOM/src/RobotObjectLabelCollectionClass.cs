@@ -8,6 +8,8 @@ namespace RobotOM
     [ComImport, Guid("6C207FD0-9C31-11D3-995A-0080C86BE4DF"), ClassInterface(ClassInterfaceType.None)]
     public class RobotObjectLabelCollectionClass : IRobotCollection, RobotObjectLabelCollection
     {
+        public virtual extern int Count { get; }
+
         /// <summary>
         /// The index is passed to the application unchanged.
         /// </summary>

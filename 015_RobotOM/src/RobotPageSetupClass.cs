@@ -19,6 +19,7 @@ namespace RobotOM
         public virtual extern bool Load([In, MarshalAs(UnmanagedType.BStr)] string _template_name);
         [DispId(0x60020027)]
         public virtual extern bool LoadCurrent();
+        public virtual extern RobotVariableMngr Variables { [return: MarshalAs(UnmanagedType.Interface)] get; }
         /// <summary>
         /// Writes to the current template; SaveAs writes under the given name instead.
         /// </summary>

@@ -3,10 +3,10 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Interface named in signatures and base lists; no file calls a member of it.
+    /// Coclass interface of a project component; its members are those of IRobotProjectComponent.
     /// </summary>
-    [ComImport, Guid("319EB9D0-CB32-5C2E-85CC-2CFF6F3628C8"), TypeLibType((short)4160)]
-    public interface RobotProjectComponent
+    [ComImport, Guid("007F72A4-9C0A-5B57-83DA-723E60663794"), TypeLibType((short)4160)]
+    public interface RobotProjectComponent : IRobotProjectComponent
     {
     }
 }

@@ -10,6 +10,8 @@ namespace RobotOM
     [ComImport, Guid("93ED3021-A634-11D2-9840-0080C86BE4DF"), ClassInterface(ClassInterfaceType.None)]
     public class RobotProjectComponentCollectionClass : IRobotCollection, RobotProjectComponentCollection
     {
+        public virtual extern int Count { get; }
+
         /// <summary>
         /// Returns a late-bound dispatch object, so callers must cast it to the expected component
         /// interface.

@@ -18,6 +18,7 @@ namespace RobotOM
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetLevelName([In] int level_idx);
+        public virtual extern int LevelCount { get; }
         /// <summary>
         /// The third parameter name is spelled as it appears in the type library and is kept
         /// unchanged.

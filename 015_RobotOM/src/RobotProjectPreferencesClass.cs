@@ -24,6 +24,7 @@ namespace RobotOM
         /// </summary>
         [DispId(0x6002000d), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool SetActiveCodeNumber([In] IRobotCodeType _code_type, [In] int _code_number);
+        public virtual extern IRobotUnitMngr Units { [return: MarshalAs(UnmanagedType.Interface)] get; }
         [DispId(1610743812), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern int SetActiveCode([In] IRobotCodeType code_type, [MarshalAs(UnmanagedType.BStr), In] string code_name);
         /// <summary>

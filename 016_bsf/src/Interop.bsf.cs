@@ -528,6 +528,13 @@ namespace bsf
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(27)]
         bool CreateFromNodes([In, MarshalAs(UnmanagedType.BStr)] string selText);
+
+        // Members the parts call that the declaration above lacks (ids not known).
+        bool IsActive { get; }
+        object Steel { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+        object Concrete { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+        object Reinforcement { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+        IRCFootGeometry Geometry { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
 
@@ -606,6 +613,12 @@ namespace bsf
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern  void Calculate();
+
+        public virtual extern bool IsActive { get; }
+        public virtual extern object Steel { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+        public virtual extern object Concrete { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+        public virtual extern object Reinforcement { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+        public virtual extern IRCFootGeometry Geometry { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
 
@@ -633,7 +646,19 @@ namespace bsf
         I_RC_FOOT_DIM_BP,
         I_RC_FOOT_DIM_L,
         I_RC_FOOT_DIM_COL_A,
-        I_RC_FOOT_DIM_COL_B
+        I_RC_FOOT_DIM_COL_B,
+        V_Lx,
+        V_Ly,
+        V_Heigth,
+        V_Diameter,
+        V_CX,
+        V_CY,
+        V_Deltacx,
+        V_Deltacy,
+        V_LxHole,
+        V_LyHole,
+        V_XDeltaHole,
+        V_YDeltaHole
     }
 
 
@@ -649,7 +674,8 @@ namespace bsf
     public enum IRCFootFoundationType
     {
         I_RC_FOOT_TYPE_FOOT = 1,
-        I_RC_FOOT_TYPE_WALL
+        I_RC_FOOT_TYPE_WALL,
+        V_RC_FOOT_SIMPLE
     }
 
 
@@ -675,7 +701,9 @@ namespace bsf
     public enum IRCFootShape
     {
         I_RC_FOOT_SHAPE_RECT = 1,
-        I_RC_FOOT_SHAPE_TRAP
+        I_RC_FOOT_SHAPE_TRAP,
+        V_RC_FOOT_RECTANG_SHAPE,
+        V_RC_FOOT_ROUND_SHAPE
     }
 
 
