@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RBestResultsClass, whose default interface is IRBestResults.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("3E0368BA-B302-11D3-9977-0080C86BE4DF"), CoClass(typeof(RBestResultsClass))]
     public interface RBestResults : IRBestResults

@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RConcr_EC2_ReinforceDataClass, whose default interface is IRConcr_EC2_ReinforceData.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("C5522D66-6F69-447F-A728-E76EF72E106F"), CoClass(typeof(RConcr_EC2_ReinforceDataClass))]
     public interface RConcr_EC2_ReinforceData : IRConcr_EC2_ReinforceData

@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RJointConcreteColumnClass, whose default interface is IRJointConcreteColumn.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("1D07CA2C-1C33-11D4-B7FF-0050DA76755E"), CoClass(typeof(RJointConcreteColumnClass))]
     public interface RJointConcreteColumn : IRJointConcreteColumn

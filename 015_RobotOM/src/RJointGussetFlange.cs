@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RJointGussetFlangeClass, whose default interface is IRJointGussetFlange.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("0141034C-4B49-11D4-B832-0050DA76755E"), CoClass(typeof(RJointGussetFlangeClass))]
     public interface RJointGussetFlange : IRJointGussetFlange

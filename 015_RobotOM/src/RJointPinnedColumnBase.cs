@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RJointPinnedColumnBaseClass, whose default interface is IRJointPinnedColumnBase.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("64A3D934-144A-11D4-B7F8-0050DA76755E"), CoClass(typeof(RJointPinnedColumnBaseClass))]
     public interface RJointPinnedColumnBase : IRJointPinnedColumnBase

@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RJointTubeClass, whose default interface is IRJointTube.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("CFF9DD54-35FF-11D4-B817-0050DA76755E"), CoClass(typeof(RJointTubeClass))]
     public interface RJointTube : IRJointTube

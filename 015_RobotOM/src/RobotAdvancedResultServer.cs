@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RobotAdvancedResultServerClass, whose default interface is IRobotAdvancedResultServer.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("5D2C16E2-41F0-11D4-B823-0050DA76755E"), CoClass(typeof(RobotAdvancedResultServerClass))]
     public interface RobotAdvancedResultServer : IRobotAdvancedResultServer

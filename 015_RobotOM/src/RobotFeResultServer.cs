@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RobotFeResultServerClass, whose default interface is IRobotFeResultServer.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("B65378E2-192C-11D5-B8DE-0050DA76755E"), CoClass(typeof(RobotFeResultServerClass))]
     public interface RobotFeResultServer : IRobotFeResultServer

@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RobotGeoContourClass, whose default interface is IRobotGeoContour.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("3E306736-C804-11D3-B7B9-0050DA76755E"), CoClass(typeof(RobotGeoContourClass))]
     public interface RobotGeoContour : IRobotGeoContour

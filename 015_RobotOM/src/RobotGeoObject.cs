@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RobotGeoObjectClass, whose default interface is IRobotGeoObject.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("3E306734-C804-11D3-B7B9-0050DA76755E"), CoClass(typeof(RobotGeoObjectClass))]
     public interface RobotGeoObject : IRobotGeoObject

@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RobotGeoSegmentArcClass, whose default interface is IRobotGeoSegmentArc.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("3E306733-C804-11D3-B7B9-0050DA76755E"), CoClass(typeof(RobotGeoSegmentArcClass))]
     public interface RobotGeoSegmentArc : IRobotGeoSegmentArc

@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RobotLoadRecordInContourClass, whose default interface is IRobotLoadRecordInContour.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("7E464D53-F1B0-11D2-98A2-0080C86BE4DF"), CoClass(typeof(RobotLoadRecordInContourClass))]
     public interface RobotLoadRecordInContour : IRobotLoadRecordInContour

@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RobotMobileCaseClass, whose default interface is IRobotMobileCase.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("61642592-E89C-11D4-B8AB-0050DA76755E"), CoClass(typeof(RobotMobileCaseClass))]
     public interface RobotMobileCase : IRobotMobileCase

@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RobotModalAnalysisShiftsClass, whose default interface is IRobotModalAnalysisShifts.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("9147DC34-A0DD-11D4-A3A2-00105ADE99A8"), CoClass(typeof(RobotModalAnalysisShiftsClass))]
     public interface RobotModalAnalysisShifts : IRobotModalAnalysisShifts

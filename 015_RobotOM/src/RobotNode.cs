@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RobotNodeClass, whose default interface is IRobotNode.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("BC4268D0-B46D-11D2-984A-0080C86BE4DF"), CoClass(typeof(RobotNodeClass))]
     public interface RobotNode : IRobotNode

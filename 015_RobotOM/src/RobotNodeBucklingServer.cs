@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RobotNodeBucklingServerClass, whose default interface is IRobotNodeBucklingServer.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("203AE946-C29D-11D3-B7B3-0050DA76755E"), CoClass(typeof(RobotNodeBucklingServerClass))]
     public interface RobotNodeBucklingServer : IRobotNodeBucklingServer

@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RobotNodeSupportDataClass, whose default interface is IRobotNodeSupportData.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("B4598F11-C5BE-11D2-9860-0080C86BE4DF"), CoClass(typeof(RobotNodeSupportDataClass))]
     public interface RobotNodeSupportData : IRobotNodeSupportData

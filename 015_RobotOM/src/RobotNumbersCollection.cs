@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RobotNumbersCollectionClass, whose default interface is IRobotNumbersCollection.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("8BCE3174-C81D-11D3-B7B9-0050DA76755E"), CoClass(typeof(RobotNumbersCollectionClass))]
     public interface RobotNumbersCollection : IRobotNumbersCollection

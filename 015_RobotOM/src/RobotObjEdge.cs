@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RobotObjEdgeClass, whose default interface is IRobotObjEdge.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("3E306750-C804-11D3-B7B9-0050DA76755E"), CoClass(typeof(RobotObjEdgeClass))]
     public interface RobotObjEdge : IRobotObjEdge

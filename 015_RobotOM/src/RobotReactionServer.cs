@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RobotReactionServerClass, whose default interface is IRobotReactionServer.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("DDF180C2-D17B-11D2-986F-0080C86BE4DF"), CoClass(typeof(RobotReactionServerClass))]
     public interface RobotReactionServer : IRobotReactionServer

@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RobotSWCodeFRParamsClass, whose default interface is IRobotSWCodeFRParams.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("1925AC12-3DDA-11D4-B820-0050DA76755E"), CoClass(typeof(RobotSWCodeFRParamsClass))]
     public interface RobotSWCodeFRParams : IRobotSWCodeFRParams

@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RobotSectionDatabaseClass, whose default interface is IRobotSectionDatabase.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("56AFE682-C294-11D3-B7B3-0050DA76755E"), CoClass(typeof(RobotSectionDatabaseClass))]
     public interface RobotSectionDatabase : IRobotSectionDatabase

@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RobotSectionDatabaseListClass, whose default interface is IRobotSectionDatabaseList.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("56AFE686-C294-11D3-B7B3-0050DA76755E"), CoClass(typeof(RobotSectionDatabaseListClass))]
     public interface RobotSectionDatabaseList : IRobotSectionDatabaseList

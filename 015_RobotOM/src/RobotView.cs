@@ -3,7 +3,8 @@ namespace RobotOM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Coclass interface of RobotViewClass, whose default interface is IRobotView2.
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
     /// </summary>
     [ComImport, Guid("C84EC324-C680-5848-A185-E9EAAB04B94C"), CoClass(typeof(RobotViewClass))]
     public interface RobotView : IRobotView2

@@ -8,7 +8,7 @@ using RobotOM;
 namespace AnalysisStub
 {
     /// <summary>
-    /// The application. The parts obtain it from the extension context ("RobotApplication") or by
+    /// The application. The parts obtain it from the extension context (product objects) or by
     /// creating it by ProgId, so it carries the ProgId they ask for and a parameterless constructor.
     /// </summary>
     [ProgId("Robot.Application")]
