@@ -235,12 +235,12 @@ namespace DrasaRex {
         int IsImperialUnitModeOn();
         /// <summary>
         /// Conversion result comes back through the out parameter, and the int return is a status
-        /// flag. unitType defaults to UT_NONE. luprec defaults to -1 through DefaultParameterValue,
+        /// flag. unitType defaults to UT_NONE. luprec defaults to -1 as a declared default value,
         /// so callers that omit it pass -1 rather than 0.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
-        int Numeric2String([In] double value, [MarshalAs(UnmanagedType.BStr)] out string pStr, [In] ESelrozoUnitsType unitType = ESelrozoUnitsType.UT_NONE, [Optional, In, DefaultParameterValue(-1)] int luprec);
+        int Numeric2String([In] double value, [MarshalAs(UnmanagedType.BStr)] out string pStr, [In] ESelrozoUnitsType unitType = ESelrozoUnitsType.UT_NONE, [In] int luprec = -1);
         /// <summary>
         /// The parsed value is only meaningful when the returned status indicates success; unitType
         /// must match the one used for formatting for the round trip to agree.
@@ -310,6 +310,27 @@ namespace DrasaRex {
     [ComSourceInterfaces("DrasaRex.DiSelrozoAutoCADEvents\0\0")]
     [ComImport]
     public class SelrozoAutoCADClass : ISelrozoAutoCAD, SelrozoAutoCAD, DiSelrozoAutoCADEvents_Event {
+        [DispId(1)]
+        public virtual extern ISelrozoAcadDocument ActiveDocument {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        [DispId(2)]
+        public virtual extern ISelrozoAcadPreferences Preferences {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(2)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        [DispId(3)]
+        public virtual extern object AcadApplication {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(3)]
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+        }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(4)]
         public virtual extern void ZoomExtents();

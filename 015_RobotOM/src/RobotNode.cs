@@ -1,0 +1,13 @@
+namespace RobotOM
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Coclass interface: what the coclass of the same name with the suffix Class implements;
+    /// its members are those of the interface it extends.
+    /// </summary>
+    [ComImport, Guid("BC4268D0-B46D-11D2-984A-0080C86BE4DF"), CoClass(typeof(RobotNodeClass))]
+    public interface RobotNode : IRobotNode
+    {
+    }
+}
