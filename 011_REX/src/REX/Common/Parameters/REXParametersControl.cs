@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using REXSystem;
+using static REX.Common.REXSystem;
 using Logging;
 
 namespace REX.Common.Parameters

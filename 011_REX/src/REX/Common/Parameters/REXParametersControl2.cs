@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using REXSystem;
+using static REX.Common.REXSystem;
 using System.Xml.Serialization;
 
 namespace REX.Common.Parameters
