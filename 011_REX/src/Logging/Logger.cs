@@ -4,7 +4,7 @@ using System.IO;
 using System.Diagnostics;
 using System.Reflection;
 using Errors;
-using Reports;
+using ElementErrors = RexErrors2.ErrorCatalog;
 
 namespace Logging
 {
@@ -62,7 +62,7 @@ namespace Logging
 
 		private void WriteError(ElementErrors.Element2 error)
 		{
-			WriteToFile(LogLevel.Error, ElementErrors.GetMessage(error), ElementErrors.GetCategory(error));
+			WriteToFile(LogLevel.Error, ElementErrors.GetMessage(error), ElementErrors.GetMode(error));
 		}
 
 		private void WriteErrorCategory(ElementErrors.Element2 error, LogCategory category)
@@ -72,7 +72,7 @@ namespace Logging
 
 		private void WriteErrorMessage(ElementErrors.Element2 error, string message)
 		{
-			WriteToFile(LogLevel.Error, ElementErrors.GetMessage(error) + " : " + message, ElementErrors.GetCategory(error));
+			WriteToFile(LogLevel.Error, ElementErrors.GetMessage(error) + " : " + message, ElementErrors.GetMode(error));
 		}
 
 		private void WriteErrorMessageCategory(ElementErrors.Element2 error, string message, LogCategory category)

@@ -93,7 +93,7 @@ namespace REX.Common.Robot.Design
                 if (path == "")
                 {
                     Logger.ConfigureSource("");
-                    Logger.LogErrorMessage(Element2.Error, System.Environment.StackTrace.ToString());
+                    Logger.LogErrorMessage(RexErrors2.ErrorCatalog.Element2.UnknownError, System.Environment.StackTrace.ToString());
                     return false;
                 }
                 path = path + @"\families.xml";

@@ -1,0 +1,12 @@
+namespace REX.API.Reinforcement.Column
+{
+    /// <summary>
+    /// How the stirrup spacing is distributed.
+    /// </summary>
+    public enum DistributionType
+    {
+        Equal,
+        LeftDependent,
+        RightDependent
+    }
+}

@@ -1,0 +1,11 @@
+namespace REX.API.Reinforcement.FootingCont
+{
+    /// <summary>
+    /// Shape of the dowels.
+    /// </summary>
+    public enum DowelType
+    {
+        Straight,
+        Combine
+    }
+}

@@ -1,0 +1,12 @@
+namespace REX.API.Reinforcement.FootingSpread
+{
+    /// <summary>
+    /// Section of a spread footing.
+    /// </summary>
+    public enum SectionType
+    {
+        RECTANGULAR,
+        TRAPEZOIDAL,
+        T
+    }
+}

@@ -1,0 +1,10 @@
+namespace REX.API.Reinforcement.FootingSpread
+{
+    /// <summary>
+    /// Shape of the pier stirrups.
+    /// </summary>
+    public enum StirrupShape
+    {
+        CLOSED
+    }
+}

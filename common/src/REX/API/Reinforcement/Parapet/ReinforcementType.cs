@@ -1,0 +1,13 @@
+namespace REX.API.Reinforcement.Parapet
+{
+    /// <summary>
+    /// Layout of the parapet bars.
+    /// </summary>
+    public enum ReinforcementType
+    {
+        ReinforcementTypeCantilever,
+        ReinforcementTypeMiddle,
+        ReinforcementTypeAngled,
+        ReinforcementTypeUOnly
+    }
+}

@@ -1,0 +1,18 @@
+using REX.API.Reinforcement;
+
+namespace REX.API.Reinforcement.PileCap
+{
+    /// <summary>
+    /// Bars along the pile diagonals.
+    /// </summary>
+    public class DiagonalBars
+    {
+        public Rebar Bar { get; set; }
+        public Hook Hook { get; set; }
+        public bool Checked { get; set; }
+        public double BarLengthArm { get; set; }
+        public double Space { get; set; }
+        public BarShape BarShape { get; set; }
+        public Cover Cover { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace REX.API.Reinforcement.Wall
+{
+    /// <summary>
+    /// Kind of wall reinforcement.
+    /// </summary>
+    public enum ReinforcementType
+    {
+        Standard,
+        Seismic
+    }
+}
