@@ -1333,7 +1333,7 @@ namespace Rcad.Common
                 }
                 catch (Exception ex)
                 {
-                    throw new Exception(RCADTXT.ERRPreferencesInit() + ex.Message);
+                    throw new Exception(RCADTXT.ERR + ex.Message);
                 }
 
                 if (bDebug == true)

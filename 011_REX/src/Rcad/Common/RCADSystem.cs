@@ -47,14 +47,14 @@ namespace Rcad.Common {
         /// </summary>
         public RCADSystem(string _AppID, RBR.SelrozoRcad _Rcad, RBR.SelrozoAutoCAD _Acad, bool bDebug) {
             //sprawdzenie, czy obiekt RCADa jest dostępny
-            if (_Rcad == null) throw new Exception(RCADTXT.ERRRcadNull());
+            if (_Rcad == null) throw new Exception(RCADTXT.ERRRcadNull);
             privRcad = _Rcad;
 
             //sprawdzenie, czy obiekt AutoCADa jest dostępny
-            if (_Acad == null) throw new Exception(RCADTXT.ERRAcadNull());
+            if (_Acad == null) throw new Exception(RCADTXT.ERRAcadNull);
             privAcad = _Acad;
             //sprawdzenie, czy baza danych jest dostępna
-            if (_Rcad.IsCurDbRbcr() != 1) throw new Exception(RCADTXT.ERRRcadNull()); //aktualna baza danych nie jest bazą RCADa!
+            if (_Rcad.IsCurDbRbcr() != 1) throw new Exception(RCADTXT.ERRRcadNull); //aktualna baza danych nie jest bazą RCADa!
             privSELROZOService = _Rcad.GetDbEditService();
             privRBCRService = _Rcad.GetReinforcementDbEditService();
 
@@ -180,7 +180,7 @@ namespace Rcad.Common {
             if (AcquireEntityExtents(_id, out _bnd.Min, out _bnd.Max))
                 return privRcad.Pref.Convert(_bnd, privRcad.Pref.Unit.Work, destUnit);
 
-            throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRCantGetBound());
+            throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantGetBound);
         }
         public RCADBoundary Boundary(long[] _id) { return Boundary(_id, privRcad.Pref.Unit.User); }
         public RCADBoundary Boundary(long[] _id, EUnit destUnit) {
@@ -188,7 +188,7 @@ namespace Rcad.Common {
             if (TryGetBoundsOfIds(_id, out _bnd.Min, out _bnd.Max))
                 return privRcad.Pref.Convert(_bnd, privRcad.Pref.Unit.Work, destUnit);
 
-            throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRCantGetBound());
+            throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantGetBound);
         }
 
         #endregion
@@ -227,9 +227,9 @@ namespace Rcad.Common {
             int _longestLineLen = 0;
             string[] _outputLines = new string[] {
                 "",
-                RCADTXT.INFObjNumCaption() + ":",
-                RCADTXT.INFObjNumCol() + _trashSize.ToString(),
-                RCADTXT.INFObjNumGroup() + _trashMovedSize.ToString(),
+                RCADTXT.INFObjNumCaption + ":",
+                RCADTXT.INFObjNumCol + _trashSize.ToString(),
+                RCADTXT.INFObjNumGroup + _trashMovedSize.ToString(),
                 ""
             };
             //szukanie najdłuższego wiersza
@@ -329,7 +329,7 @@ namespace Rcad.Common {
             } catch (Exception e) {
                 // A cast or lookup failure is rethrown with the registered object type in the
                 // message, to tell which kind of entity failed.
-                throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRCantCreate() + " " + privRcad.Trash.DescribeObjectType(id), e);
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantCreate + " " + privRcad.Trash.DescribeObjectType(id), e);
             }
             return _acadEnt;
         }
@@ -338,7 +338,7 @@ namespace Rcad.Common {
             try {
                 _rcadEnt = (RBR.ISelrozoRbcrRcadEntity)this.IdToAcadObj(id);
             } catch (Exception e) {
-                throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRCantCreate() + " " + privRcad.Trash.DescribeObjectType(id), e);
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantCreate + " " + privRcad.Trash.DescribeObjectType(id), e);
             }
             return _rcadEnt;
         }

@@ -60,7 +60,7 @@ namespace Rcad.Common.Acad
 			// An ID of 0 means nothing has been drawn, so there is no extent to measure.
 			if (ID == 0)
 			{
-				throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRCantGetBound());
+				throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantGetBound);
 			}
 			objBound = rcSys.Tool.Boundary(ID);
 		}

@@ -133,7 +133,7 @@ namespace Rcad.Common.Acad
             {
                 // Any failure here, including a wrongly typed value in listpar, is replaced by one
                 // generic init error. The original exception and its message are discarded.
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRCantInit());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
             }
         }
 
@@ -189,7 +189,7 @@ namespace Rcad.Common.Acad
         {
             if (!initialized)
             {
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRNotInit());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRNotInit);
             }
             try
             {
@@ -197,7 +197,7 @@ namespace Rcad.Common.Acad
                     objectId = (long)listpar[RCADDescriptionManager.PAR.ID_LONG];
                 else
                 {
-                    throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRNoIDSent());
+                    throw new Exception(RCADTXT.ERR + RCADTXT.ERRNoIDSent);
                 }
                 // When no placement is given, the tablet goes to the bottom right.
                 placement = listpar.ContainsKey(RCADDescriptionManager.PAR.PLACEMENT_ESIDE) ? (ESide)listpar[RCADDescriptionManager.PAR.PLACEMENT_ESIDE] : ESide.BOTTOM_RIGHT;
@@ -214,7 +214,7 @@ namespace Rcad.Common.Acad
             }
             catch
             {
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRCantCreateDesc());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantCreateDesc);
             }
             // An object type not listed here draws nothing and returns 0 as its id.
             switch (objType)
@@ -293,7 +293,7 @@ namespace Rcad.Common.Acad
             }
             catch
             {
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRCantCreateDesc());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantCreateDesc);
             }
         }
 
@@ -773,7 +773,7 @@ namespace Rcad.Common.Acad
             }
             catch
             {
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRCantCreateDesc());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantCreateDesc);
             }
         }
 
@@ -884,7 +884,7 @@ namespace Rcad.Common.Acad
             }
             catch
             {
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRCantCreateDesc());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantCreateDesc);
             }
         }
 
@@ -896,7 +896,7 @@ namespace Rcad.Common.Acad
                 point = new RCADPoint((RCADPoint)a[PAR.STARTPOINT_PT]);
             else
             {
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRNoPointsSent());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRNoPointsSent);
             }
             try
             {
@@ -1021,7 +1021,7 @@ namespace Rcad.Common.Acad
             }
             catch
             {
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRCantCreateDesc());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantCreateDesc);
             }
         }
 
@@ -1033,7 +1033,7 @@ namespace Rcad.Common.Acad
                 point = (RCADPoint)a[PAR.STARTPOINT_PT];
             else
             {
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRNoPointsSent());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRNoPointsSent);
             }
             try
             {
@@ -1137,7 +1137,7 @@ namespace Rcad.Common.Acad
             }
             catch
             {
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRCantCreateDesc());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantCreateDesc);
             }
         }
 
@@ -1157,7 +1157,7 @@ namespace Rcad.Common.Acad
                 point = new RCADPoint((RCADPoint)a[PAR.STARTPOINT_PT]);
                 endPoint = new RCADPoint((RCADPoint)a[PAR.ENDPOINT_PT]);
             }
-            catch { throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRNoPointsSent()); }
+            catch { throw new Exception(RCADTXT.ERR + RCADTXT.ERRNoPointsSent); }
             try
             {
                 RCADPointArray pnts = new RCADPointArray();
@@ -1227,7 +1227,7 @@ namespace Rcad.Common.Acad
             }
             catch
             {
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRCantCreateDesc());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantCreateDesc);
             }
         }
 

@@ -49,7 +49,7 @@ namespace Rcad.Common.Acad
         internal RCADText(RCADSystem _sys, string _sAreaName,SortedList param):base(_sys,_sAreaName)
         {
             // TEXT is required and may hold either a string array or a single string.
-            if (!param.ContainsKey(RCADText.PAR.TEXT_STR)) throw new System.Exception(RCADTXT.ERRText() + RCADTXT.ERRNoTextSent());
+            if (!param.ContainsKey(RCADText.PAR.TEXT_STR)) throw new System.Exception(RCADTXT.ERR + RCADTXT.ERRNoTextSent);
             try
             {
                 // The array is copied so later changes to the caller's array do not alter this
@@ -65,10 +65,10 @@ namespace Rcad.Common.Acad
                 }
                 catch
                 {
-                    throw new System.Exception(RCADTXT.ERRText() + RCADTXT.ERRCantInit());
+                    throw new System.Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
                 }
             }
-            if (!param.ContainsKey(RCADText.PAR.POINT_PT)) throw new System.Exception(RCADTXT.ERRText() + RCADTXT.ERRNoPointsSent());
+            if (!param.ContainsKey(RCADText.PAR.POINT_PT)) throw new System.Exception(RCADTXT.ERR + RCADTXT.ERRNoPointsSent);
             try
             {
                 Pt1 = new RCADPoint((RCADPoint)param[RCADText.PAR.POINT_PT]);
@@ -86,7 +86,7 @@ namespace Rcad.Common.Acad
             }
             catch
             {
-                throw new System.Exception(RCADTXT.ERRText() + RCADTXT.ERRCantInit());
+                throw new System.Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
             }
         }
         internal override long[] DrawEntities()

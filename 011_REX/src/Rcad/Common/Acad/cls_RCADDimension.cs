@@ -289,7 +289,7 @@ namespace Rcad.Common.Acad
 			}
 			catch
 			{
-					throw new Exception(RCADTXT.ERRPrefix() + RCADTXT.ERRCantCreate());
+					throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantCreate);
 			}
 
 		}
@@ -329,7 +329,7 @@ namespace Rcad.Common.Acad
 			if (listpar.ContainsKey(PAR.POINTS_PT))
 					this.pta = (RCADPointArray)listpar[PAR.POINTS_PT];
 			else
-				throw new Exception(RCADTXT.ERRPrefix() + RCADTXT.ERRNoPointsSent());
+				throw new Exception(RCADTXT.ERR + RCADTXT.ERRNoPointsSent);
 
 			try
 			{
@@ -342,7 +342,7 @@ namespace Rcad.Common.Acad
 			}
 			catch
 			{
-				throw new Exception(RCADTXT.ERRPrefix() + RCADTXT.ERRCantInit());
+				throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
 			}
 		}
 

@@ -75,7 +75,7 @@ namespace Rcad.Common.Reinforcement
 			  rcSys.Pref.Unit.Work);
 
 		  HookLength[0] = rcSys.Pref.Convert(
-			  rcSys.Database.GetHookData().GetHookLength(Steel,dia,intHookAngles[0],
+			  rcSys.Database.GetStore().GetHookLength(Steel,dia,intHookAngles[0],
         this.BType == EBarType.Stirrup),
       rcSys.Pref.Unit.Work,
       rcSys.Pref.Unit.User);
@@ -84,7 +84,7 @@ namespace Rcad.Common.Reinforcement
 		  // database lookup.
 		  HookLength[1]=	intHookAngles[0]!=intHookAngles[1] ? 
 			  rcSys.Pref.Convert(
-			  rcSys.Database.GetHookData().GetHookLength(Steel,dia,intHookAngles[1],
+			  rcSys.Database.GetStore().GetHookLength(Steel,dia,intHookAngles[1],
       this.BType == EBarType.Stirrup),
         rcSys.Pref.Unit.Work, 
         rcSys.Pref.Unit.User)
@@ -146,7 +146,7 @@ namespace Rcad.Common.Reinforcement
       }
       catch
       {
-        throw new Exception(RCADTXT.ERRTitle() + RCADTXT.ERRBadEdData());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
       }
     }
     protected  void SET_STIRRUP_TYPE(int _type )
@@ -158,7 +158,7 @@ namespace Rcad.Common.Reinforcement
       }
       catch
       {
-        throw new Exception(RCADTXT.ERRTitle() + RCADTXT.ERRBadEdData());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
       }
     }
     /// <summary>
@@ -198,7 +198,7 @@ namespace Rcad.Common.Reinforcement
       }
       catch
       {
-        throw new Exception(RCADTXT.ERRTitle() + RCADTXT.ERRBadEdData());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
       }
     }
     /// <summary>
@@ -230,7 +230,7 @@ namespace Rcad.Common.Reinforcement
       }
       catch
       {
-        throw new Exception(RCADTXT.ERRTitle() + RCADTXT.ERRBadEdData());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
       }
     }
     /// <summary>
@@ -256,7 +256,7 @@ namespace Rcad.Common.Reinforcement
       }
       catch
       {
-        throw new Exception(RCADTXT.ERRTitle() + RCADTXT.ERRBadEdData());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
       }
     }
 
@@ -272,7 +272,7 @@ namespace Rcad.Common.Reinforcement
       }
       catch
       {
-        throw new Exception(RCADTXT.ERRTitle() + RCADTXT.ERRBadEdData());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
       }
     }
     /// <summary>
@@ -292,7 +292,7 @@ namespace Rcad.Common.Reinforcement
       }
       catch
       {
-        throw new Exception(RCADTXT.ERRTitle() + RCADTXT.ERRBadEdData());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
       }
     }
     protected void SET_LAP(double _lap)
@@ -305,7 +305,7 @@ namespace Rcad.Common.Reinforcement
       }
       catch
       {
-        throw new System.Exception(RCADTXT.ERRTitle() + RCADTXT.ERRBadEdData());
+        throw new System.Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
       }
     }
     
@@ -319,7 +319,7 @@ namespace Rcad.Common.Reinforcement
 	    }
       catch
       {
-        throw new System.Exception(RCADTXT.ERRTitle() + RCADTXT.ERRBadEdData());      
+        throw new System.Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);      
       }
     }
     #endregion

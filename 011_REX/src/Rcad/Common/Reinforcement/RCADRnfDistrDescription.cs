@@ -20,7 +20,7 @@ namespace Rcad.Common.Reinforcement
       }
       else
       {
-        throw (new System.Exception(RCADTXT.ERRTitle() + RCADTXT.ERRNoPointsSent()));
+        throw (new System.Exception(RCADTXT.ERR + RCADTXT.ERRNoPointsSent));
       }
       iType = param.ContainsKey("STYLE") ? 
         (int)param["STYLE"] : 

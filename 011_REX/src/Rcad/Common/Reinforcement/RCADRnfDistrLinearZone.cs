@@ -65,7 +65,7 @@ namespace Rcad.Common.Reinforcement
             {
                 // The original cast or parse error is discarded; only the init message reaches the
                 // caller.
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRCantInit());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
             }
 
             // Set after the try so the object type is fixed even when some keys were absent.

@@ -45,7 +45,7 @@ namespace Rcad.Common.Reinforcement
             }
             catch
             {
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRCantInit());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
             }
 
             // Overrides the type set by the base constructor.

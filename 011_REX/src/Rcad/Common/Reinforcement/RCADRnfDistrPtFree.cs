@@ -134,7 +134,7 @@ namespace Rcad.Common.Reinforcement
             }
             catch
             {
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRCantInit());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
             }
 
             ObjType = ERbcrObjectType.SelrozoTypeFreePointDistr;
@@ -243,7 +243,7 @@ namespace Rcad.Common.Reinforcement
             }
             catch
             {
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRCantInit());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
             }
 
             ObjType = ERbcrObjectType.SelrozoTypeFreePointDistr;

@@ -59,7 +59,7 @@ namespace Rcad.Common.Reinforcement
             }
             catch
             {
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRBadEdData());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
             }
         }
 
@@ -103,7 +103,7 @@ namespace Rcad.Common.Reinforcement
             }
             else
             {
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRBadEdData());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
             }
             
         }

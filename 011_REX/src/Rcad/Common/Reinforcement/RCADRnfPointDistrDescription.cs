@@ -55,7 +55,7 @@ namespace Rcad.Common.Reinforcement
             {
                 // Errors are rethrown as bad editor data, unlike distribution drawing which
                 // returns 0.
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRBadEdData());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
             }
 
             // The base drawing runs only after the editor is released.

@@ -80,7 +80,7 @@ namespace Rcad.Common.Reinforcement
                 // without it construction fails.
                 if (param.ContainsKey(RCADRnfPullBar.Params.ID_INT))
                     id = (int)param[Params.ID_INT];
-                else throw new System.Exception(RCADTXT.ERRPrefix() + RCADTXT.ERRNoIDSent());
+                else throw new System.Exception(RCADTXT.ERR + RCADTXT.ERRNoIDSent);
 
                 aPosition = (param.ContainsKey(RCADRnfPullBar.Params.POSITION_INT)) ?
                            (int)param[RCADRnfPullBar.Params.POSITION_INT] : 0;
@@ -146,7 +146,7 @@ namespace Rcad.Common.Reinforcement
             }
             catch (Exception ex)
             {
-                throw new System.Exception(RCADTXT.ERRPrefix() + RCADTXT.ERRCantInit(), ex);
+                throw new System.Exception(RCADTXT.ERR + RCADTXT.ERRCantInit, ex);
             }
 
             ObjType = ERbcrObjectType.RbcrBarType;
@@ -174,7 +174,7 @@ namespace Rcad.Common.Reinforcement
                     {
                         // The hook offset comes from the normative data for the bar class,
                         // diameter and second hook angle, rounded from radians to whole degrees.
-                        Done = rcSys.Database.UTILS().BarNormativeDataGetHookOffset(par.ShapeClass, par.ShapeDiameter, (int)Math.Round(par.HookA2 * 180 / Math.PI));
+                        Done = rcSys.Database.GetStore().BarNormativeDataGetHookOffset(par.ShapeClass, par.ShapeDiameter, (int)Math.Round(par.HookA2 * 180 / Math.PI));
                         vecSegment.Rotate(Math.Asin((3* Done / vecSegment.Length)));
                         _ptaPoints[_ptaPoints.Count - 1] = _ptaPoints[_ptaPoints.Count - 2] + vecSegment;
 
@@ -384,7 +384,7 @@ namespace Rcad.Common.Reinforcement
             catch 
             {
                 KillEdAll();
-                throw new System.Exception(RCADTXT.ERRPrefix() + RCADTXT.ERRBadEdData());
+                throw new System.Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
             }
         }
         /// <summary>

@@ -22,7 +22,7 @@ namespace Rcad.Common.Reinforcement
 			}
 			catch
 			{
-				throw new System.Exception(RCADTXT.ERRPrefix() + RCADTXT.ERRCantInit());
+				throw new System.Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
 			}
 		}
 		#endregion
@@ -123,7 +123,7 @@ namespace Rcad.Common.Reinforcement
       }
       catch 
       {
-        throw new System.Exception(RCADTXT.ERRPrefix() + RCADTXT.ERRBadEdData());
+        throw new System.Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
 			}
 		}
 		#endregion

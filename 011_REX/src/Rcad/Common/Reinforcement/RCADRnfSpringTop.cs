@@ -23,7 +23,7 @@ namespace Rcad.Common.Reinforcement
 			}
 			catch
 			{
-				throw new System.Exception(RCADTXT.ERRPrefix() + RCADTXT.ERRCantInit());
+				throw new System.Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
 			}
 		}
 		#endregion

@@ -89,7 +89,7 @@ namespace Rcad.Common.Reinforcement
       {
         // A table must be anchored somewhere, so a missing start point is the one parameter that
         // fails construction outright.
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRNoPointsSent());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRNoPointsSent);
       }
 
       // try to get the rest of optional parameters
@@ -110,7 +110,7 @@ namespace Rcad.Common.Reinforcement
       {
         // The original cast error is dropped here, so callers only see the generic initialisation
         // message.
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRCantInit());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
       }
       // RCAD object type
       ObjType = m_tableType;
@@ -146,7 +146,7 @@ namespace Rcad.Common.Reinforcement
       }
       catch
       {
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRBadEdData());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
       }
     }
 
@@ -183,7 +183,7 @@ namespace Rcad.Common.Reinforcement
       }
       catch (Exception e)
       {
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRCantSelect(), e);
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantSelect, e);
       }
       // go through the entities in the selection set
       for (int i = 1; i <= selSet.Count; i++)  // selSet is a dictionary with first element index = 1
@@ -255,7 +255,7 @@ namespace Rcad.Common.Reinforcement
       catch
       {
         KillEdAll();
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRBadEdData());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
       }
 
     }
@@ -286,7 +286,7 @@ namespace Rcad.Common.Reinforcement
       catch
       {
         KillEdAll();
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRBadEdData());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
       }
     }
 
@@ -342,7 +342,7 @@ namespace Rcad.Common.Reinforcement
       catch
       {
         KillEdAll();
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRBadEdData());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
       }
     }
   }

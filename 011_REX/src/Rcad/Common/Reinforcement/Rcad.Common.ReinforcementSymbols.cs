@@ -71,7 +71,7 @@ namespace Rcad.Common.Reinforcement
       }
       catch
       {
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRCantInit());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
       }
     }
 
@@ -248,7 +248,7 @@ namespace Rcad.Common.Reinforcement
       }
       catch
       {
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRCantInit());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
       }
     }
 
@@ -393,7 +393,7 @@ namespace Rcad.Common.Reinforcement
       {
         // Both the mark points and the description position are mandatory; a missing one fails
         // construction.
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRNoPointsSent());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRNoPointsSent);
       }
 
       // get the point
@@ -403,7 +403,7 @@ namespace Rcad.Common.Reinforcement
       }
       else
       {
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRNoPointsSent());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRNoPointsSent);
       }
 
       // A missing label gives an empty string, which does not parse as a number, so the mark text
@@ -494,7 +494,7 @@ namespace Rcad.Common.Reinforcement
       catch (Exception e)
       {
         KillEdAll();
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRBadEdData(), e);
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData, e);
       }
     }
 
@@ -530,7 +530,7 @@ namespace Rcad.Common.Reinforcement
       catch (Exception e)
       {
         KillEdAll();
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRBadEdData(), e);
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData, e);
       }
     }
 
@@ -559,7 +559,7 @@ namespace Rcad.Common.Reinforcement
       catch (Exception e)
       {
         KillEdAll();
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRBadEdData(), e);
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData, e);
       }
     }
   }// END OF Class RCADSymbolSection
