@@ -85,7 +85,7 @@ namespace AlignedDimensionDrawing
           dimension.Update();
           objID.Add((long)dimension.ObjectID);
           // Each dimension is registered under the area name so it can be removed later.
-          rcSys.Trash.Add(sAreaName, dimension.ObjectID, Rcad.Common.Acad.EAcadObjectType.DIMALIGNED);
+          rcSys.Trash.AddAcadObject(sAreaName, dimension.ObjectID, Rcad.Common.Acad.EAcadObjectType.DIMALIGNED);
         }
         SetBoundary();
         bIsDrawn = true;

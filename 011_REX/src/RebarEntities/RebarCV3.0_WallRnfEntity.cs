@@ -43,7 +43,7 @@ namespace RebarEntities
         /// EntityId.
         /// </summary>
         internal RebarEntity(RCADSystem _sys, Int64 _id)
-            : base(_sys, _sys.Trash.CreateId())
+            : base(_sys, _sys.Trash.DefaultAreaName())
         {
             this.EntityId = _id;
             this.ObjType = this.rcSys.Tool.IdToRcadEnt((int)this.EntityId).ObjectType();

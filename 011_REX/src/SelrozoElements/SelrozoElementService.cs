@@ -35,7 +35,7 @@ namespace SelrozoElements
 		{
 			if (editService == null)
 			{
-				throw new System.Exception(Rcad.Common.RCADTXT.ERRTitle() + Rcad.Common.RCADTXT.ERRCantCreateElement());
+				throw new System.Exception(Rcad.Common.RCADTXT.ERR + Rcad.Common.RCADTXT.ERRCantCreateElement);
 			}
 			DrasaRex.ISelrozoIterator iterator;
 			try
@@ -94,7 +94,7 @@ namespace SelrozoElements
 			{
 				if (editService == null)
 				{
-					throw new System.Exception(Rcad.Common.RCADTXT.ERRTitle() + Rcad.Common.RCADTXT.ERRCantCreateElement());
+					throw new System.Exception(Rcad.Common.RCADTXT.ERR + Rcad.Common.RCADTXT.ERRCantCreateElement);
 				}
 				elementEditor = editService.CreateElementEditor(DrasaRex.ERbcrElEditorType.ERbcrElEditorElement);
 				int id = elementEditor.Create();
@@ -109,7 +109,7 @@ namespace SelrozoElements
 			}
 			catch (System.Exception ex)
 			{
-				throw new System.Exception(Rcad.Common.RCADTXT.ERRTitle() + Rcad.Common.RCADTXT.ERRCantCreateElement(), ex);
+				throw new System.Exception(Rcad.Common.RCADTXT.ERR + Rcad.Common.RCADTXT.ERRCantCreateElement, ex);
 			}
 		}
 
@@ -121,19 +121,19 @@ namespace SelrozoElements
 		{
 			if (table == null)
 			{
-				throw new System.Exception(Rcad.Common.RCADTXT.ERRTitle() + Rcad.Common.RCADTXT.ERRCantCreateElement());
+				throw new System.Exception(Rcad.Common.RCADTXT.ERR + Rcad.Common.RCADTXT.ERRCantCreateElement);
 			}
 			if (!table.ContainsKey("TYPE"))
 			{
-				throw new System.Exception(Rcad.Common.RCADTXT.ERRTitle() + Rcad.Common.RCADTXT.ERRCantCreateElement());
+				throw new System.Exception(Rcad.Common.RCADTXT.ERR + Rcad.Common.RCADTXT.ERRCantCreateElement);
 			}
 			if (!table.ContainsKey("ADD_DATA"))
 			{
-				throw new System.Exception(Rcad.Common.RCADTXT.ERRTitle() + Rcad.Common.RCADTXT.ERRCantCreateElement());
+				throw new System.Exception(Rcad.Common.RCADTXT.ERR + Rcad.Common.RCADTXT.ERRCantCreateElement);
 			}
 			if (editService == null)
 			{
-				throw new System.Exception(Rcad.Common.RCADTXT.ERRTitle() + Rcad.Common.RCADTXT.ERRCantCreateElement());
+				throw new System.Exception(Rcad.Common.RCADTXT.ERR + Rcad.Common.RCADTXT.ERRCantCreateElement);
 			}
 			elementEditor = editService.CreateElementEditor(DrasaRex.ERbcrElEditorType.ERbcrElEditorElement);
 			elementEditor.SetId(elementId);
@@ -154,7 +154,7 @@ namespace SelrozoElements
 		{
 			if (editService == null)
 			{
-				throw new System.Exception(Rcad.Common.RCADTXT.ERRTitle() + Rcad.Common.RCADTXT.ERRCantCreateElement());
+				throw new System.Exception(Rcad.Common.RCADTXT.ERR + Rcad.Common.RCADTXT.ERRCantCreateElement);
 			}
 			elementEditor = editService.CreateElementEditor(DrasaRex.ERbcrElEditorType.ERbcrElEditorElement);
 			elementEditor.SetId(elementId);
@@ -182,12 +182,12 @@ namespace SelrozoElements
 		{
 			if (editService == null)
 			{
-				throw new System.Exception(Rcad.Common.RCADTXT.ERRTitle() + Rcad.Common.RCADTXT.ERRCantCreateElement());
+				throw new System.Exception(Rcad.Common.RCADTXT.ERR + Rcad.Common.RCADTXT.ERRCantCreateElement);
 			}
 			groupEditor = editService.CreateGroupEditor(DrasaRex.ERbcrElEditorType.ERbcrElEditorElement);
 			if (groupEditor == null)
 			{
-				throw new System.Exception(Rcad.Common.RCADTXT.ERRTitle() + Rcad.Common.RCADTXT.ERRCantCreate());
+				throw new System.Exception(Rcad.Common.RCADTXT.ERR + Rcad.Common.RCADTXT.ERRCantCreate);
 			}
 			if (groupId == 0)
 			{

@@ -16,7 +16,7 @@ namespace REX.Common
     /// Die Klasse zeigt einen simplen DataFlowManager. 
     /// Das Steuerelement mit Einheiten holt sich beim Start das Schnittstellenformat ab und zeigt entsprechend.
     /// </remarks>
-    public class DataFieldManager : Autodesk.REX.ContentGenerator.REXExtensionObject
+    public class DataFieldManager : REXExtensionObject
     {
         private class UnitEntry
         {

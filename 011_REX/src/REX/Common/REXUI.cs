@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Autodesk.REX.Controls;
+using CREXToolbox = Autodesk.REX.Controls.CREXToolbox;
 using System.Drawing;
 using System.ComponentModel;
 using System.Reflection;

@@ -57,8 +57,8 @@ namespace Rcad.Common.Acad
 		public RCADPolyline Polyline(RCADPointArray _points)
 		{
 			// Without an area argument, every drawing method uses the area name from
-			// rcSys.Trash.hd78Qvw9l().
-			return Polyline(_points, rcSys.Trash.hd78Qvw9l());
+			// rcSys.Trash.DefaultAreaName().
+			return Polyline(_points, rcSys.Trash.DefaultAreaName());
 		}
 
 		/// <summary>
@@ -82,7 +82,7 @@ namespace Rcad.Common.Acad
 		/// <returns>폴리라인 객체</returns>
 		public RCADPolyline Polyline(RCADPointArray _points, ELineType _line)
 		{
-			return Polyline(_points, _line, rcSys.Trash.hd78Qvw9l());
+			return Polyline(_points, _line, rcSys.Trash.DefaultAreaName());
 		}
 
 		/// <summary>
@@ -105,7 +105,7 @@ namespace Rcad.Common.Acad
 		/// <returns>원 객체</returns>
 		public RCADCircle Circle(RCADPoint _center, double _radius)
 		{
-			return Circle(_center, _radius, rcSys.Trash.hd78Qvw9l());
+			return Circle(_center, _radius, rcSys.Trash.DefaultAreaName());
 		}
 
 		/// <summary>
@@ -127,7 +127,7 @@ namespace Rcad.Common.Acad
 		/// <returns>치수 객체</returns>
 		public RCADDimension Dimension(SortedList param)
 		{
-			return Dimension(param, rcSys.Trash.hd78Qvw9l());
+			return Dimension(param, rcSys.Trash.DefaultAreaName());
 		}
 
 		/// <summary>
@@ -148,7 +148,7 @@ namespace Rcad.Common.Acad
 		/// <returns>텍스트 객체</returns>
 		public RCADText Text(SortedList param)
 		{
-			return Text(param, rcSys.Trash.hd78Qvw9l());
+			return Text(param, rcSys.Trash.DefaultAreaName());
 		}
 
 		/// <summary>
@@ -169,7 +169,7 @@ namespace Rcad.Common.Acad
 		/// <returns>해치 객체</returns>
 		public RCADHatch Hatch(RCADPointArray points)
 		{
-			return Hatch(points, rcSys.Trash.hd78Qvw9l());
+			return Hatch(points, rcSys.Trash.DefaultAreaName());
 		}
 
 
@@ -193,7 +193,7 @@ namespace Rcad.Common.Acad
 		/// <returns>해치 객체</returns>
 		public RCADHatch Hatch(RCADPointArray points, double scale)
 		{
-			return Hatch(points, scale, rcSys.Trash.hd78Qvw9l());
+			return Hatch(points, scale, rcSys.Trash.DefaultAreaName());
 		}
 
 		/// <summary>
@@ -216,7 +216,7 @@ namespace Rcad.Common.Acad
 		/// <returns>지그재그 객체</returns>
 		public RCADZigZag ZigZag(RCADPointArray points, double ziglen)
 		{
-			return ZigZag(points, ziglen, rcSys.Trash.hd78Qvw9l());
+			return ZigZag(points, ziglen, rcSys.Trash.DefaultAreaName());
 		}
 
 		/// <summary>
@@ -240,7 +240,7 @@ namespace Rcad.Common.Acad
 		/// <returns>사절 객체</returns>
 		public RCADLeanConcrete LeanConcrete(RCADPointArray points, double thick)
 		{
-			return LeanConcrete(points, thick, rcSys.Trash.hd78Qvw9l());
+			return LeanConcrete(points, thick, rcSys.Trash.DefaultAreaName());
 		}
 
 		/// <summary>

@@ -45,7 +45,7 @@ namespace Rcad.Common.Acad
                 SetBoundary();
 
                 // Records the circle under its area name so clearing the area also removes it.
-                rcSys.Trash.psNOTc54E(sAreaName, ID, EAcadObjectType.CIRCLE);
+                rcSys.Trash.AddAcadObject(sAreaName, ID, EAcadObjectType.CIRCLE);
                 return ID;
             }
             catch

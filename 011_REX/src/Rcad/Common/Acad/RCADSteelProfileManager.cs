@@ -14,7 +14,7 @@ namespace Rcad.Common.Acad
         private DrasaRex.IRbCSProfileCSStorage m_pStorage;
         private DrasaRex.ISelrozoIterator m_pIterator;
         private DrasaRex.IRbcrElEditService m_pService;
-        public RCADSteelProfileManager(RCADSystem rcsys):base(rcsys,rcsys.Trash.CreateAreaName())
+        public RCADSteelProfileManager(RCADSystem rcsys):base(rcsys,rcsys.Trash.DefaultAreaName())
         {
         }
         internal override long DrawEntity()
@@ -121,7 +121,7 @@ namespace Rcad.Common.Acad
                 pEntityBar.Close();
                 // Registering the id under the area lets the trash remove the description with the
                 // rest of that area.
-                rcSys.Trash.AddObject(area, iRes, EAcadObjectType.STEELPROFILESECTIONDESCRIPTION);
+                rcSys.Trash.AddAcadObject(area, iRes, EAcadObjectType.STEELPROFILESECTIONDESCRIPTION);
 
             }
             return iRes;

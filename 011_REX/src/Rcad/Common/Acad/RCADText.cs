@@ -120,7 +120,7 @@ namespace Rcad.Common.Acad
                 pText.Layer = rcSys.SELROZOService.GetLayerName(DrasaRex.ESelrozoRCADLayerType.SELROZO_LAYER_ANNOTATION);
                 pText.Update();
                 objID.Add((long)pText.ObjectID);
-                rcSys.Trash.AddObject(sAreaName, (int)pText.ObjectID, EAcadObjectType.TEXT);
+                rcSys.Trash.AddAcadObject(sAreaName, (int)pText.ObjectID, EAcadObjectType.TEXT);
                 // The step is in converted units, matching pt.
                 pt.Y -= dyy;
                     

@@ -152,7 +152,7 @@ namespace Rcad.Common.Acad
 	{
 		private ArrayList alElement;
 
-		internal RCADFormwork(RCADSystem _sys) : this(_sys, _sys.Trash.GetOrCreateArea())
+		internal RCADFormwork(RCADSystem _sys) : this(_sys, _sys.Trash.DefaultAreaName())
 		{
 		}
 
@@ -282,7 +282,7 @@ namespace Rcad.Common.Acad
 
 				this.SetBoundary();
 
-				rcSys.Trash.AddEntity(this.sAreaName, this.ID, EAcadObjectType.HATCH);
+				rcSys.Trash.AddAcadObject(this.sAreaName, this.ID, EAcadObjectType.HATCH);
 				this.bIsDrawn = true;
 
 				return this.ID;
@@ -457,7 +457,7 @@ namespace Rcad.Common.Acad
 				this.bIsDrawn = true;
 
 				this.SetBoundary();
-				this.rcSys.Trash.AddEntity(this.sAreaName, this.ID, EAcadObjectType.POLYLINE);
+				this.rcSys.Trash.AddAcadObject(this.sAreaName, this.ID, EAcadObjectType.POLYLINE);
 				return this.ID;
 			}
 			catch
@@ -493,7 +493,7 @@ namespace Rcad.Common.Acad
 		System.Collections.Generic.List<long> Entities;
 
 
-		public RCADSteelProfile(RCADSystem rcsys): base(rcsys, rcsys.Trash.GetOrCreateArea())
+		public RCADSteelProfile(RCADSystem rcsys): base(rcsys, rcsys.Trash.DefaultAreaName())
 		{
 			NumView = 0;
 		}
@@ -633,7 +633,7 @@ namespace Rcad.Common.Acad
 
 				entityEditor.RefreshEntity();
 				entityEditor.Refresh();
-				rcSys.Trash.AddEntity(area, id, EAcadObjectType.STEELPROFILESECTION);
+				rcSys.Trash.AddAcadObject(area, id, EAcadObjectType.STEELPROFILESECTION);
 			}
 			entityEditor.Close();
 			entityEditor = null;
@@ -668,7 +668,7 @@ namespace Rcad.Common.Acad
 				data = att.SetPoint2dValue("RBCR_PAR_DIRECTION", rcSys.Pref.Convert(coord), -1);
 
 				entityEditor.Refresh();
-				rcSys.Trash.AddEntity(area, id, EAcadObjectType.STEELPROFILESECTIONMARK);
+				rcSys.Trash.AddAcadObject(area, id, EAcadObjectType.STEELPROFILESECTIONMARK);
 			}
 
 			entityEditor.Close();
@@ -741,7 +741,7 @@ namespace Rcad.Common.Acad
 				entityEditor.Close();
 				XLateSection(id, pt, new RCADPoint(0, 0, 0), angle);
 				XLateDescriptionPointSection(id, sectionMarkId);
-				rcSys.Trash.AddEntity(area, id, EAcadObjectType.STEELPROFILESECTION);
+				rcSys.Trash.AddAcadObject(area, id, EAcadObjectType.STEELPROFILESECTION);
 			}
 
 			entityEditor = null;

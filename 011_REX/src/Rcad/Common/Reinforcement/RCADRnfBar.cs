@@ -148,7 +148,7 @@ namespace Rcad.Common.Reinforcement
                 KillEdAll();
 
                 // Registration uses ID, which has to be valid once Create has run.
-                rcSys.Trash.tx(sAreaName, ID, ObjType); // загоняем созданные объекты мусор
+                rcSys.Trash.AddReinforcementObject(sAreaName, ID, ObjType); // загоняем созданные объекты мусор
                 SetBoundary();                          // Создаем полилинию внешнего контура стержня
                 bIsDrawn = true;
                 return ID;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using DrasaRex;
 
-using Rcad.Common.Reinforcement.Written;
 
 namespace Rcad.Common.Reinforcement
 {
@@ -69,7 +68,7 @@ namespace Rcad.Common.Reinforcement
                 irEd.RefreshObject();   irEd.RefreshEntity();   KillEdAll();
 
 
-                rcSys.Trash.tx(sAreaName, ID, ObjType); // загоняем созданные объекты мусор
+                rcSys.Trash.AddReinforcementObject(sAreaName, ID, ObjType); // загоняем созданные объекты мусор
                 SetBoundary();                          // Создаем полилинию внешнего контура формы
                 bIsDrawn = true;
                 return ID;

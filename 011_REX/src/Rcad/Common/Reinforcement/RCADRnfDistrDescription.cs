@@ -109,7 +109,7 @@ namespace Rcad.Common.Reinforcement
         irEd.RefreshEntity();
         KillEdAll();
         // Runs after KillEdAll has released the editor, and uses the ID assigned by Create.
-        rcSys.Trash.tx(sAreaName, ID, ObjType);
+        rcSys.Trash.AddReinforcementObject(sAreaName, ID, ObjType);
         SetBoundary();
         bIsDrawn = true;
         return ID;

@@ -190,7 +190,7 @@ namespace Rcad.Common.Reinforcement
                 // written.
                 this.KillEdAll();
 
-                rcSys.Trash.tx(this.sAreaName, this.ID, this.ObjType);
+                rcSys.Trash.AddReinforcementObject(this.sAreaName, this.ID, this.ObjType);
 
                 this.SetBoundary();
                 this.bIsDrawn = true;

@@ -371,7 +371,7 @@ namespace Rcad.Common.Reinforcement
                 #endregion
 
                 KillEdAll();
-                rcSys.Trash.tx( sAreaName, ID, ObjType);
+                rcSys.Trash.AddReinforcementObject( sAreaName, ID, ObjType);
                 // The move runs after the editor is released and the object is registered, then
                 // the boundary is refreshed to take in the shift.
                 if (bByside) { moveEnd(); } //протянуть до границ плиты

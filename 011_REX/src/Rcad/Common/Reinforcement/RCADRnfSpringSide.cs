@@ -118,7 +118,7 @@ namespace Rcad.Common.Reinforcement
 				// Закрываем профайл
 				KillEdAll();
 				#endregion
-        rcSys.Trash.tx(this.sAreaName, this.objID, ERbcrObjectType.RbcrCrossingType);
+        rcSys.Trash.AddReinforcementObject(this.sAreaName, this.objID, ERbcrObjectType.RbcrCrossingType);
         return objID;
       }
       catch 

@@ -55,7 +55,7 @@ namespace Rcad.Common.Reinforcement
 				
 				// Закрываем профайл
 				KillEdAll();
-				rcSys.Trash.tx( sAreaName, ID, ObjType);
+				rcSys.Trash.AddReinforcementObject( sAreaName, ID, ObjType);
 				
 				SetBoundary();
 				

@@ -147,7 +147,7 @@ namespace Rcad.Common.Reinforcement
         irEd.RefreshEntity();
 
         KillEdAll();
-        this.rcSys.Trash.tx( this.sAreaName, this.ID, this.ObjType);
+        this.rcSys.Trash.AddReinforcementObject( this.sAreaName, this.ID, this.ObjType);
 
         SetBoundary();
 				

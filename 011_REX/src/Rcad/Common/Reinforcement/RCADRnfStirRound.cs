@@ -78,7 +78,7 @@ namespace Rcad.Common.Reinforcement
 				irEd.RefreshEntity();
         
 				KillEdAll();
-        rcSys.Trash.tx( sAreaName, ID, ERbcrObjectType.RbcrBarStirrupType);
+        rcSys.Trash.AddReinforcementObject( sAreaName, ID, ERbcrObjectType.RbcrBarStirrupType);
 
         SetBoundary();
 

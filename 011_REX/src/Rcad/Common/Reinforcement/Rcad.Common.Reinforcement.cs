@@ -335,7 +335,7 @@ namespace Rcad.Common.Reinforcement
         KillEdAll();
 
         // Registering the table in the area lets the area be erased or replaced as a whole later.
-        this.rcSys.Trash.AddEntity2Trash(sAreaName, ID, ObjType);
+        this.rcSys.Trash.AddReinforcementObject(sAreaName, ID, ObjType);
 
         this.SetBoundary();
       }

@@ -183,7 +183,7 @@ namespace Rcad.Common.Reinforcement
     {
       // Each one-argument factory creates a fresh reinforcement area, so each object lands in its
       // own area unless an area name is passed.
-      return Stirrup(param, rcSys.Trash.CreateRnfArea());
+      return Stirrup(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the Stirrup object
@@ -203,7 +203,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     public RCADRnfStirRect StirrupRectangular(SortedList param)
     {
-      return StirrupRectangular(param, rcSys.Trash.CreateRnfArea());
+      return StirrupRectangular(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the StirrupRectangular object
@@ -223,7 +223,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     public RCADRnfStirRound StirrupRound(SortedList param)
     {
-      return StirrupRound(param, rcSys.Trash.CreateRnfArea());
+      return StirrupRound(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the StirrupRound object
@@ -243,7 +243,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     public RCADRnfSpringTop SpringTop(SortedList param)
     {
-      return SpringTop(param, rcSys.Trash.CreateRnfArea());
+      return SpringTop(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the SpringTop object
@@ -265,7 +265,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     public RCADRnfSpringSide SpringSideView(SortedList param)
     {
-      return SpringSideView(param, rcSys.Trash.CreateRnfArea());
+      return SpringSideView(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the SpringSideView object
@@ -285,7 +285,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     public RCADRnfBar Bar(SortedList param)
     {
-      return Bar(param, rcSys.Trash.CreateRnfArea());
+      return Bar(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the Bar object
@@ -305,7 +305,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     public RCADRnfPullBar PullBar(SortedList param)
     {
-      return PullBar(param, rcSys.Trash.CreateRnfArea());
+      return PullBar(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the PullBar object
@@ -325,7 +325,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     public RCADRnfDistrPtFreeBar PointDistrFreeBar(SortedList param)
     {
-      return PointDistrFreeBar(param, rcSys.Trash.CreateRnfArea());
+      return PointDistrFreeBar(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the PointDistrFreeBar object
@@ -345,7 +345,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     public RCADRnfDistrPtFree PointDistrFree(SortedList param)
     {
-      return PointDistrFree(param, rcSys.Trash.CreateRnfArea());
+      return PointDistrFree(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the PointDistrFreeH object
@@ -366,7 +366,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     public RCADRnfDistrLinearZone DistrLinearZone(SortedList param)
     {
-      return DistrLinearZone(param, rcSys.Trash.CreateRnfArea());
+      return DistrLinearZone(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the DistrLinearZoneH object
@@ -389,7 +389,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     public RCADRnfDistrLinerZonesVarBar DistrLinearZoneVarBar(SortedList param)
     {
-      return DistrLinearZoneVarBar(param, rcSys.Trash.CreateRnfArea());
+      return DistrLinearZoneVarBar(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the DistrLinearZoneVarBarH object
@@ -411,7 +411,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     public RCADSymbolAxis Axis(SortedList param)
     {
-      return Axis(param, rcSys.Trash.CreateRnfArea());
+      return Axis(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the SymbolAxis object
@@ -431,7 +431,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     public RCADSymbolLevel Level(SortedList param)
     {
-      return Level(param, rcSys.Trash.CreateRnfArea());
+      return Level(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the SymbolLevel object
@@ -452,7 +452,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     public RCADSymbolSection Section(SortedList param)
     {
-      return Section(param, rcSys.Trash.CreateRnfArea());
+      return Section(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the SymbolSection object
@@ -484,7 +484,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     public RCADDescriptionManager DescriptionManager(SortedList param)
     {
-      return DescriptionManager(param, rcSys.Trash.CreateRnfArea());
+      return DescriptionManager(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the DescriptionManager object
@@ -504,7 +504,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     public RCADRnfBarDescription BarDescription(SortedList param)
     {
-      return BarDescription(param, rcSys.Trash.CreateRnfArea());
+      return BarDescription(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the BarDescription object
@@ -524,7 +524,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     public RCADRnfDistrDescription DistrDescription(SortedList param)
     {
-      return DistrDescription(param, rcSys.Trash.CreateRnfArea());
+      return DistrDescription(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the DistrDescription object
@@ -544,7 +544,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     public RCADRnfPointDistrDescription PointDistrDescription(SortedList param)
     {
-      return PointDistrDescription(param, rcSys.Trash.CreateRnfArea());
+      return PointDistrDescription(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the PointDistrDescription object
@@ -564,7 +564,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     public RCADRnfTable Table(SortedList param)
     {
-      return Table(param, rcSys.Trash.CreateRnfArea());
+      return Table(param, rcSys.Trash.DefaultAreaName());
     }
     /// <summary>
     /// Constructor... for the Table object

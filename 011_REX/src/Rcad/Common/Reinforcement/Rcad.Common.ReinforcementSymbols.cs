@@ -183,7 +183,7 @@ namespace Rcad.Common.Reinforcement
 
         KillEdAll();   // KillEdAll
         // add entity to trash
-        rcSys.Trash.AddEntity2Trash(sAreaName, ID, EAcadObjectType.SYMMETRICALAXIS);
+        rcSys.Trash.AddAcadObject(sAreaName, ID, EAcadObjectType.SYMMETRICALAXIS);
         this.SetBoundary();
         bIsDrawn = true;
         return this.ID;
@@ -303,7 +303,7 @@ namespace Rcad.Common.Reinforcement
 
         KillEdAll();   // KillEdAll
         // add entity to trash
-        rcSys.Trash.AddEntity2Trash(sAreaName, ID, EAcadObjectType.LEVEL);
+        rcSys.Trash.AddAcadObject(sAreaName, ID, EAcadObjectType.LEVEL);
         this.SetBoundary();
         bIsDrawn = true;
         return this.ID;
@@ -353,7 +353,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     /// <param name="sys">Definition of a coupling to the CAD structure e.g. AutoCAD.pref.</param>
     public RCADSymbolSection(RCADSystem sys)
-      : base(sys, sys.Trash.CreateRnfArea())
+      : base(sys, sys.Trash.DefaultAreaName())
     {
       // A mark and a reference object are created and erased at once; nothing of them stays in the
       // drawing before the symbol style is set.
@@ -426,9 +426,9 @@ namespace Rcad.Common.Reinforcement
       objID.Add(markID);
       // The mark and description may go into different areas, each registered with its own area
       // name.
-      rcSys.Trash.AddEntity2Trash(sAreaName, markID, EAcadObjectType.SECTIONMARK);
+      rcSys.Trash.AddAcadObject(sAreaName, markID, EAcadObjectType.SECTIONMARK);
       objID.Add(descID);
-      rcSys.Trash.AddEntity2Trash(m_descArea, descID, EAcadObjectType.SECTIONDESCRIPTION);
+      rcSys.Trash.AddAcadObject(m_descArea, descID, EAcadObjectType.SECTIONDESCRIPTION);
 
       KillEdAll();
 
