@@ -21,12 +21,12 @@ namespace WindowHost
 			{
 				return Lookup.LookupConstants.LookupMode.Secondary;
 			}
-			return Lookup.LookupConstants.LookupMode.Unknown;
+			return Lookup.LookupConstants.LookupMode.Tertiary;
 		}
 
 		public static string GetArchitectureName()
 		{
-			if (WindowHelper.GetPlatformArchitecture() == Lookup.LookupConstants.LookupMode.Unknown)
+			if (WindowHelper.GetPlatformArchitecture() == Lookup.LookupConstants.LookupMode.Tertiary)
 			{
 				// An empty string is returned when the pointer size is neither 4 nor 8.
 				return "";
@@ -50,6 +50,25 @@ namespace WindowHost
             if (redraw)
             {
 				RedrawMainWindow();
+			}
+		}
+
+		/// <summary>
+		/// Closes the defines window (an open form named "REXDefines") if there is one; with
+		/// hideOnly it is only hidden.
+		/// </summary>
+		public static void CloseREXDefinesForm(bool hideOnly)
+		{
+			foreach (Form form in Application.OpenForms)
+			{
+				if (form.Name == "REXDefines")
+				{
+					if (hideOnly)
+						form.Hide();
+					else
+						form.Close();
+					return;
+				}
 			}
 		}
 

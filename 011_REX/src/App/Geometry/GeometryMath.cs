@@ -256,6 +256,15 @@ aaa.GetUpperBound(0));
         }
 
         /// <summary>
+        /// Cosine of the angle between vectors a and b (1 when either has zero length).
+        /// </summary>
+        public static double CosAngle(Autodesk.Revit.Geometry.XYZ a, Autodesk.Revit.Geometry.XYZ b)
+        {
+            double mod = GeometryMath.Length(a) * GeometryMath.Length(b);
+            return mod > 0 ? GeometryMath.Dot(a, b) / mod : 1;
+        }
+
+        /// <summary>
         /// Метод, возвращающий разность векторов (точек) a и b
         /// </summary>
         public static double[] Subtract(double[] a, double[] b)

@@ -20,6 +20,7 @@ namespace REX.Common
     {
         Close = 0,
         OK = 1,
-        Check = 2
+        Check = 2,
+        Dissable = 3
     }
 }

@@ -175,7 +175,7 @@ namespace REX.Common
             // the other modes.
             if (this.ThisApplication.Context2.Control.ControlMode != REXControlMode.WinControl)
             {
-                this.UI.AttachControl(this.GetControl());
+                this.UI.SetControl(this.GetControl());
             }
             this.OnCreateLayout();
             this.SetupCommands();
@@ -267,7 +267,7 @@ namespace REX.Common
                 icon = this.Context.Engine.System.Resources.EngineIcon(this.Context.Extension.Name);
                 if (icon == null)
                 {
-                    if (RexHelper.IsEngineModule(this.Context.Extension.Name))
+                    if (!RexHelper.IsModuleOutsideRoot(this.Context.Extension.Name))
                     {
                         icon = this.Context.Engine.System.Resources.EngineIcon();
                     }

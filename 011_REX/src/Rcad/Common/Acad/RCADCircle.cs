@@ -30,7 +30,7 @@ namespace Rcad.Common.Acad
                 // Layer, color and line type are set to follow the layer, so the circle takes its
                 // appearance from the layer setting.
                 acadCircle.Layer = rcSys.SELROZOService.GetLayerName(ESelrozoRCADLayerType.OTHER_LAYER);
-                acadCircle.Color = (ESelrozoAcadColor)EAcadColor.BYLAYER;
+                acadCircle.Color = ESelrozoAcadColor.SELROZO_ACAD_COLOR_BYLAYER;
                 acadCircle.Linetype = "ByLayer";
                 acadCircle.LinetypeScale = rcSys.Pref.RBCR.LineScale;
 

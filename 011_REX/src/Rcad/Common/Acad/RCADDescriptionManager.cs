@@ -219,7 +219,7 @@ namespace Rcad.Common.Acad
             // An object type not listed here draws nothing and returns 0 as its id.
             switch (objType)
             {
-                case EDescObj.BARARRAY:
+                case EDescObj.BAR:
                     return CreateBarArrayDesc(listpar);
                 case EDescObj.ROUNDBAR:
                     return CreateRoundBarDesc(listpar);
@@ -307,7 +307,7 @@ namespace Rcad.Common.Acad
                 // If no segment or position is given, segment 0 at its midpoint (0.5) is used.
                 segmentPosition = a.ContainsKey(RCADDescriptionManager.PAR.SEGMENTPOSITION_DBL) ? (double)a[RCADDescriptionManager.PAR.SEGMENTPOSITION_DBL] : 0.5;
                 RCADPoint point = bar.GetPointOnSegment(segmentNumber, segmentPosition);
-                double angle = bar.SCMiLVAGY(segmentNumber);
+                double angle = bar.GetSegmentAngle(segmentNumber);
                 // The arrow size is the preference value times the scale, converted from work to
                 // user units. Offsets built from it are in user units, the same as the point.
                 double arrowSize = rcadSystem.Pref.Convert(rcadSystem.Pref.Shape.DescArrSize * scale, rcadSystem.Pref.Unit.Work, rcadSystem.Pref.Unit.User);

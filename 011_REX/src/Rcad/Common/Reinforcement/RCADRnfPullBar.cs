@@ -249,7 +249,7 @@ namespace Rcad.Common.Reinforcement
                 vecPull = new RCADVector( dblOffset);
                 // The local coordinate system sits at the entity origin shifted by the label
                 // offset, which is zero when pulling.
-                SET_LCS(par.Origin + vecPull, par.vecLCSAngle);
+                SET_LCS(par.Origin + vecPull, par.XVector);
 
                 #region np
                 RCADPointArray ptaPoints = new RCADPointArray(par.BoundaryPoints);

@@ -26,7 +26,8 @@ namespace Rcad.Common.Reinforcement
         /// </summary>
         HORIZONTAL,
         VERTICAL,
-        PERPENDICULAR
+        PERPENDICULAR,
+        Auto
     }
 
     /// <summary>

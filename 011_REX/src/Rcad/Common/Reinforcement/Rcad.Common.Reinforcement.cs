@@ -97,7 +97,7 @@ namespace Rcad.Common.Reinforcement
       {
         // With no type given the table is a schedule; the value is cast through int so an enum
         // boxed as its own type is accepted.
-        m_tableType = (ERnfTable)(listpar.ContainsKey(PAR.TYPE_ERNFTABLE) ? (int)(ERnfTable)(listpar[PAR.TYPE_ERNFTABLE]) : (int)ERnfTable.rtSchedule); // table type
+        m_tableType = (ERnfTable)(listpar.ContainsKey(PAR.TYPE_ERNFTABLE) ? (int)(ERnfTable)(listpar[PAR.TYPE_ERNFTABLE]) : (int)ERnfTable.BAR); // table type
         // Without REFRESH the table is always drawn as new, never searched for in the drawing.
         m_refresh = listpar.ContainsKey(PAR.REFRESH_BOOL) ? (bool)(listpar[PAR.REFRESH_BOOL]) : false;  // whether the table shoudld be redrawn
         // An empty range string means no row list is written to the RBCR object in CreateTable.
@@ -113,7 +113,7 @@ namespace Rcad.Common.Reinforcement
         throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
       }
       // RCAD object type
-      ObjType = m_tableType;
+      ObjType = (ERbcrObjectType)m_tableType;
     }
 
     /// <summary>

@@ -808,7 +808,7 @@ namespace REX.Common.Revit.Geometry
                                 arrayPT = GeometryMath.InverseTransformPoints(arrayPT, transform);
                             }
 
-                            angle = GeometryMath.PrincipalAngle(arrayPT);
+                            angle = GeometryMath.FindAxisAlignedAngle(arrayPT);
 
                             if (angle != 0)
                             {
@@ -851,8 +851,8 @@ namespace REX.Common.Revit.Geometry
             // The angle of the bottom cap is used for the side cuts. If the top cap is at 0 but
             // the bottom differs, 0 is used instead, so that one skewed cap does not rotate the
             // side sections.
-            double secAngle1 = GeometryMath.PrincipalAngle(sideX_LR);
-            double secAngle = GeometryMath.PrincipalAngle(sideX_TB);
+            double secAngle1 = GeometryMath.FindAxisAlignedAngle(sideX_LR);
+            double secAngle = GeometryMath.FindAxisAlignedAngle(sideX_TB);
 
             if (Math.Abs(secAngle1 - secAngle) > m_Epsilon && Math.Abs(secAngle1) < m_Epsilon
                 && Math.Abs(secAngle1) < 0.01)
@@ -1553,7 +1553,7 @@ namespace REX.Common.Revit.Geometry
                         axis = GeometryMath.RotateZReverse(axis, angle);
                     }
 
-                    if (Math.Abs(Math.Abs(GeometryMath.DirectionCosine(axis, direction)) - 1) < TinyTolerance)
+                    if (Math.Abs(Math.Abs(GeometryMath.CosAngle(axis, direction)) - 1) < TinyTolerance)
                     {
                         num++;
                         foreach (Autodesk.Revit.Geometry.EdgeArray edgeArr in normal.EdgeLoops)
@@ -1616,7 +1616,7 @@ namespace REX.Common.Revit.Geometry
                         // A face counts as parallel to the direction when its normal is
                         // perpendicular to it within m_Epsilon. The points are then read in a
                         // frame whose X is the direction and whose Z is the normal.
-                        if (Math.Abs(GeometryMath.DirectionCosine(normal, direction)) < m_Epsilon)
+                        if (Math.Abs(GeometryMath.CosAngle(normal, direction)) < m_Epsilon)
                         {
                             RVect.BasisX = direction;
                             RVect.BasisY = GeometryMath.Cross(normal, direction);
