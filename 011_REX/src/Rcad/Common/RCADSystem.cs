@@ -144,7 +144,7 @@ namespace Rcad.Common {
             //pobranie obwiedni
             object _lbf = default(object);//left bottom front
             object _rtb = default(object);//right top back
-            _ent.GetBoundingBox(ref _lbf, ref _rtb);
+            _ent.GetBoundingBox(out _lbf, out _rtb);
             _min = new RCADPoint(((double[])_lbf)[0], ((double[])_lbf)[1]);
             _max = new RCADPoint(((double[])_rtb)[0], ((double[])_rtb)[1]);
 
