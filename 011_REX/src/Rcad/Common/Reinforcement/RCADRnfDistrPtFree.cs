@@ -134,7 +134,7 @@ namespace Rcad.Common.Reinforcement
             }
             catch
             {
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRCantInit());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
             }
 
             ObjType = ERbcrObjectType.SelrozoTypeFreePointDistr;
@@ -243,7 +243,7 @@ namespace Rcad.Common.Reinforcement
             }
             catch
             {
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRCantInit());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
             }
 
             ObjType = ERbcrObjectType.SelrozoTypeFreePointDistr;
@@ -290,7 +290,7 @@ namespace Rcad.Common.Reinforcement
 
                 this.KillEdAll();
 
-                rcSys.Trash.tx(this.sAreaName, this.ID, this.ObjType);
+                rcSys.Trash.AddReinforcementObject(this.sAreaName, this.ID, this.ObjType);
 
                 this.SetBoundary();
                 this.bIsDrawn = true;

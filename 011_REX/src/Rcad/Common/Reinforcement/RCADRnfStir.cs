@@ -51,7 +51,7 @@ namespace Rcad.Common.Reinforcement
 			}
 			catch
 			{
-				throw new System.Exception(RCADTXT.ERRPrefix() + RCADTXT.ERRCantInit());
+				throw new System.Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
 			}
 		}
 		#endregion
@@ -147,7 +147,7 @@ namespace Rcad.Common.Reinforcement
         irEd.RefreshEntity();
 
         KillEdAll();
-        this.rcSys.Trash.tx( this.sAreaName, this.ID, this.ObjType);
+        this.rcSys.Trash.AddReinforcementObject( this.sAreaName, this.ID, this.ObjType);
 
         SetBoundary();
 				
