@@ -112,7 +112,6 @@ namespace Autodesk.REX.Common
         void Show(int Steps);
         void Show(IWin32Window Parent, int Steps);
         void Step();
-        /// <summary>Steps on and shows Text.</summary>
         void Step(string Text);
         void Hide();
         void ConnectExternal(ToolStripProgressBar Bar, ToolStripLabel HeaderLabel, ToolStripLabel TextLabel);

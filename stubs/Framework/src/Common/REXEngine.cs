@@ -200,6 +200,7 @@ namespace Autodesk.REX.Common
             Update();
         }
 
+        /// <summary>Advances one step and shows the text of the step.</summary>
         public void Step(string Text)
         {
             this.Text = Text;
