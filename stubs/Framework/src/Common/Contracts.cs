@@ -43,7 +43,6 @@ namespace Autodesk.REX.Common
         public REXCommandType Command;
         public object CommandObject;
 
-        public REXCommand() { }
         public REXCommand(REXCommandType Command) { this.Command = Command; }
         public REXCommand(REXCommandType Command, object CommandObject) { this.Command = Command; this.CommandObject = CommandObject; }
     }
@@ -52,11 +51,6 @@ namespace Autodesk.REX.Common
     public class REXEvent
     {
         public REXEventType Event;
-        public object EventObject;
-
-        public REXEvent() { }
-        public REXEvent(REXEventType Event) { this.Event = Event; }
-        public REXEvent(REXEventType Event, object EventObject) { this.Event = Event; this.EventObject = EventObject; }
     }
 
     /// <summary>Engine system: errors, tools, modules (licence level, help, about) and resources.</summary>
@@ -246,7 +240,7 @@ namespace Autodesk.REX.Common
     {
         public enum KnownNames
         {
-            Rebar, ProductStuff, Materials, Sections
+            Rebar, ProductStuff
         }
 
         private readonly Dictionary<KnownNames, REXCatalogue> catalogues = new Dictionary<KnownNames, REXCatalogue>();
@@ -288,7 +282,6 @@ namespace Autodesk.REX.Common
     /// <summary>A database file.</summary>
     public class REXDatabase
     {
-        public string Name = "";
         public string Region = "";
         public string FullPath = "";
     }

@@ -130,7 +130,7 @@ namespace Autodesk.REX.Common
     /// <summary>Events sent to an application.</summary>
     public enum REXEventType
     {
-        None = 0, LanguageChanged = 1, UnitsChanged = 2, PreferencesChanged = 3
+        None = 0, LanguageChanged = 1
     }
 
     /// <summary>Status an extension reports on the Status command.</summary>

@@ -10,12 +10,6 @@ namespace Autodesk.REX.Common
         /// <summary>The loaded module's Application (null until LoadExtension succeeds).</summary>
         public IREXApplication2 Extension { get; private set; }
 
-        /// <summary>The loaded module's Application through the first contract.</summary>
-        public IREXApplication Application
-        {
-            get { return Extension as IREXApplication; }
-        }
-
         /// <summary>Loads the assembly at AssemblyPath and creates its class TypeName; false when either is missing or the class is no application.</summary>
         public bool LoadExtension(string AssemblyPath, string TypeName)
         {

@@ -18,14 +18,23 @@ namespace Autodesk.REX.Common
             public string HostId;
             public int LengthExponent;
             public string MetricSymbol;
-            public double MetricFactor;
             public string ImperialSymbol;
-            public double ImperialFactor;
             public double Precision;
             public bool Exponential;
             public REXUnitsDisplayTypes DisplayType;
-            public string Suffix;
+            /// <summary>Display unit the host chose for the category (null: the units system's one).</summary>
+            public string HostSymbol;
+            /// <summary>True when the host shows the category without a unit symbol.</summary>
+            public bool NoSymbol;
         }
+
+        /// <summary>Host display unit names and the unit symbols they stand for.</summary>
+        private static readonly Dictionary<string, string> hostUnits = new Dictionary<string, string>
+        {
+            { "DUT_METERS", "m" }, { "DUT_CENTIMETERS", "cm" }, { "DUT_MILLIMETERS", "mm" }, { "DUT_DECIMAL_FEET", "ft" },
+            { "DUT_DECIMAL_INCHES", "in" }, { "DUT_DECIMAL_DEGREES", "deg" }, { "DUT_SQUARE_METERS", "m2" }, { "DUT_CUBIC_METERS", "m3" },
+            { "DUT_KILONEWTONS", "kN" }, { "DUT_MEGAPASCALS", "MPa" }, { "DUT_KILOGRAMS_MASS", "kg" }, { "DUT_GENERAL", "" }
+        };
 
         /// <summary>Unit symbols: base units per one unit.</summary>
         private static readonly Dictionary<string, double> symbols = new Dictionary<string, double>(StringComparer.OrdinalIgnoreCase)
@@ -53,49 +62,48 @@ namespace Autodesk.REX.Common
             UnitsSystem = System;
             Add("Length", "UT_Length", 1, "m", "ft", 0.01);
             Add("StructureDim", "UT_Length", 1, "m", "ft", 0.01);
-            Add("SectionDim", "UT_Section_Dimension", 1, "cm", "in", 0.1);
+            Add("SectionDim", null, 1, "cm", "in", 0.1);
             Add("SectionDiam", "UT_Bar_Diameter", 1, "mm", "in", 0.1);
-            Add("SectionChar", "UT_Section_Property", 1, "cm", "in", 0.01);
-            Add("Displacement", "UT_Displacement_Deflection", 1, "cm", "in", 0.01);
-            Add("SecDimDistLen", "UT_Section_Dimension", 1, "cm", "in", 0.01);
-            Add("DispDistLen", "UT_Displacement_Deflection", 1, "cm", "in", 0.01);
-            Add("ConnectionDim", "UT_Length", 1, "mm", "in", 1);
+            Add("SectionChar", null, 1, "cm", "in", 0.01);
+            Add("Displacement", null, 1, "cm", "in", 0.01);
+            Add("SecDimDistLen", null, 1, "cm", "in", 0.01);
+            Add("DispDistLen", null, 1, "cm", "in", 0.01);
+            Add("ConnectionDim", null, 1, "mm", "in", 1);
             Add("CoverChar", "UT_Reinforcement_Cover", 1, "cm", "in", 0.1);
             Add("Spacing", "UT_Reinforcement_Spacing", 1, "cm", "in", 0.1);
             Add("Surface", "UT_Area", 2, "m2", "ft2", 0.01);
             Add("Volume", "UT_Volume", 3, "m3", "ft3", 0.01);
             Add("Angle", "UT_Angle", 0, "deg", "deg", 0.01);
-            Add("AngleLen", "UT_Angle", 0, "deg", "deg", 0.01);
+            Add("AngleLen", null, 0, "deg", "deg", 0.01);
             Add("Force", "UT_Force", 1, "kN", "kip", 0.01);
-            Add("ForceDistLen", "UT_Linear_Force", 0, "kN/m", "kip/ft", 0.01);
-            Add("ForceDistSurf", "UT_Area_Force", -1, "kN/m2", "psf", 0.01);
-            Add("SurfForce", "UT_Area_Force", -1, "kN/m2", "psf", 0.01);
-            Add("ForceDistVol", "UT_Weight_Density", -2, "kN/m3", "kip/ft3", 0.01);
-            Add("Moment", "UT_Moment", 2, "kNm", "kip-ft", 0.01);
-            Add("MomentDistLen", "UT_Linear_Moment", 1, "kN", "kip", 0.01);
+            Add("ForceDistLen", null, 0, "kN/m", "kip/ft", 0.01);
+            Add("ForceDistSurf", null, -1, "kN/m2", "psf", 0.01);
+            Add("SurfForce", null, -1, "kN/m2", "psf", 0.01);
+            Add("ForceDistVol", null, -2, "kN/m3", "kip/ft3", 0.01);
+            Add("Moment", null, 2, "kNm", "kip-ft", 0.01);
+            Add("MomentDistLen", null, 1, "kN", "kip", 0.01);
             Add("Stress", "UT_Stress", -1, "MPa", "ksi", 0.01);
-            Add("Pressure", "UT_Stress", -1, "kPa", "psf", 0.01);
+            Add("Pressure", null, -1, "kPa", "psf", 0.01);
             Add("Mass", "UT_Mass", 0, "kg", "lb", 0.01);
-            Add("MassDens", "UT_Mass_Density", -3, "kg/m3", "lb/ft3", 0.01);
-            Add("Time", "UT_Time", 0, "s", "s", 0.01);
-            Add("Speed", "UT_Speed", 1, "m/s", "ft/s", 0.01);
-            Add("Accel", "UT_Acceleration", 1, "m/s2", "ft/s2", 0.01);
-            Add("Frequency", "UT_Frequency", 0, "Hz", "Hz", 0.01);
-            Add("Energy", "UT_Energy", 2, "kJ", "kJ", 0.01);
-            Add("Power", "UT_Power", 2, "kW", "kW", 0.01);
-            Add("Temp", "UT_Temperature", 0, "C", "F", 0.1);
-            Add("Percent", "UT_Number", 0, "%", "%", 0.01);
+            Add("MassDens", null, -3, "kg/m3", "lb/ft3", 0.01);
+            Add("Time", null, 0, "s", "s", 0.01);
+            Add("Speed", null, 1, "m/s", "ft/s", 0.01);
+            Add("Accel", null, 1, "m/s2", "ft/s2", 0.01);
+            Add("Frequency", null, 0, "Hz", "Hz", 0.01);
+            Add("Energy", null, 2, "kJ", "kJ", 0.01);
+            Add("Power", null, 2, "kW", "kW", 0.01);
+            Add("Temp", null, 0, "C", "F", 0.1);
+            Add("Percent", null, 0, "%", "%", 0.01);
             Add("Coefficient", "UT_Number", 0, "", "", 0.01);
             Add("Number", "UT_Number", 0, "", "", 1);
-            Add("Text", "UT_Number", 0, "", "", 1);
+            Add("Text", null, 0, "", "", 1);
         }
 
         private void Add(string name, string hostId, int lengthExponent, string metric, string imperial, double precision)
         {
             categories["UC_" + name] = new Category
             {
-                Name = "UC_" + name, HostId = hostId, LengthExponent = lengthExponent,
-                MetricSymbol = metric, MetricFactor = symbols[metric], ImperialSymbol = imperial, ImperialFactor = symbols[imperial],
+                Name = "UC_" + name, HostId = hostId, LengthExponent = lengthExponent, MetricSymbol = metric, ImperialSymbol = imperial,
                 Precision = precision, DisplayType = REXUnitsDisplayTypes.Decimal
             };
         }
@@ -118,7 +126,7 @@ namespace Autodesk.REX.Common
 
         private double DisplayFactor(Category c, double Power)
         {
-            return Math.Pow(Imperial ? c.ImperialFactor : c.MetricFactor, Power);
+            return Math.Pow(symbols[Symbol(c)], Power);
         }
 
         /// <summary>Base units per one interface unit: the CAD host keeps lengths in feet, other interfaces use base units.</summary>
@@ -141,26 +149,64 @@ namespace Autodesk.REX.Common
             get { return CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator; }
         }
 
-        /// <summary>Asks the host, through CategoryEventHandler, for the format of each category and keeps its answer.</summary>
+        /// <summary>
+        /// Asks the host, through CategoryEventHandler, for the format of each category that has a host unit, and keeps
+        /// its answer: precision, exponential display, display type, the display unit ("Id", a host display unit name of
+        /// the same quantity) and whether the unit symbol is shown ("Suffix" null: not shown).
+        /// </summary>
         public void SetCategories(REXInterfaceType Interface)
         {
             if (CategoryEventHandler == null)
                 return;
             foreach (Category c in categories.Values)
             {
+                if (c.HostId == null)
+                    continue;
                 REXUnitsCategorySettingsEventArgs args = new REXUnitsCategorySettingsEventArgs
                 {
                     Name = c.Name, ExternalUnitId = c.HostId, Precision = c.Precision, Exponential = c.Exponential, DisplayType = c.DisplayType
                 };
+                args.Data.Add("Id", Symbol(c));
                 CategoryEventHandler(this, ref args);
                 if (args.Precision > 0)
                     c.Precision = args.Precision;
                 c.Exponential = args.Exponential;
                 c.DisplayType = args.DisplayType;
-                object suffix;
-                if (args.Data != null && args.Data.TryGetValue("Suffix", out suffix))
-                    c.Suffix = suffix as string;
+                object value;
+                if (args.Data.TryGetValue("Suffix", out value))
+                    c.NoSymbol = value == null;
+                string symbol;
+                if (args.Data.TryGetValue("Id", out value) && value is string && hostUnits.TryGetValue((string)value, out symbol)
+                    && symbol.Length > 0 && SameQuantity(symbol, Symbol(c)))
+                    c.HostSymbol = symbol;
             }
+        }
+
+        /// <summary>True when two unit symbols measure the same quantity (both lengths, both forces, ...).</summary>
+        private static bool SameQuantity(string a, string b)
+        {
+            return Quantity(a) == Quantity(b);
+        }
+
+        private static string Quantity(string symbol)
+        {
+            switch (symbol)
+            {
+                case "m": case "cm": case "mm": case "ft": case "in": return "L";
+                case "m2": case "cm2": case "mm2": case "ft2": case "in2": return "L2";
+                case "m3": case "cm3": case "ft3": return "L3";
+                case "N": case "kN": case "MN": case "lbf": case "kip": return "F";
+                case "Pa": case "kPa": case "MPa": case "psi": case "ksi": case "psf": return "S";
+                case "deg": case "rad": return "A";
+                case "kg": case "t": case "lb": return "M";
+                default: return symbol;
+            }
+        }
+
+        /// <summary>Symbol of the category's display unit.</summary>
+        private string Symbol(Category c)
+        {
+            return c.HostSymbol ?? (Imperial ? c.ImperialSymbol : c.MetricSymbol);
         }
 
         public double Base(double DisplayValue, string UnitName) { return Base(DisplayValue, UnitName, 1.0); }
@@ -178,33 +224,14 @@ namespace Autodesk.REX.Common
         public double Interface(double BaseValue, string UnitName, string InterfaceName) { return Interface(BaseValue, UnitName, 1.0, InterfaceName); }
         public double Interface(double BaseValue, string UnitName, double Power, string InterfaceName) { return BaseValue / InterfaceFactor(Find(UnitName), Power, InterfaceName); }
 
+        /// <summary>Symbol of the base unit of the category's quantity (m, m2, m3, N, Pa, rad, kg; "" when dimensionless).</summary>
         public string BaseName(string UnitName)
         {
-            Category c = Find(UnitName);
+            string q = Quantity(Symbol(Find(UnitName)));
             foreach (KeyValuePair<string, double> s in symbols)
-                if (s.Value == 1 && SameKind(s.Key, c.MetricSymbol))
+                if (s.Value == 1 && s.Key.Length > 0 && Quantity(s.Key) == q)
                     return s.Key;
             return "";
-        }
-
-        private static bool SameKind(string a, string b)
-        {
-            return a.Length > 0 && b.Length > 0 && Strip(a) == Strip(b);
-        }
-
-        private static string Strip(string s)
-        {
-            switch (s)
-            {
-                case "m": case "cm": case "mm": return "L";
-                case "m2": case "cm2": case "mm2": return "L2";
-                case "m3": case "cm3": return "L3";
-                case "kN": case "N": return "F";
-                case "kNm": case "Nm": return "M";
-                case "MPa": case "kPa": case "Pa": return "S";
-                case "deg": case "rad": return "A";
-                default: return s;
-            }
         }
 
         public string DisplayName(string UnitName) { return DisplayName(UnitName, 1.0, false); }
@@ -215,7 +242,9 @@ namespace Autodesk.REX.Common
         public string DisplayName(string UnitName, double Power, bool ForceReturn)
         {
             Category c = Find(UnitName);
-            string s = c.Suffix ?? (Imperial ? c.ImperialSymbol : c.MetricSymbol);
+            if (c.NoSymbol && !ForceReturn)
+                return "";
+            string s = Symbol(c);
             if (s.Length > 0 && Power != 1)
                 s += Power.ToString(CultureInfo.InvariantCulture);
             return s;

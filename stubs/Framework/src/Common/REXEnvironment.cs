@@ -48,12 +48,6 @@ namespace Autodesk.REX.Common
             version = Version ?? "";
         }
 
-        /// <summary>Engine version name this environment was made for.</summary>
-        public string Version
-        {
-            get { return version; }
-        }
-
         /// <summary>
         /// Loads the engine into the context: system (errors, progress, licence level, resources), units, preferences and
         /// manager. The extension's result is set to "closed without a run" until the extension changes it.

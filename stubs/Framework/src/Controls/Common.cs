@@ -44,7 +44,7 @@ namespace Autodesk.REX.Controls.Common
     /// <summary>State of the value in an edit control.</summary>
     public enum EControlState
     {
-        Empty = 0, Valid = 1, VALID = Valid, NotValid = 2, INVALID = NotValid, Disabled = 3
+        Empty = 0, Valid = 1, VALID = Valid, NotValid = 2, INVALID = NotValid
     }
 
     /// <summary>Validation of one value of a unit control.</summary>

@@ -55,7 +55,6 @@ namespace Autodesk.REX.Controls.CREXEditbox
         public const Common.EControlState VALID = Common.EControlState.VALID;
         public const Common.EControlState NotValid = Common.EControlState.NotValid;
         public const Common.EControlState INVALID = Common.EControlState.INVALID;
-        public const Common.EControlState Disabled = Common.EControlState.Disabled;
     }
 
     public partial class EditBox

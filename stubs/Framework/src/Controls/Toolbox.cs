@@ -129,7 +129,6 @@ namespace Autodesk.REX.Controls.CREXToolbox
         private bool dirty;
 
         public event ItemSelectionEventHandler SelectItem;
-        public event ItemSelectionEventHandler DeselectItem;
 
         public readonly TabCollection Categories;
         public readonly ItemCollection Items;
@@ -167,12 +166,6 @@ namespace Autodesk.REX.Controls.CREXToolbox
             list.HideSelection = false;
             list.SelectedIndexChanged += List_SelectedIndexChanged;
             Controls.Add(list);
-        }
-
-        /// <summary>The selected item, or null.</summary>
-        public Item SelectedItem
-        {
-            get { return selected; }
         }
 
         /// <summary>Shows the items (top-level ones first, then those of each tab) again.</summary>
@@ -216,7 +209,6 @@ namespace Autodesk.REX.Controls.CREXToolbox
             Refill();
             if (ReferenceEquals(item, selected))
                 return;
-            Item old = selected;
             selected = item;
             filling = true;
             foreach (ListViewItem li in list.Items)
@@ -224,8 +216,6 @@ namespace Autodesk.REX.Controls.CREXToolbox
             filling = false;
             if (!raise)
                 return;
-            if (old != null && DeselectItem != null)
-                DeselectItem(this, new ItemSelectionEventArgs(old));
             if (SelectItem != null)
                 SelectItem(this, new ItemSelectionEventArgs(item));
         }

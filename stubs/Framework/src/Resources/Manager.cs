@@ -94,11 +94,6 @@ namespace Autodesk.Common.AResourcesControl
             return loader == null ? null : loader.GetString(Name, Culture);
         }
 
-        public object GetObject(string Name)
-        {
-            return loader == null ? null : loader.GetObject(Name, Culture);
-        }
-
         /// <summary>Sets the properties of a control (text, size, ...) stored for it under the given name.</summary>
         public void ApplyResources(object Value, string ObjectName)
         {
