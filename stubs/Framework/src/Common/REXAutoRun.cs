@@ -44,7 +44,17 @@ namespace Autodesk.REX.Common
             if (IsMessageBox(form))
             {
                 if (count == 0)
+                {
+                    // The toolkit leaves a message box undisposed, and its finalizer fails at exit: dispose it once closed.
+                    Form owner = form.Owner;
+                    form.FormClosed += delegate
+                    {
+                        pressed.Remove(form);
+                        if (owner != null && !owner.IsDisposed)
+                            owner.BeginInvoke((MethodInvoker)delegate { form.Dispose(); });
+                    };
                     form.BeginInvoke((MethodInvoker)delegate { AnswerMessageBox(form); });
+                }
                 return;
             }
             if (count == 0)

@@ -23,11 +23,23 @@ namespace Autodesk.REX.Common
             Local = 4, PATH_LOCAL = Local, Profiles = 5, System = 6
         }
 
+        private static bool autoRun;
+
         /// <summary>
         /// When true, the engine presses the Run/OK button of the extension's dialog once it is shown, and the OK (or first)
-        /// button of any message or question box shown after it, so a run needs no person. Set by the start (--run).
+        /// button of any message or question box shown after it, so a run needs no person. Set by the start (--run), on
+        /// the thread that shows the dialogs.
         /// </summary>
-        public static bool AutoRun;
+        public static bool AutoRun
+        {
+            get { return autoRun; }
+            set
+            {
+                autoRun = value;
+                if (value)
+                    REXAutoRun.Start();
+            }
+        }
 
         /// <summary>Folder of the user's files (templates, temporary data); defaults to a folder under the temporary path.</summary>
         public static string UserFolder;
@@ -57,8 +69,6 @@ namespace Autodesk.REX.Common
             if (Context == null)
                 return false;
             REXEngine.Load(Context);
-            if (AutoRun)
-                REXAutoRun.Start();
             Context.Control.EngineVersion = version;
             Context.Extension.Result = REXResultType.Exit;
             return true;
