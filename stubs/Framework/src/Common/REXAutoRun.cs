@@ -15,6 +15,8 @@ namespace Autodesk.REX.Common
 
         private static Timer timer;
         private static readonly Dictionary<Form, int> pressed = new Dictionary<Form, int>();
+        /// <summary>The dialog whose pressed button is still running (ticks during its run do not count).</summary>
+        private static Form running;
 
         /// <summary>Starts watching the program's forms (once; on the thread that will show the dialogs).</summary>
         internal static void Start()
@@ -34,7 +36,7 @@ namespace Autodesk.REX.Common
             foreach (Form f in Application.OpenForms)
                 if (f.Visible && f.Modal)
                     top = f;
-            if (top == null)
+            if (top == null || top == running)
                 return;
             int count;
             pressed.TryGetValue(top, out count);
@@ -62,8 +64,16 @@ namespace Autodesk.REX.Common
                 REXEnvironment.Messages.Add("Automatic run: " + form.Text);
                 form.BeginInvoke((MethodInvoker)delegate
                 {
-                    if (!Press(form, runNames))
-                        form.DialogResult = DialogResult.OK;
+                    running = form;
+                    try
+                    {
+                        if (!Press(form, runNames))
+                            form.DialogResult = DialogResult.OK;
+                    }
+                    finally
+                    {
+                        running = null;
+                    }
                 });
             }
             else if (count == 3)
