@@ -30,7 +30,7 @@ namespace Rcad.Common.Acad
                 // Layer, color and line type are set to follow the layer, so the circle takes its
                 // appearance from the layer setting.
                 acadCircle.Layer = rcSys.SELROZOService.GetLayerName(ESelrozoRCADLayerType.OTHER_LAYER);
-                acadCircle.Color = (ESelrozoAcadColor)EAcadColor.BYLAYER;
+                acadCircle.Color = ESelrozoAcadColor.SELROZO_ACAD_COLOR_BYLAYER;
                 acadCircle.Linetype = "ByLayer";
                 acadCircle.LinetypeScale = rcSys.Pref.RBCR.LineScale;
 
@@ -45,7 +45,7 @@ namespace Rcad.Common.Acad
                 SetBoundary();
 
                 // Records the circle under its area name so clearing the area also removes it.
-                rcSys.Trash.psNOTc54E(sAreaName, ID, EAcadObjectType.CIRCLE);
+                rcSys.Trash.AddAcadObject(sAreaName, ID, EAcadObjectType.CIRCLE);
                 return ID;
             }
             catch

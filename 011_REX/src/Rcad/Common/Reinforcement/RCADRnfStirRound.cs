@@ -47,7 +47,7 @@ namespace Rcad.Common.Reinforcement
 			}
 			catch
 			{
-				throw new System.Exception(RCADTXT.ERRPrefix() + RCADTXT.ERRCantInit());
+				throw new System.Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
 			}
 		}
 		#endregion
@@ -78,7 +78,7 @@ namespace Rcad.Common.Reinforcement
 				irEd.RefreshEntity();
         
 				KillEdAll();
-        rcSys.Trash.tx( sAreaName, ID, ERbcrObjectType.RbcrBarStirrupType);
+        rcSys.Trash.AddReinforcementObject( sAreaName, ID, ERbcrObjectType.RbcrBarStirrupType);
 
         SetBoundary();
 
