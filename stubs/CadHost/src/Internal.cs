@@ -30,7 +30,7 @@ namespace Autodesk.Revit
             if (e is Elements.Wall) return BuiltInCategory.OST_Walls;
             if (e is Elements.Floor) return BuiltInCategory.OST_Floors;
             if (e is Elements.ContFooting) return BuiltInCategory.OST_StructuralFoundation;
-            if (e is Elements.Rebar || e is Symbols.RebarBarType || e is Symbols.RebarHookType || e is Symbols.RebarShape) return BuiltInCategory.OST_Rebar;
+            if (e is Elements.Rebar) return BuiltInCategory.OST_Rebar;
             if (e is Elements.AreaReinforcement) return BuiltInCategory.OST_AreaRein;
             if (e is Elements.Opening) return BuiltInCategory.OST_Openings;
             if (e is Elements.ProjectInfo) return BuiltInCategory.OST_ProjectInformation;
@@ -64,7 +64,7 @@ namespace Autodesk.Revit
             Document d = a.Document;
             ElementId bar = d.OfType<Symbols.RebarBarType>().Count > 0 ? d.OfType<Symbols.RebarBarType>()[0].Id : new ElementId(-1);
             double spacing = 0.2 * ModelFile.FeetPerMetre;
-            a.SetStored(BuiltInParameter.HOST_ID_PARAM, null, StorageType.ElementId, a.Host == null ? new ElementId(-1) : a.Host.Id, true);
+            a.SetStored(BuiltInParameter.REBAR_SYSTEM_ARRAY_HOST_ID, null, StorageType.ElementId, a.Host == null ? new ElementId(-1) : a.Host.Id, true);
             BuiltInParameter[] active = { BuiltInParameter.REBAR_SYSTEM_ACTIVE_TOP_DIR_1, BuiltInParameter.REBAR_SYSTEM_ACTIVE_TOP_DIR_2, BuiltInParameter.REBAR_SYSTEM_ACTIVE_BOTTOM_DIR_1, BuiltInParameter.REBAR_SYSTEM_ACTIVE_BOTTOM_DIR_2 };
             BuiltInParameter[] bars = { BuiltInParameter.REBAR_SYSTEM_BAR_TYPE_TOP_DIR_1, BuiltInParameter.REBAR_SYSTEM_BAR_TYPE_TOP_DIR_2, BuiltInParameter.REBAR_SYSTEM_BAR_TYPE_BOTTOM_DIR_1, BuiltInParameter.REBAR_SYSTEM_BAR_TYPE_BOTTOM_DIR_2 };
             BuiltInParameter[] hooks = { BuiltInParameter.REBAR_SYSTEM_HOOK_TYPE_TOP_DIR_1, BuiltInParameter.REBAR_SYSTEM_HOOK_TYPE_TOP_DIR_2, BuiltInParameter.REBAR_SYSTEM_HOOK_TYPE_BOTTOM_DIR_1, BuiltInParameter.REBAR_SYSTEM_HOOK_TYPE_BOTTOM_DIR_2 };

@@ -702,7 +702,7 @@ namespace Autodesk.Revit
         {
             { BuiltInParameter.REBAR_ELEM_LAYOUT_RULE, "layout rule" }, { BuiltInParameter.REBAR_ELEM_QUANTITY_OF_BARS, "number of bars" },
             { BuiltInParameter.REBAR_ELEM_BAR_SPACING, "bar spacing" }, { BuiltInParameter.REBAR_ELEM_LENGTH, "bar length" },
-            { BuiltInParameter.HOST_ID_PARAM, "host" }, { BuiltInParameter.REBAR_HOOK_FACTOR, "hook angle" },
+            { BuiltInParameter.REBAR_SYSTEM_ARRAY_HOST_ID, "host" }, { BuiltInParameter.REBAR_HOOK_FACTOR, "hook angle" },
             { BuiltInParameter.REBAR_HOOK_ORIENTATION, "hook extension (bar diameters)" }, { BuiltInParameter.REBAR_HOOK_ORIENTATION_VARIABLE, "hook style" },
             { BuiltInParameter.REBAR_SHAPE, "bar style" }, { BuiltInParameter.REBAR_BAR_STIRRUP_DIAMETER, "bend diameter" },
             { BuiltInParameter.REBAR_BAR_TIE_DIAMETER, "hook bend diameter" },

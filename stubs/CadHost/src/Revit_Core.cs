@@ -31,7 +31,7 @@ namespace Autodesk.Revit
         public ApplicationOptions Options { get { return options; } }
         public string VersionBuild { get { return "20090612_1530"; } }
 
-        /// <summary>Opens the shared-parameter file named in Options (created empty when missing); null without a name.</summary>
+        /// <summary>Reads the shared-parameter file named in Options (empty when the file is missing); null without a name.</summary>
         public DefinitionFile OpenSharedParameterFile()
         {
             if (string.IsNullOrEmpty(options.SharedParametersFilename)) return null;

@@ -27,7 +27,7 @@ namespace Autodesk.Revit
         /// <summary>Reads a model file (format: see ModelFile) into a new document.</summary>
         public static Document Open(string path) { return ModelFile.Read(path); }
 
-        public Application Application { get; internal set; }
+        internal Application Application { get; set; }
         public Creation.Document Create { get; private set; }
         public Settings Settings { get; private set; }
         public ProjectUnit ProjectUnit { get; private set; }
@@ -35,8 +35,8 @@ namespace Autodesk.Revit
         public BindingMap ParameterBindings { get; private set; }
         public Element ProjectInformation { get; private set; }
         public Enums.DisplayUnit DisplayUnitSystem { get; set; }
-        public string Title { get; set; }
-        public string PathName { get; internal set; }
+        internal string Title { get; set; }
+        internal string PathName { get; set; }
 
         public ElementIterator Elements { get { return new ElementIterator(elements); } }
 

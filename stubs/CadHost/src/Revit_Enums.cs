@@ -3,10 +3,10 @@ namespace Autodesk.Revit.Enums
 {
     public enum DisplayUnit { IMPERIAL, METRIC }
 
-    public enum MaterialBehaviourType { Isotropic, Orthotropic }
+    public enum MaterialBehaviourType { Isotropic }
 
     /// <summary>Kinds of values the project formats.</summary>
-    public enum UnitType { UT_Undefined = -2, UT_Custom = -1, UT_Length = 0, UT_Area, UT_Volume, UT_Angle, UT_Number, UT_Force, UT_Stress, UT_Mass, UT_Reinforcement_Length, UT_Reinforcement_Spacing, UT_Reinforcement_Cover, UT_Bar_Diameter }
+    public enum UnitType { UT_Length, UT_Area, UT_Volume, UT_Angle, UT_Number, UT_Force, UT_Stress, UT_Mass, UT_Reinforcement_Spacing, UT_Reinforcement_Cover, UT_Bar_Diameter }
 
     public enum UnitSymbolType { UST_NONE }
 
@@ -20,7 +20,7 @@ namespace Autodesk.Revit.Enums
             switch (t)
             {
                 case UnitType.UT_Length: return DisplayUnitType.DUT_METERS;
-                case UnitType.UT_Reinforcement_Length: case UnitType.UT_Reinforcement_Spacing:
+                case UnitType.UT_Reinforcement_Spacing:
                 case UnitType.UT_Reinforcement_Cover: case UnitType.UT_Bar_Diameter: return DisplayUnitType.DUT_MILLIMETERS;
                 case UnitType.UT_Area: return DisplayUnitType.DUT_SQUARE_METERS;
                 case UnitType.UT_Volume: return DisplayUnitType.DUT_CUBIC_METERS;

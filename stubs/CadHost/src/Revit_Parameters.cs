@@ -33,7 +33,6 @@ namespace Autodesk.Revit.Parameters
         ROOM_LEVEL_ID = -1001130,
         ROOM_LOWER_OFFSET = -1001131,
         /// <summary>The host of area reinforcement (an element id).</summary>
-        HOST_ID_PARAM = -1002108,
         REBAR_SYSTEM_ARRAY_HOST_ID = -1002108,
         // cover types of a host's faces (element ids of cover types)
         CLEAR_COVER_TOP = -1013435,
