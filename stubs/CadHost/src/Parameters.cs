@@ -1,4 +1,4 @@
-// Stand-in for the CAD host API (not the real program): namespace Autodesk.Revit.Parameters — built-in
+// Stand-in for the CAD host API (not the real program): namespace HostApi.Parameters — built-in
 // parameter ids, parameter definitions, shared-parameter files (a plain text format, see DefinitionFile)
 // and their bindings to categories.
 using System;

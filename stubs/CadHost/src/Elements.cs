@@ -1,4 +1,4 @@
-// Stand-in for the CAD host API (not the real program): namespace Autodesk.Revit.Elements — the element
+// Stand-in for the CAD host API (not the real program): namespace HostApi.Elements — the element
 // kinds the parts read (instances, walls, floors, openings, footings, groups, materials) and the
 // reinforcement they create.
 using System;

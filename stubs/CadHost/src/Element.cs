@@ -1,4 +1,4 @@
-// Stand-in for the CAD host API (not the real program): namespace Autodesk.Revit — the element base class
+// Stand-in for the CAD host API (not the real program): namespace HostApi — the element base class
 // and its parameters (built-in ones by id, others by name, shared ones by GUID).
 using System;
 using System.Collections;

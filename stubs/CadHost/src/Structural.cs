@@ -1,5 +1,5 @@
-// Stand-in for the CAD host API (not the real program): namespaces Autodesk.Revit.Structural and
-// Autodesk.Revit.Structural.Enums — analytical models derived from the element's shape, and the enums.
+// Stand-in for the CAD host API (not the real program): namespaces HostApi.Structural and
+// HostApi.Structural.Enums — analytical models derived from the element's shape, and the enums.
 using System;
 using Autodesk.Revit.Geometry;
 

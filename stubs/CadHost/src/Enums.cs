@@ -1,5 +1,5 @@
-// Stand-in for the CAD host API (not the real program): namespace Autodesk.Revit.Enums.
-namespace Autodesk.Revit.Enums
+// Stand-in for the CAD host API (not the real program): namespace HostApi.Enums.
+namespace HostApi.Enums
 {
     public enum DisplayUnit { IMPERIAL, METRIC }
 

@@ -1,4 +1,4 @@
-// Stand-in for the CAD host API (not the real program): namespace Autodesk.Revit — the document: elements
+// Stand-in for the CAD host API (not the real program): namespace HostApi — the document: elements
 // read from a model file (see ModelFile), lookup, iteration, deletion, the type sets it offers, and
 // writing it back (Save) or out for a reader (WriteReport).
 using System;

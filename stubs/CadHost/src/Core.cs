@@ -1,5 +1,6 @@
-// Stand-in for the CAD host API (not the real program): namespace Autodesk.Revit (application, document,
-// elements, ids, sets, parameters, the external command contract).
+// Stand-in for the CAD host API (not the real program): namespace HostApi (application, document,
+// elements, ids, sets, parameters, the external command contract). In these comments HostApi stands for the
+// CAD host's namespace root as the parts' using lines spell it.
 using System;
 using System.Collections;
 using System.Collections.Generic;

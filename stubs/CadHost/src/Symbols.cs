@@ -1,4 +1,4 @@
-// Stand-in for the CAD host API (not the real program): namespace Autodesk.Revit.Symbols — types the
+// Stand-in for the CAD host API (not the real program): namespace HostApi.Symbols — types the
 // document offers: family types, wall and floor types, rebar bar, hook, cover and shape types.
 using System;
 using System.Collections;

@@ -1,4 +1,4 @@
-// Stand-in for the CAD host API (not the real program): namespace Autodesk.Revit.Creation — factories for
+// Stand-in for the CAD host API (not the real program): namespace HostApi.Creation — factories for
 // geometry, options and bindings (Application) and for elements kept in a document (Document).
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the CAD host API (not the real program): namespace Autodesk.Revit.Geometry.
+// Stand-in for the CAD host API (not the real program): namespace HostApi.Geometry.
 // Points and vectors, curves and plain solids (prisms and cylinders) built from the model file's shapes.
 // Lengths are in feet, as the parts' code expects of the CAD host.
 using System;
