@@ -1,5 +1,5 @@
 // Stand-in for the CAD host API (not the real program): namespace HostApi.Enums.
-namespace HostApi.Enums
+namespace Autodesk.Revit.Enums
 {
     public enum DisplayUnit { IMPERIAL, METRIC }
 

@@ -1,5 +1,5 @@
 // Stand-in for the CAD host API (not the real program): namespaces the parts name in using lines only.
-namespace HostApi.Attributes { internal static class NamespaceMarker { } }
+namespace Autodesk.Revit.Attributes { internal static class NamespaceMarker { } }
 namespace Autodesk.Revit.ApplicationServices { internal static class NamespaceMarker { } }
 namespace Autodesk.Revit.Collections { internal static class NamespaceMarker { } }
 namespace Autodesk.Revit.Event { internal static class NamespaceMarker { } }
