@@ -99,6 +99,8 @@ namespace Autodesk.Revit
             return true;
         }
         internal void Erase(Element element) { items.RemoveAll(e => e.Id == element.Id); }
+        /// <summary>Empties the set (the start replaces the model file's selection with its own).</summary>
+        public void Clear() { items.Clear(); }
         private bool Contains(Element element) { return items.Exists(e => e.Id == element.Id); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
