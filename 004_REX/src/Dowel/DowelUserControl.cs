@@ -3,7 +3,7 @@ using Autodesk.REX.Controls;
 using Autodesk.REX.Controls.CREXEditbox;
 using Autodesk.REX.Controls.Common;
 using BarControls;
-using Bars;
+using RebarShapes;
 using Binders;
 using Editors;
 using FootingSpreadReinforcement;
@@ -12,7 +12,7 @@ using ImageComboLib;
 using Measures;
 using REX.Common;
 using REX.Common.Engine.Controls;
-using Shapes;
+using am;
 using SpreadFootingRebar;
 using StirrupUi;
 using System;
@@ -42,7 +42,7 @@ namespace Dowel
 
         private int shapeIndex;
 
-        private BarEntry selectedBar;
+        private BarSize selectedBar;
 
         private BarBendShape selectedShape;
 
@@ -390,7 +390,7 @@ namespace Dowel
         public void ApplyValues()
         {
             StirrupPanel stirrupPanel = ((FootingSpreadExtension)ThisExtension).GetStirrupPanel();
-            BarEntry bar = data.BarCatalog.GetBar(stirrupPanel.GetSectionIndex());
+            BarSize bar = data.BarCatalog.GetBar(stirrupPanel.GetSectionIndex());
             // The result is pushed to the cover control only while dowels are enabled. It is
             // stored as EdgeDistance whenever it is positive.
             double num = stirrupPanel.GetSelectedValue() + bar.GetDiameter();
@@ -488,7 +488,7 @@ namespace Dowel
         private void UpdatePicture()
         {
             REX.DReinfFootingSpread.DataGeometry dataGeometry = data.FootingGeometry;
-            if (dataGeometry.typeFooting == REX.DReinfFootingSpread.TypeFooting.RECTANGLE && dataGeometry.typeColumn == REX.DReinfFootingSpread.TypeColumn.NONE)
+            if (dataGeometry.typeFooting == REX.DReinfFootingSpread.TypeFooting.RECTANGLE && dataGeometry.typeColumn == REX.DReinfFootingSpread.TypeColumn.NULL)
             {
                 pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelReinf2();
             }
@@ -515,7 +515,7 @@ namespace Dowel
             {
                 pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelSteel2();
             }
-            else if (dataGeometry.typeFooting == REX.DReinfFootingSpread.TypeFooting.T_SECTION && dataGeometry.typeColumn == REX.DReinfFootingSpread.TypeColumn.NONE)
+            else if (dataGeometry.typeFooting == REX.DReinfFootingSpread.TypeFooting.T_SECTION && dataGeometry.typeColumn == REX.DReinfFootingSpread.TypeColumn.NULL)
             {
                 if (comboBoxImage1.SelectedIndex == 0)
                 {
@@ -564,7 +564,7 @@ namespace Dowel
                     pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelSteel13();
                 }
             }
-            else if (dataGeometry.typeFooting == REX.DReinfFootingSpread.TypeFooting.TRAPEZOID && dataGeometry.typeColumn == REX.DReinfFootingSpread.TypeColumn.NONE)
+            else if (dataGeometry.typeFooting == REX.DReinfFootingSpread.TypeFooting.TRAPEZOID && dataGeometry.typeColumn == REX.DReinfFootingSpread.TypeColumn.NULL)
             {
                 if (comboBoxImage1.SelectedIndex == 0)
                 {
@@ -622,7 +622,7 @@ namespace Dowel
         /// </summary>
         private void FillShapeCombo(BarComboBox barCombo, BarComboBox shapeCombo, BarBendShape shape, string valueName)
         {
-            BarEntry bar = barCombo.GetSelectedObject() as BarEntry;
+            BarSize bar = barCombo.GetSelectedObject() as BarSize;
             shapeCombo.Items.Clear();
             if (bar != null)
             {
@@ -836,7 +836,7 @@ namespace Dowel
         /// </summary>
         private void OnBinderValueChanged(object sender, int index, string name)
         {
-            BarEntry bar = selectedBar;
+            BarSize bar = selectedBar;
             double num = bar.GetDiameter();
             switch (index)
             {
@@ -875,7 +875,7 @@ namespace Dowel
         /// </summary>
         private void OnBinderFinished(object sender, int index)
         {
-            BarEntry bar = selectedBar;
+            BarSize bar = selectedBar;
             double num = bar.GetDiameter();
             switch (index)
             {
@@ -900,7 +900,7 @@ namespace Dowel
         {
             if (comboBox1.SelectedIndex >= 0)
             {
-                BarEntry bar = selectedBar = comboBox1.GetSelectedObject() as BarEntry;
+                BarSize bar = selectedBar = comboBox1.GetSelectedObject() as BarSize;
                 double num = bar.GetDiameter();
                 num *= binder.GetValue("numLenf");
                 binder.SetValue("Lenf", num);

@@ -169,7 +169,7 @@ namespace FootingGeometry
 			footingData.FootingGeometry.Xc;
 
 			if (footingData.FootingGeometry.typeColumn==
-			REX.DReinfFootingSpread.TypeColumn.NONE)
+			REX.DReinfFootingSpread.TypeColumn.NULL)
 			{
 				d1Col = 
 				footingData.FootingGeometry.Xt;
@@ -201,7 +201,7 @@ namespace FootingGeometry
 			d3 = d3 - footingData.FootingGeometry.Yc;
 
 			if (footingData.FootingGeometry.typeColumn==
-			REX.DReinfFootingSpread.TypeColumn.NONE)
+			REX.DReinfFootingSpread.TypeColumn.NULL)
 			{
 				d3 = footingData.FootingGeometry.Yt;
 			}
@@ -421,7 +421,7 @@ namespace FootingGeometry
 			if (
 			   g.typeFooting == 
 			   REX.DReinfFootingSpread.TypeFooting.RECTANGLE &&
-			   g.typeColumn == REX.DReinfFootingSpread.TypeColumn.NONE)
+			   g.typeColumn == REX.DReinfFootingSpread.TypeColumn.NULL)
 			{
 				   SetPermittedValue(this.Controls, 
 				   5, 6, 7, 
@@ -493,7 +493,7 @@ namespace FootingGeometry
                if (
                g.typeFooting == 
                REX.DReinfFootingSpread.TypeFooting.T_SECTION &&
-               g.typeColumn == REX.DReinfFootingSpread.TypeColumn.NONE)
+               g.typeColumn == REX.DReinfFootingSpread.TypeColumn.NULL)
 			{
 				   // Without a column, the column size and offset fields 5, 6, 8 and 9 are greyed.
 				   // 7 and 10 stay visible because they show Xt and Yt.
@@ -509,7 +509,7 @@ namespace FootingGeometry
                if (
                g.typeFooting == 
                REX.DReinfFootingSpread.TypeFooting.TRAPEZOID &&
-               g.typeColumn == REX.DReinfFootingSpread.TypeColumn.NONE)
+               g.typeColumn == REX.DReinfFootingSpread.TypeColumn.NULL)
                {
                     SetPermittedValue(this.Controls, 
                     5, 6, 8, 9);

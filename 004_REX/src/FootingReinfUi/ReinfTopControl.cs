@@ -30,8 +30,8 @@ namespace FootingReinfUi
 	    private System.ComponentModel.IContainer components;
         private am.BarBendShape shapeWidth;
         private am.BarBendShape shapeLength;
-        private G12FvPg1NvwtXoIDrcx.kTJcgAgMapOAktZ0CIt barLength;
-        private G12FvPg1NvwtXoIDrcx.kTJcgAgMapOAktZ0CIt barWidth;
+        private RebarShapes.BarSize barLength;
+        private RebarShapes.BarSize barWidth;
         private Geometry.PolarVector hookLength;
         private Geometry.PolarVector hookWidth;
         private Measures.NamedDistance cover;
@@ -926,7 +926,7 @@ namespace FootingReinfUi
         /// </summary>
         int GetShapeLengthIndex()
         {
-            G12FvPg1NvwtXoIDrcx.kTJcgAgMapOAktZ0CIt bar = data.BarCatalog.VCE8mFxfw(GetBarLengthIndex());
+            RebarShapes.BarSize bar = data.BarCatalog.VCE8mFxfw(GetBarLengthIndex());
             if(comboBoxShapeLength.oo() != null)
             {
                 for (int i = 0; i < bar.HqQoytFw8(); i++)
@@ -944,7 +944,7 @@ namespace FootingReinfUi
         }
         int GetShapeWidthIndex()
         {
-            G12FvPg1NvwtXoIDrcx.kTJcgAgMapOAktZ0CIt bar = data.BarCatalog.VCE8mFxfw(GetBarWidthIndex());
+            RebarShapes.BarSize bar = data.BarCatalog.VCE8mFxfw(GetBarWidthIndex());
            
             if(comboBoxShapeWidth.oo() != null)
             {
@@ -1011,7 +1011,7 @@ namespace FootingReinfUi
 
                 for (int i = 0; i < data.BarCatalog.vZAqNHYfr(); ++i)
                 {
-                    G12FvPg1NvwtXoIDrcx.kTJcgAgMapOAktZ0CIt bar = data.BarCatalog.VCE8mFxfw(i);
+                    RebarShapes.BarSize bar = data.BarCatalog.VCE8mFxfw(i);
                     if (bar.VKClHg2Hb() == comboBoxBarLength.oo() + "")
                     {
                         return i;
@@ -1028,7 +1028,7 @@ namespace FootingReinfUi
 
                 for (int i = 0; i < data.BarCatalog.vZAqNHYfr(); ++i)
                 {
-                    G12FvPg1NvwtXoIDrcx.kTJcgAgMapOAktZ0CIt bar = data.BarCatalog.VCE8mFxfw(i);
+                    RebarShapes.BarSize bar = data.BarCatalog.VCE8mFxfw(i);
                     if (bar.VKClHg2Hb() == comboBoxBarWidth.oo() + "")
                     {
                         return i;
@@ -1111,7 +1111,7 @@ namespace FootingReinfUi
             comboBoxHookLength.om(hooks);
             comboBoxHookWidth.om(hooks);
 
-            System.Collections.ObjectModel.ReadOnlyCollection<G12FvPg1NvwtXoIDrcx.kTJcgAgMapOAktZ0CIt> bars = data.BarCatalog.jRbZ7E58d();
+            System.Collections.ObjectModel.ReadOnlyCollection<RebarShapes.BarSize> bars = data.BarCatalog.jRbZ7E58d();
 
             comboBoxBarLength.ol(bars);
             comboBoxBarWidth.ol(bars);
@@ -1128,7 +1128,7 @@ namespace FootingReinfUi
         /// </summary>
         void FillShapes(M19jpKKF17BK8cY0wOS.BarComboBox barCombo, M19jpKKF17BK8cY0wOS.BarComboBox shapeCombo, am.BarBendShape shape, string key) 
         {
-            G12FvPg1NvwtXoIDrcx.kTJcgAgMapOAktZ0CIt bar = barCombo.oo() as G12FvPg1NvwtXoIDrcx.kTJcgAgMapOAktZ0CIt;
+            RebarShapes.BarSize bar = barCombo.oo() as RebarShapes.BarSize;
 
                 shapeCombo.Items.Clear();
                 if (bar != null)
@@ -1359,7 +1359,7 @@ namespace FootingReinfUi
 
             // Index -1 (a cleared combo) is ignored, so the remembered bar survives deactivation.
             if (comboBoxBarLength.SelectedIndex >= 0)
-                barLength = comboBoxBarLength.oo() as G12FvPg1NvwtXoIDrcx.kTJcgAgMapOAktZ0CIt;
+                barLength = comboBoxBarLength.oo() as RebarShapes.BarSize;
 
             // The shape list depends on the bar, so it is rebuilt on every bar change, including
             // clearing. The stored shape is passed in so that it can be reselected.
@@ -1380,7 +1380,7 @@ namespace FootingReinfUi
         {
 
             if (comboBoxBarWidth.SelectedIndex >= 0)
-                barWidth = comboBoxBarWidth.oo() as G12FvPg1NvwtXoIDrcx.kTJcgAgMapOAktZ0CIt;
+                barWidth = comboBoxBarWidth.oo() as RebarShapes.BarSize;
 
             FillShapes(comboBoxBarWidth, comboBoxShapeWidth, shapeWidth, "fib");
 

@@ -11,6 +11,8 @@ using Rcad.Common.Acad;
 
 using REX.DReinfFootingSpread;
 using SpreadFootingRebar;
+using am;
+using RebarShapes;
 using Telemetry;
 using Geometry;
 using SectionDesign;
@@ -206,15 +208,15 @@ namespace FootingSpreadAddIn
                     {
                         // The material modulus is converted from working units to metres before
                         // the table is built.
-                        StdR_RebarStandardsConcreteTable stdR_RebarStandardsConcreteTable = new StdR_RebarStandardsConcreteTable(steelGrade, m_rcadSystem.Pref.Convert(m_rcadSystem.Database.StandardConcrete().MaterialModulus(steelGrade), m_rcadSystem.Pref.Unit.Work, EUnit.M));
+                        BarSize stdR_RebarStandardsConcreteTable = new BarSize(steelGrade, m_rcadSystem.Pref.Convert(m_rcadSystem.Database.StandardConcrete().MaterialModulus(steelGrade), m_rcadSystem.Pref.Unit.Work, EUnit.M));
                         for (int j = 0; j < steelTypeList.Count; ++j)
                         {
                             MaterialDataBase standardConcreteRow = new MaterialDataBase();
-                            standardConcreteRow.SetType(steelTypeList[j]);
+                            standardConcreteRow.SetName(steelTypeList[j]);
                             BarBendShape myRowStandardsConcreteTable = new BarBendShape(0, 0, 0, standardConcreteRow);
-                            stdR_RebarStandardsConcreteTable.Add(myRowStandardsConcreteTable);
+                            stdR_RebarStandardsConcreteTable.AddShape(myRowStandardsConcreteTable);
                         }
-                        data.BarCatalog.AddConcreteTable(stdR_RebarStandardsConcreteTable);
+                        data.BarCatalog.AddBarEntry(stdR_RebarStandardsConcreteTable);
                     }
                 }
             }
@@ -225,13 +227,13 @@ namespace FootingSpreadAddIn
             // The empty combo entry with value 0 always comes first, ahead of the steel grades
             // read from the database.
             PolarVector stdR_RebarStandardsSteelTable = new PolarVector(Q.Strings.Texts.GetComboNull(), 0, 0);
-            data.BarCatalog.AddSteelGrade(stdR_RebarStandardsSteelTable);
+            data.BarCatalog.AddHookEntry(stdR_RebarStandardsSteelTable);
             // There is no null check here, unlike the concrete list.
             List<int> gradeSteelList = m_rcadSystem.Database.StandardConcrete().ReadSteel();
             for (int i = 0; i < gradeSteelList.Count; ++i)
             {
                 stdR_RebarStandardsSteelTable = new PolarVector(gradeSteelList[i].ToString(), gradeSteelList[i], 0);
-                data.BarCatalog.AddSteelGrade(stdR_RebarStandardsSteelTable);
+                data.BarCatalog.AddHookEntry(stdR_RebarStandardsSteelTable);
             }
         }
 
@@ -297,7 +299,7 @@ namespace FootingSpreadAddIn
             returnValue.Spacing = stirrupParams.StirrupSpacing;
             returnValue.BarNumber = order;
             drawDic.Add(order++,
-                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, stirrupParams.BarInstance.GetSelected().GetName(),
+                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, stirrupParams.BarInstance.GetDefinition().GetName(),
                                                                     stirrupParams.BarEntry, stirrupParams.HookEntry,
                                                                     stirrupParams.HookEntry, true));
             return returnValue;
@@ -317,7 +319,7 @@ namespace FootingSpreadAddIn
             returnValue.AnchorLength = spreadParams.AnchorLength;
             returnValue.BarNumber = order;
             drawDic.Add(order++,
-                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, spreadParams.BarInstance.GetSelected().GetName(),
+                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, spreadParams.BarInstance.GetDefinition().GetName(),
                                                                     spreadParams.SelectedBarEntry, spreadParams.PrimaryHook, 
                                                                     returnValue.Layout == DowelLayoutKind.Symmetric ? spreadParams.PrimaryHook : spreadParams.SecondaryHook, false));
             // For a circular column the layer count comes straight from SpacingUnits. Otherwise it
@@ -357,7 +359,7 @@ namespace FootingSpreadAddIn
             returnValue.Level = 1;
             returnValue.Version = order;
             drawDic.Add(order++,
-                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, topParams.BarInstance.GetSelected().GetName(),
+                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, topParams.BarInstance.GetDefinition().GetName(),
                                                                     topParams.BarEntry, topParams.HookEntry,
                                                                     topParams.HookEntry, false));
             // Top bars take two consecutive keys, first and second direction, and bottom bars take
@@ -365,7 +367,7 @@ namespace FootingSpreadAddIn
             // were added.
             returnValue.Capacity = order;
             drawDic.Add(order++,
-                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, topParams.SecondBarInstance.GetSelected().GetName(), 
+                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, topParams.SecondBarInstance.GetDefinition().GetName(), 
                                                                     topParams.SecondBarEntry, topParams.SecondHookEntry, 
                                                                     topParams.SecondHookEntry, false));
             returnValue.IsActive = bottomParams.UseSlope;
@@ -377,12 +379,12 @@ namespace FootingSpreadAddIn
             returnValue.Count = 1;
             returnValue.Index = order;
             drawDic.Add(order++,
-                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, bottomParams.BarInstance.GetSelected().GetName(),
+                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, bottomParams.BarInstance.GetDefinition().GetName(),
                                                                     bottomParams.BarEntry, bottomParams.HookEntry,
                                                                     bottomParams.HookEntry, false));
             returnValue.Rank = order;
             drawDic.Add(order++,
-                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, bottomParams.SecondBarInstance.GetSelected().GetName(),
+                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, bottomParams.SecondBarInstance.GetDefinition().GetName(),
                                                                     bottomParams.SecondBarEntry, bottomParams.SecondHookEntry,
                                                                     bottomParams.SecondHookEntry, false));
             return returnValue;

@@ -1,3 +1,5 @@
+using am;
+using RebarShapes;
 namespace FootingSpreadReinforcement2
 {
 	internal class FootingSpreadExtensionHandler : global::FootingReinforcement.FootingReinforcementCommand, global::Matching.AutomationEngine
@@ -577,15 +579,15 @@ namespace FootingSpreadReinforcement2
 				// The same bend diameter is passed for all three bend values; steelData may be
 				// null here when the bar has no steel material.
 				BarBendShape bendShape = new BarBendShape(r.BendDiameter, r.BendDiameter, r.BendDiameter, steelData);
-				BarDefinition barDefinition = new BarDefinition(r.Name, r.Diameter, bendShape);
-				BarDefinition matchedBar = BarCatalog.FindBar(Document, ReinforcementBuilder.MatchBar(barDefinition));
+				BarSize barDefinition = new BarSize(r.Name, r.Diameter, bendShape);
+				BarSize matchedBar = BarCatalog.FindBar(Document, ReinforcementBuilder.MatchBar(barDefinition));
 				// Only the first shape of the matched bar supplies the material name.
-				if (matchedBar.GetShapeCount() > 0)
+				if (matchedBar.ShapeCount() > 0)
 				{
-					BarBendShape matchedShape = matchedBar.GetShape(0);
-					if (null != matchedShape.GetMaterial())
+					BarBendShape matchedShape = matchedBar.GetShapeAt(0);
+					if (null != matchedShape.GetDefinition())
 					{
-						materialName = matchedShape.GetMaterial().GetName();
+						materialName = matchedShape.GetDefinition().GetName();
 					}
 				}
 				if (matchedBar.GetName() != "")
@@ -658,12 +660,12 @@ namespace FootingSpreadReinforcement2
 		/// Returns null unless both the bar definition and its bend shape exist; the material is
 		/// dropped when absent or when its name equals the resource text used for "no material".
 		/// </summary>
-		private REX.API.Reinforcement.Rebar ToRebar(BarDefinition s, BarBendShape m)
+		private REX.API.Reinforcement.Rebar ToRebar(BarSize s, BarBendShape m)
 		{
 			REX.API.Reinforcement.Rebar result = null;
 			if (s != null && m != null)
 			{
-				SteelMaterialData steelData = m.GetMaterial() as SteelMaterialData;
+				SteelMaterialData steelData = m.GetDefinition() as SteelMaterialData;
 				REX.API.MaterialSteel materialSteel = null;
 				if (steelData != null)
 				{

@@ -1,9 +1,9 @@
 namespace ReinforcedFootingUi
 {
     using SpreadFootingRebar;
-    using BarShapes;
+    using am;
     using UnitBinding;
-    using BarTypes;
+    using RebarShapes;
     using ExtensionDispatch;
     using BarControls;
     using FootingSpreadReinforcement;
@@ -24,10 +24,10 @@ namespace ReinforcedFootingUi
 
     internal class ReinfBotControl : REXExtensionControl
     {
-        private BarType barEntry;
+        private BarSize barEntry;
         private BarBendShape barInstance;
         private PolarVector hookEntry;
-        private BarType secondBarEntry;
+        private BarSize secondBarEntry;
         private PolarVector secondHookEntry;
         private BarBendShape secondBarInstance;
         private NamedDistance coverEntry;
@@ -330,12 +330,12 @@ namespace ReinforcedFootingUi
         /// </summary>
         private int GetInstanceIndex()
         {
-            BarType bar = this.data.BarCatalog.GetBar(this.GetBarIndex());
+            BarSize bar = this.data.BarCatalog.GetBar(this.GetBarIndex());
             if (this.comboBox3.GetSelectedItem() != null)
             {
-                for (int i = 0; i < bar.GetShapeCount(); i++)
+                for (int i = 0; i < bar.ShapeCount(); i++)
                 {
-                    if (bar.GetShape(i).GetDefinition().GetName() == this.comboBox3.GetSelectedItem().ToString())
+                    if (bar.GetShapeAt(i).GetDefinition().GetName() == this.comboBox3.GetSelectedItem().ToString())
                     {
                         return i;
                     }
@@ -346,12 +346,12 @@ namespace ReinforcedFootingUi
 
         private int GetSecondInstanceIndex()
         {
-            BarType bar = this.data.BarCatalog.GetBar(this.GetSecondBarIndex());
+            BarSize bar = this.data.BarCatalog.GetBar(this.GetSecondBarIndex());
             if (this.comboBox8.GetSelectedItem() != null)
             {
-                for (int i = 0; i < bar.GetShapeCount(); i++)
+                for (int i = 0; i < bar.ShapeCount(); i++)
                 {
-                    if (bar.GetShape(i).GetDefinition().GetName() == this.comboBox8.GetSelectedItem().ToString())
+                    if (bar.GetShapeAt(i).GetDefinition().GetName() == this.comboBox8.GetSelectedItem().ToString())
                     {
                         return i;
                     }
@@ -402,7 +402,7 @@ namespace ReinforcedFootingUi
             {
                 for (int i = 0; i < this.data.BarCatalog.GetBarCount(); i++)
                 {
-                    BarType bar = this.data.BarCatalog.GetBar(i);
+                    BarSize bar = this.data.BarCatalog.GetBar(i);
                     if (bar.GetName() == this.comboBox1.GetSelectedItem().ToString())
                     {
                         return i;
@@ -418,7 +418,7 @@ namespace ReinforcedFootingUi
             {
                 for (int i = 0; i < this.data.BarCatalog.GetBarCount(); i++)
                 {
-                    BarType bar = this.data.BarCatalog.GetBar(i);
+                    BarSize bar = this.data.BarCatalog.GetBar(i);
                     if (bar.GetName() == this.comboBox5.GetSelectedItem().ToString())
                     {
                         return i;
@@ -472,7 +472,7 @@ namespace ReinforcedFootingUi
         private void refreshImageBackground()
         {
             DataGeometry dataGeometry = this.data.FootingGeometry;
-            if ((dataGeometry.typeFooting == TypeFooting.RECTANGLE) && (dataGeometry.typeColumn == TypeColumn.NONE))
+            if ((dataGeometry.typeFooting == TypeFooting.RECTANGLE) && (dataGeometry.typeColumn == TypeColumn.NULL))
             {
                 this.pictureBox1.BackgroundImage = Images.ViewBotReinf2();
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[4];
@@ -496,7 +496,7 @@ namespace ReinforcedFootingUi
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[4];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[4];
             }
-            else if ((dataGeometry.typeFooting == TypeFooting.T_SECTION) && (dataGeometry.typeColumn == TypeColumn.NONE))
+            else if ((dataGeometry.typeFooting == TypeFooting.T_SECTION) && (dataGeometry.typeColumn == TypeColumn.NULL))
             {
                 this.pictureBox1.BackgroundImage = Images.ViewBotReinf1();
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[3];
@@ -520,7 +520,7 @@ namespace ReinforcedFootingUi
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[3];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[3];
             }
-            else if ((dataGeometry.typeFooting == TypeFooting.TRAPEZOID) && (dataGeometry.typeColumn == TypeColumn.NONE))
+            else if ((dataGeometry.typeFooting == TypeFooting.TRAPEZOID) && (dataGeometry.typeColumn == TypeColumn.NULL))
             {
                 this.pictureBox1.BackgroundImage = Images.ViewBotReinf3();
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[5];
@@ -584,7 +584,7 @@ namespace ReinforcedFootingUi
             ReadOnlyCollection<PolarVector> hooks = this.data.BarCatalog.GetHooks();
             this.comboBox4.FillHooks(hooks);
             this.comboBox6.FillHooks(hooks);
-            ReadOnlyCollection<BarType> bars = this.data.BarCatalog.GetBars();
+            ReadOnlyCollection<BarSize> bars = this.data.BarCatalog.GetBars();
             this.comboBox1.FillBars(bars);
             this.comboBox5.FillBars(bars);
         }
@@ -596,7 +596,7 @@ namespace ReinforcedFootingUi
         /// </summary>
         private void UpdateShapeCombo(BarComboBox barCombo, BarComboBox shapeCombo, BarBendShape shape, string key)
         {
-            BarType bar = barCombo.GetSelectedItem() as BarType;
+            BarSize bar = barCombo.GetSelectedItem() as BarSize;
             shapeCombo.Items.Clear();
             if (bar != null)
             {
@@ -629,7 +629,7 @@ namespace ReinforcedFootingUi
         {
             if (this.comboBox1.SelectedIndex >= 0)
             {
-                this.barEntry = this.comboBox1.GetSelectedItem() as BarType;
+                this.barEntry = this.comboBox1.GetSelectedItem() as BarSize;
             }
             this.UpdateShapeCombo(this.comboBox1, this.comboBox3, this.barInstance, "fil");
         }
@@ -646,7 +646,7 @@ namespace ReinforcedFootingUi
         {
             if (this.comboBox5.SelectedIndex >= 0)
             {
-                this.secondBarEntry = this.comboBox5.GetSelectedItem() as BarType;
+                this.secondBarEntry = this.comboBox5.GetSelectedItem() as BarSize;
             }
             this.UpdateShapeCombo(this.comboBox5, this.comboBox8, this.secondBarInstance, "fib");
         }
