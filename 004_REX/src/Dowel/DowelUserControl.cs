@@ -4,7 +4,7 @@ using Autodesk.REX.Controls.CREXEditbox;
 using Autodesk.REX.Controls.Common;
 using BarControls;
 using RebarShapes;
-using Binders;
+using UnitBinding;
 using Editors;
 using FootingSpreadReinforcement;
 using Geometry;
@@ -60,7 +60,7 @@ namespace Dowel
 
         private SpreadFootingData data;
 
-        private EditBinder binder;
+        private EditUnitBinder binder;
 
         private IContainer components;
 
@@ -179,8 +179,8 @@ namespace Dowel
             data = extension.ExtensionData();
             // The binder ties each edit box to a name. The lengths and counts below are read and
             // written through those names, not through the controls.
-            binder = new EditBinder(extension, 6, extension.ThisApplication.Context2.Product.Type);
-            SpreadRebarParams analyzeDataFoundation = data.SpreadParams;
+            binder = new EditUnitBinder(extension, 6, extension.ThisApplication.Context2.Product.Type);
+            SpreadFootingData.SpreadRebarParams analyzeDataFoundation = data.SpreadParams;
             binder.Register(editBox3, "numLenf");
             binder.Register(editBox4, "Lenf");
             binder.Register(editBox5, "numLenc");
@@ -198,7 +198,7 @@ namespace Dowel
                 ((Control)(object)editBox7).Size = new Size(85, 21);
                 ThisExtension.DFM.AddUnitObject(editBox7.EditBox, REXUnits.EnumUnits.Dimensions_SectionDim, 1);
                 ThisExtension.DFM.SetBaseMaxValue(editBox7.EditBox, true, analyzeDataFoundation.MaxEdgeDistance());
-                ThisExtension.DFM.SetBaseMinValue(editBox7.EditBox, true, data.MinEdgeDistance);
+                ThisExtension.DFM.SetBaseMinValue(editBox7.EditBox, true, data.MinDistance);
             }
             else
             {
@@ -206,13 +206,13 @@ namespace Dowel
                 ((Control)(object)editBox7).Size = new Size(132, 21);
                 ThisExtension.DFM.AddUnitObject(editBox7, REXUnits.EnumUnits.Dimensions_SectionDim, 1);
                 ThisExtension.DFM.SetBaseMaxValue(editBox7, true, analyzeDataFoundation.MaxEdgeDistance());
-                ThisExtension.DFM.SetBaseMinValue(editBox7, true, data.MinEdgeDistance);
+                ThisExtension.DFM.SetBaseMinValue(editBox7, true, data.MinDistance);
             }
             binder.Register(editBox1, "fi");
-            binder.SetMinimum("numLenf", true, 0.0);
-            binder.SetMinimum("Lenf", true, 0.0);
-            binder.SetMinimum("numLenc", true, 0.0);
-            binder.SetMinimum("Lenc", true, 0.0);
+            binder.SetMinValue("numLenf", true, 0.0);
+            binder.SetMinValue("Lenf", true, 0.0);
+            binder.SetMinValue("numLenc", true, 0.0);
+            binder.SetMinValue("Lenc", true, 0.0);
             // Fill the combos before restoring the selections, because SelectObject and
             // SelectedIndex need the items to be present.
             FillCombos();
@@ -235,15 +235,15 @@ namespace Dowel
             comboBox3.Enabled = extension.ThisApplication.Context2.Product.Type == REXInterfaceType.Structural;
             if (comboBox1.Items.Count > 0)
             {
-                comboBox1.SelectObject(selectedBar);
+                comboBox1.SelectItem(selectedBar);
             }
             if (comboBox4.Items.Count > 0)
             {
-                comboBox4.SelectObject(primaryHook);
+                comboBox4.SelectItem(primaryHook);
             }
             if (comboBox5.Items.Count > 0)
             {
-                comboBox5.SelectObject(secondaryHook);
+                comboBox5.SelectItem(secondaryHook);
             }
             if (comboBoxImage1.Items.Count > 0)
             {
@@ -253,7 +253,7 @@ namespace Dowel
             {
                 ThisExtension.DFM.SetDataBase(editBox7.EditBox, analyzeDataFoundation.EdgeDistance);
             }
-            else if (!data.FillCoverCombo(editBox7, data.BarCatalog.GetCovers(), analyzeDataFoundation.CoverEntry))
+            else if (!data.FillCoverCombo(editBox7, data.BarCatalog.CoverEntries(), analyzeDataFoundation.CoverEntry))
             {
                 ThisExtension.DFM.SetDataBase(editBox7, analyzeDataFoundation.EdgeDistance);
             }
@@ -271,8 +271,8 @@ namespace Dowel
             checkBox1.Checked = analyzeDataFoundation.IsFullLength;
             // The handlers are attached last, and only once per LoadData. A second LoadData adds
             // them to a new binder.
-            binder.ValueChanged += new EditBinder.BinderValueHandler(OnBinderValueChanged);
-            binder.EditFinished += new EditBinder.BinderFinishedHandler(OnBinderFinished);
+            binder.ValueChanged += new EditUnitBinder.BinderValueHandler(OnBinderValueChanged);
+            binder.EditFinished += new EditUnitBinder.BinderFinishedHandler(OnBinderFinished);
             // Loading counts as done only here. Everything above ran without the side effects that
             // depend on the loaded flag.
             isLoaded = true;
@@ -284,7 +284,7 @@ namespace Dowel
         /// </summary>
         private void UpdateCountControls()
         {
-            SpreadRebarParams analyzeDataFoundation = data.SpreadParams;
+            SpreadFootingData.SpreadRebarParams analyzeDataFoundation = data.SpreadParams;
             bool flag = IsCircularColumn();
             numericUpDown1.Minimum = (decimal)((flag ? 4 : 2));
             numericUpDown2.Minimum = new decimal(0);
@@ -307,7 +307,7 @@ namespace Dowel
         {
             if (data != null && binder != null)
             {
-                SpreadRebarParams analyzeDataFoundation = data.SpreadParams;
+                SpreadFootingData.SpreadRebarParams analyzeDataFoundation = data.SpreadParams;
                 analyzeDataFoundation.PositionIndex = shapeIndex;
                 analyzeDataFoundation.BarIndex = GetBarIndex();
                 analyzeDataFoundation.InstanceIndex = GetShapeIndex();
@@ -360,17 +360,17 @@ namespace Dowel
 
         private int GetPrimaryHookIndex()
         {
-            return data.BarCatalog.IndexOfHook(primaryHook);
+            return data.BarCatalog.IndexOfHookEntry(primaryHook);
         }
 
         private int GetSecondaryHookIndex()
         {
-            return data.BarCatalog.IndexOfHook(secondaryHook);
+            return data.BarCatalog.IndexOfHookEntry(secondaryHook);
         }
 
         private int GetBarIndex()
         {
-            return data.BarCatalog.IndexOfBar(selectedBar);
+            return data.BarCatalog.IndexOfBarEntry(selectedBar);
         }
 
         private int GetShapeIndex()
@@ -380,7 +380,7 @@ namespace Dowel
 
         private int GetCoverIndex()
         {
-            return data.BarCatalog.IndexOfCover(cover);
+            return data.BarCatalog.IndexOfCoverEntry(cover);
         }
 
         /// <summary>
@@ -389,8 +389,8 @@ namespace Dowel
         /// </summary>
         public void ApplyValues()
         {
-            StirrupPanel stirrupPanel = ((FootingSpreadExtension)ThisExtension).GetStirrupPanel();
-            BarSize bar = data.BarCatalog.GetBar(stirrupPanel.GetSectionIndex());
+            StirrupPanel stirrupPanel = ((FootingSpreadExtension)ThisExtension).DowelsPage();
+            BarSize bar = data.BarCatalog.GetBarEntryAt(stirrupPanel.GetSectionIndex());
             // The result is pushed to the cover control only while dowels are enabled. It is
             // stored as EdgeDistance whenever it is positive.
             double num = stirrupPanel.GetSelectedValue() + bar.GetDiameter();
@@ -400,7 +400,7 @@ namespace Dowel
                 {
                     ThisExtension.DFM.SetDataBase(editBox7.EditBox, num);
                 }
-                else if (!data.IsComboValueSelected(editBox7, data.BarCatalog.GetCovers(), num))
+                else if (!data.IsComboValueSelected(editBox7, data.BarCatalog.CoverEntries(), num))
                 {
                     // The loaded flag is cleared so that clearing the combo selection does not run
                     // OnCoverSelected and then recalculate the stirrup panel again.
@@ -474,11 +474,11 @@ namespace Dowel
             editBox1.Enabled = false;
             comboBox3.Enabled = false;
             comboBox3.BackColor = SystemColors.Window;
-            var readOnlyCollection = data.BarCatalog.GetHooks();
-            comboBox4.AddHooks(readOnlyCollection);
-            comboBox5.AddHooks(readOnlyCollection);
-            var readOnlyCollection2 = data.BarCatalog.GetBars();
-            comboBox1.AddBars(readOnlyCollection2);
+            var readOnlyCollection = data.BarCatalog.HookEntries();
+            comboBox4.FillHooks(readOnlyCollection);
+            comboBox5.FillHooks(readOnlyCollection);
+            var readOnlyCollection2 = data.BarCatalog.BarEntries();
+            comboBox1.FillBars(readOnlyCollection2);
         }
 
         /// <summary>
@@ -622,22 +622,22 @@ namespace Dowel
         /// </summary>
         private void FillShapeCombo(BarComboBox barCombo, BarComboBox shapeCombo, BarBendShape shape, string valueName)
         {
-            BarSize bar = barCombo.GetSelectedObject() as BarSize;
+            BarSize bar = barCombo.GetSelectedItem() as BarSize;
             shapeCombo.Items.Clear();
             if (bar != null)
             {
                 double diameter = 0.0;
-                if (data.BarCatalog.GetShapeCount() > 0)
+                if (data.BarCatalog.BarEntryCount() > 0)
                 {
                     diameter = bar.GetDiameter();
-                    shapeCombo.AddShapes(bar.GetShapes());
+                    shapeCombo.FillShapes(bar.GetShapes());
                 }
                 binder.SetValue(valueName, diameter);
                 if (shape != null && shapeCombo.Items.Count > 0)
                 {
-                    shapeCombo.SelectObject(shape);
+                    shapeCombo.SelectItem(shape);
                 }
-                if (shapeCombo.GetSelectedObject() == null && shapeCombo.Items.Count > 0)
+                if (shapeCombo.GetSelectedItem() == null && shapeCombo.Items.Count > 0)
                 {
                     shapeCombo.SelectedIndex = 0;
                 }
@@ -760,15 +760,15 @@ namespace Dowel
             {
                 if (comboBox1.Items.Count > 0)
                 {
-                    comboBox1.SelectObject(selectedBar);
+                    comboBox1.SelectItem(selectedBar);
                 }
                 if (comboBox4.Items.Count > 0)
                 {
-                    comboBox4.SelectObject(primaryHook);
+                    comboBox4.SelectItem(primaryHook);
                 }
                 if (comboBox5.Items.Count > 0)
                 {
-                    comboBox5.SelectObject(secondaryHook);
+                    comboBox5.SelectItem(secondaryHook);
                 }
                 if (comboBoxImage1.Items.Count > 0)
                 {
@@ -900,7 +900,7 @@ namespace Dowel
         {
             if (comboBox1.SelectedIndex >= 0)
             {
-                BarSize bar = selectedBar = comboBox1.GetSelectedObject() as BarSize;
+                BarSize bar = selectedBar = comboBox1.GetSelectedItem() as BarSize;
                 double num = bar.GetDiameter();
                 num *= binder.GetValue("numLenf");
                 binder.SetValue("Lenf", num);
@@ -916,7 +916,7 @@ namespace Dowel
         {
             if (comboBox4.SelectedIndex >= 0)
             {
-                primaryHook = comboBox4.GetSelectedObject() as PolarVector;
+                primaryHook = comboBox4.GetSelectedItem() as PolarVector;
             }
         }
 
@@ -924,7 +924,7 @@ namespace Dowel
         {
             if (comboBox5.SelectedIndex >= 0)
             {
-                secondaryHook = comboBox5.GetSelectedObject() as PolarVector;
+                secondaryHook = comboBox5.GetSelectedItem() as PolarVector;
             }
         }
 
@@ -932,7 +932,7 @@ namespace Dowel
         {
             if (comboBox3.SelectedIndex >= 0)
             {
-                selectedShape = comboBox3.GetSelectedObject() as BarBendShape;
+                selectedShape = comboBox3.GetSelectedItem() as BarBendShape;
             }
         }
 
@@ -950,7 +950,7 @@ namespace Dowel
                 UpdateSecondaryHookPanel();
                 if (isLoaded)
                 {
-                    ((FootingSpreadExtension)ThisExtension).GetStirrupPanel().RefreshFootingImage();
+                    ((FootingSpreadExtension)ThisExtension).DowelsPage().RefreshFootingImage();
                 }
             }
         }
@@ -963,7 +963,7 @@ namespace Dowel
         {
             EnableControls(base.Controls, checkBox1.Checked);
             RestoreSelection();
-            StirrupPanel stirrupPanel = ((FootingSpreadExtension)ThisExtension).GetStirrupPanel();
+            StirrupPanel stirrupPanel = ((FootingSpreadExtension)ThisExtension).DowelsPage();
             if (isLoaded)
             {
                 ApplyValues();
@@ -976,8 +976,8 @@ namespace Dowel
             // Cover indexes in the combo are assumed to match the catalog's cover list order.
             if (isLoaded && !editBox7.TextBoxMode && ((ListControl)(object)editBox7).SelectedIndex >= 0)
             {
-                cover = data.BarCatalog.GetCover(((ListControl)(object)editBox7).SelectedIndex);
-                StirrupPanel stirrupPanel = ((FootingSpreadExtension)ThisExtension).GetStirrupPanel();
+                cover = data.BarCatalog.GetCoverEntryAt(((ListControl)(object)editBox7).SelectedIndex);
+                StirrupPanel stirrupPanel = ((FootingSpreadExtension)ThisExtension).DowelsPage();
                 stirrupPanel.RecalculateSpacing();
             }
         }
@@ -1005,14 +1005,14 @@ namespace Dowel
                         cover = new NamedDistance("", ThisExtension.DFM.GetDataBase(editBox7));
                     }
                 }
-                StirrupPanel stirrupPanel = ((FootingSpreadExtension)ThisExtension).GetStirrupPanel();
+                StirrupPanel stirrupPanel = ((FootingSpreadExtension)ThisExtension).DowelsPage();
                 stirrupPanel.RecalculateSpacing();
             }
         }
 
         private void OnCoverLeave(object sender, EventArgs e)
         {
-            StirrupPanel stirrupPanel = ((FootingSpreadExtension)ThisExtension).GetStirrupPanel();
+            StirrupPanel stirrupPanel = ((FootingSpreadExtension)ThisExtension).DowelsPage();
             stirrupPanel.RecalculateSpacing();
         }
 
@@ -1026,7 +1026,7 @@ namespace Dowel
             {
                 if (comboBox5.Items.Count > 0)
                 {
-                    comboBox5.SelectObject(secondaryHook);
+                    comboBox5.SelectItem(secondaryHook);
                 }
             }
             else

@@ -16,7 +16,7 @@ namespace FootingGeometry
 		SpreadFootingRebar.SpreadFootingData 
 		footingData;
 
-		Units.EditBoxUnitBinder
+		UnitBinding.EditUnitBinder
 		unitBinder;
 
 		public FootingGeometryPanel(REXExtension Ext)
@@ -48,7 +48,7 @@ namespace FootingGeometry
 			// 18 is the number of binder slots. AddEditBox below fills indices 0 to 17, so change
 			// both together.
 			unitBinder = new 
-				Units.EditBoxUnitBinder(
+				UnitBinding.EditUnitBinder(
 					extension, 
 					18, 
 					extension.ThisApplication.Context2.Product.Type);

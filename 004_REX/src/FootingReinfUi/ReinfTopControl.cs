@@ -60,8 +60,8 @@ namespace FootingReinfUi
         private System.Windows.Forms.Label label22;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Label label18;
-        private M19jpKKF17BK8cY0wOS.BarComboBox comboBoxShapeLength;
-        private M19jpKKF17BK8cY0wOS.BarComboBox comboBoxShapeWidth;
+        private BarControls.BarComboBox comboBoxShapeLength;
+        private BarControls.BarComboBox comboBoxShapeWidth;
         private System.Windows.Forms.PictureBox pictureBoxView;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.Label label1;
@@ -70,11 +70,11 @@ namespace FootingReinfUi
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.PictureBox pictureBoxWidth;
         private System.Windows.Forms.PictureBox pictureBoxLength;
-        private M19jpKKF17BK8cY0wOS.BarComboBox comboBoxBarWidth;
-        private M19jpKKF17BK8cY0wOS.BarComboBox comboBoxBarLength;
-        private M19jpKKF17BK8cY0wOS.BarComboBox comboBoxHookLength;
+        private BarControls.BarComboBox comboBoxBarWidth;
+        private BarControls.BarComboBox comboBoxBarLength;
+        private BarControls.BarComboBox comboBoxHookLength;
         private System.Windows.Forms.GroupBox groupBoxWidth;
-        private M19jpKKF17BK8cY0wOS.BarComboBox comboBoxHookWidth;
+        private BarControls.BarComboBox comboBoxHookWidth;
 
 
 
@@ -139,14 +139,14 @@ namespace FootingReinfUi
             this.label15 = new System.Windows.Forms.Label();
             this.label16 = new System.Windows.Forms.Label();
             this.pictureBoxLength = new System.Windows.Forms.PictureBox();
-            this.comboBoxBarLength = new M19jpKKF17BK8cY0wOS.BarComboBox();
+            this.comboBoxBarLength = new BarControls.BarComboBox();
             this.label2 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.label12 = new System.Windows.Forms.Label();
             this.label13 = new System.Windows.Forms.Label();
             this.label14 = new System.Windows.Forms.Label();
-            this.comboBoxShapeLength = new M19jpKKF17BK8cY0wOS.BarComboBox();
-            this.comboBoxHookLength = new M19jpKKF17BK8cY0wOS.BarComboBox();
+            this.comboBoxShapeLength = new BarControls.BarComboBox();
+            this.comboBoxHookLength = new BarControls.BarComboBox();
             this.groupBoxWidth = new System.Windows.Forms.GroupBox();
             this.comboBoxCoverWidth = new Autodesk.REX.Controls.REXComboBox();
             this.editBoxSpacingWidth = new Autodesk.REX.Controls.CREXEditbox.EditBox();
@@ -157,14 +157,14 @@ namespace FootingReinfUi
             this.label18 = new System.Windows.Forms.Label();
             this.label17 = new System.Windows.Forms.Label();
             this.pictureBoxWidth = new System.Windows.Forms.PictureBox();
-            this.comboBoxBarWidth = new M19jpKKF17BK8cY0wOS.BarComboBox();
+            this.comboBoxBarWidth = new BarControls.BarComboBox();
             this.label10 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
-            this.comboBoxShapeWidth = new M19jpKKF17BK8cY0wOS.BarComboBox();
-            this.comboBoxHookWidth = new M19jpKKF17BK8cY0wOS.BarComboBox();
+            this.comboBoxShapeWidth = new BarControls.BarComboBox();
+            this.comboBoxHookWidth = new BarControls.BarComboBox();
             this.pictureBoxView = new System.Windows.Forms.PictureBox();
             this.imageListWidth = new System.Windows.Forms.ImageList(this.components);
             this.imageListLength = new System.Windows.Forms.ImageList(this.components);
@@ -635,7 +635,7 @@ namespace FootingReinfUi
 		/// </summary>
 		public void RegisterPanel()
 		{
-		    Editors.Dispatcher.IhYRa8S3D(((FootingSpreadReinforcement.FootingSpreadExtension)ThisExtension), this);
+		    Editors.Dispatcher.Register(((FootingSpreadReinforcement.FootingSpreadExtension)ThisExtension), this);
 		}
 
 		/// <summary>
@@ -652,26 +652,26 @@ namespace FootingReinfUi
 
             // The unit binder is recreated on every load, and each bound key ("sl", "sb", "fil",
             // "fib" and the cover keys) is bound again below.
-            unitBinder = new g.YUpIWNnajfOCRoMQLY(ThisExtension, 7, _Ext.ThisApplication.Context2.Product.Type);
+            unitBinder = new UnitBinding.EditUnitBinder(ThisExtension, 7, _Ext.ThisApplication.Context2.Product.Type);
             SpreadFootingRebar.SpreadFootingData.BottomRebarParams xml = data.BottomParams;
-            unitBinder.KOOIvtdZw(editBoxSpacingLength, "sl");
-            unitBinder.KOOIvtdZw(editBoxSpacingWidth, "sb");
+            unitBinder.Register(editBoxSpacingLength, "sl");
+            unitBinder.Register(editBoxSpacingWidth, "sb");
 
             // These edit boxes are never added to the form. They only give the "cover", "coverl"
             // and "coverb" keys a control to bind to.
             EditBox temp1 = new EditBox();
             temp1.Name = "temp1";
-            unitBinder.KOOIvtdZw(temp1, "cover");
+            unitBinder.Register(temp1, "cover");
 
 
             EditBox temp2 = new EditBox();
             temp2.Name = "temp2";
-            unitBinder.KOOIvtdZw(temp2, "coverl");
+            unitBinder.Register(temp2, "coverl");
 
 
             EditBox temp3 = new EditBox();
             temp3.Name = "temp3";
-            unitBinder.KOOIvtdZw(temp3, "coverb");
+            unitBinder.Register(temp3, "coverb");
 
             // In REX_REXX the cover combos work as narrow text boxes, so units and limits go on
             // the inner EditBox. Otherwise they stay lists and units and limits go on the combo
@@ -729,18 +729,18 @@ namespace FootingReinfUi
 
             }
 
-            unitBinder.KOOIvtdZw(editBoxDiameterLength, "fil");
-            unitBinder.KOOIvtdZw(editBoxDiameterWidth, "fib");
+            unitBinder.Register(editBoxDiameterLength, "fil");
+            unitBinder.Register(editBoxDiameterWidth, "fib");
 
-            unitBinder.Ehj1Z6jg5("sl", true, xml.HalfBottomLength());
-            unitBinder.Ehj1Z6jg5("sb", true, xml.HalfBottomWidth());
+            unitBinder.SetMaxValue("sl", true, xml.HalfBottomLength());
+            unitBinder.SetMaxValue("sb", true, xml.HalfBottomWidth());
 
 
-            unitBinder.dw("sl", true, xml.DoubleMinCover());
-            unitBinder.dw("sb", true, xml.DoubleMinClearance());
+            unitBinder.SetMinValue("sl", true, xml.DoubleMinCover());
+            unitBinder.SetMinValue("sb", true, xml.DoubleMinClearance());
 
-            unitBinder.ea("sl", xml.CoverAlong);
-            unitBinder.ea("sb", xml.CoverAcross);
+            unitBinder.SetValue("sl", xml.CoverAlong);
+            unitBinder.SetValue("sb", xml.CoverAcross);
 
 
 
@@ -757,15 +757,15 @@ namespace FootingReinfUi
                 {
                     // When FillCoverCombo returns false, the stored distance is written into the
                     // combo directly, so a value that is not in the list still appears.
-                    if (!data.FillCoverCombo(comboBoxCover, data.BarCatalog.ImTV2VkRm(), xml.CoverEntry))
+                    if (!data.FillCoverCombo(comboBoxCover, data.BarCatalog.CoverEntries(), xml.CoverEntry))
                     {
                         ThisExtension.DFM.SetDataBase(comboBoxCover, xml.LengthAlong);
                     }
-                    if (!data.FillCoverCombo(comboBoxCoverLength, data.BarCatalog.ImTV2VkRm(), xml.y8vHyeweA))
+                    if (!data.FillCoverCombo(comboBoxCoverLength, data.BarCatalog.CoverEntries(), xml.AltCoverEntry))
                     {
                         ThisExtension.DFM.SetDataBase(comboBoxCoverLength, xml.EdgeAlong);
                     }
-                    if (!data.FillCoverCombo(comboBoxCoverWidth, data.BarCatalog.ImTV2VkRm(), xml.ExtraCoverEntry))
+                    if (!data.FillCoverCombo(comboBoxCoverWidth, data.BarCatalog.CoverEntries(), xml.ExtraCoverEntry))
                     {
                         ThisExtension.DFM.SetDataBase(comboBoxCoverWidth, xml.EdgeAcross);
                     }
@@ -785,7 +785,7 @@ namespace FootingReinfUi
             hookWidth = xml.SecondHookEntry;
 
             cover = xml.CoverEntry;
-            coverLength = xml.y8vHyeweA;
+            coverLength = xml.AltCoverEntry;
             coverWidth = xml.ExtraCoverEntry;
 
 
@@ -793,13 +793,13 @@ namespace FootingReinfUi
             // Selection is attempted only when the list has items, so an empty catalog leaves the
             // combos unselected instead of calling into an empty list.
             if (comboBoxBarLength.Items.Count > 0)
-                comboBoxBarLength.nPpZhkwOc(barLength);
+                comboBoxBarLength.SelectItem(barLength);
             if (comboBoxHookLength.Items.Count > 0)
-                comboBoxHookLength.nPpZhkwOc(hookLength);
+                comboBoxHookLength.SelectItem(hookLength);
             if (comboBoxBarWidth.Items.Count > 0)
-                comboBoxBarWidth.nPpZhkwOc(barWidth);
+                comboBoxBarWidth.SelectItem(barWidth);
             if (comboBoxHookWidth.Items.Count > 0)
-                comboBoxHookWidth.nPpZhkwOc(hookWidth);
+                comboBoxHookWidth.SelectItem(hookWidth);
 
             // FillLists has just disabled the shape combos. Only REX_REXX turns them back on; in
             // every other product they stay disabled.
@@ -828,7 +828,7 @@ namespace FootingReinfUi
         #region FooDataController
 
 		SpreadFootingRebar.SpreadFootingData data;
-		g.YUpIWNnajfOCRoMQLY unitBinder;
+		UnitBinding.EditUnitBinder unitBinder;
 		bool isLoaded;
 
         /// <summary>
@@ -849,7 +849,7 @@ namespace FootingReinfUi
 
                 xml.HookIndex = GetHookLengthIndex();
                 xml.SecondBarIndex = GetBarWidthIndex();
-                xml.MhnSBME6Q = GetHookWidthIndex();
+                xml.SecondHookIndex = GetHookWidthIndex();
                 // The entry objects kept in the fields are saved, not the current combo
                 // selections. While the panel is inactive the combos are cleared, but these fields
                 // still hold the last real choice.
@@ -860,15 +860,15 @@ namespace FootingReinfUi
                 xml.BarInstance = shapeLength;
                 xml.SecondBarInstance = shapeWidth;
 
-                xml.BarName = barLength.VKClHg2Hb();
-                xml.InstanceName = shapeLength.guk95agl7().HqQoytFw8();
-                xml.HookName = hookLength.VKClHg2Hb();
-                xml.RglAskysu = barWidth.VKClHg2Hb();
-                xml.SecondHookName = hookWidth.VKClHg2Hb();
-                xml.SecondInstanceName = shapeWidth.guk95agl7().HqQoytFw8();
+                xml.BarName = barLength.GetName();
+                xml.InstanceName = shapeLength.GetDefinition().GetName();
+                xml.HookName = hookLength.GetName();
+                xml.SecondBarName = barWidth.GetName();
+                xml.SecondHookName = hookWidth.GetName();
+                xml.SecondInstanceName = shapeWidth.GetDefinition().GetName();
 
-                xml.CoverAlong = unitBinder.QpFWDl6o1("sl");
-                xml.CoverAcross = unitBinder.QpFWDl6o1("sb");
+                xml.CoverAlong = unitBinder.GetValue("sl");
+                xml.CoverAcross = unitBinder.GetValue("sb");
 
                 if (useTextBoxes)
                     {
@@ -897,7 +897,7 @@ namespace FootingReinfUi
 
 
                 xml.CoverEntry = cover;
-                xml.y8vHyeweA = coverLength;
+                xml.AltCoverEntry = coverLength;
                 xml.ExtraCoverEntry = coverWidth;
 
                 xml.CoverIndex = GetCoverIndex();
@@ -909,11 +909,11 @@ namespace FootingReinfUi
                 // Cover names come from list entries, so they are written only in list mode. Typed
                 // covers are created with an empty name.
                 if (!useTextBoxes && cover != null)
-                    xml.CoverName = cover.VKClHg2Hb();
+                    xml.CoverName = cover.GetName();
                 if (!useTextBoxes && coverLength != null)
-                    xml.AltCoverName = coverLength.VKClHg2Hb();
+                    xml.AltCoverName = coverLength.GetName();
                 if (!useTextBoxes && coverWidth != null)
-                    xml.ExtraCoverName = coverWidth.VKClHg2Hb();
+                    xml.ExtraCoverName = coverWidth.GetName();
 
 
                 xml.UseSlope = checkBoxActive.Checked;
@@ -926,14 +926,14 @@ namespace FootingReinfUi
         /// </summary>
         int GetShapeLengthIndex()
         {
-            RebarShapes.BarSize bar = data.BarCatalog.VCE8mFxfw(GetBarLengthIndex());
-            if(comboBoxShapeLength.oo() != null)
+            RebarShapes.BarSize bar = data.BarCatalog.GetBarEntryAt(GetBarLengthIndex());
+            if(comboBoxShapeLength.GetSelectedItem() != null)
             {
-                for (int i = 0; i < bar.HqQoytFw8(); i++)
+                for (int i = 0; i < bar.ShapeCount(); i++)
                 {
                     // The selected item is compared as a string (+ "" turns it into text), so two
                     // shapes with the same text resolve to the first one.
-                    if (bar.VKClHg2Hb(i).guk95agl7().HqQoytFw8() == comboBoxShapeLength.oo() + "")
+                    if (bar.GetShapeAt(i).GetDefinition().GetName() == comboBoxShapeLength.GetSelectedItem() + "")
                     {
                         return i;
                     }
@@ -944,13 +944,13 @@ namespace FootingReinfUi
         }
         int GetShapeWidthIndex()
         {
-            RebarShapes.BarSize bar = data.BarCatalog.VCE8mFxfw(GetBarWidthIndex());
+            RebarShapes.BarSize bar = data.BarCatalog.GetBarEntryAt(GetBarWidthIndex());
            
-            if(comboBoxShapeWidth.oo() != null)
+            if(comboBoxShapeWidth.GetSelectedItem() != null)
             {
-                for (int i = 0; i < bar.HqQoytFw8(); i++)
+                for (int i = 0; i < bar.ShapeCount(); i++)
                 {
-                    if (bar.VKClHg2Hb(i).guk95agl7().HqQoytFw8() == comboBoxShapeWidth.oo() + "")
+                    if (bar.GetShapeAt(i).GetDefinition().GetName() == comboBoxShapeWidth.GetSelectedItem() + "")
                     {
                         return i;
                     }
@@ -966,14 +966,14 @@ namespace FootingReinfUi
         /// </summary>
         int GetHookLengthIndex()
         {
-            if (comboBoxHookLength.oo() != null)
+            if (comboBoxHookLength.GetSelectedItem() != null)
 
-                for (int i = 0; i < data.BarCatalog.CUeibQnUT(); ++i)
+                for (int i = 0; i < data.BarCatalog.HookEntryCount(); ++i)
                 {
 
-                    Geometry.PolarVector hook = data.BarCatalog.he(i);
+                    Geometry.PolarVector hook = data.BarCatalog.GetHookEntryAt(i);
 
-                    if (hook.VKClHg2Hb() == comboBoxHookLength.oo() + "")
+                    if (hook.GetName() == comboBoxHookLength.GetSelectedItem() + "")
                     {
                         return i;
                     }
@@ -985,14 +985,14 @@ namespace FootingReinfUi
 
         int GetHookWidthIndex()
         {
-            if (comboBoxHookWidth.oo() != null)
+            if (comboBoxHookWidth.GetSelectedItem() != null)
 
-                for (int i = 0; i < data.BarCatalog.CUeibQnUT(); ++i)
+                for (int i = 0; i < data.BarCatalog.HookEntryCount(); ++i)
                 {
 
-                    Geometry.PolarVector hook = data.BarCatalog.he(i);
+                    Geometry.PolarVector hook = data.BarCatalog.GetHookEntryAt(i);
 
-                    if (hook.VKClHg2Hb() == comboBoxHookWidth.oo() + "")
+                    if (hook.GetName() == comboBoxHookWidth.GetSelectedItem() + "")
                     {
                         return i;
                     }
@@ -1007,12 +1007,12 @@ namespace FootingReinfUi
         /// </summary>
         int GetBarLengthIndex()
         {
-            if (comboBoxBarLength.oo() != null)
+            if (comboBoxBarLength.GetSelectedItem() != null)
 
-                for (int i = 0; i < data.BarCatalog.vZAqNHYfr(); ++i)
+                for (int i = 0; i < data.BarCatalog.BarEntryCount(); ++i)
                 {
-                    RebarShapes.BarSize bar = data.BarCatalog.VCE8mFxfw(i);
-                    if (bar.VKClHg2Hb() == comboBoxBarLength.oo() + "")
+                    RebarShapes.BarSize bar = data.BarCatalog.GetBarEntryAt(i);
+                    if (bar.GetName() == comboBoxBarLength.GetSelectedItem() + "")
                     {
                         return i;
                     }
@@ -1024,12 +1024,12 @@ namespace FootingReinfUi
 
         int GetBarWidthIndex()
         {
-            if (comboBoxBarWidth.oo() != null)
+            if (comboBoxBarWidth.GetSelectedItem() != null)
 
-                for (int i = 0; i < data.BarCatalog.vZAqNHYfr(); ++i)
+                for (int i = 0; i < data.BarCatalog.BarEntryCount(); ++i)
                 {
-                    RebarShapes.BarSize bar = data.BarCatalog.VCE8mFxfw(i);
-                    if (bar.VKClHg2Hb() == comboBoxBarWidth.oo() + "")
+                    RebarShapes.BarSize bar = data.BarCatalog.GetBarEntryAt(i);
+                    if (bar.GetName() == comboBoxBarWidth.GetSelectedItem() + "")
                     {
                         return i;
                     }
@@ -1045,17 +1045,17 @@ namespace FootingReinfUi
         /// </summary>
         int GetCoverIndex()
         {
-            return data.BarCatalog.CWujqCHCx(cover);
+            return data.BarCatalog.IndexOfCoverEntry(cover);
         }
 
         int GetCoverLengthIndex()
         {
-            return data.BarCatalog.CWujqCHCx(coverLength);
+            return data.BarCatalog.IndexOfCoverEntry(coverLength);
         }
 
         int GetCoverWidthIndex()
         {
-            return data.BarCatalog.CWujqCHCx(coverWidth);
+            return data.BarCatalog.IndexOfCoverEntry(coverWidth);
         }
 
         /// <summary>
@@ -1106,15 +1106,15 @@ namespace FootingReinfUi
             comboBoxShapeLength.BackColor = System.Drawing.SystemColors.Window;
             comboBoxShapeWidth.BackColor = System.Drawing.SystemColors.Window;
 
-            System.Collections.ObjectModel.ReadOnlyCollection<Geometry.PolarVector> hooks = data.BarCatalog.Wb75fJ2nE();
+            System.Collections.ObjectModel.ReadOnlyCollection<Geometry.PolarVector> hooks = data.BarCatalog.HookEntries();
 
-            comboBoxHookLength.om(hooks);
-            comboBoxHookWidth.om(hooks);
+            comboBoxHookLength.FillHooks(hooks);
+            comboBoxHookWidth.FillHooks(hooks);
 
-            System.Collections.ObjectModel.ReadOnlyCollection<RebarShapes.BarSize> bars = data.BarCatalog.jRbZ7E58d();
+            System.Collections.ObjectModel.ReadOnlyCollection<RebarShapes.BarSize> bars = data.BarCatalog.BarEntries();
 
-            comboBoxBarLength.ol(bars);
-            comboBoxBarWidth.ol(bars);
+            comboBoxBarLength.FillBars(bars);
+            comboBoxBarWidth.FillBars(bars);
 
         }
 
@@ -1126,9 +1126,9 @@ namespace FootingReinfUi
         /// the first shape is used. If no bar is selected, the shape list is left empty and the
         /// diameter is not touched.
         /// </summary>
-        void FillShapes(M19jpKKF17BK8cY0wOS.BarComboBox barCombo, M19jpKKF17BK8cY0wOS.BarComboBox shapeCombo, am.BarBendShape shape, string key) 
+        void FillShapes(BarControls.BarComboBox barCombo, BarControls.BarComboBox shapeCombo, am.BarBendShape shape, string key) 
         {
-            RebarShapes.BarSize bar = barCombo.oo() as RebarShapes.BarSize;
+            RebarShapes.BarSize bar = barCombo.GetSelectedItem() as RebarShapes.BarSize;
 
                 shapeCombo.Items.Clear();
                 if (bar != null)
@@ -1136,20 +1136,20 @@ namespace FootingReinfUi
                     double diameter = 0;
                     // With an empty catalog the diameter written below stays 0 and no shapes are
                     // added.
-                    if (data.BarCatalog.vZAqNHYfr() > 0)
+                    if (data.BarCatalog.BarEntryCount() > 0)
                     {
-                        diameter = bar.VM3tMjwdi();
-                        shapeCombo.SH9K7OeWd(bar.jpIWNUdyE());
+                        diameter = bar.GetDiameter();
+                        shapeCombo.FillShapes(bar.GetShapes());
                     }
 
-                    unitBinder.ea(key, diameter);
+                    unitBinder.SetValue(key, diameter);
 
                     if (shape != null && shapeCombo.Items.Count > 0)
-                        shapeCombo.nPpZhkwOc(shape);
+                        shapeCombo.SelectItem(shape);
 
                     // Falls back to the first shape so that a bar with shapes never leaves the
                     // shape combo empty.
-                    if (shapeCombo.oo() == null && shapeCombo.Items.Count > 0)
+                    if (shapeCombo.GetSelectedItem() == null && shapeCombo.Items.Count > 0)
                         shapeCombo.SelectedIndex = 0;
                 }
             
@@ -1168,13 +1168,13 @@ namespace FootingReinfUi
             if (checkBoxActive.Checked)
             {
                 if (comboBoxBarLength.Items.Count > 0)
-                    comboBoxBarLength.nPpZhkwOc(barLength);
+                    comboBoxBarLength.SelectItem(barLength);
                 if (comboBoxHookLength.Items.Count > 0)
-                    comboBoxHookLength.nPpZhkwOc(hookLength);
+                    comboBoxHookLength.SelectItem(hookLength);
                 if (comboBoxBarWidth.Items.Count > 0)
-                    comboBoxBarWidth.nPpZhkwOc(barWidth);
+                    comboBoxBarWidth.SelectItem(barWidth);
                 if (comboBoxHookWidth.Items.Count > 0)
-                    comboBoxHookWidth.nPpZhkwOc(hookWidth);
+                    comboBoxHookWidth.SelectItem(hookWidth);
 
                 if (useTextBoxes)
                 {
@@ -1184,15 +1184,15 @@ namespace FootingReinfUi
                 }
                 else
                 {
-                    if (!data.FillCoverCombo(comboBoxCover, data.BarCatalog.ImTV2VkRm(), cover))
+                    if (!data.FillCoverCombo(comboBoxCover, data.BarCatalog.CoverEntries(), cover))
                     {
                         ThisExtension.DFM.SetDataBase(comboBoxCover, cover.Distance);
                     }
-                    if (!data.FillCoverCombo(comboBoxCoverLength, data.BarCatalog.ImTV2VkRm(), coverLength))
+                    if (!data.FillCoverCombo(comboBoxCoverLength, data.BarCatalog.CoverEntries(), coverLength))
                     {
                         ThisExtension.DFM.SetDataBase(comboBoxCoverLength, coverLength.Distance);
                     }
-                    if (!data.FillCoverCombo(comboBoxCoverWidth, data.BarCatalog.ImTV2VkRm(), coverWidth))
+                    if (!data.FillCoverCombo(comboBoxCoverWidth, data.BarCatalog.CoverEntries(), coverWidth))
                     {
                         ThisExtension.DFM.SetDataBase(comboBoxCoverWidth, coverWidth.Distance);
                     }
@@ -1359,7 +1359,7 @@ namespace FootingReinfUi
 
             // Index -1 (a cleared combo) is ignored, so the remembered bar survives deactivation.
             if (comboBoxBarLength.SelectedIndex >= 0)
-                barLength = comboBoxBarLength.oo() as RebarShapes.BarSize;
+                barLength = comboBoxBarLength.GetSelectedItem() as RebarShapes.BarSize;
 
             // The shape list depends on the bar, so it is rebuilt on every bar change, including
             // clearing. The stored shape is passed in so that it can be reselected.
@@ -1371,7 +1371,7 @@ namespace FootingReinfUi
         {
 
             if (comboBoxHookLength.SelectedIndex >= 0)
-                hookLength = comboBoxHookLength.oo() as Geometry.PolarVector;
+                hookLength = comboBoxHookLength.GetSelectedItem() as Geometry.PolarVector;
 
             
         }
@@ -1380,7 +1380,7 @@ namespace FootingReinfUi
         {
 
             if (comboBoxBarWidth.SelectedIndex >= 0)
-                barWidth = comboBoxBarWidth.oo() as RebarShapes.BarSize;
+                barWidth = comboBoxBarWidth.GetSelectedItem() as RebarShapes.BarSize;
 
             FillShapes(comboBoxBarWidth, comboBoxShapeWidth, shapeWidth, "fib");
 
@@ -1390,7 +1390,7 @@ namespace FootingReinfUi
         {
 
             if (comboBoxHookWidth.SelectedIndex >= 0)
-                hookWidth = comboBoxHookWidth.oo() as Geometry.PolarVector;
+                hookWidth = comboBoxHookWidth.GetSelectedItem() as Geometry.PolarVector;
 
 
         }
@@ -1399,7 +1399,7 @@ namespace FootingReinfUi
         {
 
             if (comboBoxShapeLength.SelectedIndex >= 0)
-                shapeLength = comboBoxShapeLength.oo() as am.BarBendShape;
+                shapeLength = comboBoxShapeLength.GetSelectedItem() as am.BarBendShape;
 
 
 
@@ -1408,7 +1408,7 @@ namespace FootingReinfUi
         void comboBoxShapeWidth_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (comboBoxShapeWidth.SelectedIndex >= 0)
-                shapeWidth = comboBoxShapeWidth.oo() as am.BarBendShape;
+                shapeWidth = comboBoxShapeWidth.GetSelectedItem() as am.BarBendShape;
         }
 
         void checkBoxActive_CheckedChanged(object sender, System.EventArgs e)
@@ -1429,7 +1429,7 @@ namespace FootingReinfUi
             if (!comboBoxCover.TextBoxMode)
             {
                 if (comboBoxCover.SelectedIndex >= 0)
-                    cover = data.BarCatalog.yCuY5nUnH(comboBoxCover.SelectedIndex);
+                    cover = data.BarCatalog.GetCoverEntryAt(comboBoxCover.SelectedIndex);
             }
         }
 
@@ -1457,7 +1457,7 @@ namespace FootingReinfUi
             if (!comboBoxCoverLength.TextBoxMode)
             {
                 if (comboBoxCoverLength.SelectedIndex >= 0)
-                    coverLength = data.BarCatalog.yCuY5nUnH(comboBoxCoverLength.SelectedIndex);
+                    coverLength = data.BarCatalog.GetCoverEntryAt(comboBoxCoverLength.SelectedIndex);
             }
         }
 
@@ -1482,7 +1482,7 @@ namespace FootingReinfUi
             if (!comboBoxCoverWidth.TextBoxMode)
             {
                 if (comboBoxCoverWidth.SelectedIndex >= 0)
-                    coverWidth = data.BarCatalog.yCuY5nUnH(comboBoxCoverWidth.SelectedIndex);
+                    coverWidth = data.BarCatalog.GetCoverEntryAt(comboBoxCoverWidth.SelectedIndex);
             }
         }
 

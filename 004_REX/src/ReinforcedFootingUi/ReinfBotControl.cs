@@ -4,13 +4,13 @@ namespace ReinforcedFootingUi
     using am;
     using UnitBinding;
     using RebarShapes;
-    using ExtensionDispatch;
+    using Editors;
     using BarControls;
     using FootingSpreadReinforcement;
     using REX.Common;
     using REX.DReinfFootingSpread;
     using REX.DReinfFootingSpread.Resources.Images;
-    using Measurement;
+    using Measures;
     using Autodesk.REX.Common;
     using Autodesk.REX.Controls;
     using Autodesk.REX.Controls.Common;
@@ -188,15 +188,15 @@ namespace ReinforcedFootingUi
             {
                 // When FillCoverCombo returns false, no list entry was taken from the stored
                 // cover, so the stored distance is written into the box directly.
-                if (!this.data.FillCoverCombo(this.editBox3, this.data.BarCatalog.GetCovers(), parameters.CoverEntry))
+                if (!this.data.FillCoverCombo(this.editBox3, this.data.BarCatalog.CoverEntries(), parameters.CoverEntry))
                 {
                     base.ThisExtension.DFM.SetDataBase(this.editBox3, parameters.LengthAlong);
                 }
-                if (!this.data.FillCoverCombo(this.editBox4, this.data.BarCatalog.GetCovers(), parameters.AltCoverEntry))
+                if (!this.data.FillCoverCombo(this.editBox4, this.data.BarCatalog.CoverEntries(), parameters.AltCoverEntry))
                 {
                     base.ThisExtension.DFM.SetDataBase(this.editBox4, parameters.EdgeAlong);
                 }
-                if (!this.data.FillCoverCombo(this.editBox5, this.data.BarCatalog.GetCovers(), parameters.ExtraCoverEntry))
+                if (!this.data.FillCoverCombo(this.editBox5, this.data.BarCatalog.CoverEntries(), parameters.ExtraCoverEntry))
                 {
                     base.ThisExtension.DFM.SetDataBase(this.editBox5, parameters.EdgeAcross);
                 }
@@ -330,7 +330,7 @@ namespace ReinforcedFootingUi
         /// </summary>
         private int GetInstanceIndex()
         {
-            BarSize bar = this.data.BarCatalog.GetBar(this.GetBarIndex());
+            BarSize bar = this.data.BarCatalog.GetBarEntryAt(this.GetBarIndex());
             if (this.comboBox3.GetSelectedItem() != null)
             {
                 for (int i = 0; i < bar.ShapeCount(); i++)
@@ -346,7 +346,7 @@ namespace ReinforcedFootingUi
 
         private int GetSecondInstanceIndex()
         {
-            BarSize bar = this.data.BarCatalog.GetBar(this.GetSecondBarIndex());
+            BarSize bar = this.data.BarCatalog.GetBarEntryAt(this.GetSecondBarIndex());
             if (this.comboBox8.GetSelectedItem() != null)
             {
                 for (int i = 0; i < bar.ShapeCount(); i++)
@@ -368,9 +368,9 @@ namespace ReinforcedFootingUi
         {
             if (this.comboBox4.GetSelectedItem() != null)
             {
-                for (int i = 0; i < this.data.BarCatalog.GetHookCount(); i++)
+                for (int i = 0; i < this.data.BarCatalog.HookEntryCount(); i++)
                 {
-                    PolarVector hook = this.data.BarCatalog.GetHook(i);
+                    PolarVector hook = this.data.BarCatalog.GetHookEntryAt(i);
                     if (hook.GetName() == this.comboBox4.GetSelectedItem().ToString())
                     {
                         return i;
@@ -384,9 +384,9 @@ namespace ReinforcedFootingUi
         {
             if (this.comboBox6.GetSelectedItem() != null)
             {
-                for (int i = 0; i < this.data.BarCatalog.GetHookCount(); i++)
+                for (int i = 0; i < this.data.BarCatalog.HookEntryCount(); i++)
                 {
-                    PolarVector hook = this.data.BarCatalog.GetHook(i);
+                    PolarVector hook = this.data.BarCatalog.GetHookEntryAt(i);
                     if (hook.GetName() == this.comboBox6.GetSelectedItem().ToString())
                     {
                         return i;
@@ -400,9 +400,9 @@ namespace ReinforcedFootingUi
         {
             if (this.comboBox1.GetSelectedItem() != null)
             {
-                for (int i = 0; i < this.data.BarCatalog.GetBarCount(); i++)
+                for (int i = 0; i < this.data.BarCatalog.BarEntryCount(); i++)
                 {
-                    BarSize bar = this.data.BarCatalog.GetBar(i);
+                    BarSize bar = this.data.BarCatalog.GetBarEntryAt(i);
                     if (bar.GetName() == this.comboBox1.GetSelectedItem().ToString())
                     {
                         return i;
@@ -416,9 +416,9 @@ namespace ReinforcedFootingUi
         {
             if (this.comboBox5.GetSelectedItem() != null)
             {
-                for (int i = 0; i < this.data.BarCatalog.GetBarCount(); i++)
+                for (int i = 0; i < this.data.BarCatalog.BarEntryCount(); i++)
                 {
-                    BarSize bar = this.data.BarCatalog.GetBar(i);
+                    BarSize bar = this.data.BarCatalog.GetBarEntryAt(i);
                     if (bar.GetName() == this.comboBox5.GetSelectedItem().ToString())
                     {
                         return i;
@@ -434,17 +434,17 @@ namespace ReinforcedFootingUi
         /// </summary>
         private int GetCoverIndex()
         {
-            return this.data.BarCatalog.IndexOfCover(this.coverEntry);
+            return this.data.BarCatalog.IndexOfCoverEntry(this.coverEntry);
         }
 
         private int GetAltCoverIndex()
         {
-            return this.data.BarCatalog.IndexOfCover(this.altCoverEntry);
+            return this.data.BarCatalog.IndexOfCoverEntry(this.altCoverEntry);
         }
 
         private int GetExtraCoverIndex()
         {
-            return this.data.BarCatalog.IndexOfCover(this.extraCoverEntry);
+            return this.data.BarCatalog.IndexOfCoverEntry(this.extraCoverEntry);
         }
 
         public void OnModelChanged()
@@ -581,10 +581,10 @@ namespace ReinforcedFootingUi
             this.comboBox8.BackColor = SystemColors.Window;
             // Both hook combos get the same catalog list, and both bar combos get the same catalog
             // bars.
-            ReadOnlyCollection<PolarVector> hooks = this.data.BarCatalog.GetHooks();
+            ReadOnlyCollection<PolarVector> hooks = this.data.BarCatalog.HookEntries();
             this.comboBox4.FillHooks(hooks);
             this.comboBox6.FillHooks(hooks);
-            ReadOnlyCollection<BarSize> bars = this.data.BarCatalog.GetBars();
+            ReadOnlyCollection<BarSize> bars = this.data.BarCatalog.BarEntries();
             this.comboBox1.FillBars(bars);
             this.comboBox5.FillBars(bars);
         }
@@ -602,7 +602,7 @@ namespace ReinforcedFootingUi
             {
                 // The diameter stays 0 and the list stays empty when the catalog has no bars.
                 double diameter = 0.0;
-                if (this.data.BarCatalog.GetBarCount() > 0)
+                if (this.data.BarCatalog.BarEntryCount() > 0)
                 {
                     diameter = bar.GetDiameter();
                     shapeCombo.FillShapes(bar.GetShapes());
@@ -683,7 +683,7 @@ namespace ReinforcedFootingUi
         {
             if (!this.editBox3.TextBoxMode && (this.editBox3.SelectedIndex >= 0))
             {
-                this.coverEntry = this.data.BarCatalog.GetCover(this.editBox3.SelectedIndex);
+                this.coverEntry = this.data.BarCatalog.GetCoverEntryAt(this.editBox3.SelectedIndex);
             }
         }
 
@@ -715,7 +715,7 @@ namespace ReinforcedFootingUi
         {
             if (!this.editBox4.TextBoxMode && (this.editBox4.SelectedIndex >= 0))
             {
-                this.altCoverEntry = this.data.BarCatalog.GetCover(this.editBox4.SelectedIndex);
+                this.altCoverEntry = this.data.BarCatalog.GetCoverEntryAt(this.editBox4.SelectedIndex);
             }
         }
 
@@ -743,7 +743,7 @@ namespace ReinforcedFootingUi
         {
             if (!this.editBox5.TextBoxMode && (this.editBox5.SelectedIndex >= 0))
             {
-                this.extraCoverEntry = this.data.BarCatalog.GetCover(this.editBox5.SelectedIndex);
+                this.extraCoverEntry = this.data.BarCatalog.GetCoverEntryAt(this.editBox5.SelectedIndex);
             }
         }
 
