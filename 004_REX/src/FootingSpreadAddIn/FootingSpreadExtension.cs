@@ -14,6 +14,7 @@ using SpreadFootingRebar;
 using am;
 using RebarShapes;
 using Telemetry;
+using ExtensionHandling;
 using Geometry;
 using SectionDesign;
 using RebarDrawing;

@@ -18,7 +18,7 @@ using FootingReinforcement;
 using Core;
 using FootingSpreadReinforcement2;
 using ExtensionHandling;
-using AutoCadApi;
+using ElementMatching;
 
 
 namespace FootingSpreadReinforcement
@@ -40,7 +40,7 @@ namespace FootingSpreadReinforcement
         private ReinfBotControl REXDialog_ReinfBot;
         private ReinfTopControl REXDialog_ReinfTop;
         private UserControlArbitrary REXDialog_Arbitrary;
-        private ExtensionHandlerBase _rexExtension;
+        private IExtension _rexExtension;
         private REX.API.Reinforcement.FootingSpread.Geometry _mGeometry;
         private REX.API.Reinforcement.FootingSpread.BottomBars _mBottomBars;
         private REX.API.Reinforcement.FootingSpread.Dowels _mDowels;
@@ -107,7 +107,7 @@ namespace FootingSpreadReinforcement
 
                     if (ExtensionContext.Control.APIContext)
                     {
-                        _rexExtension = new AutoCadApiHandler(this);
+                        _rexExtension = new ElementMatcher(this);
                     }
                     else
                     {
@@ -788,7 +788,7 @@ namespace FootingSpreadReinforcement
             return REXDialog_Arbitrary;
         }
 
-        public ExtensionHandlerBase Calculation()
+        public IExtension Calculation()
         {
             return _rexExtension;
         }
