@@ -447,10 +447,10 @@ namespace Dowel
 
         private void FillShapeImages()
         {
-            imageList1.Images.Clear();
-            imageList1.Images.Add(REX.DReinfFootingSpread.Resources.Images.Images.ComboDowel1());
-            imageList1.Images.Add(REX.DReinfFootingSpread.Resources.Images.Images.ComboDowel2());
-            imageList1.Images.Add(REX.DReinfFootingSpread.Resources.Images.Images.ComboDowel3());
+            imageList1.Images.Clear;
+            imageList1.Images.Add(REX.DReinfFootingSpread.Resources.Images.Images.ComboDowel1);
+            imageList1.Images.Add(REX.DReinfFootingSpread.Resources.Images.Images.ComboDowel2);
+            imageList1.Images.Add(REX.DReinfFootingSpread.Resources.Images.Images.ComboDowel3);
             comboBoxImage1.Items.Clear();
             comboBoxImage1.SetImageList(imageList1);
             comboBoxImage1.Items.Add(new ImageComboItem(0));
@@ -490,127 +490,127 @@ namespace Dowel
             REX.DReinfFootingSpread.DataGeometry dataGeometry = data.FootingGeometry;
             if (dataGeometry.typeFooting == REX.DReinfFootingSpread.TypeFooting.RECTANGLE && dataGeometry.typeColumn == REX.DReinfFootingSpread.TypeColumn.NULL)
             {
-                pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelReinf2();
+                pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelReinf2;
             }
             else if (dataGeometry.typeFooting == REX.DReinfFootingSpread.TypeFooting.RECTANGLE && dataGeometry.typeColumn == REX.DReinfFootingSpread.TypeColumn.CIRCLE)
             {
-                pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelCircle2();
+                pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelCircle2;
             }
             else if (dataGeometry.typeFooting == REX.DReinfFootingSpread.TypeFooting.RECTANGLE && dataGeometry.typeColumn == REX.DReinfFootingSpread.TypeColumn.RECTANGLE)
             {
                 if (comboBoxImage1.SelectedIndex == 0)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelRect21();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelRect21;
                 }
                 else if (comboBoxImage1.SelectedIndex == 1)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelRect22();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelRect22;
                 }
                 else if (comboBoxImage1.SelectedIndex == 2)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelRect23();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelRect23;
                 }
             }
             else if (dataGeometry.typeFooting == REX.DReinfFootingSpread.TypeFooting.RECTANGLE && dataGeometry.typeColumn == REX.DReinfFootingSpread.TypeColumn.OTHER)
             {
-                pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelSteel2();
+                pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelSteel2;
             }
             else if (dataGeometry.typeFooting == REX.DReinfFootingSpread.TypeFooting.T_SECTION && dataGeometry.typeColumn == REX.DReinfFootingSpread.TypeColumn.NULL)
             {
                 if (comboBoxImage1.SelectedIndex == 0)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelReinf11();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelReinf11;
                 }
                 else if (comboBoxImage1.SelectedIndex == 1)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelReinf12();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelReinf12;
                 }
                 else if (comboBoxImage1.SelectedIndex == 2)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelReinf13();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelReinf13;
                 }
             }
             else if (dataGeometry.typeFooting == REX.DReinfFootingSpread.TypeFooting.T_SECTION && dataGeometry.typeColumn == REX.DReinfFootingSpread.TypeColumn.CIRCLE)
             {
-                pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelCircle1();
+                pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelCircle1;
             }
             else if (dataGeometry.typeFooting == REX.DReinfFootingSpread.TypeFooting.T_SECTION && dataGeometry.typeColumn == REX.DReinfFootingSpread.TypeColumn.RECTANGLE)
             {
                 if (comboBoxImage1.SelectedIndex == 0)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelRect11();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelRect11;
                 }
                 else if (comboBoxImage1.SelectedIndex == 1)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelRect12();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelRect12;
                 }
                 else if (comboBoxImage1.SelectedIndex == 2)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelRect13();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelRect13;
                 }
             }
             else if (dataGeometry.typeFooting == REX.DReinfFootingSpread.TypeFooting.T_SECTION && dataGeometry.typeColumn == REX.DReinfFootingSpread.TypeColumn.OTHER)
             {
                 if (comboBoxImage1.SelectedIndex == 0)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelSteel11();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelSteel11;
                 }
                 else if (comboBoxImage1.SelectedIndex == 1)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelSteel12();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelSteel12;
                 }
                 else if (comboBoxImage1.SelectedIndex == 2)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelSteel13();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelSteel13;
                 }
             }
             else if (dataGeometry.typeFooting == REX.DReinfFootingSpread.TypeFooting.TRAPEZOID && dataGeometry.typeColumn == REX.DReinfFootingSpread.TypeColumn.NULL)
             {
                 if (comboBoxImage1.SelectedIndex == 0)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelReinf31();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelReinf31;
                 }
                 else if (comboBoxImage1.SelectedIndex == 1)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelReinf32();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelReinf32;
                 }
                 else if (comboBoxImage1.SelectedIndex == 2)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelReinf33();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelReinf33;
                 }
             }
             else if (dataGeometry.typeFooting == REX.DReinfFootingSpread.TypeFooting.TRAPEZOID && dataGeometry.typeColumn == REX.DReinfFootingSpread.TypeColumn.CIRCLE)
             {
-                pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelCircle3();
+                pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelCircle3;
             }
             else if (dataGeometry.typeFooting == REX.DReinfFootingSpread.TypeFooting.TRAPEZOID && dataGeometry.typeColumn == REX.DReinfFootingSpread.TypeColumn.RECTANGLE)
             {
                 if (comboBoxImage1.SelectedIndex == 0)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelRect31();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelRect31;
                 }
                 else if (comboBoxImage1.SelectedIndex == 1)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelRect32();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelRect32;
                 }
                 else if (comboBoxImage1.SelectedIndex == 2)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelRect33();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelRect33;
                 }
             }
             else if (dataGeometry.typeFooting == REX.DReinfFootingSpread.TypeFooting.TRAPEZOID && dataGeometry.typeColumn == REX.DReinfFootingSpread.TypeColumn.OTHER)
             {
                 if (comboBoxImage1.SelectedIndex == 0)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelSteel31();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelSteel31;
                 }
                 else if (comboBoxImage1.SelectedIndex == 1)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelSteel32();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelSteel32;
                 }
                 else if (comboBoxImage1.SelectedIndex == 2)
                 {
-                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelSteel33();
+                    pictureBox1.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewDowelSteel33;
                 }
             }
         }

@@ -432,7 +432,7 @@ namespace FootingGeometry
 
 				PictureBoxMenu
 				.BackgroundImage = 
-				(Image)Images.Geom2();
+				(Image)Images.Geom2;
 
 				return;
 			}
@@ -454,7 +454,7 @@ namespace FootingGeometry
 
 				PictureBoxMenu
 				.BackgroundImage = 
-				(Image)Images.GeomCirc2();
+				(Image)Images.GeomCirc2;
 
 				return;
 			}
@@ -470,7 +470,7 @@ namespace FootingGeometry
 
                     PictureBoxMenu
                     .BackgroundImage =
-                    (Image)Images.GeomRect2();
+                    (Image)Images.GeomRect2;
 
                     return;
                }
@@ -486,7 +486,7 @@ namespace FootingGeometry
 
                     PictureBoxMenu
                     .BackgroundImage =
-                    (Image)Images.GeomSteel2();
+                    (Image)Images.GeomSteel2;
 
                     return;
                }
@@ -502,7 +502,7 @@ namespace FootingGeometry
 
 				PictureBoxMenu
 				.BackgroundImage = 
-				(Image)Images.Geom1();
+				(Image)Images.Geom1;
 
 				return;
 			}
@@ -516,7 +516,7 @@ namespace FootingGeometry
 
                     PictureBoxMenu
                     .BackgroundImage = 
-                    (Image)Images.Geom3();
+                    (Image)Images.Geom3;
 
 				return;
 			}
@@ -532,7 +532,7 @@ namespace FootingGeometry
                     
 				   PictureBoxMenu
 				   .BackgroundImage = 
-				   (Image)Images.GeomCirc1();
+				   (Image)Images.GeomCirc1;
 				
 				return;
 			}
@@ -544,7 +544,7 @@ namespace FootingGeometry
 
 				PictureBoxMenu
 				.BackgroundImage = 
-				(Image)Images.GeomRect1();
+				(Image)Images.GeomRect1;
 
 				return;
 			}
@@ -556,7 +556,7 @@ namespace FootingGeometry
 
 				PictureBoxMenu
 				.BackgroundImage = 
-				(Image)Images.GeomSteel1();
+				(Image)Images.GeomSteel1;
 
 				return;
 			}
@@ -573,7 +573,7 @@ namespace FootingGeometry
 
 				PictureBoxMenu
 				.BackgroundImage = 
-				(Image)Images.GeomCirc3();
+				(Image)Images.GeomCirc3;
 
 				return;
 			}
@@ -585,7 +585,7 @@ namespace FootingGeometry
 
                     PictureBoxMenu
                     .BackgroundImage = 
-                    (Image)Images.GeomRect3();
+                    (Image)Images.GeomRect3;
 
                     return;
                }
@@ -597,7 +597,7 @@ namespace FootingGeometry
 
                     PictureBoxMenu
                     .BackgroundImage = 
-                    (Image)Images.GeomSteel3();
+                    (Image)Images.GeomSteel3;
 
                     return;
                }

@@ -1065,29 +1065,29 @@ namespace FootingReinfUi
         /// </summary>
         private void FillLists()
         {
-            imageListWidth.Images.Clear();
-            imageListLength.Images.Clear();
-            imageListDisabled.Images.Clear();
+            imageListWidth.Images.Clear;
+            imageListLength.Images.Clear;
+            imageListDisabled.Images.Clear;
             
             // Both direction lists hold four pictures at indexes 0 to 3, in this order. The
             // disabled list holds six at indexes 0 to 5. UpdatePictures depends on these
             // positions.
-            imageListWidth.Images.Add(Images.TopReinf12());
-            imageListWidth.Images.Add(Images.TopReinf22());
-            imageListWidth.Images.Add(Images.TopReinf42());
-            imageListWidth.Images.Add(Images.TopReinf52());
+            imageListWidth.Images.Add(Images.TopReinf12);
+            imageListWidth.Images.Add(Images.TopReinf22);
+            imageListWidth.Images.Add(Images.TopReinf42);
+            imageListWidth.Images.Add(Images.TopReinf52);
             
-            imageListLength.Images.Add(Images.TopReinf11());
-            imageListLength.Images.Add(Images.TopReinf21());
-            imageListLength.Images.Add(Images.TopReinf41());
-            imageListLength.Images.Add(Images.TopReinf51());
+            imageListLength.Images.Add(Images.TopReinf11);
+            imageListLength.Images.Add(Images.TopReinf21);
+            imageListLength.Images.Add(Images.TopReinf41);
+            imageListLength.Images.Add(Images.TopReinf51);
             
-            imageListDisabled.Images.Add(Images.TopReinf1Not());
-            imageListDisabled.Images.Add(Images.TopReinf2Not());
-            imageListDisabled.Images.Add(Images.TopReinf3Not());
-            imageListDisabled.Images.Add(Images.TopReinf4Not());
-            imageListDisabled.Images.Add(Images.TopReinf5Not());
-            imageListDisabled.Images.Add(Images.TopReinf6Not());
+            imageListDisabled.Images.Add(Images.TopReinf1Not);
+            imageListDisabled.Images.Add(Images.TopReinf2Not);
+            imageListDisabled.Images.Add(Images.TopReinf3Not);
+            imageListDisabled.Images.Add(Images.TopReinf4Not);
+            imageListDisabled.Images.Add(Images.TopReinf5Not);
+            imageListDisabled.Images.Add(Images.TopReinf6Not);
 
             comboBoxBarLength.Items.Clear();
             comboBoxShapeLength.Items.Clear();
@@ -1539,7 +1539,7 @@ namespace FootingReinfUi
                 // equal to the enum's zero value is drawn by this branch.
                 if(dataGeometry123.typeColumn == default(REX.DReinfFootingSpread.TypeColumn))
                 {
-                    pictureBoxView.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewTopReinf2();
+                    pictureBoxView.BackgroundImage = REX.DReinfFootingSpread.Resources.Images.Images.ViewTopReinf2;
                     if (checkBoxActive.Checked)
                     {
                         pictureBoxWidth.BackgroundImage = imageListWidth.Images[3];
@@ -1553,7 +1553,7 @@ namespace FootingReinfUi
                 }
                 else if (dataGeometry123.typeColumn == TypeColumn.CIRCLE)
                 {
-                    pictureBoxView.BackgroundImage = Images.ViewTopCircle2();
+                    pictureBoxView.BackgroundImage = Images.ViewTopCircle2;
                     if (checkBoxActive.Checked)
                     {
                         pictureBoxWidth.BackgroundImage = imageListWidth.Images[1];
@@ -1567,7 +1567,7 @@ namespace FootingReinfUi
                 }
                 else if (dataGeometry123.typeColumn == TypeColumn.RECTANGLE)
                 {
-                    pictureBoxView.BackgroundImage = Images.ViewTopRect2();
+                    pictureBoxView.BackgroundImage = Images.ViewTopRect2;
                     if (checkBoxActive.Checked)
                     {
                         pictureBoxWidth.BackgroundImage = imageListWidth.Images[1];
@@ -1582,7 +1582,7 @@ namespace FootingReinfUi
                 }
                 else if (dataGeometry123.typeColumn == TypeColumn.OTHER)
                 {
-                    pictureBoxView.BackgroundImage = Images.ViewTopSteel2();
+                    pictureBoxView.BackgroundImage = Images.ViewTopSteel2;
                     if (checkBoxActive.Checked)
                     {
                         pictureBoxWidth.BackgroundImage = imageListWidth.Images[3];
@@ -1600,7 +1600,7 @@ namespace FootingReinfUi
             {
                 if (dataGeometry123.typeColumn == default(TypeColumn))
                 {
-                    pictureBoxView.BackgroundImage = Images.ViewTopReinf1();
+                    pictureBoxView.BackgroundImage = Images.ViewTopReinf1;
                     if (checkBoxActive.Checked)
                     {
                         pictureBoxWidth.BackgroundImage = imageListWidth.Images[2];
@@ -1614,7 +1614,7 @@ namespace FootingReinfUi
                 }
                 else if (dataGeometry123.typeColumn == TypeColumn.CIRCLE)
                 {
-                    pictureBoxView.BackgroundImage = Images.ViewTopCircle1();
+                    pictureBoxView.BackgroundImage = Images.ViewTopCircle1;
                     if (checkBoxActive.Checked)
                     {
                         pictureBoxWidth.BackgroundImage = imageListWidth.Images[0];
@@ -1628,7 +1628,7 @@ namespace FootingReinfUi
                 }
                 else if (dataGeometry123.typeColumn == TypeColumn.RECTANGLE)
                 {
-                    pictureBoxView.BackgroundImage = Images.ViewTopRect1();
+                    pictureBoxView.BackgroundImage = Images.ViewTopRect1;
                     if (checkBoxActive.Checked)
                     {
                         pictureBoxWidth.BackgroundImage = imageListWidth.Images[0];
@@ -1642,7 +1642,7 @@ namespace FootingReinfUi
                 }
                 else if (dataGeometry123.typeColumn == TypeColumn.OTHER)
                 {
-                    pictureBoxView.BackgroundImage = Images.ViewTopSteel1();
+                    pictureBoxView.BackgroundImage = Images.ViewTopSteel1;
                     if (checkBoxActive.Checked)
                     {
                         pictureBoxWidth.BackgroundImage = imageListWidth.Images[2];
@@ -1660,25 +1660,25 @@ namespace FootingReinfUi
             {
                 if (dataGeometry123.typeColumn == default(TypeColumn))
                 {
-                    pictureBoxView.BackgroundImage = Images.ViewTopReinf3();
+                    pictureBoxView.BackgroundImage = Images.ViewTopReinf3;
                     pictureBoxWidth.BackgroundImage = imageListDisabled.Images[5];
                     pictureBoxLength.BackgroundImage = imageListDisabled.Images[5];
                 }
                 else if (dataGeometry123.typeColumn == TypeColumn.CIRCLE)
                 {
-                    pictureBoxView.BackgroundImage = Images.ViewTopCircle3();
+                    pictureBoxView.BackgroundImage = Images.ViewTopCircle3;
                     pictureBoxWidth.BackgroundImage = imageListDisabled.Images[2];
                     pictureBoxLength.BackgroundImage = imageListDisabled.Images[2];
                 }
                 else if (dataGeometry123.typeColumn == TypeColumn.RECTANGLE)
                 {
-                    pictureBoxView.BackgroundImage = Images.ViewTopRect3();
+                    pictureBoxView.BackgroundImage = Images.ViewTopRect3;
                     pictureBoxWidth.BackgroundImage = imageListDisabled.Images[2];
                     pictureBoxLength.BackgroundImage = imageListDisabled.Images[2];
                 }
                 else if (dataGeometry123.typeColumn == TypeColumn.OTHER)
                 {
-                    pictureBoxView.BackgroundImage =  Images.ViewTopSteel3();
+                    pictureBoxView.BackgroundImage =  Images.ViewTopSteel3;
                     pictureBoxWidth.BackgroundImage = imageListDisabled.Images[5];
                     pictureBoxLength.BackgroundImage = imageListDisabled.Images[5];
                 }

@@ -1090,19 +1090,19 @@ namespace FootingSpreadUi
 		{
 			// Images are added in the order the selection indexes expect: footing 0 is the T
 			// section and 1 the trapezoid; column 0 is rectangle, 1 round and 2 steel.
-			imglistFootType.Images.Clear();
-			imglistFootType.Images.Add(Images.FootTSection());
-			imglistFootType.Images.Add(Images.FootTrapezoid());
+			imglistFootType.Images.Clear;
+			imglistFootType.Images.Add(Images.FootTSection);
+			imglistFootType.Images.Add(Images.FootTrapezoid);
 			cboimgFootShape.SetImageList(imglistFootType);
 			cboimgFootShape.Items.Clear();
 			for (int i = 0; i < cboimgFootShape.GetImageList().Images.Count; i++)
 			{
 				cboimgFootShape.Items.Add(new ImageComboItem(i));
 			}
-			imglistColumnType.Images.Clear();
-			imglistColumnType.Images.Add(Images.FootColumnRect());
-			imglistColumnType.Images.Add(Images.FootColumnRound());
-			imglistColumnType.Images.Add(Images.FootColumnSteel());
+			imglistColumnType.Images.Clear;
+			imglistColumnType.Images.Add(Images.FootColumnRect);
+			imglistColumnType.Images.Add(Images.FootColumnRound);
+			imglistColumnType.Images.Add(Images.FootColumnSteel);
 			cboimgColumnShape.SetImageList(imglistColumnType);
 			cboimgColumnShape.Items.Clear();
 			for (int j = 0; j < cboimgColumnShape.GetImageList().Images.Count; j++)
@@ -1146,31 +1146,31 @@ namespace FootingSpreadUi
 			case TypeColumn.CIRCLE:
 				if (footingType == TypeFooting.TRAPEZOID)
 				{
-					picFooting.Image = Images.GeomCirc3Asd();
+					picFooting.Image = Images.GeomCirc3Asd;
 				}
 				else
 				{
-					picFooting.Image = Images.GeomCirc1Asd();
+					picFooting.Image = Images.GeomCirc1Asd;
 				}
 				break;
 			case TypeColumn.OTHER:
 				if (footingType == TypeFooting.TRAPEZOID)
 				{
-					picFooting.Image = Images.GeomSteel3Asd();
+					picFooting.Image = Images.GeomSteel3Asd;
 				}
 				else
 				{
-					picFooting.Image = Images.GeomSteel1Asd();
+					picFooting.Image = Images.GeomSteel1Asd;
 				}
 				break;
 			default:
 				if (footingType == TypeFooting.TRAPEZOID)
 				{
-					picFooting.Image = Images.GeomRect3Asd();
+					picFooting.Image = Images.GeomRect3Asd;
 				}
 				else
 				{
-					picFooting.Image = Images.GeomRect1Asd();
+					picFooting.Image = Images.GeomRect1Asd;
 				}
 				break;
 			}

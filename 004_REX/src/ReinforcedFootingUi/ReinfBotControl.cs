@@ -474,73 +474,73 @@ namespace ReinforcedFootingUi
             DataGeometry dataGeometry = this.data.FootingGeometry;
             if ((dataGeometry.typeFooting == TypeFooting.RECTANGLE) && (dataGeometry.typeColumn == TypeColumn.NULL))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotReinf2();
+                this.pictureBox1.BackgroundImage = Images.ViewBotReinf2;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[4];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[4];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.RECTANGLE) && (dataGeometry.typeColumn == TypeColumn.CIRCLE))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotCircle2();
+                this.pictureBox1.BackgroundImage = Images.ViewBotCircle2;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[1];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[1];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.RECTANGLE) && (dataGeometry.typeColumn == TypeColumn.RECTANGLE))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotRect2();
+                this.pictureBox1.BackgroundImage = Images.ViewBotRect2;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[1];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[1];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.RECTANGLE) && (dataGeometry.typeColumn == TypeColumn.OTHER))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotSteel2();
+                this.pictureBox1.BackgroundImage = Images.ViewBotSteel2;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[4];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[4];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.T_SECTION) && (dataGeometry.typeColumn == TypeColumn.NULL))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotReinf1();
+                this.pictureBox1.BackgroundImage = Images.ViewBotReinf1;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[3];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[3];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.T_SECTION) && (dataGeometry.typeColumn == TypeColumn.CIRCLE))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotCircle1();
+                this.pictureBox1.BackgroundImage = Images.ViewBotCircle1;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[0];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[0];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.T_SECTION) && (dataGeometry.typeColumn == TypeColumn.RECTANGLE))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotRect1();
+                this.pictureBox1.BackgroundImage = Images.ViewBotRect1;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[0];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[0];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.T_SECTION) && (dataGeometry.typeColumn == TypeColumn.OTHER))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotSteel1();
+                this.pictureBox1.BackgroundImage = Images.ViewBotSteel1;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[3];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[3];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.TRAPEZOID) && (dataGeometry.typeColumn == TypeColumn.NULL))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotReinf3();
+                this.pictureBox1.BackgroundImage = Images.ViewBotReinf3;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[5];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[5];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.TRAPEZOID) && (dataGeometry.typeColumn == TypeColumn.CIRCLE))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotCircle3();
+                this.pictureBox1.BackgroundImage = Images.ViewBotCircle3;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[2];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[2];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.TRAPEZOID) && (dataGeometry.typeColumn == TypeColumn.RECTANGLE))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotRect3();
+                this.pictureBox1.BackgroundImage = Images.ViewBotRect3;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[2];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[2];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.TRAPEZOID) && (dataGeometry.typeColumn == TypeColumn.OTHER))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotSteel3();
+                this.pictureBox1.BackgroundImage = Images.ViewBotSteel3;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[5];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[5];
             }
@@ -552,20 +552,20 @@ namespace ReinforcedFootingUi
         /// </summary>
         private void FillLists()
         {
-            this.imageList1.Images.Clear();
-            this.imageList2.Images.Clear();
-            this.imageList1.Images.Add(Images.BotReinf12());
-            this.imageList1.Images.Add(Images.BotReinf22());
-            this.imageList1.Images.Add(Images.BotReinf32());
-            this.imageList1.Images.Add(Images.BotReinf42());
-            this.imageList1.Images.Add(Images.BotReinf52());
-            this.imageList1.Images.Add(Images.BotReinf62());
-            this.imageList2.Images.Add(Images.BotReinf11());
-            this.imageList2.Images.Add(Images.BotReinf21());
-            this.imageList2.Images.Add(Images.BotReinf31());
-            this.imageList2.Images.Add(Images.BotReinf41());
-            this.imageList2.Images.Add(Images.BotReinf51());
-            this.imageList2.Images.Add(Images.BotReinf61());
+            this.imageList1.Images.Clear;
+            this.imageList2.Images.Clear;
+            this.imageList1.Images.Add(Images.BotReinf12);
+            this.imageList1.Images.Add(Images.BotReinf22);
+            this.imageList1.Images.Add(Images.BotReinf32);
+            this.imageList1.Images.Add(Images.BotReinf42);
+            this.imageList1.Images.Add(Images.BotReinf52);
+            this.imageList1.Images.Add(Images.BotReinf62);
+            this.imageList2.Images.Add(Images.BotReinf11);
+            this.imageList2.Images.Add(Images.BotReinf21);
+            this.imageList2.Images.Add(Images.BotReinf31);
+            this.imageList2.Images.Add(Images.BotReinf41);
+            this.imageList2.Images.Add(Images.BotReinf51);
+            this.imageList2.Images.Add(Images.BotReinf61);
             // Clearing the lists first keeps a repeated call from appending duplicate entries.
             this.comboBox1.Items.Clear();
             this.comboBox3.Items.Clear();
