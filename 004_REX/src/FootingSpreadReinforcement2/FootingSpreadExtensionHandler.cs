@@ -1,5 +1,6 @@
 using am;
 using RebarShapes;
+using FootingReinforcement;
 namespace FootingSpreadReinforcement2
 {
 	internal class FootingSpreadExtensionHandler : global::FootingReinforcement.FootingReinforcementCommand, global::Matching.AutomationEngine
