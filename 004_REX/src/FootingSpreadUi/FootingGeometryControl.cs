@@ -1302,11 +1302,11 @@ namespace FootingSpreadUi
 				ReadColumn();
 				if (extension.StirrupsPage() != null)
 				{
-					extension.StirrupsPage().UpdateColumn();
+					extension.StirrupsPage().OnLayoutChanged();
 				}
 				if (extension.TopBarsPage() != null)
 				{
-					extension.TopBarsPage().UpdateColumn();
+					extension.TopBarsPage().OnModelChanged();
 				}
 				if (extension.DowelsPage() != null)
 				{
@@ -1314,7 +1314,7 @@ namespace FootingSpreadUi
 				}
 				if (extension.BottomBarsPage() != null)
 				{
-					extension.BottomBarsPage().UpdateColumn();
+					extension.BottomBarsPage().ResetShape();
 				}
 			}
 		}
