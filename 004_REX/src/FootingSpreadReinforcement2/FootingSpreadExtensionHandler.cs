@@ -81,7 +81,7 @@ namespace FootingSpreadReinforcement2
 				ElementSelection selection = FootingModel.GetSelection();
 				if (selection != null)
 				{
-					if (selection.GetCount() <= 0)
+					if (selection.Count() <= 0)
 					{
 						return false;
 					}
@@ -108,7 +108,7 @@ namespace FootingSpreadReinforcement2
 				ElementSelection selection = FootingModel.GetSelection();
 				if (selection != null)
 				{
-					if (selection.GetCount() <= 0)
+					if (selection.Count() <= 0)
 					{
 						return false;
 					}
@@ -203,7 +203,7 @@ namespace FootingSpreadReinforcement2
 			if (rFootingSpread.System.LoadFromFile(path) && rFootingSpread.ExtensionData().Status == REX.Common.REXExtensionData.OperationStatus.OperationStatusCurrentExtension)
 			{
 				REX.DReinfFootingSpread.DataGeometry dataGeometry = a as REX.DReinfFootingSpread.DataGeometry;
-				if (rFootingSpread.ExtensionData().Geometry != dataGeometry)
+				if (rFootingSpread.ExtensionData().FootingGeometry != dataGeometry)
 				{
 					return false;
 				}
@@ -246,20 +246,20 @@ namespace FootingSpreadReinforcement2
 			// Dialogs are set before the copy so the extension data holds the values read from the
 			// selected footings.
 			OnSetDialogs();
-			rFootingSpread.Geometry().Width = rFootingSpread.ExtensionData().Geometry.B_Bottom;
-			rFootingSpread.Geometry().ColumnSectionWidth = rFootingSpread.ExtensionData().Geometry.B_Column;
-			rFootingSpread.Geometry().WidthTopface = rFootingSpread.ExtensionData().Geometry.B_Top;
-			rFootingSpread.Geometry().Thickness = rFootingSpread.ExtensionData().Geometry.H;
-			rFootingSpread.Geometry().ThicknessAdd = rFootingSpread.ExtensionData().Geometry.Hadd;
-			rFootingSpread.Geometry().Length = rFootingSpread.ExtensionData().Geometry.L_Bottom;
-			rFootingSpread.Geometry().ColumnSectionHeight = rFootingSpread.ExtensionData().Geometry.L_Column;
-			rFootingSpread.Geometry().LengthTopface = rFootingSpread.ExtensionData().Geometry.L_Top;
-			rFootingSpread.Geometry().AngleColumn = rFootingSpread.ExtensionData().Geometry.Ang;
-			rFootingSpread.Geometry().Xc = rFootingSpread.ExtensionData().Geometry.Xc;
-			rFootingSpread.Geometry().Xt = rFootingSpread.ExtensionData().Geometry.Xt;
-			rFootingSpread.Geometry().Yc = rFootingSpread.ExtensionData().Geometry.Yc;
-			rFootingSpread.Geometry().Yt = rFootingSpread.ExtensionData().Geometry.Yt;
-			REX.DReinfFootingSpread.TypeFooting typeFooting = rFootingSpread.ExtensionData().Geometry.typeFooting;
+			rFootingSpread.Geometry().Width = rFootingSpread.ExtensionData().FootingGeometry.B_Bottom;
+			rFootingSpread.Geometry().ColumnSectionWidth = rFootingSpread.ExtensionData().FootingGeometry.B_Column;
+			rFootingSpread.Geometry().WidthTopface = rFootingSpread.ExtensionData().FootingGeometry.B_Top;
+			rFootingSpread.Geometry().Thickness = rFootingSpread.ExtensionData().FootingGeometry.H;
+			rFootingSpread.Geometry().ThicknessAdd = rFootingSpread.ExtensionData().FootingGeometry.Hadd;
+			rFootingSpread.Geometry().Length = rFootingSpread.ExtensionData().FootingGeometry.L_Bottom;
+			rFootingSpread.Geometry().ColumnSectionHeight = rFootingSpread.ExtensionData().FootingGeometry.L_Column;
+			rFootingSpread.Geometry().LengthTopface = rFootingSpread.ExtensionData().FootingGeometry.L_Top;
+			rFootingSpread.Geometry().AngleColumn = rFootingSpread.ExtensionData().FootingGeometry.Ang;
+			rFootingSpread.Geometry().Xc = rFootingSpread.ExtensionData().FootingGeometry.Xc;
+			rFootingSpread.Geometry().Xt = rFootingSpread.ExtensionData().FootingGeometry.Xt;
+			rFootingSpread.Geometry().Yc = rFootingSpread.ExtensionData().FootingGeometry.Yc;
+			rFootingSpread.Geometry().Yt = rFootingSpread.ExtensionData().FootingGeometry.Yt;
+			REX.DReinfFootingSpread.TypeFooting typeFooting = rFootingSpread.ExtensionData().FootingGeometry.typeFooting;
 			switch (typeFooting)
 			{
 			case REX.DReinfFootingSpread.TypeFooting.RECTANGLE:
@@ -272,7 +272,7 @@ namespace FootingSpreadReinforcement2
 				rFootingSpread.Geometry().Type = REX.API.Reinforcement.FootingSpread.SectionType.T;
 				break;
 			}
-			REX.DReinfFootingSpread.TypeColumn typeColumn = rFootingSpread.ExtensionData().Geometry.typeColumn;
+			REX.DReinfFootingSpread.TypeColumn typeColumn = rFootingSpread.ExtensionData().FootingGeometry.typeColumn;
 			switch (typeColumn)
 			{
 			case REX.DReinfFootingSpread.TypeColumn.CIRCLE:
@@ -285,38 +285,38 @@ namespace FootingSpreadReinforcement2
 				rFootingSpread.Geometry().ColumnType = REX.API.Reinforcement.FootingSpread.ColumnType.OTHER;
 				break;
 			}
-			rFootingSpread.BottomBars().BarLongitudinal = ToRebar(rFootingSpread.ExtensionData().BottomBars.LongitudinalBar, rFootingSpread.ExtensionData().BottomBars.LongitudinalShape);
-			rFootingSpread.BottomBars().BarTransversal = ToRebar(rFootingSpread.ExtensionData().BottomBars.TransversalBar, rFootingSpread.ExtensionData().BottomBars.TransversalShape);
-			rFootingSpread.BottomBars().HookLongitudinal = ToHook(rFootingSpread.ExtensionData().BottomBars.LongitudinalHook);
-			rFootingSpread.BottomBars().HookTransversal = ToHook(rFootingSpread.ExtensionData().BottomBars.TransversalHook);
-			rFootingSpread.BottomBars().Cover = ToCover(rFootingSpread.ExtensionData().BottomBars.Cover);
-			rFootingSpread.BottomBars().CoverLongitudinal = ToCover(rFootingSpread.ExtensionData().BottomBars.CoverLongitudinal);
-			rFootingSpread.BottomBars().CoverTransversal = ToCover(rFootingSpread.ExtensionData().BottomBars.CoverTransversal);
-			rFootingSpread.BottomBars().SpaceLongitudinal = rFootingSpread.ExtensionData().BottomBars.SpaceLongitudinal;
-			rFootingSpread.BottomBars().SpaceTransversal = rFootingSpread.ExtensionData().BottomBars.SpaceTransversal;
-			rFootingSpread.TopBars().BarLongitudinal = ToRebar(rFootingSpread.ExtensionData().TopBars.LongitudinalBar, rFootingSpread.ExtensionData().TopBars.LongitudinalShape);
-			rFootingSpread.TopBars().BarTransversal = ToRebar(rFootingSpread.ExtensionData().TopBars.TransversalBar, rFootingSpread.ExtensionData().TopBars.TransversalShape);
-			rFootingSpread.TopBars().HookLongitudinal = ToHook(rFootingSpread.ExtensionData().TopBars.LongitudinalHook);
-			rFootingSpread.TopBars().HookTransversal = ToHook(rFootingSpread.ExtensionData().TopBars.TransversalHook);
-			rFootingSpread.TopBars().Checked = rFootingSpread.ExtensionData().TopBars.Checked;
-			rFootingSpread.TopBars().Cover = ToCover(rFootingSpread.ExtensionData().TopBars.Cover);
-			rFootingSpread.TopBars().CoverLongitudinal = ToCover(rFootingSpread.ExtensionData().TopBars.CoverLongitudinal);
-			rFootingSpread.TopBars().CoverTransversal = ToCover(rFootingSpread.ExtensionData().TopBars.CoverTransversal);
-			rFootingSpread.TopBars().SpaceLongitudinal = rFootingSpread.ExtensionData().TopBars.SpaceLongitudinal;
-			rFootingSpread.TopBars().SpaceTransversal = rFootingSpread.ExtensionData().TopBars.SpaceTransversal;
-			rFootingSpread.Dowels().Bar = ToRebar(rFootingSpread.ExtensionData().Dowels.Bar, rFootingSpread.ExtensionData().Dowels.BarShape);
-			rFootingSpread.Dowels().HookBottom = ToHook(rFootingSpread.ExtensionData().Dowels.HookBottom);
-			rFootingSpread.Dowels().HookTop = ToHook(rFootingSpread.ExtensionData().Dowels.HookTop);
-			rFootingSpread.Dowels().AnchorageLengthInColumn = rFootingSpread.ExtensionData().Dowels.AnchorageLengthInColumn;
-			rFootingSpread.Dowels().AnchorageLenghtInFooting = rFootingSpread.ExtensionData().Dowels.AnchorageLengthInFooting;
-			rFootingSpread.Dowels().Checked = rFootingSpread.ExtensionData().Dowels.Checked;
-			rFootingSpread.Dowels().Cover = ToCover(rFootingSpread.ExtensionData().Dowels.Cover);
-			rFootingSpread.Dowels().NumberBarWidth = rFootingSpread.ExtensionData().Dowels.NumberBarWidth;
-			rFootingSpread.Dowels().NumberBarHeight = rFootingSpread.ExtensionData().Dowels.NumberBarHeight;
+			rFootingSpread.BottomBars().BarLongitudinal = ToRebar(rFootingSpread.ExtensionData().TopParams.BarEntry, rFootingSpread.ExtensionData().TopParams.BarInstance);
+			rFootingSpread.BottomBars().BarTransversal = ToRebar(rFootingSpread.ExtensionData().TopParams.SecondBarEntry, rFootingSpread.ExtensionData().TopParams.SecondBarInstance);
+			rFootingSpread.BottomBars().HookLongitudinal = ToHook(rFootingSpread.ExtensionData().TopParams.HookEntry);
+			rFootingSpread.BottomBars().HookTransversal = ToHook(rFootingSpread.ExtensionData().TopParams.SecondHookEntry);
+			rFootingSpread.BottomBars().Cover = ToCover(rFootingSpread.ExtensionData().TopParams.CoverEntry);
+			rFootingSpread.BottomBars().CoverLongitudinal = ToCover(rFootingSpread.ExtensionData().TopParams.AltCoverEntry);
+			rFootingSpread.BottomBars().CoverTransversal = ToCover(rFootingSpread.ExtensionData().TopParams.ExtraCoverEntry);
+			rFootingSpread.BottomBars().SpaceLongitudinal = rFootingSpread.ExtensionData().TopParams.CoverAlong;
+			rFootingSpread.BottomBars().SpaceTransversal = rFootingSpread.ExtensionData().TopParams.CoverAcross;
+			rFootingSpread.TopBars().BarLongitudinal = ToRebar(rFootingSpread.ExtensionData().BottomParams.BarEntry, rFootingSpread.ExtensionData().BottomParams.BarInstance);
+			rFootingSpread.TopBars().BarTransversal = ToRebar(rFootingSpread.ExtensionData().BottomParams.SecondBarEntry, rFootingSpread.ExtensionData().BottomParams.SecondBarInstance);
+			rFootingSpread.TopBars().HookLongitudinal = ToHook(rFootingSpread.ExtensionData().BottomParams.HookEntry);
+			rFootingSpread.TopBars().HookTransversal = ToHook(rFootingSpread.ExtensionData().BottomParams.SecondHookEntry);
+			rFootingSpread.TopBars().Checked = rFootingSpread.ExtensionData().BottomParams.UseSlope;
+			rFootingSpread.TopBars().Cover = ToCover(rFootingSpread.ExtensionData().BottomParams.CoverEntry);
+			rFootingSpread.TopBars().CoverLongitudinal = ToCover(rFootingSpread.ExtensionData().BottomParams.AltCoverEntry);
+			rFootingSpread.TopBars().CoverTransversal = ToCover(rFootingSpread.ExtensionData().BottomParams.ExtraCoverEntry);
+			rFootingSpread.TopBars().SpaceLongitudinal = rFootingSpread.ExtensionData().BottomParams.CoverAlong;
+			rFootingSpread.TopBars().SpaceTransversal = rFootingSpread.ExtensionData().BottomParams.CoverAcross;
+			rFootingSpread.Dowels().Bar = ToRebar(rFootingSpread.ExtensionData().SpreadParams.SelectedBarEntry, rFootingSpread.ExtensionData().SpreadParams.BarInstance);
+			rFootingSpread.Dowels().HookBottom = ToHook(rFootingSpread.ExtensionData().SpreadParams.PrimaryHook);
+			rFootingSpread.Dowels().HookTop = ToHook(rFootingSpread.ExtensionData().SpreadParams.SecondaryHook);
+			rFootingSpread.Dowels().AnchorageLengthInColumn = rFootingSpread.ExtensionData().SpreadParams.LengthAlong;
+			rFootingSpread.Dowels().AnchorageLenghtInFooting = rFootingSpread.ExtensionData().SpreadParams.LengthAcross;
+			rFootingSpread.Dowels().Checked = rFootingSpread.ExtensionData().SpreadParams.IsFullLength;
+			rFootingSpread.Dowels().Cover = ToCover(rFootingSpread.ExtensionData().SpreadParams.CoverEntry);
+			rFootingSpread.Dowels().NumberBarWidth = rFootingSpread.ExtensionData().SpreadParams.BarCount;
+			rFootingSpread.Dowels().NumberBarHeight = rFootingSpread.ExtensionData().SpreadParams.LayerIndex;
 			// Dowel type is stored as an integer: 0 diagonal, 1 straight, 2 right. OnRun writes
 			// the same codes back, so both mappings must change together; any other code leaves
 			// the interface type as it was.
-			switch (rFootingSpread.ExtensionData().Dowels.Type)
+			switch (rFootingSpread.ExtensionData().SpreadParams.LayoutMode)
 			{
 			case 0:
 				rFootingSpread.Dowels().Type = REX.API.Reinforcement.FootingSpread.DowelType.DIAGONAL;
@@ -328,14 +328,14 @@ namespace FootingSpreadReinforcement2
 				rFootingSpread.Dowels().Type = REX.API.Reinforcement.FootingSpread.DowelType.RIGHT;
 				break;
 			}
-			rFootingSpread.StirrupsInPier().Bar = ToRebar(rFootingSpread.ExtensionData().Stirrups.Bar, rFootingSpread.ExtensionData().Stirrups.BarShape);
-			rFootingSpread.StirrupsInPier().Hook = ToHook(rFootingSpread.ExtensionData().Stirrups.Hook);
-			rFootingSpread.StirrupsInPier().Checked = rFootingSpread.ExtensionData().Stirrups.Checked;
-			rFootingSpread.StirrupsInPier().Cover = ToCover(rFootingSpread.ExtensionData().Stirrups.Cover);
-			rFootingSpread.StirrupsInPier().Space = rFootingSpread.ExtensionData().Stirrups.Space;
+			rFootingSpread.StirrupsInPier().Bar = ToRebar(rFootingSpread.ExtensionData().StirrupParams.BarEntry, rFootingSpread.ExtensionData().StirrupParams.BarInstance);
+			rFootingSpread.StirrupsInPier().Hook = ToHook(rFootingSpread.ExtensionData().StirrupParams.HookEntry);
+			rFootingSpread.StirrupsInPier().Checked = rFootingSpread.ExtensionData().StirrupParams.IsClosed;
+			rFootingSpread.StirrupsInPier().Cover = ToCover(rFootingSpread.ExtensionData().StirrupParams.CoverEntry);
+			rFootingSpread.StirrupsInPier().Space = rFootingSpread.ExtensionData().StirrupParams.StirrupSpacing;
 			// Only shape code 0 is mapped, to a closed stirrup; other codes leave the interface
 			// value untouched. OnRun writes back code 0 only for the closed shape.
-			if (rFootingSpread.ExtensionData().Stirrups.Shape == 0)
+			if (rFootingSpread.ExtensionData().StirrupParams.ExtraIndex == 0)
 			{
 				rFootingSpread.StirrupsInPier().Type = REX.API.Reinforcement.FootingSpread.StirrupShape.CLOSED;
 			}
@@ -347,59 +347,59 @@ namespace FootingSpreadReinforcement2
 		public override void OnRun()
 		{
 			global::FootingSpreadReinforcement.FootingSpreadExtension rFootingSpread = (global::FootingSpreadReinforcement.FootingSpreadExtension)ThisExtension;
-			rFootingSpread.ExtensionData().BottomBars.SpaceLongitudinal = rFootingSpread.BottomBars().SpaceLongitudinal;
-			rFootingSpread.ExtensionData().BottomBars.SpaceTransversal = rFootingSpread.BottomBars().SpaceTransversal;
-			rFootingSpread.ExtensionData().TopBars.Checked = rFootingSpread.TopBars().Checked;
-			rFootingSpread.ExtensionData().TopBars.SpaceLongitudinal = rFootingSpread.TopBars().SpaceLongitudinal;
-			rFootingSpread.ExtensionData().TopBars.SpaceTransversal = rFootingSpread.TopBars().SpaceTransversal;
-			rFootingSpread.ExtensionData().Dowels.AnchorageLengthInColumn = rFootingSpread.Dowels().AnchorageLengthInColumn;
-			rFootingSpread.ExtensionData().Dowels.AnchorageLengthInFooting = rFootingSpread.Dowels().AnchorageLenghtInFooting;
-			rFootingSpread.ExtensionData().Dowels.Checked = rFootingSpread.Dowels().Checked;
-			rFootingSpread.ExtensionData().Dowels.NumberBarWidth = rFootingSpread.Dowels().NumberBarWidth;
-			rFootingSpread.ExtensionData().Dowels.NumberBarHeight = rFootingSpread.Dowels().NumberBarHeight;
+			rFootingSpread.ExtensionData().TopParams.CoverAlong = rFootingSpread.BottomBars().SpaceLongitudinal;
+			rFootingSpread.ExtensionData().TopParams.CoverAcross = rFootingSpread.BottomBars().SpaceTransversal;
+			rFootingSpread.ExtensionData().BottomParams.UseSlope = rFootingSpread.TopBars().Checked;
+			rFootingSpread.ExtensionData().BottomParams.CoverAlong = rFootingSpread.TopBars().SpaceLongitudinal;
+			rFootingSpread.ExtensionData().BottomParams.CoverAcross = rFootingSpread.TopBars().SpaceTransversal;
+			rFootingSpread.ExtensionData().SpreadParams.LengthAlong = rFootingSpread.Dowels().AnchorageLengthInColumn;
+			rFootingSpread.ExtensionData().SpreadParams.LengthAcross = rFootingSpread.Dowels().AnchorageLenghtInFooting;
+			rFootingSpread.ExtensionData().SpreadParams.IsFullLength = rFootingSpread.Dowels().Checked;
+			rFootingSpread.ExtensionData().SpreadParams.BarCount = rFootingSpread.Dowels().NumberBarWidth;
+			rFootingSpread.ExtensionData().SpreadParams.LayerIndex = rFootingSpread.Dowels().NumberBarHeight;
 			REX.API.Reinforcement.FootingSpread.DowelType type = rFootingSpread.Dowels().Type;
 			switch (type)
 			{
 			case REX.API.Reinforcement.FootingSpread.DowelType.DIAGONAL:
-				rFootingSpread.ExtensionData().Dowels.Type = 0;
+				rFootingSpread.ExtensionData().SpreadParams.LayoutMode = 0;
 				break;
 			case REX.API.Reinforcement.FootingSpread.DowelType.STRAIGHT:
-				rFootingSpread.ExtensionData().Dowels.Type = 1;
+				rFootingSpread.ExtensionData().SpreadParams.LayoutMode = 1;
 				break;
 			case REX.API.Reinforcement.FootingSpread.DowelType.RIGHT:
-				rFootingSpread.ExtensionData().Dowels.Type = 2;
+				rFootingSpread.ExtensionData().SpreadParams.LayoutMode = 2;
 				break;
 			}
-			rFootingSpread.ExtensionData().Stirrups.Checked = rFootingSpread.StirrupsInPier().Checked;
-			rFootingSpread.ExtensionData().Stirrups.Space = rFootingSpread.StirrupsInPier().Space;
+			rFootingSpread.ExtensionData().StirrupParams.IsClosed = rFootingSpread.StirrupsInPier().Checked;
+			rFootingSpread.ExtensionData().StirrupParams.StirrupSpacing = rFootingSpread.StirrupsInPier().Space;
 			if (rFootingSpread.StirrupsInPier().Type == REX.API.Reinforcement.FootingSpread.StirrupShape.CLOSED)
 			{
-				rFootingSpread.ExtensionData().Stirrups.Shape = 0;
+				rFootingSpread.ExtensionData().StirrupParams.ExtraIndex = 0;
 			}
-			ReadRebar(rFootingSpread.BottomBars().BarLongitudinal, ref rFootingSpread.ExtensionData().BottomBars.LongitudinalBarName, ref rFootingSpread.ExtensionData().BottomBars.LongitudinalMaterialName);
-			ReadRebar(rFootingSpread.BottomBars().BarTransversal, ref rFootingSpread.ExtensionData().BottomBars.TransversalBarName, ref rFootingSpread.ExtensionData().BottomBars.TransversalMaterialName);
-			ReadRebar(rFootingSpread.TopBars().BarLongitudinal, ref rFootingSpread.ExtensionData().TopBars.LongitudinalBarName, ref rFootingSpread.ExtensionData().TopBars.LongitudinalMaterialName);
-			ReadRebar(rFootingSpread.TopBars().BarTransversal, ref rFootingSpread.ExtensionData().TopBars.TransversalBarName, ref rFootingSpread.ExtensionData().TopBars.TransversalMaterialName);
-			ReadRebar(rFootingSpread.Dowels().Bar, ref rFootingSpread.ExtensionData().Dowels.BarName, ref rFootingSpread.ExtensionData().Dowels.MaterialName);
-			ReadRebar(rFootingSpread.StirrupsInPier().Bar, ref rFootingSpread.ExtensionData().Stirrups.BarName, ref rFootingSpread.ExtensionData().Stirrups.MaterialName);
-			ReadHook(rFootingSpread.BottomBars().HookLongitudinal, ref rFootingSpread.ExtensionData().BottomBars.LongitudinalHookName);
-			ReadHook(rFootingSpread.BottomBars().HookTransversal, ref rFootingSpread.ExtensionData().BottomBars.TransversalHookName);
-			ReadHook(rFootingSpread.TopBars().HookLongitudinal, ref rFootingSpread.ExtensionData().TopBars.LongitudinalHookName);
-			ReadHook(rFootingSpread.TopBars().HookTransversal, ref rFootingSpread.ExtensionData().TopBars.TransversalHookName);
-			ReadHook(rFootingSpread.Dowels().HookBottom, ref rFootingSpread.ExtensionData().Dowels.HookBottomName);
-			ReadHook(rFootingSpread.Dowels().HookTop, ref rFootingSpread.ExtensionData().Dowels.HookTopName);
-			ReadStirrupHook(rFootingSpread.StirrupsInPier().Hook, ref rFootingSpread.ExtensionData().Stirrups.HookName);
-			ReadCover(rFootingSpread.BottomBars().Cover, ref rFootingSpread.ExtensionData().BottomBars.Cover, ref rFootingSpread.ExtensionData().BottomBars.CoverDistance, ref rFootingSpread.ExtensionData().BottomBars.CoverName, ref rFootingSpread.ExtensionData().BottomBars.CoverMaterialId);
-			ReadCover(rFootingSpread.BottomBars().CoverLongitudinal, ref rFootingSpread.ExtensionData().BottomBars.CoverLongitudinal, ref rFootingSpread.ExtensionData().BottomBars.CoverLongitudinalDistance, ref rFootingSpread.ExtensionData().BottomBars.CoverLongitudinalName, ref rFootingSpread.ExtensionData().BottomBars.CoverLongitudinalMaterialId);
-			ReadCover(rFootingSpread.BottomBars().CoverTransversal, ref rFootingSpread.ExtensionData().BottomBars.CoverTransversal, ref rFootingSpread.ExtensionData().BottomBars.CoverTransversalDistance, ref rFootingSpread.ExtensionData().BottomBars.CoverTransversalName, ref rFootingSpread.ExtensionData().BottomBars.CoverTransversalMaterialId);
-			ReadCover(rFootingSpread.TopBars().Cover, ref rFootingSpread.ExtensionData().TopBars.Cover, ref rFootingSpread.ExtensionData().TopBars.CoverDistance, ref rFootingSpread.ExtensionData().TopBars.CoverName, ref rFootingSpread.ExtensionData().TopBars.CoverMaterialId);
-			ReadCover(rFootingSpread.TopBars().CoverLongitudinal, ref rFootingSpread.ExtensionData().TopBars.CoverLongitudinal, ref rFootingSpread.ExtensionData().TopBars.CoverLongitudinalDistance, ref rFootingSpread.ExtensionData().TopBars.CoverLongitudinalName, ref rFootingSpread.ExtensionData().TopBars.CoverLongitudinalMaterialId);
-			ReadCover(rFootingSpread.TopBars().CoverTransversal, ref rFootingSpread.ExtensionData().TopBars.CoverTransversal, ref rFootingSpread.ExtensionData().TopBars.CoverTransversalDistance, ref rFootingSpread.ExtensionData().TopBars.CoverTransversalName, ref rFootingSpread.ExtensionData().TopBars.CoverTransversalMaterialId);
-			ReadCover(rFootingSpread.Dowels().Cover, ref rFootingSpread.ExtensionData().Dowels.Cover, ref rFootingSpread.ExtensionData().Dowels.CoverDistance, ref rFootingSpread.ExtensionData().Dowels.CoverName, ref rFootingSpread.ExtensionData().Dowels.CoverMaterialId);
-			ReadCover(rFootingSpread.StirrupsInPier().Cover, ref rFootingSpread.ExtensionData().Stirrups.Cover, ref rFootingSpread.ExtensionData().Stirrups.CoverDistance, ref rFootingSpread.ExtensionData().Stirrups.CoverName, ref rFootingSpread.ExtensionData().Stirrups.CoverMaterialId);
+			ReadRebar(rFootingSpread.BottomBars().BarLongitudinal, ref rFootingSpread.ExtensionData().TopParams.BarName, ref rFootingSpread.ExtensionData().TopParams.InstanceName);
+			ReadRebar(rFootingSpread.BottomBars().BarTransversal, ref rFootingSpread.ExtensionData().TopParams.SecondBarName, ref rFootingSpread.ExtensionData().TopParams.SecondInstanceName);
+			ReadRebar(rFootingSpread.TopBars().BarLongitudinal, ref rFootingSpread.ExtensionData().BottomParams.BarName, ref rFootingSpread.ExtensionData().BottomParams.InstanceName);
+			ReadRebar(rFootingSpread.TopBars().BarTransversal, ref rFootingSpread.ExtensionData().BottomParams.SecondBarName, ref rFootingSpread.ExtensionData().BottomParams.SecondInstanceName);
+			ReadRebar(rFootingSpread.Dowels().Bar, ref rFootingSpread.ExtensionData().SpreadParams.BarName, ref rFootingSpread.ExtensionData().SpreadParams.InstanceName);
+			ReadRebar(rFootingSpread.StirrupsInPier().Bar, ref rFootingSpread.ExtensionData().StirrupParams.BarName, ref rFootingSpread.ExtensionData().StirrupParams.InstanceName);
+			ReadHook(rFootingSpread.BottomBars().HookLongitudinal, ref rFootingSpread.ExtensionData().TopParams.HookName);
+			ReadHook(rFootingSpread.BottomBars().HookTransversal, ref rFootingSpread.ExtensionData().TopParams.SecondHookName);
+			ReadHook(rFootingSpread.TopBars().HookLongitudinal, ref rFootingSpread.ExtensionData().BottomParams.HookName);
+			ReadHook(rFootingSpread.TopBars().HookTransversal, ref rFootingSpread.ExtensionData().BottomParams.SecondHookName);
+			ReadHook(rFootingSpread.Dowels().HookBottom, ref rFootingSpread.ExtensionData().SpreadParams.PrimaryHookName);
+			ReadHook(rFootingSpread.Dowels().HookTop, ref rFootingSpread.ExtensionData().SpreadParams.SecondaryHookName);
+			ReadStirrupHook(rFootingSpread.StirrupsInPier().Hook, ref rFootingSpread.ExtensionData().StirrupParams.HookName);
+			ReadCover(rFootingSpread.BottomBars().Cover, ref rFootingSpread.ExtensionData().TopParams.CoverEntry, ref rFootingSpread.ExtensionData().TopParams.LengthAlong, ref rFootingSpread.ExtensionData().TopParams.CoverName, ref rFootingSpread.ExtensionData().TopParams.CoverIndex);
+			ReadCover(rFootingSpread.BottomBars().CoverLongitudinal, ref rFootingSpread.ExtensionData().TopParams.AltCoverEntry, ref rFootingSpread.ExtensionData().TopParams.EdgeAlong, ref rFootingSpread.ExtensionData().TopParams.AltCoverName, ref rFootingSpread.ExtensionData().TopParams.AltCoverIndex);
+			ReadCover(rFootingSpread.BottomBars().CoverTransversal, ref rFootingSpread.ExtensionData().TopParams.ExtraCoverEntry, ref rFootingSpread.ExtensionData().TopParams.EdgeAcross, ref rFootingSpread.ExtensionData().TopParams.ExtraCoverName, ref rFootingSpread.ExtensionData().TopParams.ExtraCoverIndex);
+			ReadCover(rFootingSpread.TopBars().Cover, ref rFootingSpread.ExtensionData().BottomParams.CoverEntry, ref rFootingSpread.ExtensionData().BottomParams.LengthAlong, ref rFootingSpread.ExtensionData().BottomParams.CoverName, ref rFootingSpread.ExtensionData().BottomParams.CoverIndex);
+			ReadCover(rFootingSpread.TopBars().CoverLongitudinal, ref rFootingSpread.ExtensionData().BottomParams.AltCoverEntry, ref rFootingSpread.ExtensionData().BottomParams.EdgeAlong, ref rFootingSpread.ExtensionData().BottomParams.AltCoverName, ref rFootingSpread.ExtensionData().BottomParams.AltCoverIndex);
+			ReadCover(rFootingSpread.TopBars().CoverTransversal, ref rFootingSpread.ExtensionData().BottomParams.ExtraCoverEntry, ref rFootingSpread.ExtensionData().BottomParams.EdgeAcross, ref rFootingSpread.ExtensionData().BottomParams.ExtraCoverName, ref rFootingSpread.ExtensionData().BottomParams.ExtraCoverIndex);
+			ReadCover(rFootingSpread.Dowels().Cover, ref rFootingSpread.ExtensionData().SpreadParams.CoverEntry, ref rFootingSpread.ExtensionData().SpreadParams.EdgeDistance, ref rFootingSpread.ExtensionData().SpreadParams.CoverName, ref rFootingSpread.ExtensionData().SpreadParams.CoverIndex);
+			ReadCover(rFootingSpread.StirrupsInPier().Cover, ref rFootingSpread.ExtensionData().StirrupParams.CoverEntry, ref rFootingSpread.ExtensionData().StirrupParams.StirrupEdge, ref rFootingSpread.ExtensionData().StirrupParams.CoverName, ref rFootingSpread.ExtensionData().StirrupParams.CoverIndex);
 			// Bar types and covers come either from the Robot settings lists or from the document,
 			// depending on the stored option.
-			if (rFootingSpread.ExtensionData().UseRobotSettings())
+			if (rFootingSpread.ExtensionData().UseLegacyLayout())
 			{
 				LoadRobotSettingsLists();
 			}
@@ -409,11 +409,11 @@ namespace FootingSpreadReinforcement2
 			}
 			// Synchronize runs after every field has been written above, so it sees the final
 			// values.
-			rFootingSpread.ExtensionData().Options.Synchronize();
-			rFootingSpread.ExtensionData().BottomBars.Synchronize();
-			rFootingSpread.ExtensionData().Dowels.Synchronize();
-			rFootingSpread.ExtensionData().Stirrups.Synchronize();
-			rFootingSpread.ExtensionData().TopBars.Synchronize();
+			rFootingSpread.ExtensionData().GeometryLinkParams.Update();
+			rFootingSpread.ExtensionData().TopParams.Update();
+			rFootingSpread.ExtensionData().SpreadParams.Update();
+			rFootingSpread.ExtensionData().StirrupParams.Update();
+			rFootingSpread.ExtensionData().BottomParams.Update();
 			// Progress is shown only for the duration of the base run; every other path keeps it
 			// off.
 			ShowProgress = true;
@@ -640,13 +640,13 @@ namespace FootingSpreadReinforcement2
 		{
 			if (c != null)
 			{
-				global::Measures.NamedDistance namedDistance = ((global::FootingSpreadReinforcement.FootingSpreadExtension)ThisExtension).ExtensionData().FindCover(c.Name, -1);
+				global::Measures.NamedDistance namedDistance = ((global::FootingSpreadReinforcement.FootingSpreadExtension)ThisExtension).ExtensionData().GetCoverEntry(c.Name, -1);
 				if (null != namedDistance)
 				{
 					userCover = namedDistance;
 					coverDistance = namedDistance.Distance;
 					coverName = namedDistance.GetName();
-					coverMaterialId = ((global::FootingSpreadReinforcement.FootingSpreadExtension)ThisExtension).ExtensionData().GetCoverMaterialId(namedDistance.GetName());
+					coverMaterialId = ((global::FootingSpreadReinforcement.FootingSpreadExtension)ThisExtension).ExtensionData().FindCoverIndex(namedDistance.GetName());
 				}
 				else
 				{
