@@ -135,7 +135,7 @@ namespace FootingSpreadAddIn
         public bool PickElement()
         {
             SpreadFootingData data = ((ExtensionHost)ThisExtension).ExtensionData();
-            return CalcDrawUtils.CheckDBAndShowErrors(ThisExtension, m_rcadSystem, data.dataMain.AddElement, data.dataMain.Name, RCADTXT.ConcreteGradeNotFound(), ThisApplication.GetExtension().GetForm().Text);
+            return CalcDrawUtils.CheckDBAndShowErrors(ThisExtension, m_rcadSystem, data.Ident.AddElement, data.Ident.Name, RCADTXT.ConcreteGradeNotFound(), ThisApplication.GetExtension().GetForm().Text);
         }
 
         public void ShowSteelProfilesDialog()
@@ -163,7 +163,7 @@ namespace FootingSpreadAddIn
         {
             SpreadFootingData data = ((ExtensionHost)ThisExtension).ExtensionData();
 
-            data.dataMain.SetDefault(InterfaceType, ThisApplication.Context2.Engine.Units.UnitsSystem);
+            data.Ident.SetDefault(InterfaceType, ThisApplication.Context2.Engine.Units.UnitsSystem);
             data.FootingGeometry.SetDefault(InterfaceType, ThisApplication.Context2.Engine.Units.UnitsSystem);
             
             string path = FileUtils.GetDefaultFileDataPath(ThisExtension, m_rcadSystem, ThisExtension.Context.Extension.Name);
@@ -269,8 +269,8 @@ namespace FootingSpreadAddIn
                                                                   reinforceStirrupsData);
 
             DesignResult designResult = sectionDesigner.Calculate();
-            RCADDrawingData drawingData = CalcDrawUtils.CreateRCADDrawingData(m_rcadSystem, data.dataMain.Name, 
-                data.dataMain.Count, data.dataMain.AddElement, data.dataMain.AddReinf, data.FootingGeometry.AxisX, 
+            RCADDrawingData drawingData = CalcDrawUtils.CreateRCADDrawingData(m_rcadSystem, data.Ident.Name, 
+                data.Ident.Count, data.Ident.AddElement, data.Ident.AddReinf, data.FootingGeometry.AxisX, 
                 data.FootingGeometry.AxisY);
 
             //Shapes bars dbase
@@ -317,7 +317,7 @@ namespace FootingSpreadAddIn
             returnValue.Layout = GetLayoutKind(spreadParams.LayoutMode);
             returnValue.EdgeDistance = spreadParams.EdgeDistance;
             returnValue.Length = spreadParams.LengthAlong;
-            returnValue.AnchorLength = spreadParams.AnchorLength;
+            returnValue.AnchorLength = spreadParams.LengthAcross;
             returnValue.BarNumber = order;
             drawDic.Add(order++,
                         DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, spreadParams.BarInstance.GetDefinition().GetName(),
