@@ -135,7 +135,7 @@ namespace FootingSpreadReinforcement2
 				}
 				// The id is cleared before loading a template so the loaded data is not tied to
 				// the host element just read.
-				rFootingSpread.ExtensionData().ExtensionId = 0;
+				rFootingSpread.ExtensionData().Ident.RevitID = 0;
 				// Settings come from the template file unless it yields a new-extension or error
 				// status; an empty path skips the file and runs with the data already loaded.
 				if ((rFootingSpread.System.LoadFromFile(path) && rFootingSpread.ExtensionData().Status != REX.Common.REXExtensionData.OperationStatus.OperationStatusNewExtension && rFootingSpread.ExtensionData().Status != REX.Common.REXExtensionData.OperationStatus.OperationStatusErrorData) || path == "")
@@ -175,7 +175,7 @@ namespace FootingSpreadReinforcement2
 					}
 					// Cleared after each element so the next one, and the template load, start
 					// from id 0.
-					rFootingSpread.ExtensionData().ExtensionId = 0;
+					rFootingSpread.ExtensionData().Ident.RevitID = 0;
 				}
 				if ((rFootingSpread.System.LoadFromFile(path) && rFootingSpread.ExtensionData().Status != REX.Common.REXExtensionData.OperationStatus.OperationStatusNewExtension && rFootingSpread.ExtensionData().Status != REX.Common.REXExtensionData.OperationStatus.OperationStatusErrorData) || path == "")
 				{
@@ -199,7 +199,7 @@ namespace FootingSpreadReinforcement2
 		public bool IsValidTemplate(REX.API.REXElementData a, string path)
 		{
 			global::FootingSpreadReinforcement.FootingSpreadExtension rFootingSpread = (global::FootingSpreadReinforcement.FootingSpreadExtension)ThisExtension;
-			rFootingSpread.ExtensionData().ExtensionId = 0;
+			rFootingSpread.ExtensionData().Ident.RevitID = 0;
 			if (rFootingSpread.System.LoadFromFile(path) && rFootingSpread.ExtensionData().Status == REX.Common.REXExtensionData.OperationStatus.OperationStatusCurrentExtension)
 			{
 				REX.DReinfFootingSpread.DataGeometry dataGeometry = a as REX.DReinfFootingSpread.DataGeometry;
