@@ -322,7 +322,7 @@ namespace FootingSpreadAddIn
             drawDic.Add(order++,
                         DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, spreadParams.BarInstance.GetDefinition().GetName(),
                                                                     spreadParams.SelectedBarEntry, spreadParams.PrimaryHook, 
-                                                                    returnValue.Layout == DowelLayoutKind.Symmetric ? spreadParams.PrimaryHook : spreadParams.SecondaryHook, false));
+                                                                    returnValue.Layout == DowelLayoutKind.UShaped ? spreadParams.PrimaryHook : spreadParams.SecondaryHook, false));
             // For a circular column the layer count comes straight from SpacingUnits. Otherwise it
             // is LayerIndex plus two, so a combo index of 0 gives 2 layers.
             returnValue.LayerCount = data.FootingGeometry.typeColumn == TypeColumn.CIRCLE ? spreadParams.SpacingUnits : spreadParams.LayerIndex + 2;
@@ -337,11 +337,11 @@ namespace FootingSpreadAddIn
         private DowelLayoutKind GetLayoutKind(int value)
         {
             if (value == 0)
-                return DowelLayoutKind.Standard;
+                return DowelLayoutKind.HookedInward;
             else if (value == 1)
-                return DowelLayoutKind.Alternate;
+                return DowelLayoutKind.HookedOutward;
             else
-                return DowelLayoutKind.Symmetric;
+                return DowelLayoutKind.UShaped;
         }
 
         private Sample CreateReinforceMainData(SpreadFootingData data, ref SortedList<int, SingleReinforceData> drawDic )
@@ -398,7 +398,7 @@ namespace FootingSpreadAddIn
 			returnValue.Footing_Type = GetFootingType(dataGeometry.typeFooting);
 			returnValue.Column_Type = GetColumType(dataGeometry.typeColumn);
 			CalculateCoords(ref returnValue, dataGeometry);
-			if (returnValue.Footing_Type == ExtrusionKind.Straight)
+			if (returnValue.Footing_Type == ExtrusionKind.Stepped)
 				returnValue.H = dataGeometry.Hadd;
 			else
 				returnValue.H = dataGeometry.HaddTrap;
@@ -414,9 +414,9 @@ namespace FootingSpreadAddIn
 		private ExtrusionKind GetFootingType(TypeFooting value)
 		{
 			if (value == TypeFooting.TRAPEZOID)
-				return ExtrusionKind.Tapered;
+				return ExtrusionKind.Sloped;
 			else
-				return ExtrusionKind.Straight;
+				return ExtrusionKind.Stepped;
 		}
 
 		private GeometryShape GetColumType(TypeColumn value)
@@ -450,7 +450,7 @@ namespace FootingSpreadAddIn
 			double tmp_B_Top = dataGeometry.B_Top;
 			// Column and pedestal points sit at the footing height, and which height field is used
 			// depends on whether the footing is straight or tapered.
-			double tmp_H = (returnValue.Footing_Type == ExtrusionKind.Straight) ? dataGeometry.H : dataGeometry.HTrap;
+			double tmp_H = (returnValue.Footing_Type == ExtrusionKind.Stepped) ? dataGeometry.H : dataGeometry.HTrap;
 			tmp_x = tmp_x - tmp_Coord_x - tmp_L_Top;
 			tmp_y = -tmp_y + tmp_Coord_y;
 

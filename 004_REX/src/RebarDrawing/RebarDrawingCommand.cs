@@ -389,7 +389,7 @@ namespace RebarDrawing
 		{
 			edgeHeight = rcadSystem.Pref.Convert(geometry.hHBYPf0Wp, userUnit, drawingUnit);
 			footingHeight = rcadSystem.Pref.Convert(geometry.SH9K7OeWd[2] - geometry.os[2], userUnit, drawingUnit);
-			isSteelColumn = geometry.RPpsQsEJ4 == GeometryShape.Steel;
+			isSteelColumn = geometry.RPpsQsEJ4 == GeometryShape.Other;
 			screenUnit = 5;
 			screenGap = rcadSystem.Tool.OnScreenLen(screenUnit);
 		}

@@ -155,7 +155,7 @@ namespace SectionDesign
 
             // nPpZhkwOc is filled from its own copy of SH9K7OeWd, so orienting one contour later
             // does not change the other. ou takes the flag that goes with it.
-            if (geometry.nPpZhkwOc == null || geometry.RPpsQsEJ4 == GeometryShape.FFFRjq9hr)
+            if (geometry.nPpZhkwOc == null || geometry.RPpsQsEJ4 == GeometryShape.Other)
             {
                 geometry.nPpZhkwOc = new double[geometry.SH9K7OeWd.Length];
                 geometry.SH9K7OeWd.CopyTo(geometry.nPpZhkwOc, 0);
@@ -175,7 +175,7 @@ namespace SectionDesign
                 vectorHelper.pn(geometry.SH9K7OeWd);
             }
             // Circular shapes skip the orientation of nPpZhkwOc.
-            if (geometry.RPpsQsEJ4 != GeometryShape.VKClHg2Hb && !geometry.ou)
+            if (geometry.RPpsQsEJ4 != GeometryShape.Circular && !geometry.ou)
             {
                 vectorHelper.pn(geometry.nPpZhkwOc);
             }
@@ -341,7 +341,7 @@ namespace SectionDesign
             int pointCount = 36;
             bool open = false;
 
-            if (geometry.RPpsQsEJ4 == GeometryShape.VKClHg2Hb)
+            if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
             {
                 contour = CreateCirclePoints(pointCount, extraPoints);
                 if (extraPoints > 0)
@@ -435,15 +435,15 @@ namespace SectionDesign
 
             switch (dowels.B5slReK6K)
             {
-                case DowelLayoutKind.guk95agl7:
+                case DowelLayoutKind.HookedInward:
                     CreateSingleDowels(positions, directions, baseDirections, bottom, top);
                     break;
 
-                case DowelLayoutKind.VKClHg2Hb:
+                case DowelLayoutKind.HookedOutward:
                     CreatePairedDowels(positions, directions, baseDirections, bottom, top);
                     break;
 
-                case DowelLayoutKind.FFFRjq9hr:
+                case DowelLayoutKind.UShaped:
                     CreateLoopDowels(positions, directions, baseDirections, bottom, top);
                     break;
             }
@@ -456,7 +456,7 @@ namespace SectionDesign
             NodeData profile;
             int[] counts;
 
-            if (geometry.RPpsQsEJ4 == GeometryShape.VKClHg2Hb)
+            if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
             {
                 axis = new double[] { 1, 0, 0 };
                 // Circular footings take a separate path: dowels are spread round the circle by
@@ -498,7 +498,7 @@ namespace SectionDesign
 
         private void CompensateOffsets(ref double[] directions)
         {
-            if (geometry.RPpsQsEJ4 == GeometryShape.VKClHg2Hb)
+            if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
             {
                 return;
             }
@@ -792,7 +792,7 @@ namespace SectionDesign
 
         private bool IsFirstEdgeShorter()
         {
-            if (geometry.RPpsQsEJ4 == GeometryShape.VKClHg2Hb)
+            if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
             {
                 return false;
             }
