@@ -331,8 +331,8 @@ namespace FootingSpreadAddIn
         }
 
         /// <summary>
-        /// Mode 0 maps to Standard and 1 to Alternate. Any other value, including negative ones,
-        /// falls through to Symmetric.
+        /// Mode 0 maps to HookedInward and 1 to HookedOutward. Any other value, including negative ones,
+        /// falls through to UShaped.
         /// </summary>
         private DowelLayoutKind GetLayoutKind(int value)
         {
