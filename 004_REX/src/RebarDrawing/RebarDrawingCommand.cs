@@ -187,7 +187,7 @@ namespace RebarDrawing
 			rcadSystem.Database.tUM9RUK83().EQtv9IUir = unit;
 			rcadSystem.Database.tUM9RUK83().jz = massunit;
 			geometry = (GeometryData)listpar["GEOMPARAM"];
-			drawReinforcement = !geometry.tRaPFiDgW;
+			drawReinforcement = !geometry.NT;
 			// Dimensions are always drawn when reinforcement is off; otherwise the preference
 			// decides.
 			drawDimensions = !drawReinforcement || rcadSystem.Pref.RBCR.DrawDimensions;
@@ -387,9 +387,9 @@ namespace RebarDrawing
 
 		private void InitializeSizes()
 		{
-			edgeHeight = rcadSystem.Pref.Convert(geometry.hHBYPf0Wp, userUnit, drawingUnit);
-			footingHeight = rcadSystem.Pref.Convert(geometry.SH9K7OeWd[2] - geometry.os[2], userUnit, drawingUnit);
-			isSteelColumn = geometry.RPpsQsEJ4 == GeometryShape.Other;
+			edgeHeight = rcadSystem.Pref.Convert(geometry.H, userUnit, drawingUnit);
+			footingHeight = rcadSystem.Pref.Convert(geometry.c_C[2] - geometry.c_F[2], userUnit, drawingUnit);
+			isSteelColumn = geometry.Column_Type == GeometryShape.Other;
 			screenUnit = 5;
 			screenGap = rcadSystem.Tool.OnScreenLen(screenUnit);
 		}
@@ -424,13 +424,13 @@ namespace RebarDrawing
 		/// </summary>
 		private void DrawSteelProfile()
 		{
-			if (!geometry.ov)
+			if (!geometry.Steel_Column)
 			{
 				return;
 			}
-			steelProfile = new RCADSteelProfile(rcadSystem, geometry.gxVrBeIco);
+			steelProfile = new RCADSteelProfile(rcadSystem, geometry.Steel_Ang);
 			steelProfile.NumView = 2;
-			steelColumnHeight = rcadSystem.Pref.Convert(geometry.oyFQP58Pq, userUnit, drawingUnit);
+			steelColumnHeight = rcadSystem.Pref.Convert(geometry.Angle_Sect, userUnit, drawingUnit);
 			steelProfile.ViewPts = new RCADPointArray[2]
 			{
 				new RCADPointArray(new double[6]
@@ -476,13 +476,13 @@ namespace RebarDrawing
 			axisX = 0.0;
 			if (!isSteelColumn && columnOutline != null)
 			{
-				if (geometry.RPpsQsEJ4 == GeometryShape.Rectangular)
+				if (geometry.Column_Type == GeometryShape.Rectangular)
 				{
 					contour.Add(new RCADPoint(columnOutline.Min.X, columnOutline.Min.Z + columnHeight, 0.0));
 					contour.Add(new RCADPoint(columnOutline.Min.X, columnOutline.Min.Z, 0.0));
 					axisX = columnOutline.Min.X + 0.5 * columnOutline.LenX;
 				}
-				else if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+				else if (geometry.Column_Type == GeometryShape.Circular)
 				{
 					contour.Add(new RCADPoint(columnOutline[0].X - columnRadius, columnOutline[0].Z + columnHeight, 0.0));
 					contour.Add(new RCADPoint(columnOutline[0].X - columnRadius, columnOutline[0].Z, 0.0));
@@ -497,7 +497,7 @@ namespace RebarDrawing
 			contour.Add(new RCADPoint(topOutline.Min.X, topOutline.Min.Z, 0.0));
 			// A stepped footing adds a vertex where the top block meets the edge height, which
 			// changes the contour's point count used by the dimensions.
-			if (geometry.C0V9lycRT == ExtrusionKind.Stepped)
+			if (geometry.Footing_Type == ExtrusionKind.Stepped)
 			{
 				contour.Add(new RCADPoint(topOutline.Min.X, footingOutline.Min.Z + edgeHeight, 0.0));
 			}
@@ -505,19 +505,19 @@ namespace RebarDrawing
 			contour.Add(new RCADPoint(footingOutline.Min.X, footingOutline.Min.Z, 0.0));
 			contour.Add(new RCADPoint(footingOutline.Max.X, footingOutline.Max.Z, 0.0));
 			contour.Add(new RCADPoint(footingOutline.Max.X, footingOutline.Max.Z + edgeHeight, 0.0));
-			if (geometry.C0V9lycRT == ExtrusionKind.Stepped)
+			if (geometry.Footing_Type == ExtrusionKind.Stepped)
 			{
 				contour.Add(new RCADPoint(topOutline.Max.X, footingOutline.Max.Z + edgeHeight, 0.0));
 			}
 			contour.Add(new RCADPoint(topOutline.Max.X, topOutline.Max.Z, 0.0));
 			if (!isSteelColumn && columnOutline != null)
 			{
-				if (geometry.RPpsQsEJ4 == GeometryShape.Rectangular)
+				if (geometry.Column_Type == GeometryShape.Rectangular)
 				{
 					contour.Add(new RCADPoint(columnOutline.Max.X, columnOutline.Max.Z, 0.0));
 					contour.Add(new RCADPoint(columnOutline.Max.X, columnOutline.Max.Z + columnHeight, 0.0));
 				}
-				else if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+				else if (geometry.Column_Type == GeometryShape.Circular)
 				{
 					contour.Add(new RCADPoint(columnOutline[0].X + columnRadius, columnOutline[0].Z, 0.0));
 					contour.Add(new RCADPoint(columnOutline[0].X + columnRadius, columnOutline[0].Z + columnHeight, 0.0));
@@ -564,13 +564,13 @@ namespace RebarDrawing
 			axisX = 0.0;
 			if (!isSteelColumn && columnOutline != null)
 			{
-				if (geometry.RPpsQsEJ4 == GeometryShape.Rectangular)
+				if (geometry.Column_Type == GeometryShape.Rectangular)
 				{
 					contour.Add(new RCADPoint(mirrorY - columnOutline.Max.Y, columnOutline.Max.Z + columnHeight, 0.0));
 					contour.Add(new RCADPoint(mirrorY - columnOutline.Max.Y, columnOutline.Max.Z, 0.0));
 					axisX = mirrorY - columnOutline.Max.Y + 0.5 * columnOutline.LenY;
 				}
-				else if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+				else if (geometry.Column_Type == GeometryShape.Circular)
 				{
 					contour.Add(new RCADPoint(mirrorY - columnOutline[0].Y - columnRadius, columnOutline[0].Z + columnHeight, 0.0));
 					contour.Add(new RCADPoint(mirrorY - columnOutline[0].Y - columnRadius, columnOutline[0].Z, 0.0));
@@ -583,7 +583,7 @@ namespace RebarDrawing
 				axisX = mirrorY - topOutline.Max.Y + 0.5 * topOutline.LenY;
 			}
 			contour.Add(new RCADPoint(mirrorY - topOutline.Max.Y, topOutline.Max.Z, 0.0));
-			if (geometry.C0V9lycRT == ExtrusionKind.Stepped)
+			if (geometry.Footing_Type == ExtrusionKind.Stepped)
 			{
 				contour.Add(new RCADPoint(mirrorY - topOutline.Max.Y, footingOutline.Max.Z + edgeHeight, 0.0));
 			}
@@ -591,19 +591,19 @@ namespace RebarDrawing
 			contour.Add(new RCADPoint(mirrorY - footingOutline.Max.Y, footingOutline.Max.Z, 0.0));
 			contour.Add(new RCADPoint(mirrorY - footingOutline.Min.Y, footingOutline.Min.Z, 0.0));
 			contour.Add(new RCADPoint(mirrorY - footingOutline.Min.Y, footingOutline.Min.Z + edgeHeight, 0.0));
-			if (geometry.C0V9lycRT == ExtrusionKind.Stepped)
+			if (geometry.Footing_Type == ExtrusionKind.Stepped)
 			{
 				contour.Add(new RCADPoint(mirrorY - topOutline.Min.Y, footingOutline.Min.Z + edgeHeight, 0.0));
 			}
 			contour.Add(new RCADPoint(mirrorY - topOutline.Min.Y, topOutline.Min.Z, 0.0));
 			if (!isSteelColumn && columnOutline != null)
 			{
-				if (geometry.RPpsQsEJ4 == GeometryShape.Rectangular)
+				if (geometry.Column_Type == GeometryShape.Rectangular)
 				{
 					contour.Add(new RCADPoint(mirrorY - columnOutline.Min.Y, columnOutline.Min.Z, 0.0));
 					contour.Add(new RCADPoint(mirrorY - columnOutline.Min.Y, columnOutline.Min.Z + columnHeight, 0.0));
 				}
-				else if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+				else if (geometry.Column_Type == GeometryShape.Circular)
 				{
 					contour.Add(new RCADPoint(mirrorY - columnOutline[0].Y + columnRadius, columnOutline[0].Z, 0.0));
 					contour.Add(new RCADPoint(mirrorY - columnOutline[0].Y + columnRadius, columnOutline[0].Z + columnHeight, 0.0));
@@ -648,14 +648,14 @@ namespace RebarDrawing
 		{
 			// The footing outline is shifted so its minimum corner is at the plan origin, and
 			// planShift is reused to place every bar and dowel.
-			footingOutline = new RCADPointArray(rcadSystem.Pref.Convert(geometry.os, userUnit, drawingUnit));
+			footingOutline = new RCADPointArray(rcadSystem.Pref.Convert(geometry.c_F, userUnit, drawingUnit));
 			planShift = new RCADVector(footingOutline.Min, origin);
 			RCADVector shift = new RCADVector(planShift);
 			footingOutline += shift.ToPoint();
 			// The first point is repeated to close the outline polyline.
 			footingOutline.Add(footingOutline[0]);
 			formwork.AddPolyline(footingOutline);
-			topOutline = new RCADPointArray(rcadSystem.Pref.Convert(geometry.SH9K7OeWd, userUnit, drawingUnit));
+			topOutline = new RCADPointArray(rcadSystem.Pref.Convert(geometry.c_C, userUnit, drawingUnit));
 			topOutline += shift.ToPoint();
 			topOutline.Add(topOutline[0]);
 			formwork.AddPolyline(topOutline);
@@ -663,13 +663,13 @@ namespace RebarDrawing
 			// for steel columns too.
 			columnCenter = new RCADPoint(topOutline.Min.X + 0.5 * topOutline.LenX, topOutline.Min.Y + 0.5 * topOutline.LenY, 0.0);
 			columnOutline = null;
-			if (geometry.nPpZhkwOc != null && geometry.nPpZhkwOc.Length > 0)
+			if (geometry.c_K != null && geometry.c_K.Length > 0)
 			{
-				columnOutline = new RCADPointArray(rcadSystem.Pref.Convert(geometry.nPpZhkwOc, userUnit, drawingUnit));
+				columnOutline = new RCADPointArray(rcadSystem.Pref.Convert(geometry.c_K, userUnit, drawingUnit));
 				columnOutline += shift.ToPoint();
-				if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+				if (geometry.Column_Type == GeometryShape.Circular)
 				{
-					columnRadius = rcadSystem.Pref.Convert(geometry.PjB0AYhrQ, userUnit, drawingUnit);
+					columnRadius = rcadSystem.Pref.Convert(geometry.R, userUnit, drawingUnit);
 					formwork.AddCircle(columnOutline[0], columnRadius);
 				}
 				else
@@ -678,7 +678,7 @@ namespace RebarDrawing
 					formwork.AddPolyline(columnOutline);
 				}
 			}
-			if (geometry.C0V9lycRT == ExtrusionKind.Sloped && topOutline != null)
+			if (geometry.Footing_Type == ExtrusionKind.Sloped && topOutline != null)
 			{
 				DrawSlopeEdges(ref formwork);
 			}
@@ -788,7 +788,7 @@ namespace RebarDrawing
 
 		private void DrawLevels()
 		{
-			double level = rcadSystem.Pref.Convert(geometry.ot, userUnit, drawingUnit);
+			double level = rcadSystem.Pref.Convert(geometry.Bottom_Level, userUnit, drawingUnit);
 			for (int i = 0; i < 2; i++)
 			{
 				RCADPointArray points = new RCADPointArray();
@@ -1265,14 +1265,14 @@ namespace RebarDrawing
 				result.hHBYPf0Wp.QQ51XQe9s,
 				result.hHBYPf0Wp.lGeUruKMs
 			});
-			GeometryShape shape = geometry.RPpsQsEJ4;
+			GeometryShape shape = geometry.Column_Type;
 			if (shape == GeometryShape.Circular)
 			{
-				RCADPoint center = new RCADPoint(rcadSystem.Pref.Convert(geometry.nPpZhkwOc, userUnit, drawingUnit));
+				RCADPoint center = new RCADPoint(rcadSystem.Pref.Convert(geometry.c_K, userUnit, drawingUnit));
 				center += planShift.ToPoint();
 				center.Z = 0.0;
 				parameters.Add("CENTER", center);
-				double radius = rcadSystem.Pref.Convert(geometry.PjB0AYhrQ, userUnit, drawingUnit);
+				double radius = rcadSystem.Pref.Convert(geometry.R, userUnit, drawingUnit);
 				parameters.Add("RADIUS", radius);
 				// The lap length is one tenth of the circumference at the stirrup axis. For
 				// example, radius 300, cover 50 and diameter 10 give 2π·245/10 ≈ 153.9, which is
@@ -1700,7 +1700,7 @@ namespace RebarDrawing
 			parameters.Add("TEXTPOSITION", 3);
 			parameters.Add("DIAMETERHAVE", true);
 			parameters.Add("BARNUMHAVE", true);
-			if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+			if (geometry.Column_Type == GeometryShape.Circular)
 			{
 				parameters.Add("ANGLE", 60);
 				planDescriptions.Create(EDescObj.ROUNDBAR, parameters);
@@ -1772,7 +1772,7 @@ namespace RebarDrawing
 			// base; a steel column adds no column points, so the index moves by one. A sloped
 			// footing has no step vertex, hence step 2 instead of 3.
 			int start = section1Contour.Count / 2 + (isSteelColumn ? 1 : 0);
-			int step = (geometry.C0V9lycRT == ExtrusionKind.Sloped) ? 2 : 3;
+			int step = (geometry.Footing_Type == ExtrusionKind.Sloped) ? 2 : 3;
 			// The intermediate edge height is dimensioned only when both sub-lengths exceed 0.5
 			// drawing units (mm), so degenerate steps don't get a zero-length dimension.
 			if (section1Contour[start + 1].Y - section1Contour[start].Y > 0.5 && section1Contour[start + step].Y - section1Contour[start + 1].Y > 0.5)
@@ -1807,14 +1807,14 @@ namespace RebarDrawing
 			dimension = rcadSystem.Acad.Dimension(parameters, "PLAN");
 			if (isCustomProduct)
 			{
-				if (geometry.RPpsQsEJ4 == GeometryShape.Rectangular)
+				if (geometry.Column_Type == GeometryShape.Rectangular)
 				{
 					dimension.Add(footingOutline.Min);
 					dimension.Add(columnOutline.Min);
 					dimension.Add(columnOutline.Max);
 					dimension.Add(EDimCtrl.NEWLINE);
 				}
-				else if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+				else if (geometry.Column_Type == GeometryShape.Circular)
 				{
 					dimension.Add(footingOutline.Min);
 					dimension.Add(columnOutline[0] - new RCADPoint(0.0, columnRadius, 0.0));
@@ -1845,14 +1845,14 @@ namespace RebarDrawing
 			RCADDimension dimension = rcadSystem.Acad.Dimension(parameters, "PLAN");
 			if (isCustomProduct)
 			{
-				if (geometry.RPpsQsEJ4 == GeometryShape.Rectangular)
+				if (geometry.Column_Type == GeometryShape.Rectangular)
 				{
 					dimension.Add(columnOutline.Min);
 					dimension.Add(columnOutline.Max);
 					dimension.Add(footingOutline.Max);
 					dimension.Add(EDimCtrl.NEWLINE);
 				}
-				else if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+				else if (geometry.Column_Type == GeometryShape.Circular)
 				{
 					dimension.Add(columnOutline[0] - new RCADPoint(columnRadius, 0.0, 0.0));
 					dimension.Add(columnOutline[0] + new RCADPoint(columnRadius, 0.0, 0.0));

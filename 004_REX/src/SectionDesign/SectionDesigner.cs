@@ -155,29 +155,29 @@ namespace SectionDesign
 
             // nPpZhkwOc is filled from its own copy of SH9K7OeWd, so orienting one contour later
             // does not change the other. ou takes the flag that goes with it.
-            if (geometry.nPpZhkwOc == null || geometry.RPpsQsEJ4 == GeometryShape.Other)
+            if (geometry.c_K == null || geometry.Column_Type == GeometryShape.Other)
             {
-                geometry.nPpZhkwOc = new double[geometry.SH9K7OeWd.Length];
-                geometry.SH9K7OeWd.CopyTo(geometry.nPpZhkwOc, 0);
-                geometry.ou = geometry.d3puVb0Tk;
+                geometry.c_K = new double[geometry.c_C.Length];
+                geometry.c_C.CopyTo(geometry.c_K, 0);
+                geometry.K = geometry.var_C;
             }
 
             OrientContours();
         }
         private void OrientContours()
         {
-            if (!geometry.B5slReK6K)
+            if (!geometry.var_L)
             {
-                vectorHelper.pn(geometry.os);
+                vectorHelper.pn(geometry.c_F);
             }
-            if (!geometry.d3puVb0Tk)
+            if (!geometry.var_C)
             {
-                vectorHelper.pn(geometry.SH9K7OeWd);
+                vectorHelper.pn(geometry.c_C);
             }
             // Circular shapes skip the orientation of nPpZhkwOc.
-            if (geometry.RPpsQsEJ4 != GeometryShape.Circular && !geometry.ou)
+            if (geometry.Column_Type != GeometryShape.Circular && !geometry.K)
             {
-                vectorHelper.pn(geometry.nPpZhkwOc);
+                vectorHelper.pn(geometry.c_K);
             }
         }
         #endregion GEOMETRIE
@@ -219,7 +219,7 @@ namespace SectionDesign
             CreateBarSpline(0, bars.Level, offset, bars.Ratio); // Prostřed vrchní
 
             offset = bars.Variance + steel.C0V9lycRT[bars.Version].uthmeKAct / 2d;
-            elevation = vectorHelper.odo7ROFPX(geometry.os, 1) + offset;
+            elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + offset;
             CreateEdgeBar(0, bars.Level - 1, bars.Version, bars.Total, new double[] { 0, 0, 1 }, elevation); // Vrchní levá
 
             offset = bars.Total + 0.5 * steel.C0V9lycRT[bars.Capacity].uthmeKAct;
@@ -233,7 +233,7 @@ namespace SectionDesign
             CreateBarSpline(1, bars.Level + 1, offset, bars.Minimum); // Prostřed spodní
 
             offset = bars.Variance + steel.C0V9lycRT[bars.Capacity].uthmeKAct / 2d;
-            elevation = vectorHelper.odo7ROFPX(geometry.os, 1) + offset + steel.C0V9lycRT[bars.Version].uthmeKAct;
+            elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + offset + steel.C0V9lycRT[bars.Version].uthmeKAct;
             CreateEdgeBar(1, bars.Level, bars.Capacity, bars.Maximum, new double[] { 0, 0, 1 }, elevation); // Spodní levá
         }
         private void CreateSecondSideBars()
@@ -251,7 +251,7 @@ namespace SectionDesign
             CreateBarSpline(2, bars.Count, offset, bars.Weight); // Prostřed vrchní
 
             offset = bars.Threshold + steel.C0V9lycRT[bars.Index].uthmeKAct / 2d;
-            elevation = vectorHelper.odo7ROFPX(geometry.os, 1) + geometry.hHBYPf0Wp - offset;
+            elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + geometry.H - offset;
             CreateEdgeBar(2, bars.Count - 1, bars.Index, bars.Offset, new double[] { 0, 0, -1 }, elevation); // Vrchní pravá
 
             offset = bars.Offset + 0.5 * steel.C0V9lycRT[bars.Rank].uthmeKAct;
@@ -265,7 +265,7 @@ namespace SectionDesign
             CreateBarSpline(3, bars.Count + 1, offset, bars.Scale); // Prostřed spodní
 
             offset = bars.Threshold + steel.C0V9lycRT[bars.Rank].uthmeKAct / 2d;
-            elevation = vectorHelper.odo7ROFPX(geometry.os, 1) + geometry.hHBYPf0Wp - offset - steel.C0V9lycRT[bars.Index].uthmeKAct;
+            elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + geometry.H - offset - steel.C0V9lycRT[bars.Index].uthmeKAct;
             CreateEdgeBar(3, bars.Count, bars.Rank, bars.Mean, new double[] { 0, 0, -1 }, elevation); // Spodní pravá
         }
         private void CreateEdgeBar(int barIndex, int startPoint, int steelIndex, double shift, double[] direction, double elevation)
@@ -273,10 +273,10 @@ namespace SectionDesign
             int endPoint = startPoint + 1;
             // endPoint is set before startPoint wraps, so Level 0 gives edge (last point, 1).
             // Indices below 1 wrap by the point count of os.
-            if (startPoint < 1) { startPoint += geometry.os.Length / 3; }
-            if (endPoint < 1) { endPoint += geometry.os.Length / 3; }
+            if (startPoint < 1) { startPoint += geometry.c_F.Length / 3; }
+            if (endPoint < 1) { endPoint += geometry.c_F.Length / 3; }
 
-            double[] edge = vectorMath.Q3CK0uhJv(vectorMath.OF5eBSeCV(vectorHelper.pb2tPl0tx(geometry.os, startPoint), vectorHelper.pb2tPl0tx(geometry.os, endPoint)));
+            double[] edge = vectorMath.Q3CK0uhJv(vectorMath.OF5eBSeCV(vectorHelper.pb2tPl0tx(geometry.c_F, startPoint), vectorHelper.pb2tPl0tx(geometry.c_F, endPoint)));
             direction = vectorMath.Q3CK0uhJv(direction);
 
             double[] barDirection = new double[result.SH9K7OeWd[barIndex].Length];
@@ -293,7 +293,7 @@ namespace SectionDesign
 
             for (end = 0; end < 2; end++)
             {
-                vectorHelper.IhYRa8S3D(point, 1, vectorHelper.Q3CK0uhJv(geometry.os, ends[end]), vectorHelper.KOOIvtdZw(geometry.os, ends[end]), elevation);
+                vectorHelper.IhYRa8S3D(point, 1, vectorHelper.Q3CK0uhJv(geometry.c_F, ends[end]), vectorHelper.KOOIvtdZw(geometry.c_F, ends[end]), elevation);
                 // The start end moves forward along the edge by shift and the far end moves back,
                 // so the bar stops shift short of both corners.
                 point = vectorMath.pb2tPl0tx(point, vectorMath.afWMZCY1G(edge, (end == 0 ? 1 : -1) * shift));
@@ -306,7 +306,7 @@ namespace SectionDesign
         }
         private void CreateBarSpline(int barIndex, int pointIndex, double start, double spacing)
         {
-            double[] edge = vectorMath.OF5eBSeCV(vectorHelper.pb2tPl0tx(geometry.os, pointIndex), vectorHelper.pb2tPl0tx(geometry.os, pointIndex + 1));
+            double[] edge = vectorMath.OF5eBSeCV(vectorHelper.pb2tPl0tx(geometry.c_F, pointIndex), vectorHelper.pb2tPl0tx(geometry.c_F, pointIndex + 1));
             double length = vectorMath.KOOIvtdZw(edge);
             result.SH9K7OeWd[barIndex] = vectorMath.Q3CK0uhJv(edge);
             // Spacing runs from start to length - start, keeping the same margin at both ends of
@@ -341,7 +341,7 @@ namespace SectionDesign
             int pointCount = 36;
             bool open = false;
 
-            if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+            if (geometry.Column_Type == GeometryShape.Circular)
             {
                 contour = CreateCirclePoints(pointCount, extraPoints);
                 if (extraPoints > 0)
@@ -352,8 +352,8 @@ namespace SectionDesign
             }
             else
             {
-                contour = new double[geometry.nPpZhkwOc.Length];
-                geometry.nPpZhkwOc.CopyTo(contour, 0);
+                contour = new double[geometry.c_K.Length];
+                geometry.c_K.CopyTo(contour, 0);
                 pointCount = contour.Length / 3;
             }
 
@@ -365,7 +365,7 @@ namespace SectionDesign
         }
         private void CreateStirrupSpacing()
         {
-            double[] corner = vectorMath.OF5eBSeCV(new double[] { vectorHelper.Q3CK0uhJv(geometry.os, 1), vectorHelper.KOOIvtdZw(geometry.os, 1), vectorHelper.odo7ROFPX(geometry.SH9K7OeWd, 1) }, vectorHelper.pb2tPl0tx(geometry.os, 1));
+            double[] corner = vectorMath.OF5eBSeCV(new double[] { vectorHelper.Q3CK0uhJv(geometry.c_F, 1), vectorHelper.KOOIvtdZw(geometry.c_F, 1), vectorHelper.odo7ROFPX(geometry.c_C, 1) }, vectorHelper.pb2tPl0tx(geometry.c_F, 1));
             result.it = vectorMath.Q3CK0uhJv(corner);
 
             double length = vectorMath.KOOIvtdZw(corner) - 0.5 * steel.C0V9lycRT[stirrups.B5slReK6K].uthmeKAct;
@@ -398,13 +398,13 @@ namespace SectionDesign
             // first point lies one segment before angle 0.
             double[] points = new double[3 * (segmentCount + extraCount + (hasExtra ? 1 : 0))];
 
-            double radius = geometry.PjB0AYhrQ;
+            double radius = geometry.R;
             double angle = 2 * Math.PI / segmentCount;
             int step = hasExtra ? -1 : 0;
 
             for (int i = 0; i < segmentCount + extraCount + (hasExtra ? 1 : 0); i++)
             {
-                vectorHelper.IhYRa8S3D(points, i + 1, vectorHelper.Q3CK0uhJv(geometry.nPpZhkwOc, 1) + radius * Math.Cos(-step * angle), vectorHelper.KOOIvtdZw(geometry.nPpZhkwOc, 1) + radius * Math.Sin(-step * angle), vectorHelper.odo7ROFPX(geometry.nPpZhkwOc, 1));
+                vectorHelper.IhYRa8S3D(points, i + 1, vectorHelper.Q3CK0uhJv(geometry.c_K, 1) + radius * Math.Cos(-step * angle), vectorHelper.KOOIvtdZw(geometry.c_K, 1) + radius * Math.Sin(-step * angle), vectorHelper.odo7ROFPX(geometry.c_K, 1));
                 step++;
             }
 
@@ -428,10 +428,10 @@ namespace SectionDesign
             double diameter = steel.C0V9lycRT[dowels.yv].uthmeKAct;
             // A positive SH9K7OeWd sets the dowel top above the surface. Otherwise the top is
             // d3puVb0Tk below it.
-            double top = vectorHelper.odo7ROFPX(geometry.SH9K7OeWd, 1) + (dowels.SH9K7OeWd > 0 ? dowels.SH9K7OeWd : -dowels.d3puVb0Tk);
+            double top = vectorHelper.odo7ROFPX(geometry.c_C, 1) + (dowels.SH9K7OeWd > 0 ? dowels.SH9K7OeWd : -dowels.d3puVb0Tk);
             // The bottom sits above the lower bar layers: cover plus both bar diameters plus half
             // the dowel diameter, so the dowel centre line clears them.
-            double bottom = vectorHelper.odo7ROFPX(geometry.os, 1) + bars.Variance + steel.C0V9lycRT[bars.Version].uthmeKAct + steel.C0V9lycRT[bars.Capacity].uthmeKAct + 0.5 * diameter;
+            double bottom = vectorHelper.odo7ROFPX(geometry.c_F, 1) + bars.Variance + steel.C0V9lycRT[bars.Version].uthmeKAct + steel.C0V9lycRT[bars.Capacity].uthmeKAct + 0.5 * diameter;
 
             switch (dowels.B5slReK6K)
             {
@@ -456,13 +456,13 @@ namespace SectionDesign
             NodeData profile;
             int[] counts;
 
-            if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+            if (geometry.Column_Type == GeometryShape.Circular)
             {
                 axis = new double[] { 1, 0, 0 };
                 // Circular footings take a separate path: dowels are spread round the circle by
                 // count yw, with no per-edge counts and no offset compensation. The base
                 // directions are copied before returning.
-                curveSolver.tUM9RUK83(ref positions, ref directions, vectorHelper.pb2tPl0tx(geometry.nPpZhkwOc, 1), axis, geometry.PjB0AYhrQ, stirrups.C0V9lycRT ? result.hHBYPf0Wp.GxOxaew90 + result.hHBYPf0Wp.fd : dowels.d3puVb0Tk, dowels.yw, steel.C0V9lycRT[dowels.yv].uthmeKAct, true);
+                curveSolver.tUM9RUK83(ref positions, ref directions, vectorHelper.pb2tPl0tx(geometry.c_K, 1), axis, geometry.R, stirrups.C0V9lycRT ? result.hHBYPf0Wp.GxOxaew90 + result.hHBYPf0Wp.fd : dowels.d3puVb0Tk, dowels.yw, steel.C0V9lycRT[dowels.yv].uthmeKAct, true);
                 baseDirections = new double[directions.Length];
                 directions.CopyTo(baseDirections, 0);
                 return;
@@ -470,7 +470,7 @@ namespace SectionDesign
 
             if (!stirrups.C0V9lycRT)
             {
-                profile = new ProfileBuilder(geometry.nPpZhkwOc, geometry.nPpZhkwOc.Length / 3, true, 0, "", dowels.d3puVb0Tk, 0, 0, 0, 0, 0).pl();
+                profile = new ProfileBuilder(geometry.c_K, geometry.c_K.Length / 3, true, 0, "", dowels.d3puVb0Tk, 0, 0, 0, 0, 0).pl();
             }
             else
             {
@@ -498,7 +498,7 @@ namespace SectionDesign
 
         private void CompensateOffsets(ref double[] directions)
         {
-            if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+            if (geometry.Column_Type == GeometryShape.Circular)
             {
                 return;
             }
@@ -510,7 +510,7 @@ namespace SectionDesign
             // Each pass covers two edges, so edge rises by 2. Corner dowels are shared by
             // neighbouring edges, so position advances by the count minus one. With yw = 4 and
             // RPpsQsEJ4 = 3, positions 1, 4, 6, 9 are overwritten.
-            while (edge < geometry.nPpZhkwOc.Length / 3)
+            while (edge < geometry.c_K.Length / 3)
             {
                 double[] edgeVector = GetEdgeVector(edge++ + 1);
                 double[] offset;
@@ -792,7 +792,7 @@ namespace SectionDesign
 
         private bool IsFirstEdgeShorter()
         {
-            if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+            if (geometry.Column_Type == GeometryShape.Circular)
             {
                 return false;
             }
@@ -805,12 +805,12 @@ namespace SectionDesign
         {
             // Edges are 1-based. The last edge closes back to point 1, and an index past the point
             // count gives null.
-            if (index > geometry.nPpZhkwOc.Length / 3)
+            if (index > geometry.c_K.Length / 3)
             {
                 return null;
             }
 
-            return vectorMath.OF5eBSeCV(vectorHelper.pb2tPl0tx(geometry.nPpZhkwOc, index), vectorHelper.pb2tPl0tx(geometry.nPpZhkwOc, (index == geometry.nPpZhkwOc.Length / 3 ? 1 : index + 1)));
+            return vectorMath.OF5eBSeCV(vectorHelper.pb2tPl0tx(geometry.c_K, index), vectorHelper.pb2tPl0tx(geometry.c_K, (index == geometry.c_K.Length / 3 ? 1 : index + 1)));
         }
         #endregion
     }
