@@ -211,11 +211,11 @@ namespace RebarDrawing
 		{
 			int steps = 10;
 			progress = progressBar;
-			if (stirrupParams.C0V9lycRT)
+			if (stirrupParams.Closed)
 			{
 				steps += 2;
 			}
-			if (dowelParams.C0V9lycRT)
+			if (dowelParams.FullLength)
 			{
 				steps += 2;
 			}
@@ -324,7 +324,7 @@ namespace RebarDrawing
 			int lastPosition = 0;
 			if (drawReinforcement)
 			{
-				if (stirrupParams.C0V9lycRT)
+				if (stirrupParams.Closed)
 				{
 					ReportStep(2);
 					CreateStirrup();
@@ -336,7 +336,7 @@ namespace RebarDrawing
 				ReportStep(6);
 				CreateMainBarZones();
 				CreateMainBarPoints();
-				if (dowelParams.C0V9lycRT)
+				if (dowelParams.FullLength)
 				{
 					ReportStep(5);
 					CreateDowelBars();
@@ -986,7 +986,7 @@ namespace RebarDrawing
 
 		private void CreateDowelDistributions()
 		{
-			DowelLayoutKind layout = dowelParams.B5slReK6K;
+			DowelLayoutKind layout = dowelParams.Layout;
 			if (layout == DowelLayoutKind.UShaped)
 			{
 				DistributeUShapedDowels();
@@ -1019,7 +1019,7 @@ namespace RebarDrawing
 
 		private void CreateDowelBars()
 		{
-			DowelLayoutKind layout = dowelParams.B5slReK6K;
+			DowelLayoutKind layout = dowelParams.Layout;
 			if (layout == DowelLayoutKind.UShaped)
 			{
 				CreateUShapedDowelBars();
@@ -1047,7 +1047,7 @@ namespace RebarDrawing
 			dowelBars = new RCADRnfBar[4];
 			for (int j = 0; j < dowelBars.Length; j++)
 			{
-				if (dowelParams.B5slReK6K == DowelLayoutKind.HookedOutward)
+				if (dowelParams.Layout == DowelLayoutKind.HookedOutward)
 				{
 					if (j % 2 == 0)
 					{
@@ -1109,7 +1109,7 @@ namespace RebarDrawing
 					// Even bars bend their foot to the left and odd bars to the right; inward
 					// hooks flip both directions.
 					RCADVector footDirection = new RCADVector((j % 2 == 0) ? (-1) : 1, 0.0, 0.0);
-					if (dowelParams.B5slReK6K == DowelLayoutKind.HookedInward)
+					if (dowelParams.Layout == DowelLayoutKind.HookedInward)
 					{
 						footDirection = -footDirection;
 					}
@@ -1119,7 +1119,7 @@ namespace RebarDrawing
 				// Bars 0 and 1 lie at the minimum and maximum X of the dowels in section 1; bars 2
 				// and 3 lie at the Y extremes, mirrored as in section 2.
 				barPoints += ((j < 2) ? section1Origin : section2Origin);
-				if (dowelParams.B5slReK6K == DowelLayoutKind.HookedInward && j % 2 == 0)
+				if (dowelParams.Layout == DowelLayoutKind.HookedInward && j % 2 == 0)
 				{
 					barPoints.Reverse();
 				}
@@ -1249,7 +1249,7 @@ namespace RebarDrawing
 
 		private void CreateStirrup()
 		{
-			if (!stirrupParams.C0V9lycRT)
+			if (!stirrupParams.Closed)
 			{
 				return;
 			}
@@ -1361,7 +1361,7 @@ namespace RebarDrawing
 					parameters.Clear();
 					// Hooked dowels have a single point distribution tied to dowelBars[1];
 					// U-shaped dowels have one distribution per bar.
-					int barIndex = (dowelParams.B5slReK6K == DowelLayoutKind.UShaped) ? j : 1;
+					int barIndex = (dowelParams.Layout == DowelLayoutKind.UShaped) ? j : 1;
 					parameters.Add("ID", (int)dowelBars[barIndex].ID);
 					// Position keys come from DescribeDowelBars, where the second key is spelled
 					// "DOWE_2"; both places must keep the same spelling or the lookup returns null
@@ -1596,7 +1596,7 @@ namespace RebarDrawing
 			RCADPoint firstCenter = null;
 			RCADPoint secondCenter = null;
 			bool inOrder = true;
-			if (dowelParams.B5slReK6K == DowelLayoutKind.UShaped)
+			if (dowelParams.Layout == DowelLayoutKind.UShaped)
 			{
 				firstCenter = new RCADPoint(dowelPointDistributions[0].Points.Min.X + 0.5 * dowelPointDistributions[0].Points.LenX, dowelPointDistributions[0].Points.Min.Y + 0.5 * dowelPointDistributions[0].Points.LenY);
 				secondCenter = new RCADPoint(dowelPointDistributions[1].Points.Min.X + 0.5 * dowelPointDistributions[1].Points.LenX, dowelPointDistributions[1].Points.Min.Y + 0.5 * dowelPointDistributions[1].Points.LenY);
@@ -1609,12 +1609,12 @@ namespace RebarDrawing
 			{
 				// With U-shaped dowels the two distributions are described left to right, so the
 				// order is swapped when the second group lies to the right of the first.
-				int index = (dowelParams.B5slReK6K == DowelLayoutKind.UShaped) ? (inOrder ? i : (dowelPointDistributions.Length - 1 - i)) : i;
+				int index = (dowelParams.Layout == DowelLayoutKind.UShaped) ? (inOrder ? i : (dowelPointDistributions.Length - 1 - i)) : i;
 				SortedList parameters = new SortedList();
 				parameters.Add("ID", dowelPointDistributions[index].ID);
 				parameters.Add("PLACEMENT", ESide.BOTTOM_RIGHT);
 				parameters.Add("BENDING", rcadSystem.Tool.OnScreenLen(screenUnit));
-				if (dowelParams.B5slReK6K == DowelLayoutKind.UShaped)
+				if (dowelParams.Layout == DowelLayoutKind.UShaped)
 				{
 					RCADPoint center = (i == 0 && inOrder) || (i == 1 && !inOrder) ? firstCenter : secondCenter;
 					parameters.Add("ARROWPOINTS", new int[2]
@@ -1648,7 +1648,7 @@ namespace RebarDrawing
 			{
 				return position;
 			}
-			for (int i = 0; i < ((dowelParams.B5slReK6K == DowelLayoutKind.UShaped) ? dowelBars.Length : 1); i++)
+			for (int i = 0; i < ((dowelParams.Layout == DowelLayoutKind.UShaped) ? dowelBars.Length : 1); i++)
 			{
 				SortedList parameters = new SortedList();
 				parameters.Add("PLACEMENT", ESide.TOP_RIGHT);
@@ -1659,7 +1659,7 @@ namespace RebarDrawing
 				parameters.Add("BARNUMHAVE", true);
 				parameters.Add("SEGMENTNUMBER", 0);
 				parameters.Add("SEGMENTPOSITION", 0.05);
-				int barIndex = (dowelParams.B5slReK6K == DowelLayoutKind.UShaped) ? i : 1;
+				int barIndex = (dowelParams.Layout == DowelLayoutKind.UShaped) ? i : 1;
 				parameters.Add("ID", dowelBars[barIndex].ID);
 				parameters.Add("POSITIONNUMBER", position);
 				string viewName = rcadSystem.Trash.jd1VNrgqp(dowelBars[barIndex].ID);

@@ -202,70 +202,70 @@ namespace SectionDesign
         }
         private void CreateFirstSideBars()
         {
-            double offset = bars.Maximum + 0.5 * steel.C0V9lycRT[bars.Version].uthmeKAct;
+            double offset = bars.Maximum + 0.5 * steel.array[bars.Version].uthmeKAct;
             double elevation;
             int steelIndex;
 
             // The extra offset is added only when the steel entry has a non-zero AZAKwkDxo or
             // MeqLAkYCL.
-            if (steel.C0V9lycRT[bars.Capacity].AZAKwkDxo != 0 || steel.C0V9lycRT[bars.Capacity].MeqLAkYCL != 0)
+            if (steel.array[bars.Capacity].AZAKwkDxo != 0 || steel.array[bars.Capacity].MeqLAkYCL != 0)
             {
                 steelIndex = bars.Capacity;
-                offset += steel.C0V9lycRT[steelIndex].uthmeKAct + 0.5 * steel.C0V9lycRT[steelIndex].p8tj2Xqte;
+                offset += steel.array[steelIndex].uthmeKAct + 0.5 * steel.array[steelIndex].p8tj2Xqte;
             }
 
             // CreateBarSpline must fill slot i before CreateEdgeBar(i), which reads its direction
             // and its first spline point.
             CreateBarSpline(0, bars.Level, offset, bars.Ratio); // Prostřed vrchní
 
-            offset = bars.Variance + steel.C0V9lycRT[bars.Version].uthmeKAct / 2d;
+            offset = bars.Variance + steel.array[bars.Version].uthmeKAct / 2d;
             elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + offset;
             CreateEdgeBar(0, bars.Level - 1, bars.Version, bars.Total, new double[] { 0, 0, 1 }, elevation); // Vrchní levá
 
-            offset = bars.Total + 0.5 * steel.C0V9lycRT[bars.Capacity].uthmeKAct;
+            offset = bars.Total + 0.5 * steel.array[bars.Capacity].uthmeKAct;
 
-            if (steel.C0V9lycRT[bars.Version].AZAKwkDxo != 0 || steel.C0V9lycRT[bars.Version].MeqLAkYCL != 0)
+            if (steel.array[bars.Version].AZAKwkDxo != 0 || steel.array[bars.Version].MeqLAkYCL != 0)
             {
                 steelIndex = bars.Version;
-                offset += steel.C0V9lycRT[steelIndex].uthmeKAct + 0.5 * steel.C0V9lycRT[steelIndex].p8tj2Xqte;
+                offset += steel.array[steelIndex].uthmeKAct + 0.5 * steel.array[steelIndex].p8tj2Xqte;
             }
 
             CreateBarSpline(1, bars.Level + 1, offset, bars.Minimum); // Prostřed spodní
 
-            offset = bars.Variance + steel.C0V9lycRT[bars.Capacity].uthmeKAct / 2d;
-            elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + offset + steel.C0V9lycRT[bars.Version].uthmeKAct;
+            offset = bars.Variance + steel.array[bars.Capacity].uthmeKAct / 2d;
+            elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + offset + steel.array[bars.Version].uthmeKAct;
             CreateEdgeBar(1, bars.Level, bars.Capacity, bars.Maximum, new double[] { 0, 0, 1 }, elevation); // Spodní levá
         }
         private void CreateSecondSideBars()
         {
-            double offset = bars.Mean + 0.5 * steel.C0V9lycRT[bars.Index].uthmeKAct;
+            double offset = bars.Mean + 0.5 * steel.array[bars.Index].uthmeKAct;
             double elevation;
             int steelIndex;
 
-            if (steel.C0V9lycRT[bars.Rank].AZAKwkDxo != 0 || steel.C0V9lycRT[bars.Rank].MeqLAkYCL != 0)
+            if (steel.array[bars.Rank].AZAKwkDxo != 0 || steel.array[bars.Rank].MeqLAkYCL != 0)
             {
                 steelIndex = bars.Rank;
-                offset += steel.C0V9lycRT[steelIndex].uthmeKAct + 0.5 * steel.C0V9lycRT[steelIndex].p8tj2Xqte;
+                offset += steel.array[steelIndex].uthmeKAct + 0.5 * steel.array[steelIndex].p8tj2Xqte;
             }
 
             CreateBarSpline(2, bars.Count, offset, bars.Weight); // Prostřed vrchní
 
-            offset = bars.Threshold + steel.C0V9lycRT[bars.Index].uthmeKAct / 2d;
+            offset = bars.Threshold + steel.array[bars.Index].uthmeKAct / 2d;
             elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + geometry.H - offset;
             CreateEdgeBar(2, bars.Count - 1, bars.Index, bars.Offset, new double[] { 0, 0, -1 }, elevation); // Vrchní pravá
 
-            offset = bars.Offset + 0.5 * steel.C0V9lycRT[bars.Rank].uthmeKAct;
+            offset = bars.Offset + 0.5 * steel.array[bars.Rank].uthmeKAct;
 
-            if (steel.C0V9lycRT[bars.Index].AZAKwkDxo != 0 || steel.C0V9lycRT[bars.Index].MeqLAkYCL != 0)
+            if (steel.array[bars.Index].AZAKwkDxo != 0 || steel.array[bars.Index].MeqLAkYCL != 0)
             {
                 steelIndex = bars.Index;
-                offset += steel.C0V9lycRT[steelIndex].uthmeKAct + 0.5 * steel.C0V9lycRT[steelIndex].p8tj2Xqte;
+                offset += steel.array[steelIndex].uthmeKAct + 0.5 * steel.array[steelIndex].p8tj2Xqte;
             }
 
             CreateBarSpline(3, bars.Count + 1, offset, bars.Scale); // Prostřed spodní
 
-            offset = bars.Threshold + steel.C0V9lycRT[bars.Rank].uthmeKAct / 2d;
-            elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + geometry.H - offset - steel.C0V9lycRT[bars.Index].uthmeKAct;
+            offset = bars.Threshold + steel.array[bars.Rank].uthmeKAct / 2d;
+            elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + geometry.H - offset - steel.array[bars.Index].uthmeKAct;
             CreateEdgeBar(3, bars.Count, bars.Rank, bars.Mean, new double[] { 0, 0, -1 }, elevation); // Spodní pravá
         }
         private void CreateEdgeBar(int barIndex, int startPoint, int steelIndex, double shift, double[] direction, double elevation)
@@ -300,7 +300,7 @@ namespace SectionDesign
                 vectorHelper.OF5eBSeCV(points, end + 1, point, 1);
             }
 
-            segment = new SectionSegment(points, direction, 2, steel.C0V9lycRT[steelIndex].AZAKwkDxo, steel.C0V9lycRT[steelIndex].MeqLAkYCL, steel.C0V9lycRT[steelIndex].uthmeKAct, steel.C0V9lycRT[steelIndex].Ju59nV1o6, steel.C0V9lycRT[steelIndex].kqPRvLvGl, steel.C0V9lycRT[steelIndex].p8tj2Xqte, steelIndex);
+            segment = new SectionSegment(points, direction, 2, steel.array[steelIndex].AZAKwkDxo, steel.array[steelIndex].MeqLAkYCL, steel.array[steelIndex].uthmeKAct, steel.array[steelIndex].Ju59nV1o6, steel.array[steelIndex].kqPRvLvGl, steel.array[steelIndex].p8tj2Xqte, steelIndex);
             result.B5slReK6K[barIndex] = segment.tUM9RUK83();
             result.iq[barIndex] = steelIndex;
         }
@@ -319,7 +319,7 @@ namespace SectionDesign
         #region Výroba STŘMÍNKŮ
         private void CreateStirrups()
         {
-            if (!stirrups.C0V9lycRT)
+            if (!stirrups.Closed)
             {
                 return;
             }
@@ -328,11 +328,11 @@ namespace SectionDesign
 
             // With dowels, cover is raised so that the stirrup clears them: at least d3puVb0Tk
             // minus the stirrup diameter.
-            double cover = stirrups.nw;
+            double cover = stirrups.Edge;
 
-            if (dowels.C0V9lycRT)
+            if (dowels.FullLength)
             {
-                cover = Math.Max(cover, dowels.d3puVb0Tk - steel.C0V9lycRT[stirrups.B5slReK6K].uthmeKAct);
+                cover = Math.Max(cover, dowels.EdgeDistance - steel.array[stirrups.BarNumber].uthmeKAct);
             }
 
             double[] contour = null;
@@ -357,10 +357,10 @@ namespace SectionDesign
                 pointCount = contour.Length / 3;
             }
 
-            ProfileBuilder profile = new ProfileBuilder(contour, pointCount, !open, steel.C0V9lycRT[stirrups.B5slReK6K].uthmeKAct, steel.C0V9lycRT[stirrups.B5slReK6K].Ju59nV1o6, cover, steel.C0V9lycRT[stirrups.B5slReK6K].kqPRvLvGl, steel.C0V9lycRT[stirrups.B5slReK6K].p8tj2Xqte, steel.C0V9lycRT[stirrups.B5slReK6K].AZAKwkDxo, steel.C0V9lycRT[stirrups.B5slReK6K].MeqLAkYCL, stirrups.B5slReK6K);
+            ProfileBuilder profile = new ProfileBuilder(contour, pointCount, !open, steel.array[stirrups.BarNumber].uthmeKAct, steel.array[stirrups.BarNumber].Ju59nV1o6, cover, steel.array[stirrups.BarNumber].kqPRvLvGl, steel.array[stirrups.BarNumber].p8tj2Xqte, steel.array[stirrups.BarNumber].AZAKwkDxo, steel.array[stirrups.BarNumber].MeqLAkYCL, stirrups.BarNumber);
 
             result.hHBYPf0Wp = profile.pl();
-            result.ir = stirrups.B5slReK6K;
+            result.ir = stirrups.BarNumber;
             result.nPpZhkwOc = 1;
         }
         private void CreateStirrupSpacing()
@@ -368,27 +368,27 @@ namespace SectionDesign
             double[] corner = vectorMath.OF5eBSeCV(new double[] { vectorHelper.Q3CK0uhJv(geometry.c_F, 1), vectorHelper.KOOIvtdZw(geometry.c_F, 1), vectorHelper.odo7ROFPX(geometry.c_C, 1) }, vectorHelper.pb2tPl0tx(geometry.c_F, 1));
             result.it = vectorMath.Q3CK0uhJv(corner);
 
-            double length = vectorMath.KOOIvtdZw(corner) - 0.5 * steel.C0V9lycRT[stirrups.B5slReK6K].uthmeKAct;
+            double length = vectorMath.KOOIvtdZw(corner) - 0.5 * steel.array[stirrups.BarNumber].uthmeKAct;
 
-            length -= vectorHelper.tUM9RUK83(bars.Variance + steel.C0V9lycRT[bars.Version].uthmeKAct + steel.C0V9lycRT[bars.Capacity].uthmeKAct, stirrups.nw);
+            length -= vectorHelper.tUM9RUK83(bars.Variance + steel.array[bars.Version].uthmeKAct + steel.array[bars.Capacity].uthmeKAct, stirrups.Edge);
 
-            if (dowels.C0V9lycRT && dowels.hHBYPf0Wp > 0)
+            if (dowels.FullLength && dowels.AnchorLength > 0)
             {
                 // Hooked dowels shorten the stirrup zone by one dowel diameter plus half of
                 // kqPRvLvGl.
-                length -= steel.C0V9lycRT[dowels.yv].uthmeKAct + 0.5 * steel.C0V9lycRT[dowels.yv].kqPRvLvGl;
+                length -= steel.array[dowels.BarNumber].uthmeKAct + 0.5 * steel.array[dowels.BarNumber].kqPRvLvGl;
             }
 
-            double start = stirrups.nw + 0.5 * steel.C0V9lycRT[stirrups.B5slReK6K].uthmeKAct;
+            double start = stirrups.Edge + 0.5 * steel.array[stirrups.BarNumber].uthmeKAct;
 
             if (bars.IsActive)
             {
                 // With the second side active, stirrups start no lower than that side's cover plus
                 // its two bar diameters.
-                start = Math.Max(start, bars.Threshold + steel.C0V9lycRT[bars.Index].uthmeKAct + steel.C0V9lycRT[bars.Rank].uthmeKAct + 0.5 * steel.C0V9lycRT[stirrups.B5slReK6K].uthmeKAct);
+                start = Math.Max(start, bars.Threshold + steel.array[bars.Index].uthmeKAct + steel.array[bars.Rank].uthmeKAct + 0.5 * steel.array[stirrups.BarNumber].uthmeKAct);
             }
 
-            spline = new Spline(length - start, stirrups.d3puVb0Tk, 0d, 0d, 1, start);
+            spline = new Spline(length - start, stirrups.Spacing, 0d, 0d, 1, start);
             result.RPpsQsEJ4 = spline.odo7ROFPX();
         }
         private double[] CreateCirclePoints(int segmentCount, int extraCount)
@@ -415,7 +415,7 @@ namespace SectionDesign
         #region Výroba TRNŮ
         private void CreateDowels()
         {
-            if (!dowels.C0V9lycRT)
+            if (!dowels.FullLength)
             {
                 return;
             }
@@ -425,15 +425,15 @@ namespace SectionDesign
             double[] baseDirections = null;
             ComputeDowelPositions(ref positions, ref directions, ref baseDirections);
 
-            double diameter = steel.C0V9lycRT[dowels.yv].uthmeKAct;
+            double diameter = steel.array[dowels.BarNumber].uthmeKAct;
             // A positive SH9K7OeWd sets the dowel top above the surface. Otherwise the top is
             // d3puVb0Tk below it.
-            double top = vectorHelper.odo7ROFPX(geometry.c_C, 1) + (dowels.SH9K7OeWd > 0 ? dowels.SH9K7OeWd : -dowels.d3puVb0Tk);
+            double top = vectorHelper.odo7ROFPX(geometry.c_C, 1) + (dowels.Length > 0 ? dowels.Length : -dowels.EdgeDistance);
             // The bottom sits above the lower bar layers: cover plus both bar diameters plus half
             // the dowel diameter, so the dowel centre line clears them.
-            double bottom = vectorHelper.odo7ROFPX(geometry.c_F, 1) + bars.Variance + steel.C0V9lycRT[bars.Version].uthmeKAct + steel.C0V9lycRT[bars.Capacity].uthmeKAct + 0.5 * diameter;
+            double bottom = vectorHelper.odo7ROFPX(geometry.c_F, 1) + bars.Variance + steel.array[bars.Version].uthmeKAct + steel.array[bars.Capacity].uthmeKAct + 0.5 * diameter;
 
-            switch (dowels.B5slReK6K)
+            switch (dowels.Layout)
             {
                 case DowelLayoutKind.HookedInward:
                     CreateSingleDowels(positions, directions, baseDirections, bottom, top);
@@ -448,7 +448,7 @@ namespace SectionDesign
                     break;
             }
 
-            result.gxVrBeIco = dowels.yv;
+            result.gxVrBeIco = dowels.BarNumber;
         }
         private void ComputeDowelPositions(ref double[] positions, ref double[] directions, ref double[] baseDirections)
         {
@@ -462,15 +462,15 @@ namespace SectionDesign
                 // Circular footings take a separate path: dowels are spread round the circle by
                 // count yw, with no per-edge counts and no offset compensation. The base
                 // directions are copied before returning.
-                curveSolver.tUM9RUK83(ref positions, ref directions, vectorHelper.pb2tPl0tx(geometry.c_K, 1), axis, geometry.R, stirrups.C0V9lycRT ? result.hHBYPf0Wp.GxOxaew90 + result.hHBYPf0Wp.fd : dowels.d3puVb0Tk, dowels.yw, steel.C0V9lycRT[dowels.yv].uthmeKAct, true);
+                curveSolver.tUM9RUK83(ref positions, ref directions, vectorHelper.pb2tPl0tx(geometry.c_K, 1), axis, geometry.R, stirrups.Closed ? result.hHBYPf0Wp.GxOxaew90 + result.hHBYPf0Wp.fd : dowels.EdgeDistance, dowels.LayerCount, steel.array[dowels.BarNumber].uthmeKAct, true);
                 baseDirections = new double[directions.Length];
                 directions.CopyTo(baseDirections, 0);
                 return;
             }
 
-            if (!stirrups.C0V9lycRT)
+            if (!stirrups.Closed)
             {
-                profile = new ProfileBuilder(geometry.c_K, geometry.c_K.Length / 3, true, 0, "", dowels.d3puVb0Tk, 0, 0, 0, 0, 0).pl();
+                profile = new ProfileBuilder(geometry.c_K, geometry.c_K.Length / 3, true, 0, "", dowels.EdgeDistance, 0, 0, 0, 0, 0).pl();
             }
             else
             {
@@ -482,11 +482,11 @@ namespace SectionDesign
 
             for (int i = 0; i < counts.Length;)
             {
-                counts[i++] = dowels.yw;
-                counts[i++] = dowels.RPpsQsEJ4;
+                counts[i++] = dowels.LayerCount;
+                counts[i++] = dowels.BarCount;
             }
 
-            curveSolver.Q3CK0uhJv(ref positions, ref directions, profile, counts, steel.C0V9lycRT[dowels.yv].uthmeKAct);
+            curveSolver.Q3CK0uhJv(ref positions, ref directions, profile, counts, steel.array[dowels.BarNumber].uthmeKAct);
 
             // The base directions are copied before CompensateOffsets changes directions in place,
             // so each dowel keeps both its original and its adjusted direction.
@@ -527,7 +527,7 @@ namespace SectionDesign
                 }
 
                 vectorHelper.OF5eBSeCV(directions, position, offset, 1);
-                position += dowels.yw - 1;
+                position += dowels.LayerCount - 1;
 
                 edgeVector = GetEdgeVector(edge++ + 1);
 
@@ -541,7 +541,7 @@ namespace SectionDesign
                 }
 
                 vectorHelper.OF5eBSeCV(directions, position, offset, 1);
-                position += dowels.RPpsQsEJ4 - 1;
+                position += dowels.BarCount - 1;
             }
         }
 
@@ -550,7 +550,7 @@ namespace SectionDesign
             int count = positions.Length / 3;
             // A hook adds a third point, reached from the bottom against the dowel direction by
             // the hook length. Hooked dowels use global Z as their axis.
-            bool hooked = dowels.hHBYPf0Wp > 0;
+            bool hooked = dowels.AnchorLength > 0;
             double[] up = new double[] { 0, 0, 1 }; // Lokální osa Z u trnů je v globálním Z
             double[] points;
             double[] direction;
@@ -577,11 +577,11 @@ namespace SectionDesign
                 vectorHelper.IhYRa8S3D(points, 2, x, y, bottom);
                 if (hooked)
                 {
-                    vectorHelper.OF5eBSeCV(points, 3, vectorMath.pb2tPl0tx(vectorHelper.pb2tPl0tx(points, 2), vectorMath.afWMZCY1G(direction, -dowels.hHBYPf0Wp)), 1);
+                    vectorHelper.OF5eBSeCV(points, 3, vectorMath.pb2tPl0tx(vectorHelper.pb2tPl0tx(points, 2), vectorMath.afWMZCY1G(direction, -dowels.AnchorLength)), 1);
                 }
                 #endregion
 
-                segment = new SectionSegment(points, baseDirection, direction, axis, hooked ? 3 : 2, steel.C0V9lycRT[dowels.yv].AZAKwkDxo, steel.C0V9lycRT[dowels.yv].MeqLAkYCL, steel.C0V9lycRT[dowels.yv].uthmeKAct, steel.C0V9lycRT[dowels.yv].Ju59nV1o6, steel.C0V9lycRT[dowels.yv].kqPRvLvGl, steel.C0V9lycRT[dowels.yv].p8tj2Xqte, dowels.yv);
+                segment = new SectionSegment(points, baseDirection, direction, axis, hooked ? 3 : 2, steel.array[dowels.BarNumber].AZAKwkDxo, steel.array[dowels.BarNumber].MeqLAkYCL, steel.array[dowels.BarNumber].uthmeKAct, steel.array[dowels.BarNumber].Ju59nV1o6, steel.array[dowels.BarNumber].kqPRvLvGl, steel.array[dowels.BarNumber].p8tj2Xqte, dowels.BarNumber);
                 result.iu[index] = segment.tUM9RUK83();
             }
         }
@@ -589,7 +589,7 @@ namespace SectionDesign
         {
             int count = positions.Length / 3;
             int pointIndex;
-            bool hooked = dowels.hHBYPf0Wp > 0;
+            bool hooked = dowels.AnchorLength > 0;
             bool skip, shifted;
             double[] up = new double[] { 0, 0, 1 }; // Lokální osa Z u trnů je v globálním Z
             double[] points;
@@ -641,23 +641,23 @@ namespace SectionDesign
 
                     if (hooked)
                     {
-                        RotatePairDirections(xs, ys, ref pairDirections, dowels.hHBYPf0Wp, steel.C0V9lycRT[dowels.yv].uthmeKAct);
+                        RotatePairDirections(xs, ys, ref pairDirections, dowels.AnchorLength, steel.array[dowels.BarNumber].uthmeKAct);
                     }
 
                     for (int j = 0; j < 2; ++j)
                     {
                         pointIndex = j == 0 ? index : partner;
                         vectorHelper.IhYRa8S3D(points, 1, xs[j], ys[j], top);
-                        vectorHelper.IhYRa8S3D(points, 2, xs[j], ys[j], bottom + (shifted ? steel.C0V9lycRT[dowels.yv].uthmeKAct : 0));
+                        vectorHelper.IhYRa8S3D(points, 2, xs[j], ys[j], bottom + (shifted ? steel.array[dowels.BarNumber].uthmeKAct : 0));
 
                         if (hooked)
                         {
                             // Paired hooks point along their (possibly rotated) direction, the
                             // opposite sign to single dowels.
-                            vectorHelper.OF5eBSeCV(points, 3, vectorMath.pb2tPl0tx(vectorHelper.pb2tPl0tx(points, 2), vectorMath.afWMZCY1G(pairDirections[j], dowels.hHBYPf0Wp)), 1);
+                            vectorHelper.OF5eBSeCV(points, 3, vectorMath.pb2tPl0tx(vectorHelper.pb2tPl0tx(points, 2), vectorMath.afWMZCY1G(pairDirections[j], dowels.AnchorLength)), 1);
                         }
 
-                        segment = new SectionSegment(points, pairBaseDirections[j], pairDirections[j], pairAxes[j], hooked ? 3 : 2, steel.C0V9lycRT[dowels.yv].AZAKwkDxo, steel.C0V9lycRT[dowels.yv].MeqLAkYCL, steel.C0V9lycRT[dowels.yv].uthmeKAct, steel.C0V9lycRT[dowels.yv].Ju59nV1o6, steel.C0V9lycRT[dowels.yv].kqPRvLvGl, steel.C0V9lycRT[dowels.yv].p8tj2Xqte, dowels.yv);
+                        segment = new SectionSegment(points, pairBaseDirections[j], pairDirections[j], pairAxes[j], hooked ? 3 : 2, steel.array[dowels.BarNumber].AZAKwkDxo, steel.array[dowels.BarNumber].MeqLAkYCL, steel.array[dowels.BarNumber].uthmeKAct, steel.array[dowels.BarNumber].Ju59nV1o6, steel.array[dowels.BarNumber].kqPRvLvGl, steel.array[dowels.BarNumber].p8tj2Xqte, dowels.BarNumber);
                         // Positions are 1-based, so the slot is pointIndex - 1. Each pass fills
                         // both the bar and its partner.
                         result.iu[pointIndex - 1] = segment.tUM9RUK83();
@@ -722,7 +722,7 @@ namespace SectionDesign
                     // Four corners: down at the first position, across at the partner's bottom
                     // elevation, and up to top again.
                     vectorHelper.IhYRa8S3D(points, 1, x1, y1, top);
-                    vectorHelper.IhYRa8S3D(points, 2, x1, y1, bottom + (shifted ? steel.C0V9lycRT[dowels.yv].uthmeKAct : 0));
+                    vectorHelper.IhYRa8S3D(points, 2, x1, y1, bottom + (shifted ? steel.array[dowels.BarNumber].uthmeKAct : 0));
 
                     // The partner's bottom reuses point 2's height, so a shifted loop stays level.
                     vectorHelper.IhYRa8S3D(points, 3, x2, y2, vectorHelper.odo7ROFPX(points, 2));
@@ -733,7 +733,7 @@ namespace SectionDesign
                     vectorHelper.OF5eBSeCV(loopDirections, 1, baseDirections, index);
                     vectorHelper.OF5eBSeCV(loopDirections, 2, baseDirections, partner);
 
-                    segment = new SectionSegment(points, loopDirections, vectorHelper.pb2tPl0tx(directions, index), vectorHelper.pb2tPl0tx(directions, partner), 4, steel.C0V9lycRT[dowels.yv].AZAKwkDxo, steel.C0V9lycRT[dowels.yv].MeqLAkYCL, steel.C0V9lycRT[dowels.yv].uthmeKAct, steel.C0V9lycRT[dowels.yv].Ju59nV1o6, steel.C0V9lycRT[dowels.yv].kqPRvLvGl, steel.C0V9lycRT[dowels.yv].p8tj2Xqte, dowels.yv);
+                    segment = new SectionSegment(points, loopDirections, vectorHelper.pb2tPl0tx(directions, index), vectorHelper.pb2tPl0tx(directions, partner), 4, steel.array[dowels.BarNumber].AZAKwkDxo, steel.array[dowels.BarNumber].MeqLAkYCL, steel.array[dowels.BarNumber].uthmeKAct, steel.array[dowels.BarNumber].Ju59nV1o6, steel.array[dowels.BarNumber].kqPRvLvGl, steel.array[dowels.BarNumber].p8tj2Xqte, dowels.BarNumber);
                     result.iu[loop] = segment.tUM9RUK83();
                     #endregion
                 }
@@ -753,29 +753,29 @@ namespace SectionDesign
             // Index of the last dowel round a four-edge outline whose corners are shared. With yw
             // = 4 and RPpsQsEJ4 = 3, last = 10. Index 1 pairs with 9 when the first edge is
             // shorter, otherwise with 4. Indices 2 and 3 pair with 8 and 7. Index 5 pairs with 10.
-            int last = (dowels.yw + dowels.RPpsQsEJ4 - 2) * 2;
+            int last = (dowels.LayerCount + dowels.BarCount - 2) * 2;
 
             if (index == 1)
             {
                 if (firstShorter)
                 {
-                    return last - dowels.RPpsQsEJ4 + 2;
+                    return last - dowels.BarCount + 2;
                 }
 
-                return dowels.yw;
+                return dowels.LayerCount;
             }
-            else if (index < dowels.yw)
+            else if (index < dowels.LayerCount)
             {
                 // Only one member of each pair is marked shifted, and which one depends on the
                 // edge order. Callers lift that member's bottom point by one dowel diameter.
                 shifted = !firstShorter;
-                return last - dowels.RPpsQsEJ4 + 2 - (index - 1);
+                return last - dowels.BarCount + 2 - (index - 1);
             }
-            else if (index == dowels.yw)
+            else if (index == dowels.LayerCount)
             {
                 if (firstShorter)
                 {
-                    return index + dowels.RPpsQsEJ4 - 1;
+                    return index + dowels.BarCount - 1;
                 }
 
                 // When the first edge is longer, the dowel at index yw has already been used as
@@ -786,7 +786,7 @@ namespace SectionDesign
             else
             {
                 shifted = firstShorter;
-                return last - (index - dowels.yw) + 1;
+                return last - (index - dowels.LayerCount) + 1;
             }
         }
 
