@@ -202,70 +202,70 @@ namespace SectionDesign
         }
         private void CreateFirstSideBars()
         {
-            double offset = bars.Maximum + 0.5 * steel.array[bars.Version].uthmeKAct;
+            double offset = bars.Maximum + 0.5 * steel.array[bars.Version].Diameter;
             double elevation;
             int steelIndex;
 
             // The extra offset is added only when the steel entry has a non-zero AZAKwkDxo or
             // MeqLAkYCL.
-            if (steel.array[bars.Capacity].AZAKwkDxo != 0 || steel.array[bars.Capacity].MeqLAkYCL != 0)
+            if (steel.array[bars.Capacity].HookStart != 0 || steel.array[bars.Capacity].HookEnd != 0)
             {
                 steelIndex = bars.Capacity;
-                offset += steel.array[steelIndex].uthmeKAct + 0.5 * steel.array[steelIndex].p8tj2Xqte;
+                offset += steel.array[steelIndex].Diameter + 0.5 * steel.array[steelIndex].BendDiameter;
             }
 
             // CreateBarSpline must fill slot i before CreateEdgeBar(i), which reads its direction
             // and its first spline point.
             CreateBarSpline(0, bars.Level, offset, bars.Ratio); // Prostřed vrchní
 
-            offset = bars.Variance + steel.array[bars.Version].uthmeKAct / 2d;
+            offset = bars.Variance + steel.array[bars.Version].Diameter / 2d;
             elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + offset;
             CreateEdgeBar(0, bars.Level - 1, bars.Version, bars.Total, new double[] { 0, 0, 1 }, elevation); // Vrchní levá
 
-            offset = bars.Total + 0.5 * steel.array[bars.Capacity].uthmeKAct;
+            offset = bars.Total + 0.5 * steel.array[bars.Capacity].Diameter;
 
-            if (steel.array[bars.Version].AZAKwkDxo != 0 || steel.array[bars.Version].MeqLAkYCL != 0)
+            if (steel.array[bars.Version].HookStart != 0 || steel.array[bars.Version].HookEnd != 0)
             {
                 steelIndex = bars.Version;
-                offset += steel.array[steelIndex].uthmeKAct + 0.5 * steel.array[steelIndex].p8tj2Xqte;
+                offset += steel.array[steelIndex].Diameter + 0.5 * steel.array[steelIndex].BendDiameter;
             }
 
             CreateBarSpline(1, bars.Level + 1, offset, bars.Minimum); // Prostřed spodní
 
-            offset = bars.Variance + steel.array[bars.Capacity].uthmeKAct / 2d;
-            elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + offset + steel.array[bars.Version].uthmeKAct;
+            offset = bars.Variance + steel.array[bars.Capacity].Diameter / 2d;
+            elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + offset + steel.array[bars.Version].Diameter;
             CreateEdgeBar(1, bars.Level, bars.Capacity, bars.Maximum, new double[] { 0, 0, 1 }, elevation); // Spodní levá
         }
         private void CreateSecondSideBars()
         {
-            double offset = bars.Mean + 0.5 * steel.array[bars.Index].uthmeKAct;
+            double offset = bars.Mean + 0.5 * steel.array[bars.Index].Diameter;
             double elevation;
             int steelIndex;
 
-            if (steel.array[bars.Rank].AZAKwkDxo != 0 || steel.array[bars.Rank].MeqLAkYCL != 0)
+            if (steel.array[bars.Rank].HookStart != 0 || steel.array[bars.Rank].HookEnd != 0)
             {
                 steelIndex = bars.Rank;
-                offset += steel.array[steelIndex].uthmeKAct + 0.5 * steel.array[steelIndex].p8tj2Xqte;
+                offset += steel.array[steelIndex].Diameter + 0.5 * steel.array[steelIndex].BendDiameter;
             }
 
             CreateBarSpline(2, bars.Count, offset, bars.Weight); // Prostřed vrchní
 
-            offset = bars.Threshold + steel.array[bars.Index].uthmeKAct / 2d;
+            offset = bars.Threshold + steel.array[bars.Index].Diameter / 2d;
             elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + geometry.H - offset;
             CreateEdgeBar(2, bars.Count - 1, bars.Index, bars.Offset, new double[] { 0, 0, -1 }, elevation); // Vrchní pravá
 
-            offset = bars.Offset + 0.5 * steel.array[bars.Rank].uthmeKAct;
+            offset = bars.Offset + 0.5 * steel.array[bars.Rank].Diameter;
 
-            if (steel.array[bars.Index].AZAKwkDxo != 0 || steel.array[bars.Index].MeqLAkYCL != 0)
+            if (steel.array[bars.Index].HookStart != 0 || steel.array[bars.Index].HookEnd != 0)
             {
                 steelIndex = bars.Index;
-                offset += steel.array[steelIndex].uthmeKAct + 0.5 * steel.array[steelIndex].p8tj2Xqte;
+                offset += steel.array[steelIndex].Diameter + 0.5 * steel.array[steelIndex].BendDiameter;
             }
 
             CreateBarSpline(3, bars.Count + 1, offset, bars.Scale); // Prostřed spodní
 
-            offset = bars.Threshold + steel.array[bars.Rank].uthmeKAct / 2d;
-            elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + geometry.H - offset - steel.array[bars.Index].uthmeKAct;
+            offset = bars.Threshold + steel.array[bars.Rank].Diameter / 2d;
+            elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + geometry.H - offset - steel.array[bars.Index].Diameter;
             CreateEdgeBar(3, bars.Count, bars.Rank, bars.Mean, new double[] { 0, 0, -1 }, elevation); // Spodní pravá
         }
         private void CreateEdgeBar(int barIndex, int startPoint, int steelIndex, double shift, double[] direction, double elevation)
@@ -300,7 +300,7 @@ namespace SectionDesign
                 vectorHelper.OF5eBSeCV(points, end + 1, point, 1);
             }
 
-            segment = new SectionSegment(points, direction, 2, steel.array[steelIndex].AZAKwkDxo, steel.array[steelIndex].MeqLAkYCL, steel.array[steelIndex].uthmeKAct, steel.array[steelIndex].Ju59nV1o6, steel.array[steelIndex].kqPRvLvGl, steel.array[steelIndex].p8tj2Xqte, steelIndex);
+            segment = new SectionSegment(points, direction, 2, steel.array[steelIndex].HookStart, steel.array[steelIndex].HookEnd, steel.array[steelIndex].Diameter, steel.array[steelIndex].Steel, steel.array[steelIndex].HookBendDiameter, steel.array[steelIndex].BendDiameter, steelIndex);
             result.B5slReK6K[barIndex] = segment.tUM9RUK83();
             result.iq[barIndex] = steelIndex;
         }
@@ -332,7 +332,7 @@ namespace SectionDesign
 
             if (dowels.FullLength)
             {
-                cover = Math.Max(cover, dowels.EdgeDistance - steel.array[stirrups.BarNumber].uthmeKAct);
+                cover = Math.Max(cover, dowels.EdgeDistance - steel.array[stirrups.BarNumber].Diameter);
             }
 
             double[] contour = null;
@@ -357,7 +357,7 @@ namespace SectionDesign
                 pointCount = contour.Length / 3;
             }
 
-            ProfileBuilder profile = new ProfileBuilder(contour, pointCount, !open, steel.array[stirrups.BarNumber].uthmeKAct, steel.array[stirrups.BarNumber].Ju59nV1o6, cover, steel.array[stirrups.BarNumber].kqPRvLvGl, steel.array[stirrups.BarNumber].p8tj2Xqte, steel.array[stirrups.BarNumber].AZAKwkDxo, steel.array[stirrups.BarNumber].MeqLAkYCL, stirrups.BarNumber);
+            ProfileBuilder profile = new ProfileBuilder(contour, pointCount, !open, steel.array[stirrups.BarNumber].Diameter, steel.array[stirrups.BarNumber].Steel, cover, steel.array[stirrups.BarNumber].HookBendDiameter, steel.array[stirrups.BarNumber].BendDiameter, steel.array[stirrups.BarNumber].HookStart, steel.array[stirrups.BarNumber].HookEnd, stirrups.BarNumber);
 
             result.hHBYPf0Wp = profile.pl();
             result.ir = stirrups.BarNumber;
@@ -368,24 +368,24 @@ namespace SectionDesign
             double[] corner = vectorMath.OF5eBSeCV(new double[] { vectorHelper.Q3CK0uhJv(geometry.c_F, 1), vectorHelper.KOOIvtdZw(geometry.c_F, 1), vectorHelper.odo7ROFPX(geometry.c_C, 1) }, vectorHelper.pb2tPl0tx(geometry.c_F, 1));
             result.it = vectorMath.Q3CK0uhJv(corner);
 
-            double length = vectorMath.KOOIvtdZw(corner) - 0.5 * steel.array[stirrups.BarNumber].uthmeKAct;
+            double length = vectorMath.KOOIvtdZw(corner) - 0.5 * steel.array[stirrups.BarNumber].Diameter;
 
-            length -= vectorHelper.tUM9RUK83(bars.Variance + steel.array[bars.Version].uthmeKAct + steel.array[bars.Capacity].uthmeKAct, stirrups.Edge);
+            length -= vectorHelper.tUM9RUK83(bars.Variance + steel.array[bars.Version].Diameter + steel.array[bars.Capacity].Diameter, stirrups.Edge);
 
             if (dowels.FullLength && dowels.AnchorLength > 0)
             {
                 // Hooked dowels shorten the stirrup zone by one dowel diameter plus half of
                 // kqPRvLvGl.
-                length -= steel.array[dowels.BarNumber].uthmeKAct + 0.5 * steel.array[dowels.BarNumber].kqPRvLvGl;
+                length -= steel.array[dowels.BarNumber].Diameter + 0.5 * steel.array[dowels.BarNumber].HookBendDiameter;
             }
 
-            double start = stirrups.Edge + 0.5 * steel.array[stirrups.BarNumber].uthmeKAct;
+            double start = stirrups.Edge + 0.5 * steel.array[stirrups.BarNumber].Diameter;
 
             if (bars.IsActive)
             {
                 // With the second side active, stirrups start no lower than that side's cover plus
                 // its two bar diameters.
-                start = Math.Max(start, bars.Threshold + steel.array[bars.Index].uthmeKAct + steel.array[bars.Rank].uthmeKAct + 0.5 * steel.array[stirrups.BarNumber].uthmeKAct);
+                start = Math.Max(start, bars.Threshold + steel.array[bars.Index].Diameter + steel.array[bars.Rank].Diameter + 0.5 * steel.array[stirrups.BarNumber].Diameter);
             }
 
             spline = new Spline(length - start, stirrups.Spacing, 0d, 0d, 1, start);
@@ -425,13 +425,13 @@ namespace SectionDesign
             double[] baseDirections = null;
             ComputeDowelPositions(ref positions, ref directions, ref baseDirections);
 
-            double diameter = steel.array[dowels.BarNumber].uthmeKAct;
+            double diameter = steel.array[dowels.BarNumber].Diameter;
             // A positive SH9K7OeWd sets the dowel top above the surface. Otherwise the top is
             // d3puVb0Tk below it.
             double top = vectorHelper.odo7ROFPX(geometry.c_C, 1) + (dowels.Length > 0 ? dowels.Length : -dowels.EdgeDistance);
             // The bottom sits above the lower bar layers: cover plus both bar diameters plus half
             // the dowel diameter, so the dowel centre line clears them.
-            double bottom = vectorHelper.odo7ROFPX(geometry.c_F, 1) + bars.Variance + steel.array[bars.Version].uthmeKAct + steel.array[bars.Capacity].uthmeKAct + 0.5 * diameter;
+            double bottom = vectorHelper.odo7ROFPX(geometry.c_F, 1) + bars.Variance + steel.array[bars.Version].Diameter + steel.array[bars.Capacity].Diameter + 0.5 * diameter;
 
             switch (dowels.Layout)
             {
@@ -462,7 +462,7 @@ namespace SectionDesign
                 // Circular footings take a separate path: dowels are spread round the circle by
                 // count yw, with no per-edge counts and no offset compensation. The base
                 // directions are copied before returning.
-                curveSolver.tUM9RUK83(ref positions, ref directions, vectorHelper.pb2tPl0tx(geometry.c_K, 1), axis, geometry.R, stirrups.Closed ? result.hHBYPf0Wp.GxOxaew90 + result.hHBYPf0Wp.fd : dowels.EdgeDistance, dowels.LayerCount, steel.array[dowels.BarNumber].uthmeKAct, true);
+                curveSolver.tUM9RUK83(ref positions, ref directions, vectorHelper.pb2tPl0tx(geometry.c_K, 1), axis, geometry.R, stirrups.Closed ? result.hHBYPf0Wp.GxOxaew90 + result.hHBYPf0Wp.fd : dowels.EdgeDistance, dowels.LayerCount, steel.array[dowels.BarNumber].Diameter, true);
                 baseDirections = new double[directions.Length];
                 directions.CopyTo(baseDirections, 0);
                 return;
@@ -486,7 +486,7 @@ namespace SectionDesign
                 counts[i++] = dowels.BarCount;
             }
 
-            curveSolver.Q3CK0uhJv(ref positions, ref directions, profile, counts, steel.array[dowels.BarNumber].uthmeKAct);
+            curveSolver.Q3CK0uhJv(ref positions, ref directions, profile, counts, steel.array[dowels.BarNumber].Diameter);
 
             // The base directions are copied before CompensateOffsets changes directions in place,
             // so each dowel keeps both its original and its adjusted direction.
@@ -581,7 +581,7 @@ namespace SectionDesign
                 }
                 #endregion
 
-                segment = new SectionSegment(points, baseDirection, direction, axis, hooked ? 3 : 2, steel.array[dowels.BarNumber].AZAKwkDxo, steel.array[dowels.BarNumber].MeqLAkYCL, steel.array[dowels.BarNumber].uthmeKAct, steel.array[dowels.BarNumber].Ju59nV1o6, steel.array[dowels.BarNumber].kqPRvLvGl, steel.array[dowels.BarNumber].p8tj2Xqte, dowels.BarNumber);
+                segment = new SectionSegment(points, baseDirection, direction, axis, hooked ? 3 : 2, steel.array[dowels.BarNumber].HookStart, steel.array[dowels.BarNumber].HookEnd, steel.array[dowels.BarNumber].Diameter, steel.array[dowels.BarNumber].Steel, steel.array[dowels.BarNumber].HookBendDiameter, steel.array[dowels.BarNumber].BendDiameter, dowels.BarNumber);
                 result.iu[index] = segment.tUM9RUK83();
             }
         }
@@ -641,14 +641,14 @@ namespace SectionDesign
 
                     if (hooked)
                     {
-                        RotatePairDirections(xs, ys, ref pairDirections, dowels.AnchorLength, steel.array[dowels.BarNumber].uthmeKAct);
+                        RotatePairDirections(xs, ys, ref pairDirections, dowels.AnchorLength, steel.array[dowels.BarNumber].Diameter);
                     }
 
                     for (int j = 0; j < 2; ++j)
                     {
                         pointIndex = j == 0 ? index : partner;
                         vectorHelper.IhYRa8S3D(points, 1, xs[j], ys[j], top);
-                        vectorHelper.IhYRa8S3D(points, 2, xs[j], ys[j], bottom + (shifted ? steel.array[dowels.BarNumber].uthmeKAct : 0));
+                        vectorHelper.IhYRa8S3D(points, 2, xs[j], ys[j], bottom + (shifted ? steel.array[dowels.BarNumber].Diameter : 0));
 
                         if (hooked)
                         {
@@ -657,7 +657,7 @@ namespace SectionDesign
                             vectorHelper.OF5eBSeCV(points, 3, vectorMath.pb2tPl0tx(vectorHelper.pb2tPl0tx(points, 2), vectorMath.afWMZCY1G(pairDirections[j], dowels.AnchorLength)), 1);
                         }
 
-                        segment = new SectionSegment(points, pairBaseDirections[j], pairDirections[j], pairAxes[j], hooked ? 3 : 2, steel.array[dowels.BarNumber].AZAKwkDxo, steel.array[dowels.BarNumber].MeqLAkYCL, steel.array[dowels.BarNumber].uthmeKAct, steel.array[dowels.BarNumber].Ju59nV1o6, steel.array[dowels.BarNumber].kqPRvLvGl, steel.array[dowels.BarNumber].p8tj2Xqte, dowels.BarNumber);
+                        segment = new SectionSegment(points, pairBaseDirections[j], pairDirections[j], pairAxes[j], hooked ? 3 : 2, steel.array[dowels.BarNumber].HookStart, steel.array[dowels.BarNumber].HookEnd, steel.array[dowels.BarNumber].Diameter, steel.array[dowels.BarNumber].Steel, steel.array[dowels.BarNumber].HookBendDiameter, steel.array[dowels.BarNumber].BendDiameter, dowels.BarNumber);
                         // Positions are 1-based, so the slot is pointIndex - 1. Each pass fills
                         // both the bar and its partner.
                         result.iu[pointIndex - 1] = segment.tUM9RUK83();
@@ -722,7 +722,7 @@ namespace SectionDesign
                     // Four corners: down at the first position, across at the partner's bottom
                     // elevation, and up to top again.
                     vectorHelper.IhYRa8S3D(points, 1, x1, y1, top);
-                    vectorHelper.IhYRa8S3D(points, 2, x1, y1, bottom + (shifted ? steel.array[dowels.BarNumber].uthmeKAct : 0));
+                    vectorHelper.IhYRa8S3D(points, 2, x1, y1, bottom + (shifted ? steel.array[dowels.BarNumber].Diameter : 0));
 
                     // The partner's bottom reuses point 2's height, so a shifted loop stays level.
                     vectorHelper.IhYRa8S3D(points, 3, x2, y2, vectorHelper.odo7ROFPX(points, 2));
@@ -733,7 +733,7 @@ namespace SectionDesign
                     vectorHelper.OF5eBSeCV(loopDirections, 1, baseDirections, index);
                     vectorHelper.OF5eBSeCV(loopDirections, 2, baseDirections, partner);
 
-                    segment = new SectionSegment(points, loopDirections, vectorHelper.pb2tPl0tx(directions, index), vectorHelper.pb2tPl0tx(directions, partner), 4, steel.array[dowels.BarNumber].AZAKwkDxo, steel.array[dowels.BarNumber].MeqLAkYCL, steel.array[dowels.BarNumber].uthmeKAct, steel.array[dowels.BarNumber].Ju59nV1o6, steel.array[dowels.BarNumber].kqPRvLvGl, steel.array[dowels.BarNumber].p8tj2Xqte, dowels.BarNumber);
+                    segment = new SectionSegment(points, loopDirections, vectorHelper.pb2tPl0tx(directions, index), vectorHelper.pb2tPl0tx(directions, partner), 4, steel.array[dowels.BarNumber].HookStart, steel.array[dowels.BarNumber].HookEnd, steel.array[dowels.BarNumber].Diameter, steel.array[dowels.BarNumber].Steel, steel.array[dowels.BarNumber].HookBendDiameter, steel.array[dowels.BarNumber].BendDiameter, dowels.BarNumber);
                     result.iu[loop] = segment.tUM9RUK83();
                     #endregion
                 }
