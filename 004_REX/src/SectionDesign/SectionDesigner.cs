@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Telemetry;
+using VectorArrays;
+using VectorGeometry;
 
 namespace SectionDesign
 {
@@ -13,7 +15,7 @@ namespace SectionDesign
         StirrupData stirrups; // parametry třmínků
         SteelData steel; // parametry oceli
         DesignResult result;
-        VectorHelper vectorHelper;
+        VectorArrayMath vectorHelper;
         VectorMath vectorMath;
         CurveSolver curveSolver;
         SectionSegment segment;
@@ -149,7 +151,7 @@ namespace SectionDesign
         #region  GEOMETRIE
         private void PrepareGeometry()
         {
-            vectorHelper = new VectorHelper();
+            vectorHelper = new VectorArrayMath();
             vectorMath = new VectorMath();
             curveSolver = new CurveSolver();
 
@@ -168,16 +170,16 @@ namespace SectionDesign
         {
             if (!geometry.var_L)
             {
-                vectorHelper.pn(geometry.c_F);
+                vectorHelper.ReversePoints(geometry.c_F);
             }
             if (!geometry.var_C)
             {
-                vectorHelper.pn(geometry.c_C);
+                vectorHelper.ReversePoints(geometry.c_C);
             }
             // Circular shapes skip the orientation of nPpZhkwOc.
             if (geometry.Column_Type != GeometryShape.Circular && !geometry.K)
             {
-                vectorHelper.pn(geometry.c_K);
+                vectorHelper.ReversePoints(geometry.c_K);
             }
         }
         #endregion GEOMETRIE
@@ -219,7 +221,7 @@ namespace SectionDesign
             CreateBarSpline(0, bars.Level, offset, bars.Ratio); // Prostřed vrchní
 
             offset = bars.Variance + steel.array[bars.Version].Diameter / 2d;
-            elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + offset;
+            elevation = vectorHelper.GetPointZ(geometry.c_F, 1) + offset;
             CreateEdgeBar(0, bars.Level - 1, bars.Version, bars.Total, new double[] { 0, 0, 1 }, elevation); // Vrchní levá
 
             offset = bars.Total + 0.5 * steel.array[bars.Capacity].Diameter;
@@ -233,7 +235,7 @@ namespace SectionDesign
             CreateBarSpline(1, bars.Level + 1, offset, bars.Minimum); // Prostřed spodní
 
             offset = bars.Variance + steel.array[bars.Capacity].Diameter / 2d;
-            elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + offset + steel.array[bars.Version].Diameter;
+            elevation = vectorHelper.GetPointZ(geometry.c_F, 1) + offset + steel.array[bars.Version].Diameter;
             CreateEdgeBar(1, bars.Level, bars.Capacity, bars.Maximum, new double[] { 0, 0, 1 }, elevation); // Spodní levá
         }
         private void CreateSecondSideBars()
@@ -251,7 +253,7 @@ namespace SectionDesign
             CreateBarSpline(2, bars.Count, offset, bars.Weight); // Prostřed vrchní
 
             offset = bars.Threshold + steel.array[bars.Index].Diameter / 2d;
-            elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + geometry.H - offset;
+            elevation = vectorHelper.GetPointZ(geometry.c_F, 1) + geometry.H - offset;
             CreateEdgeBar(2, bars.Count - 1, bars.Index, bars.Offset, new double[] { 0, 0, -1 }, elevation); // Vrchní pravá
 
             offset = bars.Offset + 0.5 * steel.array[bars.Rank].Diameter;
@@ -265,7 +267,7 @@ namespace SectionDesign
             CreateBarSpline(3, bars.Count + 1, offset, bars.Scale); // Prostřed spodní
 
             offset = bars.Threshold + steel.array[bars.Rank].Diameter / 2d;
-            elevation = vectorHelper.odo7ROFPX(geometry.c_F, 1) + geometry.H - offset - steel.array[bars.Index].Diameter;
+            elevation = vectorHelper.GetPointZ(geometry.c_F, 1) + geometry.H - offset - steel.array[bars.Index].Diameter;
             CreateEdgeBar(3, bars.Count, bars.Rank, bars.Mean, new double[] { 0, 0, -1 }, elevation); // Spodní pravá
         }
         private void CreateEdgeBar(int barIndex, int startPoint, int steelIndex, double shift, double[] direction, double elevation)
@@ -276,12 +278,12 @@ namespace SectionDesign
             if (startPoint < 1) { startPoint += geometry.c_F.Length / 3; }
             if (endPoint < 1) { endPoint += geometry.c_F.Length / 3; }
 
-            double[] edge = vectorMath.Q3CK0uhJv(vectorMath.OF5eBSeCV(vectorHelper.pb2tPl0tx(geometry.c_F, startPoint), vectorHelper.pb2tPl0tx(geometry.c_F, endPoint)));
-            direction = vectorMath.Q3CK0uhJv(direction);
+            double[] edge = vectorMath.Normalize(vectorMath.Subtract(vectorHelper.GetPoint(geometry.c_F, startPoint), vectorHelper.GetPoint(geometry.c_F, endPoint)));
+            direction = vectorMath.Normalize(direction);
 
             double[] barDirection = new double[result.SH9K7OeWd[barIndex].Length];
             result.SH9K7OeWd[barIndex].CopyTo(barDirection, 0);
-            barDirection = vectorMath.afWMZCY1G(vectorMath.Q3CK0uhJv(barDirection), result.d3puVb0Tk[barIndex][0].Ju59nV1o6);
+            barDirection = vectorMath.Scale(vectorMath.Normalize(barDirection), result.d3puVb0Tk[barIndex][0].Ju59nV1o6);
 
             double[] points = new double[6];
             double[] point = new double[3];
@@ -293,11 +295,11 @@ namespace SectionDesign
 
             for (end = 0; end < 2; end++)
             {
-                vectorHelper.IhYRa8S3D(point, 1, vectorHelper.Q3CK0uhJv(geometry.c_F, ends[end]), vectorHelper.KOOIvtdZw(geometry.c_F, ends[end]), elevation);
+                vectorHelper.SetPoint(point, 1, vectorHelper.GetPointX(geometry.c_F, ends[end]), vectorHelper.GetPointY(geometry.c_F, ends[end]), elevation);
                 // The start end moves forward along the edge by shift and the far end moves back,
                 // so the bar stops shift short of both corners.
-                point = vectorMath.pb2tPl0tx(point, vectorMath.afWMZCY1G(edge, (end == 0 ? 1 : -1) * shift));
-                vectorHelper.OF5eBSeCV(points, end + 1, point, 1);
+                point = vectorMath.Add(point, vectorMath.Scale(edge, (end == 0 ? 1 : -1) * shift));
+                vectorHelper.CopyPoint(points, end + 1, point, 1);
             }
 
             segment = new SectionSegment(points, direction, 2, steel.array[steelIndex].HookStart, steel.array[steelIndex].HookEnd, steel.array[steelIndex].Diameter, steel.array[steelIndex].Steel, steel.array[steelIndex].HookBendDiameter, steel.array[steelIndex].BendDiameter, steelIndex);
@@ -306,9 +308,9 @@ namespace SectionDesign
         }
         private void CreateBarSpline(int barIndex, int pointIndex, double start, double spacing)
         {
-            double[] edge = vectorMath.OF5eBSeCV(vectorHelper.pb2tPl0tx(geometry.c_F, pointIndex), vectorHelper.pb2tPl0tx(geometry.c_F, pointIndex + 1));
-            double length = vectorMath.KOOIvtdZw(edge);
-            result.SH9K7OeWd[barIndex] = vectorMath.Q3CK0uhJv(edge);
+            double[] edge = vectorMath.Subtract(vectorHelper.GetPoint(geometry.c_F, pointIndex), vectorHelper.GetPoint(geometry.c_F, pointIndex + 1));
+            double length = vectorMath.Magnitude(edge);
+            result.SH9K7OeWd[barIndex] = vectorMath.Normalize(edge);
             // Spacing runs from start to length - start, keeping the same margin at both ends of
             // the edge.
             spline = new Spline(new double[] { start, length - start }, new double[] { spacing });
@@ -365,12 +367,12 @@ namespace SectionDesign
         }
         private void CreateStirrupSpacing()
         {
-            double[] corner = vectorMath.OF5eBSeCV(new double[] { vectorHelper.Q3CK0uhJv(geometry.c_F, 1), vectorHelper.KOOIvtdZw(geometry.c_F, 1), vectorHelper.odo7ROFPX(geometry.c_C, 1) }, vectorHelper.pb2tPl0tx(geometry.c_F, 1));
-            result.it = vectorMath.Q3CK0uhJv(corner);
+            double[] corner = vectorMath.Subtract(new double[] { vectorHelper.GetPointX(geometry.c_F, 1), vectorHelper.GetPointY(geometry.c_F, 1), vectorHelper.GetPointZ(geometry.c_C, 1) }, vectorHelper.GetPoint(geometry.c_F, 1));
+            result.it = vectorMath.Normalize(corner);
 
-            double length = vectorMath.KOOIvtdZw(corner) - 0.5 * steel.array[stirrups.BarNumber].Diameter;
+            double length = vectorMath.Magnitude(corner) - 0.5 * steel.array[stirrups.BarNumber].Diameter;
 
-            length -= vectorHelper.tUM9RUK83(bars.Variance + steel.array[bars.Version].Diameter + steel.array[bars.Capacity].Diameter, stirrups.Edge);
+            length -= vectorHelper.Larger(bars.Variance + steel.array[bars.Version].Diameter + steel.array[bars.Capacity].Diameter, stirrups.Edge);
 
             if (dowels.FullLength && dowels.AnchorLength > 0)
             {
@@ -404,7 +406,7 @@ namespace SectionDesign
 
             for (int i = 0; i < segmentCount + extraCount + (hasExtra ? 1 : 0); i++)
             {
-                vectorHelper.IhYRa8S3D(points, i + 1, vectorHelper.Q3CK0uhJv(geometry.c_K, 1) + radius * Math.Cos(-step * angle), vectorHelper.KOOIvtdZw(geometry.c_K, 1) + radius * Math.Sin(-step * angle), vectorHelper.odo7ROFPX(geometry.c_K, 1));
+                vectorHelper.SetPoint(points, i + 1, vectorHelper.GetPointX(geometry.c_K, 1) + radius * Math.Cos(-step * angle), vectorHelper.GetPointY(geometry.c_K, 1) + radius * Math.Sin(-step * angle), vectorHelper.GetPointZ(geometry.c_K, 1));
                 step++;
             }
 
@@ -428,10 +430,10 @@ namespace SectionDesign
             double diameter = steel.array[dowels.BarNumber].Diameter;
             // A positive SH9K7OeWd sets the dowel top above the surface. Otherwise the top is
             // d3puVb0Tk below it.
-            double top = vectorHelper.odo7ROFPX(geometry.c_C, 1) + (dowels.Length > 0 ? dowels.Length : -dowels.EdgeDistance);
+            double top = vectorHelper.GetPointZ(geometry.c_C, 1) + (dowels.Length > 0 ? dowels.Length : -dowels.EdgeDistance);
             // The bottom sits above the lower bar layers: cover plus both bar diameters plus half
             // the dowel diameter, so the dowel centre line clears them.
-            double bottom = vectorHelper.odo7ROFPX(geometry.c_F, 1) + bars.Variance + steel.array[bars.Version].Diameter + steel.array[bars.Capacity].Diameter + 0.5 * diameter;
+            double bottom = vectorHelper.GetPointZ(geometry.c_F, 1) + bars.Variance + steel.array[bars.Version].Diameter + steel.array[bars.Capacity].Diameter + 0.5 * diameter;
 
             switch (dowels.Layout)
             {
@@ -462,7 +464,7 @@ namespace SectionDesign
                 // Circular footings take a separate path: dowels are spread round the circle by
                 // count yw, with no per-edge counts and no offset compensation. The base
                 // directions are copied before returning.
-                curveSolver.tUM9RUK83(ref positions, ref directions, vectorHelper.pb2tPl0tx(geometry.c_K, 1), axis, geometry.R, stirrups.Closed ? result.hHBYPf0Wp.GxOxaew90 + result.hHBYPf0Wp.fd : dowels.EdgeDistance, dowels.LayerCount, steel.array[dowels.BarNumber].Diameter, true);
+                curveSolver.tUM9RUK83(ref positions, ref directions, vectorHelper.GetPoint(geometry.c_K, 1), axis, geometry.R, stirrups.Closed ? result.hHBYPf0Wp.GxOxaew90 + result.hHBYPf0Wp.fd : dowels.EdgeDistance, dowels.LayerCount, steel.array[dowels.BarNumber].Diameter, true);
                 baseDirections = new double[directions.Length];
                 directions.CopyTo(baseDirections, 0);
                 return;
@@ -519,28 +521,28 @@ namespace SectionDesign
                 // the alternation must match IsFirstEdgeShorter.
                 if (firstShorter)
                 {
-                    offset = vectorMath.odo7ROFPX(edgeVector);
+                    offset = vectorMath.Perpendicular2D(edgeVector);
                 }
                 else
                 {
-                    offset = vectorMath.Q3CK0uhJv(edgeVector);
+                    offset = vectorMath.Normalize(edgeVector);
                 }
 
-                vectorHelper.OF5eBSeCV(directions, position, offset, 1);
+                vectorHelper.CopyPoint(directions, position, offset, 1);
                 position += dowels.LayerCount - 1;
 
                 edgeVector = GetEdgeVector(edge++ + 1);
 
                 if (! firstShorter)
                 {
-                    offset = vectorMath.odo7ROFPX(edgeVector);
+                    offset = vectorMath.Perpendicular2D(edgeVector);
                 }
                 else
                 {
-                    offset = vectorMath.Q3CK0uhJv(edgeVector);
+                    offset = vectorMath.Normalize(edgeVector);
                 }
 
-                vectorHelper.OF5eBSeCV(directions, position, offset, 1);
+                vectorHelper.CopyPoint(directions, position, offset, 1);
                 position += dowels.BarCount - 1;
             }
         }
@@ -566,18 +568,18 @@ namespace SectionDesign
 
             for (int index = 0; index < count; index++)
             {
-                x = vectorHelper.Q3CK0uhJv(positions, index + 1);
-                y = vectorHelper.KOOIvtdZw(positions, index + 1);
-                direction = vectorHelper.pb2tPl0tx(directions, index + 1);
+                x = vectorHelper.GetPointX(positions, index + 1);
+                y = vectorHelper.GetPointY(positions, index + 1);
+                direction = vectorHelper.GetPoint(directions, index + 1);
                 axis = hooked ? up : direction;
-                baseDirection = vectorHelper.pb2tPl0tx(baseDirections, index + 1);
+                baseDirection = vectorHelper.GetPoint(baseDirections, index + 1);
 
                 #region V globálních souřadnicích
-                vectorHelper.IhYRa8S3D(points, 1, x, y, top);
-                vectorHelper.IhYRa8S3D(points, 2, x, y, bottom);
+                vectorHelper.SetPoint(points, 1, x, y, top);
+                vectorHelper.SetPoint(points, 2, x, y, bottom);
                 if (hooked)
                 {
-                    vectorHelper.OF5eBSeCV(points, 3, vectorMath.pb2tPl0tx(vectorHelper.pb2tPl0tx(points, 2), vectorMath.afWMZCY1G(direction, -dowels.AnchorLength)), 1);
+                    vectorHelper.CopyPoint(points, 3, vectorMath.Add(vectorHelper.GetPoint(points, 2), vectorMath.Scale(direction, -dowels.AnchorLength)), 1);
                 }
                 #endregion
 
@@ -632,11 +634,11 @@ namespace SectionDesign
                     {
                         pointIndex = j == 0 ? index : partner;
 
-                        xs[j] = vectorHelper.Q3CK0uhJv(positions, pointIndex);
-                        ys[j] = vectorHelper.KOOIvtdZw(positions, pointIndex);
-                        pairDirections[j] = vectorHelper.pb2tPl0tx(directions, pointIndex);
+                        xs[j] = vectorHelper.GetPointX(positions, pointIndex);
+                        ys[j] = vectorHelper.GetPointY(positions, pointIndex);
+                        pairDirections[j] = vectorHelper.GetPoint(directions, pointIndex);
                         pairAxes[j] = hooked ? up : pairDirections[j];
-                        pairBaseDirections[j] = vectorHelper.pb2tPl0tx(baseDirections, pointIndex);
+                        pairBaseDirections[j] = vectorHelper.GetPoint(baseDirections, pointIndex);
                     }
 
                     if (hooked)
@@ -647,14 +649,14 @@ namespace SectionDesign
                     for (int j = 0; j < 2; ++j)
                     {
                         pointIndex = j == 0 ? index : partner;
-                        vectorHelper.IhYRa8S3D(points, 1, xs[j], ys[j], top);
-                        vectorHelper.IhYRa8S3D(points, 2, xs[j], ys[j], bottom + (shifted ? steel.array[dowels.BarNumber].Diameter : 0));
+                        vectorHelper.SetPoint(points, 1, xs[j], ys[j], top);
+                        vectorHelper.SetPoint(points, 2, xs[j], ys[j], bottom + (shifted ? steel.array[dowels.BarNumber].Diameter : 0));
 
                         if (hooked)
                         {
                             // Paired hooks point along their (possibly rotated) direction, the
                             // opposite sign to single dowels.
-                            vectorHelper.OF5eBSeCV(points, 3, vectorMath.pb2tPl0tx(vectorHelper.pb2tPl0tx(points, 2), vectorMath.afWMZCY1G(pairDirections[j], dowels.AnchorLength)), 1);
+                            vectorHelper.CopyPoint(points, 3, vectorMath.Add(vectorHelper.GetPoint(points, 2), vectorMath.Scale(pairDirections[j], dowels.AnchorLength)), 1);
                         }
 
                         segment = new SectionSegment(points, pairBaseDirections[j], pairDirections[j], pairAxes[j], hooked ? 3 : 2, steel.array[dowels.BarNumber].HookStart, steel.array[dowels.BarNumber].HookEnd, steel.array[dowels.BarNumber].Diameter, steel.array[dowels.BarNumber].Steel, steel.array[dowels.BarNumber].HookBendDiameter, steel.array[dowels.BarNumber].BendDiameter, dowels.BarNumber);
@@ -670,7 +672,7 @@ namespace SectionDesign
         }
         private void RotatePairDirections(double[] xs, double[] ys, ref double[][] directions, double hookLength, double diameter)
         {
-            double distance = vectorMath.KOOIvtdZw(vectorMath.OF5eBSeCV(new double[] { xs[0], ys[0], 0 }, new double[] { xs[1], ys[1], 0 }));
+            double distance = vectorMath.Magnitude(vectorMath.Subtract(new double[] { xs[0], ys[0], 0 }, new double[] { xs[1], ys[1], 0 }));
 
             // Pairs further apart than two hook lengths keep their directions. A zero distance
             // must return here, because the Asin below divides by the distance.
@@ -685,7 +687,7 @@ namespace SectionDesign
 
             for (int k = 0; k < 2; k++)
             {
-                directions[k] = vectorMath.aofPncS3L(directions[k], angle);
+                directions[k] = vectorMath.RotateZ(directions[k], angle);
             }
         }
         private void CreateLoopDowels(double[] positions, double[] directions, double[] baseDirections, double bottom, double top)
@@ -714,26 +716,26 @@ namespace SectionDesign
                 else
                 {
                     #region "Koutové" body prutů přiřazené upraveným souřadnicím
-                    double x1 = vectorHelper.Q3CK0uhJv(positions, index);
-                    double y1 = vectorHelper.KOOIvtdZw(positions, index);
-                    double x2 = vectorHelper.Q3CK0uhJv(positions, partner);
-                    double y2 = vectorHelper.KOOIvtdZw(positions, partner);
+                    double x1 = vectorHelper.GetPointX(positions, index);
+                    double y1 = vectorHelper.GetPointY(positions, index);
+                    double x2 = vectorHelper.GetPointX(positions, partner);
+                    double y2 = vectorHelper.GetPointY(positions, partner);
 
                     // Four corners: down at the first position, across at the partner's bottom
                     // elevation, and up to top again.
-                    vectorHelper.IhYRa8S3D(points, 1, x1, y1, top);
-                    vectorHelper.IhYRa8S3D(points, 2, x1, y1, bottom + (shifted ? steel.array[dowels.BarNumber].Diameter : 0));
+                    vectorHelper.SetPoint(points, 1, x1, y1, top);
+                    vectorHelper.SetPoint(points, 2, x1, y1, bottom + (shifted ? steel.array[dowels.BarNumber].Diameter : 0));
 
                     // The partner's bottom reuses point 2's height, so a shifted loop stays level.
-                    vectorHelper.IhYRa8S3D(points, 3, x2, y2, vectorHelper.odo7ROFPX(points, 2));
-                    vectorHelper.IhYRa8S3D(points, 4, x2, y2, top);
+                    vectorHelper.SetPoint(points, 3, x2, y2, vectorHelper.GetPointZ(points, 2));
+                    vectorHelper.SetPoint(points, 4, x2, y2, top);
 
                     double[] loopDirections = new double[6];
 
-                    vectorHelper.OF5eBSeCV(loopDirections, 1, baseDirections, index);
-                    vectorHelper.OF5eBSeCV(loopDirections, 2, baseDirections, partner);
+                    vectorHelper.CopyPoint(loopDirections, 1, baseDirections, index);
+                    vectorHelper.CopyPoint(loopDirections, 2, baseDirections, partner);
 
-                    segment = new SectionSegment(points, loopDirections, vectorHelper.pb2tPl0tx(directions, index), vectorHelper.pb2tPl0tx(directions, partner), 4, steel.array[dowels.BarNumber].HookStart, steel.array[dowels.BarNumber].HookEnd, steel.array[dowels.BarNumber].Diameter, steel.array[dowels.BarNumber].Steel, steel.array[dowels.BarNumber].HookBendDiameter, steel.array[dowels.BarNumber].BendDiameter, dowels.BarNumber);
+                    segment = new SectionSegment(points, loopDirections, vectorHelper.GetPoint(directions, index), vectorHelper.GetPoint(directions, partner), 4, steel.array[dowels.BarNumber].HookStart, steel.array[dowels.BarNumber].HookEnd, steel.array[dowels.BarNumber].Diameter, steel.array[dowels.BarNumber].Steel, steel.array[dowels.BarNumber].HookBendDiameter, steel.array[dowels.BarNumber].BendDiameter, dowels.BarNumber);
                     result.iu[loop] = segment.tUM9RUK83();
                     #endregion
                 }
@@ -797,8 +799,8 @@ namespace SectionDesign
                 return false;
             }
 
-            double first = vectorMath.KOOIvtdZw(GetEdgeVector(1));
-            double second = vectorMath.KOOIvtdZw(GetEdgeVector(2));
+            double first = vectorMath.Magnitude(GetEdgeVector(1));
+            double second = vectorMath.Magnitude(GetEdgeVector(2));
             return first < second;
         }
         private double[] GetEdgeVector(int index)
@@ -810,7 +812,7 @@ namespace SectionDesign
                 return null;
             }
 
-            return vectorMath.OF5eBSeCV(vectorHelper.pb2tPl0tx(geometry.c_K, index), vectorHelper.pb2tPl0tx(geometry.c_K, (index == geometry.c_K.Length / 3 ? 1 : index + 1)));
+            return vectorMath.Subtract(vectorHelper.GetPoint(geometry.c_K, index), vectorHelper.GetPoint(geometry.c_K, (index == geometry.c_K.Length / 3 ? 1 : index + 1)));
         }
         #endregion
     }
