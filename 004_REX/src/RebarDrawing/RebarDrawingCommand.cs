@@ -7,6 +7,7 @@ using REX.Drawing;
 using Rcad.Common;
 using Rcad.Common.Acad;
 using Rcad.Common.Reinforcement;
+using Telemetry;
 
 namespace RebarDrawing
 {
@@ -198,7 +199,7 @@ namespace RebarDrawing
 			result = (DesignResult)listpar["REINFOBJ"];
 			drawingData = (RCADDrawingData)listpar["DRAWINGDATA"];
 			barDatabase = (RCAD_DB_Bar[])listpar["BARDBASE"];
-			isCustomProduct = tUM9RUK83.ThisApplication.Context2.Product.Type == REXInterfaceType.REX_IF_CUSTOM;
+			isCustomProduct = extension.ThisApplication.Context2.Product.Type == REXInterfaceType.REX_IF_CUSTOM;
 			InitializeProgress(ext.ThisExtension.System.SystemBase.Tools.Prograss);
 		}
 
