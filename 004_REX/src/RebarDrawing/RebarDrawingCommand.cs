@@ -819,12 +819,12 @@ namespace RebarDrawing
 		{
 			// A bar with no shape or zero length is skipped and its slot stays null; later steps
 			// index mainBars without a null check.
-			if (bar.AZAKwkDxo == null || bar.MeqLAkYCL == 0.0)
+			if (bar.Shape == null || bar.Length == 0.0)
 			{
 				return null;
 			}
 			SortedList parameters = new SortedList();
-			RCADPointArray points = new RCADPointArray(rcadSystem.Pref.Convert(bar.Ju59nV1o6, userUnit, drawingUnit));
+			RCADPointArray points = new RCADPointArray(rcadSystem.Pref.Convert(bar.Points, userUnit, drawingUnit));
 			if (viewName == "SECTION_2")
 			{
 				for (int i = 0; i < points.Count; i++)
@@ -856,23 +856,23 @@ namespace RebarDrawing
 				points.Reverse();
 				parameters.Add("HOOKANGLES", new int[2]
 				{
-					bar.TW5ti5EpD,
-					bar.ko
+					bar.HookEnd,
+					bar.HookStart
 				});
 			}
 			else
 			{
 				parameters.Add("HOOKANGLES", new int[2]
 				{
-					bar.ko,
-					bar.TW5ti5EpD
+					bar.HookStart,
+					bar.HookEnd
 				});
 			}
 			parameters.Add("POINTS", points);
 			parameters.Add("ONAXIS", true);
-			parameters.Add("DIAMETER", rcadSystem.Pref.Convert(barDatabase[bar.vf0gIIDo6].Diameter, EUnit.MM, drawingUnit));
-			parameters.Add("COVER", rcadSystem.Pref.Convert(bar.GxOxaew90, userUnit, drawingUnit));
-			parameters.Add("STEEL", barDatabase[bar.vf0gIIDo6].Steel);
+			parameters.Add("DIAMETER", rcadSystem.Pref.Convert(barDatabase[bar.SteelIndex].Diameter, EUnit.MM, drawingUnit));
+			parameters.Add("COVER", rcadSystem.Pref.Convert(bar.Cover, userUnit, drawingUnit));
+			parameters.Add("STEEL", barDatabase[bar.SteelIndex].Steel);
 			RCADRnfBar rnfBar = rcadSystem.Rcad.Bar(parameters, viewName);
 			rnfBar.C0VYulycRT();
 			return rnfBar;
@@ -880,18 +880,18 @@ namespace RebarDrawing
 
 		private void CreateMainBars()
 		{
-			mainBars = new RCADRnfBar[result.B5slReK6K.Length];
+			mainBars = new RCADRnfBar[result.MainBars.Length];
 			for (int i = 0; i < mainBars.Length; i++)
 			{
 				if (i < 2)
 				{
 					// Level picks which section shows the first bottom bar, and Count does the
 					// same for the top bars; the other bar of each pair goes to the other section.
-					mainBars[i] = CreateMainBar(result.B5slReK6K[i], (barParams.Level == 1) ? ((i == 0) ? "SECTION_1" : "SECTION_2") : ((i == 0) ? "SECTION_2" : "SECTION_1"), i);
+					mainBars[i] = CreateMainBar(result.MainBars[i], (barParams.Level == 1) ? ((i == 0) ? "SECTION_1" : "SECTION_2") : ((i == 0) ? "SECTION_2" : "SECTION_1"), i);
 				}
 				else
 				{
-					mainBars[i] = CreateMainBar(result.B5slReK6K[i], (barParams.Count == 1) ? ((i == 2) ? "SECTION_1" : "SECTION_2") : ((i == 2) ? "SECTION_2" : "SECTION_1"), i);
+					mainBars[i] = CreateMainBar(result.MainBars[i], (barParams.Count == 1) ? ((i == 2) ? "SECTION_1" : "SECTION_2") : ((i == 2) ? "SECTION_2" : "SECTION_1"), i);
 				}
 			}
 		}
@@ -901,7 +901,7 @@ namespace RebarDrawing
 			mainBarDistributions = new RCADRnfDistrLinearZone[mainBars.Length];
 			for (int i = 0; i < mainBarDistributions.Length; i++)
 			{
-				RCADDistrZone[] zones = DistributionZoneFactory.tUM9RUK83(result.d3puVb0Tk[i], rcadSystem, 0.0, userUnit, drawingUnit);
+				RCADDistrZone[] zones = DistributionZoneFactory.ToZones(result.MainBarZones[i], rcadSystem, 0.0, userUnit, drawingUnit);
 				string viewName = rcadSystem.Trash.jd1VNrgqp(mainBars[i].ID);
 				SortedList parameters = new SortedList();
 				RCADPointArray boundary = new RCADPointArray();
@@ -1003,10 +1003,10 @@ namespace RebarDrawing
 			RCADPointArray points = new RCADPointArray();
 			double diameter = dowelBars[1].Diameter;
 			double offset = 0.5 * (rcadSystem.Rcad.RealPtDiameter(diameter) - diameter);
-			for (int i = 0; i < result.iu.Length; i++)
+			for (int i = 0; i < result.Dowels.Length; i++)
 			{
-				RCADPoint point = new RCADPointArray(rcadSystem.Pref.Convert(result.iu[i].Ju59nV1o6, userUnit, drawingUnit))[0];
-				point += new RCADPoint(result.iu[i].jTgCHEv4a) * offset;
+				RCADPoint point = new RCADPointArray(rcadSystem.Pref.Convert(result.Dowels[i].Points, userUnit, drawingUnit))[0];
+				point += new RCADPoint(result.Dowels[i].Direction) * offset;
 				points.Add(point);
 			}
 			points += planShift.ToPoint();
@@ -1034,17 +1034,17 @@ namespace RebarDrawing
 		private void CreateHookedDowelBars()
 		{
 			RCADPointArray points = new RCADPointArray();
-			for (int i = 0; i < result.iu.Length; i++)
+			for (int i = 0; i < result.Dowels.Length; i++)
 			{
-				points.Add(new RCADPoint(rcadSystem.Pref.Convert(result.iu[i].Ju59nV1o6, userUnit, drawingUnit)));
+				points.Add(new RCADPoint(rcadSystem.Pref.Convert(result.Dowels[i].Points, userUnit, drawingUnit)));
 			}
 			RCADBoundary dowelBounds = new RCADBoundary(points.Min, points.Max);
-			points = new RCADPointArray(rcadSystem.Pref.Convert(result.iu[0].Ju59nV1o6, userUnit, drawingUnit));
+			points = new RCADPointArray(rcadSystem.Pref.Convert(result.Dowels[0].Points, userUnit, drawingUnit));
 			SortedList parameters = new SortedList();
 			parameters.Add("ONAXIS", true);
-			parameters.Add("DIAMETER", rcadSystem.Pref.Convert(barDatabase[result.iu[0].vf0gIIDo6].Diameter, EUnit.MM, drawingUnit));
-			parameters.Add("COVER", rcadSystem.Pref.Convert(result.iu[0].GxOxaew90, userUnit, drawingUnit));
-			parameters.Add("STEEL", barDatabase[result.iu[0].vf0gIIDo6].Steel);
+			parameters.Add("DIAMETER", rcadSystem.Pref.Convert(barDatabase[result.Dowels[0].SteelIndex].Diameter, EUnit.MM, drawingUnit));
+			parameters.Add("COVER", rcadSystem.Pref.Convert(result.Dowels[0].Cover, userUnit, drawingUnit));
+			parameters.Add("STEEL", barDatabase[result.Dowels[0].SteelIndex].Steel);
 			dowelBars = new RCADRnfBar[4];
 			for (int j = 0; j < dowelBars.Length; j++)
 			{
@@ -1054,16 +1054,16 @@ namespace RebarDrawing
 					{
 						parameters.Add("HOOKANGLES", new int[2]
 						{
-							-result.iu[0].ko,
-							result.iu[0].TW5ti5EpD
+							-result.Dowels[0].HookStart,
+							result.Dowels[0].HookEnd
 						});
 					}
 					else
 					{
 						parameters.Add("HOOKANGLES", new int[2]
 						{
-							result.iu[0].ko,
-							-result.iu[0].TW5ti5EpD
+							result.Dowels[0].HookStart,
+							-result.Dowels[0].HookEnd
 						});
 					}
 				}
@@ -1071,16 +1071,16 @@ namespace RebarDrawing
 				{
 					parameters.Add("HOOKANGLES", new int[2]
 					{
-						result.iu[0].TW5ti5EpD,
-						result.iu[0].ko
+						result.Dowels[0].HookEnd,
+						result.Dowels[0].HookStart
 					});
 				}
 				else
 				{
 					parameters.Add("HOOKANGLES", new int[2]
 					{
-						result.iu[0].ko,
-						result.iu[0].TW5ti5EpD
+						result.Dowels[0].HookStart,
+						result.Dowels[0].HookEnd
 					});
 				}
 				double position = 0.0;
@@ -1159,9 +1159,9 @@ namespace RebarDrawing
 				-1,
 				-1
 			};
-			for (int i = 0; i < result.iu.Length; i++)
+			for (int i = 0; i < result.Dowels.Length; i++)
 			{
-				RCADPointArray shape = new RCADPointArray(result.iu[i].Ju59nV1o6);
+				RCADPointArray shape = new RCADPointArray(result.Dowels[i].Points);
 				direction = new RCADVector(shape[1], shape[2]).Unitary;
 				if (i == 0)
 				{
@@ -1209,18 +1209,18 @@ namespace RebarDrawing
 			}
 			SortedList parameters = new SortedList();
 			parameters.Add("ONAXIS", true);
-			parameters.Add("DIAMETER", rcadSystem.Pref.Convert(barDatabase[result.iu[0].vf0gIIDo6].Diameter, EUnit.MM, drawingUnit));
-			parameters.Add("COVER", rcadSystem.Pref.Convert(result.iu[0].GxOxaew90, userUnit, drawingUnit));
-			parameters.Add("STEEL", barDatabase[result.iu[0].vf0gIIDo6].Steel);
+			parameters.Add("DIAMETER", rcadSystem.Pref.Convert(barDatabase[result.Dowels[0].SteelIndex].Diameter, EUnit.MM, drawingUnit));
+			parameters.Add("COVER", rcadSystem.Pref.Convert(result.Dowels[0].Cover, userUnit, drawingUnit));
+			parameters.Add("STEEL", barDatabase[result.Dowels[0].SteelIndex].Steel);
 			parameters.Add("HOOKANGLES", new int[2]
 			{
-				result.iu[0].TW5ti5EpD,
-				result.iu[0].ko
+				result.Dowels[0].HookEnd,
+				result.Dowels[0].HookStart
 			});
 			dowelBars = new RCADRnfBar[hasTwoDowelDirections ? 2 : 1];
 			for (int j = 0; j < dowelBars.Length; j++)
 			{
-				RCADPointArray source = new RCADPointArray(rcadSystem.Pref.Convert(result.iu[indexX[j]].Ju59nV1o6, userUnit, drawingUnit));
+				RCADPointArray source = new RCADPointArray(rcadSystem.Pref.Convert(result.Dowels[indexX[j]].Points, userUnit, drawingUnit));
 				RCADPointArray barPoints = new RCADPointArray();
 				double position = 0.0;
 				if (views[j] == "SECTION_1")
@@ -1255,16 +1255,16 @@ namespace RebarDrawing
 				return;
 			}
 			SortedList parameters = new SortedList();
-			int barIndex = result.hHBYPf0Wp.vf0gIIDo6;
+			int barIndex = result.Stirrup.SteelIndex;
 			double diameter = rcadSystem.Pref.Convert(barDatabase[barIndex].Diameter, EUnit.MM, drawingUnit);
 			parameters.Add("DIAMETER", diameter);
-			double cover = rcadSystem.Pref.Convert(result.hHBYPf0Wp.GxOxaew90, userUnit, drawingUnit);
+			double cover = rcadSystem.Pref.Convert(result.Stirrup.Cover, userUnit, drawingUnit);
 			parameters.Add("COVER", cover);
 			parameters.Add("STEEL", barDatabase[barIndex].Steel);
 			parameters.Add("HOOKANGLES", new int[2]
 			{
-				result.hHBYPf0Wp.QQ51XQe9s,
-				result.hHBYPf0Wp.lGeUruKMs
+				result.Stirrup.HookStart,
+				result.Stirrup.HookEnd
 			});
 			GeometryShape shape = geometry.Column_Type;
 			if (shape == GeometryShape.Circular)
@@ -1284,7 +1284,7 @@ namespace RebarDrawing
 			}
 			else
 			{
-				RCADPointArray points = new RCADPointArray(rcadSystem.Pref.Convert(result.hHBYPf0Wp.p8tj2Xqte, userUnit, drawingUnit));
+				RCADPointArray points = new RCADPointArray(rcadSystem.Pref.Convert(result.Stirrup.Points, userUnit, drawingUnit));
 				points.Z = 0.0;
 				points += planShift.ToPoint();
 				parameters.Add("POINTS", points);
@@ -1300,7 +1300,7 @@ namespace RebarDrawing
 			{
 				return;
 			}
-			RCADDistrZone[] zones = DistributionZoneFactory.tUM9RUK83(result.RPpsQsEJ4, rcadSystem, 0.0, userUnit, drawingUnit);
+			RCADDistrZone[] zones = DistributionZoneFactory.ToZones(result.StirrupZones, rcadSystem, 0.0, userUnit, drawingUnit);
 			long stirrupId = stirrup.ID;
 			stirrupDistributions = new RCADRnfDistrLinearZone[2];
 			for (int i = 0; i < stirrupDistributions.Length; i++)

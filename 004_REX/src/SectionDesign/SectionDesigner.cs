@@ -41,7 +41,7 @@ namespace SectionDesign
         {
             // Order matters. PrepareGeometry creates the helpers every later step uses.
             // CreateStirrups must run before CreateDowels, which reads the stirrup profile
-            // result.hHBYPf0Wp.
+            // result.Stirrup.
             result = new DesignResult();
             PrepareGeometry();
             CreateLongitudinalBars();
@@ -64,14 +64,14 @@ namespace SectionDesign
             // otherwise result stays empty. Each direction needs at least 3 components.
             if (barDefinitions.Count != 0 && barDefinitions.Count == barPoints.Count && directions.Count == barDefinitions.Count)
             {
-                result.C0V9lycRT = barDefinitions.Count;
-                result.B5slReK6K = new BarDefinition[barDefinitions.Count];
-                result.d3puVb0Tk = new ControlPoint[barPoints.Count][];
-                result.SH9K7OeWd = new double[barPoints.Count][];
+                result.MainBarCount = barDefinitions.Count;
+                result.MainBars = new BarDefinition[barDefinitions.Count];
+                result.MainBarZones = new ControlPoint[barPoints.Count][];
+                result.MainBarDirections = new double[barPoints.Count][];
 
                 for (int i = 0; i < barDefinitions.Count; i++)
                 {
-                    result.B5slReK6K[i] = barDefinitions[i];
+                    result.MainBars[i] = barDefinitions[i];
                 }
 
                 for (int i = 0; i < barPoints.Count; i++)
@@ -84,25 +84,25 @@ namespace SectionDesign
 
                         if (points.Count != 0)
                         {
-                            result.d3puVb0Tk[i] = new ControlPoint[points.Count];
-                            result.SH9K7OeWd[i] = new double[3];
-                            result.SH9K7OeWd[i][0] = directions[i][0];
-                            result.SH9K7OeWd[i][1] = directions[i][1];
-                            result.SH9K7OeWd[i][2] = directions[i][2];
+                            result.MainBarZones[i] = new ControlPoint[points.Count];
+                            result.MainBarDirections[i] = new double[3];
+                            result.MainBarDirections[i][0] = directions[i][0];
+                            result.MainBarDirections[i][1] = directions[i][1];
+                            result.MainBarDirections[i][2] = directions[i][2];
 
                             for (int j = 0; j < points.Count; j++)
                             {
-                                result.d3puVb0Tk[i][j] = points[j];
+                                result.MainBarZones[i][j] = points[j];
                             }
                         }
                     }
                     else
                     {
-                        result.d3puVb0Tk[i] = null;
-                        result.SH9K7OeWd[i] = new double[3];
-                        result.SH9K7OeWd[i][0] = directions[i][0];
-                        result.SH9K7OeWd[i][1] = directions[i][1];
-                        result.SH9K7OeWd[i][2] = directions[i][2];
+                        result.MainBarZones[i] = null;
+                        result.MainBarDirections[i] = new double[3];
+                        result.MainBarDirections[i][0] = directions[i][0];
+                        result.MainBarDirections[i][1] = directions[i][1];
+                        result.MainBarDirections[i][2] = directions[i][2];
                     }
                 }
             }
@@ -111,14 +111,14 @@ namespace SectionDesign
         {
             if (nodes.Count != 0 && nodes.Count == nodePoints.Count && directions.Count == nodePoints.Count)
             {
-                result.oyFQP58Pq = nodes.Count;
-                result.tRaPFiDgW = new NodeData[nodes.Count];
-                result.VwJyuELAW = new ControlPoint[nodePoints.Count][];
-                result.ZVThvHEX7 = new double[nodePoints.Count][];
+                result.NodeCount = nodes.Count;
+                result.Nodes = new NodeData[nodes.Count];
+                result.NodeZones = new ControlPoint[nodePoints.Count][];
+                result.NodeDirections = new double[nodePoints.Count][];
 
                 for (int i = 0; i < nodes.Count; i++)
                 {
-                    result.tRaPFiDgW[i] = nodes[i];
+                    result.Nodes[i] = nodes[i];
                 }
 
                 for (int i = 0; i < nodePoints.Count; i++)
@@ -127,20 +127,20 @@ namespace SectionDesign
                     // This first stores the caller's array by reference. A copy replaces it only
                     // when points is non-empty. A null entry in nodePoints would throw on
                     // points.Count.
-                    result.ZVThvHEX7[i] = directions[i];
+                    result.NodeDirections[i] = directions[i];
 
                     // Pokud jsou betonářské pruty
                     if (points.Count != 0)
                     {
-                        result.VwJyuELAW[i] = new ControlPoint[points.Count];
-                        result.ZVThvHEX7[i] = new double[3];
-                        result.ZVThvHEX7[i][0] = directions[i][0];
-                        result.ZVThvHEX7[i][1] = directions[i][1];
-                        result.ZVThvHEX7[i][2] = directions[i][2];
+                        result.NodeZones[i] = new ControlPoint[points.Count];
+                        result.NodeDirections[i] = new double[3];
+                        result.NodeDirections[i][0] = directions[i][0];
+                        result.NodeDirections[i][1] = directions[i][1];
+                        result.NodeDirections[i][2] = directions[i][2];
 
                         for (int j = 0; j < points.Count; j++)
                         {
-                            result.VwJyuELAW[i][j] = points[j];
+                            result.NodeZones[i][j] = points[j];
                         }
                     }
                 }
@@ -189,11 +189,11 @@ namespace SectionDesign
         {
             // The second side adds slots 2 and 3. The slot numbers in the Create* calls must stay
             // within this count.
-            result.C0V9lycRT = bars.IsActive ? 4 : 2;
-            result.B5slReK6K = new BarDefinition[result.C0V9lycRT];
-            result.iq = new int[result.C0V9lycRT];
-            result.d3puVb0Tk = new ControlPoint[result.C0V9lycRT][];
-            result.SH9K7OeWd = new double[result.C0V9lycRT][];
+            result.MainBarCount = bars.IsActive ? 4 : 2;
+            result.MainBars = new BarDefinition[result.MainBarCount];
+            result.MainBarSteel = new int[result.MainBarCount];
+            result.MainBarZones = new ControlPoint[result.MainBarCount][];
+            result.MainBarDirections = new double[result.MainBarCount][];
 
             CreateFirstSideBars();
 
@@ -208,8 +208,8 @@ namespace SectionDesign
             double elevation;
             int steelIndex;
 
-            // The extra offset is added only when the steel entry has a non-zero AZAKwkDxo or
-            // MeqLAkYCL.
+            // The extra offset is added only when the steel entry has a non-zero HookStart or
+            // HookEnd.
             if (steel.array[bars.Capacity].HookStart != 0 || steel.array[bars.Capacity].HookEnd != 0)
             {
                 steelIndex = bars.Capacity;
@@ -281,9 +281,9 @@ namespace SectionDesign
             double[] edge = vectorMath.Normalize(vectorMath.Subtract(vectorHelper.GetPoint(geometry.c_F, startPoint), vectorHelper.GetPoint(geometry.c_F, endPoint)));
             direction = vectorMath.Normalize(direction);
 
-            double[] barDirection = new double[result.SH9K7OeWd[barIndex].Length];
-            result.SH9K7OeWd[barIndex].CopyTo(barDirection, 0);
-            barDirection = vectorMath.Scale(vectorMath.Normalize(barDirection), result.d3puVb0Tk[barIndex][0].Ju59nV1o6);
+            double[] barDirection = new double[result.MainBarDirections[barIndex].Length];
+            result.MainBarDirections[barIndex].CopyTo(barDirection, 0);
+            barDirection = vectorMath.Scale(vectorMath.Normalize(barDirection), result.MainBarZones[barIndex][0].Start);
 
             double[] points = new double[6];
             double[] point = new double[3];
@@ -303,18 +303,18 @@ namespace SectionDesign
             }
 
             segment = new SectionSegment(points, direction, 2, steel.array[steelIndex].HookStart, steel.array[steelIndex].HookEnd, steel.array[steelIndex].Diameter, steel.array[steelIndex].Steel, steel.array[steelIndex].HookBendDiameter, steel.array[steelIndex].BendDiameter, steelIndex);
-            result.B5slReK6K[barIndex] = segment.tUM9RUK83();
-            result.iq[barIndex] = steelIndex;
+            result.MainBars[barIndex] = segment.Build();
+            result.MainBarSteel[barIndex] = steelIndex;
         }
         private void CreateBarSpline(int barIndex, int pointIndex, double start, double spacing)
         {
             double[] edge = vectorMath.Subtract(vectorHelper.GetPoint(geometry.c_F, pointIndex), vectorHelper.GetPoint(geometry.c_F, pointIndex + 1));
             double length = vectorMath.Magnitude(edge);
-            result.SH9K7OeWd[barIndex] = vectorMath.Normalize(edge);
+            result.MainBarDirections[barIndex] = vectorMath.Normalize(edge);
             // Spacing runs from start to length - start, keeping the same margin at both ends of
             // the edge.
             spline = new Spline(new double[] { start, length - start }, new double[] { spacing });
-            result.d3puVb0Tk[barIndex] = spline.odo7ROFPX();
+            result.MainBarZones[barIndex] = spline.GetZones();
         }
         #endregion
 
@@ -361,14 +361,14 @@ namespace SectionDesign
 
             ProfileBuilder profile = new ProfileBuilder(contour, pointCount, !open, steel.array[stirrups.BarNumber].Diameter, steel.array[stirrups.BarNumber].Steel, cover, steel.array[stirrups.BarNumber].HookBendDiameter, steel.array[stirrups.BarNumber].BendDiameter, steel.array[stirrups.BarNumber].HookStart, steel.array[stirrups.BarNumber].HookEnd, stirrups.BarNumber);
 
-            result.hHBYPf0Wp = profile.pl();
-            result.ir = stirrups.BarNumber;
-            result.nPpZhkwOc = 1;
+            result.Stirrup = profile.Build();
+            result.StirrupSteel = stirrups.BarNumber;
+            result.StirrupCount = 1;
         }
         private void CreateStirrupSpacing()
         {
             double[] corner = vectorMath.Subtract(new double[] { vectorHelper.GetPointX(geometry.c_F, 1), vectorHelper.GetPointY(geometry.c_F, 1), vectorHelper.GetPointZ(geometry.c_C, 1) }, vectorHelper.GetPoint(geometry.c_F, 1));
-            result.it = vectorMath.Normalize(corner);
+            result.StirrupDirection = vectorMath.Normalize(corner);
 
             double length = vectorMath.Magnitude(corner) - 0.5 * steel.array[stirrups.BarNumber].Diameter;
 
@@ -391,7 +391,7 @@ namespace SectionDesign
             }
 
             spline = new Spline(length - start, stirrups.Spacing, 0d, 0d, 1, start);
-            result.RPpsQsEJ4 = spline.odo7ROFPX();
+            result.StirrupZones = spline.GetZones();
         }
         private double[] CreateCirclePoints(int segmentCount, int extraCount)
         {
@@ -450,7 +450,7 @@ namespace SectionDesign
                     break;
             }
 
-            result.gxVrBeIco = dowels.BarNumber;
+            result.DowelSteel = dowels.BarNumber;
         }
         private void ComputeDowelPositions(ref double[] positions, ref double[] directions, ref double[] baseDirections)
         {
@@ -464,7 +464,7 @@ namespace SectionDesign
                 // Circular footings take a separate path: dowels are spread round the circle by
                 // count yw, with no per-edge counts and no offset compensation. The base
                 // directions are copied before returning.
-                curveSolver.tUM9RUK83(ref positions, ref directions, vectorHelper.GetPoint(geometry.c_K, 1), axis, geometry.R, stirrups.Closed ? result.hHBYPf0Wp.GxOxaew90 + result.hHBYPf0Wp.fd : dowels.EdgeDistance, dowels.LayerCount, steel.array[dowels.BarNumber].Diameter, true);
+                curveSolver.CircleLayout(ref positions, ref directions, vectorHelper.GetPoint(geometry.c_K, 1), axis, geometry.R, stirrups.Closed ? result.Stirrup.Cover + result.Stirrup.Diameter : dowels.EdgeDistance, dowels.LayerCount, steel.array[dowels.BarNumber].Diameter, true);
                 baseDirections = new double[directions.Length];
                 directions.CopyTo(baseDirections, 0);
                 return;
@@ -472,15 +472,15 @@ namespace SectionDesign
 
             if (!stirrups.Closed)
             {
-                profile = new ProfileBuilder(geometry.c_K, geometry.c_K.Length / 3, true, 0, "", dowels.EdgeDistance, 0, 0, 0, 0, 0).pl();
+                profile = new ProfileBuilder(geometry.c_K, geometry.c_K.Length / 3, true, 0, "", dowels.EdgeDistance, 0, 0, 0, 0, 0).Build();
             }
             else
             {
-                profile = result.hHBYPf0Wp;
+                profile = result.Stirrup;
             }
-            // The loop below fills two entries per pass, yw then RPpsQsEJ4, so profile.uthmeKAct -
+            // The loop below fills two entries per pass, yw then RPpsQsEJ4, so profile.PointCount -
             // 1 must be even. With 5 it gives 4 entries: yw, RPpsQsEJ4, yw, RPpsQsEJ4.
-            counts = new int[profile.uthmeKAct - 1];
+            counts = new int[profile.PointCount - 1];
 
             for (int i = 0; i < counts.Length;)
             {
@@ -488,7 +488,7 @@ namespace SectionDesign
                 counts[i++] = dowels.BarCount;
             }
 
-            curveSolver.Q3CK0uhJv(ref positions, ref directions, profile, counts, steel.array[dowels.BarNumber].Diameter);
+            curveSolver.ProfileLayout(ref positions, ref directions, profile, counts, steel.array[dowels.BarNumber].Diameter);
 
             // The base directions are copied before CompensateOffsets changes directions in place,
             // so each dowel keeps both its original and its adjusted direction.
@@ -563,8 +563,8 @@ namespace SectionDesign
 
             points = new double[(hooked ? 3 : 2) * 3];
 
-            result.PjB0AYhrQ = count;
-            result.iu = new BarDefinition[count];
+            result.DowelCount = count;
+            result.Dowels = new BarDefinition[count];
 
             for (int index = 0; index < count; index++)
             {
@@ -584,7 +584,7 @@ namespace SectionDesign
                 #endregion
 
                 segment = new SectionSegment(points, baseDirection, direction, axis, hooked ? 3 : 2, steel.array[dowels.BarNumber].HookStart, steel.array[dowels.BarNumber].HookEnd, steel.array[dowels.BarNumber].Diameter, steel.array[dowels.BarNumber].Steel, steel.array[dowels.BarNumber].HookBendDiameter, steel.array[dowels.BarNumber].BendDiameter, dowels.BarNumber);
-                result.iu[index] = segment.tUM9RUK83();
+                result.Dowels[index] = segment.Build();
             }
         }
         private void CreatePairedDowels(double[] positions, double[] directions, double[] baseDirections, double bottom, double top)
@@ -611,8 +611,8 @@ namespace SectionDesign
             ys = new double[2];
             #endregion
 
-            result.PjB0AYhrQ = count;
-            result.iu = new BarDefinition[count];
+            result.DowelCount = count;
+            result.Dowels = new BarDefinition[count];
 
             int pair = 0;
             int index = 1;
@@ -662,7 +662,7 @@ namespace SectionDesign
                         segment = new SectionSegment(points, pairBaseDirections[j], pairDirections[j], pairAxes[j], hooked ? 3 : 2, steel.array[dowels.BarNumber].HookStart, steel.array[dowels.BarNumber].HookEnd, steel.array[dowels.BarNumber].Diameter, steel.array[dowels.BarNumber].Steel, steel.array[dowels.BarNumber].HookBendDiameter, steel.array[dowels.BarNumber].BendDiameter, dowels.BarNumber);
                         // Positions are 1-based, so the slot is pointIndex - 1. Each pass fills
                         // both the bar and its partner.
-                        result.iu[pointIndex - 1] = segment.tUM9RUK83();
+                        result.Dowels[pointIndex - 1] = segment.Build();
                     }
                 }
 
@@ -695,8 +695,8 @@ namespace SectionDesign
             // Each loop uses two positions, so there are half as many bars as positions.
             int count = positions.Length / 6;
             double[] points = new double[12];
-            result.PjB0AYhrQ = count;
-            result.iu = new BarDefinition[count];
+            result.DowelCount = count;
+            result.Dowels = new BarDefinition[count];
 
             int loop = 0;
             int index = 1;
@@ -736,7 +736,7 @@ namespace SectionDesign
                     vectorHelper.CopyPoint(loopDirections, 2, baseDirections, partner);
 
                     segment = new SectionSegment(points, loopDirections, vectorHelper.GetPoint(directions, index), vectorHelper.GetPoint(directions, partner), 4, steel.array[dowels.BarNumber].HookStart, steel.array[dowels.BarNumber].HookEnd, steel.array[dowels.BarNumber].Diameter, steel.array[dowels.BarNumber].Steel, steel.array[dowels.BarNumber].HookBendDiameter, steel.array[dowels.BarNumber].BendDiameter, dowels.BarNumber);
-                    result.iu[loop] = segment.tUM9RUK83();
+                    result.Dowels[loop] = segment.Build();
                     #endregion
                 }
 
