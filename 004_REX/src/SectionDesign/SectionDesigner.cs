@@ -155,8 +155,8 @@ namespace SectionDesign
             vectorMath = new VectorMath();
             curveSolver = new CurveSolver();
 
-            // nPpZhkwOc is filled from its own copy of SH9K7OeWd, so orienting one contour later
-            // does not change the other. ou takes the flag that goes with it.
+            // c_K is filled from its own copy of c_C, so orienting one contour later
+            // does not change the other. K takes the flag that goes with it.
             if (geometry.c_K == null || geometry.Column_Type == GeometryShape.Other)
             {
                 geometry.c_K = new double[geometry.c_C.Length];
@@ -176,7 +176,7 @@ namespace SectionDesign
             {
                 vectorHelper.ReversePoints(geometry.c_C);
             }
-            // Circular shapes skip the orientation of nPpZhkwOc.
+            // Circular shapes skip the orientation of c_K.
             if (geometry.Column_Type != GeometryShape.Circular && !geometry.K)
             {
                 vectorHelper.ReversePoints(geometry.c_K);
@@ -274,7 +274,7 @@ namespace SectionDesign
         {
             int endPoint = startPoint + 1;
             // endPoint is set before startPoint wraps, so Level 0 gives edge (last point, 1).
-            // Indices below 1 wrap by the point count of os.
+            // Indices below 1 wrap by the point count of c_F.
             if (startPoint < 1) { startPoint += geometry.c_F.Length / 3; }
             if (endPoint < 1) { endPoint += geometry.c_F.Length / 3; }
 
@@ -328,7 +328,7 @@ namespace SectionDesign
 
             CreateStirrupSpacing();
 
-            // With dowels, cover is raised so that the stirrup clears them: at least d3puVb0Tk
+            // With dowels, cover is raised so that the stirrup clears them: at least EdgeDistance
             // minus the stirrup diameter.
             double cover = stirrups.Edge;
 
@@ -377,7 +377,7 @@ namespace SectionDesign
             if (dowels.FullLength && dowels.AnchorLength > 0)
             {
                 // Hooked dowels shorten the stirrup zone by one dowel diameter plus half of
-                // kqPRvLvGl.
+                // HookBendDiameter.
                 length -= steel.array[dowels.BarNumber].Diameter + 0.5 * steel.array[dowels.BarNumber].HookBendDiameter;
             }
 
@@ -428,8 +428,8 @@ namespace SectionDesign
             ComputeDowelPositions(ref positions, ref directions, ref baseDirections);
 
             double diameter = steel.array[dowels.BarNumber].Diameter;
-            // A positive SH9K7OeWd sets the dowel top above the surface. Otherwise the top is
-            // d3puVb0Tk below it.
+            // A positive Length sets the dowel top above the surface. Otherwise the top is
+            // EdgeDistance below it.
             double top = vectorHelper.GetPointZ(geometry.c_C, 1) + (dowels.Length > 0 ? dowels.Length : -dowels.EdgeDistance);
             // The bottom sits above the lower bar layers: cover plus both bar diameters plus half
             // the dowel diameter, so the dowel centre line clears them.
@@ -462,7 +462,7 @@ namespace SectionDesign
             {
                 axis = new double[] { 1, 0, 0 };
                 // Circular footings take a separate path: dowels are spread round the circle by
-                // count yw, with no per-edge counts and no offset compensation. The base
+                // count LayerCount, with no per-edge counts and no offset compensation. The base
                 // directions are copied before returning.
                 curveSolver.CircleLayout(ref positions, ref directions, vectorHelper.GetPoint(geometry.c_K, 1), axis, geometry.R, stirrups.Closed ? result.Stirrup.Cover + result.Stirrup.Diameter : dowels.EdgeDistance, dowels.LayerCount, steel.array[dowels.BarNumber].Diameter, true);
                 baseDirections = new double[directions.Length];
@@ -478,8 +478,8 @@ namespace SectionDesign
             {
                 profile = result.Stirrup;
             }
-            // The loop below fills two entries per pass, yw then RPpsQsEJ4, so profile.PointCount -
-            // 1 must be even. With 5 it gives 4 entries: yw, RPpsQsEJ4, yw, RPpsQsEJ4.
+            // The loop below fills two entries per pass, LayerCount then BarCount, so profile.PointCount -
+            // 1 must be even. With 5 it gives 4 entries: LayerCount, BarCount, LayerCount, BarCount.
             counts = new int[profile.PointCount - 1];
 
             for (int i = 0; i < counts.Length;)
@@ -510,8 +510,8 @@ namespace SectionDesign
             bool firstShorter = IsFirstEdgeShorter();
 
             // Each pass covers two edges, so edge rises by 2. Corner dowels are shared by
-            // neighbouring edges, so position advances by the count minus one. With yw = 4 and
-            // RPpsQsEJ4 = 3, positions 1, 4, 6, 9 are overwritten.
+            // neighbouring edges, so position advances by the count minus one. With LayerCount = 4 and
+            // BarCount = 3, positions 1, 4, 6, 9 are overwritten.
             while (edge < geometry.c_K.Length / 3)
             {
                 double[] edgeVector = GetEdgeVector(edge++ + 1);
@@ -704,7 +704,7 @@ namespace SectionDesign
             bool shifted;
             bool skip;
 
-            // A skip steps loop back, so iu[loop] is still filled in order with no gaps.
+            // A skip steps loop back, so Dowels[loop] is still filled in order with no gaps.
             while (loop < count)
             {
                 partner = GetPairedIndex(index, out shifted, out skip);
@@ -752,8 +752,8 @@ namespace SectionDesign
 
             firstShorter = IsFirstEdgeShorter();
 
-            // Index of the last dowel round a four-edge outline whose corners are shared. With yw
-            // = 4 and RPpsQsEJ4 = 3, last = 10. Index 1 pairs with 9 when the first edge is
+            // Index of the last dowel round a four-edge outline whose corners are shared. With LayerCount
+            // = 4 and BarCount = 3, last = 10. Index 1 pairs with 9 when the first edge is
             // shorter, otherwise with 4. Indices 2 and 3 pair with 8 and 7. Index 5 pairs with 10.
             int last = (dowels.LayerCount + dowels.BarCount - 2) * 2;
 
@@ -780,7 +780,7 @@ namespace SectionDesign
                     return index + dowels.BarCount - 1;
                 }
 
-                // When the first edge is longer, the dowel at index yw has already been used as
+                // When the first edge is longer, the dowel at index LayerCount has already been used as
                 // the partner of index 1, so it is skipped.
                 skip = true;
                 return 0;
