@@ -23,7 +23,7 @@ namespace Rcad.Common.Reinforcement
 			}
 			catch
 			{
-				throw new System.Exception(RCADTXT.ERRPrefix() + RCADTXT.ERRCantInit());
+				throw new System.Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
 			}
 		}
 		#endregion
@@ -55,7 +55,7 @@ namespace Rcad.Common.Reinforcement
 				
 				// Закрываем профайл
 				KillEdAll();
-				rcSys.Trash.tx( sAreaName, ID, ObjType);
+				rcSys.Trash.AddReinforcementObject( sAreaName, ID, ObjType);
 				
 				SetBoundary();
 				

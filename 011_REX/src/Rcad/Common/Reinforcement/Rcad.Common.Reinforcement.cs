@@ -89,7 +89,7 @@ namespace Rcad.Common.Reinforcement
       {
         // A table must be anchored somewhere, so a missing start point is the one parameter that
         // fails construction outright.
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRNoPointsSent());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRNoPointsSent);
       }
 
       // try to get the rest of optional parameters
@@ -97,7 +97,7 @@ namespace Rcad.Common.Reinforcement
       {
         // With no type given the table is a schedule; the value is cast through int so an enum
         // boxed as its own type is accepted.
-        m_tableType = (ERnfTable)(listpar.ContainsKey(PAR.TYPE_ERNFTABLE) ? (int)(ERnfTable)(listpar[PAR.TYPE_ERNFTABLE]) : (int)ERnfTable.rtSchedule); // table type
+        m_tableType = (ERnfTable)(listpar.ContainsKey(PAR.TYPE_ERNFTABLE) ? (int)(ERnfTable)(listpar[PAR.TYPE_ERNFTABLE]) : (int)ERnfTable.BAR); // table type
         // Without REFRESH the table is always drawn as new, never searched for in the drawing.
         m_refresh = listpar.ContainsKey(PAR.REFRESH_BOOL) ? (bool)(listpar[PAR.REFRESH_BOOL]) : false;  // whether the table shoudld be redrawn
         // An empty range string means no row list is written to the RBCR object in CreateTable.
@@ -110,10 +110,10 @@ namespace Rcad.Common.Reinforcement
       {
         // The original cast error is dropped here, so callers only see the generic initialisation
         // message.
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRCantInit());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
       }
       // RCAD object type
-      ObjType = m_tableType;
+      ObjType = (ERbcrObjectType)m_tableType;
     }
 
     /// <summary>
@@ -146,7 +146,7 @@ namespace Rcad.Common.Reinforcement
       }
       catch
       {
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRBadEdData());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
       }
     }
 
@@ -183,7 +183,7 @@ namespace Rcad.Common.Reinforcement
       }
       catch (Exception e)
       {
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRCantSelect(), e);
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantSelect, e);
       }
       // go through the entities in the selection set
       for (int i = 1; i <= selSet.Count; i++)  // selSet is a dictionary with first element index = 1
@@ -255,7 +255,7 @@ namespace Rcad.Common.Reinforcement
       catch
       {
         KillEdAll();
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRBadEdData());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
       }
 
     }
@@ -286,7 +286,7 @@ namespace Rcad.Common.Reinforcement
       catch
       {
         KillEdAll();
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRBadEdData());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
       }
     }
 
@@ -335,14 +335,14 @@ namespace Rcad.Common.Reinforcement
         KillEdAll();
 
         // Registering the table in the area lets the area be erased or replaced as a whole later.
-        this.rcSys.Trash.AddEntity2Trash(sAreaName, ID, ObjType);
+        this.rcSys.Trash.AddReinforcementObject(sAreaName, ID, ObjType);
 
         this.SetBoundary();
       }
       catch
       {
         KillEdAll();
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRBadEdData());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
       }
     }
   }

@@ -71,7 +71,7 @@ namespace Rcad.Common.Reinforcement
       }
       catch
       {
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRCantInit());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
       }
     }
 
@@ -183,7 +183,7 @@ namespace Rcad.Common.Reinforcement
 
         KillEdAll();   // KillEdAll
         // add entity to trash
-        rcSys.Trash.AddEntity2Trash(sAreaName, ID, EAcadObjectType.SYMMETRICALAXIS);
+        rcSys.Trash.AddAcadObject(sAreaName, ID, EAcadObjectType.SYMMETRICALAXIS);
         this.SetBoundary();
         bIsDrawn = true;
         return this.ID;
@@ -248,7 +248,7 @@ namespace Rcad.Common.Reinforcement
       }
       catch
       {
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRCantInit());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
       }
     }
 
@@ -303,7 +303,7 @@ namespace Rcad.Common.Reinforcement
 
         KillEdAll();   // KillEdAll
         // add entity to trash
-        rcSys.Trash.AddEntity2Trash(sAreaName, ID, EAcadObjectType.LEVEL);
+        rcSys.Trash.AddAcadObject(sAreaName, ID, EAcadObjectType.LEVEL);
         this.SetBoundary();
         bIsDrawn = true;
         return this.ID;
@@ -353,7 +353,7 @@ namespace Rcad.Common.Reinforcement
     /// </summary>
     /// <param name="sys">Definition of a coupling to the CAD structure e.g. AutoCAD.pref.</param>
     public RCADSymbolSection(RCADSystem sys)
-      : base(sys, sys.Trash.CreateRnfArea())
+      : base(sys, sys.Trash.DefaultAreaName())
     {
       // A mark and a reference object are created and erased at once; nothing of them stays in the
       // drawing before the symbol style is set.
@@ -393,7 +393,7 @@ namespace Rcad.Common.Reinforcement
       {
         // Both the mark points and the description position are mandatory; a missing one fails
         // construction.
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRNoPointsSent());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRNoPointsSent);
       }
 
       // get the point
@@ -403,7 +403,7 @@ namespace Rcad.Common.Reinforcement
       }
       else
       {
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRNoPointsSent());
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRNoPointsSent);
       }
 
       // A missing label gives an empty string, which does not parse as a number, so the mark text
@@ -426,9 +426,9 @@ namespace Rcad.Common.Reinforcement
       objID.Add(markID);
       // The mark and description may go into different areas, each registered with its own area
       // name.
-      rcSys.Trash.AddEntity2Trash(sAreaName, markID, EAcadObjectType.SECTIONMARK);
+      rcSys.Trash.AddAcadObject(sAreaName, markID, EAcadObjectType.SECTIONMARK);
       objID.Add(descID);
-      rcSys.Trash.AddEntity2Trash(m_descArea, descID, EAcadObjectType.SECTIONDESCRIPTION);
+      rcSys.Trash.AddAcadObject(m_descArea, descID, EAcadObjectType.SECTIONDESCRIPTION);
 
       KillEdAll();
 
@@ -494,7 +494,7 @@ namespace Rcad.Common.Reinforcement
       catch (Exception e)
       {
         KillEdAll();
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRBadEdData(), e);
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData, e);
       }
     }
 
@@ -530,7 +530,7 @@ namespace Rcad.Common.Reinforcement
       catch (Exception e)
       {
         KillEdAll();
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRBadEdData(), e);
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData, e);
       }
     }
 
@@ -559,7 +559,7 @@ namespace Rcad.Common.Reinforcement
       catch (Exception e)
       {
         KillEdAll();
-        throw new Exception(RCADTXT.ERRHeader() + RCADTXT.ERRBadEdData(), e);
+        throw new Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData, e);
       }
     }
   }// END OF Class RCADSymbolSection
