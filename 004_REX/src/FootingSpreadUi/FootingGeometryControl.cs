@@ -7,7 +7,7 @@ using Autodesk.REX.Controls.Common;
 using ImageComboLib;
 using REX.Common;
 using REX.Common.Engine.Controls;
-using REX.Common.REXUnits;
+using static REX.Common.REXUnits;
 using REX.DReinfFootingSpread;
 using REX.DReinfFootingSpread.Resources.Images;
 using SpreadFootingRebar;
@@ -80,7 +80,7 @@ namespace FootingSpreadUi
 		private bool handlersEnabled;
 		private FootingSpreadReinforcement.FootingSpreadExtension extension;
 		private SpreadFootingData data;
-		private REXDFM dfm;
+		private DataFieldManager dfm;
 		private TypeFooting footingType;
 		private TypeColumn columnType;
 		private bool isFormworkContext;

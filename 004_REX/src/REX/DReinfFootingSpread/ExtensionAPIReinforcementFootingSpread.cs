@@ -11,7 +11,7 @@ namespace REX.DReinfFootingSpread
 	/// </summary>
 	public class ExtensionAPIReinforcementFootingSpread : REXExtensionObject, IReinforcementFootingSpread
 	{
-		Geometry IReinforcementFootingSpread.Geometry
+		REX.API.Reinforcement.FootingSpread.Geometry IReinforcementFootingSpread.Geometry
 		{
 			get
 			{

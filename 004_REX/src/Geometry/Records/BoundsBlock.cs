@@ -1,0 +1,9 @@
+namespace Geometry.Records
+{
+    /// <summary>
+    /// Extra information kept with a point record; nothing is stored in it yet.
+    /// </summary>
+    internal struct BoundsBlock
+    {
+    }
+}
