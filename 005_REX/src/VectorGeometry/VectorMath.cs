@@ -6,7 +6,7 @@ namespace VectorGeometry
 	// calculations and math
 	// ############################################################
 
-	class VectorMath
+	public class VectorMath
 	{
 		/// <summary>
 		/// Equals 180 / pi.

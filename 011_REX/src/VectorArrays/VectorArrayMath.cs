@@ -6,7 +6,7 @@ namespace VectorArrays
 	/// Support of operations on arrays of vectors spatial applications REX
 	/// </summary>
 
-	class VectorArrayMath
+	public class VectorArrayMath
 	{
 		public VectorArrayMath() {
 
