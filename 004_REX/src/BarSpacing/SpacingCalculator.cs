@@ -2,6 +2,7 @@ namespace BarSpacing
 {
     using System;
     using System.Collections.Generic;
+    using FootingReinforcement;
 
     /// <summary>
     /// Holds the interval between each pair of neighbouring bars along a line. The data is only
