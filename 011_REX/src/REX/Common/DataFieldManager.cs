@@ -1180,9 +1180,9 @@ namespace REX.Common
         /// <remarks>
         /// Ins REX-Dialog-Control ins Steuerelement
         /// </remarks>
-        public Boolean SetBaseMaxValue(IUnitObject myUnitObject, Boolean CheckVal, double baseVal)
+        public Boolean SetBaseMaxValue(IUnitObject myUnitObject, Boolean flag, double baseVal)
         {
-            return _SetBaseMaxValue(_GetUnitObject(myUnitObject), CheckVal, baseVal);
+            return _SetBaseMaxValue(_GetUnitObject(myUnitObject), flag, baseVal);
         }
 
         /// <summary>
@@ -1264,9 +1264,9 @@ namespace REX.Common
         /// <remarks>
         /// Ins REX-Dialog-Control ins Steuerelement
         /// </remarks>
-        public Boolean SetBaseMinValue(IUnitObject myUnitObject, Boolean CheckVal, double baseVal)
+        public Boolean SetBaseMinValue(IUnitObject myUnitObject, Boolean flag, double baseVal)
         {
-            return _SetBaseMinValue(_GetUnitObject(myUnitObject), CheckVal, baseVal);
+            return _SetBaseMinValue(_GetUnitObject(myUnitObject), flag, baseVal);
         }
 
         /// <summary>
