@@ -447,7 +447,7 @@ namespace Dowel
 
         private void FillShapeImages()
         {
-            imageList1.Images.Clear;
+            imageList1.Images.Clear();
             imageList1.Images.Add(REX.DReinfFootingSpread.Resources.Images.Images.ComboDowel1);
             imageList1.Images.Add(REX.DReinfFootingSpread.Resources.Images.Images.ComboDowel2);
             imageList1.Images.Add(REX.DReinfFootingSpread.Resources.Images.Images.ComboDowel3);

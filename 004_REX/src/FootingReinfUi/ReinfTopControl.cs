@@ -1065,9 +1065,9 @@ namespace FootingReinfUi
         /// </summary>
         private void FillLists()
         {
-            imageListWidth.Images.Clear;
-            imageListLength.Images.Clear;
-            imageListDisabled.Images.Clear;
+            imageListWidth.Images.Clear();
+            imageListLength.Images.Clear();
+            imageListDisabled.Images.Clear();
             
             // Both direction lists hold four pictures at indexes 0 to 3, in this order. The
             // disabled list holds six at indexes 0 to 5. UpdatePictures depends on these

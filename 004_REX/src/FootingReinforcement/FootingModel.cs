@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Autodesk.Revit;
 using Autodesk.Revit.Elements;
 using Autodesk.Revit.Geometry;
+using Element = Autodesk.Revit.Element;
 using REX.Common.Revit.Geometry;
 using REX.DReinfFootingSpread;
 

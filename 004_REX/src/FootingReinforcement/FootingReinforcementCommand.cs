@@ -4,6 +4,7 @@ using Autodesk.REX.Common;
 using Autodesk.Revit;
 using Autodesk.Revit.Elements;
 using Autodesk.Revit.Geometry;
+using Element = Autodesk.Revit.Element;
 using Autodesk.Revit.Structural.Enums;
 using Autodesk.Revit.Symbols;
 using FootingSpreadReinforcement;
@@ -12,6 +13,7 @@ using REX.DReinfFootingSpread;
 using REX.DReinfFootingSpread.Resources.Strings;
 using SpreadFootingRebar;
 using ParameterState = REX.Common.REXParameter.ParameterState;
+using StructuralMaterial = Autodesk.Revit.Structural.Enums.Material;
 
 namespace FootingReinforcement
 {
@@ -198,7 +200,7 @@ namespace FootingReinforcement
             {
                 extension.ShowValidationErrors(records);
             }
-            extension.ExtensionContext.Extension.Result = REXResultType.REX_RT_DOCUMENT_CHANGED;
+            ThisApplication.Context2.Extension.Result = REXResultType.REX_RT_DOCUMENT_CHANGED;
         }
 
         /// <summary>
@@ -269,8 +271,8 @@ namespace FootingReinforcement
         /// </summary>
         protected bool HasSpecialMaterial(FamilyInstance instance)
         {
-            Material material = instance.Material;
-            return material == Material.Concrete || material == Material.PrecastConcrete || material == Material.GenericType || material == Material.Undefined;
+            StructuralMaterial material = instance.Material;
+            return material == StructuralMaterial.Concrete || material == StructuralMaterial.PrecastConcrete || material == StructuralMaterial.GenericType || material == StructuralMaterial.Undefined;
         }
 
         /// <summary>

@@ -129,7 +129,7 @@ namespace FootingSpreadReinforcement2
 				global::System.Collections.Generic.List<string> extensionsIdFromElement = ThisExtension.Revit.Parameters.GetExtensionsIdFromElement(a, ref elements);
 				// Rebars already placed by this extension on the host are collected only when its
 				// stored parameters load as current data.
-				if (extensionsIdFromElement.Contains(ThisApplication.Context2.Extension.Name) && rFootingSpread.Revit.Parameters.LoadFromHost(a) && rFootingSpread.ExtensionData().Status == REX.Common.REXExtensionData.OperationStatus.OperationStatusCurrentExtension)
+				if (extensionsIdFromElement.Contains(ThisApplication.Context2.Extension.Name) && rFootingSpread.Revit.Parameters.LoadFromHost(a) && rFootingSpread.ExtensionData().Status == REX.Common.REXExtensionData.OperationStatus.OperationStatusOK)
 				{
 					CollectRebarsForHost(a, rFootingSpread);
 				}
@@ -169,7 +169,7 @@ namespace FootingSpreadReinforcement2
 					global::Autodesk.Revit.Element element = a[i] as global::Autodesk.Revit.Element;
 					global::System.Collections.Generic.List<global::Autodesk.Revit.Element> elements = new global::System.Collections.Generic.List<global::Autodesk.Revit.Element>();
 					global::System.Collections.Generic.List<string> extensionsIdFromElement = ThisExtension.Revit.Parameters.GetExtensionsIdFromElement(element, ref elements);
-					if (extensionsIdFromElement.Contains(ThisApplication.Context2.Extension.Name) && rFootingSpread.Revit.Parameters.LoadFromHost(element) && rFootingSpread.ExtensionData().Status == REX.Common.REXExtensionData.OperationStatus.OperationStatusCurrentExtension)
+					if (extensionsIdFromElement.Contains(ThisApplication.Context2.Extension.Name) && rFootingSpread.Revit.Parameters.LoadFromHost(element) && rFootingSpread.ExtensionData().Status == REX.Common.REXExtensionData.OperationStatus.OperationStatusOK)
 					{
 						CollectRebarsForHost(element, rFootingSpread);
 					}
@@ -200,7 +200,7 @@ namespace FootingSpreadReinforcement2
 		{
 			global::FootingSpreadReinforcement.FootingSpreadExtension rFootingSpread = (global::FootingSpreadReinforcement.FootingSpreadExtension)ThisExtension;
 			rFootingSpread.ExtensionData().Ident.RevitID = 0;
-			if (rFootingSpread.System.LoadFromFile(path) && rFootingSpread.ExtensionData().Status == REX.Common.REXExtensionData.OperationStatus.OperationStatusCurrentExtension)
+			if (rFootingSpread.System.LoadFromFile(path) && rFootingSpread.ExtensionData().Status == REX.Common.REXExtensionData.OperationStatus.OperationStatusOK)
 			{
 				REX.DReinfFootingSpread.DataGeometry dataGeometry = a as REX.DReinfFootingSpread.DataGeometry;
 				if (rFootingSpread.ExtensionData().FootingGeometry != dataGeometry)

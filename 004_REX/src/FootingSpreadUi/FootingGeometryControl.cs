@@ -1090,7 +1090,7 @@ namespace FootingSpreadUi
 		{
 			// Images are added in the order the selection indexes expect: footing 0 is the T
 			// section and 1 the trapezoid; column 0 is rectangle, 1 round and 2 steel.
-			imglistFootType.Images.Clear;
+			imglistFootType.Images.Clear();
 			imglistFootType.Images.Add(Images.FootTSection);
 			imglistFootType.Images.Add(Images.FootTrapezoid);
 			cboimgFootShape.SetImageList(imglistFootType);
@@ -1099,7 +1099,7 @@ namespace FootingSpreadUi
 			{
 				cboimgFootShape.Items.Add(new ImageComboItem(i));
 			}
-			imglistColumnType.Images.Clear;
+			imglistColumnType.Images.Clear();
 			imglistColumnType.Images.Add(Images.FootColumnRect);
 			imglistColumnType.Images.Add(Images.FootColumnRound);
 			imglistColumnType.Images.Add(Images.FootColumnSteel);

@@ -552,8 +552,8 @@ namespace ReinforcedFootingUi
         /// </summary>
         private void FillLists()
         {
-            this.imageList1.Images.Clear;
-            this.imageList2.Images.Clear;
+            this.imageList1.Images.Clear();
+            this.imageList2.Images.Clear();
             this.imageList1.Images.Add(Images.BotReinf12);
             this.imageList1.Images.Add(Images.BotReinf22);
             this.imageList1.Images.Add(Images.BotReinf32);
