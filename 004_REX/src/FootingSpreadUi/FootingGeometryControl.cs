@@ -959,9 +959,9 @@ namespace FootingSpreadUi
 		}
 		public void CommitInputs()
 		{
-			data.Identification.Name = dfm.GetDataText(editElementName);
-			data.Identification.Count = (int)numElementCount.Value;
-			data.Identification.AddElement = chkAddElement.Checked;
+			data.Ident.Name = dfm.GetDataText(editElementName);
+			data.Ident.Count = (int)numElementCount.Value;
+			data.Ident.AddElement = chkAddElement.Checked;
 			// Footing is read before column. ReadFooting takes column widths straight from the
 			// boxes, so it does not depend on ReadColumn's result.
 			ReadFooting();
@@ -974,13 +974,13 @@ namespace FootingSpreadUi
 		private void FillControls()
 		{
 			RegisterUnitObjects();
-			dfm.SetDataText(editElementName, data.Identification.Name);
+			dfm.SetDataText(editElementName, data.Ident.Name);
 			// The count is clamped to 1–1000 before the stored value is assigned. Setting Value
 			// outside this range makes NumericUpDown throw.
 			numElementCount.Minimum = 1m;
 			numElementCount.Maximum = 1000m;
-			numElementCount.Value = data.Identification.Count;
-			chkAddElement.Checked = data.Identification.AddElement;
+			numElementCount.Value = data.Ident.Count;
+			chkAddElement.Checked = data.Ident.AddElement;
 			// Each minimum is set before the value, so the stored value is checked against the new
 			// bound.
 			dfm.SetBaseMinValue(editGeomA, flag: true, minDimension);
@@ -1325,11 +1325,11 @@ namespace FootingSpreadUi
 				ReadFooting();
 				if (extension.StirrupsPage() != null)
 				{
-					extension.StirrupsPage().UpdateFooting();
+					extension.StirrupsPage().OnDimensionsChanged();
 				}
 				if (extension.TopBarsPage() != null)
 				{
-					extension.TopBarsPage().UpdateFooting();
+					extension.TopBarsPage().OnDataChanged();
 				}
 				if (extension.DowelsPage() != null)
 				{
@@ -1337,7 +1337,7 @@ namespace FootingSpreadUi
 				}
 				if (extension.BottomBarsPage() != null)
 				{
-					extension.BottomBarsPage().UpdateFooting();
+					extension.BottomBarsPage().RequestPreviewUpdate();
 				}
 			}
 		}

@@ -190,6 +190,15 @@ namespace StirrupUi
         }
 
         /// <summary>
+        /// Called when the footing changes: its height bounds the spacing.
+        /// </summary>
+        public void UpdateFooting()
+        {
+            RefreshFootingImage();
+            RecalculateSpacing();
+        }
+
+        /// <summary>
         /// The picture follows the footing and column types and the dowel layout chosen on the
         /// dowel page (1 to 3).
         /// </summary>
