@@ -69,7 +69,7 @@ namespace FootingSpreadAddIn
 			// The check follows a constructor call, and a constructor never yields null.
 			if (m_rcadSystem == null)
 			{
-                ((ExtensionHost)ThisExtension).SetCreateFail(RCADTXT.RcadNotFound());
+                ((ExtensionHost)ThisExtension).SetCreateFail(RCADTXT.ERRRcadNull);
 			}
 		}
 
@@ -135,7 +135,7 @@ namespace FootingSpreadAddIn
         public bool PickElement()
         {
             SpreadFootingData data = ((ExtensionHost)ThisExtension).ExtensionData();
-            return CalcDrawUtils.CheckDBAndShowErrors(ThisExtension, m_rcadSystem, data.Ident.AddElement, data.Ident.Name, RCADTXT.ConcreteGradeNotFound(), ThisApplication.GetExtension().GetForm().Text);
+            return CalcDrawUtils.CheckDBAndShowErrors(ThisExtension, m_rcadSystem, data.Ident.AddElement, data.Ident.Name, RCADTXT.ERRCantLoadDatabase, ThisApplication.GetExtension().GetForm().Text);
         }
 
         public void ShowSteelProfilesDialog()
@@ -198,18 +198,18 @@ namespace FootingSpreadAddIn
 
         private void StdC_Init(SpreadFootingData data)
         {
-            List<string> steelGradeList = m_rcadSystem.Database.StandardConcrete().Read();
+            List<string> steelGradeList = m_rcadSystem.Database.GetStore().GetSteelNames();
             if (steelGradeList != null)
             {
                 for (int i = 0; i < steelGradeList.Count; ++i)
                 {
                     string steelGrade = steelGradeList[i];
-                    List<string> steelTypeList = m_rcadSystem.Database.StandardConcrete().ReadList(steelGrade);
+                    List<string> steelTypeList = m_rcadSystem.Database.GetStore().GetDiameterNames(steelGrade);
                     if (steelTypeList != null)
                     {
                         // The material modulus is converted from working units to metres before
                         // the table is built.
-                        BarSize stdR_RebarStandardsConcreteTable = new BarSize(steelGrade, m_rcadSystem.Pref.Convert(m_rcadSystem.Database.StandardConcrete().MaterialModulus(steelGrade), m_rcadSystem.Pref.Unit.Work, EUnit.M));
+                        BarSize stdR_RebarStandardsConcreteTable = new BarSize(steelGrade, m_rcadSystem.Pref.Convert(m_rcadSystem.Database.GetStore().GetSmallestDiameter(steelGrade), m_rcadSystem.Pref.Unit.Work, EUnit.M));
                         for (int j = 0; j < steelTypeList.Count; ++j)
                         {
                             MaterialDataBase standardConcreteRow = new MaterialDataBase();
@@ -230,7 +230,7 @@ namespace FootingSpreadAddIn
             PolarVector stdR_RebarStandardsSteelTable = new PolarVector(Q.Strings.Texts.GetComboNull(), 0, 0);
             data.BarCatalog.AddHookEntry(stdR_RebarStandardsSteelTable);
             // There is no null check here, unlike the concrete list.
-            List<int> gradeSteelList = m_rcadSystem.Database.StandardConcrete().ReadSteel();
+            List<int> gradeSteelList = m_rcadSystem.Database.GetStore().GetHookAngles();
             for (int i = 0; i < gradeSteelList.Count; ++i)
             {
                 stdR_RebarStandardsSteelTable = new PolarVector(gradeSteelList[i].ToString(), gradeSteelList[i], 0);

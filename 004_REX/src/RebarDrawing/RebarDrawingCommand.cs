@@ -185,8 +185,8 @@ namespace RebarDrawing
 			rcadSystem.Pref.Unit.User = drawingUnit;
 			// The user length and mass units are stored in the database while drawing uses
 			// millimetres; every input is converted from userUnit to drawingUnit.
-			rcadSystem.Database.tUM9RUK83().EQtv9IUir = unit;
-			rcadSystem.Database.tUM9RUK83().jz = massunit;
+			rcadSystem.Database.GetStore().Unit = unit;
+			rcadSystem.Database.GetStore().MassUnit = massunit;
 			geometry = (GeometryData)listpar["GEOMPARAM"];
 			drawReinforcement = !geometry.NT;
 			// Dimensions are always drawn when reinforcement is off; otherwise the preference
@@ -243,49 +243,49 @@ namespace RebarDrawing
 				switch (step)
 				{
 				case 1:
-					progress.Step(RCADTXT.Jcy9PkpW4B());
+					progress.Step(RCADTXT.STEPFormwork);
 					break;
 				case 2:
-					progress.Step(RCADTXT.gT392dLFTl());
+					progress.Step(RCADTXT.STEPStirrups);
 					break;
 				case 3:
-					progress.Step(RCADTXT.Wgd9IUV0yD());
+					progress.Step(RCADTXT.STEPDistributionStirrups);
 					break;
 				case 4:
-					progress.Step(RCADTXT.ue());
+					progress.Step(RCADTXT.STEPBarMain);
 					break;
 				case 5:
-					progress.Step(RCADTXT.xPJyghLlh());
+					progress.Step(RCADTXT.STEPBarDowels);
 					break;
 				case 6:
-					progress.Step(RCADTXT.bNP9e8RrDW());
+					progress.Step(RCADTXT.STEPDistributionMain);
 					break;
 				case 7:
-					progress.Step(RCADTXT.kpx96ciKBG());
+					progress.Step(RCADTXT.STEPDimensions);
 					break;
 				case 8:
-					progress.Step(RCADTXT.Q4c9V6pY8N());
+					progress.Step(RCADTXT.STEPInitDescriptionManager);
 					break;
 				case 9:
-					progress.Step(RCADTXT.uf());
+					progress.Step(RCADTXT.STEPDescriptions);
 					break;
 				case 10:
-					progress.Step(RCADTXT.Up49h5bk3c());
+					progress.Step(RCADTXT.STEPTable);
 					break;
 				case 11:
-					progress.Step(RCADTXT.bUmncRHrV());
+					progress.Step(RCADTXT.STEPArrange);
 					break;
 				case 12:
-					progress.Step(RCADTXT.ui());
+					progress.Step(RCADTXT.STEPOnScreenPosition);
 					break;
 				case 13:
-					progress.Step(RCADTXT.uI19urLJ27());
+					progress.Step(RCADTXT.STEPPulledBars);
 					break;
 				case 14:
-					progress.Step(RCADTXT.uh());
+					progress.Step(RCADTXT.STEPElement);
 					break;
 				case 15:
-					progress.Step(RCADTXT.ug());
+					progress.Step(RCADTXT.STEPDistributionDowels);
 					break;
 				}
 			}
@@ -304,7 +304,7 @@ namespace RebarDrawing
 		{
 			if (!isCustomProduct && drawReinforcement)
 			{
-				rcadSystem.Database.tUM9RUK83().kb(barDatabase);
+				rcadSystem.Database.GetStore().SetBarList(barDatabase);
 			}
 			// The multiplier is at least 1, so a zero element quantity does not zero the schedule
 			// counts.
@@ -1883,11 +1883,11 @@ namespace RebarDrawing
 				}
 				if (drawingData.Position.Length > 0)
 				{
-					lines.Add(RCADTXT.xawUB4K7w() + drawingData.Position);
+					lines.Add(RCADTXT.INFPosition + drawingData.Position);
 				}
 				if (drawingData.ElementQuantity > 0)
 				{
-					lines.Add(RCADTXT.M6cqQ25fs() + drawingData.ElementQuantity);
+					lines.Add(RCADTXT.INFElemNum + drawingData.ElementQuantity);
 				}
 			}
 			catch
