@@ -18,7 +18,7 @@ namespace RebarDrawing
         /// </summary>
         public static bool CheckDBAndShowErrors(REXExtension extension, RCADSystem system, bool addElement, string elementName, string error, string caption)
         {
-            bool ok = system != null && system.Database.GetStore().GetSteelNames() != null;
+            bool ok = system != null && system.RBCRService != null;
             if (ok && addElement && string.IsNullOrEmpty(elementName))
             {
                 ok = false;
