@@ -364,7 +364,7 @@ namespace RebarDrawing
 			string elementName = drawingData.ElementName;
 			if (drawingData.AddElem)
 			{
-				elementName = rcadSystem.Tool.odo7ROFPX.Ehj1Z6jg5(elementName);
+				elementName = rcadSystem.Tool.engine.MakeUniqueName(elementName);
 			}
 			DrawTitle(elementName, spacing / 3.0);
 			int elementId = 0;
@@ -406,10 +406,10 @@ namespace RebarDrawing
 			double leanThickness = rcadSystem.Tool.OnScreenLen(4.0);
 			// Section 1 sits above the plan at twice the plan height, and section 2 to the right
 			// at twice the section width; ArrangeViews later closes the gaps.
-			section1Origin = planOrigin + new RCADPoint(0.0, 2.0 * planFormwork.jcK9dQfPk().LenY, 0.0);
+			section1Origin = planOrigin + new RCADPoint(0.0, 2.0 * planFormwork.GetBoundary().LenY, 0.0);
 			section1Formwork = new RCADFormwork(rcadSystem, "SECTION_1");
 			DrawSection1(ref section1Formwork, out section1AxisX, out section1ColumnPoint, columnHeight, leanThickness);
-			section2Origin = section1Origin + new RCADPoint(2.0 * section1Formwork.jcK9dQfPk().LenX, 0.0, 0.0);
+			section2Origin = section1Origin + new RCADPoint(2.0 * section1Formwork.GetBoundary().LenX, 0.0, 0.0);
 			section2Formwork = new RCADFormwork(rcadSystem, "SECTION_2");
 			DrawSection2(ref section2Formwork, out section2AxisX, out section2ColumnPoint, columnHeight, leanThickness);
 			if (isSteelColumn && isCustomProduct && drawReinforcement)
@@ -465,7 +465,7 @@ namespace RebarDrawing
 			};
 			steelProfile.SectionArea = "PLAN";
 			steelProfile.SectionPt = new RCADPoint(planColumnCenter);
-			steelProfile.C0VYulycRT();
+			steelProfile.DrawEntities();
 		}
 
 		private void DrawSection1(ref RCADFormwork formwork, out double axisX, out RCADPoint columnTop, double columnHeight, double leanThickness)
@@ -552,7 +552,7 @@ namespace RebarDrawing
 			contour.Add(new RCADPoint(footingOutline.Max.X, footingOutline.Max.Z, 0.0));
 			contour += shift.ToPoint();
 			formwork.AddLeanConcrete(contour, leanThickness);
-			formwork.C0VYulycRT();
+			formwork.DrawEntities();
 		}
 
 		private void DrawSection2(ref RCADFormwork formwork, out double axisX, out RCADPoint columnTop, double columnHeight, double leanThickness)
@@ -642,7 +642,7 @@ namespace RebarDrawing
 			contour.Add(new RCADPoint(mirrorY - footingOutline.Min.Y, footingOutline.Min.Z, 0.0));
 			contour += shift.ToPoint();
 			formwork.AddLeanConcrete(contour, leanThickness);
-			formwork.C0VYulycRT();
+			formwork.DrawEntities();
 		}
 
 		private void DrawPlan(ref RCADFormwork formwork, out RCADPoint columnCenter, RCADPoint origin)
@@ -683,7 +683,7 @@ namespace RebarDrawing
 			{
 				DrawSlopeEdges(ref formwork);
 			}
-			formwork.C0VYulycRT();
+			formwork.DrawEntities();
 		}
 
 		private void DrawSlopeEdges(ref RCADFormwork formwork)
@@ -742,10 +742,10 @@ namespace RebarDrawing
 		private void DrawAxes(double verticalAxisOffset, double horizontalAxisOffset)
 		{
 			RCADPointArray points = new RCADPointArray();
-			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("SECTION_1"));
-			RCADPoint point = new RCADPoint(section1Origin.X + verticalAxisOffset, section1Formwork.jcK9dQfPk().Min.Y - screenGap, boundary.Min.Z);
+			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("SECTION_1"));
+			RCADPoint point = new RCADPoint(section1Origin.X + verticalAxisOffset, section1Formwork.GetBoundary().Min.Y - screenGap, boundary.Min.Z);
 			points.Add(point);
-			point.Set(point.X, section1Formwork.jcK9dQfPk().Max.Y + screenGap, point.Z);
+			point.Set(point.X, section1Formwork.GetBoundary().Max.Y + screenGap, point.Z);
 			if (isSteelColumn && isCustomProduct)
 			{
 				point.Y += steelColumnHeight;
@@ -753,10 +753,10 @@ namespace RebarDrawing
 			points.Add(point);
 			DrawAxis(points, drawingData.AxisVertical, "SECTION_1");
 			points = new RCADPointArray();
-			boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("SECTION_2"));
-			point = new RCADPoint(section2Origin.X + horizontalAxisOffset, section2Formwork.jcK9dQfPk().Min.Y - screenGap, boundary.Min.Z);
+			boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("SECTION_2"));
+			point = new RCADPoint(section2Origin.X + horizontalAxisOffset, section2Formwork.GetBoundary().Min.Y - screenGap, boundary.Min.Z);
 			points.Add(point);
-			point.Set(point.X, section2Formwork.jcK9dQfPk().Max.Y + screenGap, point.Z);
+			point.Set(point.X, section2Formwork.GetBoundary().Max.Y + screenGap, point.Z);
 			if (isSteelColumn && isCustomProduct)
 			{
 				point.Y += steelColumnHeight;
@@ -764,7 +764,7 @@ namespace RebarDrawing
 			points.Add(point);
 			DrawAxis(points, drawingData.AxisHorizontal, "SECTION_2");
 			points = new RCADPointArray();
-			boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("PLAN"));
+			boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("PLAN"));
 			point = new RCADPoint(planOrigin.X + verticalAxisOffset, footingOutline.Min.Y - screenGap, boundary.Min.Z);
 			points.Add(point);
 			point.Set(point.X, boundary.Max.Y + screenGap, point.Z);
@@ -784,7 +784,7 @@ namespace RebarDrawing
 			parameters.Add("POINTS", points);
 			parameters.Add("LABEL", label);
 			RCADSymbolAxis axis = rcadSystem.Rcad.Axis(parameters, viewName);
-			axis.C0VYulycRT();
+			axis.DrawEntity();
 		}
 
 		private void DrawLevels()
@@ -801,14 +801,14 @@ namespace RebarDrawing
 				SortedList parameters = new SortedList();
 				parameters.Add("POINTS", points);
 				parameters.Add("LEVEL", level);
-				RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB((i == 0) ? "SECTION_1" : "SECTION_2"));
+				RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea((i == 0) ? "SECTION_1" : "SECTION_2"));
 				RCADSymbolLevel levelSymbol = rcadSystem.Rcad.Level(parameters, (i == 0) ? "SECTION_1" : "SECTION_2");
-				long symbolId = levelSymbol.C0VYulycRT();
+				long symbolId = levelSymbol.DrawEntity();
 				// The level symbol is moved left when it reaches within one gap of the view, so it
 				// never overlaps the section.
-				if (levelSymbol.jcK9dQfPk().Max.X > boundary.Min.X - screenGap)
+				if (levelSymbol.GetBoundary().Max.X > boundary.Min.X - screenGap)
 				{
-					RCADVector move = new RCADVector(boundary.Min.X - levelSymbol.jcK9dQfPk().Max.X - screenGap, 0.0, 0.0);
+					RCADVector move = new RCADVector(boundary.Min.X - levelSymbol.GetBoundary().Max.X - screenGap, 0.0, 0.0);
 					rcadSystem.Tool.MoveObject(symbolId, move);
 					levelSymbol.SetBoundary();
 				}
@@ -874,7 +874,7 @@ namespace RebarDrawing
 			parameters.Add("COVER", rcadSystem.Pref.Convert(bar.Cover, userUnit, drawingUnit));
 			parameters.Add("STEEL", barDatabase[bar.SteelIndex].Steel);
 			RCADRnfBar rnfBar = rcadSystem.Rcad.Bar(parameters, viewName);
-			rnfBar.C0VYulycRT();
+			rnfBar.DrawEntity();
 			return rnfBar;
 		}
 
@@ -902,7 +902,7 @@ namespace RebarDrawing
 			for (int i = 0; i < mainBarDistributions.Length; i++)
 			{
 				RCADDistrZone[] zones = DistributionZoneFactory.ToZones(result.MainBarZones[i], rcadSystem, 0.0, userUnit, drawingUnit);
-				string viewName = rcadSystem.Trash.jd1VNrgqp(mainBars[i].ID);
+				string viewName = rcadSystem.Trash.GetAreaName(mainBars[i].ID);
 				SortedList parameters = new SortedList();
 				RCADPointArray boundary = new RCADPointArray();
 				if (viewName == "SECTION_1")
@@ -924,7 +924,7 @@ namespace RebarDrawing
 				parameters.Add("VIEWTYPE", EViewType.I_VIEW_Y);
 				parameters.Add("ZONE", zones);
 				mainBarDistributions[i] = rcadSystem.Rcad.DistrLinearZone(parameters, "PLAN");
-				mainBarDistributions[i].C0VYulycRT();
+				mainBarDistributions[i].DrawEntity();
 				// Bottom distributions show their first two bars and top distributions their last
 				// two, so the two layers don't overlap in the plan.
 				int[] visibleBars = (i >= 2) ? new int[2]
@@ -950,7 +950,7 @@ namespace RebarDrawing
 				// which side of it the points go.
 				int pair = (i % 2 == 0) ? (i + 1) : (i - 1);
 				bool above = mainBars[i].Points.Max.Y > mainBars[pair].Points.Max.Y;
-				string viewName = (rcadSystem.Trash.jd1VNrgqp(mainBars[i].ID) == "SECTION_1") ? "SECTION_2" : "SECTION_1";
+				string viewName = (rcadSystem.Trash.GetAreaName(mainBars[i].ID) == "SECTION_1") ? "SECTION_2" : "SECTION_1";
 				RCADPointArray points = mainBarDistributions[i].Points();
 				RCADVector direction = new RCADVector(0.0, above ? 1 : (-1), 0.0);
 				// Bottom bars (indexes 0 and 1) put points half a diameter above the bar line, top
@@ -981,7 +981,7 @@ namespace RebarDrawing
 				parameters.Add("BARID", mainBars[i].ID);
 				parameters.Add("POINTS", points);
 				mainBarPointDistributions[i] = rcadSystem.Rcad.PointDistrFreeBar(parameters, viewName);
-				mainBarPointDistributions[i].C0VYulycRT();
+				mainBarPointDistributions[i].DrawEntity();
 			}
 		}
 
@@ -1015,7 +1015,7 @@ namespace RebarDrawing
 			parameters.Add("POINTS", points);
 			parameters.Add("BARID", dowelBars[1].ID);
 			dowelPointDistributions[0] = rcadSystem.Rcad.PointDistrFreeBar(parameters, "PLAN");
-			dowelPointDistributions[0].C0VYulycRT();
+			dowelPointDistributions[0].DrawEntity();
 		}
 
 		private void CreateDowelBars()
@@ -1126,7 +1126,7 @@ namespace RebarDrawing
 				}
 				parameters.Add("POINTS", barPoints);
 				dowelBars[j] = rcadSystem.Rcad.Bar(parameters, (j < 2) ? "SECTION_1" : "SECTION_2");
-				dowelBars[j].C0VYulycRT();
+				dowelBars[j].DrawEntity();
 				// The parameter list is reused for each bar, so the per-bar keys are removed to
 				// allow re-adding them on the next iteration.
 				parameters.Remove("POINTS");
@@ -1243,7 +1243,7 @@ namespace RebarDrawing
 				barPoints.Reverse();
 				parameters.Add("POINTS", barPoints);
 				dowelBars[j] = rcadSystem.Rcad.Bar(parameters, views[j]);
-				dowelBars[j].C0VYulycRT();
+				dowelBars[j].DrawEntity();
 				parameters.Remove("POINTS");
 			}
 		}
@@ -1291,7 +1291,7 @@ namespace RebarDrawing
 				parameters.Add("ISCLOSED", false);
 				stirrup = rcadSystem.Rcad.StirrupRectangular(parameters, "PLAN");
 			}
-			stirrup.C0VYulycRT();
+			stirrup.DrawEntity();
 		}
 
 		private void CreateStirrupDistributions()
@@ -1312,12 +1312,12 @@ namespace RebarDrawing
 				{
 					// Section 1 places the stirrup distribution line just right of the stirrup
 					// plus its cover, over the full footing height.
-					point.Set(stirrup.jcK9dQfPk().Max.X + stirrup.Cover, section1Origin.Y + footingHeight, section1Origin.Z);
+					point.Set(stirrup.GetBoundary().Max.X + stirrup.Cover, section1Origin.Y + footingHeight, section1Origin.Z);
 				}
 				else if (i == 1)
 				{
 					// Section 2 mirrors the stirrup's plan minimum Y into the section's X axis.
-					point.Set(planFormwork.jcK9dQfPk().Max.Y - stirrup.jcK9dQfPk().Min.Y + section2Origin.X + stirrup.Cover, section2Origin.Y + footingHeight, section2Origin.Z);
+					point.Set(planFormwork.GetBoundary().Max.Y - stirrup.GetBoundary().Min.Y + section2Origin.X + stirrup.Cover, section2Origin.Y + footingHeight, section2Origin.Z);
 				}
 				boundary.Add(point);
 				point += new RCADPoint(0.0, -footingHeight, 0.0);
@@ -1327,7 +1327,7 @@ namespace RebarDrawing
 				parameters.Add("VIEWTYPE", (EViewType)((i == 0) ? 1 : 0));
 				parameters.Add("ZONE", zones);
 				stirrupDistributions[i] = rcadSystem.Rcad.DistrLinearZone(parameters, (i == 0) ? "SECTION_1" : "SECTION_2");
-				stirrupDistributions[i].C0VYulycRT();
+				stirrupDistributions[i].DrawEntity();
 			}
 		}
 
@@ -1347,13 +1347,13 @@ namespace RebarDrawing
 				parameters.Add("BYSIDE", true);
 				parameters.Add("PULLSIDE", ESide.BOTTOM);
 				parameters.Add("DISTANCE", distance);
-				string viewName = rcadSystem.Trash.jd1VNrgqp(mainBars[i].ID);
-				boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB(viewName));
+				string viewName = rcadSystem.Trash.GetAreaName(mainBars[i].ID);
+				boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea(viewName));
 				parameters.Add("BORDER", boundary);
 				parameters.Add("HAVENUMBER", true);
 				parameters.Add("BARCOUNT", mainBarPointDistributions[i].Points.Count);
 				pullBar = rcadSystem.Rcad.PullBar(parameters, viewName);
-				pullBar.C0VYulycRT();
+				pullBar.DrawEntity();
 			}
 			if (dowelPointDistributions != null)
 			{
@@ -1372,13 +1372,13 @@ namespace RebarDrawing
 					parameters.Add("BYSIDE", true);
 					parameters.Add("PULLSIDE", ESide.RIGHT);
 					parameters.Add("DISTANCE", distance);
-					string dowelView = rcadSystem.Trash.jd1VNrgqp(dowelBars[barIndex].ID);
-					boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB(dowelView));
+					string dowelView = rcadSystem.Trash.GetAreaName(dowelBars[barIndex].ID);
+					boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea(dowelView));
 					parameters.Add("BORDER", boundary);
 					parameters.Add("HAVENUMBER", true);
 					parameters.Add("BARCOUNT", dowelPointDistributions[j].Points.Count);
 					pullBar = rcadSystem.Rcad.PullBar(parameters, dowelView);
-					pullBar.C0VYulycRT();
+					pullBar.DrawEntity();
 				}
 			}
 			if (stirrup != null)
@@ -1390,12 +1390,12 @@ namespace RebarDrawing
 				parameters.Add("BYSIDE", true);
 				parameters.Add("PULLSIDE", ESide.BOTTOM);
 				parameters.Add("DISTANCE", distance);
-				boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("PLAN"));
+				boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("PLAN"));
 				parameters.Add("BORDER", boundary);
 				parameters.Add("HAVENUMBER", true);
 				parameters.Add("BARCOUNT", stirrupDistributions[0].Count());
 				pullBar = rcadSystem.Rcad.PullBar(parameters, "PLAN");
-				pullBar.C0VYulycRT();
+				pullBar.DrawEntity();
 			}
 		}
 
@@ -1427,7 +1427,7 @@ namespace RebarDrawing
 					contour = footingOutline;
 				}
 				parameters.Clear();
-				boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB(viewName));
+				boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea(viewName));
 				parameters.Add("SCALE", rcadSystem.Pref.Scale);
 				parameters.Add("TABLETSPACING", tabletSpacing);
 				parameters.Add("TABLETSHIFT", tabletShift);
@@ -1517,10 +1517,10 @@ namespace RebarDrawing
 			}
 			SortedList parameters = new SortedList();
 			double tabletShift = rcadSystem.Tool.OnScreenLen(0.5 * screenUnit);
-			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("PLAN"));
+			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("PLAN"));
 			for (int i = 0; i < mainBarDistributions.Length; i++)
 			{
-				string viewName = rcadSystem.Trash.jd1VNrgqp(mainBars[i].ID);
+				string viewName = rcadSystem.Trash.GetAreaName(mainBars[i].ID);
 				parameters.Clear();
 				parameters.Add("ID", mainBarDistributions[i].ID);
 				parameters.Add("POSITIONCOUNT", true);
@@ -1567,7 +1567,7 @@ namespace RebarDrawing
 				return;
 			}
 			SortedList parameters = new SortedList();
-			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("SECTION_1"));
+			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("SECTION_1"));
 			parameters.Add("ID", stirrupDistributions[0].ID);
 			parameters.Add("POSITIONCOUNT", true);
 			parameters.Add("POSITIONNUMBER", (int)positions["STIRRUP"]);
@@ -1663,7 +1663,7 @@ namespace RebarDrawing
 				int barIndex = (dowelParams.Layout == DowelLayoutKind.UShaped) ? i : 1;
 				parameters.Add("ID", dowelBars[barIndex].ID);
 				parameters.Add("POSITIONNUMBER", position);
-				string viewName = rcadSystem.Trash.jd1VNrgqp(dowelBars[barIndex].ID);
+				string viewName = rcadSystem.Trash.GetAreaName(dowelBars[barIndex].ID);
 				if (viewName == "SECTION_1")
 				{
 					section1Descriptions.Create(EDescObj.BAR, parameters);
@@ -1726,7 +1726,7 @@ namespace RebarDrawing
 			double distance = rcadSystem.Tool.OnScreenLen(screenUnit);
 			for (int i = 0; i < mainBars.Length; i++)
 			{
-				string viewName = rcadSystem.Trash.jd1VNrgqp(mainBars[i].ID);
+				string viewName = rcadSystem.Trash.GetAreaName(mainBars[i].ID);
 				parameters.Clear();
 				parameters.Add("ID", mainBars[i].ID);
 				parameters.Add("SEGMENTNUMBER", 0);
@@ -1785,7 +1785,7 @@ namespace RebarDrawing
 			}
 			dimension.Add(section1Contour[start]);
 			dimension.Add(section1Contour[start + step]);
-			dimension.C0VYulycRT();
+			dimension.DrawEntities();
 			parameters.Clear();
 			vector = new RCADVector(new RCADPoint(section2Contour.Max.X, section2Contour.Min.Y, section2Contour.Min.Z), section2Contour.Max);
 			parameters.Add("VECTOR", vector);
@@ -1800,9 +1800,9 @@ namespace RebarDrawing
 			}
 			dimension.Add(section2Contour[start]);
 			dimension.Add(section2Contour[start + step]);
-			dimension.C0VYulycRT();
+			dimension.DrawEntities();
 			parameters.Clear();
-			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("PLAN"));
+			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("PLAN"));
 			vector = new RCADVector(new RCADPoint(boundary.Max.X, boundary.Min.Y, boundary.Min.Z), boundary.Max);
 			parameters.Add("VECTOR", vector);
 			dimension = rcadSystem.Acad.Dimension(parameters, "PLAN");
@@ -1829,10 +1829,10 @@ namespace RebarDrawing
 			}
 			dimension.Add(footingOutline.Min);
 			dimension.Add(footingOutline.Max);
-			dimension.C0VYulycRT();
+			dimension.DrawEntities();
 			// Its right edge is kept so the horizontal plan axis in DrawAxes reaches past the
 			// dimension lines.
-			planDimensionRight = dimension.jcK9dQfPk().Max.X;
+			planDimensionRight = dimension.GetBoundary().Max.X;
 		}
 
 		private void DrawPlanDimensions()
@@ -1840,7 +1840,7 @@ namespace RebarDrawing
 			SortedList parameters = new SortedList();
 			// This runs after the axes and the earlier plan dimension, so the boundary includes
 			// them and the lower dimension is placed beneath everything.
-			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("PLAN"));
+			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("PLAN"));
 			RCADVector vector = new RCADVector(boundary.Min, new RCADPoint(boundary.Max.X, boundary.Min.Y, boundary.Min.Z));
 			parameters.Add("VECTOR", vector);
 			RCADDimension dimension = rcadSystem.Acad.Dimension(parameters, "PLAN");
@@ -1867,7 +1867,7 @@ namespace RebarDrawing
 			}
 			dimension.Add(footingOutline.Min);
 			dimension.Add(footingOutline.Max);
-			dimension.C0VYulycRT();
+			dimension.DrawEntities();
 		}
 
 		private void DrawTitle(string elementName, double spacing)
@@ -1906,10 +1906,10 @@ namespace RebarDrawing
 					lines.Add(drawingData.ElementQuantity.ToString());
 				}
 			}
-			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("SECTION_1"));
+			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("SECTION_1"));
 			// The title is centred over section 1, half its 75-unit text size plus the spacing
 			// above the view.
-			RCADPoint point = new RCADPoint(section1Formwork.jcK9dQfPk().Min.X + 0.5 * section1Formwork.NvBRkQbjH(), boundary.Max.Y + 37.5 + spacing, boundary.Max.Z);
+			RCADPoint point = new RCADPoint(section1Formwork.GetBoundary().Min.X + 0.5 * section1Formwork.GetWidth(), boundary.Max.Y + 37.5 + spacing, boundary.Max.Z);
 			SortedList parameters = new SortedList();
 			parameters.Add("TEXT", (string[])lines.ToArray(typeof(string)));
 			parameters.Add("POINT", point);
@@ -1917,7 +1917,7 @@ namespace RebarDrawing
 			parameters.Add("FONT", "Arial");
 			parameters.Add("COLOR", ESelrozoAcadColor.SELROZO_RED);
 			titleText = rcadSystem.Acad.Text(parameters, "SECTION_1");
-			titleText.C0VYulycRT();
+			titleText.DrawEntities();
 		}
 
 		private void CreateTable(RCADPoint point, int firstPosition, int lastPosition, int elementId)
@@ -1943,21 +1943,21 @@ namespace RebarDrawing
 				});
 			}
 			table = rcadSystem.Rcad.Table(parameters);
-			table.C0VYulycRT();
+			table.DrawEntity();
 		}
 
 		private void ArrangeViews(double spacing, out RCADPoint tablePoint)
 		{
 			tablePoint = new RCADPoint();
-			RCADBoundary section1Bounds = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("SECTION_1"));
-			long[] objects = rcadSystem.Trash.a2QLU1YrB("SECTION_2");
+			RCADBoundary section1Bounds = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("SECTION_1"));
+			long[] objects = rcadSystem.Trash.GetIdArrayOfArea("SECTION_2");
 			RCADBoundary bounds = rcadSystem.Tool.Boundary(objects);
 			// Section 2 is moved right of section 1 by the spacing, and the plan is moved below
 			// section 1 by the same spacing.
 			RCADVector move = new RCADVector(section1Bounds.Max.X - bounds.Min.X + spacing, 0.0, 0.0);
 			rcadSystem.Tool.MoveObject(objects, move);
 			RCADBoundary section2Bounds = rcadSystem.Tool.Boundary(objects);
-			objects = rcadSystem.Trash.a2QLU1YrB("PLAN");
+			objects = rcadSystem.Trash.GetIdArrayOfArea("PLAN");
 			bounds = rcadSystem.Tool.Boundary(objects);
 			move = new RCADVector(0.0, section1Bounds.Min.Y - bounds.Max.Y - spacing, 0.0);
 			rcadSystem.Tool.MoveObject(objects, move);
@@ -1969,18 +1969,18 @@ namespace RebarDrawing
 
 		private int RegisterElement(string elementName)
 		{
-			int elementId = rcadSystem.Tool.odo7ROFPX.OF5eBSeCV(elementName, drawingData.ElementQuantity);
+			int elementId = rcadSystem.Tool.engine.CreateNamedElement(elementName, drawingData.ElementQuantity);
 			// A zero id means the element was not created; the table then falls back to the
 			// bar-range type.
 			if (elementId == 0)
 			{
 				return elementId;
 			}
-			rcadSystem.Tool.odo7ROFPX.afWMZCY1G(new int[1]
+			rcadSystem.Tool.engine.CreateGroupFromElements(new int[1]
 			{
 				elementId
 			});
-			rcadSystem.Tool.odo7ROFPX.pb2tPl0tx(elementId, rcadSystem.Trash.tu());
+			rcadSystem.Tool.engine.AddMembers(elementId, rcadSystem.Trash.GetAllIds());
 			return elementId;
 		}
 	}
