@@ -98,6 +98,7 @@ namespace Autodesk.Revit
             return true;
         }
         internal void Erase(Element element) { items.RemoveAll(e => e.Id == element.Id); }
+        public void Clear() { items.Clear(); }
         private bool Contains(Element element) { return items.Exists(e => e.Id == element.Id); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
