@@ -154,8 +154,8 @@ namespace FootingReinforcement
             {
                 return null;
             }
-            double length = Size(footing, "Length") / FeetToMeters;
-            double width = Size(footing, "Width") / FeetToMeters;
+            double length = Size(footing, "Width") / FeetToMeters;
+            double width = Size(footing, "Length") / FeetToMeters;
             ElementIterator iterator = document.get_Elements(typeof(FamilyInstance));
             iterator.Reset();
             while (iterator.MoveNext())
@@ -209,18 +209,19 @@ namespace FootingReinforcement
         }
 
         /// <summary>
-        /// The footing of index as the extension sees it. A footing with a pier ("Pier Length",
-        /// "Pier Width", "Pier Height") is a T section, one with a smaller top ("Top Length",
-        /// "Top Width", "Edge Thickness") a trapezoid, any other a rectangle. The column is
-        /// rectangular ("b" along the footing length, "h" along its width), round ("d"), or of
-        /// another section when it has neither.
+        /// The footing of index as the extension sees it: its "Width" runs along the plan x axis
+        /// (the extension's length L), its "Length" along y (the extension's width B). A footing
+        /// with a pier ("Pier Length", "Pier Width", "Pier Height") is a T section, one with a
+        /// smaller top ("Top Length", "Top Width", "Edge Thickness") a trapezoid, any other a
+        /// rectangle. The column is rectangular ("b" along x, "h" along y), round ("d", or "b"
+        /// alone), or of another section when it has neither.
         /// </summary>
         public DataGeometry ReadGeometry(int index)
         {
             FamilyInstance footing = footings[index];
             DataGeometry geometry = new DataGeometry();
-            geometry.L_Bottom = Size(footing, "Length");
-            geometry.B_Bottom = Size(footing, "Width");
+            geometry.L_Bottom = Size(footing, "Width");
+            geometry.B_Bottom = Size(footing, "Length");
             double thickness = Size(footing, "Foundation Thickness");
             double pierLength = Size(footing, "Pier Length");
             double pierWidth = Size(footing, "Pier Width");
@@ -275,6 +276,10 @@ namespace FootingReinforcement
                 double b = Size(column, "b");
                 double h = Size(column, "h");
                 double d = Size(column, "d");
+                if (d <= 0.0 && b > 0.0 && h <= 0.0)
+                {
+                    d = b;
+                }
                 if (d > 0.0)
                 {
                     geometry.typeColumn = TypeColumn.CIRCLE;
