@@ -35,7 +35,7 @@ namespace Autodesk.Revit.Symbols
         private readonly Dictionary<int, bool> hookPermissions = new Dictionary<int, bool>();
         internal RebarBarType() { }
 
-        internal double BarDiameter
+        public double BarDiameter
         {
             get { Parameter p = get_Parameter(Autodesk.Revit.Parameters.BuiltInParameter.REBAR_BAR_DIAMETER); return p == null ? 0 : p.AsDouble(); }
         }
@@ -54,11 +54,11 @@ namespace Autodesk.Revit.Symbols
     public class RebarHookType : Symbol
     {
         internal RebarHookType() { }
-        internal double HookAngle
+        public double HookAngle
         {
             get { Parameter p = get_Parameter(Autodesk.Revit.Parameters.BuiltInParameter.REBAR_HOOK_FACTOR); return p == null ? 0 : p.AsDouble(); }
         }
-        internal RebarStyle Style { get; set; }
+        public RebarStyle Style { get; internal set; }
     }
 
     /// <summary>A cover type: a named cover distance (feet).</summary>
