@@ -180,15 +180,12 @@ namespace FootingReinforcement
         }
 
         /// <summary>
-        /// A point in the footing's own plan axes (feet), from its location point and rotation.
+        /// A point relative to the footing's location point (feet); the footing's axes are the
+        /// document's.
         /// </summary>
         public static double[] ToLocal(LocationPoint place, XYZ point)
         {
-            double dx = point.X - place.Point.X;
-            double dy = point.Y - place.Point.Y;
-            double c = Math.Cos(place.Rotation);
-            double s = Math.Sin(place.Rotation);
-            return new double[] { c * dx + s * dy, -s * dx + c * dy, point.Z - place.Point.Z };
+            return new double[] { point.X - place.Point.X, point.Y - place.Point.Y, point.Z - place.Point.Z };
         }
 
         /// <summary>
@@ -196,16 +193,28 @@ namespace FootingReinforcement
         /// </summary>
         public static double Size(FamilyInstance instance, string name)
         {
-            Parameter parameter = instance.get_Parameter(name);
-            if ((parameter == null || !parameter.HasValue) && instance.Symbol != null)
+            Parameter parameter = Named(instance, name);
+            if (parameter == null && instance.Symbol != null)
             {
-                parameter = instance.Symbol.get_Parameter(name);
+                parameter = Named(instance.Symbol, name);
             }
-            if (parameter == null || !parameter.HasValue)
+            if (parameter == null)
             {
                 return 0.0;
             }
             return parameter.AsDouble() * FeetToMeters;
+        }
+
+        private static Parameter Named(Element element, string name)
+        {
+            foreach (Parameter parameter in element.Parameters)
+            {
+                if (parameter.Definition != null && parameter.Definition.Name == name)
+                {
+                    return parameter;
+                }
+            }
+            return null;
         }
 
         /// <summary>
@@ -317,7 +326,6 @@ namespace FootingReinforcement
                 geometry.Xc = 0.5 * (geometry.L_Top - lc);
                 geometry.Yc = 0.5 * (geometry.B_Top - bc);
             }
-            geometry.Ang = place == null ? 0.0 : place.Rotation;
             return geometry;
         }
     }

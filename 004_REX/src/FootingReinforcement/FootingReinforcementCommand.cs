@@ -272,7 +272,7 @@ namespace FootingReinforcement
         protected bool HasSpecialMaterial(FamilyInstance instance)
         {
             StructuralMaterial material = instance.Material;
-            return material == StructuralMaterial.Concrete || material == StructuralMaterial.PrecastConcrete || material == StructuralMaterial.GenericType || material == StructuralMaterial.Undefined;
+            return material == StructuralMaterial.Concrete || material == StructuralMaterial.PrecastConcrete || material == StructuralMaterial.GenericType;
         }
 
         /// <summary>
@@ -330,7 +330,8 @@ namespace FootingReinforcement
                         record.ItemName = rebar.Name;
                         record.ItemCaption = rebar.BarType == null ? "" : rebar.BarType.Name;
                         record.ItemDiameter = rebar.BarType == null ? 0.0 : rebar.BarType.BarDiameter * FootingModel.FeetToMeters;
-                        record.ItemCount = Math.Max(rebar.NumberOfBars, 1);
+                        Autodesk.Revit.Parameter quantity = rebar.get_Parameter(Autodesk.Revit.Parameters.BuiltInParameter.REBAR_ELEM_QUANTITY_OF_BARS);
+                        record.ItemCount = quantity == null ? 1 : Math.Max(quantity.AsInteger(), 1);
                         record.ItemNote = states[i].ToString();
                         data.BarRecords.Records.Add(record);
                         break;
@@ -630,8 +631,8 @@ namespace FootingReinforcement
         }
 
         /// <summary>
-        /// The footing's axes: metres in the footing's plan axes with z up from its bottom, turned
-        /// into host feet.
+        /// The footing's axes: metres from its plan centre with z up from its bottom, turned into
+        /// host feet.
         /// </summary>
         private class FootingFrame
         {
@@ -641,32 +642,23 @@ namespace FootingReinforcement
 
             private double z;
 
-            private double cos;
-
-            private double sin;
-
             public FootingFrame(LocationPoint place, double thickness)
             {
                 XYZ origin = place == null ? new XYZ(0.0, 0.0, 0.0) : place.Point;
-                double rotation = place == null ? 0.0 : place.Rotation;
                 x = origin.X;
                 y = origin.Y;
                 // The location point lies on the footing's top face.
                 z = origin.Z - thickness / FootingModel.FeetToMeters;
-                cos = Math.Cos(rotation);
-                sin = Math.Sin(rotation);
             }
 
             public XYZ Point(double px, double py, double pz)
             {
-                double fx = px / FootingModel.FeetToMeters;
-                double fy = py / FootingModel.FeetToMeters;
-                return new XYZ(x + cos * fx - sin * fy, y + sin * fx + cos * fy, z + pz / FootingModel.FeetToMeters);
+                return new XYZ(x + px / FootingModel.FeetToMeters, y + py / FootingModel.FeetToMeters, z + pz / FootingModel.FeetToMeters);
             }
 
             public XYZ Direction(double dx, double dy, double dz)
             {
-                return new XYZ(cos * dx - sin * dy, sin * dx + cos * dy, dz);
+                return new XYZ(dx, dy, dz);
             }
         }
     }

@@ -64,7 +64,7 @@ namespace FootingReinforcement
         {
             Parameter parameter = type.get_Parameter(BuiltInParameter.REBAR_BAR_MATERIAL);
             Element element = null;
-            if (parameter != null && parameter.HasValue)
+            if (parameter != null)
             {
                 ElementId id = parameter.AsElementId();
                 element = document.get_Element(ref id);
@@ -76,15 +76,9 @@ namespace FootingReinforcement
             }
             SteelMaterialData material = new SteelMaterialData();
             material.SetName(steel.Name);
-            material.DampingRatio = steel.DampingRatio;
-            material.MinimumTensilStress = steel.MinimumTensilStress;
-            material.MinimumYieldStress = steel.MinimumYieldStress;
             material.ReductionFactor = steel.ReductionFactor;
-            material.ShearModulus = steel.ShearModulus;
-            material.YoungModulus = steel.YoungModulus;
-            material.SetPoissonRatio(steel.PoissonRatio);
-            material.SetThermalExpansionCoeff(steel.ThermalExpansionCoeff);
-            material.SetUnitWeight(steel.UnitWeight);
+            material.SetPoissonRatio(steel.PoissonModulusX);
+            material.SetThermalExpansionCoeff(steel.ThermalExpansionCoefficientX);
             return material;
         }
 
