@@ -16,7 +16,7 @@ namespace FootingGeometry
 		SpreadFootingRebar.SpreadFootingData 
 		footingData;
 
-		Units.EditBoxUnitBinder
+		UnitBinding.EditUnitBinder
 		unitBinder;
 
 		public FootingGeometryPanel(REXExtension Ext)
@@ -48,7 +48,7 @@ namespace FootingGeometry
 			// 18 is the number of binder slots. AddEditBox below fills indices 0 to 17, so change
 			// both together.
 			unitBinder = new 
-				Units.EditBoxUnitBinder(
+				UnitBinding.EditUnitBinder(
 					extension, 
 					18, 
 					extension.ThisApplication.Context2.Product.Type);
@@ -169,7 +169,7 @@ namespace FootingGeometry
 			footingData.FootingGeometry.Xc;
 
 			if (footingData.FootingGeometry.typeColumn==
-			REX.DReinfFootingSpread.TypeColumn.NONE)
+			REX.DReinfFootingSpread.TypeColumn.NULL)
 			{
 				d1Col = 
 				footingData.FootingGeometry.Xt;
@@ -201,7 +201,7 @@ namespace FootingGeometry
 			d3 = d3 - footingData.FootingGeometry.Yc;
 
 			if (footingData.FootingGeometry.typeColumn==
-			REX.DReinfFootingSpread.TypeColumn.NONE)
+			REX.DReinfFootingSpread.TypeColumn.NULL)
 			{
 				d3 = footingData.FootingGeometry.Yt;
 			}
@@ -421,7 +421,7 @@ namespace FootingGeometry
 			if (
 			   g.typeFooting == 
 			   REX.DReinfFootingSpread.TypeFooting.RECTANGLE &&
-			   g.typeColumn == REX.DReinfFootingSpread.TypeColumn.NONE)
+			   g.typeColumn == REX.DReinfFootingSpread.TypeColumn.NULL)
 			{
 				   SetPermittedValue(this.Controls, 
 				   5, 6, 7, 
@@ -432,7 +432,7 @@ namespace FootingGeometry
 
 				PictureBoxMenu
 				.BackgroundImage = 
-				(Image)Images.Geom2();
+				(Image)Images.Geom2;
 
 				return;
 			}
@@ -454,7 +454,7 @@ namespace FootingGeometry
 
 				PictureBoxMenu
 				.BackgroundImage = 
-				(Image)Images.GeomCirc2();
+				(Image)Images.GeomCirc2;
 
 				return;
 			}
@@ -470,7 +470,7 @@ namespace FootingGeometry
 
                     PictureBoxMenu
                     .BackgroundImage =
-                    (Image)Images.GeomRect2();
+                    (Image)Images.GeomRect2;
 
                     return;
                }
@@ -486,14 +486,14 @@ namespace FootingGeometry
 
                     PictureBoxMenu
                     .BackgroundImage =
-                    (Image)Images.GeomSteel2();
+                    (Image)Images.GeomSteel2;
 
                     return;
                }
                if (
                g.typeFooting == 
                REX.DReinfFootingSpread.TypeFooting.T_SECTION &&
-               g.typeColumn == REX.DReinfFootingSpread.TypeColumn.NONE)
+               g.typeColumn == REX.DReinfFootingSpread.TypeColumn.NULL)
 			{
 				   // Without a column, the column size and offset fields 5, 6, 8 and 9 are greyed.
 				   // 7 and 10 stay visible because they show Xt and Yt.
@@ -502,21 +502,21 @@ namespace FootingGeometry
 
 				PictureBoxMenu
 				.BackgroundImage = 
-				(Image)Images.Geom1();
+				(Image)Images.Geom1;
 
 				return;
 			}
                if (
                g.typeFooting == 
                REX.DReinfFootingSpread.TypeFooting.TRAPEZOID &&
-               g.typeColumn == REX.DReinfFootingSpread.TypeColumn.NONE)
+               g.typeColumn == REX.DReinfFootingSpread.TypeColumn.NULL)
                {
                     SetPermittedValue(this.Controls, 
                     5, 6, 8, 9);
 
                     PictureBoxMenu
                     .BackgroundImage = 
-                    (Image)Images.Geom3();
+                    (Image)Images.Geom3;
 
 				return;
 			}
@@ -532,7 +532,7 @@ namespace FootingGeometry
                     
 				   PictureBoxMenu
 				   .BackgroundImage = 
-				   (Image)Images.GeomCirc1();
+				   (Image)Images.GeomCirc1;
 				
 				return;
 			}
@@ -544,7 +544,7 @@ namespace FootingGeometry
 
 				PictureBoxMenu
 				.BackgroundImage = 
-				(Image)Images.GeomRect1();
+				(Image)Images.GeomRect1;
 
 				return;
 			}
@@ -556,7 +556,7 @@ namespace FootingGeometry
 
 				PictureBoxMenu
 				.BackgroundImage = 
-				(Image)Images.GeomSteel1();
+				(Image)Images.GeomSteel1;
 
 				return;
 			}
@@ -573,7 +573,7 @@ namespace FootingGeometry
 
 				PictureBoxMenu
 				.BackgroundImage = 
-				(Image)Images.GeomCirc3();
+				(Image)Images.GeomCirc3;
 
 				return;
 			}
@@ -585,7 +585,7 @@ namespace FootingGeometry
 
                     PictureBoxMenu
                     .BackgroundImage = 
-                    (Image)Images.GeomRect3();
+                    (Image)Images.GeomRect3;
 
                     return;
                }
@@ -597,7 +597,7 @@ namespace FootingGeometry
 
                     PictureBoxMenu
                     .BackgroundImage = 
-                    (Image)Images.GeomSteel3();
+                    (Image)Images.GeomSteel3;
 
                     return;
                }

@@ -11,7 +11,10 @@ using Rcad.Common.Acad;
 
 using REX.DReinfFootingSpread;
 using SpreadFootingRebar;
+using am;
+using RebarShapes;
 using Telemetry;
+using ExtensionHandling;
 using Geometry;
 using SectionDesign;
 using RebarDrawing;
@@ -66,7 +69,7 @@ namespace FootingSpreadAddIn
 			// The check follows a constructor call, and a constructor never yields null.
 			if (m_rcadSystem == null)
 			{
-                ((ExtensionHost)ThisExtension).SetCreateFail(RCADTXT.RcadNotFound());
+                ((ExtensionHost)ThisExtension).SetCreateFail(RCADTXT.ERRRcadNull);
 			}
 		}
 
@@ -132,7 +135,7 @@ namespace FootingSpreadAddIn
         public bool PickElement()
         {
             SpreadFootingData data = ((ExtensionHost)ThisExtension).ExtensionData();
-            return CalcDrawUtils.CheckDBAndShowErrors(ThisExtension, m_rcadSystem, data.dataMain.AddElement, data.dataMain.Name, RCADTXT.ConcreteGradeNotFound(), ThisApplication.GetExtension().GetForm().Text);
+            return CalcDrawUtils.CheckDBAndShowErrors(ThisExtension, m_rcadSystem, data.Ident.AddElement, data.Ident.Name, RCADTXT.ERRCantLoadDatabase, ThisApplication.GetExtension().GetForm().Text);
         }
 
         public void ShowSteelProfilesDialog()
@@ -160,7 +163,7 @@ namespace FootingSpreadAddIn
         {
             SpreadFootingData data = ((ExtensionHost)ThisExtension).ExtensionData();
 
-            data.dataMain.SetDefault(InterfaceType, ThisApplication.Context2.Engine.Units.UnitsSystem);
+            data.Ident.SetDefault(InterfaceType, ThisApplication.Context2.Engine.Units.UnitsSystem);
             data.FootingGeometry.SetDefault(InterfaceType, ThisApplication.Context2.Engine.Units.UnitsSystem);
             
             string path = FileUtils.GetDefaultFileDataPath(ThisExtension, m_rcadSystem, ThisExtension.Context.Extension.Name);
@@ -195,26 +198,26 @@ namespace FootingSpreadAddIn
 
         private void StdC_Init(SpreadFootingData data)
         {
-            List<string> steelGradeList = m_rcadSystem.Database.StandardConcrete().Read();
+            List<string> steelGradeList = m_rcadSystem.Database.GetStore().GetSteelNames();
             if (steelGradeList != null)
             {
                 for (int i = 0; i < steelGradeList.Count; ++i)
                 {
                     string steelGrade = steelGradeList[i];
-                    List<string> steelTypeList = m_rcadSystem.Database.StandardConcrete().ReadList(steelGrade);
+                    List<string> steelTypeList = m_rcadSystem.Database.GetStore().GetDiameterNames(steelGrade);
                     if (steelTypeList != null)
                     {
                         // The material modulus is converted from working units to metres before
                         // the table is built.
-                        StdR_RebarStandardsConcreteTable stdR_RebarStandardsConcreteTable = new StdR_RebarStandardsConcreteTable(steelGrade, m_rcadSystem.Pref.Convert(m_rcadSystem.Database.StandardConcrete().MaterialModulus(steelGrade), m_rcadSystem.Pref.Unit.Work, EUnit.M));
+                        BarSize stdR_RebarStandardsConcreteTable = new BarSize(steelGrade, m_rcadSystem.Pref.Convert(m_rcadSystem.Database.GetStore().GetSmallestDiameter(steelGrade), m_rcadSystem.Pref.Unit.Work, EUnit.M));
                         for (int j = 0; j < steelTypeList.Count; ++j)
                         {
                             MaterialDataBase standardConcreteRow = new MaterialDataBase();
-                            standardConcreteRow.SetType(steelTypeList[j]);
+                            standardConcreteRow.SetName(steelTypeList[j]);
                             BarBendShape myRowStandardsConcreteTable = new BarBendShape(0, 0, 0, standardConcreteRow);
-                            stdR_RebarStandardsConcreteTable.Add(myRowStandardsConcreteTable);
+                            stdR_RebarStandardsConcreteTable.AddShape(myRowStandardsConcreteTable);
                         }
-                        data.BarCatalog.AddConcreteTable(stdR_RebarStandardsConcreteTable);
+                        data.BarCatalog.AddBarEntry(stdR_RebarStandardsConcreteTable);
                     }
                 }
             }
@@ -225,13 +228,13 @@ namespace FootingSpreadAddIn
             // The empty combo entry with value 0 always comes first, ahead of the steel grades
             // read from the database.
             PolarVector stdR_RebarStandardsSteelTable = new PolarVector(Q.Strings.Texts.GetComboNull(), 0, 0);
-            data.BarCatalog.AddSteelGrade(stdR_RebarStandardsSteelTable);
+            data.BarCatalog.AddHookEntry(stdR_RebarStandardsSteelTable);
             // There is no null check here, unlike the concrete list.
-            List<int> gradeSteelList = m_rcadSystem.Database.StandardConcrete().ReadSteel();
+            List<int> gradeSteelList = m_rcadSystem.Database.GetStore().GetHookAngles();
             for (int i = 0; i < gradeSteelList.Count; ++i)
             {
                 stdR_RebarStandardsSteelTable = new PolarVector(gradeSteelList[i].ToString(), gradeSteelList[i], 0);
-                data.BarCatalog.AddSteelGrade(stdR_RebarStandardsSteelTable);
+                data.BarCatalog.AddHookEntry(stdR_RebarStandardsSteelTable);
             }
         }
 
@@ -266,8 +269,8 @@ namespace FootingSpreadAddIn
                                                                   reinforceStirrupsData);
 
             DesignResult designResult = sectionDesigner.Calculate();
-            RCADDrawingData drawingData = CalcDrawUtils.CreateRCADDrawingData(m_rcadSystem, data.dataMain.Name, 
-                data.dataMain.Count, data.dataMain.AddElement, data.dataMain.AddReinf, data.FootingGeometry.AxisX, 
+            RCADDrawingData drawingData = CalcDrawUtils.CreateRCADDrawingData(m_rcadSystem, data.Ident.Name, 
+                data.Ident.Count, data.Ident.AddElement, data.Ident.AddReinf, data.FootingGeometry.AxisX, 
                 data.FootingGeometry.AxisY);
 
             //Shapes bars dbase
@@ -297,7 +300,7 @@ namespace FootingSpreadAddIn
             returnValue.Spacing = stirrupParams.StirrupSpacing;
             returnValue.BarNumber = order;
             drawDic.Add(order++,
-                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, stirrupParams.BarInstance.GetSelected().GetName(),
+                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, stirrupParams.BarInstance.GetDefinition().GetName(),
                                                                     stirrupParams.BarEntry, stirrupParams.HookEntry,
                                                                     stirrupParams.HookEntry, true));
             return returnValue;
@@ -314,12 +317,12 @@ namespace FootingSpreadAddIn
             returnValue.Layout = GetLayoutKind(spreadParams.LayoutMode);
             returnValue.EdgeDistance = spreadParams.EdgeDistance;
             returnValue.Length = spreadParams.LengthAlong;
-            returnValue.AnchorLength = spreadParams.AnchorLength;
+            returnValue.AnchorLength = spreadParams.LengthAcross;
             returnValue.BarNumber = order;
             drawDic.Add(order++,
-                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, spreadParams.BarInstance.GetSelected().GetName(),
+                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, spreadParams.BarInstance.GetDefinition().GetName(),
                                                                     spreadParams.SelectedBarEntry, spreadParams.PrimaryHook, 
-                                                                    returnValue.Layout == DowelLayoutKind.Symmetric ? spreadParams.PrimaryHook : spreadParams.SecondaryHook, false));
+                                                                    returnValue.Layout == DowelLayoutKind.UShaped ? spreadParams.PrimaryHook : spreadParams.SecondaryHook, false));
             // For a circular column the layer count comes straight from SpacingUnits. Otherwise it
             // is LayerIndex plus two, so a combo index of 0 gives 2 layers.
             returnValue.LayerCount = data.FootingGeometry.typeColumn == TypeColumn.CIRCLE ? spreadParams.SpacingUnits : spreadParams.LayerIndex + 2;
@@ -328,17 +331,17 @@ namespace FootingSpreadAddIn
         }
 
         /// <summary>
-        /// Mode 0 maps to Standard and 1 to Alternate. Any other value, including negative ones,
-        /// falls through to Symmetric.
+        /// Mode 0 maps to HookedInward and 1 to HookedOutward. Any other value, including negative ones,
+        /// falls through to UShaped.
         /// </summary>
         private DowelLayoutKind GetLayoutKind(int value)
         {
             if (value == 0)
-                return DowelLayoutKind.Standard;
+                return DowelLayoutKind.HookedInward;
             else if (value == 1)
-                return DowelLayoutKind.Alternate;
+                return DowelLayoutKind.HookedOutward;
             else
-                return DowelLayoutKind.Symmetric;
+                return DowelLayoutKind.UShaped;
         }
 
         private Sample CreateReinforceMainData(SpreadFootingData data, ref SortedList<int, SingleReinforceData> drawDic )
@@ -357,7 +360,7 @@ namespace FootingSpreadAddIn
             returnValue.Level = 1;
             returnValue.Version = order;
             drawDic.Add(order++,
-                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, topParams.BarInstance.GetSelected().GetName(),
+                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, topParams.BarInstance.GetDefinition().GetName(),
                                                                     topParams.BarEntry, topParams.HookEntry,
                                                                     topParams.HookEntry, false));
             // Top bars take two consecutive keys, first and second direction, and bottom bars take
@@ -365,7 +368,7 @@ namespace FootingSpreadAddIn
             // were added.
             returnValue.Capacity = order;
             drawDic.Add(order++,
-                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, topParams.SecondBarInstance.GetSelected().GetName(), 
+                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, topParams.SecondBarInstance.GetDefinition().GetName(), 
                                                                     topParams.SecondBarEntry, topParams.SecondHookEntry, 
                                                                     topParams.SecondHookEntry, false));
             returnValue.IsActive = bottomParams.UseSlope;
@@ -377,12 +380,12 @@ namespace FootingSpreadAddIn
             returnValue.Count = 1;
             returnValue.Index = order;
             drawDic.Add(order++,
-                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, bottomParams.BarInstance.GetSelected().GetName(),
+                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, bottomParams.BarInstance.GetDefinition().GetName(),
                                                                     bottomParams.BarEntry, bottomParams.HookEntry,
                                                                     bottomParams.HookEntry, false));
             returnValue.Rank = order;
             drawDic.Add(order++,
-                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, bottomParams.SecondBarInstance.GetSelected().GetName(),
+                        DistributionZoneFactory.CreateSingleReinforceData(m_rcadSystem, bottomParams.SecondBarInstance.GetDefinition().GetName(),
                                                                     bottomParams.SecondBarEntry, bottomParams.SecondHookEntry,
                                                                     bottomParams.SecondHookEntry, false));
             return returnValue;
@@ -395,7 +398,7 @@ namespace FootingSpreadAddIn
 			returnValue.Footing_Type = GetFootingType(dataGeometry.typeFooting);
 			returnValue.Column_Type = GetColumType(dataGeometry.typeColumn);
 			CalculateCoords(ref returnValue, dataGeometry);
-			if (returnValue.Footing_Type == ExtrusionKind.Straight)
+			if (returnValue.Footing_Type == ExtrusionKind.Stepped)
 				returnValue.H = dataGeometry.Hadd;
 			else
 				returnValue.H = dataGeometry.HaddTrap;
@@ -411,9 +414,9 @@ namespace FootingSpreadAddIn
 		private ExtrusionKind GetFootingType(TypeFooting value)
 		{
 			if (value == TypeFooting.TRAPEZOID)
-				return ExtrusionKind.Tapered;
+				return ExtrusionKind.Sloped;
 			else
-				return ExtrusionKind.Straight;
+				return ExtrusionKind.Stepped;
 		}
 
 		private GeometryShape GetColumType(TypeColumn value)
@@ -447,7 +450,7 @@ namespace FootingSpreadAddIn
 			double tmp_B_Top = dataGeometry.B_Top;
 			// Column and pedestal points sit at the footing height, and which height field is used
 			// depends on whether the footing is straight or tapered.
-			double tmp_H = (returnValue.Footing_Type == ExtrusionKind.Straight) ? dataGeometry.H : dataGeometry.HTrap;
+			double tmp_H = (returnValue.Footing_Type == ExtrusionKind.Stepped) ? dataGeometry.H : dataGeometry.HTrap;
 			tmp_x = tmp_x - tmp_Coord_x - tmp_L_Top;
 			tmp_y = -tmp_y + tmp_Coord_y;
 

@@ -7,6 +7,7 @@ using REX.Drawing;
 using Rcad.Common;
 using Rcad.Common.Acad;
 using Rcad.Common.Reinforcement;
+using Telemetry;
 
 namespace RebarDrawing
 {
@@ -184,10 +185,10 @@ namespace RebarDrawing
 			rcadSystem.Pref.Unit.User = drawingUnit;
 			// The user length and mass units are stored in the database while drawing uses
 			// millimetres; every input is converted from userUnit to drawingUnit.
-			rcadSystem.Database.tUM9RUK83().EQtv9IUir = unit;
-			rcadSystem.Database.tUM9RUK83().jz = massunit;
+			rcadSystem.Database.GetStore().Unit = unit;
+			rcadSystem.Database.GetStore().MassUnit = massunit;
 			geometry = (GeometryData)listpar["GEOMPARAM"];
-			drawReinforcement = !geometry.tRaPFiDgW;
+			drawReinforcement = !geometry.NT;
 			// Dimensions are always drawn when reinforcement is off; otherwise the preference
 			// decides.
 			drawDimensions = !drawReinforcement || rcadSystem.Pref.RBCR.DrawDimensions;
@@ -198,7 +199,7 @@ namespace RebarDrawing
 			result = (DesignResult)listpar["REINFOBJ"];
 			drawingData = (RCADDrawingData)listpar["DRAWINGDATA"];
 			barDatabase = (RCAD_DB_Bar[])listpar["BARDBASE"];
-			isCustomProduct = tUM9RUK83.ThisApplication.Context2.Product.Type == REXInterfaceType.REX_IF_CUSTOM;
+			isCustomProduct = extension.ThisApplication.Context2.Product.Type == REXInterfaceType.REX_IF_CUSTOM;
 			InitializeProgress(ext.ThisExtension.System.SystemBase.Tools.Prograss);
 		}
 
@@ -211,11 +212,11 @@ namespace RebarDrawing
 		{
 			int steps = 10;
 			progress = progressBar;
-			if (stirrupParams.C0V9lycRT)
+			if (stirrupParams.Closed)
 			{
 				steps += 2;
 			}
-			if (dowelParams.C0V9lycRT)
+			if (dowelParams.FullLength)
 			{
 				steps += 2;
 			}
@@ -242,49 +243,49 @@ namespace RebarDrawing
 				switch (step)
 				{
 				case 1:
-					progress.Step(RCADTXT.Jcy9PkpW4B());
+					progress.Step(RCADTXT.STEPFormwork);
 					break;
 				case 2:
-					progress.Step(RCADTXT.gT392dLFTl());
+					progress.Step(RCADTXT.STEPStirrups);
 					break;
 				case 3:
-					progress.Step(RCADTXT.Wgd9IUV0yD());
+					progress.Step(RCADTXT.STEPDistributionStirrups);
 					break;
 				case 4:
-					progress.Step(RCADTXT.ue());
+					progress.Step(RCADTXT.STEPBarMain);
 					break;
 				case 5:
-					progress.Step(RCADTXT.xPJyghLlh());
+					progress.Step(RCADTXT.STEPBarDowels);
 					break;
 				case 6:
-					progress.Step(RCADTXT.bNP9e8RrDW());
+					progress.Step(RCADTXT.STEPDistributionMain);
 					break;
 				case 7:
-					progress.Step(RCADTXT.kpx96ciKBG());
+					progress.Step(RCADTXT.STEPDimensions);
 					break;
 				case 8:
-					progress.Step(RCADTXT.Q4c9V6pY8N());
+					progress.Step(RCADTXT.STEPInitDescriptionManager);
 					break;
 				case 9:
-					progress.Step(RCADTXT.uf());
+					progress.Step(RCADTXT.STEPDescriptions);
 					break;
 				case 10:
-					progress.Step(RCADTXT.Up49h5bk3c());
+					progress.Step(RCADTXT.STEPTable);
 					break;
 				case 11:
-					progress.Step(RCADTXT.bUmncRHrV());
+					progress.Step(RCADTXT.STEPArrange);
 					break;
 				case 12:
-					progress.Step(RCADTXT.ui());
+					progress.Step(RCADTXT.STEPOnScreenPosition);
 					break;
 				case 13:
-					progress.Step(RCADTXT.uI19urLJ27());
+					progress.Step(RCADTXT.STEPPulledBars);
 					break;
 				case 14:
-					progress.Step(RCADTXT.uh());
+					progress.Step(RCADTXT.STEPElement);
 					break;
 				case 15:
-					progress.Step(RCADTXT.ug());
+					progress.Step(RCADTXT.STEPDistributionDowels);
 					break;
 				}
 			}
@@ -303,7 +304,7 @@ namespace RebarDrawing
 		{
 			if (!isCustomProduct && drawReinforcement)
 			{
-				rcadSystem.Database.tUM9RUK83().kb(barDatabase);
+				rcadSystem.Database.GetStore().SetBarList(barDatabase);
 			}
 			// The multiplier is at least 1, so a zero element quantity does not zero the schedule
 			// counts.
@@ -324,7 +325,7 @@ namespace RebarDrawing
 			int lastPosition = 0;
 			if (drawReinforcement)
 			{
-				if (stirrupParams.C0V9lycRT)
+				if (stirrupParams.Closed)
 				{
 					ReportStep(2);
 					CreateStirrup();
@@ -336,7 +337,7 @@ namespace RebarDrawing
 				ReportStep(6);
 				CreateMainBarZones();
 				CreateMainBarPoints();
-				if (dowelParams.C0V9lycRT)
+				if (dowelParams.FullLength)
 				{
 					ReportStep(5);
 					CreateDowelBars();
@@ -363,7 +364,7 @@ namespace RebarDrawing
 			string elementName = drawingData.ElementName;
 			if (drawingData.AddElem)
 			{
-				elementName = rcadSystem.Tool.odo7ROFPX.Ehj1Z6jg5(elementName);
+				elementName = rcadSystem.Tool.engine.MakeUniqueName(elementName);
 			}
 			DrawTitle(elementName, spacing / 3.0);
 			int elementId = 0;
@@ -387,9 +388,9 @@ namespace RebarDrawing
 
 		private void InitializeSizes()
 		{
-			edgeHeight = rcadSystem.Pref.Convert(geometry.hHBYPf0Wp, userUnit, drawingUnit);
-			footingHeight = rcadSystem.Pref.Convert(geometry.SH9K7OeWd[2] - geometry.os[2], userUnit, drawingUnit);
-			isSteelColumn = geometry.RPpsQsEJ4 == GeometryShape.Steel;
+			edgeHeight = rcadSystem.Pref.Convert(geometry.H, userUnit, drawingUnit);
+			footingHeight = rcadSystem.Pref.Convert(geometry.c_C[2] - geometry.c_F[2], userUnit, drawingUnit);
+			isSteelColumn = geometry.Column_Type == GeometryShape.Other;
 			screenUnit = 5;
 			screenGap = rcadSystem.Tool.OnScreenLen(screenUnit);
 		}
@@ -405,10 +406,10 @@ namespace RebarDrawing
 			double leanThickness = rcadSystem.Tool.OnScreenLen(4.0);
 			// Section 1 sits above the plan at twice the plan height, and section 2 to the right
 			// at twice the section width; ArrangeViews later closes the gaps.
-			section1Origin = planOrigin + new RCADPoint(0.0, 2.0 * planFormwork.jcK9dQfPk().LenY, 0.0);
+			section1Origin = planOrigin + new RCADPoint(0.0, 2.0 * planFormwork.GetBoundary().LenY, 0.0);
 			section1Formwork = new RCADFormwork(rcadSystem, "SECTION_1");
 			DrawSection1(ref section1Formwork, out section1AxisX, out section1ColumnPoint, columnHeight, leanThickness);
-			section2Origin = section1Origin + new RCADPoint(2.0 * section1Formwork.jcK9dQfPk().LenX, 0.0, 0.0);
+			section2Origin = section1Origin + new RCADPoint(2.0 * section1Formwork.GetBoundary().LenX, 0.0, 0.0);
 			section2Formwork = new RCADFormwork(rcadSystem, "SECTION_2");
 			DrawSection2(ref section2Formwork, out section2AxisX, out section2ColumnPoint, columnHeight, leanThickness);
 			if (isSteelColumn && isCustomProduct && drawReinforcement)
@@ -424,13 +425,13 @@ namespace RebarDrawing
 		/// </summary>
 		private void DrawSteelProfile()
 		{
-			if (!geometry.ov)
+			if (!geometry.Steel_Column)
 			{
 				return;
 			}
-			steelProfile = new RCADSteelProfile(rcadSystem, geometry.gxVrBeIco);
+			steelProfile = new RCADSteelProfile(rcadSystem, geometry.Steel_Ang);
 			steelProfile.NumView = 2;
-			steelColumnHeight = rcadSystem.Pref.Convert(geometry.oyFQP58Pq, userUnit, drawingUnit);
+			steelColumnHeight = rcadSystem.Pref.Convert(geometry.Angle_Sect, userUnit, drawingUnit);
 			steelProfile.ViewPts = new RCADPointArray[2]
 			{
 				new RCADPointArray(new double[6]
@@ -464,7 +465,7 @@ namespace RebarDrawing
 			};
 			steelProfile.SectionArea = "PLAN";
 			steelProfile.SectionPt = new RCADPoint(planColumnCenter);
-			steelProfile.C0VYulycRT();
+			steelProfile.DrawEntities();
 		}
 
 		private void DrawSection1(ref RCADFormwork formwork, out double axisX, out RCADPoint columnTop, double columnHeight, double leanThickness)
@@ -476,13 +477,13 @@ namespace RebarDrawing
 			axisX = 0.0;
 			if (!isSteelColumn && columnOutline != null)
 			{
-				if (geometry.RPpsQsEJ4 == GeometryShape.Rectangular)
+				if (geometry.Column_Type == GeometryShape.Rectangular)
 				{
 					contour.Add(new RCADPoint(columnOutline.Min.X, columnOutline.Min.Z + columnHeight, 0.0));
 					contour.Add(new RCADPoint(columnOutline.Min.X, columnOutline.Min.Z, 0.0));
 					axisX = columnOutline.Min.X + 0.5 * columnOutline.LenX;
 				}
-				else if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+				else if (geometry.Column_Type == GeometryShape.Circular)
 				{
 					contour.Add(new RCADPoint(columnOutline[0].X - columnRadius, columnOutline[0].Z + columnHeight, 0.0));
 					contour.Add(new RCADPoint(columnOutline[0].X - columnRadius, columnOutline[0].Z, 0.0));
@@ -497,7 +498,7 @@ namespace RebarDrawing
 			contour.Add(new RCADPoint(topOutline.Min.X, topOutline.Min.Z, 0.0));
 			// A stepped footing adds a vertex where the top block meets the edge height, which
 			// changes the contour's point count used by the dimensions.
-			if (geometry.C0V9lycRT == ExtrusionKind.Stepped)
+			if (geometry.Footing_Type == ExtrusionKind.Stepped)
 			{
 				contour.Add(new RCADPoint(topOutline.Min.X, footingOutline.Min.Z + edgeHeight, 0.0));
 			}
@@ -505,19 +506,19 @@ namespace RebarDrawing
 			contour.Add(new RCADPoint(footingOutline.Min.X, footingOutline.Min.Z, 0.0));
 			contour.Add(new RCADPoint(footingOutline.Max.X, footingOutline.Max.Z, 0.0));
 			contour.Add(new RCADPoint(footingOutline.Max.X, footingOutline.Max.Z + edgeHeight, 0.0));
-			if (geometry.C0V9lycRT == ExtrusionKind.Stepped)
+			if (geometry.Footing_Type == ExtrusionKind.Stepped)
 			{
 				contour.Add(new RCADPoint(topOutline.Max.X, footingOutline.Max.Z + edgeHeight, 0.0));
 			}
 			contour.Add(new RCADPoint(topOutline.Max.X, topOutline.Max.Z, 0.0));
 			if (!isSteelColumn && columnOutline != null)
 			{
-				if (geometry.RPpsQsEJ4 == GeometryShape.Rectangular)
+				if (geometry.Column_Type == GeometryShape.Rectangular)
 				{
 					contour.Add(new RCADPoint(columnOutline.Max.X, columnOutline.Max.Z, 0.0));
 					contour.Add(new RCADPoint(columnOutline.Max.X, columnOutline.Max.Z + columnHeight, 0.0));
 				}
-				else if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+				else if (geometry.Column_Type == GeometryShape.Circular)
 				{
 					contour.Add(new RCADPoint(columnOutline[0].X + columnRadius, columnOutline[0].Z, 0.0));
 					contour.Add(new RCADPoint(columnOutline[0].X + columnRadius, columnOutline[0].Z + columnHeight, 0.0));
@@ -551,7 +552,7 @@ namespace RebarDrawing
 			contour.Add(new RCADPoint(footingOutline.Max.X, footingOutline.Max.Z, 0.0));
 			contour += shift.ToPoint();
 			formwork.AddLeanConcrete(contour, leanThickness);
-			formwork.C0VYulycRT();
+			formwork.DrawEntities();
 		}
 
 		private void DrawSection2(ref RCADFormwork formwork, out double axisX, out RCADPoint columnTop, double columnHeight, double leanThickness)
@@ -564,13 +565,13 @@ namespace RebarDrawing
 			axisX = 0.0;
 			if (!isSteelColumn && columnOutline != null)
 			{
-				if (geometry.RPpsQsEJ4 == GeometryShape.Rectangular)
+				if (geometry.Column_Type == GeometryShape.Rectangular)
 				{
 					contour.Add(new RCADPoint(mirrorY - columnOutline.Max.Y, columnOutline.Max.Z + columnHeight, 0.0));
 					contour.Add(new RCADPoint(mirrorY - columnOutline.Max.Y, columnOutline.Max.Z, 0.0));
 					axisX = mirrorY - columnOutline.Max.Y + 0.5 * columnOutline.LenY;
 				}
-				else if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+				else if (geometry.Column_Type == GeometryShape.Circular)
 				{
 					contour.Add(new RCADPoint(mirrorY - columnOutline[0].Y - columnRadius, columnOutline[0].Z + columnHeight, 0.0));
 					contour.Add(new RCADPoint(mirrorY - columnOutline[0].Y - columnRadius, columnOutline[0].Z, 0.0));
@@ -583,7 +584,7 @@ namespace RebarDrawing
 				axisX = mirrorY - topOutline.Max.Y + 0.5 * topOutline.LenY;
 			}
 			contour.Add(new RCADPoint(mirrorY - topOutline.Max.Y, topOutline.Max.Z, 0.0));
-			if (geometry.C0V9lycRT == ExtrusionKind.Stepped)
+			if (geometry.Footing_Type == ExtrusionKind.Stepped)
 			{
 				contour.Add(new RCADPoint(mirrorY - topOutline.Max.Y, footingOutline.Max.Z + edgeHeight, 0.0));
 			}
@@ -591,19 +592,19 @@ namespace RebarDrawing
 			contour.Add(new RCADPoint(mirrorY - footingOutline.Max.Y, footingOutline.Max.Z, 0.0));
 			contour.Add(new RCADPoint(mirrorY - footingOutline.Min.Y, footingOutline.Min.Z, 0.0));
 			contour.Add(new RCADPoint(mirrorY - footingOutline.Min.Y, footingOutline.Min.Z + edgeHeight, 0.0));
-			if (geometry.C0V9lycRT == ExtrusionKind.Stepped)
+			if (geometry.Footing_Type == ExtrusionKind.Stepped)
 			{
 				contour.Add(new RCADPoint(mirrorY - topOutline.Min.Y, footingOutline.Min.Z + edgeHeight, 0.0));
 			}
 			contour.Add(new RCADPoint(mirrorY - topOutline.Min.Y, topOutline.Min.Z, 0.0));
 			if (!isSteelColumn && columnOutline != null)
 			{
-				if (geometry.RPpsQsEJ4 == GeometryShape.Rectangular)
+				if (geometry.Column_Type == GeometryShape.Rectangular)
 				{
 					contour.Add(new RCADPoint(mirrorY - columnOutline.Min.Y, columnOutline.Min.Z, 0.0));
 					contour.Add(new RCADPoint(mirrorY - columnOutline.Min.Y, columnOutline.Min.Z + columnHeight, 0.0));
 				}
-				else if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+				else if (geometry.Column_Type == GeometryShape.Circular)
 				{
 					contour.Add(new RCADPoint(mirrorY - columnOutline[0].Y + columnRadius, columnOutline[0].Z, 0.0));
 					contour.Add(new RCADPoint(mirrorY - columnOutline[0].Y + columnRadius, columnOutline[0].Z + columnHeight, 0.0));
@@ -641,21 +642,21 @@ namespace RebarDrawing
 			contour.Add(new RCADPoint(mirrorY - footingOutline.Min.Y, footingOutline.Min.Z, 0.0));
 			contour += shift.ToPoint();
 			formwork.AddLeanConcrete(contour, leanThickness);
-			formwork.C0VYulycRT();
+			formwork.DrawEntities();
 		}
 
 		private void DrawPlan(ref RCADFormwork formwork, out RCADPoint columnCenter, RCADPoint origin)
 		{
 			// The footing outline is shifted so its minimum corner is at the plan origin, and
 			// planShift is reused to place every bar and dowel.
-			footingOutline = new RCADPointArray(rcadSystem.Pref.Convert(geometry.os, userUnit, drawingUnit));
+			footingOutline = new RCADPointArray(rcadSystem.Pref.Convert(geometry.c_F, userUnit, drawingUnit));
 			planShift = new RCADVector(footingOutline.Min, origin);
 			RCADVector shift = new RCADVector(planShift);
 			footingOutline += shift.ToPoint();
 			// The first point is repeated to close the outline polyline.
 			footingOutline.Add(footingOutline[0]);
 			formwork.AddPolyline(footingOutline);
-			topOutline = new RCADPointArray(rcadSystem.Pref.Convert(geometry.SH9K7OeWd, userUnit, drawingUnit));
+			topOutline = new RCADPointArray(rcadSystem.Pref.Convert(geometry.c_C, userUnit, drawingUnit));
 			topOutline += shift.ToPoint();
 			topOutline.Add(topOutline[0]);
 			formwork.AddPolyline(topOutline);
@@ -663,13 +664,13 @@ namespace RebarDrawing
 			// for steel columns too.
 			columnCenter = new RCADPoint(topOutline.Min.X + 0.5 * topOutline.LenX, topOutline.Min.Y + 0.5 * topOutline.LenY, 0.0);
 			columnOutline = null;
-			if (geometry.nPpZhkwOc != null && geometry.nPpZhkwOc.Length > 0)
+			if (geometry.c_K != null && geometry.c_K.Length > 0)
 			{
-				columnOutline = new RCADPointArray(rcadSystem.Pref.Convert(geometry.nPpZhkwOc, userUnit, drawingUnit));
+				columnOutline = new RCADPointArray(rcadSystem.Pref.Convert(geometry.c_K, userUnit, drawingUnit));
 				columnOutline += shift.ToPoint();
-				if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+				if (geometry.Column_Type == GeometryShape.Circular)
 				{
-					columnRadius = rcadSystem.Pref.Convert(geometry.PjB0AYhrQ, userUnit, drawingUnit);
+					columnRadius = rcadSystem.Pref.Convert(geometry.R, userUnit, drawingUnit);
 					formwork.AddCircle(columnOutline[0], columnRadius);
 				}
 				else
@@ -678,11 +679,11 @@ namespace RebarDrawing
 					formwork.AddPolyline(columnOutline);
 				}
 			}
-			if (geometry.C0V9lycRT == ExtrusionKind.Sloped && topOutline != null)
+			if (geometry.Footing_Type == ExtrusionKind.Sloped && topOutline != null)
 			{
 				DrawSlopeEdges(ref formwork);
 			}
-			formwork.C0VYulycRT();
+			formwork.DrawEntities();
 		}
 
 		private void DrawSlopeEdges(ref RCADFormwork formwork)
@@ -741,10 +742,10 @@ namespace RebarDrawing
 		private void DrawAxes(double verticalAxisOffset, double horizontalAxisOffset)
 		{
 			RCADPointArray points = new RCADPointArray();
-			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("SECTION_1"));
-			RCADPoint point = new RCADPoint(section1Origin.X + verticalAxisOffset, section1Formwork.jcK9dQfPk().Min.Y - screenGap, boundary.Min.Z);
+			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("SECTION_1"));
+			RCADPoint point = new RCADPoint(section1Origin.X + verticalAxisOffset, section1Formwork.GetBoundary().Min.Y - screenGap, boundary.Min.Z);
 			points.Add(point);
-			point.Set(point.X, section1Formwork.jcK9dQfPk().Max.Y + screenGap, point.Z);
+			point.Set(point.X, section1Formwork.GetBoundary().Max.Y + screenGap, point.Z);
 			if (isSteelColumn && isCustomProduct)
 			{
 				point.Y += steelColumnHeight;
@@ -752,10 +753,10 @@ namespace RebarDrawing
 			points.Add(point);
 			DrawAxis(points, drawingData.AxisVertical, "SECTION_1");
 			points = new RCADPointArray();
-			boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("SECTION_2"));
-			point = new RCADPoint(section2Origin.X + horizontalAxisOffset, section2Formwork.jcK9dQfPk().Min.Y - screenGap, boundary.Min.Z);
+			boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("SECTION_2"));
+			point = new RCADPoint(section2Origin.X + horizontalAxisOffset, section2Formwork.GetBoundary().Min.Y - screenGap, boundary.Min.Z);
 			points.Add(point);
-			point.Set(point.X, section2Formwork.jcK9dQfPk().Max.Y + screenGap, point.Z);
+			point.Set(point.X, section2Formwork.GetBoundary().Max.Y + screenGap, point.Z);
 			if (isSteelColumn && isCustomProduct)
 			{
 				point.Y += steelColumnHeight;
@@ -763,7 +764,7 @@ namespace RebarDrawing
 			points.Add(point);
 			DrawAxis(points, drawingData.AxisHorizontal, "SECTION_2");
 			points = new RCADPointArray();
-			boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("PLAN"));
+			boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("PLAN"));
 			point = new RCADPoint(planOrigin.X + verticalAxisOffset, footingOutline.Min.Y - screenGap, boundary.Min.Z);
 			points.Add(point);
 			point.Set(point.X, boundary.Max.Y + screenGap, point.Z);
@@ -783,12 +784,12 @@ namespace RebarDrawing
 			parameters.Add("POINTS", points);
 			parameters.Add("LABEL", label);
 			RCADSymbolAxis axis = rcadSystem.Rcad.Axis(parameters, viewName);
-			axis.C0VYulycRT();
+			axis.DrawEntity();
 		}
 
 		private void DrawLevels()
 		{
-			double level = rcadSystem.Pref.Convert(geometry.ot, userUnit, drawingUnit);
+			double level = rcadSystem.Pref.Convert(geometry.Bottom_Level, userUnit, drawingUnit);
 			for (int i = 0; i < 2; i++)
 			{
 				RCADPointArray points = new RCADPointArray();
@@ -800,14 +801,14 @@ namespace RebarDrawing
 				SortedList parameters = new SortedList();
 				parameters.Add("POINTS", points);
 				parameters.Add("LEVEL", level);
-				RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB((i == 0) ? "SECTION_1" : "SECTION_2"));
+				RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea((i == 0) ? "SECTION_1" : "SECTION_2"));
 				RCADSymbolLevel levelSymbol = rcadSystem.Rcad.Level(parameters, (i == 0) ? "SECTION_1" : "SECTION_2");
-				long symbolId = levelSymbol.C0VYulycRT();
+				long symbolId = levelSymbol.DrawEntity();
 				// The level symbol is moved left when it reaches within one gap of the view, so it
 				// never overlaps the section.
-				if (levelSymbol.jcK9dQfPk().Max.X > boundary.Min.X - screenGap)
+				if (levelSymbol.GetBoundary().Max.X > boundary.Min.X - screenGap)
 				{
-					RCADVector move = new RCADVector(boundary.Min.X - levelSymbol.jcK9dQfPk().Max.X - screenGap, 0.0, 0.0);
+					RCADVector move = new RCADVector(boundary.Min.X - levelSymbol.GetBoundary().Max.X - screenGap, 0.0, 0.0);
 					rcadSystem.Tool.MoveObject(symbolId, move);
 					levelSymbol.SetBoundary();
 				}
@@ -818,12 +819,12 @@ namespace RebarDrawing
 		{
 			// A bar with no shape or zero length is skipped and its slot stays null; later steps
 			// index mainBars without a null check.
-			if (bar.AZAKwkDxo == null || bar.MeqLAkYCL == 0.0)
+			if (bar.Shape == null || bar.Length == 0.0)
 			{
 				return null;
 			}
 			SortedList parameters = new SortedList();
-			RCADPointArray points = new RCADPointArray(rcadSystem.Pref.Convert(bar.Ju59nV1o6, userUnit, drawingUnit));
+			RCADPointArray points = new RCADPointArray(rcadSystem.Pref.Convert(bar.Points, userUnit, drawingUnit));
 			if (viewName == "SECTION_2")
 			{
 				for (int i = 0; i < points.Count; i++)
@@ -855,42 +856,42 @@ namespace RebarDrawing
 				points.Reverse();
 				parameters.Add("HOOKANGLES", new int[2]
 				{
-					bar.TW5ti5EpD,
-					bar.ko
+					bar.HookEnd,
+					bar.HookStart
 				});
 			}
 			else
 			{
 				parameters.Add("HOOKANGLES", new int[2]
 				{
-					bar.ko,
-					bar.TW5ti5EpD
+					bar.HookStart,
+					bar.HookEnd
 				});
 			}
 			parameters.Add("POINTS", points);
 			parameters.Add("ONAXIS", true);
-			parameters.Add("DIAMETER", rcadSystem.Pref.Convert(barDatabase[bar.vf0gIIDo6].Diameter, EUnit.MM, drawingUnit));
-			parameters.Add("COVER", rcadSystem.Pref.Convert(bar.GxOxaew90, userUnit, drawingUnit));
-			parameters.Add("STEEL", barDatabase[bar.vf0gIIDo6].Steel);
+			parameters.Add("DIAMETER", rcadSystem.Pref.Convert(barDatabase[bar.SteelIndex].Diameter, EUnit.MM, drawingUnit));
+			parameters.Add("COVER", rcadSystem.Pref.Convert(bar.Cover, userUnit, drawingUnit));
+			parameters.Add("STEEL", barDatabase[bar.SteelIndex].Steel);
 			RCADRnfBar rnfBar = rcadSystem.Rcad.Bar(parameters, viewName);
-			rnfBar.C0VYulycRT();
+			rnfBar.DrawEntity();
 			return rnfBar;
 		}
 
 		private void CreateMainBars()
 		{
-			mainBars = new RCADRnfBar[result.B5slReK6K.Length];
+			mainBars = new RCADRnfBar[result.MainBars.Length];
 			for (int i = 0; i < mainBars.Length; i++)
 			{
 				if (i < 2)
 				{
 					// Level picks which section shows the first bottom bar, and Count does the
 					// same for the top bars; the other bar of each pair goes to the other section.
-					mainBars[i] = CreateMainBar(result.B5slReK6K[i], (barParams.Level == 1) ? ((i == 0) ? "SECTION_1" : "SECTION_2") : ((i == 0) ? "SECTION_2" : "SECTION_1"), i);
+					mainBars[i] = CreateMainBar(result.MainBars[i], (barParams.Level == 1) ? ((i == 0) ? "SECTION_1" : "SECTION_2") : ((i == 0) ? "SECTION_2" : "SECTION_1"), i);
 				}
 				else
 				{
-					mainBars[i] = CreateMainBar(result.B5slReK6K[i], (barParams.Count == 1) ? ((i == 2) ? "SECTION_1" : "SECTION_2") : ((i == 2) ? "SECTION_2" : "SECTION_1"), i);
+					mainBars[i] = CreateMainBar(result.MainBars[i], (barParams.Count == 1) ? ((i == 2) ? "SECTION_1" : "SECTION_2") : ((i == 2) ? "SECTION_2" : "SECTION_1"), i);
 				}
 			}
 		}
@@ -900,8 +901,8 @@ namespace RebarDrawing
 			mainBarDistributions = new RCADRnfDistrLinearZone[mainBars.Length];
 			for (int i = 0; i < mainBarDistributions.Length; i++)
 			{
-				RCADDistrZone[] zones = DistributionZoneFactory.tUM9RUK83(result.d3puVb0Tk[i], rcadSystem, 0.0, userUnit, drawingUnit);
-				string viewName = rcadSystem.Trash.jd1VNrgqp(mainBars[i].ID);
+				RCADDistrZone[] zones = DistributionZoneFactory.ToZones(result.MainBarZones[i], rcadSystem, 0.0, userUnit, drawingUnit);
+				string viewName = rcadSystem.Trash.GetAreaName(mainBars[i].ID);
 				SortedList parameters = new SortedList();
 				RCADPointArray boundary = new RCADPointArray();
 				if (viewName == "SECTION_1")
@@ -923,7 +924,7 @@ namespace RebarDrawing
 				parameters.Add("VIEWTYPE", EViewType.I_VIEW_Y);
 				parameters.Add("ZONE", zones);
 				mainBarDistributions[i] = rcadSystem.Rcad.DistrLinearZone(parameters, "PLAN");
-				mainBarDistributions[i].C0VYulycRT();
+				mainBarDistributions[i].DrawEntity();
 				// Bottom distributions show their first two bars and top distributions their last
 				// two, so the two layers don't overlap in the plan.
 				int[] visibleBars = (i >= 2) ? new int[2]
@@ -949,7 +950,7 @@ namespace RebarDrawing
 				// which side of it the points go.
 				int pair = (i % 2 == 0) ? (i + 1) : (i - 1);
 				bool above = mainBars[i].Points.Max.Y > mainBars[pair].Points.Max.Y;
-				string viewName = (rcadSystem.Trash.jd1VNrgqp(mainBars[i].ID) == "SECTION_1") ? "SECTION_2" : "SECTION_1";
+				string viewName = (rcadSystem.Trash.GetAreaName(mainBars[i].ID) == "SECTION_1") ? "SECTION_2" : "SECTION_1";
 				RCADPointArray points = mainBarDistributions[i].Points();
 				RCADVector direction = new RCADVector(0.0, above ? 1 : (-1), 0.0);
 				// Bottom bars (indexes 0 and 1) put points half a diameter above the bar line, top
@@ -980,13 +981,13 @@ namespace RebarDrawing
 				parameters.Add("BARID", mainBars[i].ID);
 				parameters.Add("POINTS", points);
 				mainBarPointDistributions[i] = rcadSystem.Rcad.PointDistrFreeBar(parameters, viewName);
-				mainBarPointDistributions[i].C0VYulycRT();
+				mainBarPointDistributions[i].DrawEntity();
 			}
 		}
 
 		private void CreateDowelDistributions()
 		{
-			DowelLayoutKind layout = dowelParams.B5slReK6K;
+			DowelLayoutKind layout = dowelParams.Layout;
 			if (layout == DowelLayoutKind.UShaped)
 			{
 				DistributeUShapedDowels();
@@ -1002,10 +1003,10 @@ namespace RebarDrawing
 			RCADPointArray points = new RCADPointArray();
 			double diameter = dowelBars[1].Diameter;
 			double offset = 0.5 * (rcadSystem.Rcad.RealPtDiameter(diameter) - diameter);
-			for (int i = 0; i < result.iu.Length; i++)
+			for (int i = 0; i < result.Dowels.Length; i++)
 			{
-				RCADPoint point = new RCADPointArray(rcadSystem.Pref.Convert(result.iu[i].Ju59nV1o6, userUnit, drawingUnit))[0];
-				point += new RCADPoint(result.iu[i].jTgCHEv4a) * offset;
+				RCADPoint point = new RCADPointArray(rcadSystem.Pref.Convert(result.Dowels[i].Points, userUnit, drawingUnit))[0];
+				point += new RCADPoint(result.Dowels[i].Direction) * offset;
 				points.Add(point);
 			}
 			points += planShift.ToPoint();
@@ -1014,12 +1015,12 @@ namespace RebarDrawing
 			parameters.Add("POINTS", points);
 			parameters.Add("BARID", dowelBars[1].ID);
 			dowelPointDistributions[0] = rcadSystem.Rcad.PointDistrFreeBar(parameters, "PLAN");
-			dowelPointDistributions[0].C0VYulycRT();
+			dowelPointDistributions[0].DrawEntity();
 		}
 
 		private void CreateDowelBars()
 		{
-			DowelLayoutKind layout = dowelParams.B5slReK6K;
+			DowelLayoutKind layout = dowelParams.Layout;
 			if (layout == DowelLayoutKind.UShaped)
 			{
 				CreateUShapedDowelBars();
@@ -1033,36 +1034,36 @@ namespace RebarDrawing
 		private void CreateHookedDowelBars()
 		{
 			RCADPointArray points = new RCADPointArray();
-			for (int i = 0; i < result.iu.Length; i++)
+			for (int i = 0; i < result.Dowels.Length; i++)
 			{
-				points.Add(new RCADPoint(rcadSystem.Pref.Convert(result.iu[i].Ju59nV1o6, userUnit, drawingUnit)));
+				points.Add(new RCADPoint(rcadSystem.Pref.Convert(result.Dowels[i].Points, userUnit, drawingUnit)));
 			}
 			RCADBoundary dowelBounds = new RCADBoundary(points.Min, points.Max);
-			points = new RCADPointArray(rcadSystem.Pref.Convert(result.iu[0].Ju59nV1o6, userUnit, drawingUnit));
+			points = new RCADPointArray(rcadSystem.Pref.Convert(result.Dowels[0].Points, userUnit, drawingUnit));
 			SortedList parameters = new SortedList();
 			parameters.Add("ONAXIS", true);
-			parameters.Add("DIAMETER", rcadSystem.Pref.Convert(barDatabase[result.iu[0].vf0gIIDo6].Diameter, EUnit.MM, drawingUnit));
-			parameters.Add("COVER", rcadSystem.Pref.Convert(result.iu[0].GxOxaew90, userUnit, drawingUnit));
-			parameters.Add("STEEL", barDatabase[result.iu[0].vf0gIIDo6].Steel);
+			parameters.Add("DIAMETER", rcadSystem.Pref.Convert(barDatabase[result.Dowels[0].SteelIndex].Diameter, EUnit.MM, drawingUnit));
+			parameters.Add("COVER", rcadSystem.Pref.Convert(result.Dowels[0].Cover, userUnit, drawingUnit));
+			parameters.Add("STEEL", barDatabase[result.Dowels[0].SteelIndex].Steel);
 			dowelBars = new RCADRnfBar[4];
 			for (int j = 0; j < dowelBars.Length; j++)
 			{
-				if (dowelParams.B5slReK6K == DowelLayoutKind.HookedOutward)
+				if (dowelParams.Layout == DowelLayoutKind.HookedOutward)
 				{
 					if (j % 2 == 0)
 					{
 						parameters.Add("HOOKANGLES", new int[2]
 						{
-							-result.iu[0].ko,
-							result.iu[0].TW5ti5EpD
+							-result.Dowels[0].HookStart,
+							result.Dowels[0].HookEnd
 						});
 					}
 					else
 					{
 						parameters.Add("HOOKANGLES", new int[2]
 						{
-							result.iu[0].ko,
-							-result.iu[0].TW5ti5EpD
+							result.Dowels[0].HookStart,
+							-result.Dowels[0].HookEnd
 						});
 					}
 				}
@@ -1070,16 +1071,16 @@ namespace RebarDrawing
 				{
 					parameters.Add("HOOKANGLES", new int[2]
 					{
-						result.iu[0].TW5ti5EpD,
-						result.iu[0].ko
+						result.Dowels[0].HookEnd,
+						result.Dowels[0].HookStart
 					});
 				}
 				else
 				{
 					parameters.Add("HOOKANGLES", new int[2]
 					{
-						result.iu[0].ko,
-						result.iu[0].TW5ti5EpD
+						result.Dowels[0].HookStart,
+						result.Dowels[0].HookEnd
 					});
 				}
 				double position = 0.0;
@@ -1109,7 +1110,7 @@ namespace RebarDrawing
 					// Even bars bend their foot to the left and odd bars to the right; inward
 					// hooks flip both directions.
 					RCADVector footDirection = new RCADVector((j % 2 == 0) ? (-1) : 1, 0.0, 0.0);
-					if (dowelParams.B5slReK6K == DowelLayoutKind.HookedInward)
+					if (dowelParams.Layout == DowelLayoutKind.HookedInward)
 					{
 						footDirection = -footDirection;
 					}
@@ -1119,13 +1120,13 @@ namespace RebarDrawing
 				// Bars 0 and 1 lie at the minimum and maximum X of the dowels in section 1; bars 2
 				// and 3 lie at the Y extremes, mirrored as in section 2.
 				barPoints += ((j < 2) ? section1Origin : section2Origin);
-				if (dowelParams.B5slReK6K == DowelLayoutKind.HookedInward && j % 2 == 0)
+				if (dowelParams.Layout == DowelLayoutKind.HookedInward && j % 2 == 0)
 				{
 					barPoints.Reverse();
 				}
 				parameters.Add("POINTS", barPoints);
 				dowelBars[j] = rcadSystem.Rcad.Bar(parameters, (j < 2) ? "SECTION_1" : "SECTION_2");
-				dowelBars[j].C0VYulycRT();
+				dowelBars[j].DrawEntity();
 				// The parameter list is reused for each bar, so the per-bar keys are removed to
 				// allow re-adding them on the next iteration.
 				parameters.Remove("POINTS");
@@ -1158,9 +1159,9 @@ namespace RebarDrawing
 				-1,
 				-1
 			};
-			for (int i = 0; i < result.iu.Length; i++)
+			for (int i = 0; i < result.Dowels.Length; i++)
 			{
-				RCADPointArray shape = new RCADPointArray(result.iu[i].Ju59nV1o6);
+				RCADPointArray shape = new RCADPointArray(result.Dowels[i].Points);
 				direction = new RCADVector(shape[1], shape[2]).Unitary;
 				if (i == 0)
 				{
@@ -1208,18 +1209,18 @@ namespace RebarDrawing
 			}
 			SortedList parameters = new SortedList();
 			parameters.Add("ONAXIS", true);
-			parameters.Add("DIAMETER", rcadSystem.Pref.Convert(barDatabase[result.iu[0].vf0gIIDo6].Diameter, EUnit.MM, drawingUnit));
-			parameters.Add("COVER", rcadSystem.Pref.Convert(result.iu[0].GxOxaew90, userUnit, drawingUnit));
-			parameters.Add("STEEL", barDatabase[result.iu[0].vf0gIIDo6].Steel);
+			parameters.Add("DIAMETER", rcadSystem.Pref.Convert(barDatabase[result.Dowels[0].SteelIndex].Diameter, EUnit.MM, drawingUnit));
+			parameters.Add("COVER", rcadSystem.Pref.Convert(result.Dowels[0].Cover, userUnit, drawingUnit));
+			parameters.Add("STEEL", barDatabase[result.Dowels[0].SteelIndex].Steel);
 			parameters.Add("HOOKANGLES", new int[2]
 			{
-				result.iu[0].TW5ti5EpD,
-				result.iu[0].ko
+				result.Dowels[0].HookEnd,
+				result.Dowels[0].HookStart
 			});
 			dowelBars = new RCADRnfBar[hasTwoDowelDirections ? 2 : 1];
 			for (int j = 0; j < dowelBars.Length; j++)
 			{
-				RCADPointArray source = new RCADPointArray(rcadSystem.Pref.Convert(result.iu[indexX[j]].Ju59nV1o6, userUnit, drawingUnit));
+				RCADPointArray source = new RCADPointArray(rcadSystem.Pref.Convert(result.Dowels[indexX[j]].Points, userUnit, drawingUnit));
 				RCADPointArray barPoints = new RCADPointArray();
 				double position = 0.0;
 				if (views[j] == "SECTION_1")
@@ -1242,37 +1243,37 @@ namespace RebarDrawing
 				barPoints.Reverse();
 				parameters.Add("POINTS", barPoints);
 				dowelBars[j] = rcadSystem.Rcad.Bar(parameters, views[j]);
-				dowelBars[j].C0VYulycRT();
+				dowelBars[j].DrawEntity();
 				parameters.Remove("POINTS");
 			}
 		}
 
 		private void CreateStirrup()
 		{
-			if (!stirrupParams.C0V9lycRT)
+			if (!stirrupParams.Closed)
 			{
 				return;
 			}
 			SortedList parameters = new SortedList();
-			int barIndex = result.hHBYPf0Wp.vf0gIIDo6;
+			int barIndex = result.Stirrup.SteelIndex;
 			double diameter = rcadSystem.Pref.Convert(barDatabase[barIndex].Diameter, EUnit.MM, drawingUnit);
 			parameters.Add("DIAMETER", diameter);
-			double cover = rcadSystem.Pref.Convert(result.hHBYPf0Wp.GxOxaew90, userUnit, drawingUnit);
+			double cover = rcadSystem.Pref.Convert(result.Stirrup.Cover, userUnit, drawingUnit);
 			parameters.Add("COVER", cover);
 			parameters.Add("STEEL", barDatabase[barIndex].Steel);
 			parameters.Add("HOOKANGLES", new int[2]
 			{
-				result.hHBYPf0Wp.QQ51XQe9s,
-				result.hHBYPf0Wp.lGeUruKMs
+				result.Stirrup.HookStart,
+				result.Stirrup.HookEnd
 			});
-			GeometryShape shape = geometry.RPpsQsEJ4;
+			GeometryShape shape = geometry.Column_Type;
 			if (shape == GeometryShape.Circular)
 			{
-				RCADPoint center = new RCADPoint(rcadSystem.Pref.Convert(geometry.nPpZhkwOc, userUnit, drawingUnit));
+				RCADPoint center = new RCADPoint(rcadSystem.Pref.Convert(geometry.c_K, userUnit, drawingUnit));
 				center += planShift.ToPoint();
 				center.Z = 0.0;
 				parameters.Add("CENTER", center);
-				double radius = rcadSystem.Pref.Convert(geometry.PjB0AYhrQ, userUnit, drawingUnit);
+				double radius = rcadSystem.Pref.Convert(geometry.R, userUnit, drawingUnit);
 				parameters.Add("RADIUS", radius);
 				// The lap length is one tenth of the circumference at the stirrup axis. For
 				// example, radius 300, cover 50 and diameter 10 give 2π·245/10 ≈ 153.9, which is
@@ -1283,14 +1284,14 @@ namespace RebarDrawing
 			}
 			else
 			{
-				RCADPointArray points = new RCADPointArray(rcadSystem.Pref.Convert(result.hHBYPf0Wp.p8tj2Xqte, userUnit, drawingUnit));
+				RCADPointArray points = new RCADPointArray(rcadSystem.Pref.Convert(result.Stirrup.Points, userUnit, drawingUnit));
 				points.Z = 0.0;
 				points += planShift.ToPoint();
 				parameters.Add("POINTS", points);
 				parameters.Add("ISCLOSED", false);
 				stirrup = rcadSystem.Rcad.StirrupRectangular(parameters, "PLAN");
 			}
-			stirrup.C0VYulycRT();
+			stirrup.DrawEntity();
 		}
 
 		private void CreateStirrupDistributions()
@@ -1299,7 +1300,7 @@ namespace RebarDrawing
 			{
 				return;
 			}
-			RCADDistrZone[] zones = DistributionZoneFactory.tUM9RUK83(result.RPpsQsEJ4, rcadSystem, 0.0, userUnit, drawingUnit);
+			RCADDistrZone[] zones = DistributionZoneFactory.ToZones(result.StirrupZones, rcadSystem, 0.0, userUnit, drawingUnit);
 			long stirrupId = stirrup.ID;
 			stirrupDistributions = new RCADRnfDistrLinearZone[2];
 			for (int i = 0; i < stirrupDistributions.Length; i++)
@@ -1311,12 +1312,12 @@ namespace RebarDrawing
 				{
 					// Section 1 places the stirrup distribution line just right of the stirrup
 					// plus its cover, over the full footing height.
-					point.Set(stirrup.jcK9dQfPk().Max.X + stirrup.Cover, section1Origin.Y + footingHeight, section1Origin.Z);
+					point.Set(stirrup.GetBoundary().Max.X + stirrup.Cover, section1Origin.Y + footingHeight, section1Origin.Z);
 				}
 				else if (i == 1)
 				{
 					// Section 2 mirrors the stirrup's plan minimum Y into the section's X axis.
-					point.Set(planFormwork.jcK9dQfPk().Max.Y - stirrup.jcK9dQfPk().Min.Y + section2Origin.X + stirrup.Cover, section2Origin.Y + footingHeight, section2Origin.Z);
+					point.Set(planFormwork.GetBoundary().Max.Y - stirrup.GetBoundary().Min.Y + section2Origin.X + stirrup.Cover, section2Origin.Y + footingHeight, section2Origin.Z);
 				}
 				boundary.Add(point);
 				point += new RCADPoint(0.0, -footingHeight, 0.0);
@@ -1326,7 +1327,7 @@ namespace RebarDrawing
 				parameters.Add("VIEWTYPE", (EViewType)((i == 0) ? 1 : 0));
 				parameters.Add("ZONE", zones);
 				stirrupDistributions[i] = rcadSystem.Rcad.DistrLinearZone(parameters, (i == 0) ? "SECTION_1" : "SECTION_2");
-				stirrupDistributions[i].C0VYulycRT();
+				stirrupDistributions[i].DrawEntity();
 			}
 		}
 
@@ -1346,13 +1347,13 @@ namespace RebarDrawing
 				parameters.Add("BYSIDE", true);
 				parameters.Add("PULLSIDE", ESide.BOTTOM);
 				parameters.Add("DISTANCE", distance);
-				string viewName = rcadSystem.Trash.jd1VNrgqp(mainBars[i].ID);
-				boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB(viewName));
+				string viewName = rcadSystem.Trash.GetAreaName(mainBars[i].ID);
+				boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea(viewName));
 				parameters.Add("BORDER", boundary);
 				parameters.Add("HAVENUMBER", true);
 				parameters.Add("BARCOUNT", mainBarPointDistributions[i].Points.Count);
 				pullBar = rcadSystem.Rcad.PullBar(parameters, viewName);
-				pullBar.C0VYulycRT();
+				pullBar.DrawEntity();
 			}
 			if (dowelPointDistributions != null)
 			{
@@ -1361,7 +1362,7 @@ namespace RebarDrawing
 					parameters.Clear();
 					// Hooked dowels have a single point distribution tied to dowelBars[1];
 					// U-shaped dowels have one distribution per bar.
-					int barIndex = (dowelParams.B5slReK6K == DowelLayoutKind.UShaped) ? j : 1;
+					int barIndex = (dowelParams.Layout == DowelLayoutKind.UShaped) ? j : 1;
 					parameters.Add("ID", (int)dowelBars[barIndex].ID);
 					// Position keys come from DescribeDowelBars, where the second key is spelled
 					// "DOWE_2"; both places must keep the same spelling or the lookup returns null
@@ -1371,13 +1372,13 @@ namespace RebarDrawing
 					parameters.Add("BYSIDE", true);
 					parameters.Add("PULLSIDE", ESide.RIGHT);
 					parameters.Add("DISTANCE", distance);
-					string dowelView = rcadSystem.Trash.jd1VNrgqp(dowelBars[barIndex].ID);
-					boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB(dowelView));
+					string dowelView = rcadSystem.Trash.GetAreaName(dowelBars[barIndex].ID);
+					boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea(dowelView));
 					parameters.Add("BORDER", boundary);
 					parameters.Add("HAVENUMBER", true);
 					parameters.Add("BARCOUNT", dowelPointDistributions[j].Points.Count);
 					pullBar = rcadSystem.Rcad.PullBar(parameters, dowelView);
-					pullBar.C0VYulycRT();
+					pullBar.DrawEntity();
 				}
 			}
 			if (stirrup != null)
@@ -1389,12 +1390,12 @@ namespace RebarDrawing
 				parameters.Add("BYSIDE", true);
 				parameters.Add("PULLSIDE", ESide.BOTTOM);
 				parameters.Add("DISTANCE", distance);
-				boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("PLAN"));
+				boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("PLAN"));
 				parameters.Add("BORDER", boundary);
 				parameters.Add("HAVENUMBER", true);
 				parameters.Add("BARCOUNT", stirrupDistributions[0].Count());
 				pullBar = rcadSystem.Rcad.PullBar(parameters, "PLAN");
-				pullBar.C0VYulycRT();
+				pullBar.DrawEntity();
 			}
 		}
 
@@ -1426,7 +1427,7 @@ namespace RebarDrawing
 					contour = footingOutline;
 				}
 				parameters.Clear();
-				boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB(viewName));
+				boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea(viewName));
 				parameters.Add("SCALE", rcadSystem.Pref.Scale);
 				parameters.Add("TABLETSPACING", tabletSpacing);
 				parameters.Add("TABLETSHIFT", tabletShift);
@@ -1516,10 +1517,10 @@ namespace RebarDrawing
 			}
 			SortedList parameters = new SortedList();
 			double tabletShift = rcadSystem.Tool.OnScreenLen(0.5 * screenUnit);
-			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("PLAN"));
+			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("PLAN"));
 			for (int i = 0; i < mainBarDistributions.Length; i++)
 			{
-				string viewName = rcadSystem.Trash.jd1VNrgqp(mainBars[i].ID);
+				string viewName = rcadSystem.Trash.GetAreaName(mainBars[i].ID);
 				parameters.Clear();
 				parameters.Add("ID", mainBarDistributions[i].ID);
 				parameters.Add("POSITIONCOUNT", true);
@@ -1566,7 +1567,7 @@ namespace RebarDrawing
 				return;
 			}
 			SortedList parameters = new SortedList();
-			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("SECTION_1"));
+			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("SECTION_1"));
 			parameters.Add("ID", stirrupDistributions[0].ID);
 			parameters.Add("POSITIONCOUNT", true);
 			parameters.Add("POSITIONNUMBER", (int)positions["STIRRUP"]);
@@ -1596,7 +1597,7 @@ namespace RebarDrawing
 			RCADPoint firstCenter = null;
 			RCADPoint secondCenter = null;
 			bool inOrder = true;
-			if (dowelParams.B5slReK6K == DowelLayoutKind.UShaped)
+			if (dowelParams.Layout == DowelLayoutKind.UShaped)
 			{
 				firstCenter = new RCADPoint(dowelPointDistributions[0].Points.Min.X + 0.5 * dowelPointDistributions[0].Points.LenX, dowelPointDistributions[0].Points.Min.Y + 0.5 * dowelPointDistributions[0].Points.LenY);
 				secondCenter = new RCADPoint(dowelPointDistributions[1].Points.Min.X + 0.5 * dowelPointDistributions[1].Points.LenX, dowelPointDistributions[1].Points.Min.Y + 0.5 * dowelPointDistributions[1].Points.LenY);
@@ -1609,12 +1610,12 @@ namespace RebarDrawing
 			{
 				// With U-shaped dowels the two distributions are described left to right, so the
 				// order is swapped when the second group lies to the right of the first.
-				int index = (dowelParams.B5slReK6K == DowelLayoutKind.UShaped) ? (inOrder ? i : (dowelPointDistributions.Length - 1 - i)) : i;
+				int index = (dowelParams.Layout == DowelLayoutKind.UShaped) ? (inOrder ? i : (dowelPointDistributions.Length - 1 - i)) : i;
 				SortedList parameters = new SortedList();
 				parameters.Add("ID", dowelPointDistributions[index].ID);
 				parameters.Add("PLACEMENT", ESide.BOTTOM_RIGHT);
 				parameters.Add("BENDING", rcadSystem.Tool.OnScreenLen(screenUnit));
-				if (dowelParams.B5slReK6K == DowelLayoutKind.UShaped)
+				if (dowelParams.Layout == DowelLayoutKind.UShaped)
 				{
 					RCADPoint center = (i == 0 && inOrder) || (i == 1 && !inOrder) ? firstCenter : secondCenter;
 					parameters.Add("ARROWPOINTS", new int[2]
@@ -1648,7 +1649,7 @@ namespace RebarDrawing
 			{
 				return position;
 			}
-			for (int i = 0; i < ((dowelParams.B5slReK6K == DowelLayoutKind.UShaped) ? dowelBars.Length : 1); i++)
+			for (int i = 0; i < ((dowelParams.Layout == DowelLayoutKind.UShaped) ? dowelBars.Length : 1); i++)
 			{
 				SortedList parameters = new SortedList();
 				parameters.Add("PLACEMENT", ESide.TOP_RIGHT);
@@ -1659,10 +1660,10 @@ namespace RebarDrawing
 				parameters.Add("BARNUMHAVE", true);
 				parameters.Add("SEGMENTNUMBER", 0);
 				parameters.Add("SEGMENTPOSITION", 0.05);
-				int barIndex = (dowelParams.B5slReK6K == DowelLayoutKind.UShaped) ? i : 1;
+				int barIndex = (dowelParams.Layout == DowelLayoutKind.UShaped) ? i : 1;
 				parameters.Add("ID", dowelBars[barIndex].ID);
 				parameters.Add("POSITIONNUMBER", position);
-				string viewName = rcadSystem.Trash.jd1VNrgqp(dowelBars[barIndex].ID);
+				string viewName = rcadSystem.Trash.GetAreaName(dowelBars[barIndex].ID);
 				if (viewName == "SECTION_1")
 				{
 					section1Descriptions.Create(EDescObj.BAR, parameters);
@@ -1700,7 +1701,7 @@ namespace RebarDrawing
 			parameters.Add("TEXTPOSITION", 3);
 			parameters.Add("DIAMETERHAVE", true);
 			parameters.Add("BARNUMHAVE", true);
-			if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+			if (geometry.Column_Type == GeometryShape.Circular)
 			{
 				parameters.Add("ANGLE", 60);
 				planDescriptions.Create(EDescObj.ROUNDBAR, parameters);
@@ -1725,7 +1726,7 @@ namespace RebarDrawing
 			double distance = rcadSystem.Tool.OnScreenLen(screenUnit);
 			for (int i = 0; i < mainBars.Length; i++)
 			{
-				string viewName = rcadSystem.Trash.jd1VNrgqp(mainBars[i].ID);
+				string viewName = rcadSystem.Trash.GetAreaName(mainBars[i].ID);
 				parameters.Clear();
 				parameters.Add("ID", mainBars[i].ID);
 				parameters.Add("SEGMENTNUMBER", 0);
@@ -1772,7 +1773,7 @@ namespace RebarDrawing
 			// base; a steel column adds no column points, so the index moves by one. A sloped
 			// footing has no step vertex, hence step 2 instead of 3.
 			int start = section1Contour.Count / 2 + (isSteelColumn ? 1 : 0);
-			int step = (geometry.C0V9lycRT == ExtrusionKind.Sloped) ? 2 : 3;
+			int step = (geometry.Footing_Type == ExtrusionKind.Sloped) ? 2 : 3;
 			// The intermediate edge height is dimensioned only when both sub-lengths exceed 0.5
 			// drawing units (mm), so degenerate steps don't get a zero-length dimension.
 			if (section1Contour[start + 1].Y - section1Contour[start].Y > 0.5 && section1Contour[start + step].Y - section1Contour[start + 1].Y > 0.5)
@@ -1784,7 +1785,7 @@ namespace RebarDrawing
 			}
 			dimension.Add(section1Contour[start]);
 			dimension.Add(section1Contour[start + step]);
-			dimension.C0VYulycRT();
+			dimension.DrawEntities();
 			parameters.Clear();
 			vector = new RCADVector(new RCADPoint(section2Contour.Max.X, section2Contour.Min.Y, section2Contour.Min.Z), section2Contour.Max);
 			parameters.Add("VECTOR", vector);
@@ -1799,22 +1800,22 @@ namespace RebarDrawing
 			}
 			dimension.Add(section2Contour[start]);
 			dimension.Add(section2Contour[start + step]);
-			dimension.C0VYulycRT();
+			dimension.DrawEntities();
 			parameters.Clear();
-			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("PLAN"));
+			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("PLAN"));
 			vector = new RCADVector(new RCADPoint(boundary.Max.X, boundary.Min.Y, boundary.Min.Z), boundary.Max);
 			parameters.Add("VECTOR", vector);
 			dimension = rcadSystem.Acad.Dimension(parameters, "PLAN");
 			if (isCustomProduct)
 			{
-				if (geometry.RPpsQsEJ4 == GeometryShape.Rectangular)
+				if (geometry.Column_Type == GeometryShape.Rectangular)
 				{
 					dimension.Add(footingOutline.Min);
 					dimension.Add(columnOutline.Min);
 					dimension.Add(columnOutline.Max);
 					dimension.Add(EDimCtrl.NEWLINE);
 				}
-				else if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+				else if (geometry.Column_Type == GeometryShape.Circular)
 				{
 					dimension.Add(footingOutline.Min);
 					dimension.Add(columnOutline[0] - new RCADPoint(0.0, columnRadius, 0.0));
@@ -1828,10 +1829,10 @@ namespace RebarDrawing
 			}
 			dimension.Add(footingOutline.Min);
 			dimension.Add(footingOutline.Max);
-			dimension.C0VYulycRT();
+			dimension.DrawEntities();
 			// Its right edge is kept so the horizontal plan axis in DrawAxes reaches past the
 			// dimension lines.
-			planDimensionRight = dimension.jcK9dQfPk().Max.X;
+			planDimensionRight = dimension.GetBoundary().Max.X;
 		}
 
 		private void DrawPlanDimensions()
@@ -1839,20 +1840,20 @@ namespace RebarDrawing
 			SortedList parameters = new SortedList();
 			// This runs after the axes and the earlier plan dimension, so the boundary includes
 			// them and the lower dimension is placed beneath everything.
-			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("PLAN"));
+			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("PLAN"));
 			RCADVector vector = new RCADVector(boundary.Min, new RCADPoint(boundary.Max.X, boundary.Min.Y, boundary.Min.Z));
 			parameters.Add("VECTOR", vector);
 			RCADDimension dimension = rcadSystem.Acad.Dimension(parameters, "PLAN");
 			if (isCustomProduct)
 			{
-				if (geometry.RPpsQsEJ4 == GeometryShape.Rectangular)
+				if (geometry.Column_Type == GeometryShape.Rectangular)
 				{
 					dimension.Add(columnOutline.Min);
 					dimension.Add(columnOutline.Max);
 					dimension.Add(footingOutline.Max);
 					dimension.Add(EDimCtrl.NEWLINE);
 				}
-				else if (geometry.RPpsQsEJ4 == GeometryShape.Circular)
+				else if (geometry.Column_Type == GeometryShape.Circular)
 				{
 					dimension.Add(columnOutline[0] - new RCADPoint(columnRadius, 0.0, 0.0));
 					dimension.Add(columnOutline[0] + new RCADPoint(columnRadius, 0.0, 0.0));
@@ -1866,7 +1867,7 @@ namespace RebarDrawing
 			}
 			dimension.Add(footingOutline.Min);
 			dimension.Add(footingOutline.Max);
-			dimension.C0VYulycRT();
+			dimension.DrawEntities();
 		}
 
 		private void DrawTitle(string elementName, double spacing)
@@ -1882,11 +1883,11 @@ namespace RebarDrawing
 				}
 				if (drawingData.Position.Length > 0)
 				{
-					lines.Add(RCADTXT.xawUB4K7w() + drawingData.Position);
+					lines.Add(RCADTXT.INFPosition + drawingData.Position);
 				}
 				if (drawingData.ElementQuantity > 0)
 				{
-					lines.Add(RCADTXT.M6cqQ25fs() + drawingData.ElementQuantity);
+					lines.Add(RCADTXT.INFElemNum + drawingData.ElementQuantity);
 				}
 			}
 			catch
@@ -1905,10 +1906,10 @@ namespace RebarDrawing
 					lines.Add(drawingData.ElementQuantity.ToString());
 				}
 			}
-			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("SECTION_1"));
+			RCADBoundary boundary = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("SECTION_1"));
 			// The title is centred over section 1, half its 75-unit text size plus the spacing
 			// above the view.
-			RCADPoint point = new RCADPoint(section1Formwork.jcK9dQfPk().Min.X + 0.5 * section1Formwork.NvBRkQbjH(), boundary.Max.Y + 37.5 + spacing, boundary.Max.Z);
+			RCADPoint point = new RCADPoint(section1Formwork.GetBoundary().Min.X + 0.5 * section1Formwork.GetWidth(), boundary.Max.Y + 37.5 + spacing, boundary.Max.Z);
 			SortedList parameters = new SortedList();
 			parameters.Add("TEXT", (string[])lines.ToArray(typeof(string)));
 			parameters.Add("POINT", point);
@@ -1916,7 +1917,7 @@ namespace RebarDrawing
 			parameters.Add("FONT", "Arial");
 			parameters.Add("COLOR", ESelrozoAcadColor.SELROZO_RED);
 			titleText = rcadSystem.Acad.Text(parameters, "SECTION_1");
-			titleText.C0VYulycRT();
+			titleText.DrawEntities();
 		}
 
 		private void CreateTable(RCADPoint point, int firstPosition, int lastPosition, int elementId)
@@ -1942,21 +1943,21 @@ namespace RebarDrawing
 				});
 			}
 			table = rcadSystem.Rcad.Table(parameters);
-			table.C0VYulycRT();
+			table.DrawEntity();
 		}
 
 		private void ArrangeViews(double spacing, out RCADPoint tablePoint)
 		{
 			tablePoint = new RCADPoint();
-			RCADBoundary section1Bounds = rcadSystem.Tool.Boundary(rcadSystem.Trash.a2QLU1YrB("SECTION_1"));
-			long[] objects = rcadSystem.Trash.a2QLU1YrB("SECTION_2");
+			RCADBoundary section1Bounds = rcadSystem.Tool.Boundary(rcadSystem.Trash.GetIdArrayOfArea("SECTION_1"));
+			long[] objects = rcadSystem.Trash.GetIdArrayOfArea("SECTION_2");
 			RCADBoundary bounds = rcadSystem.Tool.Boundary(objects);
 			// Section 2 is moved right of section 1 by the spacing, and the plan is moved below
 			// section 1 by the same spacing.
 			RCADVector move = new RCADVector(section1Bounds.Max.X - bounds.Min.X + spacing, 0.0, 0.0);
 			rcadSystem.Tool.MoveObject(objects, move);
 			RCADBoundary section2Bounds = rcadSystem.Tool.Boundary(objects);
-			objects = rcadSystem.Trash.a2QLU1YrB("PLAN");
+			objects = rcadSystem.Trash.GetIdArrayOfArea("PLAN");
 			bounds = rcadSystem.Tool.Boundary(objects);
 			move = new RCADVector(0.0, section1Bounds.Min.Y - bounds.Max.Y - spacing, 0.0);
 			rcadSystem.Tool.MoveObject(objects, move);
@@ -1968,18 +1969,18 @@ namespace RebarDrawing
 
 		private int RegisterElement(string elementName)
 		{
-			int elementId = rcadSystem.Tool.odo7ROFPX.OF5eBSeCV(elementName, drawingData.ElementQuantity);
+			int elementId = rcadSystem.Tool.engine.CreateNamedElement(elementName, drawingData.ElementQuantity);
 			// A zero id means the element was not created; the table then falls back to the
 			// bar-range type.
 			if (elementId == 0)
 			{
 				return elementId;
 			}
-			rcadSystem.Tool.odo7ROFPX.afWMZCY1G(new int[1]
+			rcadSystem.Tool.engine.CreateGroupFromElements(new int[1]
 			{
 				elementId
 			});
-			rcadSystem.Tool.odo7ROFPX.pb2tPl0tx(elementId, rcadSystem.Trash.tu());
+			rcadSystem.Tool.engine.AddMembers(elementId, rcadSystem.Trash.GetAllIds());
 			return elementId;
 		}
 	}
