@@ -148,9 +148,10 @@ namespace Host
             }
             if (Detailing.Stub.DetailingApplication.Current != null)
                 Detailing.Stub.DetailingApplication.Current.WriteDrawing(Path.Combine(outDir, "drawing.txt"));
+            // A run succeeds when the part says so, the framework got no error and the base logged no fatal failure.
+            ok = ok && !REXEnvironment.Messages.Exists(m => m.StartsWith("Error") || m.StartsWith("Fatal"))
+                && !(File.Exists(messages) && File.ReadAllText(messages).Contains(" - [F] - "));
             File.AppendAllLines(messages, REXEnvironment.Messages);
-            // A run succeeds when the part says so and the framework got no error.
-            ok = ok && !REXEnvironment.Messages.Exists(m => m.StartsWith("Error") || m.StartsWith("Fatal"));
             Console.WriteLine((ok ? "Done" : "Failed") + ": " + Folders[index] + " in context " + context + "; output in " + Path.GetFullPath(outDir));
             return ok ? 0 : 1;
         }
