@@ -1,4 +1,4 @@
-using v8s1TgTYnH74RIkyOlk;
+using Logging;
 
 namespace ErrorCatalog
 {

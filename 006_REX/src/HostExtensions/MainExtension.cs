@@ -7,7 +7,6 @@ using PileCapRebar;
 using PileModel;
 using PileReinforcement;
 using Phases;
-using Rcad.Global;
 using RebarBatch;
 using REX.Common;
 using REX.DReinfPile.Resources.Dialogs;
@@ -129,7 +128,7 @@ namespace HostExtensions
             // Restore the selection automatically in Revit
             if( ThisApplication.Context2.Product.Type == Autodesk.REX.Common.REXInterfaceType.REXInterfaceRevit )
             {
-                Rcad.Global.Revit.AutoSelectionRestore = true;
+                Revit.AutoSelectionRestore = true;
             }
 
             base.OnCreate();

@@ -1,5 +1,5 @@
 using System;
-using np4Uj9KcVmqeDXYyxK4;
+using MaterialTools;
 using Orientations;
 
 namespace MaterialModels

@@ -19,6 +19,7 @@ using BarTools;
 using Categories;
 using Cells;
 using Covers;
+using DataEntries;
 using Directions;
 using FlagSets;
 using GeometryOps;
@@ -146,7 +147,7 @@ namespace PileCapRebar
             hostedRebars = new List<Rebar>();
 
             RebarManager = new RebarService(Extension);
-            PileHosts = new HostCollector(Extension, SequenceKind.Foundation);
+            PileHosts = new HostCollector(Extension, SequenceKind.Member4);
             RebarManager.SetHosts(PileHosts);
 
             mainExtension = (MainExtension)ThisExtension;
@@ -301,9 +302,9 @@ namespace PileCapRebar
                 pileGeometry.Title = grade;
                 pileGeometry.Width = entry.Diameter;
                 pileGeometry.BarCount = entry.StartHookAngle;
-                pileGeometry.EndHookAngle = entry.EndHookAngle;
+                pileGeometry.RowCount = entry.EndHookAngle;
                 pileGeometry.Depth = entry.BendDiameter;
-                pileGeometry.HookBendDiameter = entry.HookBendDiameter;
+                pileGeometry.Cover = entry.HookBendDiameter;
                 pileGeometry.BarDiameters = PointMath.ToCoordinates(normals);
                 pileGeometry.BarPositionsX = PointMath.ToCoordinates(normals);
                 pileGeometry.BarPositionsY = PointMath.ToCoordinates(normals);
@@ -537,7 +538,7 @@ namespace PileCapRebar
                 HostCollector collector = new HostCollector(mainExtension, SequenceKind.Member8);
                 // If the analysis fails, the contour stays empty, and the containment test below
                 // is then run against an empty contour.
-                if (collector.AddElement(element) && collector.Analyze(false, FlagKind.Member0))
+                if (collector.Add(element) && collector.Check(false, FlagKind.Member0))
                 {
                     REX.Common.Revit.Geometry.REXElement rexElement = collector.GetRexElement();
                     contour = rexElement.sectionBase.rvtContourFaceCoord;
@@ -740,7 +741,7 @@ namespace PileCapRebar
             rebarData.PileLayout.BottomLength = Data.DevelopmentLength;
             rebarData.AngleLayout.SelectBarType(Data.PileCount);
             rebarData.AngleLayout.TopOffset = Data.StartOffset;
-            rebarData.AngleLayout.Shape = (RankKind)Data.AngleShape;
+            rebarData.AngleLayout.Shape = (RankKind)Data.LayoutType;
             // Called twice for the ring layout. Both calls use the same arguments, so the second
             // gives the same result.
             rebarData.RingLayout.SelectHooks(Data.SpacingMode, Data.GroupCount);
@@ -792,7 +793,7 @@ namespace PileCapRebar
             rebarData.SpacingLayout.StirrupCount = Data.BottomBars;
             rebarData.CoverLink.SelectBarType(Data.TieSpacingIndex);
             rebarData.CoverLink.IsEnabled = Data.ShowTable;
-            rebarData.CoverLink.Height = Data.LinkHeight;
+            rebarData.CoverLink.Height = Data.ProjectionLength;
             rebarData.CoverLink.Width = Data.MinClearance;
             rebarData.SectionInfo.Cover = Data.Tolerance;
         }
@@ -1340,37 +1341,37 @@ namespace PileCapRebar
                     geometry.AddPathsByType(ProgressKind.Member0);
                     if (IsReady)
                     {
-                        StepProgress(Texts.ProgressStep());
+                        StepProgress(Texts.ProgressGenerated());
                     }
                     geometry.AddPathsByType(ProgressKind.Member1);
                     if (IsReady)
                     {
-                        StepProgress(Texts.ProgressStep());
+                        StepProgress(Texts.ProgressGenerated());
                     }
                     geometry.AddPathsByType(ProgressKind.Member2);
                     if (IsReady)
                     {
-                        StepProgress(Texts.ProgressStep());
+                        StepProgress(Texts.ProgressGenerated());
                     }
                     geometry.AddPathsByType(ProgressKind.Member6);
                     if (IsReady)
                     {
-                        StepProgress(Texts.ProgressStep());
+                        StepProgress(Texts.ProgressGenerated());
                     }
                     geometry.AddPathsByType(ProgressKind.Member5);
                     if (IsReady)
                     {
-                        StepProgress(Texts.ProgressStep());
+                        StepProgress(Texts.ProgressGenerated());
                     }
                     geometry.AddPathsByType(ProgressKind.Member3);
                     if (IsReady)
                     {
-                        StepProgress(Texts.ProgressStep());
+                        StepProgress(Texts.ProgressGenerated());
                     }
                     geometry.AddPathsByType(ProgressKind.Member7);
                     if (IsReady)
                     {
-                        StepProgress(Texts.ProgressStep());
+                        StepProgress(Texts.ProgressGenerated());
                     }
                     if (IsReady)
                     {
@@ -1388,7 +1389,7 @@ namespace PileCapRebar
                 {
                     mainExtension.System.SystemBase.Tools.Prograss.Show(0);
                     mainExtension.System.SystemBase.Tools.Prograss.Header = Texts.ProgressHeader();
-                    mainExtension.System.SystemBase.Tools.Prograss.Text = Texts.ProgressStep();
+                    mainExtension.System.SystemBase.Tools.Prograss.Text = Texts.ProgressGenerated();
                 }
                 BuildRcadData();
                 if (IsReady)
@@ -1926,7 +1927,7 @@ namespace PileCapRebar
                 record = new ReinforcementRecord(hookTypes[hookIndex - 1].Name, RebarManager.GetHookAngle(hookTypes[hookIndex - 1]), RebarManager.GetHookOffset(hookTypes[hookIndex - 1]));
                 data.CollectionData.AddReinforcement(record);
             }
-            string coverName = PileHosts.GetCoverName(PileHosts.GetHostAt(0), SelectionKind.Member2);
+            string coverName = PileHosts.GetCoverName(PileHosts.GetElement(0), SelectionKind.Member2);
             int coverIndex;
             CoverItem cover;
             for (coverIndex = 0; coverIndex < coverTypes.Count; coverIndex++)
@@ -2075,7 +2076,7 @@ namespace PileCapRebar
                 {
                     record.MinValue = ((MainExtension)ThisExtension).Units.BaseFromInterface(parameter.AsDouble(), REX.Common.REXUnits.EnumUnits.Dimensions_Length);
                 }
-                ((MainExtension)ThisExtension).GetDataStore().Templates.Records.Add(record);
+                ((MainExtension)ThisExtension).GetDataStore().Templates.Templates.Add(record);
             }
             // Returns true only when bars exist on a single host and a UI is available. In every
             // other case the arbitrary dialog is turned off.
@@ -2101,7 +2102,7 @@ namespace PileCapRebar
             List<FamilyInstance> instances = new List<FamilyInstance>();
             if (selectedElements.Size == 0)
             {
-                ((MainExtension)ThisExtension).ReportError(Texts.ErrorNoSelection(), ErrorLevelStop);
+                ((MainExtension)ThisExtension).ReportError(Texts.ErrorSelect(), ErrorLevelStop);
                 return false;
             }
             PileHosts.Clear();
@@ -2138,11 +2139,11 @@ namespace PileCapRebar
             {
                 for (index = 0; index <= instances.Count - 1; index++)
                 {
-                    PileHosts.AddElement(instances[index]);
+                    PileHosts.Add(instances[index]);
                 }
                 if (PileHosts.GetCount() != 0)
                 {
-                    result = PileHosts.Analyze(false, FlagKind.Member0) && RebarManager.IsValid();
+                    result = PileHosts.Check(false, FlagKind.Member0) && RebarManager.IsFree();
                     ((MainExtension)ThisExtension).ShowValidationErrors(PileHosts.GetErrors());
                     ((MainExtension)ThisExtension).ShowValidationErrors(RebarManager.GetErrors());
                     return result;
@@ -2608,7 +2609,7 @@ namespace PileCapRebar
                 for (int index = 0; index < count; index++)
                 {
                     double angle = index * step;
-                    double snapped = GeometryHelper.SnapToStep(angle, barStep, WeightKind.Member2);
+                    double snapped = GeometryHelper.RoundToStep(angle, barStep, WeightKind.Member2);
                     XYZArray rotated = GeometryHelper.RotateArray(points, baseAngle + snapped + startAngle, PriorityKind.Member0, transform);
                     XYZ reference;
                     if (group.BarShape == ProgressKind.Member7)

@@ -13,8 +13,8 @@ using Covers;
 using Modes;
 using Results;
 using Directions;
-using kygimqKYQ1FGiPd4hE5;
-using SipRecKpt6YfJ4UAMwd;
+using DataEntries;
+using BarTools;
 
 namespace PileModel
 {
@@ -116,6 +116,8 @@ namespace PileModel
     public double MaxSpan;
     public CoverItem SelectedCover; 
     public bool IsModified;
+    public bool HasNonConcrete;
+    public bool ClearOnly;
     public ModeKind Material; 
     public ResultKind Section;
     public List<Autodesk.Revit.Element> SelectedElements = new List<Autodesk.Revit.Element>();

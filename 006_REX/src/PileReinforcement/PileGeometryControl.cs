@@ -9,6 +9,8 @@ using REX.DReinfPile.Properties;
 using HostExtensions;
 using DialogBinding;
 using PileModel;
+using ControlRegistration;
+using DimensionMapping;
 
 namespace PileReinforcement
 {
@@ -47,17 +49,17 @@ namespace PileReinforcement
             // GetValue address fields by these indices, so the order here decides which edit box
             // shows which value. Index 2 goes to editBox8 and index 3 to editBox3, so slot and box
             // numbers do not match from here on.
-            mDataAccess.setData(0, editBox1);
-            mDataAccess.setData(1, editBox2);
-            mDataAccess.setData(2, editBox8);
-            mDataAccess.setData(3, editBox3);
-            mDataAccess.setData(4, editBox4);
-            mDataAccess.setData(5, editBox5);
-            mDataAccess.setData(6, editBox6);
-            mDataAccess.setData(7, editBox7);
-            mDataAccess.setData(8, editBox9);
-            mDataAccess.setData(9, editBox10);
-            mDataAccess.setData(10, editBox11);
+            mDataAccess.AddControl(0, editBox1);
+            mDataAccess.AddControl(1, editBox2);
+            mDataAccess.AddControl(2, editBox8);
+            mDataAccess.AddControl(3, editBox3);
+            mDataAccess.AddControl(4, editBox4);
+            mDataAccess.AddControl(5, editBox5);
+            mDataAccess.AddControl(6, editBox6);
+            mDataAccess.AddControl(7, editBox7);
+            mDataAccess.AddControl(8, editBox9);
+            mDataAccess.AddControl(9, editBox10);
+            mDataAccess.AddControl(10, editBox11);
 
             //Write in data
             //Write in section dimensions
@@ -92,7 +94,7 @@ namespace PileReinforcement
             setControlStatus(Controls);
             
             //Process switch
-            checkBox1.Checked = mDesignData.electricPileHeating;
+            checkBox1.Checked = mDesignData.IsExtended;
                         
         }
 
@@ -103,7 +105,7 @@ namespace PileReinforcement
             MainExtension oExtension = (MainExtension)ThisExtension;
 
             //Section dimensions are never transferred.
-            oExtension.GetDataStore().electricPileHeating = checkBox1.Checked;
+            oExtension.GetDataStore().IsExtended = checkBox1.Checked;
         }
 
         //Write the structure status and display the correct image                
@@ -116,10 +118,10 @@ namespace PileReinforcement
             if (mDesignData.Geometry.SectType == TypeShape.Circular)
             {
                 // Status = result
-                if (mDesignData.Geometry.Status == StructureStatus.Result)
+                if (mDesignData.Geometry.Status == TypeStatus.InPileCap)
                 {
                     //The background is now the result image
-                    pictureBox1.BackgroundImage = Resources.GeomPileResultBitmap();
+                    pictureBox1.BackgroundImage = Resources.GeomPileCapBitmap();
 
                     // Only a circular section in Result status reaches this line. Every other
                     // combination leaves the pile cap height field (index 10, editBox11) and its

@@ -358,8 +358,8 @@ namespace RebarBatch
                 {
                     bool isSucces = PileHosts.Check(false, scope) &&
                         ((Execution.IExecutionGate)RebarManager).IsFree();
-                    ((MainExtension)ThisExtension).ShowValidationErrors(PileHosts.GetMessages());
-                    ((MainExtension)ThisExtension).ShowValidationErrors(RebarManager.GetArrays());
+                    ((MainExtension)ThisExtension).ShowValidationErrors(PileHosts.GetErrors());
+                    ((MainExtension)ThisExtension).ShowValidationErrors(RebarManager.GetErrors());
                     return isSucces;
                 }
                 else
@@ -407,8 +407,8 @@ namespace RebarBatch
         /// </summary>
         private List<string> CheckErrors(MainExtension extension)
         {
-            var info = PileHosts.GetMessages();
-            var convensions = RebarManager.GetArrays();
+            var info = PileHosts.GetErrors();
+            var convensions = RebarManager.GetErrors();
             List<string> errors = new List<string>();
             for(int i=0; i<convensions.Count; i++)
             {

@@ -132,24 +132,24 @@ namespace SectionBars
 			// The mapper handles nine slots (0..8). Each slot index below is the key used by every
 			// GetValue and SetValue in this class.
 			dimensionMapper = new DimensionMapping.DimensionMapper(extension, 9, extension.ThisApplication.Context2.Product.Type);
-			dimensionMapper.AssignEditBox(0, editBox1);
-			dimensionMapper.AssignEditBox(1, editBox2);
-			dimensionMapper.AssignEditBox(2, editBox3);
-			dimensionMapper.AssignEditBox(3, editBox4);
-			dimensionMapper.AssignEditBox(4, editBox5);
-			dimensionMapper.AssignEditBox(5, editBox6);
-			dimensionMapper.AssignEditBox(6, editBox7);
-			dimensionMapper.AssignEditBox(7, editBox8);
-			dimensionMapper.AssignEditBox(8, editBox9);
+			dimensionMapper.AddControl(0, editBox1);
+			dimensionMapper.AddControl(1, editBox2);
+			dimensionMapper.AddControl(2, editBox3);
+			dimensionMapper.AddControl(3, editBox4);
+			dimensionMapper.AddControl(4, editBox5);
+			dimensionMapper.AddControl(5, editBox6);
+			dimensionMapper.AddControl(6, editBox7);
+			dimensionMapper.AddControl(7, editBox8);
+			dimensionMapper.AddControl(8, editBox9);
 			// Slot 2 must leave at least one minimum bar size on each side of the section. For
 			// example, SectL 60 with MinBarSize 1.2 gives a maximum of 57.6.
-			dimensionMapper.SetMinimum(2, true, pileData.MinBarSize);
-			dimensionMapper.SetMaximum(2, true, pileData.Geometry.SectL - (2.0 * pileData.MinBarSize));
-			dimensionMapper.SetMinimum(5, true, pileData.MinBarSize);
-			dimensionMapper.SetMinimum(6, true, pileData.MinBarSize);
-			dimensionMapper.SetMinimum(7, true, pileData.MinBarSize);
-			dimensionMapper.SetMaximum(7, true, pileData.Geometry.SectL - pileData.MinBarSize);
-			dimensionMapper.SetMinimum(8, true, pileData.MinBarSize);
+			dimensionMapper.SetMinValue(2, true, pileData.MinBarSize);
+			dimensionMapper.SetMaxValue(2, true, pileData.Geometry.SectL - (2.0 * pileData.MinBarSize));
+			dimensionMapper.SetMinValue(5, true, pileData.MinBarSize);
+			dimensionMapper.SetMinValue(6, true, pileData.MinBarSize);
+			dimensionMapper.SetMinValue(7, true, pileData.MinBarSize);
+			dimensionMapper.SetMaxValue(7, true, pileData.Geometry.SectL - pileData.MinBarSize);
+			dimensionMapper.SetMinValue(8, true, pileData.MinBarSize);
 			// The combo lists must be filled before any selected index is looked up or set.
 			FillLists();
 			SetupBarCounts();
@@ -160,7 +160,7 @@ namespace SectionBars
 			sectionDetailIndex = pileData.FindItemIndex(pileData.ConcreteGrade, comboBox2);
 			barIndex = pileData.FindItemIndex(pileData.SteelGrade, comboBox3);
 			barDetailIndex = pileData.FindItemIndex(pileData.FinishType, comboBox4);
-			arrangementIndex = pileData.ArrangementIndex;
+			arrangementIndex = pileData.LayoutType;
 			sectionIndex = ((-1 != sectionIndex) ? sectionIndex : pileData.HookType);
 			sectionDetailIndex = ((-1 != sectionDetailIndex) ? sectionDetailIndex : pileData.StirrupCount);
 			barIndex = ((-1 != barIndex) ? barIndex : pileData.PileCount);
@@ -194,7 +194,7 @@ namespace SectionBars
 			comboBoxImage1.SelectedIndex = arrangementIndex;
 			// Slot 4 is seeded as the slot 3 count times the unit value of the selected section
 			// entry, matching what OnValueChanged keeps up later.
-			double num = pileData.CollectionData.GetEntry(SelectedSectionIndex()).GetUnitValue();
+			double num = pileData.CollectionData.GetDataEntry(SelectedSectionIndex()).GetUnitValue();
 			double num2 = pileData.HookLength;
 			dimensionMapper.SetValue(3, num2);
 			dimensionMapper.SetValue(4, num2 * num);
@@ -206,8 +206,8 @@ namespace SectionBars
 			RefreshPicture();
 			// Handlers are attached only after all initial SetValue calls. This way, loading does
 			// not recompute slots 3 and 4 against each other.
-			dimensionMapper.ValueValidated += OnValueValidated;
-			dimensionMapper.ValueChanged += OnValueChanged;
+			dimensionMapper.ValueValidated += OnValueChanged;
+			dimensionMapper.ValueChanged += OnValueValidated;
 		}
 
 		/// <summary>
@@ -216,7 +216,7 @@ namespace SectionBars
 		/// </summary>
 		public void SaveToModel()
 		{
-			pileData.ArrangementIndex = arrangementIndex;
+			pileData.LayoutType = arrangementIndex;
 			pileData.HookType = sectionIndex;
 			pileData.StirrupCount = sectionDetailIndex;
 			pileData.PileCount = barIndex;
@@ -249,11 +249,11 @@ namespace SectionBars
 		public void ValidateValues()
 		{
 			StirrupPlugin.StirrupControl stirrupControl = ((HostExtensions.MainExtension)base.ThisExtension).GetStirrupControl();
-			double num = pileData.Geometry.SectL - 2.0 * stirrupControl.GetCover();
-			double num2 = pileData.Geometry.SectL - stirrupControl.GetCover();
-			double num3 = pileData.Geometry.SectL - 2.0 * stirrupControl.GetCover();
+			double num = pileData.Geometry.SectL - 2.0 * stirrupControl.GetSectionDimension();
+			double num2 = pileData.Geometry.SectL - stirrupControl.GetSectionDimension();
+			double num3 = pileData.Geometry.SectL - 2.0 * stirrupControl.GetSectionDimension();
 			double num4 = (pileData.MaxSpacing < pileData.MinCover) ? pileData.MaxSpacing : pileData.MinCover;
-			num4 -= 2.0 * stirrupControl.GetCover();
+			num4 -= 2.0 * stirrupControl.GetSectionDimension();
 			// Each limit has a floor of MinBarSize, so a cover too large for the section still
 			// leaves a positive range.
 			if (num < pileData.MinBarSize)
@@ -478,10 +478,10 @@ namespace SectionBars
 			comboBox4.BackColor = SystemColors.Window;
 			// Both grade combos list the same collection entries, so their indices map directly to
 			// CollectionData.
-			for (int i = 0; i < pileData.CollectionData.GetCount(); i++)
+			for (int i = 0; i < pileData.CollectionData.DataEntryCount(); i++)
 			{
-				comboBox1.Items.Add(pileData.CollectionData.GetEntry(i).GetName());
-				comboBox3.Items.Add(pileData.CollectionData.GetEntry(i).GetName());
+				comboBox1.Items.Add(pileData.CollectionData.GetDataEntry(i).GetName());
+				comboBox3.Items.Add(pileData.CollectionData.GetDataEntry(i).GetName());
 			}
 		}
 
@@ -496,9 +496,9 @@ namespace SectionBars
 			target.Items.Clear();
 			if (selectedIndex >= 0)
 			{
-				if (pileData.CollectionData.GetCount() > 0)
+				if (pileData.CollectionData.DataEntryCount() > 0)
 				{
-					DataEntries.DataEntry entry = pileData.CollectionData.GetEntry(selectedIndex);
+					DataEntries.DataEntry entry = pileData.CollectionData.GetDataEntry(selectedIndex);
 					entry.GetUnitValue();
 					for (int i = 0; i < entry.GetItemCount(); i++)
 					{
@@ -719,7 +719,7 @@ namespace SectionBars
 		/// </summary>
 		private void UpdateCountAndTotal(int index, string str)
 		{
-			double num = pileData.CollectionData.GetEntry(SelectedSectionIndex()).GetUnitValue();
+			double num = pileData.CollectionData.GetDataEntry(SelectedSectionIndex()).GetUnitValue();
 			switch (index)
 			{
 			case 3:
@@ -750,18 +750,18 @@ namespace SectionBars
 				if (num < num2)
 				{
 					dimensionMapper.SetValue(8, num);
-					dimensionMapper.SetMaximum(8, true, num);
+					dimensionMapper.SetMaxValue(8, true, num);
 				}
 				else
 				{
-					dimensionMapper.SetMaximum(8, true, num);
+					dimensionMapper.SetMaxValue(8, true, num);
 				}
 			}
 		}
 
 		private void OnValueChanged(object sender, int index)
 		{
-			double num = pileData.CollectionData.GetEntry(SelectedSectionIndex()).GetUnitValue();
+			double num = pileData.CollectionData.GetDataEntry(SelectedSectionIndex()).GetUnitValue();
 			switch (index)
 			{
 			case 3:

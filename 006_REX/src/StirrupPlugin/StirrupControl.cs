@@ -8,6 +8,10 @@ using SectionAddBar;
 using SectionBars;
 using PileModel;
 using Covers;
+using ControlRegistration;
+using CustomControls;
+using DataEntries;
+using DimensionMapping;
 
 namespace StirrupPlugin
 {
@@ -990,7 +994,7 @@ namespace StirrupPlugin
 				// returns false.
 				ThisExtension.DFM.SetDataBase(editBox1.EditBox, pileData.Tolerance);
 			}
-			else if (!pileData.FillCoverList(editBox1, pileData.CollectionData.GetCovers(), pileData.SelectedCover))
+			else if (!pileData.FillCoverList(editBox1, pileData.CollectionData.Covers(), pileData.SelectedCover))
 			{
 				ThisExtension.DFM.SetDataBase(editBox1, pileData.Tolerance);
 			}
@@ -1001,7 +1005,7 @@ namespace StirrupPlugin
 
 			// Recuperation des valeurs par defaut
 			primaryBarIndex = pileData.FindItemIndex(pileData.MainBarName, comboBox1);
-			secondaryBarIndex = pileData.FindItemIndex(pileData.SecondBarName, comboBox4);
+			secondaryBarIndex = pileData.FindItemIndex(pileData.SecondaryBarName, comboBox4);
 
 			// When the stored bar name is not found, the stored index is used instead, and
 			// out-of-range values fall back to 0 below.
@@ -1062,7 +1066,7 @@ namespace StirrupPlugin
 			pileData.StirrupName = comboBox3.Text;
 
 			pileData.BarIndex = secondaryBarIndex;
-			pileData.SecondBarName = comboBox4.Text;
+			pileData.SecondaryBarName = comboBox4.Text;
 
 			pileData.SelectedIndex = secondaryHookIndex;
 			pileData.ShapeName = comboBox6.Text;
@@ -1142,7 +1146,7 @@ namespace StirrupPlugin
 		{
 			// Looks up the cover in the collection. In text box mode the cover is a new CoverItem
 			// built from the typed value.
-			return pileData.CollectionData.IndexOfCover(selectedCover);
+			return pileData.CollectionData.IndexOf(selectedCover);
 		}
 
 
@@ -1172,9 +1176,9 @@ namespace StirrupPlugin
 			// selected or no name matches.
 			if (comboBox3.SelectedItem != null)
 			{
-				for (int i = 0, n = pileData.CollectionData.GetHookCount(); i < n; i++)
+				for (int i = 0, n = pileData.CollectionData.ReinforcementCount(); i < n; i++)
 				{
-					if (pileData.CollectionData.GetHook(i).GetName() == comboBox3.SelectedItem.ToString())
+					if (pileData.CollectionData.GetReinforcement(i).GetName() == comboBox3.SelectedItem.ToString())
 					{
 						return i;
 					}
@@ -1308,10 +1312,10 @@ namespace StirrupPlugin
 
 			// Both bar lists are filled in collection order, so a combo index is also the entry
 			// index used by FillSubList.
-			for (int i = 0; i < pileData.CollectionData.GetEntryCount(); i++)
+			for (int i = 0; i < pileData.CollectionData.DataEntryCount(); i++)
 			{
-				comboBox1.Items.Add(pileData.CollectionData.GetEntry(i).GetName());
-				comboBox4.Items.Add(pileData.CollectionData.GetEntry(i).GetName());
+				comboBox1.Items.Add(pileData.CollectionData.GetDataEntry(i).GetName());
+				comboBox4.Items.Add(pileData.CollectionData.GetDataEntry(i).GetName());
 			}
 
 			return;
@@ -1339,14 +1343,14 @@ namespace StirrupPlugin
 			// Si on a choisi le diamètre dans la liste
 			if (i >= 0)
 			{
-				if (pileData.CollectionData.GetEntryCount() > 0)
+				if (pileData.CollectionData.DataEntryCount() > 0)
 				{
-					DataEntry entry = pileData.CollectionData.GetEntry(i);
+					DataEntry entry = pileData.CollectionData.GetDataEntry(i);
 
-					entry.Refresh();
-					for (int j = 0; j < entry.Count(); j++)
+					entry.GetUnitValue();
+					for (int j = 0; j < entry.GetItemCount(); j++)
 					{
-						subList.Items.Add(entry.GetItem(j).GetSize().Format());
+						subList.Items.Add(entry.GetItem(j).GetDefinition().GetName());
 					}
 				}
 
@@ -1497,12 +1501,12 @@ namespace StirrupPlugin
 				double minAngle = Math.PI / 2;
 				double maxAngle = Math.PI;
 				double preferredAngle = 3 * Math.PI / 4;
-				for (int i = 0; i < pileData.CollectionData.GetHookCount(); i++)
+				for (int i = 0; i < pileData.CollectionData.ReinforcementCount(); i++)
 				{
-					double angle = pileData.CollectionData.GetHook(i).GetAngle();
+					double angle = pileData.CollectionData.GetReinforcement(i).GetAngle();
 					if (minAngle < angle && angle < maxAngle || (Math.Abs(minAngle - angle) < 0.00001 || Math.Abs(maxAngle - angle) < 0.00001))
 					{
-						comboBox.Items.Add(pileData.CollectionData.GetHook(i).GetName());
+						comboBox.Items.Add(pileData.CollectionData.GetReinforcement(i).GetName());
 						if (Math.Abs(preferredAngle - angle) < 0.00001)
 						{
 							preferredIndex = comboBox.Items.Count - 1;
@@ -1515,9 +1519,9 @@ namespace StirrupPlugin
 			// never left empty.
 			if (comboBox.Items.Count == 0)
 			{
-				for (int i = 0; i < pileData.CollectionData.GetHookCount(); i++)
+				for (int i = 0; i < pileData.CollectionData.ReinforcementCount(); i++)
 				{
-					comboBox.Items.Add(pileData.CollectionData.GetHook(i).GetName());
+					comboBox.Items.Add(pileData.CollectionData.GetReinforcement(i).GetName());
 				}
 			}
 			// The choice is made in this order: the saved name, then the saved index, then the

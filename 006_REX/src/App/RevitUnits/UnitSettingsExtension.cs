@@ -84,8 +84,8 @@ namespace App.RevitUnits
             }
             catch (Exception ex)
             {
-                v8s1TgTYnH74RIkyOlk.ErrorReporter.Warning("");
-                v8s1TgTYnH74RIkyOlk.ErrorReporter.WriteExceptionLine(v8s1TgTYnH74RIkyOlk.ErrorReporter.LanguageItemExc.Error, "Setting unit exception!: " + args.Name, ex);
+                Logging.ErrorReporter.Warning("");
+                Logging.ErrorReporter.WriteExceptionLine(Logging.ErrorReporter.LanguageItemExc.Error, "Setting unit exception!: " + args.Name, ex);
                 return;
             }
         }

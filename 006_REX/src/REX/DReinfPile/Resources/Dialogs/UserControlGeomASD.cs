@@ -8,7 +8,7 @@ using PileModel;
 using PileData;
 using HostExtensions;
 using REX.Common;
-using A4ynL6wrF0beYj1vQ3;
+using DimensionMapping;
 using DialogBinding;
 #endregion
 namespace REX.DReinfPile.Resources.Dialogs
@@ -56,11 +56,11 @@ namespace REX.DReinfPile.Resources.Dialogs
 			// Five fields are mapped, one per edit box, index 0 to 4.
 			dimensionMapper = new DimensionMapper(extension, 5, extension.ThisApplication.Context2.Product.Type);
 			// Map indices must match those used in SetDefaultValues.
-			dimensionMapper.pvfL75qOM(0, editBox0);
-			dimensionMapper.pvfL75qOM(1, editBox1);
-			dimensionMapper.pvfL75qOM(2, editBox2);
-			dimensionMapper.pvfL75qOM(3, editBox3);
-			dimensionMapper.pvfL75qOM(4, editBox4);
+			dimensionMapper.AddControl(0, editBox0);
+			dimensionMapper.AddControl(1, editBox1);
+			dimensionMapper.AddControl(2, editBox2);
+			dimensionMapper.AddControl(3, editBox3);
+			dimensionMapper.AddControl(4, editBox4);
 			pictureBox1.BackgroundImage = Properties.Resources.GeomRCadPileCapBitmap();
 			// Defaults need the mapper built first, so this call must stay after the mapping.
 			SetDefaultValues();
@@ -69,12 +69,12 @@ namespace REX.DReinfPile.Resources.Dialogs
 		private void SetDefaultValues()
 		{
 			// Field 0 takes text while fields 1 to 4 take numbers.
-			dimensionMapper.oVKDiqaf0(0, "Pile1");
+			dimensionMapper.SetText(0, "Pile1");
 			// The count is scaled by the length factor too, so 1 becomes about 0.00328.
-			dimensionMapper.Pj4SCQLgA(1, 1d * unitFactor);
-			dimensionMapper.Pj4SCQLgA(2, 800d * unitFactor);
-			dimensionMapper.Pj4SCQLgA(3, 6000d * unitFactor);
-			dimensionMapper.Pj4SCQLgA(4, 1200d * unitFactor);
+			dimensionMapper.SetValue(1, 1d * unitFactor);
+			dimensionMapper.SetValue(2, 800d * unitFactor);
+			dimensionMapper.SetValue(3, 6000d * unitFactor);
+			dimensionMapper.SetValue(4, 1200d * unitFactor);
 		}
 
 		public void SetData()
