@@ -45,7 +45,7 @@ namespace Rcad.Common.Reinforcement
             }
             catch
             {
-                throw new Exception(RCADTXT.SCMiLVAGY() + RCADTXT.ERRCantInit());
+                throw new Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
             }
 
             // Overrides the type set by the base constructor.
@@ -161,7 +161,7 @@ namespace Rcad.Common.Reinforcement
 
                 this.KillEdAll();
 
-                rcSys.Trash.tx(this.sAreaName, this.ID, this.ObjType);
+                rcSys.Trash.AddReinforcementObject(this.sAreaName, this.ID, this.ObjType);
 
                 this.SetBoundary();
                 this.bIsDrawn = true;

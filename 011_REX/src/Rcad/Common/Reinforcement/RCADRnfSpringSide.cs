@@ -22,7 +22,7 @@ namespace Rcad.Common.Reinforcement
 			}
 			catch
 			{
-				throw new System.Exception(RCADTXT.ERRPrefix() + RCADTXT.ERRCantInit());
+				throw new System.Exception(RCADTXT.ERR + RCADTXT.ERRCantInit);
 			}
 		}
 		#endregion
@@ -118,12 +118,12 @@ namespace Rcad.Common.Reinforcement
 				// Закрываем профайл
 				KillEdAll();
 				#endregion
-        rcSys.Trash.tx(this.sAreaName, this.objID, ERbcrObjectType.RbcrCrossingType);
+        rcSys.Trash.AddReinforcementObject(this.sAreaName, this.objID, ERbcrObjectType.RbcrCrossingType);
         return objID;
       }
       catch 
       {
-        throw new System.Exception(RCADTXT.ERRPrefix() + RCADTXT.ERRBadEdData());
+        throw new System.Exception(RCADTXT.ERR + RCADTXT.ERRBadEdData);
 			}
 		}
 		#endregion
