@@ -125,7 +125,7 @@ namespace GeometryOps
         /// <summary>
         /// Double value of a built-in parameter of the element, 0 when the element has none.
         /// </summary>
-        public static double GetParameterValue(Element element, BuiltInParameter parameterId)
+        public static double GetParameterValue(Autodesk.Revit.Element element, BuiltInParameter parameterId)
         {
             Parameter parameter = element.get_Parameter(parameterId);
             return parameter != null ? parameter.AsDouble() : 0.0;

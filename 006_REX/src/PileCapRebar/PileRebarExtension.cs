@@ -43,6 +43,7 @@ using Slots;
 using Stages;
 using Weights;
 using ParameterState = REX.Common.REXParameter.ParameterState;
+using Element = Autodesk.Revit.Element;
 
 namespace PileCapRebar
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Autodesk.Revit;
+using Element = Autodesk.Revit.Element;
 using Autodesk.Revit.Elements;
 using Autodesk.Revit.Geometry;
 using Autodesk.Revit.Parameters;

@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 
 using REX.Common;
-using REX.Common.UI;
-using REX.Common.Revit.Element;
 
-using Robot;
 using Autodesk.REX.Common;
 using Autodesk.Revit;
-using Autodesk.Revit.Element;
 using System.Windows.Forms;
 
 namespace App.RevitUnits

@@ -1,19 +1,11 @@
-using Autodesk.Revit.Element;
 using Autodesk.Revit.Geometry;
 using Autodesk.Revit.Event;
 using Autodesk.Revit.Result;
 using Autodesk.Revit;
 
-using Robot;
-
 using REX.Common;
 using REX.Common.Revit;
-using REX.Common.Revit.Alignment;
-using REX.Common.Revit.Drawing;
-using REX.Common.Revit.Element;
 using REX.Common.Revit.Geometry;
-using REX.ContentGenerator.MarkForm;
-using REX.ContentGenerator.M.XMLTools;
 
 namespace App.UnitNames
 {

@@ -2,7 +2,6 @@ using System;
 using Autodesk.REX.Common;
 using Autodesk.Revit.Structural;
 using REX.Common;
-using REX.DReinf;
 namespace REX.DReinfPile
 {
 	/// <summary>

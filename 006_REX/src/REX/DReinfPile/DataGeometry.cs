@@ -3,9 +3,6 @@ using System.Drawing.Design;
 using System.IO;
 using REX.API;
 using REX.Common;
-using REX.DReinf;
-using REX.DReinf.Properties;
-using REX.Identification;
 using PileModel;
 namespace REX.DReinfPile
 {

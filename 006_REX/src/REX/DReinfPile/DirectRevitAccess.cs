@@ -3,7 +3,6 @@ using Autodesk.REX.Common;
 using Autodesk.Revit;
 using Autodesk.Revit.Structural;
 using REX.Common;
-using REX.DReinf;
 namespace REX.DReinfPile
 {
 	/// <summary>

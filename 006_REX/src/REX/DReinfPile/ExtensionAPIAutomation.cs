@@ -4,8 +4,6 @@ using Autodesk.Revit;
 using Autodesk.Revit.Structural;
 using REX.API;
 using REX.Common;
-using REX.DReinf;
-using REX.Identification;
 using Validation;
 namespace REX.DReinfPile
 {
