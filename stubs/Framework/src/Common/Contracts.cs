@@ -112,6 +112,7 @@ namespace Autodesk.REX.Common
         void Show(int Steps);
         void Show(IWin32Window Parent, int Steps);
         void Step();
+        void Step(string Text);
         void Hide();
         void ConnectExternal(ToolStripProgressBar Bar, ToolStripLabel HeaderLabel, ToolStripLabel TextLabel);
     }

@@ -186,6 +186,13 @@ namespace Autodesk.REX.Common
             Update();
         }
 
+        /// <summary>Advances one step and shows the text of the step.</summary>
+        public void Step(string Text)
+        {
+            this.Text = Text;
+            Step();
+        }
+
         public void Hide()
         {
             shown = false;
