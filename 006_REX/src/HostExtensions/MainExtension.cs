@@ -261,9 +261,9 @@ namespace HostExtensions
             L1.DisableCommands.Add( "ToolStripMenuItemPrint" );
 
             System.SetCaption();
-            int levelFirst = System.Level;
-            int levelSecond = System.Level;
-            int levelThird = System.Level;
+            int levelFirst = (int)System.Level;
+            int levelSecond = (int)System.Level;
+            int levelThird = (int)System.Level;
 
             #endregion Overridden method : OnCreateLayout
         }
@@ -637,7 +637,7 @@ namespace HostExtensions
                     Definition = Texts.ErrorTypeReinfShape();
                     return true;
                 case PhaseKind.Member1:
-                    Definition = Texts.ErrorInitData() + message.Message;
+                    Definition = Texts.ErrorCheckReinf() + message.Message;
                     return false;
                 default:
                     Definition = "";

@@ -194,8 +194,8 @@ namespace PileCapRebar
             geometryParams.Contour = coordinates;
             // Main bars always have an array. The other groups get one only when their option is
             // on, so the drawing tool sees null for layers that are turned off.
-            layoutBlock.Group0Links = new PileGeometry[geometry.rightPaths.Rebars.Count];
-            FillGeometries(ref layoutBlock.Group0Links, geometry.rightPaths, rebarData.PileLayout);
+            layoutBlock.Group6Links = new PileGeometry[geometry.rightPaths.Rebars.Count];
+            FillGeometries(ref layoutBlock.Group6Links, geometry.rightPaths, rebarData.PileLayout);
             if (geometry.topPaths.Rebars.Count > 0)
             {
                 layoutBlock.Group8Links = new PileGeometry[geometry.topPaths.Rebars.Count];
@@ -2645,7 +2645,7 @@ namespace PileCapRebar
                     }
                     // Each layer is shifted up the axis by tieSpacing. Layers past the lap bar end
                     // take the offset angle, so they line up with the lap bars.
-                    XYZArray layerPoints = GeometryHelper.TranslateArray(points, axisZ, tieSpacing * layer);
+                    XYZArray layerPoints = GeometryHelper.OffsetArray(points, axisZ, tieSpacing * layer);
                     AddAnglePaths(spiralPaths, layerPoints, count, startAngle);
                 }
             }

@@ -57,7 +57,7 @@ namespace RcadDrawing
                 // The empty message comes first and separates this entry from earlier lines in the
                 // log.
                 Logging.ErrorReporter.WriteMessage("");
-                Logging.ErrorReporter.WriteMessage(Logging.ErrorReporter.eTypes.Debug, Rcad.Common.RCADTXT.DrawingError(), e);
+                Logging.ErrorReporter.WriteMessage(Logging.ErrorReporter.eTypes.Debug, Rcad.Common.RCADTXT.ERRExport, e);
             }
         }
     }

@@ -142,7 +142,7 @@ namespace RebarBatch
                 // Stored reinforcement is reloaded from the host only when the element carries
                 // this extension's id, the load succeeds, and the store reports no pending status.
                 if (extensions.Contains(ThisApplication.Context2.Extension.Name) &&
-                    extension.Revit.Parameters.LoadFromHost(element) && extension.GetDataStore().Status == REXExtensionData.OperationStatus.OperationStatusNone)
+                    extension.Revit.Parameters.LoadFromHost(element) && extension.GetDataStore().Status == REXExtensionData.OperationStatus.OperationStatusOK)
                 {
                     LoadRebarFromHost(element, extension);
                 }
@@ -198,7 +198,7 @@ namespace RebarBatch
                     List<string> extensions = ThisExtension.Revit.Parameters.GetExtensionsIdFromElement(element, ref els);
                     if (extensions.Contains(ThisApplication.Context2.Extension.Name) &&
                         extension.Revit.Parameters.LoadFromHost(element) &&
-                        extension.GetDataStore().Status == REXExtensionData.OperationStatus.OperationStatusNone)
+                        extension.GetDataStore().Status == REXExtensionData.OperationStatus.OperationStatusOK)
                     {
                         LoadRebarFromHost(element, extension);
                     }
@@ -239,7 +239,7 @@ namespace RebarBatch
         {
             MainExtension extension = (MainExtension)ThisExtension;
             if (extension.System.LoadFromFile(path) &&
-                    extension.GetDataStore().Status == REXExtensionData.OperationStatus.OperationStatusNone)
+                    extension.GetDataStore().Status == REXExtensionData.OperationStatus.OperationStatusOK)
             {
                 DataGeometry per = data as DataGeometry;
                 if (extension.GetDataStore().Geometry != per)

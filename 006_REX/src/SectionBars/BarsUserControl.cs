@@ -837,11 +837,11 @@ namespace SectionBars
 			StirrupPlugin.StirrupControl stirrupControl = ((HostExtensions.MainExtension)base.ThisExtension).GetStirrupControl();
 			if (hasSide || hasMain)
 			{
-				stirrupControl.SetBarsPresent(true, flag);
+				stirrupControl.SetEnabled(true, flag);
 			}
 			else
 			{
-				stirrupControl.SetBarsPresent(false, flag);
+				stirrupControl.SetEnabled(false, flag);
 			}
 		}
 

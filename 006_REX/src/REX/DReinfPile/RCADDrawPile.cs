@@ -153,8 +153,8 @@ namespace REX.DReinfPile
             _elementUnit = unit;
             _rcadUnit = EUnit.MM;
             _rcad.Pref.Unit.User = _rcadUnit;
-            _rcad.Database.Pa67msJqZ().vi = unit;
-            _rcad.Database.Pa67msJqZ().RTyoFJD4x = massunit;
+            _rcad.Database.GetStore().Unit = unit;
+            _rcad.Database.GetStore().MassUnit = massunit;
 
             // All five entries are cast without a check. A missing key gives null, and a value of
             // the wrong type throws InvalidCastException here, in the constructor.
@@ -188,59 +188,59 @@ namespace REX.DReinfPile
                 // A step number outside 1 to 14 shows no message and does not advance the bar.
                 if (stepnum == 1)
                 {
-                    _step.Step(RCADTXT.pp());
+                    _step.Step(RCADTXT.STEPFormwork);
                 }
                 else if (stepnum == 2)
                 {
-                    _step.Step(RCADTXT.Gyg7x2nj7N());
+                    _step.Step(RCADTXT.STEPStirrups);
                 }
                 else if (stepnum == 3)
                 {
-                    _step.Step(RCADTXT.MFw7qffE6p());
+                    _step.Step(RCADTXT.STEPDistributionStirrups);
                 }
                 else if (stepnum == 4)
                 {
-                    _step.Step(RCADTXT.po());
+                    _step.Step(RCADTXT.STEPBarMain);
                 }
                 else if (stepnum == 5)
                 {
-                    _step.Step(RCADTXT.QbgebNX2p());
+                    _step.Step(RCADTXT.STEPBarDowels);
                 }
                 else if (stepnum == 6)
                 {
-                    _step.Step(RCADTXT.afZ799ffPm());
+                    _step.Step(RCADTXT.STEPDistributionMain);
                 }
                 else if (stepnum == 7)
                 {
-                    _step.Step(RCADTXT.qaTWTKY7h());
+                    _step.Step(RCADTXT.STEPDimensions);
                 }
                 else if (stepnum == 8)
                 {
-                    _step.Step(RCADTXT.CQ17CqR8Bs());
+                    _step.Step(RCADTXT.STEPInitDescriptionManager);
                 }
                 else if (stepnum == 9)
                 {
-                    _step.Step(RCADTXT.i4vmy2hp3());
+                    _step.Step(RCADTXT.STEPDescriptions);
                 }
                 else if (stepnum == 10)
                 {
-                    _step.Step(RCADTXT.pq());
+                    _step.Step(RCADTXT.STEPTable);
                 }
                 else if (stepnum == 11)
                 {
-                    _step.Step(RCADTXT.q5QwKrciR());
+                    _step.Step(RCADTXT.STEPArrange);
                 }
                 else if (stepnum == 12)
                 {
-                    _step.Step(RCADTXT.u9m7lDBbPS());
+                    _step.Step(RCADTXT.STEPOnScreenPosition);
                 }
                 else if (stepnum == 13)
                 {
-                    _step.Step(RCADTXT.adL7QXytMs());
+                    _step.Step(RCADTXT.STEPPulledBars);
                 }
                 else if (stepnum == 14)
                 {
-                    _step.Step(RCADTXT.NRB7IFfiED());
+                    _step.Step(RCADTXT.STEPElement);
                 }
             }
             catch
@@ -250,7 +250,7 @@ namespace REX.DReinfPile
         }
         public void Draw()
         {
-            _rcad.Database.Pa67msJqZ().s7JZXXqIR(_barDbase);
+            _rcad.Database.GetStore().SetBarList(_barDbase);
             // Every bar count in the schedule is multiplied by this value. A quantity of zero or
             // less still counts as one element, so the table never shows zero bars.
             _rcad.Rcad.PositionMultiplier = Math.Max(_data.ElementQuantity, 1);
@@ -316,7 +316,7 @@ namespace REX.DReinfPile
 
             if (_data.AddElem)
             {
-                elementname = _rcad.Tool.u0saIW0Ex.rw5YeAhiC(elementname);
+                elementname = _rcad.Tool.engine.MakeUniqueName(elementname);
             }
             CreateLabel(elementname, labeldist);//надпись
 
@@ -350,7 +350,7 @@ namespace REX.DReinfPile
         {
             _center = new RCADPoint(0, 0, 0);
 
-            _sizes = new RCADPointArray(_rcad.Pref.Convert(_geomParam.cUM7THBem, _elementUnit, _rcadUnit));
+            _sizes = new RCADPointArray(_rcad.Pref.Convert(_geomParam.Contour, _elementUnit, _rcadUnit));
             // The result vector points from the middle of the top edge of the element outline to
             // the drawing centre. The source Y and Z are swapped here, so the element height
             // becomes the drawing Y. Adding this vector to element points moves them into the
@@ -385,9 +385,9 @@ namespace REX.DReinfPile
             // The part above the pile is drawn only for a positive height: a top line, plus zigzag
             // break lines on both sides whose amplitude is a tenth of that height. With a zero
             // height, the formwork holds only the outline and the two helper lines.
-            if (_geomParam.HXUq4Ecbo > 0)
+            if (_geomParam.CapHeight > 0)
             {
-                _elemHeigh = _rcad.Pref.Convert(_geomParam.HXUq4Ecbo, _elementUnit, _rcadUnit);
+                _elemHeigh = _rcad.Pref.Convert(_geomParam.CapHeight, _elementUnit, _rcadUnit);
                 helperLine = new RCADPointArray();
                 helperLine.Add(helperPoint);
                 helperLine.Add(helperPoint2);
@@ -404,7 +404,7 @@ namespace REX.DReinfPile
                 helperLine.Add(helperPoint2 + new RCADPoint(0, _elemHeigh, 0));
                 _formwork.AddZigZag(helperLine, 0.1 * _elemHeigh);
             }
-            _formwork.cUMPHTHBem();
+            _formwork.DrawEntities();
             // Two cross sections are drawn only when both Group8Links and Group7Links are present.
             // Every array sized "2 : 1" below follows this flag, so they all stay the same length
             // as _circleSec.
@@ -423,7 +423,7 @@ namespace REX.DReinfPile
                 _horAxisVectorsPos[i] = new RCADVector(new RCADPoint(0.5 * (_sizes.Min.X + _sizes.Max.X), _sizes.Max.Y, _sizes.Max.Z), _scalePoints[i]);
 
                 _circleSec[i] = new RCADCircle(_rcad, "SECTION" + i.ToString(), _scalePoints[i], _elemHalfWidth);
-                _circleSec[i].cUMPHTHBem();
+                _circleSec[i].DrawEntity();
             }
         }
         /// <summary>
@@ -472,14 +472,14 @@ namespace REX.DReinfPile
                 sectionPoints.Reverse();
             }
             sectionParams.Add("SECTIONPOINTS", sectionPoints);
-            RCADBoundary sectionBound = _rcad.Tool.Boundary(_rcad.Trash.tlTLg0HLD(AREA.SECTION + index.ToString()));
-            RCADPoint descPoint = new RCADPoint(_circleSec[index].Pa67msJqZ().Max.X - 0.5 * _circleSec[index].MflTMr7O6(), sectionBound.Max.Y + offset, sectionBound.Max.Z);
+            RCADBoundary sectionBound = _rcad.Tool.Boundary(_rcad.Trash.GetIdArrayOfArea(AREA.SECTION + index.ToString()));
+            RCADPoint descPoint = new RCADPoint(_circleSec[index].GetBoundary().Max.X - 0.5 * _circleSec[index].GetWidth(), sectionBound.Max.Y + offset, sectionBound.Max.Z);
             sectionParams.Add("DESCRIPTIONPOINT", descPoint);
             // Indices 0 to 24 give the letters A to Y. Index 25 gives "A0" and later indices give
             // A1, A2 and so on. Only indices 0 and 1 are produced here.
             sectionParams.Add("LABEL", index < 25 ? ((char)('A' + index)).ToString() : "A" + (index - 25).ToString());
             RCADSymbolSection section = _rcad.Rcad.Section(sectionParams, AREA.VIEW, AREA.SECTION + index.ToString());
-            section.cUMPHTHBem();
+            section.DrawEntities();
             return section;
         }
         private void CreateRebars()
@@ -502,25 +502,25 @@ namespace REX.DReinfPile
             _stirratVectorsPos = new RCADVector[_additionalStirrups.Length];
             // The diameter and steel come from the first slot only, so every additional stirrup
             // uses the first slot's bar type. Each slot still sets its own cover, hooks and size.
-            int oStL = _reinforceParam.Group4Slots[0].qRsyeavrP;
+            int oStL = _reinforceParam.Group4Slots[0].BarIndex;
             //Диаметр арматура
             double diameter = _rcad.Pref.Convert(_barDbase[oStL].Diameter, EUnit.MM, _rcadUnit);
             for (int i = 0; i < _additionalStirrups.Length; i++)
             {
                 //Отступ арматуры от элемента
-                double elemCover = _rcad.Pref.Convert(_reinforceParam.Group4Slots[i].GL8iXl0FC, _elementUnit, _rcadUnit);
+                double elemCover = _rcad.Pref.Convert(_reinforceParam.Group4Slots[i].Cover, _elementUnit, _rcadUnit);
                 SortedList paramsPile = new SortedList();
                 paramsPile.Add("DIAMETER", diameter);
                 paramsPile.Add("COVER", elemCover);
                 paramsPile.Add("STEEL", _barDbase[oStL].Steel);
-                paramsPile.Add("HOOKANGLES", new int[] { _reinforceParam.Group4Slots[i].vaOYyItkt, _reinforceParam.Group4Slots[i].sUrRscR65 });
+                paramsPile.Add("HOOKANGLES", new int[] { _reinforceParam.Group4Slots[i].StartHookAngle, _reinforceParam.Group4Slots[i].EndHookAngle });
                 // Each additional stirrup is drawn three half-widths below the previous one,
                 // starting below the last section. The first one lies 3 * _elemHalfWidth under
                 // that section.
                 _stirratVectorsPos[i] = _horAxisVectorsPos[(_hasSectionReinforcement ? 1 : 0)] - new RCADVector(new RCADPoint(0, (i + 1) * 3 * _elemHalfWidth, 0));
                 RCADPoint fundamentAxisPosition = _stirratVectorsPos[i].ToPoint();
                 paramsPile.Add("CENTER", fundamentAxisPosition);
-                RCADPointArray other = new RCADPointArray(_rcad.Pref.Convert(_reinforceParam.Group4Slots[i].yRJ7LWXsw, _elementUnit, _rcadUnit));
+                RCADPointArray other = new RCADPointArray(_rcad.Pref.Convert(_reinforceParam.Group4Slots[i].Points, _elementUnit, _rcadUnit));
                 // The radius runs to the bar axis: half the outline width plus half a diameter. An
                 // outline 600 wide with a 12 mm bar gives 306.
                 double radius = 0.5 * other.LenX + 0.5 * diameter;
@@ -536,7 +536,7 @@ namespace REX.DReinfPile
                 paramsPile.Add("LAPSPLICE", lapSplice);
 
                 _additionalStirrups[i] = _rcad.Rcad.StirrupRound(paramsPile, AREA.STIRRUPADD + i.ToString());
-                _additionalStirrups[i].cUMPHTHBem();
+                _additionalStirrups[i].DrawEntity();
             }
         }
         private void CeilingStiffner()
@@ -574,7 +574,7 @@ namespace REX.DReinfPile
                     paramsPile.Add("COVER", elementCover);
                     paramsPile.Add("STEEL", _barDbase[oS].Steel);
                     // The hook angle pair is taken from guGCrpy7G and BarCount as they stand.
-                    paramsPile.Add("HOOKANGLES", new int[] { _reinforceParam.Group3Links[i].guGCrpy7G, _reinforceParam.Group3Links[i].BarCount });
+                    paramsPile.Add("HOOKANGLES", new int[] { _reinforceParam.Group3Links[i].RowCount, _reinforceParam.Group3Links[i].BarCount });
 
                     if (_additionalStirrups != null)
                         _sideAxisVectorsPos[i] = _stirratVectorsPos[_additionalStirrups.Length - 1] - new RCADVector(new RCADPoint(0, (i + 1) * 3 * _elemHalfWidth, 0));
@@ -595,7 +595,7 @@ namespace REX.DReinfPile
 
                     paramsPile.Add("LAPSPLICE", lapSplice);
                     _stiffnerBars[i] = _rcad.Rcad.StirrupRound(paramsPile, AREA.STIFF + i.ToString());
-                    _stiffnerBars[i].cUMPHTHBem();
+                    _stiffnerBars[i].DrawEntity();
                 }
             }
             // The distributing bar goes below the last stiffener that exists, or else below the
@@ -634,7 +634,7 @@ namespace REX.DReinfPile
                     {
                         int posCompare = (int)compare[j];
                         _assemblyBars[j] = BarSavedEntity(_reinforceParam.Group9Links[posCompare], ESide.LEFT, 0);
-                        _assemblyBars[j].cUMPHTHBem();
+                        _assemblyBars[j].DrawEntity();
                         // The bar lying furthest right is the one that gets the description later.
                         if (_assemblyBars[j].Points.Max.X > posit)
                         {
@@ -677,7 +677,7 @@ namespace REX.DReinfPile
                     {
                         int posCompare = (int)compare[j];
                         _inLongBars[j] = BarSavedEntity(_reinforceParam.Group10Links[posCompare], ESide.RIGHT, 0);
-                        _inLongBars[j].cUMPHTHBem();
+                        _inLongBars[j].DrawEntity();
                         // The stored index moves whenever a bar lies further right or lower down.
                         // It does not look for the best of both at once, so the result depends on
                         // the order of the bars.
@@ -692,7 +692,7 @@ namespace REX.DReinfPile
                     // branch moves _startBarVectorPos, so this must run once and after
                     // CeilingStiffner.
                     _fullLenghtBarMovedUp = BarSavedEntity(_reinforceParam.Group10Links[(int)compare[0]], ESide.BOTTOM_RIGHT, 0);
-                    _fullLenghtBarMovedUp.cUMPHTHBem();
+                    _fullLenghtBarMovedUp.DrawEntity();
                 }
                 if (compare2.Count != 0)
                 {
@@ -707,7 +707,7 @@ namespace REX.DReinfPile
                         {
                             int posCompare = (int)compare2[j];
                             _frontElementBars[y][j] = BarSavedEntity(_reinforceParam.Group10Links[posCompare], ESide.TOP, y);
-                            _frontElementBars[y][j].cUMPHTHBem();
+                            _frontElementBars[y][j].DrawEntity();
                             // In each section, the leftmost front bar is the one remembered in
                             // addStirPos.
                             if (_frontElementBars[y][j].Points.Min.X < limitPosit)
@@ -722,13 +722,13 @@ namespace REX.DReinfPile
         }
         private void BarsBudgetForDesc()
         {
-            if (_reinforceParam.puVGEyube != null)
+            if (_reinforceParam.Group6Links != null)
             {
                 _useSideMainBar = false;
                 ArrayList comparerLeft = new ArrayList();
-                for (int i = 0; i < _reinforceParam.puVGEyube.Length; i++)
+                for (int i = 0; i < _reinforceParam.Group6Links.Length; i++)
                 {
-                    if (_reinforceParam.puVGEyube[i].PointX[1] >= -0.1 || _reinforceParam.puVGEyube.Length == 1)
+                    if (_reinforceParam.Group6Links[i].PointX[1] >= -0.1 || _reinforceParam.Group6Links.Length == 1)
                     {
                         comparerLeft.Add(i);
                     }
@@ -741,8 +741,8 @@ namespace REX.DReinfPile
                     for (int j = 0; j < comparerLeft.Count; j++)
                     {
                         int posCompare = (int)comparerLeft[j];
-                        _surfBars[j] = BarSavedEntity(_reinforceParam.puVGEyube[posCompare], ESide.RIGHT, 0);
-                        _surfBars[j].cUMPHTHBem();
+                        _surfBars[j] = BarSavedEntity(_reinforceParam.Group6Links[posCompare], ESide.RIGHT, 0);
+                        _surfBars[j].DrawEntity();
                         if (_surfBars[j].Points.Max.X > inbePoint)
                         {
                             inbePoint = _surfBars[j].Points.Max.X;
@@ -755,8 +755,8 @@ namespace REX.DReinfPile
                     if (_surfBars[0].Points.Count > 2)
                     {
                         _useSideMainBar = true;
-                        _surfBarSide = SurfaceVerticalBarPullElement(_reinforceParam.puVGEyube[0]);
-                        _surfBarSide.cUMPHTHBem();
+                        _surfBarSide = SurfaceVerticalBarPullElement(_reinforceParam.Group6Links[0]);
+                        _surfBarSide.DrawEntity();
                     }
                 }
             }
@@ -780,7 +780,7 @@ namespace REX.DReinfPile
                     {
                         int posCompare = (int)comparerRight[j];
                         _bottomBars[j] = BarSavedEntity(_reinforceParam.Group7Links[posCompare], ESide.RIGHT, 0);
-                        _bottomBars[j].cUMPHTHBem();
+                        _bottomBars[j].DrawEntity();
                         if (_bottomBars[j].Points.Max.X > inbePoint)
                         {
                             inbePoint = _bottomBars[j].Points.Max.X;
@@ -793,7 +793,7 @@ namespace REX.DReinfPile
                     {
                         _useSpecLine = true;
                         _fullLengthBigBar = SurfaceVerticalBarPullElement(_reinforceParam.Group7Links[0]);
-                        _fullLengthBigBar.cUMPHTHBem();
+                        _fullLengthBigBar.DrawEntity();
                     }
                 }
             }
@@ -817,7 +817,7 @@ namespace REX.DReinfPile
                     {
                         int posCompare = (int)comparerRight[j];
                         _topBars[j] = BarSavedEntity(_reinforceParam.Group8Links[posCompare], ESide.RIGHT, 0);
-                        _topBars[j].cUMPHTHBem();
+                        _topBars[j].DrawEntity();
                         if (_topBars[j].Points.Max.X > inbePoint)
                         {
                             inbePoint = _topBars[j].Points.Max.X;
@@ -834,26 +834,26 @@ namespace REX.DReinfPile
             _bigStirrups = new RCADRnfStirRound[(_hasSectionReinforcement) ? 2 : 1];
             // Both section stirrups use the first slot only. The radius is the half-width, so the
             // stirrup follows the outline and the cover sets the inset.
-            int oS = _reinforceParam.Group1Slots[0].qRsyeavrP;
+            int oS = _reinforceParam.Group1Slots[0].BarIndex;
             //Диаметр арматура
             double barDiameter = _rcad.Pref.Convert(_barDbase[oS].Diameter, EUnit.MM, _rcadUnit);
             //Отступ арматуры
-            double barCover = _rcad.Pref.Convert(_reinforceParam.Group1Slots[0].GL8iXl0FC, _elementUnit, _rcadUnit);
+            double barCover = _rcad.Pref.Convert(_reinforceParam.Group1Slots[0].Cover, _elementUnit, _rcadUnit);
             for (int i = 0; i < _bigStirrups.Length; i++)
             {
                 SortedList paramsPile = new SortedList();
                 paramsPile.Add("DIAMETER", barDiameter);
                 paramsPile.Add("COVER", barCover);
                 paramsPile.Add("STEEL", _barDbase[oS].Steel);
-                paramsPile.Add("HOOKANGLES", new int[] { _reinforceParam.Group1Slots[0].vaOYyItkt, _reinforceParam.Group1Slots[0].sUrRscR65 });
+                paramsPile.Add("HOOKANGLES", new int[] { _reinforceParam.Group1Slots[0].StartHookAngle, _reinforceParam.Group1Slots[0].EndHookAngle });
                 RCADPoint fundamentAxisPosition = _horAxisVectorsPos[i].ToPoint();
                 paramsPile.Add("CENTER", fundamentAxisPosition);
                 paramsPile.Add("RADIUS", _elemHalfWidth);
                 // This lap splice is passed straight from the slot. It is not derived from the
                 // circumference as it is for the additional stirrups.
-                paramsPile.Add("LAPSPLICE", _reinforceParam.Group1Slots[0].fo);
+                paramsPile.Add("LAPSPLICE", _reinforceParam.Group1Slots[0].LapSplice);
                 _bigStirrups[i] = _rcad.Rcad.StirrupRound(paramsPile, AREA.SECTION + i.ToString());
-                _bigStirrups[i].cUMPHTHBem();
+                _bigStirrups[i].DrawEntity();
             }
         }
 
@@ -879,7 +879,7 @@ namespace REX.DReinfPile
                 SortedList zoneParams = new SortedList();
                 RCADPointArray boundary = new RCADPointArray();
                 long barId = _additionalStirrups[i].ID;
-                double level = _rcad.Pref.Convert(_reinforceParam.Group4Slots[i].yRJ7LWXsw[2], _elementUnit, _rcadUnit);
+                double level = _rcad.Pref.Convert(_reinforceParam.Group4Slots[i].Points[2], _elementUnit, _rcadUnit);
                 boundary.Add(basePoint + new RCADPoint(_additionalStirrups[i].Radius, level, 0));
                 // The boundary is a short vertical segment one unit long at the stirrup level, so
                 // each additional stirrup shows as a single bar line in the view.
@@ -895,7 +895,7 @@ namespace REX.DReinfPile
                 zones[0].dEnd = 1;
                 zoneParams.Add("ZONE", zones);
                 _stirrZone[i] = _rcad.Rcad.DistrLinearZone(zoneParams, AREA.VIEW);
-                _stirrZone[i].cUMPHTHBem();
+                _stirrZone[i].DrawEntity();
             }
         }
 
@@ -936,7 +936,7 @@ namespace REX.DReinfPile
                     zones[0].dEnd = 1;
                     zoneParams.Add("ZONE", zones);
                     _distrLinearZone[i] = _rcad.Rcad.DistrLinearZone(zoneParams, AREA.VIEW);
-                    _distrLinearZone[i].cUMPHTHBem();
+                    _distrLinearZone[i].DrawEntity();
                 }
             }
         }
@@ -958,10 +958,10 @@ namespace REX.DReinfPile
             zoneParams.Add("VIEWTYPE", EViewType.I_VIEW_Y);
             double startOffset = 0;
             // The zones use only the first cell of Group2Cells, with a start offset of 0.
-            RCADDistrZone[] zones = DistZoneFactory.Pa67msJqZ(_reinforceParam.Group2Cells[0], _rcad, startOffset, _elementUnit, _rcadUnit);
+            RCADDistrZone[] zones = DistZoneFactory.Create(_reinforceParam.Group2Cells[0], _rcad, startOffset, _elementUnit, _rcadUnit);
             zoneParams.Add("ZONE", zones);
             _mainFrontLineDistrZone = _rcad.Rcad.DistrLinearZone(zoneParams, AREA.VIEW);
-            _mainFrontLineDistrZone.cUMPHTHBem();
+            _mainFrontLineDistrZone.DrawEntity();
         }
 
         private void AngledLinearBudget(double[] sectHigh)
@@ -969,14 +969,14 @@ namespace REX.DReinfPile
             if (_surfBars != null)
             {
                 RCADPointArray poinData = new RCADPointArray();
-                for (int i = 0; i < _reinforceParam.puVGEyube.Length; i++)
+                for (int i = 0; i < _reinforceParam.Group6Links.Length; i++)
                 {
-                    RCADPoint curPoint = new RCADPoint(_reinforceParam.puVGEyube[i].PointX);
+                    RCADPoint curPoint = new RCADPoint(_reinforceParam.Group6Links[i].PointX);
                     curPoint.Z = 0;
                     poinData.Add(curPoint);
                 }
                 poinData = _rcad.Pref.Convert(poinData, _elementUnit, _rcadUnit);
-                double barDiameter = _rcad.Pref.Convert(_reinforceParam.puVGEyube[0].Width, _elementUnit, _rcadUnit);
+                double barDiameter = _rcad.Pref.Convert(_reinforceParam.Group6Links[0].Width, _elementUnit, _rcadUnit);
                 // This pushes each point outward by half the difference between the drawn and the
                 // nominal diameter. For example, 16 drawn as 20 moves it by 2.
                 double barCoverOffset = 0.5 * (_rcad.Rcad.RealPtDiameter(barDiameter) - barDiameter);
@@ -1004,7 +1004,7 @@ namespace REX.DReinfPile
                     else
                         list.Add("BARID", _surfBarSide.ID);
                     _surfBarDistrPoint[i] = _rcad.Rcad.PointDistrFreeBar(list, AREA.SECTION + i.ToString());
-                    _surfBarDistrPoint[i].cUMPHTHBem();
+                    _surfBarDistrPoint[i].DrawEntity();
                 }
             }
             if (_bottomBars != null)
@@ -1045,7 +1045,7 @@ namespace REX.DReinfPile
                     else
                         list.Add("BARID", _bottomBars[_bigBarPosition].ID);
                     _bottomBarDistrPoint[i] = _rcad.Rcad.PointDistrFreeBar(list, AREA.SECTION + sectionIndex.ToString());
-                    _bottomBarDistrPoint[i].cUMPHTHBem();
+                    _bottomBarDistrPoint[i].DrawEntity();
                 }
             }
             if (_topBars != null)
@@ -1082,7 +1082,7 @@ namespace REX.DReinfPile
                     list.Add("POINTS", points);
                     list.Add("BARID", _topBars[_distrPos].ID);
                     _topBarDistrPoint[i] = _rcad.Rcad.PointDistrFreeBar(list, AREA.SECTION + sectionIndex.ToString());
-                    _topBarDistrPoint[i].cUMPHTHBem();
+                    _topBarDistrPoint[i].DrawEntity();
                 }
             }
         }
@@ -1122,7 +1122,7 @@ namespace REX.DReinfPile
             barParams.Add("DIAMETER", diameter);
             barParams.Add("COVER", elementCover);
             barParams.Add("STEEL", _barDbase[oS].Steel);
-            barParams.Add("HOOKANGLES", new int[] { bar.BarCount, bar.guGCrpy7G });
+            barParams.Add("HOOKANGLES", new int[] { bar.BarCount, bar.RowCount });
             barParams.Add("POINTS", barPoints);
             barParams.Add("ONAXIS", true);
             return _rcad.Rcad.Bar(barParams, AREA.SIDE);
@@ -1167,12 +1167,12 @@ namespace REX.DReinfPile
             else
             {
                 slot = (Slot)source;
-                oS = slot.qRsyeavrP;
-                barPoints = new RCADPointArray(_rcad.Pref.Convert(slot.pvfL75qOM, _elementUnit, _rcadUnit));
+                oS = slot.BarIndex;
+                barPoints = new RCADPointArray(_rcad.Pref.Convert(slot.BarPoints, _elementUnit, _rcadUnit));
 
                 // Closed stirrups have fewer points than their outline, so the first point is
                 // repeated to close the loop.
-                if (slot.yRJ7LWXsw.Length > slot.pvfL75qOM.Length)
+                if (slot.Points.Length > slot.BarPoints.Length)
                 {
                     barPoints.Add(barPoints[0]);
                 }
@@ -1267,7 +1267,7 @@ namespace REX.DReinfPile
                 cover = _rcad.Pref.Convert(bar.Cover, _elementUnit, _rcadUnit);
                 barparams.Add("COVER", cover);
                 barparams.Add("STEEL", _barDbase[oS].Steel);
-                barparams.Add("HOOKANGLES", new int[] { bar.BarCount, bar.guGCrpy7G });
+                barparams.Add("HOOKANGLES", new int[] { bar.BarCount, bar.RowCount });
                 barparams.Add("POINTS", barPoints);
                 barparams.Add("ONAXIS", true);
                 if (murf != null) barparams.Add("CURVEPT", murf);
@@ -1276,10 +1276,10 @@ namespace REX.DReinfPile
             else
             {
                 barparams.Add("DIAMETER", dia);
-                cover = _rcad.Pref.Convert(slot.GL8iXl0FC, _elementUnit, _rcadUnit);
+                cover = _rcad.Pref.Convert(slot.Cover, _elementUnit, _rcadUnit);
                 barparams.Add("COVER", cover);
                 barparams.Add("STEEL", _barDbase[oS].Steel);
-                barparams.Add("HOOKANGLES", new int[] { slot.vaOYyItkt, slot.sUrRscR65 });
+                barparams.Add("HOOKANGLES", new int[] { slot.StartHookAngle, slot.EndHookAngle });
                 barparams.Add("POINTS", barPoints);
                 reba = _rcad.Rcad.Stirrup(barparams, collapse);
             }
@@ -1315,7 +1315,7 @@ namespace REX.DReinfPile
                         SortedList paramsPile = new SortedList();
                         paramsPile.Add("ID", _distrLinearZone[i].ID);
                         paramsPile.Add("PLACEMENT", (i == 0) ? ESide.BOTTOM : ESide.TOP);
-                        paramsPile.Add("STARTPOINT", _distrLinearZone[i].Pa67msJqZ().Max + new RCADPoint(_widthRowOfRebar, 0, 0));
+                        paramsPile.Add("STARTPOINT", _distrLinearZone[i].GetBoundary().Max + new RCADPoint(_widthRowOfRebar, 0, 0));
                         paramsPile.Add("STYLE", 2);
                         paramsPile.Add("POSITIONCOUNT", true);
                         // The first stiffener uses the STIFFENERBIG number and every later one
@@ -1353,7 +1353,7 @@ namespace REX.DReinfPile
                     SortedList paramsPile = new SortedList();
                     paramsPile.Add("ID", _stirrZone[i].ID);
                     paramsPile.Add("PLACEMENT", ESide.BOTTOM_RIGHT);
-                    paramsPile.Add("STARTPOINT", _stirrZone[i].Pa67msJqZ().Max + new RCADPoint(_widthRowOfRebar, 0, 0));
+                    paramsPile.Add("STARTPOINT", _stirrZone[i].GetBoundary().Max + new RCADPoint(_widthRowOfRebar, 0, 0));
                     paramsPile.Add("STYLE", 2);
                     paramsPile.Add("POSITIONCOUNT", true);
                     paramsPile.Add("POSITIONNUMBER", setPosition["STIRRUPADD" + i.ToString()]);
@@ -1377,10 +1377,10 @@ namespace REX.DReinfPile
                 SortedList paramsPile = new SortedList();
                 paramsPile.Add("ID", _mainFrontLineDistrZone.ID);
                 paramsPile.Add("PLACEMENT", ESide.TOP_LEFT);
-                paramsPile.Add("STARTPOINT", _formwork.Pa67msJqZ().Min);
+                paramsPile.Add("STARTPOINT", _formwork.GetBoundary().Min);
                 // The description runs from the bottom left of the formwork up to the level of the
                 // centre.
-                paramsPile.Add("ENDPOINT", _formwork.Pa67msJqZ().Min + new RCADPoint(0, _center.Y - _formwork.Pa67msJqZ().Min.Y, 0));
+                paramsPile.Add("ENDPOINT", _formwork.GetBoundary().Min + new RCADPoint(0, _center.Y - _formwork.GetBoundary().Min.Y, 0));
                 paramsPile.Add("STYLE", 0);
                 paramsPile.Add("POSITIONCOUNT", true);
                 paramsPile.Add("POSITIONNUMBER", setPosition["STIRRUP"]);
@@ -1404,8 +1404,8 @@ namespace REX.DReinfPile
                     paramsPile.Add("ID", _surfBarDistrPoint[i].ID);
                     paramsPile.Add("PLACEMENT", ESide.TOP_RIGHT);
                     paramsPile.Add("BENDING", _rcad.Tool.OnScreenLen(_TEXTSIZE_));
-                    paramsPile.Add("STARTPOINT", new RCADPoint(_circleSec[i].Pa67msJqZ().Min.X + 0.5 * _circleSec[i].Pa67msJqZ().LenX, _circleSec[i].Pa67msJqZ().Max.Y,
-                            _circleSec[i].Pa67msJqZ().Max.Z));
+                    paramsPile.Add("STARTPOINT", new RCADPoint(_circleSec[i].GetBoundary().Min.X + 0.5 * _circleSec[i].GetBoundary().LenX, _circleSec[i].GetBoundary().Max.Y,
+                            _circleSec[i].GetBoundary().Max.Z));
                     // Only the first section counts the positions for the table, so the bars are
                     // not counted twice.
                     paramsPile.Add("POSITIONCOUNT", (i == 0));
@@ -1427,8 +1427,8 @@ namespace REX.DReinfPile
                     paramsPile.Add("ID", _topBarDistrPoint[i].ID);
                     paramsPile.Add("PLACEMENT", ESide.BOTTOM_RIGHT);
                     paramsPile.Add("BENDING", _rcad.Tool.OnScreenLen(_TEXTSIZE_));
-                    paramsPile.Add("STARTPOINT", new RCADPoint(_circleSec[i].Pa67msJqZ().Min.X + 0.5 * _circleSec[i].Pa67msJqZ().LenX, _circleSec[i].Pa67msJqZ().Max.Y,
-                            _circleSec[i].Pa67msJqZ().Max.Z));
+                    paramsPile.Add("STARTPOINT", new RCADPoint(_circleSec[i].GetBoundary().Min.X + 0.5 * _circleSec[i].GetBoundary().LenX, _circleSec[i].GetBoundary().Max.Y,
+                            _circleSec[i].GetBoundary().Max.Z));
                     paramsPile.Add("POSITIONCOUNT", (i == 0));
                     paramsPile.Add("POSITIONNUMBER", setPosition["MAINVERTICALTOP"]);
                     paramsPile.Add("TEXTPOSITION", 3);
@@ -1452,8 +1452,8 @@ namespace REX.DReinfPile
                     paramsPile.Add("ID", _bottomBarDistrPoint[i].ID);
                     paramsPile.Add("PLACEMENT", ESide.BOTTOM_RIGHT);
                     paramsPile.Add("BENDING", _rcad.Tool.OnScreenLen(_TEXTSIZE_));
-                    paramsPile.Add("STARTPOINT", new RCADPoint(_circleSec[p].Pa67msJqZ().Min.X + 0.5 * _circleSec[p].Pa67msJqZ().LenX, _circleSec[p].Pa67msJqZ().Min.Y,
-                            _circleSec[p].Pa67msJqZ().Max.Z));
+                    paramsPile.Add("STARTPOINT", new RCADPoint(_circleSec[p].GetBoundary().Min.X + 0.5 * _circleSec[p].GetBoundary().LenX, _circleSec[p].GetBoundary().Min.Y,
+                            _circleSec[p].GetBoundary().Max.Z));
                     // With two sections showing the bars, the count goes on the lower one (i ==
                     // 1). Otherwise it goes on the only one.
                     paramsPile.Add("POSITIONCOUNT", (_hasSectionReinforcement && iteration != false) ? i == 1 : i == 0);
@@ -1579,8 +1579,8 @@ namespace REX.DReinfPile
                 int segmentNumber = 2;
                 paramsPile.Add("SEGMENTNUMBER", segmentNumber);
                 double segmentPosition = .75;
-                SegmentPlacer bab = new SegmentPlacer(_rcad, _assemblyBars[_assemPosition].ID);
-                bab.oRnaT5XRJ(segmentNumber, segmentPosition);
+                RebarEntities.RebarEntity bab = new RebarEntities.RebarEntity(_rcad, _assemblyBars[_assemPosition].ID);
+                bab.GetPointOnSegment(segmentNumber, segmentPosition);
                 ESide curSide = ESide.TOP_RIGHT;
                 paramsPile.Add("SEGMENTPOSITION", segmentPosition);
                 paramsPile.Add("PLACEMENT", curSide);
@@ -1597,8 +1597,8 @@ namespace REX.DReinfPile
                 int segmentNumber = 2;
                 paramsPile.Add("SEGMENTNUMBER", segmentNumber);
                 double segmentPosition = .5;
-                SegmentPlacer bab = new SegmentPlacer(_rcad, _fullLenghtBarMovedUp.ID);
-                bab.oRnaT5XRJ(segmentNumber, segmentPosition);
+                RebarEntities.RebarEntity bab = new RebarEntities.RebarEntity(_rcad, _fullLenghtBarMovedUp.ID);
+                bab.GetPointOnSegment(segmentNumber, segmentPosition);
                 ESide curSide = ESide.BOTTOM_RIGHT;
                 paramsPile.Add("SEGMENTPOSITION", segmentPosition);
                 paramsPile.Add("PLACEMENT", curSide);
@@ -1671,8 +1671,8 @@ namespace REX.DReinfPile
                 int segmentNumber = 0;
                 paramsPile.Add("SEGMENTNUMBER", segmentNumber);
                 double segmentPosition = .45;
-                SegmentPlacer bab = new SegmentPlacer(_rcad, descBar.ID);
-                bab.oRnaT5XRJ(segmentNumber, segmentPosition);
+                RebarEntities.RebarEntity bab = new RebarEntities.RebarEntity(_rcad, descBar.ID);
+                bab.GetPointOnSegment(segmentNumber, segmentPosition);
                 ESide curSide = ESide.TOP_RIGHT;
                 paramsPile.Add("SEGMENTPOSITION", segmentPosition);
                 paramsPile.Add("PLACEMENT", curSide);
@@ -1691,8 +1691,8 @@ namespace REX.DReinfPile
                 int segmentNumber = 0;
                 paramsPile.Add("SEGMENTNUMBER", segmentNumber);
                 double segmentPosition = .45;
-                SegmentPlacer bab = new SegmentPlacer(_rcad, descBar.ID);
-                bab.oRnaT5XRJ(segmentNumber, segmentPosition);
+                RebarEntities.RebarEntity bab = new RebarEntities.RebarEntity(_rcad, descBar.ID);
+                bab.GetPointOnSegment(segmentNumber, segmentPosition);
                 ESide curSide = ESide.TOP_RIGHT;
                 paramsPile.Add("SEGMENTPOSITION", segmentPosition);
                 paramsPile.Add("PLACEMENT", curSide);
@@ -1710,8 +1710,8 @@ namespace REX.DReinfPile
                     segmentNumber = 0;
                     paramsPile.Add("SEGMENTNUMBER", segmentNumber);
                     segmentPosition = .45;
-                    bab = new SegmentPlacer(_rcad, _surfBars[_surfBarPosition].ID);
-                    bab.oRnaT5XRJ(segmentNumber, segmentPosition);
+                    bab = new RebarEntities.RebarEntity(_rcad, _surfBars[_surfBarPosition].ID);
+                    bab.GetPointOnSegment(segmentNumber, segmentPosition);
                     curSide = ESide.TOP_RIGHT;
                     paramsPile.Add("SEGMENTPOSITION", segmentPosition);
                     paramsPile.Add("PLACEMENT", curSide);
@@ -1729,8 +1729,8 @@ namespace REX.DReinfPile
                 int segmentNumber = 0;
                 paramsPile.Add("SEGMENTNUMBER", segmentNumber);
                 double segmentPosition = .35;
-                SegmentPlacer bab = new SegmentPlacer(_rcad, _topBars[_distrPos].ID);
-                bab.oRnaT5XRJ(segmentNumber, segmentPosition);
+                RebarEntities.RebarEntity bab = new RebarEntities.RebarEntity(_rcad, _topBars[_distrPos].ID);
+                bab.GetPointOnSegment(segmentNumber, segmentPosition);
                 ESide curSide = ESide.TOP_RIGHT;
                 // The description is flipped to the negative side when the top bar's first point
                 // lies below its second.
@@ -1756,9 +1756,9 @@ namespace REX.DReinfPile
             {
                 long[] formIds = new long[_formwork.ID.Length];
                 _formwork.ID.CopyTo(formIds, 0);
-                RCADBoundary viewBound = _rcad.Tool.Boundary(_rcad.Trash.tlTLg0HLD(AREA.VIEW));
+                RCADBoundary viewBound = _rcad.Tool.Boundary(_rcad.Trash.GetIdArrayOfArea(AREA.VIEW));
                 SortedList dimParams = new SortedList();
-                RCADVector dimVector = new RCADVector(new RCADPoint(viewBound.Max.X, _formwork.Pa67msJqZ().Min.Y, _formwork.Pa67msJqZ().Min.Z), viewBound.Max);
+                RCADVector dimVector = new RCADVector(new RCADPoint(viewBound.Max.X, _formwork.GetBoundary().Min.Y, _formwork.GetBoundary().Min.Z), viewBound.Max);
                 dimParams.Add("VECTOR", dimVector);
                 RCADDimension dimension = _rcad.Acad.Dimension(dimParams, AREA.VIEW);
                 RCADBoundary formBound = _rcad.Tool.Boundary(formIds[0]);
@@ -1802,7 +1802,7 @@ namespace REX.DReinfPile
                     dimension.Add(viewBound.Max);
                 }
                 dimension.Add(EDimCtrl.NEWLINE);
-                dimension.cUMPHTHBem();
+                dimension.DrawEntities();
             }
         }
 
@@ -1815,16 +1815,16 @@ namespace REX.DReinfPile
             {
                 long[] formIds = new long[_formwork.ID.Length];
                 _formwork.ID.CopyTo(formIds, 0);
-                RCADBoundary viewBound = _rcad.Tool.Boundary(_rcad.Trash.tlTLg0HLD(AREA.VIEW));
+                RCADBoundary viewBound = _rcad.Tool.Boundary(_rcad.Trash.GetIdArrayOfArea(AREA.VIEW));
                 SortedList dimParams = new SortedList();
-                RCADVector dimVector = new RCADVector(new RCADPoint(_formwork.Pa67msJqZ().Min.X, viewBound.Min.Y, viewBound.Min.Z), new RCADPoint(_formwork.Pa67msJqZ().Max.X, viewBound.Min.Y, viewBound.Min.Z));
+                RCADVector dimVector = new RCADVector(new RCADPoint(_formwork.GetBoundary().Min.X, viewBound.Min.Y, viewBound.Min.Z), new RCADPoint(_formwork.GetBoundary().Max.X, viewBound.Min.Y, viewBound.Min.Z));
                 dimParams.Add("VECTOR", dimVector);
                 RCADDimension dimension = _rcad.Acad.Dimension(dimParams, AREA.VIEW);
                 RCADBoundary formBound = _rcad.Tool.Boundary(formIds[0]);
                 dimension.Add(formBound.Min);
                 dimension.Add(formBound.Max);
                 dimension.Add(EDimCtrl.NEWLINE);
-                dimension.cUMPHTHBem();
+                dimension.DrawEntities();
             }
         }
 
@@ -1835,7 +1835,7 @@ namespace REX.DReinfPile
         {
             if (_fullLenghtBarMovedUp == null)
                 return;
-            RCADBoundary barBound = _fullLenghtBarMovedUp.Pa67msJqZ();
+            RCADBoundary barBound = _fullLenghtBarMovedUp.GetBoundary();
             SortedList dimParams = new SortedList();
             RCADVector dimVector = new RCADVector(barBound.Max, new RCADPoint(barBound.Min.X, barBound.Max.Y, barBound.Min.Z));
             dimParams.Add("VECTOR", dimVector);
@@ -1856,7 +1856,7 @@ namespace REX.DReinfPile
             dimension.Add(_fullLenghtBarMovedUp.Points[2]);
             dimension.Add(EDimCtrl.NEWLINE);
             dimension.TextMovement = ESelrozoAcDimTextMovement.rbctacMoveTextNoLeader;
-            dimension.cUMPHTHBem();
+            dimension.DrawEntities();
 
             dimParams = new SortedList();
             dimVector = new RCADVector(barBound.Min, new RCADPoint(barBound.Max.X, barBound.Min.Y, barBound.Min.Z));
@@ -1871,7 +1871,7 @@ namespace REX.DReinfPile
             dimension.Add(_fullLenghtBarMovedUp.Points[2]);
             dimension.Add(EDimCtrl.NEWLINE);
             dimension.TextMovement = ESelrozoAcDimTextMovement.rbctacMoveTextNoLeader;
-            dimension.cUMPHTHBem();
+            dimension.DrawEntities();
 
             dimParams = new SortedList();
             dimVector = new RCADVector(barBound.Min, new RCADPoint(barBound.Min.X, barBound.Max.Y, barBound.Max.Z));
@@ -1880,7 +1880,7 @@ namespace REX.DReinfPile
             dimension.Add(_fullLenghtBarMovedUp.Points[5]);
             dimension.Add(_fullLenghtBarMovedUp.Points[3]);
             dimension.Add(EDimCtrl.NEWLINE);
-            dimension.cUMPHTHBem();
+            dimension.DrawEntities();
         }
 
         /// <summary>
@@ -1901,7 +1901,7 @@ namespace REX.DReinfPile
         private void PullDistBars(double textSize)
         {
             string areaName = AREA.PULLSIDEBARS;
-            RCADBoundary perc = _rcad.Tool.Boundary(_rcad.Trash.tlTLg0HLD(AREA.PULLSIDESTIRRUPS));
+            RCADBoundary perc = _rcad.Tool.Boundary(_rcad.Trash.GetIdArrayOfArea(AREA.PULLSIDESTIRRUPS));
             // Assembly bars are pulled 18 half-widths to the left. The distributing bar goes
             // directly under them, then is lined up with their left edge.
             RCADPoint pullOffset = new RCADPoint(-18.0 * _elemHalfWidth, 0, 0);
@@ -1918,8 +1918,8 @@ namespace REX.DReinfPile
                 paramsPile.Add("DISTANCE", textSize);
                 paramsPile.Add("HAVENUMBER", true);
                 RCADRnfPullBar sizy = _rcad.Rcad.PullBar(paramsPile, areaName);
-                sizy.cUMPHTHBem();
-                perc = new RCADBoundary(sizy.Pa67msJqZ().Min, sizy.Pa67msJqZ().Max);
+                sizy.DrawEntity();
+                perc = new RCADBoundary(sizy.GetBoundary().Min, sizy.GetBoundary().Max);
                 assemblyPulled = true;
             }
             if (_fullLenghtBarMovedUp != null)
@@ -1937,10 +1937,10 @@ namespace REX.DReinfPile
                 paramsPile.Add("DISTANCE", textSize);
                 paramsPile.Add("HAVENUMBER", true);
                 RCADRnfPullBar sizy = _rcad.Rcad.PullBar(paramsPile, areaName);
-                sizy.cUMPHTHBem();
+                sizy.DrawEntity();
                 if (assemblyPulled)
                 {
-                    _rcad.Tool.MoveObject(sizy.ID, new RCADVector(perc.Min.X - sizy.Pa67msJqZ().Min.X, 0, 0));
+                    _rcad.Tool.MoveObject(sizy.ID, new RCADVector(perc.Min.X - sizy.GetBoundary().Min.X, 0, 0));
                 }
             }
         }
@@ -1954,7 +1954,7 @@ namespace REX.DReinfPile
             string areaName = AREA.PULLSIDESTIRRUPS;
             // The stack starts below section 0, so if there is no main stirrup, the first
             // additional stirrup hangs under that section.
-            RCADBoundary perc = _rcad.Tool.Boundary(_rcad.Trash.tlTLg0HLD(AREA.SECTION + "0"));
+            RCADBoundary perc = _rcad.Tool.Boundary(_rcad.Trash.GetIdArrayOfArea(AREA.SECTION + "0"));
             RCADPoint pullOffset = new RCADPoint(-6.0 * _elemHalfWidth, 0, 0);
             if (_bigStirrups != null)
             {
@@ -1968,8 +1968,8 @@ namespace REX.DReinfPile
                 paramsPile.Add("DISTANCE", textSize);
                 paramsPile.Add("HAVENUMBER", true);
                 RCADRnfPullBar sizy = _rcad.Rcad.PullBar(paramsPile, areaName);
-                sizy.cUMPHTHBem();
-                perc = new RCADBoundary(sizy.Pa67msJqZ().Min, sizy.Pa67msJqZ().Max);
+                sizy.DrawEntity();
+                perc = new RCADBoundary(sizy.GetBoundary().Min, sizy.GetBoundary().Max);
             }
             //Дополнительные шпильки
             if (_additionalStirrups != null)
@@ -1987,8 +1987,8 @@ namespace REX.DReinfPile
                     paramsPile.Add("DISTANCE", textSize);
                     paramsPile.Add("HAVENUMBER", true);
                     RCADRnfPullBar sizy = _rcad.Rcad.PullBar(paramsPile, areaName);
-                    sizy.cUMPHTHBem();
-                    perc = new RCADBoundary(sizy.Pa67msJqZ().Min, sizy.Pa67msJqZ().Max);
+                    sizy.DrawEntity();
+                    perc = new RCADBoundary(sizy.GetBoundary().Min, sizy.GetBoundary().Max);
                 }
             }
             if (_stiffnerBars != null)
@@ -2015,8 +2015,8 @@ namespace REX.DReinfPile
                         paramsPile.Add("DISTANCE", textSize);
                         paramsPile.Add("HAVENUMBER", true);
                         RCADRnfPullBar sizy = _rcad.Rcad.PullBar(paramsPile, areaName);
-                        sizy.cUMPHTHBem();
-                        perc = new RCADBoundary(sizy.Pa67msJqZ().Min, sizy.Pa67msJqZ().Max);
+                        sizy.DrawEntity();
+                        perc = new RCADBoundary(sizy.GetBoundary().Min, sizy.GetBoundary().Max);
                     }
                 }
             }
@@ -2028,17 +2028,17 @@ namespace REX.DReinfPile
         /// <param name="textSize"></param>
         private void PullMainBars(double textSize)
         {
-            long[] ids = _rcad.Trash.tlTLg0HLD(AREA.SIDE);
+            long[] ids = _rcad.Trash.GetIdArrayOfArea(AREA.SIDE);
             string mainAreaName = AREA.SIDE;
             // When no side copies exist, the main bars are pulled beside the elevation view
             // instead.
             if (ids.Length == 0)
             {
-                ids = _rcad.Trash.tlTLg0HLD(AREA.VIEW);
+                ids = _rcad.Trash.GetIdArrayOfArea(AREA.VIEW);
                 mainAreaName = AREA.VIEW;
             }
-            RCADBoundary perc = _rcad.Tool.Boundary(_rcad.Trash.tlTLg0HLD(mainAreaName));
-            if (_reinforceParam.puVGEyube != null)
+            RCADBoundary perc = _rcad.Tool.Boundary(_rcad.Trash.GetIdArrayOfArea(mainAreaName));
+            if (_reinforceParam.Group6Links != null)
             {
                 SortedList paramsPile = new SortedList();
                 // This relies on puVGEyube producing _surfBars. When no bar passes the filter,
@@ -2053,8 +2053,8 @@ namespace REX.DReinfPile
                 paramsPile.Add("BORDER", perc);
                 paramsPile.Add("HAVENUMBER", true);
                 RCADRnfPullBar sizy = _rcad.Rcad.PullBar(paramsPile, mainAreaName);
-                sizy.cUMPHTHBem();
-                perc = new RCADBoundary(sizy.Pa67msJqZ().Min, sizy.Pa67msJqZ().Max);
+                sizy.DrawEntity();
+                perc = new RCADBoundary(sizy.GetBoundary().Min, sizy.GetBoundary().Max);
             }
             if (_reinforceParam.Group7Links != null)
             {
@@ -2069,8 +2069,8 @@ namespace REX.DReinfPile
                 paramsPile.Add("BORDER", perc);
                 paramsPile.Add("HAVENUMBER", true);
                 RCADRnfPullBar sizy = _rcad.Rcad.PullBar(paramsPile, mainAreaName);
-                sizy.cUMPHTHBem();
-                perc = new RCADBoundary(sizy.Pa67msJqZ().Min, sizy.Pa67msJqZ().Max);
+                sizy.DrawEntity();
+                perc = new RCADBoundary(sizy.GetBoundary().Min, sizy.GetBoundary().Max);
             }
             if (_reinforceParam.Group8Links != null)
             {
@@ -2085,8 +2085,8 @@ namespace REX.DReinfPile
                 paramsPile.Add("BORDER", perc);
                 paramsPile.Add("HAVENUMBER", true);
                 RCADRnfPullBar sizy = _rcad.Rcad.PullBar(paramsPile, mainAreaName);
-                sizy.cUMPHTHBem();
-                perc = new RCADBoundary(sizy.Pa67msJqZ().Min, sizy.Pa67msJqZ().Max);
+                sizy.DrawEntity();
+                perc = new RCADBoundary(sizy.GetBoundary().Min, sizy.GetBoundary().Max);
             }
         }
         private void CreateLabel(string ir, double labelOffset)
@@ -2102,11 +2102,11 @@ namespace REX.DReinfPile
                 }
                 if (_data.Position.Length > 0)
                 {
-                    openedText.Add(RCADTXT.qhOUsda9k() + _data.Position);
+                    openedText.Add(RCADTXT.INFPosition + _data.Position);
                 }
                 if (_data.ElementQuantity > 0)
                 {
-                    openedText.Add(RCADTXT.ePJsroml5() + _data.ElementQuantity.ToString());
+                    openedText.Add(RCADTXT.INFElemNum + _data.ElementQuantity.ToString());
                 }
             }
             catch
@@ -2125,10 +2125,10 @@ namespace REX.DReinfPile
                     openedText.Add(_data.ElementQuantity.ToString());
                 }
             }
-            RCADBoundary pees = _rcad.Tool.Boundary(_rcad.Trash.tlTLg0HLD(AREA.VIEW));
+            RCADBoundary pees = _rcad.Tool.Boundary(_rcad.Trash.GetIdArrayOfArea(AREA.VIEW));
 
             RCADPoint textpos = new RCADPoint(
-                _formwork.Pa67msJqZ().Min.X + 0.5 * _formwork.MflTMr7O6(),
+                _formwork.GetBoundary().Min.X + 0.5 * _formwork.GetWidth(),
                 pees.Max.Y + 37.5 + labelOffset, pees.Max.Z);
 
             SortedList wayText = new SortedList();
@@ -2141,7 +2141,7 @@ namespace REX.DReinfPile
             wayText.Add("COLOR", ESelrozoAcadColor.rbctacRed);
 
             _text = _rcad.Acad.Text(wayText, AREA.VIEW);
-            _text.cUMPHTHBem();
+            _text.DrawEntities();
         }
         /// <summary>
         /// Creates description managers for each part of the drawing
@@ -2159,7 +2159,7 @@ namespace REX.DReinfPile
             if (_formwork != null)
             {
                 areaDrawing = AREA.VIEW;
-                pees = _rcad.Tool.Boundary(_rcad.Trash.tlTLg0HLD(areaDrawing));
+                pees = _rcad.Tool.Boundary(_rcad.Trash.GetIdArrayOfArea(areaDrawing));
                 whatToDo.Add("XRIGHT", pees.Max.X);
                 // In the view and side areas, the upper limits take Min.Y, so description rows
                 // start from the bottom edge.
@@ -2181,7 +2181,7 @@ namespace REX.DReinfPile
                     whatToDo.Clear();
 
                     areaDrawing = AREA.SECTION + i.ToString();
-                    pees = _rcad.Tool.Boundary(_rcad.Trash.tlTLg0HLD(areaDrawing));
+                    pees = _rcad.Tool.Boundary(_rcad.Trash.GetIdArrayOfArea(areaDrawing));
                     whatToDo.Add("XRIGHT", pees.Max.X);
                     whatToDo.Add("UPRIGHT", pees.Max.Y);
                     whatToDo.Add("UPLEFT", pees.Max.Y);
@@ -2202,7 +2202,7 @@ namespace REX.DReinfPile
                 {
                     whatToDo.Clear();
                     areaDrawing = AREA.STIRRUPADD + i.ToString();
-                    pees = _rcad.Tool.Boundary(_rcad.Trash.tlTLg0HLD(areaDrawing));
+                    pees = _rcad.Tool.Boundary(_rcad.Trash.GetIdArrayOfArea(areaDrawing));
                     whatToDo.Add("XRIGHT", pees.Max.X);
                     // Around the stirrups and stiffeners, a quarter of the area height is added
                     // above and below, leaving room for descriptions.
@@ -2226,9 +2226,9 @@ namespace REX.DReinfPile
                     areaDrawing = AREA.STIFF + i.ToString();
                     // Empty stiffener areas get no manager. Their entry stays null, matching the
                     // skipped stiffeners.
-                    if (_rcad.Trash.tlTLg0HLD(areaDrawing).Length > 0)
+                    if (_rcad.Trash.GetIdArrayOfArea(areaDrawing).Length > 0)
                     {
-                        pees = _rcad.Tool.Boundary(_rcad.Trash.tlTLg0HLD(areaDrawing));
+                        pees = _rcad.Tool.Boundary(_rcad.Trash.GetIdArrayOfArea(areaDrawing));
                         whatToDo.Add("XRIGHT", pees.Max.X);
                         whatToDo.Add("UPRIGHT", pees.Max.Y + 0.25 * pees.LenY);
                         whatToDo.Add("UPLEFT", pees.Max.Y + 0.25 * pees.LenY);
@@ -2246,7 +2246,7 @@ namespace REX.DReinfPile
             {
                 whatToDo.Clear();
                 areaDrawing = AREA.SIDE;
-                pees = _rcad.Tool.Boundary(_rcad.Trash.tlTLg0HLD(areaDrawing));
+                pees = _rcad.Tool.Boundary(_rcad.Trash.GetIdArrayOfArea(areaDrawing));
                 whatToDo.Add("XRIGHT", pees.Max.X);
                 whatToDo.Add("UPRIGHT", pees.Min.Y);
                 whatToDo.Add("UPLEFT", pees.Min.Y);
@@ -2262,7 +2262,7 @@ namespace REX.DReinfPile
             {
                 whatToDo.Clear();
                 areaDrawing = AREA.DISTBAR;
-                pees = _rcad.Tool.Boundary(_rcad.Trash.tlTLg0HLD(areaDrawing));
+                pees = _rcad.Tool.Boundary(_rcad.Trash.GetIdArrayOfArea(areaDrawing));
                 whatToDo.Add("XRIGHT", pees.Max.X);
                 whatToDo.Add("UPRIGHT", pees.Max.Y);
                 whatToDo.Add("UPLEFT", pees.Max.Y);
@@ -2305,7 +2305,7 @@ namespace REX.DReinfPile
                 iter.Add("OBJECTS", new long[] { elemId });
             }
             _tableRnfBar = _rcad.Rcad.Table(iter);
-            _tableRnfBar.cUMPHTHBem();
+            _tableRnfBar.DrawEntity();
         }
         /// <summary>
         /// Arranges the drawing parts and returns the table position
@@ -2315,20 +2315,20 @@ namespace REX.DReinfPile
         private void BarTablePosition(double textDistance, out RCADPoint locPos)
         {
             RCADBoundary little = null;
-            long[] tableText = _rcad.Trash.tlTLg0HLD(AREA.VIEW);
+            long[] tableText = _rcad.Trash.GetIdArrayOfArea(AREA.VIEW);
             RCADBoundary bas = _rcad.Tool.Boundary(tableText);
 
-            locPos = new RCADPoint(bas.Max.X + textDistance, _formwork.Pa67msJqZ().Max.Y, 0);
+            locPos = new RCADPoint(bas.Max.X + textDistance, _formwork.GetBoundary().Max.Y, 0);
             if (_useSideMainBar || _useSpecLine)
             {
-                long[] b = _rcad.Trash.tlTLg0HLD(AREA.SIDE);
+                long[] b = _rcad.Trash.GetIdArrayOfArea(AREA.SIDE);
                 RCADBoundary s = _rcad.Tool.Boundary(b);
                 // Side copies are moved to just right of the view, and the table then goes to the
                 // right of them.
                 RCADVector r = new RCADVector(bas.Max.X - s.Min.X + textDistance, 0, 0);
                 _rcad.Tool.MoveObject(b, r);
                 s = _rcad.Tool.Boundary(b);
-                locPos = new RCADPoint(s.Max.X + textDistance, _formwork.Pa67msJqZ().Max.Y, 0);
+                locPos = new RCADPoint(s.Max.X + textDistance, _formwork.GetBoundary().Max.Y, 0);
             }
             double xMin = bas.Min.X;
             double mainYmove = _center.Y;
@@ -2341,7 +2341,7 @@ namespace REX.DReinfPile
             long[] ids4 = null;
             for (int i = 0; i < _horAxisVectorsPos.Length; i++)
             {
-                ids[i] = _rcad.Trash.tlTLg0HLD(AREA.SECTION + i.ToString());
+                ids[i] = _rcad.Trash.GetIdArrayOfArea(AREA.SECTION + i.ToString());
                 little = _rcad.Tool.Boundary(ids[i]);
                 firstPos = Math.Max(little.Max.X, firstPos);
             }
@@ -2350,7 +2350,7 @@ namespace REX.DReinfPile
                 ids2 = new long[_stirratVectorsPos.Length][];
                 for (int i = 0; i < _stirratVectorsPos.Length; i++)
                 {
-                    ids2[i] = _rcad.Trash.tlTLg0HLD(AREA.STIRRUPADD + i.ToString());
+                    ids2[i] = _rcad.Trash.GetIdArrayOfArea(AREA.STIRRUPADD + i.ToString());
                     little = _rcad.Tool.Boundary(ids2[i]);
                     firstPos = Math.Max(little.Max.X, firstPos);
                 }
@@ -2360,7 +2360,7 @@ namespace REX.DReinfPile
                 ids3 = new long[_sideAxisVectorsPos.Length][];
                 for (int i = 0; i < _sideAxisVectorsPos.Length; i++)
                 {
-                    ids3[i] = _rcad.Trash.tlTLg0HLD(AREA.STIFF + i.ToString());
+                    ids3[i] = _rcad.Trash.GetIdArrayOfArea(AREA.STIFF + i.ToString());
                     if (ids3[i].Length > 0)
                     {
                         little = _rcad.Tool.Boundary(ids3[i]);
@@ -2370,7 +2370,7 @@ namespace REX.DReinfPile
             }
             if (_fullLenghtBarMovedUp != null)
             {
-                ids4 = _rcad.Trash.tlTLg0HLD(AREA.DISTBAR);
+                ids4 = _rcad.Trash.GetIdArrayOfArea(AREA.DISTBAR);
                 little = _rcad.Tool.Boundary(ids4);
                 firstPos = Math.Max(little.Max.X, firstPos);
             }
@@ -2427,7 +2427,7 @@ namespace REX.DReinfPile
             }
             //2nd round
 
-            long[] ids5 = _rcad.Trash.tlTLg0HLD(AREA.PULLSIDESTIRRUPS);
+            long[] ids5 = _rcad.Trash.GetIdArrayOfArea(AREA.PULLSIDESTIRRUPS);
             little = _rcad.Tool.Boundary(ids5);
             firstPos = little.Max.X;
             // The pulled stirrups go left of the stack, and the pulled bars go left of those. Both
@@ -2440,7 +2440,7 @@ namespace REX.DReinfPile
             yPos = little.Min.X;
 
             //2nd round BARS
-            ids5 = _rcad.Trash.tlTLg0HLD(AREA.PULLSIDEBARS);
+            ids5 = _rcad.Trash.GetIdArrayOfArea(AREA.PULLSIDEBARS);
             little = _rcad.Tool.Boundary(ids5);
             firstPos = little.Max.X;
             xMin = yPos - firstPos - textDistance;
@@ -2452,7 +2452,7 @@ namespace REX.DReinfPile
 
         private int CreateRevitElement(string elementname)
         {
-            int addedElementsCds = _rcad.Tool.u0saIW0Ex.VhUI2AWVF(elementname, _data.ElementQuantity);
+            int addedElementsCds = _rcad.Tool.engine.CreateNamedElement(elementname, _data.ElementQuantity);
             // A zero id means no element was created. Zero is returned, and the table then falls
             // back to the range form.
             if (addedElementsCds == 0)
@@ -2460,11 +2460,11 @@ namespace REX.DReinfPile
                 return addedElementsCds;
             }
 
-            _rcad.Tool.u0saIW0Ex.vOBcSbOM7(new int[] { addedElementsCds });
+            _rcad.Tool.engine.CreateGroupFromElements(new int[] { addedElementsCds });
 
             // The drawing's entities are linked to the new element, so the bar table can list them
             // by that element.
-            _rcad.Tool.u0saIW0Ex.nw(addedElementsCds, _rcad.Trash.s7JZXXqIR());
+            _rcad.Tool.engine.AddMembers(addedElementsCds, _rcad.Trash.GetAllIds());
 
             return addedElementsCds;
         }
