@@ -8,8 +8,9 @@ namespace Autodesk.REX.Common
     /// </summary>
     public enum REXInterfaceType
     {
-        RevitDlls = 0, REXInterfaceRevit = 0, REX_INTERFACE_TYPE_REVIT = 0, REX_for_Revit = 0, Revit = 0,
-        REXInterfaceAutoCAD = 1, AutoCAD = 1, REX_INTERFACE_TYPE_AUTOCAD = 1, ACD = 1,
+        REXInterfaceAutoCAD = 0, AutoCAD = 0, REX_INTERFACE_TYPE_AUTOCAD = 0, ACD = 0,
+        // The parts cast 1 for the CAD host's interface (its units, its product type).
+        RevitDlls = 1, REXInterfaceRevit = 1, REX_INTERFACE_TYPE_REVIT = 1, REX_for_Revit = 1, Revit = 1,
         Robot = 2, REXInterfaceTypeREXAnalysis = 2, RobotBIM = 3,
         REX_IT_REX = 4, REXInterfaceTypeBaseRex = 4, REX = 4, REX_REXX = 4,
         REXInterfaceTypeRE = 5, REXInstance = 5,
