@@ -32,7 +32,9 @@ namespace Autodesk.Revit.Elements
         public StructuralMaterial Material { get; internal set; }
         public bool IsSlantedColumn { get { return false; } }
         public FamilyInstance SuperComponent { get; internal set; }
-        public ElementSet SubComponents { get { return subComponents; } }
+        /// <summary>The instances nested in this one; null when it has none (as the parts test it).</summary>
+        public ElementSet SubComponents { get { return subComponents.Size == 0 ? null : subComponents; } }
+        internal ElementSet SubComponentSet { get { return subComponents; } }
         public AnalyticalModel AnalyticalModel { get { return Shape == null ? null : Shape.Analytical(this); } }
     }
 
