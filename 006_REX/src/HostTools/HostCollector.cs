@@ -21,7 +21,8 @@ namespace HostTools
     /// The host elements of a run (piles, or a pile cap): each is analysed into its geometry in
     /// base units (metres). Check accepts the group when every element has a rectangular or
     /// circular section and the same section and length as the first one; the findings are kept as
-    /// validation messages. Covers are read from and written to the hosts' cover parameters.
+    /// validation messages: an unsupported section stops the run (Member3), a pile unlike the first
+    /// one is reported with its name (Member2). Covers are read from and written to the hosts' cover parameters.
     /// </summary>
     internal class HostCollector : REXExtensionObject
     {
@@ -106,7 +107,7 @@ namespace HostTools
                 ParamSection section = entries[i].sectionBase;
                 if (section.type != REXSectionType.IS_RECT && section.type != REXSectionType.IS_CIRCLE)
                 {
-                    messages.Add(new ValidationMessage(PhaseKind.Member2, entries[i].familyInst.Name));
+                    messages.Add(new ValidationMessage(PhaseKind.Member3, entries[i].familyInst.Name));
                 }
                 else if (GetLength(i) < Tolerance)
                 {
@@ -171,8 +172,8 @@ namespace HostTools
                     return top - Math.Max(cap.rvtStartPoint.Z, cap.rvtEndPoint.Z);
                 }
             }
-            double level = instance.Level != null ? instance.Level.Elevation * FeetToMetres : 0.0;
-            return top - level;
+            Level level = LevelOf(instance);
+            return top - (level != null ? level.Elevation * FeetToMetres : 0.0);
         }
 
         public string GetLabel()
@@ -189,8 +190,8 @@ namespace HostTools
 
         public string GetUnit()
         {
-            Element element = GetFirstElement();
-            return element != null && element.Level != null ? element.Level.Name ?? "" : "";
+            Level level = LevelOf(GetFirstElement());
+            return level != null ? level.Name ?? "" : "";
         }
 
         /// <summary>
@@ -203,12 +204,11 @@ namespace HostTools
         }
 
         /// <summary>
-        /// True when the first pile is placed on a host element.
+        /// True when the first pile's head is fixed: nested in a pile cap with its top inside it.
         /// </summary>
         public bool GetIsFixed()
         {
-            FamilyInstance instance = GetFirstElement() as FamilyInstance;
-            return instance != null && instance.Host != null;
+            return GetIsHidden() && GetOffset() < 0.0;
         }
 
         public ReadOnlyCollection<RebarCoverType> GetCoverTypes()
@@ -311,6 +311,17 @@ namespace HostTools
                 }
             }
             return coverTypes.Count;
+        }
+
+        private Level LevelOf(Element element)
+        {
+            Parameter parameter = element != null ? element.get_Parameter(BuiltInParameter.INSTANCE_REFERENCE_LEVEL_PARAM) : null;
+            if (parameter == null)
+            {
+                return null;
+            }
+            ElementId id = parameter.AsElementId();
+            return document.get_Element(ref id) as Level;
         }
 
         private static BuiltInParameter CoverParameter(SelectionKind side)

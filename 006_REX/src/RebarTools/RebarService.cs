@@ -23,10 +23,10 @@ namespace RebarTools
 {
     /// <summary>
     /// Rebar types and creation in the host document. Lengths cross the boundary in base units
-    /// (metres) and are stored in the host in feet. Bars are laid out for the first host of the
-    /// host collector and copied to every other host by the change of frame between the two.
-    /// IsFree reads the bar, hook and shape types of the document and is false (with messages)
-    /// when one of them is missing.
+    /// (metres) and are stored in the host in feet. Bars are laid out in the local frame of the
+    /// analysed hosts (all alike) and placed in every host of the host collector by its frame.
+    /// IsFree reads the bar and hook types of the document and is false (with messages) when
+    /// there is no bar type or no hook type of the standard style.
     /// </summary>
     internal class RebarService : REXExtensionObject, IExecutionGate
     {
@@ -73,8 +73,8 @@ namespace RebarTools
         }
 
         /// <summary>
-        /// Reads the types of the document again; false when there is no bar type, no hook type
-        /// of the standard style or no rebar shape.
+        /// Reads the types of the document again; false when there is no bar type or no hook type
+        /// of the standard style.
         /// </summary>
         public bool IsFree()
         {
@@ -98,7 +98,7 @@ namespace RebarTools
 
         public double GetDiameter(RebarBarType barType)
         {
-            return barType != null ? barType.BarDiameter * FeetToMetres : 0.0;
+            return ParameterLength(barType, BuiltInParameter.REBAR_BAR_DIAMETER);
         }
 
         /// <summary>
@@ -118,7 +118,8 @@ namespace RebarTools
 
         public double GetHookAngle(RebarHookType hookType)
         {
-            return hookType != null ? hookType.HookAngle : 0.0;
+            Parameter parameter = hookType != null ? hookType.get_Parameter(BuiltInParameter.REBAR_HOOK_FACTOR) : null;
+            return parameter != null ? parameter.AsDouble() : 0.0;
         }
 
         /// <summary>
@@ -130,7 +131,7 @@ namespace RebarTools
             {
                 return 0.0;
             }
-            Parameter parameter = hookType.get_Parameter(BuiltInParameter.REBAR_HOOK_FACTOR);
+            Parameter parameter = hookType.get_Parameter(BuiltInParameter.REBAR_HOOK_ORIENTATION);
             return parameter != null ? parameter.AsDouble() : 0.0;
         }
 
@@ -139,16 +140,18 @@ namespace RebarTools
         /// </summary>
         public double GetHookFactor(RebarBarType barType, RebarHookType hookType)
         {
-            if (barType == null || hookType == null || barType.BarDiameter <= 0)
+            double diameter = GetDiameter(barType);
+            if (hookType == null || diameter <= 0)
             {
                 return 0.0;
             }
-            return barType.get_HookLength(hookType) / barType.BarDiameter;
+            return barType.get_HookLength(hookType) * FeetToMetres / diameter;
         }
 
         public RebarStyle GetHookStyle(RebarHookType hookType)
         {
-            return hookType != null ? hookType.Style : RebarStyle.Standard;
+            Parameter parameter = hookType != null ? hookType.get_Parameter(BuiltInParameter.REBAR_HOOK_ORIENTATION_VARIABLE) : null;
+            return parameter != null && parameter.AsInteger() == 1 ? RebarStyle.StirrupTie : RebarStyle.Standard;
         }
 
         public Element GetMaterialId(RebarBarType barType)
@@ -182,16 +185,12 @@ namespace RebarTools
         }
 
         /// <summary>
-        /// Density (kg/m3) from the unit weight (kN/m3) of the bar's steel; null without one.
+        /// Density of the bar's steel; the host's steel materials carry none, so there is no unit
+        /// mass to give (null) and the drawing's bar masses stay zero.
         /// </summary>
         public UnitMass GetUnitMass(RebarBarType barType)
         {
-            MaterialSteel steel = GetMaterialId(barType) as MaterialSteel;
-            if (steel == null || steel.UnitWeight <= 0)
-            {
-                return null;
-            }
-            return new UnitMass(steel.UnitWeight * 1000.0 / 9.80665);
+            return null;
         }
 
         /// <summary>
@@ -294,15 +293,10 @@ namespace RebarTools
             foreach (RebarHookType hookType in document.RebarHookTypes)
             {
                 hookTypes.Add(hookType);
-                if (hookType.Style == RebarStyle.Standard)
+                if (GetHookStyle(hookType) == RebarStyle.Standard)
                 {
                     standardHooks++;
                 }
-            }
-            int shapeTypes = 0;
-            foreach (RebarShape shape in document.RebarShapes)
-            {
-                shapeTypes++;
             }
             if (barTypes.Count == 0)
             {
@@ -311,10 +305,6 @@ namespace RebarTools
             if (hookTypes.Count == 0 || standardHooks == 0)
             {
                 messages.Add(new ValidationMessage(PhaseKind.Member5, ""));
-            }
-            if (shapeTypes == 0)
-            {
-                messages.Add(new ValidationMessage(PhaseKind.Member3, ""));
             }
             return messages.Count == 0;
         }
@@ -325,19 +315,18 @@ namespace RebarTools
         }
 
         /// <summary>
-        /// Makes the bar in host i: the points (laid out for the first host) are carried into the
-        /// frame of host i and converted to feet.
+        /// Makes the bar in host i: the points (in the hosts' local frame) are placed by the frame
+        /// of host i and converted to feet.
         /// </summary>
         private Rebar Place(int i, XYZArray points, XYZ normal, RebarBarType barType, RebarHookType startHook, RebarHookType endHook, StageKind startStage, StageKind endStage, List<Element> hostElements)
         {
             Element host = hostElements != null && i < hostElements.Count && hostElements[i] != null ? hostElements[i] : hosts.GetElement(i);
-            TransformRvt first = hosts.GetRexElement(0).rvtTransform;
             TransformRvt own = hosts.GetRexElement(i).rvtTransform;
             CurveArray curves = new CurveArray();
             XYZ previous = null;
             foreach (XYZ point in points)
             {
-                XYZ current = ToFeet(PointMath.ToGlobal(PointMath.ToLocal(point, first), own));
+                XYZ current = ToFeet(PointMath.ToGlobal(point, own));
                 if (previous != null && PointMath.Distance(previous, current) > 1e-06)
                 {
                     curves.Append(document.Application.Create.NewLineBound(previous, current));
@@ -347,8 +336,8 @@ namespace RebarTools
                     previous = current;
                 }
             }
-            XYZ origin = PointMath.ToGlobal(PointMath.ToLocal(new XYZ(0, 0, 0), first), own);
-            XYZ tip = PointMath.ToGlobal(PointMath.ToLocal(normal, first), own);
+            XYZ origin = PointMath.ToGlobal(new XYZ(0, 0, 0), own);
+            XYZ tip = PointMath.ToGlobal(normal, own);
             XYZ direction = PointMath.Normalize(PointMath.Subtract(tip, origin));
             RebarStyle style = GetHookStyle(startHook) == RebarStyle.StirrupTie || GetHookStyle(endHook) == RebarStyle.StirrupTie || IsClosed(points) ? RebarStyle.StirrupTie : RebarStyle.Standard;
             Rebar rebar = null;

@@ -344,6 +344,9 @@ namespace Autodesk.Revit
                 p.Category = doc.Settings.Categories.get_Item(BuiltInCategory.OST_StructuralFoundation);
                 p.Location = new LocationPoint(top);
                 p.Shape = Shape.Member(bottom, length, Deg(x, "angle"), b, b, d);
+                // A pile is a structural foundation: its analytical model is a location (its top point).
+                p.Shape.Analytic = AnalyticalKind.Location;
+                p.Shape.AnalyticalPoint = top;
                 Level lv = LevelOf(x, top.Z);
                 LevelParams(p, lv, top.Z, BuiltInParameter.INSTANCE_REFERENCE_LEVEL_PARAM, BuiltInParameter.INSTANCE_ELEVATION_PARAM);
                 if (cap != null)

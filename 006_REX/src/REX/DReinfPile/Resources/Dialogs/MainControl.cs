@@ -79,9 +79,9 @@ namespace REX.DReinfPile.Resources.Dialogs
             return item;
         }
 
-        private static ToolStripButton Button(string name, string text, EventHandler click)
+        private static ToolStripButton Button(string name, string text, EventHandler click, Image image)
         {
-            ToolStripButton button = new ToolStripButton(text);
+            ToolStripButton button = new ToolStripButton(text, image);
             button.Name = name;
             button.Click += click;
             return button;
@@ -102,6 +102,12 @@ namespace REX.DReinfPile.Resources.Dialogs
             large.ImageSize = new Size(32, 32);
             ImageList small = new ImageList(components);
             small.Tag = REXUI.NameListImageListSmall;
+            // One image per page, in the order of the pages' image indices (L1 to L5), then the zones.
+            foreach (Image image in new Image[] { Properties.Resources.ListGeomBitmap(), Properties.Resources.ListBarsBitmap(), Properties.Resources.ListStirrsBitmap(), Properties.Resources.ListAddBitmap(), Properties.Resources.ListUserReinforcementBitmap(), Properties.Resources.ListZoneBitmap() })
+            {
+                large.Images.Add(image);
+                small.Images.Add(image);
+            }
 
             MenuStrip menu = new MenuStrip();
             menu.Name = REXUI.NameMenu;
@@ -136,10 +142,8 @@ namespace REX.DReinfPile.Resources.Dialogs
             ToolStrip toolBar = new ToolStrip();
             toolBar.Name = REXUI.NameToolBar;
             toolBar.Items.AddRange(new ToolStripItem[] {
-                Button("ToolStripButtonOpen", "Open", Open_Click),
-                Button("ToolStripButtonSave", "Save", Save_Click),
-                Separator("ToolStripSeparatorAC"),
-                Button("ToolStripButtonCalc", "Calculate", Calculate_Click) });
+                Button("ToolStripButtonOpen", "Open", Open_Click, Properties.Resources.ToolbarOpenBitmap()),
+                Button("ToolStripButtonSave", "Save", Save_Click, Properties.Resources.ToolbarSaveBitmap()) });
 
             ToolStrip toolBarInner = new ToolStrip();
             toolBarInner.Name = REXUI.NameToolBarInner;
