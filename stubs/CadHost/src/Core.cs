@@ -1,5 +1,6 @@
-// Stand-in for the CAD host API (not the real program): namespace Autodesk.Revit (application, document,
-// elements, ids, sets, parameters, the external command contract).
+// Stand-in for the CAD host API (not the real program): namespace HostApi (application, document,
+// elements, ids, sets, parameters, the external command contract). In these comments HostApi stands for the
+// CAD host's namespace root as the parts' using lines spell it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -31,7 +32,7 @@ namespace Autodesk.Revit
         public ApplicationOptions Options { get { return options; } }
         public string VersionBuild { get { return "20090612_1530"; } }
 
-        /// <summary>Opens the shared-parameter file named in Options (created empty when missing); null without a name.</summary>
+        /// <summary>Reads the shared-parameter file named in Options (empty when the file is missing); null without a name.</summary>
         public DefinitionFile OpenSharedParameterFile()
         {
             if (string.IsNullOrEmpty(options.SharedParametersFilename)) return null;
@@ -98,6 +99,8 @@ namespace Autodesk.Revit
             return true;
         }
         internal void Erase(Element element) { items.RemoveAll(e => e.Id == element.Id); }
+        /// <summary>Empties the set (the start replaces the model file's selection with its own).</summary>
+        public void Clear() { items.Clear(); }
         private bool Contains(Element element) { return items.Exists(e => e.Id == element.Id); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
