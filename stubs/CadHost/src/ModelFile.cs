@@ -352,7 +352,7 @@ namespace Autodesk.Revit
                 if (cap != null)
                 {
                     p.SuperComponent = cap;
-                    cap.SubComponents.Insert(p);
+                    cap.SubComponentSet.Insert(p);
                     cap.Symbol.Family.NestedInstances.Add(p);
                 }
                 return p;
