@@ -73,6 +73,67 @@ namespace Rcad.Common
             return diameter * (former / 2 + 1);
         }
 
+        /// <summary>
+        /// Names of the steels of the detailing program's bar-norm database; null when the
+        /// program offers none.
+        /// </summary>
+        public List<string> GetSteelNames()
+        {
+            DrasaRex.IRbcrBarNormDbCtrl db = BarNorm();
+            if (db == null)
+                return null;
+            List<string> names = new List<string>();
+            for (int i = 0; i < db.GetSteelSize(); i++)
+                names.Add(db.GetSteelName(i));
+            return names;
+        }
+
+        /// <summary>
+        /// Names of the bar diameters of a steel; null when the database is not there.
+        /// </summary>
+        public List<string> GetDiameterNames(string steel)
+        {
+            DrasaRex.IRbcrBarNormDbCtrl db = BarNorm();
+            if (db == null)
+                return null;
+            List<string> names = new List<string>();
+            for (int i = 0; i < db.GetDiamSize(steel); i++)
+                names.Add(db.GetDiamName(steel, i));
+            return names;
+        }
+
+        /// <summary>
+        /// The smallest bar diameter of a steel, in work units; 0 when it has none.
+        /// </summary>
+        public double GetSmallestDiameter(string steel)
+        {
+            DrasaRex.IRbcrBarNormDbCtrl db = BarNorm();
+            if (db == null || db.GetDiamSize(steel) == 0)
+                return 0;
+            double smallest = double.MaxValue;
+            for (int i = 0; i < db.GetDiamSize(steel); i++)
+                smallest = Math.Min(smallest, db.GetDiamFromDiamName(db.GetDiamName(steel, i)));
+            return smallest;
+        }
+
+        /// <summary>
+        /// The hook angles (degrees) the bar-norm database gives lengths for.
+        /// </summary>
+        public List<int> GetHookAngles()
+        {
+            return new List<int> { 90, 135, 180 };
+        }
+
+        private DrasaRex.IRbcrBarNormDbCtrl BarNorm()
+        {
+            if (m_sys.RBCRService == null)
+                return null;
+            DrasaRex.IRbcrBarNormDbCtrl db = m_sys.RBCRService.CreateBarNormDbCtrl();
+            if (db != null)
+                db.Reload();
+            return db;
+        }
+
         private int FindBar(string steel, double diameter, EUnit unit)
         {
             for (int i = 0; i < m_bars.Length; i++)
