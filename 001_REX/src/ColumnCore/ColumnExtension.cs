@@ -145,13 +145,13 @@ namespace ColumnCore
             // Page L1 is the geometry page of whichever control OnCreateDialogs built for this
             // host.
             if (isDetailingContext)
-                Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.Layout, "L1", "", Texts.ListType1(), 2L, sectionGeometryControl, null, 0));
+                Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.Layout, "L1", "", Texts.ListType1, 2L, sectionGeometryControl, null, 0));
             else
-                Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.Layout, "L1", "", Texts.ListType1(), 2L, structureGeometryControl, null, 0));
-            Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.Layout, "L2", "", Texts.ListType2(), 2L, stirrupEditorControl, null, 1));
-            Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.Layout, "L3", "", Texts.ListType3(), 2L, barsControl, null, 2));
+                Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.Layout, "L1", "", Texts.ListType1, 2L, structureGeometryControl, null, 0));
+            Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.Layout, "L2", "", Texts.ListType2, 2L, stirrupEditorControl, null, 1));
+            Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.Layout, "L3", "", Texts.ListType3, 2L, barsControl, null, 2));
             if (ArbitraryEnabled)
-                Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.Layout, "L4", "", Texts.ListType4(), 2L, arbitraryControl, null, 3));
+                Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.Layout, "L4", "", Texts.ListType4, 2L, arbitraryControl, null, 3));
 
             // Formwork runs show only page L1; pages L2 to L4 are hidden but still present.
             if (isFormworkContext)
@@ -200,7 +200,7 @@ namespace ColumnCore
         public override string OnGetText(string Name)
         {
             if (Name == "REX_ModuleDescription")
-                return Texts.ModuleDescription();
+                return Texts.ModuleDescription;
             return Texts.ResourceManager.GetString(Name);
         }
 
@@ -360,7 +360,7 @@ namespace ColumnCore
             OnActivateLayout(Layout.GetItem(ColumnData.Label), true);
 
             if (isFormworkContext)
-                ThisApplication.GetExtension().GetForm().Text = Texts.NameColumn();
+                ThisApplication.GetExtension().GetForm().Text = Texts.NameColumn;
         }
 
         public override bool Create()
@@ -450,16 +450,16 @@ namespace ColumnCore
             {
                 case EntryStatus.HookError:
                 case EntryStatus.HookTypeError:
-                    message = Texts.ErrorTypeReinfHook();
+                    message = Texts.ErrorTypeReinfHook;
                     return true;
                 case EntryStatus.GeometryError:
-                    message = Texts.ErrorCheckGeom() + entry.Message;
+                    message = Texts.ErrorCheckGeom + entry.Message;
                     return false;
                 case EntryStatus.ShapeError:
-                    message = Texts.ErrorTypeReinfShape();
+                    message = Texts.ErrorTypeReinfShape;
                     return true;
                 case EntryStatus.SpanError:
-                    message = Texts.ErrorElementSpan() + entry.Message;
+                    message = Texts.ErrorElementSpan + entry.Message;
                     return false;
                 default:
                     message = "";
@@ -482,7 +482,7 @@ namespace ColumnCore
                     if (IsBlockingStatus(entry, out message))
                     {
                         this.System.SystemBase.Errors.AddError("MyError", message, null, REXErrorLevel.Error);
-                        MessageBox.Show(ThisApplication.GetExtension().GetWindowForParent(), message, Texts.ModuleDescription(), MessageBoxButtons.OK);
+                        MessageBox.Show(ThisApplication.GetExtension().GetWindowForParent(), message, Texts.ModuleDescription, MessageBoxButtons.OK);
                         // The message box has already shown the blocking error, so the errors
                         // dialog is turned off.
                         ExtensionContext.Control.ShowErrorsDialog = false;
@@ -506,7 +506,7 @@ namespace ColumnCore
                 this.System.SystemBase.Errors.AddError("MyError", message, null, level);
                 if (level == REXErrorLevel.Error)
                 {
-                    MessageBox.Show(ThisApplication.GetExtension().GetWindowForParent(), message, Texts.ModuleDescription(), MessageBoxButtons.OK);
+                    MessageBox.Show(ThisApplication.GetExtension().GetWindowForParent(), message, Texts.ModuleDescription, MessageBoxButtons.OK);
                     ExtensionContext.Control.ShowErrorsDialog = false;
                     return;
                 }
@@ -527,7 +527,7 @@ namespace ColumnCore
                 // Defaults are marked as not applied before the user is asked, whatever the
                 // answer.
                 ColumnData.DefaultsApplied = false;
-                if (MessageBox.Show(ThisApplication.GetExtension().GetWindowForParent(), message, Texts.ModuleDescription(), MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+                if (MessageBox.Show(ThisApplication.GetExtension().GetWindowForParent(), message, Texts.ModuleDescription, MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 {
                     // On cancel the rejection is logged at Info level and the errors dialog is
                     // hidden; with NoUI newer data is always accepted.

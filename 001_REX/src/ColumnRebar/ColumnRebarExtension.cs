@@ -19,6 +19,12 @@ using REX.API;
 using RebarColumn;
 using RevitTemplates;
 using ColumnCore;
+using BarCountItems;
+using BarLayers;
+using BarPlacements;
+using ColumnEntries;
+using ElementFilters;
+using RebarColumn2;
 
 namespace ColumnRebar
 {
@@ -190,7 +196,7 @@ namespace ColumnRebar
 					if (input_type.Contains(ThisApplication.Context2.Extension.Name) == true)
 					{
 						// Inicjalizacja danych z wykorzystaniem modelu
-						if (ex.Revit.Parameters.LoadFromHost(revEl) == true && ex.Data().Status == REXExtensionData.OperationStatus.OperationStatusDataLoaded)
+						if (ex.Revit.Parameters.LoadFromHost(revEl) == true && ex.ColumnData.Status == REXExtensionData.OperationStatus.OperationStatusOK)
 						{
 							LoadElementData(revEl, ex);
 						}
@@ -198,10 +204,10 @@ namespace ColumnRebar
 
 					// Reset to the first data set before the template is loaded, so its data lands
 					// at index 0.
-					ex.Data().CurrentIndex = 0;
+					ex.ColumnData.LoadCount = 0;
 
 					// Inicjalizacja danych z wykorzystaniem szablonu
-					if ((ex.System.LoadFromFile(templatePath) != false && ex.Data().Status != REXExtensionData.OperationStatus.OperationStatusNewExtension && ex.Data().Status != REXExtensionData.OperationStatus.OperationStatusErrorData) || templatePath == "")
+					if ((ex.System.LoadFromFile(templatePath) != false && ex.ColumnData.Status != REXExtensionData.OperationStatus.OperationStatusNewExtension && ex.ColumnData.Status != REXExtensionData.OperationStatus.OperationStatusErrorData) || templatePath == "")
 					{
 						// Tworzenie zbrojenia, zwracanie ostrzeeen
 						DataSetIndex = 0;
@@ -249,7 +255,7 @@ namespace ColumnRebar
 						if (input_type.Contains(ThisApplication.Context2.Extension.Name) == true)
 						{
 							// Inicjalizacja danych z wykorzystaniem modelu
-							if (ex.Revit.Parameters.LoadFromHost(revEl) == true && ex.Data().Status == REXExtensionData.OperationStatus.OperationStatusDataLoaded)
+							if (ex.Revit.Parameters.LoadFromHost(revEl) == true && ex.ColumnData.Status == REXExtensionData.OperationStatus.OperationStatusOK)
 							{
 								LoadElementData(revEl, ex);
 							}
@@ -257,11 +263,11 @@ namespace ColumnRebar
 
 						// Reset after each element, so every host and the template that follows
 						// load into the first data set.
-						ex.Data().CurrentIndex = 0;
+						ex.ColumnData.LoadCount = 0;
 					}
 
 					// Inicjalizacja danych z wykorzystaniem szablonu
-					if ((ex.System.LoadFromFile(templatePath) != false && ex.Data().Status != REXExtensionData.OperationStatus.OperationStatusNewExtension && ex.Data().Status != REXExtensionData.OperationStatus.OperationStatusErrorData) || templatePath == "")
+					if ((ex.System.LoadFromFile(templatePath) != false && ex.ColumnData.Status != REXExtensionData.OperationStatus.OperationStatusNewExtension && ex.ColumnData.Status != REXExtensionData.OperationStatus.OperationStatusErrorData) || templatePath == "")
 					{
 						// Tworzenie zbrojenia, zwracanie ostrzeenie
 						DataSetIndex = 0;
@@ -294,13 +300,13 @@ namespace ColumnRebar
 		{
 			ColumnExtension ex = ThisExtension as ColumnExtension;
 
-			ex.Data().CurrentIndex = 0;
+			ex.ColumnData.LoadCount = 0;
 
 			// Inicjalizacja danych z wykorzystaniem szablonu
-			if (ex.System.LoadFromFile(templatePath) != false && ex.Data().Status == REXExtensionData.OperationStatus.OperationStatusDataLoaded)
+			if (ex.System.LoadFromFile(templatePath) != false && ex.ColumnData.Status == REXExtensionData.OperationStatus.OperationStatusOK)
 			{
 				// Czy jest dana geometrii
-				if (!(ex.Data().GeometryData == (data as REX.DReinfColumn.DataGeometry)))
+				if (!(ex.ColumnData.Section == (data as REX.DReinfColumn.DataGeometry)))
 				{
 					return false;
 				}
@@ -325,9 +331,9 @@ namespace ColumnRebar
 
 			// With no selection nothing is initialised and no failure is flagged. If elements are
 			// selected but none is accepted, creation is marked as failed.
-			if (ex.SelectedElements().Count != 0)
+			if (ex.SelectedElements.Count != 0)
 			{
-				LoadSelection(ex.SelectedElements());
+				LoadSelection(ex.SelectedElements);
 
 				if (hostManager.Count() != 0)
 				{
@@ -335,97 +341,97 @@ namespace ColumnRebar
 					OnSetDialogs();
 
 					// Pobranie z modelu danych geometrii - sekcja
-					ex.Geometry().Width = ex.Data().GeometryData.Width;
+					ex.ColumnGeometry.Width = ex.ColumnData.Section.Width;
 					// Depth in the data model corresponds to Height in the dialog geometry.
-					ex.Geometry().Height = ex.Data().GeometryData.Depth;
-					ex.Geometry().Radius = ex.Data().GeometryData.Radius;
-					ex.Geometry().Dim_h1 = ex.Data().GeometryData.UpperHeight;
-					ex.Geometry().Dim_l1 = ex.Data().GeometryData.LeftLength;
-					ex.Geometry().Dim_l2 = ex.Data().GeometryData.RightLength;
+					ex.ColumnGeometry.Height = ex.ColumnData.Section.Depth;
+					ex.ColumnGeometry.Radius = ex.ColumnData.Section.Radius;
+					ex.ColumnGeometry.Dim_h1 = ex.ColumnData.Section.UpperHeight;
+					ex.ColumnGeometry.Dim_l1 = ex.ColumnData.Section.LeftLength;
+					ex.ColumnGeometry.Dim_l2 = ex.ColumnData.Section.RightLength;
 
-					ex.Geometry().HeightBeam = ex.Data().GeometryData.H_beam;
-					ex.Geometry().HeightSlab = ex.Data().GeometryData.H_slab;
+					ex.ColumnGeometry.HeightBeam = ex.ColumnData.Section.H_beam;
+					ex.ColumnGeometry.HeightSlab = ex.ColumnData.Section.H_slab;
 
 					// Pobranie z modelu danych zbrojenia - słup
-					ex.Column().NumberBarWidth = (int)ex.Data().ColumnData.NumberBarWidth;
-					ex.Column().NumberBarHeight = (int)ex.Data().ColumnData.NumberBarHeight;
-					ex.Column().NumberBarCirc = (int)ex.Data().ColumnData.NumberBarCirc;
-					ex.Column().LengthDowel = ex.Data().ColumnData.LengthDowel;
-					ex.Column().DowelDim1 = ex.Data().ColumnData.DowelDim1;
-					ex.Column().DowelDim2 = ex.Data().ColumnData.DowelDim2;
-					ex.Column().DowelDim3 = ex.Data().ColumnData.DowelDim3;
+					ex.ColumnBars.NumberBarWidth = (int)ex.ColumnData.Parameters.MinMainDiameter;
+					ex.ColumnBars.NumberBarHeight = (int)ex.ColumnData.Parameters.MinLinkDiameter;
+					ex.ColumnBars.NumberBarCirc = (int)ex.ColumnData.Parameters.MinSpacing;
+					ex.ColumnBars.LengthDowel = ex.ColumnData.Parameters.MinLength;
+					ex.ColumnBars.DowelDim1 = ex.ColumnData.Parameters.TopOffset;
+					ex.ColumnBars.DowelDim2 = ex.ColumnData.Parameters.BarOffset;
+					ex.ColumnBars.DowelDim3 = ex.ColumnData.Parameters.LinkDepth;
 
-					ex.Column().BarDowel = ToRebar(ex.Data().ColumnData.DowelBar, ex.Data().ColumnData.DowelBarPlacement);
-					ex.Column().BarLongitudinal = ToRebar(ex.Data().ColumnData.LongitudinalBar, ex.Data().ColumnData.LongitudinalBarPlacement);
+					ex.ColumnBars.BarDowel = ToRebar(ex.ColumnData.Parameters.SecondarySection, ex.ColumnData.Parameters.SecondaryElement);
+					ex.ColumnBars.BarLongitudinal = ToRebar(ex.ColumnData.Parameters.MainSection, ex.ColumnData.Parameters.MainElement);
 
-					ex.Column().HookDowelBottom = ToHook(ex.Data().ColumnData.HookDowelBottom);
-					ex.Column().HookDowelTop = ToHook(ex.Data().ColumnData.HookDowelTop);
-					ex.Column().HookLongitudinalBottom = ToHook(ex.Data().ColumnData.HookLongitudinalBottom);
-					ex.Column().HookLongitudinalTop = ToHook(ex.Data().ColumnData.HookLongitudinalTop);
+					ex.ColumnBars.HookDowelBottom = ToHook(ex.ColumnData.Parameters.SecondaryBar);
+					ex.ColumnBars.HookDowelTop = ToHook(ex.ColumnData.Parameters.TertiaryBar);
+					ex.ColumnBars.HookLongitudinalBottom = ToHook(ex.ColumnData.Parameters.MainBar);
+					ex.ColumnBars.HookLongitudinalTop = ToHook(ex.ColumnData.Parameters.LinkBar);
 
 					// The numeric codes must match the reverse mapping in OnRun (1 Left, 2 Right,
 					// 3 Double, 4 DoubleImpostWidth). Other codes leave Type unchanged.
-					switch (ex.Data().ColumnData.DowelType)
+					switch (ex.ColumnData.Parameters.ConfigMode)
 					{
 						case 3:
-							ex.Column().Type = DowelType.Double;
+							ex.ColumnBars.Type = DowelType.Double;
 							break;
 						case 1:
-							ex.Column().Type = DowelType.Left;
+							ex.ColumnBars.Type = DowelType.Left;
 							break;
 						case 2:
-							ex.Column().Type = DowelType.Right;
+							ex.ColumnBars.Type = DowelType.Right;
 							break;
 						case 4:
-							ex.Column().Type = DowelType.DoubleImpostWidth;
+							ex.ColumnBars.Type = DowelType.DoubleImpostWidth;
 							break;
 					}
 
 					// Pobranie z modelu danych zbrojenia - strzemiona
 
-					ex.Stirrups().DistanceN = ex.Data().StirrupData.DistanceN;
-					ex.Stirrups().DistanceT = ex.Data().StirrupData.DistanceT;
-					ex.Stirrups().LapSplice = ex.Data().StirrupData.LapSplice;
-					ex.Stirrups().LengthT = ex.Data().StirrupData.LengthT;
+					ex.ColumnStirrup.DistanceN = ex.ColumnData.Layout.LinkSpacing;
+					ex.ColumnStirrup.DistanceT = ex.ColumnData.Layout.LinkGap;
+					ex.ColumnStirrup.LapSplice = ex.ColumnData.Layout.EdgeOffset;
+					ex.ColumnStirrup.LengthT = ex.ColumnData.Layout.Offset;
 
-					ex.Stirrups().Bar = ToRebar(ex.Data().StirrupData.Bar, ex.Data().StirrupData.BarPlacement);
-					ex.Stirrups().Hook = ToHook(ex.Data().StirrupData.Hook());
-					ex.Stirrups().Hook2 = ToHook(ex.Data().StirrupData.Hook2());
-					ex.Stirrups().Cover = ToCover(ex.Data().StirrupData.Cover);
-					ex.Stirrups().StirDistrToBeam = ex.Data().StirrupData.StirDistrToBeam;
+					ex.ColumnStirrup.Bar = ToRebar(ex.ColumnData.Layout.SectionItem, ex.ColumnData.Layout.SelectedElement);
+					ex.ColumnStirrup.Hook = ToHook(ex.ColumnData.Layout.ActivePrimaryBar());
+					ex.ColumnStirrup.Hook2 = ToHook(ex.ColumnData.Layout.ActiveSecondaryBar());
+					ex.ColumnStirrup.Cover = ToCover(ex.ColumnData.Layout.Reference);
+					ex.ColumnStirrup.StirDistrToBeam = ex.ColumnData.Layout.ShowLabels;
 
-					ex.Stirrups().Spiral = ex.Data().StirrupData.Spiral;
+					ex.ColumnStirrup.Spiral = ex.ColumnData.Layout.IsRotated;
 
 
 					// Shape codes 1 to 4 mirror OnRun. Note that 3 is 135_90 and 4 is 90_135.
-					switch (ex.Data().StirrupData.ShapeType)
+					switch (ex.ColumnData.Layout.PositionMode)
 					{
 						case 1:
-							ex.Stirrups().TypeShape = StirrupShape.RightAngle135;
+							ex.ColumnStirrup.TypeShape = StirrupShape.RightAngle135;
 							break;
 						case 2:
-							ex.Stirrups().TypeShape = StirrupShape.RightAngle90;
+							ex.ColumnStirrup.TypeShape = StirrupShape.RightAngle90;
 							break;
 						case 4:
-							ex.Stirrups().TypeShape = StirrupShape.RightAngle90_135;
+							ex.ColumnStirrup.TypeShape = StirrupShape.RightAngle90_135;
 							break;
 						case 3:
-							ex.Stirrups().TypeShape = StirrupShape.RightAngle135_90;
+							ex.ColumnStirrup.TypeShape = StirrupShape.RightAngle135_90;
 							break;
 					}
 
 					// Distance codes 1 Equal, 2 LeftDependent and 3 RightDependent mirror OnRun.
 					// Unknown codes keep the current value.
-					switch (ex.Data().StirrupData.DistanceType)
+					switch (ex.ColumnData.Layout.AnchorMode)
 					{
 						case 3:
-							ex.Stirrups().TypeDistance = DistributionType.RightDependent;
+							ex.ColumnStirrup.TypeDistance = DistributionType.RightDependent;
 							break;
 						case 2:
-							ex.Stirrups().TypeDistance = DistributionType.LeftDependent;
+							ex.ColumnStirrup.TypeDistance = DistributionType.LeftDependent;
 							break;
 						case 1:
-							ex.Stirrups().TypeDistance = DistributionType.Equal;
+							ex.ColumnStirrup.TypeDistance = DistributionType.Equal;
 							break;
 					}
 
@@ -444,101 +450,101 @@ namespace ColumnRebar
 			ColumnExtension ex = ThisExtension as ColumnExtension;
 
 			// Przekazanie wartoci ogólnych
-			ex.Data().ColumnData.NumberBarWidth = ex.Column().NumberBarWidth;
-			ex.Data().ColumnData.NumberBarHeight = ex.Column().NumberBarHeight;
-			ex.Data().ColumnData.NumberBarCirc = ex.Column().NumberBarCirc;
-			ex.Data().ColumnData.LengthDowel = ex.Column().LengthDowel;
-			ex.Data().ColumnData.DowelDim1 = ex.Column().DowelDim1;
-			ex.Data().ColumnData.DowelDim2 = ex.Column().DowelDim2;
-			ex.Data().ColumnData.DowelDim3 = ex.Column().DowelDim3;
+			ex.ColumnData.Parameters.MinMainDiameter = ex.ColumnBars.NumberBarWidth;
+			ex.ColumnData.Parameters.MinLinkDiameter = ex.ColumnBars.NumberBarHeight;
+			ex.ColumnData.Parameters.MinSpacing = ex.ColumnBars.NumberBarCirc;
+			ex.ColumnData.Parameters.MinLength = ex.ColumnBars.LengthDowel;
+			ex.ColumnData.Parameters.TopOffset = ex.ColumnBars.DowelDim1;
+			ex.ColumnData.Parameters.BarOffset = ex.ColumnBars.DowelDim2;
+			ex.ColumnData.Parameters.LinkDepth = ex.ColumnBars.DowelDim3;
 
-			switch (ex.Column().Type)
+			switch (ex.ColumnBars.Type)
 			{
 				case DowelType.Double:
-					ex.Data().ColumnData.DowelType = 3;
+					ex.ColumnData.Parameters.ConfigMode = 3;
 					break;
 				case DowelType.Left:
-					ex.Data().ColumnData.DowelType = 1;
+					ex.ColumnData.Parameters.ConfigMode = 1;
 					break;
 				case DowelType.Right:
-					ex.Data().ColumnData.DowelType = 2;
+					ex.ColumnData.Parameters.ConfigMode = 2;
 					break;
 				case DowelType.DoubleImpostWidth:
-					ex.Data().ColumnData.DowelType = 4;
+					ex.ColumnData.Parameters.ConfigMode = 4;
 					break;
 			}
 
 			
 
-			ex.Data().StirrupData.DistanceN = ex.Stirrups().DistanceN;
-			ex.Data().StirrupData.DistanceT = ex.Stirrups().DistanceT;
-			ex.Data().StirrupData.LapSplice = ex.Stirrups().LapSplice;
-			ex.Data().StirrupData.LengthT = ex.Stirrups().LengthT;
-			ex.Data().StirrupData.StirDistrToBeam = ex.Stirrups().StirDistrToBeam;
+			ex.ColumnData.Layout.LinkSpacing = ex.ColumnStirrup.DistanceN;
+			ex.ColumnData.Layout.LinkGap = ex.ColumnStirrup.DistanceT;
+			ex.ColumnData.Layout.EdgeOffset = ex.ColumnStirrup.LapSplice;
+			ex.ColumnData.Layout.Offset = ex.ColumnStirrup.LengthT;
+			ex.ColumnData.Layout.ShowLabels = ex.ColumnStirrup.StirDistrToBeam;
 
-			ex.Data().StirrupData.Spiral = ex.Stirrups().Spiral;
+			ex.ColumnData.Layout.IsRotated = ex.ColumnStirrup.Spiral;
 
-			switch (ex.Stirrups().TypeShape)
+			switch (ex.ColumnStirrup.TypeShape)
 			{
 				case StirrupShape.RightAngle135:
-					ex.Data().StirrupData.ShapeType = 1;
+					ex.ColumnData.Layout.PositionMode = 1;
 					break;
 				case StirrupShape.RightAngle90:
-					ex.Data().StirrupData.ShapeType = 2;
+					ex.ColumnData.Layout.PositionMode = 2;
 					break;
 				case StirrupShape.RightAngle90_135:
-					ex.Data().StirrupData.ShapeType = 4;
+					ex.ColumnData.Layout.PositionMode = 4;
 					break;
 				case StirrupShape.RightAngle135_90:
-					ex.Data().StirrupData.ShapeType = 3;
+					ex.ColumnData.Layout.PositionMode = 3;
 					break;
 			}
 
-			switch (ex.Stirrups().TypeDistance)
+			switch (ex.ColumnStirrup.TypeDistance)
 			{
 				case DistributionType.RightDependent:
-					ex.Data().StirrupData.DistanceType = 3;
+					ex.ColumnData.Layout.AnchorMode = 3;
 					break;
 				case DistributionType.LeftDependent:
-					ex.Data().StirrupData.DistanceType = 2;
+					ex.ColumnData.Layout.AnchorMode = 2;
 					break;
 				case DistributionType.Equal:
-					ex.Data().StirrupData.DistanceType = 1;
+					ex.ColumnData.Layout.AnchorMode = 1;
 					break;
 			}
 
 			// Głowne zbrojenie podłużne słupa
-			SetBarNames(ex.Column().BarLongitudinal, ref ex.Data().ColumnData.LongitudinalBarName, ref ex.Data().ColumnData.LongitudinalBarMaterial);
+			SetBarNames(ex.ColumnBars.BarLongitudinal, ref ex.ColumnData.Parameters.MainSectionName, ref ex.ColumnData.Parameters.MainElementName);
 
 			// Główne zbrojenie szpilek
-			SetBarNames(ex.Column().BarDowel, ref ex.Data().ColumnData.DowelBarName, ref ex.Data().ColumnData.DowelBarMaterial);
+			SetBarNames(ex.ColumnBars.BarDowel, ref ex.ColumnData.Parameters.SecondarySectionName, ref ex.ColumnData.Parameters.SecondaryElementName);
 
 			// Zbrojenie podłużne strzemion
-			SetBarNames(ex.Stirrups().Bar, ref ex.Data().StirrupData.BarName, ref ex.Data().StirrupData.BarMaterial);
+			SetBarNames(ex.ColumnStirrup.Bar, ref ex.ColumnData.Layout.SectionName, ref ex.ColumnData.Layout.ElementName);
 
-			SetHookName(ex.Column().HookDowelBottom, ref ex.Data().ColumnData.HookDowelBottomName);
-			SetHookName(ex.Column().HookDowelTop, ref ex.Data().ColumnData.HookDowelTopName);
-			SetHookName(ex.Column().HookLongitudinalBottom, ref ex.Data().ColumnData.HookLongitudinalBottomName);
-			SetHookName(ex.Column().HookLongitudinalTop, ref ex.Data().ColumnData.HookLongitudinalTopName);
+			SetHookName(ex.ColumnBars.HookDowelBottom, ref ex.ColumnData.Parameters.LinkName);
+			SetHookName(ex.ColumnBars.HookDowelTop, ref ex.ColumnData.Parameters.QuaternaryGroup);
+			SetHookName(ex.ColumnBars.HookLongitudinalBottom, ref ex.ColumnData.Parameters.MainBarGroup);
+			SetHookName(ex.ColumnBars.HookLongitudinalTop, ref ex.ColumnData.Parameters.TertiaryGroup);
 
 			// Only the 135/90 shape stores both hooks as ordinary hook names. The other shapes
 			// store closed stirrup hooks, which are accepted only at angles from pi/2 to pi.
-			if (ex.Stirrups().TypeShape == StirrupShape.RightAngle135_90)
+			if (ex.ColumnStirrup.TypeShape == StirrupShape.RightAngle135_90)
 			{
-				SetHookName(ex.Stirrups().Hook, ref ex.Data().StirrupData.HookName);
-				SetHookName(ex.Stirrups().Hook2, ref ex.Data().StirrupData.Hook2Name);
+				SetHookName(ex.ColumnStirrup.Hook, ref ex.ColumnData.Layout.SecondaryName);
+				SetHookName(ex.ColumnStirrup.Hook2, ref ex.ColumnData.Layout.BottomName);
 			}
 			else
 			{
-				SetStirrupHookName(ex.Stirrups().Hook, ref ex.Data().StirrupData.ClosedHookName);
-				SetStirrupHookName(ex.Stirrups().Hook2, ref ex.Data().StirrupData.ClosedHook2Name);
+				SetStirrupHookName(ex.ColumnStirrup.Hook, ref ex.ColumnData.Layout.PrimaryName);
+				SetStirrupHookName(ex.ColumnStirrup.Hook2, ref ex.ColumnData.Layout.TopName);
 			}
 
-			SetCover(ex.Stirrups().Cover, ref ex.Data().StirrupData.Cover, ref ex.Data().StirrupData.CoverDistance, ref ex.Data().StirrupData.CoverName, ref ex.Data().StirrupData.CoverIndex);
+			SetCover(ex.ColumnStirrup.Cover, ref ex.ColumnData.Layout.Reference, ref ex.ColumnData.Layout.ClearDistance, ref ex.ColumnData.Layout.ReferenceName, ref ex.ColumnData.Layout.ReferenceIndex);
 
 			// Robot settings are taken from the linked model when one exists, otherwise loaded
 			// locally. This must run before the data is committed below.
-			if (ex.Data().IsLinkedToRobot())
+			if (ex.ColumnData.HasExtendedFlag)
 			{
 				LoadSettingsFromRobot();
 			}
@@ -549,9 +555,9 @@ namespace ColumnRebar
 
 			// The dialog values copied above only take effect after Commit, so this must happen
 			// before base.OnRun creates the bars.
-			ex.Data().CommonData.Commit();
-			ex.Data().ColumnData.Commit();
-			ex.Data().StirrupData.Commit();
+			ex.ColumnData.Geometry.Refresh();
+			ex.ColumnData.Parameters.Refresh();
+			ex.ColumnData.Layout.Refresh();
 
 			// The flag is raised only while base.OnRun creates the rebars.
 			IsReinforcCreating = true;
@@ -678,19 +684,19 @@ namespace ColumnRebar
 					// Validation fails if the provider is unavailable, but the entries are still
 					// collected, so warnings can explain the failure.
 					bool ok = hostManager.Validate(false, filterMode) && ((FeatureGate)reinforcementProvider).IsAvailable();
-					((ColumnExtension)ThisExtension).AddEntries(hostManager.GetEntries());
-					((ColumnExtension)ThisExtension).AddEntries(reinforcementProvider.GetEntries());
+					((ColumnExtension)ThisExtension).ReportEntries(hostManager.GetEntries());
+					((ColumnExtension)ThisExtension).ReportEntries(reinforcementProvider.GetEntries());
 					return ok;
 				}
 				else
 				{
-					((ColumnExtension)ThisExtension).AddMessage(Texts.ErrorElement(), REXErrorLevel.WarningLevel);
+					((ColumnExtension)ThisExtension).ReportError(Texts.ErrorElement, REXErrorLevel.WarningLevel);
 					return false;
 				}
 			}
 			else
 			{
-				((ColumnExtension)ThisExtension).AddMessage(Texts.ErrorSelectType(), REXErrorLevel.WarningLevel);
+				((ColumnExtension)ThisExtension).ReportError(Texts.ErrorSelectType, REXErrorLevel.WarningLevel);
 				return false;
 			}
 		}
@@ -718,9 +724,9 @@ namespace ColumnRebar
 					if (input_type.Contains(ThisApplication.Context2.Extension.Name) == true)
 					{
 						// Inicjalizacja danych z wykorzystaniem modelu
-						if (ex.Revit.Parameters.LoadFromHost(elem) == true || ex.Data().Status != REXExtensionData.OperationStatus.OperationStatusNewExtension)
+						if (ex.Revit.Parameters.LoadFromHost(elem) == true || ex.ColumnData.Status != REXExtensionData.OperationStatus.OperationStatusNewExtension)
 						{
-							REXExtensionData.OperationStatus OperationStatus = ex.Data().Status;
+							REXExtensionData.OperationStatus OperationStatus = ex.ColumnData.Status;
 						}
 
 					}
@@ -745,7 +751,7 @@ namespace ColumnRebar
 			for (int i = 0; i < legoModels.Count; i++)
 			{
 				string mess = "";
-				bool break_ = ex.GetEntryWarning(legoModels[i], out mess);
+				bool break_ = ex.IsBlockingStatus(legoModels[i], out mess);
 				messages.Add(mess);
 
 				if (break_ == true)
@@ -757,7 +763,7 @@ namespace ColumnRebar
 			for (int i = 0; i < chosenModels.Count; i++)
 			{
 				string mess = "";
-				bool break_ = ex.GetEntryWarning(chosenModels[i], out mess);
+				bool break_ = ex.IsBlockingStatus(chosenModels[i], out mess);
 				messages.Add(mess);
 
 				if (break_ == true)
@@ -884,14 +890,14 @@ namespace ColumnRebar
 		{
 			if (cover != null)
 			{
-				CoverData found = (ThisExtension as ColumnExtension).Data().FindCover(cover.Name, -1);
+				CoverData found = (ThisExtension as ColumnExtension).ColumnData.GetReferenceElement(cover.Name, -1);
 
 				if (null != found)
 				{
 					coverData = found;
 					distance = found.Distance;
 					coverName = found.GetName();
-					coverIndex = (ThisExtension as ColumnExtension).Data().FindCoverIndex(found.GetName());
+					coverIndex = (ThisExtension as ColumnExtension).ColumnData.FindElementIndex(found.GetName());
 				}
 				else
 				{
@@ -930,7 +936,7 @@ namespace ColumnRebar
 
 					// A material carrying the placeholder "no material" name is treated as having
 					// no steel, so the rebar gets a null MaterialBar.
-					if (materialData.GetName() == Texts.FormTypeMaterialNull())
+					if (materialData.GetName() == Texts.FormTypeMaterialNull)
 					{
 						steel = null;
 					}

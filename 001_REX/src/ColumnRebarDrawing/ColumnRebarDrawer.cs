@@ -14,6 +14,9 @@ using FormworkBoundaries;
 using NumericBuffers;
 using PlacementModels;
 using SectionModels;
+using BarFactories;
+using DrawingServices;
+using ReinforcementResults;
 
 namespace ColumnRebarDrawing
 {
@@ -106,8 +109,8 @@ namespace ColumnRebarDrawing
             // The preferences are switched to millimetres for all drawing. The caller's unit is
             // kept only for converting input values.
             system.Pref.Unit.User = drawingUnit;
-            system.Database.DynamicInfo().Application = _unit;
-            system.Database.DynamicInfo().Material = _massunit;
+            system.Database.GetStore().Unit = _unit;
+            system.Database.GetStore().MassUnit = _massunit;
 
             InitProgress(ext.ThisExtension.System.SystemBase.Tools.Prograss);
         }
@@ -136,33 +139,33 @@ namespace ColumnRebarDrawing
             {
                 // Step numbers map to progress texts. Numbers outside 1–14 report nothing.
                 if (a == 1)
-                    progress.Step(RCADTXT.ProgressSection());
+                    progress.Step(RCADTXT.STEPFormwork);
                 else if (a == 2)
-                    progress.Step(RCADTXT.ProgressStirrups());
+                    progress.Step(RCADTXT.STEPStirrups);
                 else if (a == 3)
-                    progress.Step(RCADTXT.ProgressStirrupDistribution());
+                    progress.Step(RCADTXT.STEPDistributionStirrups);
                 else if (a == 4)
-                    progress.Step(RCADTXT.ProgressTopBars());
+                    progress.Step(RCADTXT.STEPBarMain);
                 else if (a == 5)
-                    progress.Step(RCADTXT.ProgressBottomBars());
+                    progress.Step(RCADTXT.STEPBarDowels);
                 else if (a == 6)
-                    progress.Step(RCADTXT.ProgressBarDistribution());
+                    progress.Step(RCADTXT.STEPDistributionMain);
                 else if (a == 7)
-                    progress.Step(RCADTXT.ProgressDimensions());
+                    progress.Step(RCADTXT.STEPDimensions);
                 else if (a == 8)
-                    progress.Step(RCADTXT.ProgressSectionDescription());
+                    progress.Step(RCADTXT.STEPInitDescriptionManager);
                 else if (a == 9)
-                    progress.Step(RCADTXT.ProgressViewDescription());
+                    progress.Step(RCADTXT.STEPDescriptions);
                 else if (a == 10)
-                    progress.Step(RCADTXT.ProgressTable());
+                    progress.Step(RCADTXT.STEPTable);
                 else if (a == 11)
-                    progress.Step(RCADTXT.ProgressMoveView());
+                    progress.Step(RCADTXT.STEPOnScreenPosition);
                 else if (a == 12)
-                    progress.Step(RCADTXT.ProgressFinish());
+                    progress.Step(RCADTXT.STEPArrange);
                 else if (a == 13)
-                    progress.Step(RCADTXT.ProgressPulledBars());
+                    progress.Step(RCADTXT.STEPPulledBars);
                 else if (a == 14)
-                    progress.Step(RCADTXT.ProgressElement());
+                    progress.Step(RCADTXT.STEPElement);
             }
             catch
             {
@@ -181,7 +184,7 @@ namespace ColumnRebarDrawing
             {
                 // Bar parameters are registered before any bar is created, and only outside the
                 // element product.
-                system.Database.DynamicInfo().SetReinforcementBar(barParams);
+                system.Database.GetStore().SetBarList(barParams);
             }
 
             // The multiplier is never below 1, so an element quantity of zero or less still
@@ -232,11 +235,11 @@ namespace ColumnRebarDrawing
 
                 ReportStep(4);
                 // Longitudinal bars in top
-                CreateBars(reinforcement.Bars, out bars, out barIndex);
+                CreateBars(reinforcement.BarShapes, out bars, out barIndex);
 
                 ReportStep(5);
                 // Longitudinal bars in bottom
-                CreateBars(reinforcement.Dowels, out dowels, out dowelIndex);
+                CreateBars(reinforcement.LapBarShapes, out dowels, out dowelIndex);
 
                 ReportStep(6);
                 // Distributed bar
@@ -329,12 +332,12 @@ namespace ColumnRebarDrawing
             {
                 if (isElementProduct)
                 {
-                    elementName = system.Tool.TableTool.CreateElementName(elementName);
+                    elementName = system.Tool.engine.MakeUniqueName(elementName);
                     titleName = elementName;
                 }
                 else if (isPositionProduct)
                 {
-                    elementName = system.Tool.TableTool.CreatePositionName(position, "C");
+                    elementName = system.Tool.engine.MakeUniqueNameWithSuffix(position, "C");
                     titleName = elementName;
                 }
             }
@@ -391,11 +394,11 @@ namespace ColumnRebarDrawing
         {
             // Section
             section = CreateSection();
-            section.Draw();
+            section.DrawEntity();
 
             // Object
             view = CreateView();
-            view.Draw();
+            view.DrawEntities();
         }
 
         private RCADAcadEntity CreateSection()
@@ -546,7 +549,7 @@ namespace ColumnRebarDrawing
             param.Add("LABEL", label);
 
             RCADSymbolAxis axis = system.Rcad.Axis(param, layer);
-            axis.Draw();
+            axis.DrawEntity();
         }
 
 
@@ -557,7 +560,7 @@ namespace ColumnRebarDrawing
             RCADPointArray points = new RCADPointArray();
 
             // Front view axis
-            RCADBoundary viewBound = system.Tool.Boundary(system.Trash.GetLayerObjects("VIEW"));
+            RCADBoundary viewBound = system.Tool.Boundary(system.Trash.GetIdArrayOfArea("VIEW"));
 
             RCADPoint point = new RCADPoint(view.GetBoundary().Min);
             point.AddVal(0.5 * view.GetWidth(),
@@ -575,7 +578,7 @@ namespace ColumnRebarDrawing
             // Section axis
             points = new RCADPointArray();
             RCADBoundary sectionBound = system.Tool.Boundary(
-                system.Trash.GetLayerObjects("SECTION"));
+                system.Trash.GetIdArrayOfArea("SECTION"));
 
             point = new RCADPoint(section.GetBoundary().Min);
             point.AddVal(0.5 * (section.GetWidth()),
@@ -638,10 +641,10 @@ namespace ColumnRebarDrawing
                 tableData[0].LevelBottom -
                 tableData[0].LevelBottomOffset;
 
-            RCADBoundary viewBound = system.Tool.Boundary(system.Trash.GetLayerObjects("VIEW"));
+            RCADBoundary viewBound = system.Tool.Boundary(system.Trash.GetIdArrayOfArea("VIEW"));
 
             RCADSymbolLevel level = system.Rcad.Level(param, "VIEW");
-            long levelId = level.Draw();
+            long levelId = level.DrawEntity();
 
             // If the level symbol reaches into the view, it is shifted left so its right edge
             // stays one screen offset clear of the view's left edge.
@@ -669,7 +672,7 @@ namespace ColumnRebarDrawing
             param.Add("PULLSIDE", ESide.LEFT);
             param.Add("DISTANCE", distance);
 
-            RCADBoundary border = system.Tool.Boundary(system.Trash.GetLayerObjects("VIEW"));
+            RCADBoundary border = system.Tool.Boundary(system.Trash.GetIdArrayOfArea("VIEW"));
             param.Add("BORDER", border);
             param.Add("HAVENUMBER", true);
             param.Add("BARCOUNT", barDistribution.Points.Count);
@@ -677,7 +680,7 @@ namespace ColumnRebarDrawing
             // Advanced reinforcement preview
             RCADRnfPullBar pullBar = system.Rcad.PullBar(param,
                 "VIEW");
-            pullBar.Draw();
+            pullBar.DrawEntity();
             border = pullBar.GetBoundary();
 
 
@@ -697,7 +700,7 @@ namespace ColumnRebarDrawing
 
                 // Advanced reinforcement preview
                 pullBar = system.Rcad.PullBar(param, "VIEW");
-                pullBar.Draw();
+                pullBar.DrawEntity();
 
                 border = pullBar.GetBoundary();
             }
@@ -707,7 +710,7 @@ namespace ColumnRebarDrawing
         {
             SortedList param = new SortedList();
             RCADBoundary border =
-                system.Tool.Boundary(system.Trash.GetLayerObjects("SECTION"));
+                system.Tool.Boundary(system.Trash.GetIdArrayOfArea("SECTION"));
 
             RCADRnfPullBar[] pullBars =
                 new RCADRnfPullBar[stirrups.Length];
@@ -763,7 +766,7 @@ namespace ColumnRebarDrawing
                 }
 
                 pullBars[i] = system.Rcad.PullBar(param, "SECTION");
-                pullBars[i].Draw();
+                pullBars[i].DrawEntity();
             }
 
             if (pullBars.Length > 1)
@@ -794,20 +797,20 @@ namespace ColumnRebarDrawing
             for (int i = 0; i < stirrups.Length; i++)
             {
                 SortedList param = new SortedList();
-                int barType = reinforcement.Stirrups[i].StepCount;
+                int barType = reinforcement.StirrupCurves[i].StepCount;
 
                 // Bar diameters in the bar database are in millimetres, unlike the other input
                 // lengths, which are in user units.
                 double diameter = system.Pref.Convert(barParams[barType].Diameter, EUnit.MM, drawingUnit);
                 param.Add("DIAMETER", diameter);
-                double cover = system.Pref.Convert(reinforcement.Stirrups[i].LearningRate,
+                double cover = system.Pref.Convert(reinforcement.StirrupCurves[i].LearningRate,
                     userUnit, drawingUnit);
                 param.Add("COVER", cover);
                 param.Add("STEEL", barParams[barType].Steel);
                 param.Add("HOOKANGLES",
                     new int[]{
-								 reinforcement.Stirrups[i].ForwardBuffer,
-								 reinforcement.Stirrups[i].BackwardBuffer
+								 reinforcement.StirrupCurves[i].ForwardBuffer,
+								 reinforcement.StirrupCurves[i].BackwardBuffer
 							 });
 
                 RCADPointArray points = null;
@@ -836,7 +839,7 @@ namespace ColumnRebarDrawing
                         break;
                     case RectangularSection:
                         points = new RCADPointArray(system.Pref.Convert(
-                            reinforcement.Stirrups[i].WeightCount,
+                            reinforcement.StirrupCurves[i].OuterPoints,
                             userUnit, drawingUnit));
                         points.Z = 0;
                         param.Add("POINTS", points);
@@ -849,7 +852,7 @@ namespace ColumnRebarDrawing
                         break;
                     case LShapedSection:
                         points = new RCADPointArray(system.Pref.Convert(
-                            reinforcement.Stirrups[i].WeightCount,
+                            reinforcement.StirrupCurves[i].OuterPoints,
                             userUnit, drawingUnit));
                         points.Z = 0;
                         param.Add("POINTS", points);
@@ -859,7 +862,7 @@ namespace ColumnRebarDrawing
                         break;
                     case TShapedSection:
                         points = new RCADPointArray(system.Pref.Convert(
-                            reinforcement.Stirrups[i].WeightCount,
+                            reinforcement.StirrupCurves[i].OuterPoints,
                             userUnit, drawingUnit));
                         points.Z = 0;
                         param.Add("POINTS", points);
@@ -876,7 +879,7 @@ namespace ColumnRebarDrawing
                         return;
                 }
 
-                stirrups[i].Draw();
+                stirrups[i].DrawEntity();
             }
         }
 
@@ -961,7 +964,7 @@ namespace ColumnRebarDrawing
 					data[index].ChannelIndex });
 
                 created[n] = system.Rcad.Bar(param, "VIEW");
-                created[n].Draw();
+                created[n].DrawEntity();
 
                 // rightIndex ends on the bar with the largest X. That rightmost bar is the one
                 // described, pulled and used as the distribution source.
@@ -1002,21 +1005,21 @@ namespace ColumnRebarDrawing
 
             RCADRnfDistrPtFreeBar distribution =
                 system.Rcad.PointDistrFreeBar(param, "SECTION");
-            distribution.Draw();
+            distribution.DrawEntity();
             return distribution;
         }
 
         private void CreateBarDistribution()
         {
             double diameter =
-                system.Pref.Convert(reinforcement.Bars[barIndex].MinimumValue,
+                system.Pref.Convert(reinforcement.BarShapes[barIndex].MinimumValue,
                     userUnit, drawingUnit);
             // This is half the difference between the displayed point diameter and the real one.
             // It is converted back to user units below because the distribution points are still
             // in user units when shifted.
             double shift = 0.5 * (system.Rcad.RealPtDiameter(diameter) - diameter);
 
-            barDistribution = CreatePointDistribution(reinforcement.Bars,
+            barDistribution = CreatePointDistribution(reinforcement.BarShapes,
                 bars[barIndex].ID,
                 system.Pref.Convert(shift, drawingUnit, userUnit));
         }
@@ -1038,7 +1041,7 @@ namespace ColumnRebarDrawing
                 // Create zone
                 RCADDistrZone[] zones =
                     BarFactory.CreateDistributionZones(
-                    reinforcement.StirrupZones[i], system,
+                    reinforcement.StirrupLayouts[i], system,
                     startY, userUnit, drawingUnit);
 
                 SortedList param = new SortedList();
@@ -1091,7 +1094,7 @@ namespace ColumnRebarDrawing
                     RCADPoint corner = new RCADPoint(stirrups[i].GetBoundary().Min);
                     // The side line sits one cover outside the stirrup's left edge and starts at
                     // the bottom of the view.
-                    corner.AddVal(-system.Pref.Convert(reinforcement.Stirrups[i].LearningRate, userUnit, drawingUnit),
+                    corner.AddVal(-system.Pref.Convert(reinforcement.StirrupCurves[i].LearningRate, userUnit, drawingUnit),
                         view.GetBoundary().Min.Y - corner.Y, 0);
 
                     points.Add(new RCADPoint(corner));
@@ -1127,7 +1130,7 @@ namespace ColumnRebarDrawing
                 {
                     stirrupDistributions[i] = system.Rcad.DistrLinearZone(param, "VIEW");
                 }
-                stirrupDistributions[i].Draw();
+                stirrupDistributions[i].DrawEntity();
             }
         }
         #endregion
@@ -1138,7 +1141,7 @@ namespace ColumnRebarDrawing
         {
             // Section
             RCADBoundary sectionBound =
-                system.Tool.Boundary(system.Trash.GetLayerObjects("SECTION"));
+                system.Tool.Boundary(system.Trash.GetIdArrayOfArea("SECTION"));
 
             SortedList param = new SortedList();
             RCADVector vector = new RCADVector(
@@ -1175,13 +1178,13 @@ namespace ColumnRebarDrawing
             dimension.Add(section.GetBoundary().Min);
             dimension.Add(section.GetBoundary().Max);
 
-            dimension.Draw();
+            dimension.DrawEntities();
 
             // Side view
             param.Clear();
 
             RCADBoundary viewBound = system.Tool.Boundary(
-                system.Trash.GetLayerObjects("VIEW"));
+                system.Trash.GetIdArrayOfArea("VIEW"));
 
             vector = new RCADVector(
                 new RCADPoint(viewBound.Max.X, //x
@@ -1227,7 +1230,7 @@ namespace ColumnRebarDrawing
             dimension.Add(view.GetBoundary().Min);
             dimension.Add(view.GetBoundary().Max);
 
-            dimension.Draw();
+            dimension.DrawEntities();
         }
 
 
@@ -1238,7 +1241,7 @@ namespace ColumnRebarDrawing
             {
                 // Section
                 RCADBoundary sectionBound =
-                    system.Tool.Boundary(system.Trash.GetLayerObjects("SECTION"));
+                    system.Tool.Boundary(system.Trash.GetIdArrayOfArea("SECTION"));
 
                 SortedList param = new SortedList();
                 RCADVector vector = new RCADVector(
@@ -1273,7 +1276,7 @@ namespace ColumnRebarDrawing
                 dimension.Add(section.GetBoundary().Min);
                 dimension.Add(section.GetBoundary().Max);
 
-                dimension.Draw();
+                dimension.DrawEntities();
             }
         }
 
@@ -1287,7 +1290,7 @@ namespace ColumnRebarDrawing
         {
             SortedList param = new SortedList();
             RCADBoundary bound =
-                system.Tool.Boundary(system.Trash.GetLayerObjects("SECTION"));
+                system.Tool.Boundary(system.Trash.GetIdArrayOfArea("SECTION"));
 
             param.Add("SCALE", system.Pref.Scale);
             param.Add("TABLETSPACING", system.Tool.OnScreenLen(2.5));
@@ -1305,7 +1308,7 @@ namespace ColumnRebarDrawing
 
             // Front view
             param.Clear();
-            bound = system.Tool.Boundary(system.Trash.GetLayerObjects("VIEW"));
+            bound = system.Tool.Boundary(system.Trash.GetIdArrayOfArea("VIEW"));
 
             param.Add("SCALE", system.Pref.Scale);
             param.Add("TABLETSPACING", system.Tool.OnScreenLen(2.5));
@@ -1369,7 +1372,7 @@ namespace ColumnRebarDrawing
                 param.Add("TEXTPOSITION", 3);
                 param.Add("DIAMETERHAVE", true);
                 param.Add("BARNUMHAVE", true);
-                param.Add("BARNUM", reinforcement.Dowels.Length);
+                param.Add("BARNUM", reinforcement.LapBarShapes.Length);
                 param.Add("FORCENUM", true);
 
                 viewDescriptions.Create(EDescObj.BAR, param);
@@ -1613,7 +1616,7 @@ namespace ColumnRebarDrawing
         {
             SortedList param = new SortedList();
 
-            RCADPoint point = (system.Tool.Boundary(system.Trash.GetLayerObjects("VIEW"))).Max +
+            RCADPoint point = (system.Tool.Boundary(system.Trash.GetIdArrayOfArea("VIEW"))).Max +
                 new RCADPoint(offset, 0, 0);
 
             param.Add("POINT", point);
@@ -1650,7 +1653,7 @@ namespace ColumnRebarDrawing
             }
 
             table = system.Rcad.Table(param, "TABLE");
-            table.Draw();
+            table.DrawEntity();
         }
 
         #endregion
@@ -1673,7 +1676,7 @@ namespace ColumnRebarDrawing
                 // Add reinforcement object quantity
                 if (drawingData.ElementQuantity > 0)
                 {
-                    lines.Add(RCADTXT.QuantityLabel() + drawingData.ElementQuantity.ToString());
+                    lines.Add(RCADTXT.INFObjNumCol + drawingData.ElementQuantity.ToString());
                 }
             }
             catch
@@ -1692,7 +1695,7 @@ namespace ColumnRebarDrawing
             }
 
             RCADBoundary viewBound =
-                system.Tool.Boundary(system.Trash.GetLayerObjects("VIEW"));
+                system.Tool.Boundary(system.Trash.GetIdArrayOfArea("VIEW"));
 
             RCADPoint point = new RCADPoint(
                 view.GetBoundary().Min.X +
@@ -1712,7 +1715,7 @@ namespace ColumnRebarDrawing
             param.Add("COLOR", TitleColor);
 
             title = system.Acad.Text(param, "VIEW");
-            title.Draw();
+            title.DrawEntities();
         }
 
         #endregion
@@ -1722,9 +1725,9 @@ namespace ColumnRebarDrawing
         private void MoveSection(double offset)
         {
             RCADBoundary viewBound =
-                system.Tool.Boundary(system.Trash.GetLayerObjects("VIEW"));
+                system.Tool.Boundary(system.Trash.GetIdArrayOfArea("VIEW"));
 
-            long[] sectionIds = system.Trash.GetLayerObjects("SECTION");
+            long[] sectionIds = system.Trash.GetIdArrayOfArea("SECTION");
             RCADBoundary sectionBound =
                 system.Tool.Boundary(sectionIds);
 
@@ -1742,7 +1745,7 @@ namespace ColumnRebarDrawing
         private int CreateElement(string elementName,
             string tableName)
         {
-            int elementId = system.Tool.TableTool.CreateElement(elementName, (int)drawingData.ElementQuantity);
+            int elementId = system.Tool.engine.CreateNamedElement(elementName, (int)drawingData.ElementQuantity);
             // 0 means the element was not created; the caller then keeps the plain bar table.
             if (elementId == 0)
                 return elementId;
@@ -1760,12 +1763,12 @@ namespace ColumnRebarDrawing
             // cleanup still run.
             if (hasReinforcement) // Have reinforcement (not only table)
             {
-                system.Tool.TableTool.SetElementData(elementId, param);
+                system.Tool.engine.WriteTableData(elementId, param);
             }
             // Draw advanced object description
-            system.Tool.TableTool.DrawElementDescriptions(new int[] { elementId });
+            system.Tool.engine.CreateGroupFromElements(new int[] { elementId });
             // Delete simple objects
-            system.Tool.TableTool.DeleteSimpleObjects(elementId, system.Trash.GetAllObjects());
+            system.Tool.engine.AddMembers(elementId, system.Trash.GetAllIds());
 
             return elementId;
         }

@@ -6,7 +6,7 @@ using REX.Common;
 using REX.Common.Components;
 using REX.Common.Engine.Controls;
 using REX.Common.Geometry;
-using REX.Common.REXUnits;
+using static REX.Common.REXUnits;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -110,7 +110,7 @@ namespace ColumnSectionEditor
 			isInitialized = false;
 			InitializeComponent();
 			extension = (ColumnCore.ColumnExtension)base.ThisExtension;
-			data = extension.oa6jwVRHo();
+			data = extension.ColumnData;
 			ThisExtension.DFM.ControlUnitObjectOk += OnUnitObjectOk;
 		}
 
@@ -143,14 +143,14 @@ namespace ColumnSectionEditor
 			data.Identity.Name = ThisExtension.DFM.GetDataText(editElementName);
 			data.Identity.Count = (int)numElementCount.Value;
 			data.Identity.AddElement = chkAddElement.Checked;
-			data.Section.B = ThisExtension.DFM.GetDataBase(editSectionB);
-			data.Section.H = ThisExtension.DFM.GetDataBase(editSectionH);
-			data.Section.h1 = ThisExtension.DFM.GetDataBase(editSectionH1);
-			data.Section.l1 = ThisExtension.DFM.GetDataBase(editSectionL1);
-			data.Section.l2 = ThisExtension.DFM.GetDataBase(editSectionL2);
+			data.Section.Width = ThisExtension.DFM.GetDataBase(editSectionB);
+			data.Section.Depth = ThisExtension.DFM.GetDataBase(editSectionH);
+			data.Section.UpperHeight = ThisExtension.DFM.GetDataBase(editSectionH1);
+			data.Section.LeftLength = ThisExtension.DFM.GetDataBase(editSectionL1);
+			data.Section.RightLength = ThisExtension.DFM.GetDataBase(editSectionL2);
 			// The form shows a diameter, but the model stores a radius. Example: 0.40 entered
 			// gives Rad = 0.20.
-			data.Section.Rad = 0.5 * ThisExtension.DFM.GetDataBase(editSectionDiameter);
+			data.Section.Radius = 0.5 * ThisExtension.DFM.GetDataBase(editSectionDiameter);
 			data.Section.Height = ThisExtension.DFM.GetDataBase(editHeightColumn);
 			data.Section.H_beam = ThisExtension.DFM.GetDataBase(editHeightBeam);
 			data.Section.H_slab = ThisExtension.DFM.GetDataBase(editHeightSlab);
@@ -202,24 +202,24 @@ namespace ColumnSectionEditor
 			ThisExtension.DFM.SetDataText(editElementName, data.Identity.Name);
 			// Section and column dimensions must be at least minDimension. Beam and slab heights
 			// may be 0, while the diameter, level and axes get no lower bound here.
-			ThisExtension.DFM.SetBaseMinValue(editSectionB, flagIncMinBorder: true, minDimension);
-			ThisExtension.DFM.SetDataBase(editSectionB, data.Section.B);
-			ThisExtension.DFM.SetBaseMinValue(editSectionH, flagIncMinBorder: true, minDimension);
-			ThisExtension.DFM.SetDataBase(editSectionH, data.Section.H);
-			ThisExtension.DFM.SetBaseMinValue(editSectionH1, flagIncMinBorder: true, minDimension);
-			ThisExtension.DFM.SetDataBase(editSectionH1, data.Section.h1);
-			ThisExtension.DFM.SetBaseMinValue(editSectionL1, flagIncMinBorder: true, minDimension);
-			ThisExtension.DFM.SetDataBase(editSectionL1, data.Section.l1);
-			ThisExtension.DFM.SetBaseMinValue(editSectionL2, flagIncMinBorder: true, minDimension);
-			ThisExtension.DFM.SetDataBase(editSectionL2, data.Section.l2);
+			ThisExtension.DFM.SetBaseMinValue(editSectionB, true, minDimension);
+			ThisExtension.DFM.SetDataBase(editSectionB, data.Section.Width);
+			ThisExtension.DFM.SetBaseMinValue(editSectionH, true, minDimension);
+			ThisExtension.DFM.SetDataBase(editSectionH, data.Section.Depth);
+			ThisExtension.DFM.SetBaseMinValue(editSectionH1, true, minDimension);
+			ThisExtension.DFM.SetDataBase(editSectionH1, data.Section.UpperHeight);
+			ThisExtension.DFM.SetBaseMinValue(editSectionL1, true, minDimension);
+			ThisExtension.DFM.SetDataBase(editSectionL1, data.Section.LeftLength);
+			ThisExtension.DFM.SetBaseMinValue(editSectionL2, true, minDimension);
+			ThisExtension.DFM.SetDataBase(editSectionL2, data.Section.RightLength);
 			// Converts the stored radius back to a diameter for display, the inverse of the step
 			// in WriteToModel.
-			ThisExtension.DFM.SetDataBase(editSectionDiameter, 2.0 * data.Section.Rad);
-			ThisExtension.DFM.SetBaseMinValue(editHeightColumn, flagIncMinBorder: true, minDimension);
+			ThisExtension.DFM.SetDataBase(editSectionDiameter, 2.0 * data.Section.Radius);
+			ThisExtension.DFM.SetBaseMinValue(editHeightColumn, true, minDimension);
 			ThisExtension.DFM.SetDataBase(editHeightColumn, data.Section.Height);
-			ThisExtension.DFM.SetBaseMinValue(editHeightBeam, flagIncMinBorder: true, 0.0);
+			ThisExtension.DFM.SetBaseMinValue(editHeightBeam, true, 0.0);
 			ThisExtension.DFM.SetDataBase(editHeightBeam, data.Section.H_beam);
-			ThisExtension.DFM.SetBaseMinValue(editHeightSlab, flagIncMinBorder: true, 0.0);
+			ThisExtension.DFM.SetBaseMinValue(editHeightSlab, true, 0.0);
 			ThisExtension.DFM.SetDataBase(editHeightSlab, data.Section.H_slab);
 			ThisExtension.DFM.SetDataBase(editLevel, data.Section.BottomLevel);
 			ThisExtension.DFM.SetDataText(editAxisX, data.Section.AxisX);
@@ -239,10 +239,10 @@ namespace ColumnSectionEditor
 		private void FillSectionTypeImages()
 		{
 			imglistSectionType.Images.Clear();
-			imglistSectionType.Images.Add(REX.DReinfColumn.Resources.Images.Images.ComboSectionRectangularBitmap());
-			imglistSectionType.Images.Add(REX.DReinfColumn.Resources.Images.Images.ComboSectionRoundBitmap());
-			imglistSectionType.Images.Add(REX.DReinfColumn.Resources.Images.Images.ComboSectionLBitmap());
-			imglistSectionType.Images.Add(REX.DReinfColumn.Resources.Images.Images.ComboSectionTBitmap());
+			imglistSectionType.Images.Add(REX.DReinfColumn.Resources.Images.Images.ComboSectionRectangularBitmap);
+			imglistSectionType.Images.Add(REX.DReinfColumn.Resources.Images.Images.ComboSectionRoundBitmap);
+			imglistSectionType.Images.Add(REX.DReinfColumn.Resources.Images.Images.ComboSectionLBitmap);
+			imglistSectionType.Images.Add(REX.DReinfColumn.Resources.Images.Images.ComboSectionTBitmap);
 			cboimgSectionType.Items.Clear();
 			cboimgSectionType.SetImageList(imglistSectionType);
 			for (int i = 0; i < cboimgSectionType.GetImageList().Images.Count; i++)
@@ -278,16 +278,16 @@ namespace ColumnSectionEditor
 			switch (sectionType)
 			{
 			case REXSectionType.SectionRect:
-				picGeometry.BackgroundImage = REX.DReinfColumn.Resources.Images.Images.NycVAypmO();
+				picGeometry.BackgroundImage = REX.DReinfColumn.Resources.Images.Images.ColumnRectBitmap;
 				break;
 			case REXSectionType.SectionRoundHollow:
-				picGeometry.BackgroundImage = REX.DReinfColumn.Resources.Images.Images.ColumnCircBitmap();
+				picGeometry.BackgroundImage = REX.DReinfColumn.Resources.Images.Images.ColumnCircBitmap;
 				break;
 			case REXSectionType.SectionPerpendTubB:
-				picGeometry.BackgroundImage = REX.DReinfColumn.Resources.Images.Images.ColumnLShapeBitmap();
+				picGeometry.BackgroundImage = REX.DReinfColumn.Resources.Images.Images.ColumnLShapeBitmap;
 				break;
 			case REXSectionType.SectionHPerpendTubB:
-				picGeometry.BackgroundImage = REX.DReinfColumn.Resources.Images.Images.ColumnTShapeBitmap();
+				picGeometry.BackgroundImage = REX.DReinfColumn.Resources.Images.Images.ColumnTShapeBitmap;
 				break;
 			}
 		}
@@ -306,7 +306,7 @@ namespace ColumnSectionEditor
 			{
 				if (changedName != editSectionH1.Name)
 				{
-					ThisExtension.DFM.SetBaseMaxValue(editSectionH1, flagIncMaxBorder: true, ThisExtension.DFM.GetDataBase(editSectionH) - minDimension);
+					ThisExtension.DFM.SetBaseMaxValue(editSectionH1, true, ThisExtension.DFM.GetDataBase(editSectionH) - minDimension);
 				}
 			}
 			// On the L shape l1 is bounded by B minus minDimension. l2 is disabled for this shape
@@ -315,33 +315,33 @@ namespace ColumnSectionEditor
 			{
 				if (changedName != editSectionL1.Name)
 				{
-					ThisExtension.DFM.SetBaseMaxValue(editSectionL1, flagIncMaxBorder: true, ThisExtension.DFM.GetDataBase(editSectionB) - minDimension);
+					ThisExtension.DFM.SetBaseMaxValue(editSectionL1, true, ThisExtension.DFM.GetDataBase(editSectionB) - minDimension);
 				}
 				if (changedName != editSectionL2.Name)
 				{
-					ThisExtension.DFM.SetBaseMaxValue(editSectionL2, flagIncMaxBorder: false, ThisExtension.DFM.GetDataBase(editSectionB) - minDimension);
+					ThisExtension.DFM.SetBaseMaxValue(editSectionL2, false, ThisExtension.DFM.GetDataBase(editSectionB) - minDimension);
 				}
 			}
 			else if (sectionType == REXSectionType.SectionHPerpendTubB)
 			{
 				if (changedName != editSectionL1.Name)
 				{
-					ThisExtension.DFM.SetBaseMaxValue(editSectionL1, flagIncMaxBorder: true, ThisExtension.DFM.GetDataBase(editSectionB) - ThisExtension.DFM.GetDataBase(editSectionL2) - minDimension);
+					ThisExtension.DFM.SetBaseMaxValue(editSectionL1, true, ThisExtension.DFM.GetDataBase(editSectionB) - ThisExtension.DFM.GetDataBase(editSectionL2) - minDimension);
 				}
 				if (changedName != editSectionL2.Name)
 				{
-					ThisExtension.DFM.SetBaseMaxValue(editSectionL2, flagIncMaxBorder: true, ThisExtension.DFM.GetDataBase(editSectionB) - ThisExtension.DFM.GetDataBase(editSectionL1) - minDimension);
+					ThisExtension.DFM.SetBaseMaxValue(editSectionL2, true, ThisExtension.DFM.GetDataBase(editSectionB) - ThisExtension.DFM.GetDataBase(editSectionL1) - minDimension);
 				}
 			}
 			else
 			{
 				if (changedName != editSectionL1.Name)
 				{
-					ThisExtension.DFM.SetBaseMaxValue(editSectionL1, flagIncMaxBorder: false, ThisExtension.DFM.GetDataBase(editSectionB) - minDimension);
+					ThisExtension.DFM.SetBaseMaxValue(editSectionL1, false, ThisExtension.DFM.GetDataBase(editSectionB) - minDimension);
 				}
 				if (changedName != editSectionL2.Name)
 				{
-					ThisExtension.DFM.SetBaseMaxValue(editSectionL2, flagIncMaxBorder: false, ThisExtension.DFM.GetDataBase(editSectionB) - minDimension);
+					ThisExtension.DFM.SetBaseMaxValue(editSectionL2, false, ThisExtension.DFM.GetDataBase(editSectionB) - minDimension);
 				}
 			}
 		}
@@ -360,11 +360,11 @@ namespace ColumnSectionEditor
 		{
 			if (!(changedName == "editHeightBeam"))
 			{
-				ThisExtension.DFM.SetBaseMaxValue(editHeightBeam, flagIncMaxBorder: true, ThisExtension.DFM.GetDataBase(editHeightColumn));
+				ThisExtension.DFM.SetBaseMaxValue(editHeightBeam, true, ThisExtension.DFM.GetDataBase(editHeightColumn));
 			}
 			// Always refreshed, because both a column change and a beam change can move the beam
 			// value that this bound is taken from.
-			ThisExtension.DFM.SetBaseMaxValue(editHeightSlab, flagIncMaxBorder: true, ThisExtension.DFM.GetDataBase(editHeightBeam));
+			ThisExtension.DFM.SetBaseMaxValue(editHeightSlab, true, ThisExtension.DFM.GetDataBase(editHeightBeam));
 		}
 
 		/// <summary>
@@ -376,13 +376,13 @@ namespace ColumnSectionEditor
 			if (isInitialized)
 			{
 				data.Section.SectType = (int)sectionType;
-				if (extension.x3R8Hkwu0() != null)
+				if (extension.StirrupControl != null)
 				{
-					extension.x3R8Hkwu0().NycVAypmO();
+					extension.StirrupControl.RefreshStirrupTypes();
 				}
-				if (extension.gc2nh7eDK() != null)
+				if (extension.BarsControl != null)
 				{
-					extension.gc2nh7eDK().NycVAypmO();
+					extension.BarsControl.NycVAypmO();
 				}
 			}
 		}
@@ -398,9 +398,9 @@ namespace ColumnSectionEditor
 				data.Section.Height = ThisExtension.DFM.GetDataBase(editHeightColumn);
 				data.Section.H_beam = ThisExtension.DFM.GetDataBase(editHeightBeam);
 				data.Section.H_slab = ThisExtension.DFM.GetDataBase(editHeightSlab);
-				if (extension.x3R8Hkwu0() != null)
+				if (extension.StirrupControl != null)
 				{
-					extension.x3R8Hkwu0().mESNAAQe3();
+					extension.StirrupControl.UpdateHeightFromSlab();
 				}
 			}
 		}

@@ -5,7 +5,7 @@ namespace FormworkBoundaries
 {
   internal class FormworkBoundaryForm : RCADFormwork
   {
-    internal FormworkBoundaryForm(RCADSystem rcSys) : this(rcSys, rcSys.Trash.qDi7bHWHL())
+    internal FormworkBoundaryForm(RCADSystem rcSys) : this(rcSys, rcSys.Trash.DefaultAreaName())
     {
     }
 

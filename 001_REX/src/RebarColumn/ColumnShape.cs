@@ -2,6 +2,7 @@ using System;
 using Autodesk.Revit;
 using Autodesk.Revit.Elements;
 using Autodesk.Revit.Geometry;
+using Element = Autodesk.Revit.Element;
 using Autodesk.Revit.Parameters;
 using Autodesk.Revit.Structural;
 using Autodesk.Revit.Structural.Enums;

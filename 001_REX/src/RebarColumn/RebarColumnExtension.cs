@@ -4,6 +4,7 @@ using Autodesk.REX.Common;
 using Autodesk.Revit;
 using Autodesk.Revit.Elements;
 using Autodesk.Revit.Geometry;
+using Element = Autodesk.Revit.Element;
 using Autodesk.Revit.Parameters;
 using Autodesk.Revit.Structural.Enums;
 using Autodesk.Revit.Symbols;
@@ -263,7 +264,7 @@ namespace RebarColumn
 
         protected bool IsColumnMaterial(FamilyInstance column)
         {
-            return column.Material == Material.Concrete || column.Material == Material.PrecastConcrete;
+            return column.Material == Autodesk.Revit.Structural.Enums.Material.Concrete || column.Material == Autodesk.Revit.Structural.Enums.Material.PrecastConcrete;
         }
 
         /// <summary>

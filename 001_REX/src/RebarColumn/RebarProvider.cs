@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Autodesk.Revit;
 using Autodesk.Revit.Elements;
 using Autodesk.Revit.Geometry;
+using Element = Autodesk.Revit.Element;
 using Autodesk.Revit.Parameters;
 using Autodesk.Revit.Structural.Enums;
 using Autodesk.Revit.Symbols;

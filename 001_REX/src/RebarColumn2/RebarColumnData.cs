@@ -9,6 +9,9 @@ namespace RebarColumn2
     using System.IO;
     using System.Windows.Forms;
     using REX.DReinfColumn;
+    using BarCountItems;
+    using BarLayers;
+    using BarPlacements;
 
     internal class RebarColumnData : REXData
     {
@@ -335,9 +338,9 @@ namespace RebarColumn2
                 // when no name matches, so with a matching name every pass looks at the same
                 // section.
                 section = this.GetSection(sectionName, i);
-                for (int j = 0; j < section.pc().Count; j++)
+                for (int j = 0; j < section.PlacementCount(); j++)
                 {
-                    if (section.pc()[j].MQmdfFPoN().GMPr0LjMh() == workUnits)
+                    if (section.GetPlacement(j).GetMaterial().GetName() == workUnits)
                     {
                         element = this.GetElement(section, elementName, j);
                         return true;
@@ -372,20 +375,20 @@ namespace RebarColumn2
             int index = -1;
             if (section != null)
             {
-                for (int i = 0; i < section.GMPr0LjMh(); i++)
+                for (int i = 0; i < section.PlacementCount(); i++)
                 {
-                    if (section.h3dwcs0PG(i).MQmdfFPoN().GMPr0LjMh() == name)
+                    if (section.GetPlacement(i).GetMaterial().GetName() == name)
                     {
                         index = i;
                         break;
                     }
                 }
                 index = (-1 == index) ? defaultIndex : index;
-                if ((index >= section.GMPr0LjMh()) || (index < 0))
+                if ((index >= section.PlacementCount()) || (index < 0))
                 {
                     index = 0;
                 }
-                return section.h3dwcs0PG(index);
+                return section.GetPlacement(index);
             }
             return null;
         }
@@ -418,7 +421,7 @@ namespace RebarColumn2
             double threeQuarterPi = 2.3561944960828307;
             for (int i = 0; i < this.Items.AngleCount(); i++)
             {
-                double angle = this.Items.GetAngleAt(i).MQmdfFPoN();
+                double angle = this.Items.GetAngleAt(i).GetAngle();
                 if ((index == -1) && (angle != 0.0))
                 {
                     index = i;
@@ -470,7 +473,7 @@ namespace RebarColumn2
             for (int i = 0; i < this.Items.SectionCount(); i++)
             {
                 LayerGroup section = this.Items.GetSectionAt(i);
-                if (name == section.h3dwcs0PG())
+                if (name == section.GetName())
                 {
                     return i;
                 }
@@ -483,7 +486,7 @@ namespace RebarColumn2
             for (int i = 0; i < this.Items.AngleCount(); i++)
             {
                 BarItem item = this.Items.GetAngleAt(i);
-                if (name == item.h3dwcs0PG())
+                if (name == item.GetName())
                 {
                     return i;
                 }
@@ -496,7 +499,7 @@ namespace RebarColumn2
             for (int i = 0; i < this.Items.ElementCount(); i++)
             {
                 CoverData element = this.Items.GetElementAt(i);
-                if (name == element.h3dwcs0PG())
+                if (name == element.GetName())
                 {
                     return i;
                 }
@@ -535,16 +538,16 @@ namespace RebarColumn2
                     double rangeMax = base.ThisExtension.Units.Base(ComboBox.RangeMax, REXUnits.EnumUnits.Dimensions_CoverChar);
                     for (int i = 0; i < Cover.Count; i++)
                     {
-                        if ((Cover[i].MQmdfFPoN >= rangeMin) && (Cover[i].MQmdfFPoN <= rangeMax))
+                        if ((Cover[i].Distance >= rangeMin) && (Cover[i].Distance <= rangeMax))
                         {
-                            string str = base.ThisExtension.Units.DisplayTextFromBase(Cover[i].MQmdfFPoN, REXUnits.EnumUnits.Dimensions_CoverChar, 1, true);
-                            ComboBox.Items.Add(Cover[i].h3dwcs0PG() + " <" + str + ">");
+                            string str = base.ThisExtension.Units.DisplayTextFromBase(Cover[i].Distance, REXUnits.EnumUnits.Dimensions_CoverChar, 1, true);
+                            ComboBox.Items.Add(Cover[i].GetName() + " <" + str + ">");
                             // itemIndex counts only the items actually added, so it matches the
                             // combo position even when covers outside the range are skipped.
                             itemIndex++;
                             // Value equality is exact; a cover that differs only by rounding is
                             // not selected.
-                            if ((CurrCover != null) && ((CurrCover.MQmdfFPoN == Cover[i].MQmdfFPoN) && (CurrCover.h3dwcs0PG() == Cover[i].h3dwcs0PG())))
+                            if ((CurrCover != null) && ((CurrCover.Distance == Cover[i].Distance) && (CurrCover.GetName() == Cover[i].GetName())))
                             {
                                 ComboBox.SelectedIndex = itemIndex;
                                 flag = true;
@@ -1246,7 +1249,7 @@ namespace RebarColumn2
                 double pi = 3.141592653589793;
                 foreach (BarItem item in this.angles)
                 {
-                    double angle = item.MQmdfFPoN();
+                    double angle = item.GetAngle();
                     if (((halfPi < angle) && (angle < pi)) || ((Math.Abs((double) (halfPi - angle)) < 1E-05) || (Math.Abs((double) (pi - angle)) < 1E-05)))
                     {
                         items.Add(item);

@@ -3,7 +3,7 @@ namespace RebarColumnAddIn
 	/// <summary>
 	/// Generation of reinforcement of column
 	/// </summary>
-	internal class RebarColumnExtension : REX.Common.REXExtensionObject, ExtensionServices.IExtensionCallbacks
+	internal class RebarColumnExtension : REX.Common.REXExtensionObject, ExtensionHost.IExtensionCallbacks
 	{
 	#region PUBLIC METHODS
 		public RebarColumnExtension(REX.Common.REXExtension Extension)
@@ -15,18 +15,18 @@ namespace RebarColumnAddIn
 		/// <summary>
 		/// Initialize system. 
 		/// </summary>
-		void ExtensionServices.IExtensionCallbacks.OnCreate()
+		void ExtensionHost.IExtensionCallbacks.OnCreate()
 		{
 			rcadSystem = new Rcad.Common.RCADSystem("RBCR", (DrasaRex.SelrozoRcad)ThisExtension.RCAD.RCad, (DrasaRex.SelrozoAutoCAD)ThisExtension.RCAD.AutoCAD);
 			// A constructor never returns null, so this branch cannot run; a failed creation
 			// surfaces as an exception instead.
 			if (rcadSystem == null)
-				((ColumnCore.ColumnExtension)ThisExtension).SetCreateFail(Rcad.Common.RCADTXT.YsoSx9LuA());
+				((ColumnCore.ColumnExtension)ThisExtension).SetCreateFail(Rcad.Common.RCADTXT.ERRRcadNull);
 		}
 		
-		bool ExtensionServices.IExtensionCallbacks.OnDataLoaded(bool restore)
+		bool ExtensionHost.IExtensionCallbacks.OnDataLoaded(bool restore)
 		{
-			LoadData(((ColumnCore.ColumnExtension)ThisExtension).GetData());
+			LoadData(((ColumnCore.ColumnExtension)ThisExtension).ColumnData);
 			
 			return true;
 		}
@@ -34,7 +34,7 @@ namespace RebarColumnAddIn
 		/// <summary>
 		/// Setting up the dialog
 		/// </summary>
-		void ExtensionServices.IExtensionCallbacks.OnSetDialogs()
+		void ExtensionHost.IExtensionCallbacks.OnSetDialogs()
 		{
 			SetupDialog();
 		}
@@ -42,7 +42,7 @@ namespace RebarColumnAddIn
 		/// <summary>
 		/// Calculation of design of reinforced column
 		/// </summary>
-		void ExtensionServices.IExtensionCallbacks.OnRun()
+		void ExtensionHost.IExtensionCallbacks.OnRun()
 		{
 			string filename = DataPaths.DataPathResolver.GetDataFilePath(ThisExtension, rcadSystem, ThisExtension.Context.Extension.Name);
 			// Settings are saved to the same path SetupDialog loads from, so the next dialog opens
@@ -87,23 +87,23 @@ namespace RebarColumnAddIn
 			DrawingServices.DrawingService.Run(worker, rcadSystem, drd.UserPositioning);
 		}
 		
-		bool ExtensionServices.IExtensionCallbacks.OnClear()
+		bool ExtensionHost.IExtensionCallbacks.OnClear()
 		{
 			return true;
 		}
 	
-		void ExtensionServices.IExtensionCallbacks.OnDataBack()
+		void ExtensionHost.IExtensionCallbacks.OnDataBack()
 		{}
 		
 		#endregion
 		
 		public bool ShowDrawingDialog()
 		{
-			RebarColumn2.RebarColumnData data = ((ColumnCore.ColumnExtension)ThisExtension).GetData();
+			RebarColumn2.RebarColumnData data = ((ColumnCore.ColumnExtension)ThisExtension).ColumnData;
 			//! обрабатываем данные
 			return DrawingServices.DrawingService.ShowDialog
 					(ThisExtension, rcadSystem, data.Identity.AddElement, data.Identity.Name,
-			         Rcad.Common.RCADTXT.IvuCWrZVF(), ThisApplication.GetExtension().GetForm().Text);
+			         Rcad.Common.RCADTXT.ERRNotInit, ThisApplication.GetExtension().GetForm().Text);
 		}
 
 		#endregion
@@ -115,10 +115,10 @@ namespace RebarColumnAddIn
 		/// </summary>
 		private void SetupDialog()
 		{
-			RebarColumn2.RebarColumnData data = ((ColumnCore.ColumnExtension)ThisExtension).GetData();
+			RebarColumn2.RebarColumnData data = ((ColumnCore.ColumnExtension)ThisExtension).ColumnData;
 
-			data.Identity.SetDefault(Autodesk.REX.Common.REXInterfaceType.Metric, ThisApplication.Context2.Engine.Units.UnitsSystem);
-			data.Section.SetDefault(Autodesk.REX.Common.REXInterfaceType.Metric, ThisApplication.Context2.Engine.Units.UnitsSystem);
+			data.Identity.SetDefault(Autodesk.REX.Common.REXInterfaceType.Revit, ThisApplication.Context2.Engine.Units.UnitsSystem);
+			data.Section.SetDefault(Autodesk.REX.Common.REXInterfaceType.Revit, ThisApplication.Context2.Engine.Units.UnitsSystem);
 
 			//--- подгружаем данные, если файл существует
 			string file = DataPaths.DataPathResolver.GetDataFilePath(ThisExtension, rcadSystem, ThisExtension.Context.Extension.Name);
@@ -152,18 +152,18 @@ namespace RebarColumnAddIn
 
 		private void LoadDiameters(RebarColumn2.RebarColumnData data)
 		{
-			System.Collections.Generic.List<string> databases = rcadSystem.Database.KlGd5VELh().yy();
+			System.Collections.Generic.List<string> databases = rcadSystem.Database.GetStore().GetSteelNames();
 			if(databases != null)
 				for(int i = 0; i < databases.Count; i++)
 				{
 					string temp1 = databases[i];
 
-					System.Collections.Generic.List<string> diameters = rcadSystem.Database.KlGd5VELh().jrkwQtKmD(temp1);
+					System.Collections.Generic.List<string> diameters = rcadSystem.Database.GetStore().GetDiameterNames(temp1);
 					// Databases that return no diameter list get no group.
 					if(diameters != null)
 					{
 						BarLayers.LayerGroup json = new BarLayers.LayerGroup(temp1,
-						        rcadSystem.Pref.Convert(rcadSystem.Database.KlGd5VELh().oQkSZZKDO(temp1),
+						        rcadSystem.Pref.Convert(rcadSystem.Database.GetStore().GetSmallestDiameter(temp1),
 						                rcadSystem.Pref.Unit.Work, Rcad.Common.EUnit.M));
 
 						for(int j = 0; j < diameters.Count; j++)
@@ -176,7 +176,7 @@ namespace RebarColumnAddIn
 							json.Add(temp3);
 						}
 
-						data.Items.AddGroup(json);
+						data.Items.AddSection(json);
 					}
 				}
 		}
@@ -184,30 +184,31 @@ namespace RebarColumnAddIn
 		private void LoadBarCounts(RebarColumn2.RebarColumnData data)
 		{
 			// The first entry is the empty choice with count 0, so real counts start at index 1.
-			data.Items.AddCount(new BarCountItems.BarItem(REX.DReinfColumn.Resources.Strings.Texts.ComboNull(), 0, 0));
+			data.Items.AddAngle(new BarCountItems.BarItem(REX.DReinfColumn.Resources.Strings.Texts.ComboNull, 0, 0));
 
-			System.Collections.Generic.List<int> barCount = rcadSystem.Database.KlGd5VELh().HqOCR07HE();
+			System.Collections.Generic.List<int> barCount = rcadSystem.Database.GetStore().GetHookAngles();
 			// Throws if the database returns null, unlike the diameter lists, which are checked.
 			for(int i = 0; i < barCount.Count; i++)
-				data.Items.AddCount(new BarCountItems.BarItem(barCount[i].ToString(), barCount[i], 0));
+				data.Items.AddAngle(new BarCountItems.BarItem(barCount[i].ToString(), barCount[i], 0));
 		}
 
 		private void FillSection(ref SectionModels.SectionProfile cols, ColumnCore.ColumnExtension data)
 		{
 			if(data == null) return;
 
-			cols.SectionType = (REX.Common.Geometry.REXSectionType)data.GetData().Section.SectType;
+			cols.SectionType = (REX.Common.Geometry.REXSectionType)data.ColumnData.Section.SectType;
 
 			cols.IsClosed = true;
 			// SectionType must be set before this call, since the contour switches on it.
 			FillContour(ref cols, data);
-			cols.StartParameter = data.GetData().Section.Height;
+			cols.StartParameter = data.ColumnData.Section.Height;
 
-			cols.Slope = data.GetData().Section.H_beam;
-			cols.Depth = data.GetData().Section.H_slab;
+			cols.Slope = data.ColumnData.Section.H_beam;
+			cols.Depth = data.ColumnData.Section.H_slab;
 
-			cols.Tolerance = data.GetData().Section.BottomLevel;
-			cols.Name = data.GetData().Section.BottomLevel.ToString();
+			cols.Tolerance = data.ColumnData.Section.BottomLevel;
+			cols.Name = data.ColumnData.Section.BottomLevel.ToString();
+			cols.Width = data.ColumnData.Section.BottomLevel + data.ColumnData.Section.Height;
 			// Locked only when the run context is exactly "ASDFormwork".
 			cols.IsLocked = ThisApplication.GetExtension().ExtensionContext.Control.RunContext == "ASDFormwork";
 		}
@@ -229,12 +230,12 @@ namespace RebarColumnAddIn
 						FillCircle(ref cols, data);
 						break;
 					}
-				case REX.Common.Geometry.REXSectionType.T_Shape:
+				case REX.Common.Geometry.REXSectionType.L_Shape:
 					{
 						FillTShape(ref cols, data);
 						break;
 					}
-				case REX.Common.Geometry.REXSectionType.L_Shape:
+				case REX.Common.Geometry.REXSectionType.T_Shape:
 					{
 						FillLShape(ref cols, data);
 						break;
@@ -245,8 +246,8 @@ namespace RebarColumnAddIn
 		private void FillRectangle(ref SectionModels.SectionProfile cols, ColumnCore.ColumnExtension data)
 		{
 			// switched size to middle line of edge for more convenient interface input	
-			double bWidth = 0.5 * data.GetData().Section.Width;
-			double bHeight = 0.5 * data.GetData().Section.Depth;
+			double bWidth = 0.5 * data.ColumnData.Section.Width;
+			double bHeight = 0.5 * data.ColumnData.Section.Depth;
 
 			Rcad.Common.RCADPointArray p = new Rcad.Common.RCADPointArray();
 			p.Add(new Rcad.Common.RCADPoint(-bWidth, bHeight, 0));
@@ -262,7 +263,7 @@ namespace RebarColumnAddIn
 			double startAngle = 0.0;
 			// Step of 10 degrees; 36 points close the full circle, going clockwise from (r, 0).
 			double anAngl = System.Math.PI / 18.0;
-			double r = data.GetData().Section.Radius;
+			double r = data.ColumnData.Section.Radius;
 			
 			Rcad.Common.RCADPointArray p = new Rcad.Common.RCADPointArray();
 			for(int i = 0; i < 36; i++)
@@ -278,12 +279,12 @@ namespace RebarColumnAddIn
 
 		private void FillTShape(ref SectionModels.SectionProfile cols, ColumnCore.ColumnExtension data)
 		{
-			double bw = data.GetData().Section.Width;
-			double h = data.GetData().Section.Depth;
-			double h1 = data.GetData().Section.UpperHeight;
+			double bw = data.ColumnData.Section.Width;
+			double h = data.ColumnData.Section.Depth;
+			double h1 = data.ColumnData.Section.UpperHeight;
 			// Flange width is Width minus LeftLength; with Width 600 and LeftLength 200 the flange
 			// is 400 and the web runs from x 0 to 200.
-			double bflange = data.GetData().Section.Width - data.GetData().Section.LeftLength;
+			double bflange = data.ColumnData.Section.Width - data.ColumnData.Section.LeftLength;
 
 			Rcad.Common.RCADPointArray p = new Rcad.Common.RCADPointArray();
 			p.Add(new Rcad.Common.RCADPoint(0, 0, 0));
@@ -301,11 +302,11 @@ namespace RebarColumnAddIn
 
 		private void FillLShape(ref SectionModels.SectionProfile cols, ColumnCore.ColumnExtension data)
 		{
-			double bw = data.GetData().Section.Width;
-			double h = data.GetData().Section.Depth;
-			double h1 = data.GetData().Section.UpperHeight;
-			double l1 = data.GetData().Section.LeftLength;
-			double l2 = data.GetData().Section.RightLength;
+			double bw = data.ColumnData.Section.Width;
+			double h = data.ColumnData.Section.Depth;
+			double h1 = data.ColumnData.Section.UpperHeight;
+			double l1 = data.ColumnData.Section.LeftLength;
+			double l2 = data.ColumnData.Section.RightLength;
 
 			Rcad.Common.RCADPointArray p = new Rcad.Common.RCADPointArray();
 			p.Add(new Rcad.Common.RCADPoint(0, h, 0));
@@ -327,26 +328,26 @@ namespace RebarColumnAddIn
 		{
 			if(data == null) return;
 			
-			RebarColumn2.RebarColumnData.ReinforcementParams rub = data.GetData().Parameters;
+			RebarColumn2.RebarColumnData.ReinforcementParams rub = data.ColumnData.Parameters;
 
 			cols.SegmentCount = 0;
 			// SegmentCount is used as slot index 0 here, so it must stay 0 for the main group.
-			colparam.Points[cols.SegmentCount] = BarFactories.BarFactory.CreateBarGroup(rcadSystem, rub.MainElement.GetBar().GetName(),
+			colparam.Points[cols.SegmentCount] = BarFactories.BarFactory.CreateBarGroup(rcadSystem, rub.MainElement.GetMaterial().GetName(),
 			                               rub.MainSection, rub.MainBar, rub.LinkBar, false);
 			// Area is computed from the main bar diameter; it is replaced by the secondary
 			// diameter only when the clearance rule is SecondaryBar.
-			cols.Area = data.GetData().Parameters.MinLength * colparam.Points[cols.SegmentCount].Diameter;
-			cols.Perimeter = data.GetData().Parameters.TopOffset;
-			cols.MinX = data.GetData().Parameters.BarOffset;
-			cols.MinY = data.GetData().Parameters.LinkDepth;
+			cols.Area = data.ColumnData.Parameters.MinLength * colparam.Points[cols.SegmentCount].Diameter;
+			cols.Perimeter = data.ColumnData.Parameters.TopOffset;
+			cols.MinX = data.ColumnData.Parameters.BarOffset;
+			cols.MinY = data.ColumnData.Parameters.LinkDepth;
 			FillBarCounts(ref cols, data);
 
 			cols.LayerIndex = 1;
-			colparam.Points[cols.LayerIndex] = BarFactories.BarFactory.CreateBarGroup(rcadSystem, rub.SecondaryElement.GetBar().GetName(),
+			colparam.Points[cols.LayerIndex] = BarFactories.BarFactory.CreateBarGroup(rcadSystem, rub.SecondaryElement.GetMaterial().GetName(),
 			                                      rub.SecondarySection, rub.SecondaryBar, rub.TertiaryBar, false);
-			cols.Material = (MaterialModels.ClearanceRule)data.GetData().Parameters.ConfigMode;
+			cols.Material = (MaterialModels.ClearanceRule)data.ColumnData.Parameters.ConfigMode;
 			if(cols.Material == MaterialModels.ClearanceRule.SecondaryBar)
-				cols.Area = data.GetData().Parameters.MinLength * colparam.Points[cols.LayerIndex].Diameter;
+				cols.Area = data.ColumnData.Parameters.MinLength * colparam.Points[cols.LayerIndex].Diameter;
 		}
 
 		private void FillBarCounts(ref SectionModels.SectionProfile cols, ColumnCore.ColumnExtension data)
@@ -358,15 +359,15 @@ namespace RebarColumnAddIn
 					{
 						// A circle takes a single bar count; other shapes take counts for four
 						// sides, opposite sides equal.
-						cols.Indices = new int[] { (int)data.GetData().Parameters.MinSpacing };
+						cols.Indices = new int[] { (int)data.ColumnData.Parameters.MinSpacing };
 						break;
 					}
 				default:
 					{
 						// At least two bars per side, one at each corner; values below 2,
 						// including 0, are raised to 2.
-						n = System.Math.Max((int)data.GetData().Parameters.MinMainDiameter, 2);
-						m = System.Math.Max((int)data.GetData().Parameters.MinLinkDiameter, 2);
+						n = System.Math.Max((int)data.ColumnData.Parameters.MinMainDiameter, 2);
+						m = System.Math.Max((int)data.ColumnData.Parameters.MinLinkDiameter, 2);
 						cols.Indices = new int[] { n, m, n, m };
 						break;
 					}
@@ -377,19 +378,19 @@ namespace RebarColumnAddIn
 		{
 			if(data == null) return;
 
-			RebarColumn2.RebarColumnData.LayoutParams sliceParam = data.GetData().Layout;
+			RebarColumn2.RebarColumnData.LayoutParams sliceParam = data.ColumnData.Layout;
 
 			cols.StirrupIndex = 2;
 			colparam.Points[cols.StirrupIndex] = BarFactories.BarFactory.CreateBarGroup(rcadSystem,
-			                                      sliceParam.SelectedElement.GetBar().GetName(), sliceParam.SectionItem,
+			                                      sliceParam.SelectedElement.GetMaterial().GetName(), sliceParam.SectionItem,
 			                                      sliceParam.ActivePrimaryBar(), sliceParam.ActiveSecondaryBar(), true);
 			// Placement must be set before FillLinkPattern, which switches on it for rectangles.
-			cols.Placement = (PlacementModels.ArrangementKind)data.GetData().Layout.PositionMode;
+			cols.Placement = (PlacementModels.ArrangementKind)data.ColumnData.Layout.PositionMode;
 			FillLinkPattern(ref cols);
-			cols.Scale = data.GetData().Layout.ClearDistance;
-			cols.Rotation = data.GetData().Layout.EdgeOffset;
+			cols.Scale = data.ColumnData.Layout.ClearDistance;
+			cols.Rotation = data.ColumnData.Layout.EdgeOffset;
 			// IsHidden is set again from the same value in FillStirrupLayout.
-			cols.IsHidden = data.GetData().Layout.IsRotated;
+			cols.IsHidden = data.ColumnData.Layout.IsRotated;
 			FillStirrupLayout(ref cols, data);
 		}
 
@@ -414,12 +415,12 @@ namespace RebarColumnAddIn
 						cols.Links = new int[] { 8, 6 };
 						break;
 					}
-				case REX.Common.Geometry.REXSectionType.T_Shape:
+				case REX.Common.Geometry.REXSectionType.L_Shape:
 					{
 						cols.Links = new int[] { 1, 5 };
 						break;
 					}
-				case REX.Common.Geometry.REXSectionType.L_Shape:
+				case REX.Common.Geometry.REXSectionType.T_Shape:
 					{
 						cols.Links = new int[] { 2, 8 };
 						break;
@@ -429,18 +430,18 @@ namespace RebarColumnAddIn
 
 		private void FillStirrupLayout(ref SectionModels.SectionProfile cols, ColumnCore.ColumnExtension data)
 		{
-			cols.Orientation = (RevitElementModes.ElementMode)data.GetData().Layout.AnchorMode;
-			cols.Thickness = data.GetData().Layout.LinkSpacing;
-			cols.Radius = data.GetData().Layout.LinkGap;
-			cols.Angle = data.GetData().Layout.Offset;
-			cols.IsVisible = data.GetData().Layout.ShowLabels;
-			cols.IsHidden = data.GetData().Layout.IsRotated;
+			cols.Orientation = (RevitElementModes.ElementMode)data.ColumnData.Layout.AnchorMode;
+			cols.Thickness = data.ColumnData.Layout.LinkSpacing;
+			cols.Radius = data.ColumnData.Layout.LinkGap;
+			cols.Angle = data.ColumnData.Layout.Offset;
+			cols.IsVisible = data.ColumnData.Layout.ShowLabels;
+			cols.IsHidden = data.ColumnData.Layout.IsRotated;
 		}
 
 		private REX.Drawing.RCADDrawingData GetDrawingData(ColumnCore.ColumnExtension data)
 		{
-			REX.DReinfColumn.DataIdent temp1 = data.GetData().Identity;
-			REX.DReinfColumn.DataGeometry temp2 = data.GetData().Section;
+			REX.DReinfColumn.DataIdent temp1 = data.ColumnData.Identity;
+			REX.DReinfColumn.DataGeometry temp2 = data.ColumnData.Section;
 
 			return DrawingServices.DrawingService.CreateDrawingData(rcadSystem, temp1.Name, temp1.Count, temp1.AddElement, temp1.AddReinf,
 			       temp2.AxisX, temp2.AxisY);

@@ -6,6 +6,7 @@ using Rcad.Common;
 using REX.Common.Geometry;
 using RebarBending;
 using RebarBending.Shapes;
+using ReinforcementResults;
 
 namespace SectionGeometry
 {

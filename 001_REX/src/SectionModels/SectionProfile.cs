@@ -33,6 +33,7 @@ namespace SectionModels
 		public double MinY;
 		public int SegmentCount;
 		public int LayerIndex;
+		public int StirrupIndex;
 		public RevitElementModes.ElementMode Orientation;
 		
 		public double Thickness;
@@ -52,5 +53,6 @@ namespace SectionModels
 		public int[] Links;
 		public bool IsLocked;
 		public bool IsHidden;
+		public double TopLevelOffset;
 	}
 }

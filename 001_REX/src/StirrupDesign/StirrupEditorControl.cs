@@ -6,11 +6,15 @@ using Autodesk.REX.Common;
 using Autodesk.REX.Controls;
 using REX.Common;
 using REX.Common.Engine.Controls;
-using REX.Common.REXUnits;
+using static REX.Common.REXUnits;
 using REX.DReinfColumn.Resources.Images;
 using ImageComboControls;
 using RebarColumn2;
 using RevitElementModes;
+using BarCountItems;
+using BarLayers;
+using BarPlacements;
+using CdEVHovD2nNfZwFDS7;
 
 namespace StirrupDesign
 {
@@ -151,7 +155,7 @@ namespace StirrupDesign
 		public void LoadFromSection()
 		{
 			ColumnCore.ColumnExtension obj = (ColumnCore.ColumnExtension)ThisExtension;
-			columnData = obj.oa6jwVRHo();
+			columnData = obj.ColumnData;
 			dimensions = new DimensionHelper(obj, 7, obj.ThisApplication.Context2.Product.Type);
 			RebarColumnData.LayoutParams layout = columnData.Layout;
 			if (obj.ThisApplication.Context2.Product.Type == REXInterfaceType.RIFRUA)
@@ -195,7 +199,7 @@ namespace StirrupDesign
 			dimensions.mTUrAa5Bi(4, true, layout.MaxClearDistance());
 			dimensions.apqKT88KA(1, true, layout.MinSpacing());
 			dimensions.apqKT88KA(2, true, layout.MinLinkGap());
-			dimensions.apqKT88KA(3, true, layout.NycVAypmO());
+			dimensions.apqKT88KA(3, true, layout.MinEdgeOffset());
 			dimensions.apqKT88KA(4, true, layout.MinClearDistance());
 			// In text mode the cover comes from the stored ClearDistance. In list mode the stored
 			// cover entry is selected first, and the raw distance is used only when that selection
@@ -204,7 +208,7 @@ namespace StirrupDesign
 			{
 				ThisExtension.DFM.SetDataBase(editBox2.EditBox, layout.ClearDistance);
 			}
-			else if (!columnData.el(editBox2, columnData.Items.icZvyj58T(), layout.Reference))
+			else if (!columnData.FillCoverCombo(editBox2, columnData.Items.Elements(), layout.Reference))
 			{
 				ThisExtension.DFM.SetDataBase(editBox2, layout.ClearDistance);
 			}
@@ -278,7 +282,7 @@ namespace StirrupDesign
 			layout.FirstIndex = GetPrimaryBarIndex();
 			layout.EndIndex = GetSecondaryBarIndex();
 			layout.TopIndex = GetTertiaryBarIndex();
-			layout.S1cany8jC = GetQuaternaryBarIndex();
+			layout.BottomIndex = GetQuaternaryBarIndex();
 			layout.ItemIndex = GetLayerGroupIndex();
 			layout.SubIndex = GetPlacementIndex();
 			layout.PartIndex = stirrupTypeIndex;
@@ -291,7 +295,7 @@ namespace StirrupDesign
 			}
 			else if (cover != null)
 			{
-				layout.ClearDistance = cover.MQmdfFPoN;
+				layout.ClearDistance = cover.Distance;
 			}
 			layout.EdgeOffset = dimensions.MjmsHpX0y(4);
 			layout.LinkSpacing = dimensions.MjmsHpX0y(1);
@@ -305,19 +309,19 @@ namespace StirrupDesign
 			layout.SecondaryBar = secondaryBar;
 			layout.TertiaryBar = tertiaryBar;
 			layout.QuaternaryBar = quaternaryBar;
-			layout.SectionName = layerGroup.h3dwcs0PG();
-			layout.ElementName = barPlacement.MQmdfFPoN().GMPr0LjMh();
-			layout.PrimaryName = primaryBar.h3dwcs0PG();
-			layout.SecondaryName = secondaryBar.h3dwcs0PG();
-			layout.TopName = tertiaryBar.h3dwcs0PG();
-			layout.BottomName = quaternaryBar.h3dwcs0PG();
+			layout.SectionName = layerGroup.GetName();
+			layout.ElementName = barPlacement.GetMaterial().GetName();
+			layout.PrimaryName = primaryBar.GetName();
+			layout.SecondaryName = secondaryBar.GetName();
+			layout.TopName = tertiaryBar.GetName();
+			layout.BottomName = quaternaryBar.GetName();
 			layout.ShowLabels = rdoTiesUpToBeam.Checked;
 			layout.IsRotated = chkSpiral.Checked;
 			layout.Reference = cover;
 			layout.ReferenceIndex = GetCoverIndex();
 			if (!isTextCoverMode && cover != null)
 			{
-				layout.ReferenceName = cover.h3dwcs0PG();
+				layout.ReferenceName = cover.GetName();
 			}
 		}
 
@@ -355,32 +359,32 @@ namespace StirrupDesign
 
 		private int GetLayerGroupIndex()
 		{
-			return columnData.Items.ex(layerGroup);
+			return columnData.Items.IndexOfSection(layerGroup);
 		}
 
 		private int GetPrimaryBarIndex()
 		{
-			return columnData.Items.m2KskYbc9(primaryBar);
+			return columnData.Items.IndexOfAngle(primaryBar);
 		}
 
 		private int GetSecondaryBarIndex()
 		{
-			return columnData.Items.m2KskYbc9(secondaryBar);
+			return columnData.Items.IndexOfAngle(secondaryBar);
 		}
 
 		private int GetTertiaryBarIndex()
 		{
-			return columnData.Items.m2KskYbc9(tertiaryBar);
+			return columnData.Items.IndexOfAngle(tertiaryBar);
 		}
 
 		private int GetQuaternaryBarIndex()
 		{
-			return columnData.Items.m2KskYbc9(quaternaryBar);
+			return columnData.Items.IndexOfAngle(quaternaryBar);
 		}
 
 		private int GetCoverIndex()
 		{
-			return columnData.Items.gAv6hXbKX(cover);
+			return columnData.Items.IndexOfElement(cover);
 		}
 
 		/// <summary>
@@ -400,7 +404,7 @@ namespace StirrupDesign
 			}
 			else if (cover != null)
 			{
-				num3 = cover.MQmdfFPoN;
+				num3 = cover.Distance;
 			}
 			else
 			{
@@ -523,16 +527,16 @@ namespace StirrupDesign
 		private void InitializeCombos()
 		{
 			imageList1.Images.Clear();
-			imageList1.Images.Add(Images.ComboStirr1Bitmap());
-			imageList1.Images.Add(Images.ComboStirr2Bitmap());
-			imageList1.Images.Add(Images.ComboStirr3Bitmap());
-			imageList1.Images.Add(Images.ComboStirr4Bitmap());
-			imageList1.Images.Add(Images.ComboStirr5Bitmap());
-			imageList1.Images.Add(Images.ComboStirrL1Bitmap());
-			imageList1.Images.Add(Images.ComboStirrT1Bitmap());
-			imageList2.Images.Add(Images.ComboZone1Bitmap());
-			imageList2.Images.Add(Images.ComboZone2Bitmap());
-			imageList2.Images.Add(Images.ComboZone3Bitmap());
+			imageList1.Images.Add(Images.ComboStirr1Bitmap);
+			imageList1.Images.Add(Images.ComboStirr2Bitmap);
+			imageList1.Images.Add(Images.ComboStirr3Bitmap);
+			imageList1.Images.Add(Images.ComboStirr4Bitmap);
+			imageList1.Images.Add(Images.ComboStirr5Bitmap);
+			imageList1.Images.Add(Images.ComboStirrL1Bitmap);
+			imageList1.Images.Add(Images.ComboStirrT1Bitmap);
+			imageList2.Images.Add(Images.ComboZone1Bitmap);
+			imageList2.Images.Add(Images.ComboZone2Bitmap);
+			imageList2.Images.Add(Images.ComboZone3Bitmap);
 			comboBox1.Items.Clear();
 			comboBox2.Items.Clear();
 			comboBox3.Items.Clear();
@@ -559,7 +563,7 @@ namespace StirrupDesign
 				comboBox4.Enabled = false;
 				comboBox4.BackColor = SystemColors.Window;
 			}
-			comboBox2.X2A2f6NSr(columnData.Items.ev());
+			comboBox2.X2A2f6NSr(columnData.Items.Sections());
 		}
 
 		/// <summary>
@@ -603,8 +607,8 @@ namespace StirrupDesign
 		{
 			editBox5.Enabled = false;
 			A = 0.0;
-			double b = columnData.Section.B;
-			double h = columnData.Section.H;
+			double b = columnData.Section.Width;
+			double h = columnData.Section.Depth;
 			if (b <= h)
 			{
 				A = b;
@@ -627,13 +631,13 @@ namespace StirrupDesign
 			comboBox3.Items.Clear();
 			if (stirrupTypeIndex != 3)
 			{
-				comboBox1.oa6jwVRHo(columnData.Items.tryb8wJql());
-				comboBox3.oa6jwVRHo(columnData.Items.tryb8wJql());
+				comboBox1.oa6jwVRHo(columnData.Items.UpperAngles());
+				comboBox3.oa6jwVRHo(columnData.Items.UpperAngles());
 			}
 			if (comboBox1.Items.Count == 0)
 			{
-				comboBox1.oa6jwVRHo(columnData.Items.ew());
-				comboBox3.oa6jwVRHo(columnData.Items.ew());
+				comboBox1.oa6jwVRHo(columnData.Items.Angles());
+				comboBox3.oa6jwVRHo(columnData.Items.Angles());
 			}
 			if (stirrupTypeIndex != 3)
 			{
@@ -669,7 +673,7 @@ namespace StirrupDesign
 		{
 			if (isLoaded)
 			{
-				RebarColumnData obj = ((ColumnCore.ColumnExtension)ThisExtension).oa6jwVRHo();
+				RebarColumnData obj = _ = ((ColumnCore.ColumnExtension)ThisExtension).ColumnData;
 				double num = obj.Section.Height - obj.Section.H_slab;
 				if (chkRnfUpToBeam.Checked)
 				{
@@ -684,7 +688,7 @@ namespace StirrupDesign
 		/// </summary>
 		private void ApplyStirrupType()
 		{
-			((ColumnCore.ColumnExtension)ThisExtension).oa6jwVRHo();
+			_ = ((ColumnCore.ColumnExtension)ThisExtension).ColumnData;
 			editBox3.Enabled = true;
 			label8.ForeColor = SystemColors.ControlText;
 			if (stirrupTypeIndex == 0)
@@ -698,7 +702,7 @@ namespace StirrupDesign
 				label8.ForeColor = SystemColors.ControlDark;
 			}
 			ColumnCore.ColumnExtension obj2 = (ColumnCore.ColumnExtension)ThisExtension;
-			obj2.gc2nh7eDK().ZoGGefT5x();
+			obj2.BarsControl.ZoGGefT5x();
 			UpdatePicture();
 			FillBarCombos();
 		}
@@ -734,7 +738,7 @@ namespace StirrupDesign
 		}
 
 		/// <summary>
-		/// Slot ind gets the group's value only when columnData.Items.ey() is above 0, and 0
+		/// Slot ind gets the group's value only when columnData.Items.SectionCount() is above 0, and 0
 		/// otherwise. The previous placement is reselected when it is in the new list. Otherwise
 		/// the first entry is selected.
 		/// </summary>
@@ -745,7 +749,7 @@ namespace StirrupDesign
 			if (group != null)
 			{
 				double value = 0.0;
-				if (columnData.Items.ey() > 0)
+				if (columnData.Items.SectionCount() > 0)
 				{
 					value = group.pd();
 					BLayer.ZoGGefT5x(group.pc());
@@ -778,16 +782,16 @@ namespace StirrupDesign
 				switch (columnData.Section.SectType)
 				{
 				case 7:
-					pictureBox1.BackgroundImage = Images.StirrZone11WalecBitmap();
+					pictureBox1.BackgroundImage = Images.StirrZone11WalecBitmap;
 					break;
 				case 2:
-					pictureBox1.BackgroundImage = Images.StirrZone11Bitmap();
+					pictureBox1.BackgroundImage = Images.StirrZone11Bitmap;
 					break;
 				case 4:
-					pictureBox1.BackgroundImage = Images.StirrZone11TBitmap();
+					pictureBox1.BackgroundImage = Images.StirrZone11TBitmap;
 					break;
 				case 3:
-					pictureBox1.BackgroundImage = Images.StirrZone11LBitmap();
+					pictureBox1.BackgroundImage = Images.StirrZone11LBitmap;
 					break;
 				}
 				break;
@@ -795,16 +799,16 @@ namespace StirrupDesign
 				switch (columnData.Section.SectType)
 				{
 				case 7:
-					pictureBox1.BackgroundImage = Images.StirrZone12WalecBitmap();
+					pictureBox1.BackgroundImage = Images.StirrZone12WalecBitmap;
 					break;
 				case 2:
-					pictureBox1.BackgroundImage = Images.StirrZone12Bitmap();
+					pictureBox1.BackgroundImage = Images.StirrZone12Bitmap;
 					break;
 				case 4:
-					pictureBox1.BackgroundImage = Images.StirrZone12TBitmap();
+					pictureBox1.BackgroundImage = Images.StirrZone12TBitmap;
 					break;
 				case 3:
-					pictureBox1.BackgroundImage = Images.StirrZone12LBitmap();
+					pictureBox1.BackgroundImage = Images.StirrZone12LBitmap;
 					break;
 				}
 				break;
@@ -812,45 +816,45 @@ namespace StirrupDesign
 				switch (columnData.Section.SectType)
 				{
 				case 7:
-					pictureBox1.BackgroundImage = Images.StirrZone13WalecBitmap();
+					pictureBox1.BackgroundImage = Images.StirrZone13WalecBitmap;
 					break;
 				case 2:
-					pictureBox1.BackgroundImage = Images.StirrZone13Bitmap();
+					pictureBox1.BackgroundImage = Images.StirrZone13Bitmap;
 					break;
 				case 4:
-					pictureBox1.BackgroundImage = Images.StirrZone13TBitmap();
+					pictureBox1.BackgroundImage = Images.StirrZone13TBitmap;
 					break;
 				case 3:
-					pictureBox1.BackgroundImage = Images.StirrZone13LBitmap();
+					pictureBox1.BackgroundImage = Images.StirrZone13LBitmap;
 					break;
 				}
 				break;
 			case "21":
-				pictureBox1.BackgroundImage = Images.StirrZone21Bitmap();
+				pictureBox1.BackgroundImage = Images.StirrZone21Bitmap;
 				break;
 			case "22":
-				pictureBox1.BackgroundImage = Images.StirrZone22Bitmap();
+				pictureBox1.BackgroundImage = Images.StirrZone22Bitmap;
 				break;
 			case "23":
-				pictureBox1.BackgroundImage = Images.StirrZone23Bitmap();
+				pictureBox1.BackgroundImage = Images.StirrZone23Bitmap;
 				break;
 			case "31":
-				pictureBox1.BackgroundImage = Images.StirrZone31Bitmap();
+				pictureBox1.BackgroundImage = Images.StirrZone31Bitmap;
 				break;
 			case "32":
-				pictureBox1.BackgroundImage = Images.StirrZone32Bitmap();
+				pictureBox1.BackgroundImage = Images.StirrZone32Bitmap;
 				break;
 			case "33":
-				pictureBox1.BackgroundImage = Images.StirrZone33Bitmap();
+				pictureBox1.BackgroundImage = Images.StirrZone33Bitmap;
 				break;
 			case "41":
-				pictureBox1.BackgroundImage = Images.StirrZone41Bitmap();
+				pictureBox1.BackgroundImage = Images.StirrZone41Bitmap;
 				break;
 			case "42":
-				pictureBox1.BackgroundImage = Images.StirrZone42Bitmap();
+				pictureBox1.BackgroundImage = Images.StirrZone42Bitmap;
 				break;
 			case "43":
-				pictureBox1.BackgroundImage = Images.StirrZone43Bitmap();
+				pictureBox1.BackgroundImage = Images.StirrZone43Bitmap;
 				break;
 			}
 		}
@@ -888,7 +892,7 @@ namespace StirrupDesign
 		{
 			if (comboBox1.SelectedIndex >= 0)
 			{
-				((ColumnCore.ColumnExtension)ThisExtension).oa6jwVRHo();
+				_ = ((ColumnCore.ColumnExtension)ThisExtension).ColumnData;
 				if (stirrupTypeIndex != 3)
 				{
 					primaryBar = comboBox1.yf() as BarItem;
@@ -904,7 +908,7 @@ namespace StirrupDesign
 		{
 			if (comboBox3.SelectedIndex >= 0)
 			{
-				((ColumnCore.ColumnExtension)ThisExtension).oa6jwVRHo();
+				_ = ((ColumnCore.ColumnExtension)ThisExtension).ColumnData;
 				if (stirrupTypeIndex != 3)
 				{
 					tertiaryBar = comboBox3.yf() as BarItem;
@@ -956,9 +960,9 @@ namespace StirrupDesign
 				num2 = columnData.Section.Height - columnData.Section.H_slab;
 			}
 			ColumnCore.ColumnExtension obj = (ColumnCore.ColumnExtension)ThisExtension;
-			if (obj.gc2nh7eDK().DfrE0vYWH() == MaterialModels.ClearanceRule.XCVyNeDNa)
+			if (obj.BarsControl.DfrE0vYWH() == MaterialModels.ClearanceRule.XCVyNeDNa)
 			{
-				double num3 = obj.gc2nh7eDK().pr();
+				double num3 = obj.BarsControl.pr();
 				if (num3 < num2)
 				{
 					num2 = num3;
@@ -994,7 +998,7 @@ namespace StirrupDesign
 			// handled in TextChanged.
 			if (isLoaded && !editBox2.TextBoxMode && editBox2.SelectedIndex >= 0)
 			{
-				cover = columnData.Items.x3R8Hkwu0(editBox2.SelectedIndex);
+				cover = columnData.Items.GetElementAt(editBox2.SelectedIndex);
 			}
 		}
 

@@ -81,6 +81,13 @@ namespace MaterialModels
         Standard = 2,
         Increased = 3,
         Custom = 4,
+        // Names the callers use: how the bars continue at the column top.
+        Straight = Minimum,
+        Extended = Standard,
+        Lapped = Increased,
+        SecondaryBar = Increased,
+        Cranked = Custom,
+        XCVyNeDNa = Custom,
     }
 }
 
@@ -115,6 +122,7 @@ namespace ElementFilters
         Columns = 1,
         Beams = 2,
         Walls = 4,
+        Default = Columns,
     }
 }
 
@@ -149,5 +157,22 @@ namespace PlacementModels
         Symmetric = 2,
         Corner = 3,
         Custom = 4,
+        // Names the callers use: the stirrups of a rectangular section.
+        Single = Regular,
+        Primary = Regular,
+        SingleRectangular = Regular,
+        w6adNkrOr = Regular,
+        Overlapped = Symmetric,
+        Secondary = Symmetric,
+        SingleOpen = Symmetric,
+        NvqtKbr6h = Symmetric,
+        Paired = Corner,
+        Tertiary = Corner,
+        DoubleOpen = Corner,
+        khX2YU9Px = Corner,
+        Crossed = Custom,
+        Quaternary = Custom,
+        DoubleRectangular = Custom,
+        X3rwsc0Ih = Custom,
     }
 }

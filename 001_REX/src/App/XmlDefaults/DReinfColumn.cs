@@ -31,7 +31,7 @@ namespace App.RebarParameters {
 }
 namespace App.RebarHookData {
     internal class RebarHookData2 {
-        public Element HostElement;
+        public Autodesk.Revit.Element HostElement;
         public RebarHookMode Mode;
         public double FirstLength;
         public double SecondLength;
@@ -47,7 +47,7 @@ namespace App.RebarHookData {
         /// </summary>
         public RebarHookData2() {
             BendRadius = 0d;
-            Mode = RebarHookMode.Default;
+            Mode = RebarHookMode.Standard;
             Origin = new XYZ();
             Points = new XYZArray();
             BarTypes = null;
@@ -61,7 +61,7 @@ namespace App.RebarHookData {
         /// within its bounds. None counts as Left, so only the remaining flags give Right.
         /// </summary>
         public RebarHookOrientation GetOrientation(int index) {
-            if (HookFlags[index] == HookFlag.None || HookFlags[index] == HookFlag.Left) {
+            if (HookFlags[index] == HookFlag.None || HookFlags[index] == HookFlag.Start) {
                 return RebarHookOrientation.Left;
             }
             return RebarHookOrientation.Right;

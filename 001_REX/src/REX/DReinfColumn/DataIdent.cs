@@ -90,7 +90,7 @@ namespace REX.DReinfColumn
                 if (UnitSystem == Autodesk.REX.Common.REXUnitsSystemType.International)
                 {
                     // Metrical
-                    Name = Texts.NameColumn();
+                    Name = Texts.NameColumn;
                     // One element to be added by default; Position and the IDs remain as cleared.
                     Count = 1;
                     AddElement = true;
@@ -100,7 +100,7 @@ namespace REX.DReinfColumn
                 if (UnitSystem == Autodesk.REX.Common.REXUnitsSystemType.US_Imperial)
                 {
                     //English
-                    Name = Texts.NameColumn();
+                    Name = Texts.NameColumn;
                     Count = 1;
                     AddElement = true;
                 }

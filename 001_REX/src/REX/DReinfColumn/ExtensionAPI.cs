@@ -49,8 +49,8 @@ namespace REX.DReinfColumn
         {
             // Object get and set are forwarded to the ColumnExtension; the cast assumes this API
             // is only attached to that extension type.
-            get { return (ThisExtension as ColumnCore.ColumnExtension).GetObjects(); }
-            set { (ThisExtension as ColumnCore.ColumnExtension).SetObjects(value); }
+            get { return (ThisExtension as ColumnCore.ColumnExtension).SelectedElements; }
+            set { (ThisExtension as ColumnCore.ColumnExtension).SelectedElements = value; }
         }
     }
 }

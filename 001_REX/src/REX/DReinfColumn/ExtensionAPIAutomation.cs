@@ -23,7 +23,7 @@ namespace REX.DReinfColumn
         {
             // The validator is fetched once at construction; if GetAutomation returns something
             // that is not an ITemplateValidator, the field is null.
-            this.m_Automation = (this.ThisExtension as ColumnCore.ColumnExtension).GetAutomation() as ITemplateValidator;
+            this.m_Automation = (this.ThisExtension as ColumnCore.ColumnExtension).Callbacks as ITemplateValidator;
         }
 
         /// <summary>

@@ -5,7 +5,6 @@ using REX.API;
 using REX.API.Reinforcement;
 using REX.API.Reinforcement.Column;
 using REX.API.Localization;
-using REX.API.Geometry;
 using REX.Common;
 
 namespace REX.DReinfColumn

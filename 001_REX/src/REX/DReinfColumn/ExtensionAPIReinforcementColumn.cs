@@ -16,15 +16,15 @@ namespace REX.DReinfColumn
         {
             // Each property asks the ColumnExtension on every read, so callers get whatever it
             // currently holds.
-            get { return (this.ThisExtension as ColumnCore.ColumnExtension).GetGeometry(); }
+            get { return (this.ThisExtension as ColumnCore.ColumnExtension).ColumnGeometry; }
         }
         Bars IReinforcementColumn.Bars
         {
-            get { return (this.ThisExtension as ColumnCore.ColumnExtension).GetBars(); }
+            get { return (this.ThisExtension as ColumnCore.ColumnExtension).ColumnBars; }
         }
         Stirrup IReinforcementColumn.Stirrup
         {
-            get { return (this.ThisExtension as ColumnCore.ColumnExtension).GetStirrup(); }
+            get { return (this.ThisExtension as ColumnCore.ColumnExtension).ColumnStirrup; }
         }
     }
 }

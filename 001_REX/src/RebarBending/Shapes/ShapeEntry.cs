@@ -1,3 +1,5 @@
+using BarGroups;
+
 namespace RebarBending.Shapes
 {
 	/// <summary>
