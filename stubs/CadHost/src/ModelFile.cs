@@ -285,7 +285,7 @@ namespace Autodesk.Revit
                 else { type.SetStored(0, "b", StorageType.Double, bw, false); type.SetStored(0, "h", StorageType.Double, h, false); }
                 FamilyInstance c = Keep(x, new FamilyInstance { Name = type.Name, Symbol = type, StructuralType = StructuralType.Column, Material = MaterialOf(x) });
                 c.Category = doc.Settings.Categories.get_Item(BuiltInCategory.OST_StructuralColumns);
-                c.Location = new LocationPoint(b);
+                c.Location = new LocationPoint(b, Deg(x, "angle"));
                 c.Shape = Shape.Member(b, height, Deg(x, "angle"), bw, h, d);
                 Level lv = LevelOf(x, b.Z);
                 LevelParams(c, lv, b.Z, BuiltInParameter.FAMILY_BASE_LEVEL_PARAM, BuiltInParameter.FAMILY_BASE_LEVEL_OFFSET_PARAM);

@@ -187,7 +187,10 @@ namespace Autodesk.Revit
     public class LocationPoint : Location
     {
         internal LocationPoint(Geometry.XYZ point) { Point = point; }
+        internal LocationPoint(Geometry.XYZ point, double rotation) { Point = point; Rotation = rotation; }
         public Geometry.XYZ Point { get; private set; }
+        /// <summary>Rotation about the vertical axis (radians).</summary>
+        public double Rotation { get; private set; }
     }
 
     /// <summary>Holds back regeneration while a batch of changes is made (nothing to hold here).</summary>
