@@ -104,7 +104,10 @@ namespace Autodesk.REX.Common
             categories["UC_" + name] = new Category
             {
                 Name = "UC_" + name, HostId = hostId, LengthExponent = lengthExponent, MetricSymbol = metric, ImperialSymbol = imperial,
-                Precision = precision, DisplayType = REXUnitsDisplayTypes.Decimal
+                Precision = precision,
+                // Numbers show as engineering values (what the field manager edits as numbers); the
+                // percent and text categories keep their own kind.
+                DisplayType = name == "Percent" ? REXUnitsDisplayTypes.Percent : name == "Text" ? REXUnitsDisplayTypes.Decimal : REXUnitsDisplayTypes.Engineering
             };
         }
 
