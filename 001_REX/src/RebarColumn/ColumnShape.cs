@@ -98,10 +98,16 @@ namespace RebarColumn
 
         private static double TypeLength(FamilyInstance column, string name)
         {
-            Parameter p = column.Symbol.get_Parameter(name);
-            if (p == null)
-                p = column.get_Parameter(name);
+            Parameter p = Named(column.Symbol, name) ?? Named(column, name);
             return p != null ? p.AsDouble() * RebarCatalog.MetresPerFoot : 0.0;
+        }
+
+        private static Parameter Named(Element element, string name)
+        {
+            foreach (Parameter p in element.Parameters)
+                if (p.Definition != null && p.Definition.Name == name)
+                    return p;
+            return null;
         }
 
         private static double LevelElevation(Document document, Element element, BuiltInParameter levelParameter, BuiltInParameter offsetParameter, double fallback)

@@ -1,6 +1,7 @@
 using Autodesk.Revit;
 using Autodesk.Revit.Elements;
 using Autodesk.Revit.Parameters;
+using Autodesk.Revit.Structural.Enums;
 using Autodesk.Revit.Symbols;
 using BarCountItems;
 using BarLayers;
@@ -33,7 +34,8 @@ namespace RebarColumn
             if (hookType == null)
                 return new BarItem();
             Parameter factor = hookType.get_Parameter(BuiltInParameter.REBAR_HOOK_ORIENTATION);
-            return new BarItem(hookType.Name, hookType.HookAngle, factor != null ? factor.AsDouble() : 0.0);
+            Parameter angle = hookType.get_Parameter(BuiltInParameter.REBAR_HOOK_FACTOR);
+            return new BarItem(hookType.Name, angle != null ? angle.AsDouble() : 0.0, factor != null ? factor.AsDouble() : 0.0);
         }
 
         public static CoverData GetCover(RebarCoverType coverType)
@@ -58,10 +60,16 @@ namespace RebarColumn
             if (material == null)
                 return data;
             data.SetName(material.Name);
-            MaterialSteel steel = material as MaterialSteel;
-            if (steel != null)
-                data.MinimumYieldStress = steel.MinimumYieldStress;
             return data;
+        }
+
+        /// <summary>
+        /// Hook types marked as variable in orientation are stirrup/tie hooks, the others standard.
+        /// </summary>
+        public static RebarStyle GetStyle(RebarHookType hookType)
+        {
+            Parameter p = hookType.get_Parameter(BuiltInParameter.REBAR_HOOK_ORIENTATION_VARIABLE);
+            return p != null && p.AsInteger() == 1 ? RebarStyle.StirrupTie : RebarStyle.Standard;
         }
 
         private static double Length(Element element, BuiltInParameter id)

@@ -617,7 +617,7 @@ namespace RebarColumn
 
             private static int Degrees(RebarHookType hook)
             {
-                return hook == null ? 0 : (int)Math.Round(hook.HookAngle * 180.0 / Math.PI);
+                return hook == null ? 0 : (int)Math.Round(RebarCatalog.GetHook(hook).GetAngle() * 180.0 / Math.PI);
             }
         }
     }

@@ -63,7 +63,7 @@ namespace RebarColumn
                 if (t == null)
                     continue;
                 hookTypes.Add(t);
-                if (t.Style == RebarStyle.Standard)
+                if (RebarCatalog.GetStyle(t) == RebarStyle.Standard)
                     standardHook = true;
             }
             foreach (RebarCoverType t in document.RebarCoverTypes)
@@ -108,7 +108,7 @@ namespace RebarColumn
                 if (t.Name == barType.GetName())
                     return t;
             foreach (RebarBarType t in barTypes)
-                if (Math.Abs(t.BarDiameter * RebarCatalog.MetresPerFoot - barType.GetDiameter()) < Tolerance)
+                if (Math.Abs(RebarCatalog.GetBarType(document, t).GetDiameter() - barType.GetDiameter()) < Tolerance)
                     return t;
             return null;
         }
@@ -124,12 +124,12 @@ namespace RebarColumn
             if (hookTypes.Count == 0)
                 Initialize();
             foreach (RebarHookType t in hookTypes)
-                if (t.Name == hook.GetName() && t.Style == style)
+                if (t.Name == hook.GetName() && RebarCatalog.GetStyle(t) == style)
                     return t;
             if (hook.GetAngle() <= Tolerance)
                 return null;
             foreach (RebarHookType t in hookTypes)
-                if (t.Style == style && Math.Abs(t.HookAngle - hook.GetAngle()) < 1e-4)
+                if (RebarCatalog.GetStyle(t) == style && Math.Abs(RebarCatalog.GetHook(t).GetAngle() - hook.GetAngle()) < 1e-4)
                     return t;
             return null;
         }
