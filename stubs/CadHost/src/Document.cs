@@ -27,7 +27,7 @@ namespace Autodesk.Revit
         /// <summary>Reads a model file (format: see ModelFile) into a new document.</summary>
         public static Document Open(string path) { return ModelFile.Read(path); }
 
-        internal Application Application { get; set; }
+        public Application Application { get; set; }
         public Creation.Document Create { get; private set; }
         public Settings Settings { get; private set; }
         public ProjectUnit ProjectUnit { get; private set; }
