@@ -172,6 +172,9 @@ namespace Detailing.Stub
 
         public object GetPoint3dValue(string name, short idx = -1)
         {
+            // An entity's local coordinate system: entities are drawn in the drawing's own axes.
+            if (name == "RBCR_PAR_MATRIX" && !(Get(name, idx) is double[,]))
+                return new double[,] { { 1, 0, 0, 0 }, { 0, 1, 0, 0 }, { 0, 0, 1, 0 }, { 0, 0, 0, 1 } };
             double[] p = Get(name, idx) as double[];
             return p == null ? new double[3] : Drawing.ToPoint(p);
         }
