@@ -7,7 +7,8 @@
 //     <level id name elevation/>
 //     <barType id name diameter [bend]/>  <hookType id name angle [style=Standard|StirrupTie] [extension]/>
 //     <coverType id name distance/>        (without any of these, a default list is offered)
-//     <column id family type [material] [level] base="x y z" height [angle] (b h | d)/>
+//     <column id family type [material] [level] base="x y z" height [angle] (b h [h1 l1 [l2]] | d)/>
+//       (with h1 and l1 an L section, with l2 too a T section: legs of width l1 (and l2), h1 above the flange)
 //     <footing id family type top="x y z" width length thickness [angle]/>     (an isolated footing)
 //     <pileCap id family type top="x y z" width length thickness [angle]> <pile id family type x y length d/> </pileCap>
 //     <pile id family type top="x y z" length (d | b)/>
@@ -281,12 +282,19 @@ namespace Autodesk.Revit
                 XYZ b = Pt(x, "base");
                 double height = Len(x, "height", 3), bw = Len(x, "b", 0), h = Len(x, "h", 0), d = Len(x, "d", 0);
                 FamilySymbol type = TypeOf(x, d > 0 ? "Concrete-Round-Column" : "Concrete-Rectangular-Column", () => new FamilySymbol());
+                double h1 = Len(x, "h1", 0), l1 = Len(x, "l1", 0), l2 = Len(x, "l2", 0);
                 if (d > 0) type.SetStored(0, "b", StorageType.Double, d, false);
                 else { type.SetStored(0, "b", StorageType.Double, bw, false); type.SetStored(0, "h", StorageType.Double, h, false); }
+                if (d <= 0 && h1 > 0 && l1 > 0)
+                {
+                    type.SetStored(0, "h1", StorageType.Double, h1, false);
+                    type.SetStored(0, "l1", StorageType.Double, l1, false);
+                    if (l2 > 0) type.SetStored(0, "l2", StorageType.Double, l2, false);
+                }
                 FamilyInstance c = Keep(x, new FamilyInstance { Name = type.Name, Symbol = type, StructuralType = StructuralType.Column, Material = MaterialOf(x) });
                 c.Category = doc.Settings.Categories.get_Item(BuiltInCategory.OST_StructuralColumns);
                 c.Location = new LocationPoint(b, Deg(x, "angle"));
-                c.Shape = Shape.Member(b, height, Deg(x, "angle"), bw, h, d);
+                c.Shape = d <= 0 && h1 > 0 && l1 > 0 ? Shape.Profiled(b, height, Deg(x, "angle"), Shape.LOrT(bw, h, h1, l1, l2)) : Shape.Member(b, height, Deg(x, "angle"), bw, h, d);
                 Level lv = LevelOf(x, b.Z);
                 LevelParams(c, lv, b.Z, BuiltInParameter.FAMILY_BASE_LEVEL_PARAM, BuiltInParameter.FAMILY_BASE_LEVEL_OFFSET_PARAM);
                 Level top = doc.OfType<Level>().Find(l => Math.Abs(l.Elevation - (b.Z + height)) < 1e-6);

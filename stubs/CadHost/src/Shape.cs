@@ -202,6 +202,27 @@ namespace Autodesk.Revit
             return s;
         }
 
+        /// <summary>A vertical member of the given section outline (in the member's frame) from base up by height.</summary>
+        internal static Shape Profiled(XYZ basePoint, double height, double angle, List<XYZ> outline)
+        {
+            Shape s = new Shape { Frame = PlanFrame(basePoint, angle), Depth = height, AsInstance = true, Analytic = AnalyticalKind.Frame };
+            s.Loops.Add(outline);
+            s.Axis = new Line(basePoint, XYZ.Add(basePoint, new XYZ(0, 0, height)));
+            return s;
+        }
+
+        /// <summary>
+        /// An L section (l2 = 0: a leg of width l1 standing h1 above a flange of b × (h − h1)) or a T
+        /// section (a flange b × (h − h1) on top of a web between l1 and b − l2, h1 high), centred on its box.
+        /// </summary>
+        internal static List<XYZ> LOrT(double b, double h, double h1, double l1, double l2)
+        {
+            double x = b / 2, y = h / 2;
+            if (l2 <= 0)
+                return new List<XYZ> { new XYZ(-x, -y, 0), new XYZ(-x, y, 0), new XYZ(l1 - x, y, 0), new XYZ(l1 - x, h - h1 - y, 0), new XYZ(x, h - h1 - y, 0), new XYZ(x, -y, 0) };
+            return new List<XYZ> { new XYZ(-x, y, 0), new XYZ(x, y, 0), new XYZ(x, h1 - y, 0), new XYZ(b - l2 - x, h1 - y, 0), new XYZ(b - l2 - x, -y, 0), new XYZ(l1 - x, -y, 0), new XYZ(l1 - x, h1 - y, 0), new XYZ(-x, h1 - y, 0) };
+        }
+
         /// <summary>An isolated footing or pile cap: a plan outline (centred) from top down by thickness.</summary>
         internal static Shape Pad(XYZ topCentre, double angle, List<XYZ> outline, double thickness)
         {
