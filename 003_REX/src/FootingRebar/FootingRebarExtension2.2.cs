@@ -2,7 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using Autodesk.REX.Common;
 using REX.Common;
-using REX.Common.REXParameter;
+using static REX.Common.REXParameter;
 using REX.DReinfFootingCont;
 using FootingReinforcement;
 using Resources = REX.DReinfFootingCont.Resources;
@@ -370,20 +370,20 @@ namespace FootingRebar
 
             if (baseCoord != null && baseCoord.Size != 0)
             {
-                baseCoord = TagResolver.RotateCoordinates(baseCoord, ang);
-                BotCoord = TagResolver.GetBoundingBox(TagResolver.ToArray(baseCoord));
+                baseCoord = App.Geometry.GeometryMath.RotateZPointsReverse(baseCoord, ang);
+                BotCoord = App.Geometry.GeometryMath.BoundingBox(App.Geometry.GeometryMath.ToDoubleArray(baseCoord));
             }
 
             if (topCoord != null && topCoord.Size != 0)
             {
-                topCoord = TagResolver.RotateCoordinates(topCoord, ang);
-                TopCoord = TagResolver.GetBoundingBox(TagResolver.ToArray(topCoord));
+                topCoord = App.Geometry.GeometryMath.RotateZPointsReverse(topCoord, ang);
+                TopCoord = App.Geometry.GeometryMath.BoundingBox(App.Geometry.GeometryMath.ToDoubleArray(topCoord));
             }
 
             if (wallCoord != null && wallCoord.Size != 0)
             {
-                wallCoord = TagResolver.RotateCoordinates(wallCoord, ang);
-                EdgCoord = TagResolver.GetBoundingBox(TagResolver.ToArray(wallCoord));
+                wallCoord = App.Geometry.GeometryMath.RotateZPointsReverse(wallCoord, ang);
+                EdgCoord = App.Geometry.GeometryMath.BoundingBox(App.Geometry.GeometryMath.ToDoubleArray(wallCoord));
             }
 
             // The wall offset is taken from the wall box when a wall exists, and otherwise from

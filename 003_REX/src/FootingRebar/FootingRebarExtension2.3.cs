@@ -5,7 +5,7 @@ using System.Collections.ObjectModel;
 using Autodesk.REX.Common;
 using Rcad.Common;
 using REX.Common;
-using REX.Common.REXParameter;
+using static REX.Common.REXParameter;
 using REX.Common.Robot.Design;
 using REX.DReinfFootingCont;
 using SectionRecords;
@@ -381,9 +381,9 @@ namespace FootingRebar
             if (dependence != null)
             {
                 // Calculate rebar cover              
-                Autodesk.Revit.ElementId elID0 = TagResolver.GetParameterElementId(dependence.familyInst, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_TOP);
-                Autodesk.Revit.ElementId elID1 = TagResolver.GetParameterElementId(dependence.familyInst, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_BOTTOM);
-                Autodesk.Revit.ElementId elID2 = TagResolver.GetParameterElementId(dependence.familyInst, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_EXTERIOR);
+                Autodesk.Revit.ElementId elID0 = App.Geometry.GeometryMath.GetParameterElementId(dependence.familyInst, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_TOP);
+                Autodesk.Revit.ElementId elID1 = App.Geometry.GeometryMath.GetParameterElementId(dependence.familyInst, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_BOTTOM);
+                Autodesk.Revit.ElementId elID2 = App.Geometry.GeometryMath.GetParameterElementId(dependence.familyInst, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_EXTERIOR);
                 Autodesk.Revit.Symbols.RebarCoverType covTop = GetCoverType(elID0);
                 Autodesk.Revit.Symbols.RebarCoverType covBot = GetCoverType(elID1);
                 Autodesk.Revit.Symbols.RebarCoverType covLat = GetCoverType(elID2);
@@ -966,33 +966,33 @@ namespace FootingRebar
 
             if (id_b == id_f)
             {
-                double[] asd = TagResolver.Normalize(TagResolver.Subtract(f2, f1));
-                double[] asd1 = TagResolver.CrossProduct(asd, aP2);
-                f3 = TagResolver.Add(f2, asd1);
+                double[] asd = App.Geometry.GeometryMath.Normalize(App.Geometry.GeometryMath.Subtract(f2, f1));
+                double[] asd1 = App.Geometry.GeometryMath.CrossProduct(asd, aP2);
+                f3 = App.Geometry.GeometryMath.Add(f2, asd1);
             }
 
-            double[] tr_X = TagResolver.Normalize(TagResolver.Subtract(f2, f1));
-            double[] tr_Y = TagResolver.Normalize(TagResolver.Subtract(f3, f2));
-            double[] tr_Z = TagResolver.CrossProduct(tr_X, tr_Y);
+            double[] tr_X = App.Geometry.GeometryMath.Normalize(App.Geometry.GeometryMath.Subtract(f2, f1));
+            double[] tr_Y = App.Geometry.GeometryMath.Normalize(App.Geometry.GeometryMath.Subtract(f3, f2));
+            double[] tr_Z = App.Geometry.GeometryMath.CrossProduct(tr_X, tr_Y);
 
             tr.BasisX = tr_X;
             tr.BasisY = tr_Y;
             tr.BasisZ = tr_Z;
 
-            double[] center = TagResolver.GetArcCenter(f1, f2, f3);
+            double[] center = App.Geometry.GeometryMath.GetArcCenter(f1, f2, f3);
 
-            if (aP3 == null || TagResolver.Length(aP3) == 0)
+            if (aP3 == null || App.Geometry.GeometryMath.Length(aP3) == 0)
             {
-                aP3 = TagResolver.ToLocal(tr_X, tr);
-                aP3 = TagResolver.Rotate(aP3, System.Math.PI / 2);
-                aP3 = TagResolver.Normalize(aP3);
-                aP3 = TagResolver.ToGlobal(aP3, tr);
+                aP3 = App.Geometry.GeometryMath.TransformVectorInverse(tr_X, tr);
+                aP3 = App.Geometry.GeometryMath.RotateZ(aP3, System.Math.PI / 2);
+                aP3 = App.Geometry.GeometryMath.Normalize(aP3);
+                aP3 = App.Geometry.GeometryMath.TransformVector(aP3, tr);
             }
-            double[] x1 = TagResolver.Add(f1, aP3);
-            double[] fpoint1 = TagResolver.ToLocalPoint(x1, tr);
-            double[] point1 = TagResolver.ToLocalPoint(f1, tr);
-            double[] point2 = TagResolver.ToLocalPoint(f2, tr);
-            int pol1 = -TagResolver.GetSide(point1, point2, fpoint1);
+            double[] x1 = App.Geometry.GeometryMath.Add(f1, aP3);
+            double[] fpoint1 = App.Geometry.GeometryMath.InverseTransformPoint(x1, tr);
+            double[] point1 = App.Geometry.GeometryMath.InverseTransformPoint(f1, tr);
+            double[] point2 = App.Geometry.GeometryMath.InverseTransformPoint(f2, tr);
+            int pol1 = -App.Geometry.GeometryMath.PointSideOfLine2D(point1, point2, fpoint1);
 
             // last point
             id_f = aP1.Length / 3 - 2;
@@ -1000,27 +1000,27 @@ namespace FootingRebar
             f1 = new double[] { aP1[0 + 3 * id_f], aP1[1 + 3 * id_f], aP1[2 + 3 * id_f] };
             f2 = new double[] { aP1[0 + 3 * id_m], aP1[1 + 3 * id_m], aP1[2 + 3 * id_m] };
 
-            if (aP4 == null || TagResolver.Length(aP4) == 0)
+            if (aP4 == null || App.Geometry.GeometryMath.Length(aP4) == 0)
             {
-                tr_X = TagResolver.Normalize(TagResolver.Subtract(f2, f1));
-                aP4 = TagResolver.ToLocal(tr_X, tr);
-                aP4 = TagResolver.Rotate(aP4, System.Math.PI / 2);
-                aP4 = TagResolver.ToGlobal(aP4, tr);
+                tr_X = App.Geometry.GeometryMath.Normalize(App.Geometry.GeometryMath.Subtract(f2, f1));
+                aP4 = App.Geometry.GeometryMath.TransformVectorInverse(tr_X, tr);
+                aP4 = App.Geometry.GeometryMath.RotateZ(aP4, System.Math.PI / 2);
+                aP4 = App.Geometry.GeometryMath.TransformVector(aP4, tr);
             }
-            double[] x2 = TagResolver.Add(f2, aP4);
-            fpoint1 = TagResolver.ToLocalPoint(x2, tr);
-            point1 = TagResolver.ToLocalPoint(f1, tr);
-            point2 = TagResolver.ToLocalPoint(f2, tr);
-            int pol2 = -TagResolver.GetSide(point1, point2, fpoint1);
+            double[] x2 = App.Geometry.GeometryMath.Add(f2, aP4);
+            fpoint1 = App.Geometry.GeometryMath.InverseTransformPoint(x2, tr);
+            point1 = App.Geometry.GeometryMath.InverseTransformPoint(f1, tr);
+            point2 = App.Geometry.GeometryMath.InverseTransformPoint(f2, tr);
+            int pol2 = -App.Geometry.GeometryMath.PointSideOfLine2D(point1, point2, fpoint1);
 
-            if (!TagResolver.IsSameDirection(aP2, center))
+            if (!App.Geometry.GeometryMath.IsSameDirection(aP2, center))
             {
                 // The side flags are flipped when the normal does not point toward the arc centre.
                 aStartEnd1 = (BarEndType)(pol1 == 1 ? 3 : 1);
                 aStartEnd2 = (BarEndType)(pol2 == 1 ? 1 : 3);
                 return;
             }
-            if (TagResolver.IsSameDirection(aP2, center))
+            if (App.Geometry.GeometryMath.IsSameDirection(aP2, center))
             {
                 aStartEnd1 = (BarEndType)(pol1 == 1 ? 1 : 3);
                 aStartEnd2 = (BarEndType)(pol2 == 1 ? 3 : 1);
@@ -1037,11 +1037,11 @@ namespace FootingRebar
 
         private double[] GetContourOrigin(double[] wDim, double Tol)
         {
-            double[] p = TagResolver.FilterContour(wDim, Tol);
-            double[] p1 = TagResolver.GetFirstPoint(p);
+            double[] p = App.Geometry.GeometryMath.FilterContour(wDim, Tol);
+            double[] p1 = App.Geometry.GeometryMath.GetFirstPoint(p);
             double[] p2 = new double[] { p1[0], p1[1], p1[2] };
 
-            p2 = TagResolver.Rotate(p2, Tol);
+            p2 = App.Geometry.GeometryMath.RotateZ(p2, Tol);
             return p2;
         }
 
@@ -1069,7 +1069,7 @@ namespace FootingRebar
         {
             double[] p = new double[P1.Length];
             REX.Common.Revit.Geometry.ParamSection paramBase = footingData.GetSection(REX.Common.Revit.Geometry.REXSectionTypeCut.BASE);
-            double[] origin = TagResolver.GetFirstPoint(paramBase.dblContour);
+            double[] origin = App.Geometry.GeometryMath.GetFirstPoint(paramBase.dblContour);
 
             for (int i = P1.GetLowerBound(0); i <= P1.GetUpperBound(0); i++)
             {
@@ -1183,18 +1183,18 @@ namespace FootingRebar
                     symbol = pattern.Substring(index, 1);
 
                     if (symbol == "d")
-                        symbol = TagResolver.Concat(new string[] { prefix, rFlo.ToString() });
+                        symbol = App.Geometry.GeometryMath.ConcatAll(new string[] { prefix, rFlo.ToString() });
                     if (symbol == "s")
                         symbol = rStLN;
                 }
-                result = TagResolver.Concat(new string[] { result, symbol });
+                result = App.Geometry.GeometryMath.ConcatAll(new string[] { result, symbol });
             }
             return result;
         }
 
         private string GetHookName(int a)
         {
-            return TagResolver.Concat(new string[] { Resources.Strings.Texts.NameHook(), " - ", a.ToString(), " deg." });
+            return App.Geometry.GeometryMath.ConcatAll(new string[] { Resources.Strings.Texts.NameHook(), " - ", a.ToString(), " deg." });
         }
 
         private string GetCoverName(double value)

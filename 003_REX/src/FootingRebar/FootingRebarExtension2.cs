@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Autodesk.REX.Common;
 using Rcad.Common;
 using REX.Common;
-using REX.Common.REXParameter;
+using static REX.Common.REXParameter;
 using REX.DReinfFootingCont;
 using FootingReinforcement;
 using Resources = REX.DReinfFootingCont.Resources;

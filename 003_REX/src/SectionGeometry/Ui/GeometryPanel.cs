@@ -227,7 +227,7 @@ namespace SectionGeometry.Ui
                     foreach (int id in ids)
                     {
                         //Tag-Vergleich
-                        string name = TagResolver.BuildName("editBox", id.ToString());
+                        string name = App.Geometry.GeometryMath.Concat2("editBox", id.ToString());
                         if (name == editBox.Name)
                         {
                             editBox.OnDisableAction = EditBox.EOnDisable.SetToSelectedFieldValue;
@@ -243,7 +243,7 @@ namespace SectionGeometry.Ui
                     foreach (int id in ids)
                     {
                         //Tag-Vergleich
-                        string tag = TagResolver.BuildName("editBox", id.ToString());
+                        string tag = App.Geometry.GeometryMath.Concat2("editBox", id.ToString());
                         // Labels with no Tag are never greyed here, including label4, label3,
                         // label14 and the labels inside panel1.
                         if (label.Tag != null && (tag == label.Tag.ToString()))
