@@ -172,6 +172,35 @@ namespace SelrozoElements
 			ReleaseEditors();
 		}
 
+		/// <summary>
+		/// Takes the objects of the current drawing out of the elements, so that attaching them
+		/// again does not list them twice.
+		/// </summary>
+		internal void ClearElements(int[] elementIds)
+		{
+			if (editService == null)
+			{
+				throw new System.Exception(Rcad.Common.RCADTXT.ERR + Rcad.Common.RCADTXT.ERRCantCreateElement);
+			}
+			long[] memberIds = system.Trash.GetAllIds();
+			for (int e = 0; e < elementIds.Length; e++)
+			{
+				elementEditor = editService.CreateElementEditor(DrasaRex.ERbcrElEditorType.ERbcrElEditorElement);
+				elementEditor.SetId(elementIds[e]);
+				elementEditor.Open(1);
+				for (int i = 0; i < memberIds.Length; i++)
+				{
+					try
+					{
+						elementEditor.RemoveMember((int)memberIds[i]);
+					}
+					catch { }
+				}
+				elementEditor.Close();
+				ReleaseEditors();
+			}
+		}
+
 		internal int CreateGroupFromElements(int[] elementIds)
 		{
 			// A group id of 0 means the active group.
