@@ -1,3 +1,5 @@
+using FootingReinforcement;
+
 namespace Analysis
 {
     /// <summary>

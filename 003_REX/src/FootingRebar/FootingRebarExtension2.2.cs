@@ -295,7 +295,7 @@ namespace FootingRebar
             DataGeometry geometry = new DataGeometry();
 
             REX.Common.Revit.Geometry.REXElement sectFoot = footingData.GetFootingElement();
-            FootingGeometry footing = footingData.GetFootingGeometry();
+            ElementSectionInfo footing = footingData.GetFootingGeometry();
 
             // Contour widths of footing
             REX.Common.Revit.Geometry.ParamSection paramWidth = sectFoot.sectionWidth;
@@ -427,12 +427,12 @@ namespace FootingRebar
 
             for (int i = 0; i < barType.Count; i++)
             {
-                SteelGrade steel = rebarCalculator.GetSteel(barType[i]);
+                SteelMaterial steel = rebarCalculator.GetSteel(barType[i]);
                 // A bar type without a steel grade gets a placeholder name. FindOrAddBar
                 // recognises this placeholder later and looks up the real steel name.
                 if (steel == null || steel.GetName() == "")
                 {
-                    steel = new SteelGrade();
+                    steel = new SteelMaterial();
                     steel.SetName(Resources.Strings.Texts.FormTypeMaterialNull());
                 }
                 // The same bend diameter fills all three bend slots of the spacing item.

@@ -10,6 +10,15 @@ using REX.Common.Robot.Design;
 using REX.DReinfFootingCont;
 using SectionRecords;
 using FootingReinforcement;
+using FootingGeometry;
+using BarModels;
+using SteelModels;
+using ReinforcementModels;
+using ColumnModels;
+using BarData;
+using Analysis;
+using BarArrangements;
+using DimensionTypes;
 using Resources = REX.DReinfFootingCont.Resources;
 
 namespace FootingRebar
@@ -38,7 +47,7 @@ namespace FootingRebar
                     rebarCalculator.BeginCreation(true);
                     int progressCount = totalSteps * footingData.FootingCount();
                     aSet.System.SystemBase.Tools.Prograss.Show(progressCount);
-                    aSet.System.SystemBase.Tools.Prograss.Header = Resources.Strings.Texts.ProgressTitle();
+                    aSet.System.SystemBase.Tools.Prograss.Header = Resources.Strings.Texts.ProgressHeader();
                     aSet.System.SystemBase.Tools.Prograss.Text = Resources.Strings.Texts.ProgressGenerated();
                     aSet.System.SystemBase.Tools.Prograss.Steps = progressCount;
                 }
@@ -47,10 +56,10 @@ namespace FootingRebar
                 bool noProblem = true;
 
                 #region Longitudinal up
-                for (int j = 0; j < pData.TopLongitudinalCount; j++)
+                for (int j = 0; j < pData.MainBarDistributionCount; j++)
                 {
-                    BarLayout rebarItem = pData.TopLongitudinalBars[j];
-                    Point rebarArray = pData.TopLongitudinalPoints[j][0];
+                    BarLayout rebarItem = pData.MainBars[j];
+                    Point rebarArray = pData.MainBarDistributions[j][0];
 
                     barType = pParams.Records[rebarItem.BarIndex].Material as Autodesk.Revit.Symbols.RebarBarType;
                     HookType1 = pParams.Records[rebarItem.BarIndex].Shape as Autodesk.Revit.Symbols.RebarHookType;
@@ -63,7 +72,7 @@ namespace FootingRebar
                     double[] Py = ToGlobalCoordinates(rebarItem.Points);
 
                     barIndex = rebarCalculator.CreateRebar(Py, Pj, barType, HookType1, HookType2, BarEndType.Right, BarEndType.Left);
-                    if (!rebarCalculator.CreateRebarArray(barIndex, rebarArray.Start, rebarArray.Spacing, rebarArray.Number))
+                    if (!rebarCalculator.CreateRebarArray(barIndex, rebarArray.Start, rebarArray.Spacing, rebarArray.Count))
                         noProblem = false;
                 }
                 if (!noProblem)
@@ -72,12 +81,12 @@ namespace FootingRebar
                 #endregion
 
                 #region Longitudinal wall
-                for (int j = 0; j < pData.WallLongitudinalCount; j++)
+                for (int j = 0; j < pData.ContourDistributionCount; j++)
                 {
                     // Every wall group takes its shape from the first wall layer. Only the array
                     // start, spacing and count change with j.
-                    Layer rebarItem = pData.WallLongitudinalBars[0];
-                    Point rebarArray = pData.WallLongitudinalPoints[j][0];
+                    Layer rebarItem = pData.Contours[0];
+                    Point rebarArray = pData.ContourDistributions[j][0];
 
                     barType = pParams.Records[rebarItem.BarIndex].Material as Autodesk.Revit.Symbols.RebarBarType;
                     HookType1 = pParams.Records[rebarItem.BarIndex].Shape as Autodesk.Revit.Symbols.RebarHookType;
@@ -88,19 +97,19 @@ namespace FootingRebar
                     double[] Py = ToGlobalCoordinates(rebarItem.Points);
 
                     barIndex = rebarCalculator.CreateWallRebar(Py, Pj, barType, HookType1, HookType2, BarEndType.Right, BarEndType.Left);
-                    if (!rebarCalculator.CreateWallRebarArray(barIndex, rebarArray.Start, rebarArray.Spacing, rebarArray.Number))
+                    if (!rebarCalculator.CreateWallRebarArray(barIndex, rebarArray.Start, rebarArray.Spacing, rebarArray.Count))
                         noProblem = false;
                 }
                 if (!noProblem)
-                    aSet.ShowMessage(Resources.Strings.Texts.ErrorWallBarsGener(), REXErrorLevel.WARNING_QUESTION);
+                    aSet.ShowMessage(Resources.Strings.Texts.ErrorStirrGener(), REXErrorLevel.WARNING_QUESTION);
                 noProblem = true;
                 #endregion
 
                 #region Transverse up
-                for (int j = 0; j < pData.TopTransverseCount; j++)
+                for (int j = 0; j < pData.StarterDistributionCount; j++)
                 {
-                    BarLayout rebarItem = pData.TopTransverseBars[j];
-                    Point rebarArray = pData.TopTransversePoints[j][0];
+                    BarLayout rebarItem = pData.StarterBars[j];
+                    Point rebarArray = pData.StarterDistributions[j][0];
 
                     barType = pParams.Records[rebarItem.BarIndex].Material as Autodesk.Revit.Symbols.RebarBarType;
                     HookType1 = pParams.Records[rebarItem.BarIndex].Shape as Autodesk.Revit.Symbols.RebarHookType;
@@ -112,7 +121,7 @@ namespace FootingRebar
 
                     // In alternate mode only the first transverse group has its end orientation
                     // flipped.
-                    if (pPar.LongitudinalMode == AnalysisMode.Alternate)
+                    if (pPar.StarterMode == AnalysisMode.Alternate)
                         if (j == 0)
                             barIndex = rebarCalculator.CreateRebar(Py, Pj, barType, HookType1, HookType2, BarEndType.Left, BarEndType.Right);
                         else
@@ -120,7 +129,7 @@ namespace FootingRebar
                     else
                         barIndex = rebarCalculator.CreateRebar(Py, Pj, barType, HookType1, HookType2, BarEndType.Left, BarEndType.Right);
 
-                    if (!rebarCalculator.CreateRebarArray(barIndex, rebarArray.Start, rebarArray.Spacing, rebarArray.Number))
+                    if (!rebarCalculator.CreateRebarArray(barIndex, rebarArray.Start, rebarArray.Spacing, rebarArray.Count))
                         noProblem = false;
                 }
                 if (!noProblem)
@@ -129,9 +138,9 @@ namespace FootingRebar
                 #endregion
 
                 #region Transverse wall and socket
-                for (int j = 0; j < pData.WallTransverseCount; j++)
+                for (int j = 0; j < pData.TransverseBarCount; j++)
                 {
-                    BarLayout rebarItem = pData.WallTransverseBars[j];
+                    BarLayout rebarItem = pData.TransverseBars[j];
 
                     barType = pParams.Records[rebarItem.BarIndex].Material as Autodesk.Revit.Symbols.RebarBarType;
                     HookType1 = pParams.Records[rebarItem.BarIndex].Shape as Autodesk.Revit.Symbols.RebarHookType;
@@ -171,9 +180,9 @@ namespace FootingRebar
                 #endregion
 
                 #region Transverse additional
-                for (int j = 0; j < pData.AdditionalTransverseCount; j++)
+                for (int j = 0; j < pData.LayerBarCount; j++)
                 {
-                    BarLayout rebarItem = pData.AdditionalTransverseBars[j];
+                    BarLayout rebarItem = pData.LayerBars[j];
 
                     barType = pParams.Records[rebarItem.BarIndex].Material as Autodesk.Revit.Symbols.RebarBarType;
                     HookType1 = pParams.Records[rebarItem.BarIndex].Shape as Autodesk.Revit.Symbols.RebarHookType;
@@ -202,14 +211,14 @@ namespace FootingRebar
                     }
                 }
                 if (!noProblem)
-                    aSet.ShowMessage(Resources.Strings.Texts.ErrorAddBarsGener(), REXErrorLevel.WARNING_QUESTION);
+                    aSet.ShowMessage(Resources.Strings.Texts.ErrorAddBarsStirrUp(), REXErrorLevel.WARNING_QUESTION);
                 noProblem = true;
                 #endregion
 
                 #region Baissara
-                for (int j = 0; j < pData.BaissaraCount; j++)
+                for (int j = 0; j < pData.InnerBarCount; j++)
                 {
-                    BarLayout rebarItem = pData.BaissaraBars[j];
+                    BarLayout rebarItem = pData.InnerBars[j];
 
                     barType = pParams.Records[rebarItem.BarIndex].Material as Autodesk.Revit.Symbols.RebarBarType;
                     HookType1 = pParams.Records[rebarItem.BarIndex].Shape as Autodesk.Revit.Symbols.RebarHookType;
@@ -240,7 +249,7 @@ namespace FootingRebar
                     }
                 }
                 if (!noProblem)
-                    aSet.ShowMessage(Resources.Strings.Texts.ErrorBaissaraGener(), REXErrorLevel.WARNING_QUESTION);
+                    aSet.ShowMessage(Resources.Strings.Texts.ErrorAddBarsStirrDown(), REXErrorLevel.WARNING_QUESTION);
                 #endregion
             }
             catch { }
@@ -268,46 +277,46 @@ namespace FootingRebar
                     // The step count is zero because no per-bar progress is reported during
                     // export.
                     aSet.System.SystemBase.Tools.Prograss.Show(0);
-                    aSet.System.SystemBase.Tools.Prograss.Header = Resources.Strings.Texts.ProgressTitle();
+                    aSet.System.SystemBase.Tools.Prograss.Header = Resources.Strings.Texts.ProgressHeader();
                     aSet.System.SystemBase.Tools.Prograss.Text = Resources.Strings.Texts.ProgressGenerated();
                 }
 
                 //Transverse wall and socket
-                for (int j = 0; j < pData.WallTransverseCount; j++)
+                for (int j = 0; j < pData.TransverseBarCount; j++)
                 {
                     // The bar record comes from the parameter index, not from the layout's own
                     // BarIndex.
-                    barType = pParams.Records[pParamBar.ConnectingBarIndex].Material as Autodesk.Revit.Symbols.RebarBarType;
-                    HookType1 = pParams.Records[pParamBar.ConnectingBarIndex].Shape as Autodesk.Revit.Symbols.RebarHookType;
-                    HookType2 = pParams.Records[pParamBar.ConnectingBarIndex].Tag as Autodesk.Revit.Symbols.RebarHookType;
+                    barType = pParams.Records[pParamBar.TransverseBarIndex].Material as Autodesk.Revit.Symbols.RebarBarType;
+                    HookType1 = pParams.Records[pParamBar.TransverseBarIndex].Shape as Autodesk.Revit.Symbols.RebarHookType;
+                    HookType2 = pParams.Records[pParamBar.TransverseBarIndex].Tag as Autodesk.Revit.Symbols.RebarHookType;
 
-                    rebarItem = pData.WallTransverseBars[j];
+                    rebarItem = pData.TransverseBars[j];
                     double[] Y = ToGlobalCoordinates(rebarItem.Points);
-                    pData.WallTransverseBars[j].Length = rebarCalculator.MeasureRebar(Y, barType, HookType1, HookType2);
+                    pData.TransverseBars[j].Length = rebarCalculator.MeasureRebar(Y, barType, HookType1, HookType2);
                 }
 
                 //Transverse additional
-                for (int j = 0; j < pData.AdditionalTransverseCount; j++)
+                for (int j = 0; j < pData.LayerBarCount; j++)
                 {
-                    barType = pParams.Records[pParamBar.AdditionalBarIndex].Material as Autodesk.Revit.Symbols.RebarBarType;
-                    HookType1 = pParams.Records[pParamBar.AdditionalBarIndex].Shape as Autodesk.Revit.Symbols.RebarHookType;
-                    HookType2 = pParams.Records[pParamBar.AdditionalBarIndex].Tag as Autodesk.Revit.Symbols.RebarHookType;
+                    barType = pParams.Records[pParamBar.LayerBarIndex].Material as Autodesk.Revit.Symbols.RebarBarType;
+                    HookType1 = pParams.Records[pParamBar.LayerBarIndex].Shape as Autodesk.Revit.Symbols.RebarHookType;
+                    HookType2 = pParams.Records[pParamBar.LayerBarIndex].Tag as Autodesk.Revit.Symbols.RebarHookType;
 
-                    rebarItem = pData.AdditionalTransverseBars[j];
+                    rebarItem = pData.LayerBars[j];
                     double[] Y = ToGlobalCoordinates(rebarItem.Points);
-                    pData.AdditionalTransverseBars[j].Length = rebarCalculator.MeasureRebar(Y, barType, HookType1, HookType2);
+                    pData.LayerBars[j].Length = rebarCalculator.MeasureRebar(Y, barType, HookType1, HookType2);
                 }
 
                 //Baissara
-                for (int j = 0; j < pData.BaissaraCount; j++)
+                for (int j = 0; j < pData.InnerBarCount; j++)
                 {
-                    barType = pParams.Records[pParamBar.StirrupBarIndex].Material as Autodesk.Revit.Symbols.RebarBarType;
-                    HookType1 = pParams.Records[pParamBar.StirrupBarIndex].Shape as Autodesk.Revit.Symbols.RebarHookType;
-                    HookType2 = pParams.Records[pParamBar.StirrupBarIndex].Tag as Autodesk.Revit.Symbols.RebarHookType;
+                    barType = pParams.Records[pParamBar.InnerBarIndex].Material as Autodesk.Revit.Symbols.RebarBarType;
+                    HookType1 = pParams.Records[pParamBar.InnerBarIndex].Shape as Autodesk.Revit.Symbols.RebarHookType;
+                    HookType2 = pParams.Records[pParamBar.InnerBarIndex].Tag as Autodesk.Revit.Symbols.RebarHookType;
 
-                    rebarItem = pData.BaissaraBars[j];
+                    rebarItem = pData.InnerBars[j];
                     double[] Y = ToGlobalCoordinates(rebarItem.Points);
-                    pData.BaissaraBars[j].Length = rebarCalculator.MeasureRebar(Y, barType, HookType1, HookType2);
+                    pData.InnerBars[j].Length = rebarCalculator.MeasureRebar(Y, barType, HookType1, HookType2);
                 }
 
                 // The exporter looks up these exact key strings, so they must not be renamed.
@@ -337,22 +346,22 @@ namespace FootingRebar
             int cK = 0;
 
             //Baissara
-            cK += pRenC.BaissaraCount; 
+            cK += pRenC.InnerBarCount; 
 
             //Longitudinal wall
-            cK += pRenC.WallLongitudinalCount;
+            cK += pRenC.ContourDistributionCount;
 
             //Transverse additional
-            cK += pRenC.AdditionalTransverseCount;
+            cK += pRenC.LayerBarCount;
 
             //Transverse wall and socket
-            cK += pRenC.WallTransverseCount;
+            cK += pRenC.TransverseBarCount;
             
             //Transverse up
-            cK += pRenC.TopTransverseCount;
+            cK += pRenC.StarterDistributionCount;
 
             //Longitudinal up
-            cK += pRenC.TopLongitudinalCount;
+            cK += pRenC.MainBarDistributionCount;
 
             return cK;
         }
@@ -376,7 +385,7 @@ namespace FootingRebar
             footingData.SetFootingCovers(p1, p1, p1, null, null);
 
             // Top settings
-            FootingGeometry footing = footingData.GetFootingGeometry();
+            ElementSectionInfo footing = footingData.GetFootingGeometry();
             REX.Common.Revit.Geometry.REXElement dependence = footing.GetDependence(1);
             if (dependence != null)
             {
@@ -430,27 +439,27 @@ namespace FootingRebar
             pSect.Origin = GetContourOrigin(footGeom.ContourWidthSect, 0.0);
             if (footGeom.SectType == 6)
             {
-                pSect.Kind = DimensionKind.Socket;
+                pSect.Shape = DimensionKind.Tapered;
             }
             else if (footGeom.SectType == 2)
-                pSect.Kind = DimensionKind.Standard;
-            else pSect.Kind = DimensionKind.Standard;
+                pSect.Shape = DimensionKind.Rectangular;
+            else pSect.Shape = DimensionKind.Rectangular;
 
-            pSect.TopWidth = footGeom.SectBTop;
-            pSect.AddedHeight = footGeom.SectHadd;
+            pSect.ColumnWidth = footGeom.SectBTop;
+            pSect.PedestalHeight = footGeom.SectHadd;
 
             // The wall offset is the wall's start plus its far clearance plus its width, minus the
             // top width. A negative result falls back to the plain start offset.
-            pSect.WallOffset = footGeom.SectYt + footGeom.SectYc + footGeom.SectBWall - footGeom.SectBTop;
-            if (pSect.WallOffset < 0) pSect.WallOffset = footGeom.SectYt;
+            pSect.ColumnOffset = footGeom.SectYt + footGeom.SectYc + footGeom.SectBWall - footGeom.SectBTop;
+            if (pSect.ColumnOffset < 0) pSect.ColumnOffset = footGeom.SectYt;
 
-            pSect.BottomWidth = footGeom.SectBBottom;
+            pSect.Width = footGeom.SectBBottom;
 
             #endregion
             #region PartsOfLongitudinalRebar
             pSect.Height = footGeom.SectH;
-            pSect.HeadHeight = footGeom.SectHadd;
-            pSect.BottomLength = footGeom.SectLBottom;
+            pSect.ColumnHeight = footGeom.SectHadd;
+            pSect.Length = footGeom.SectLBottom;
             #endregion
 
             pSect.ExtraLeft = 0.0;
@@ -463,25 +472,25 @@ namespace FootingRebar
             // of 0.35.
             if (footGeom.SectType == 2)
             {
-                pSect.TopWidth = footGeom.SectBWall;
-                pSect.WallOffset = footGeom.SectYt;
-                if (pSect.TopWidth == 0)
-                    pSect.TopWidth = pSect.BottomWidth * 0.3;
-                if (pSect.WallOffset == 0)
-                    pSect.WallOffset = (pSect.BottomWidth - pSect.TopWidth) / 2;
-                pPar.TopCover = pSettExt.MinDimension;
-                pPar.WallCover = pSettExt.MinDimension;
+                pSect.ColumnWidth = footGeom.SectBWall;
+                pSect.ColumnOffset = footGeom.SectYt;
+                if (pSect.ColumnWidth == 0)
+                    pSect.ColumnWidth = pSect.Width * 0.3;
+                if (pSect.ColumnOffset == 0)
+                    pSect.ColumnOffset = (pSect.Width - pSect.ColumnWidth) / 2;
+                pPar.StarterOffset = pSettExt.MinDimension;
+                pPar.StarterEndOffset = pSettExt.MinDimension;
             }
             else
             {
                 // Here the top cover is measured relative to the computed wall offset.
-                pPar.TopCover = footGeom.SectYt + pSettExt.MinDimension - pSect.WallOffset;
-                pPar.WallCover = footGeom.SectYc + pSettExt.MinDimension;
+                pPar.StarterOffset = footGeom.SectYt + pSettExt.MinDimension - pSect.ColumnOffset;
+                pPar.StarterEndOffset = footGeom.SectYc + pSettExt.MinDimension;
             }
 
             // Socket sections never carry an added height, whatever the geometry says.
             if (footGeom.SectType == 6)
-                pSect.AddedHeight = 0.0;
+                pSect.PedestalHeight = 0.0;
         }
 
         private void SetBottomParameters(ref BarParam pPar, ref SectionCatalog pParA, ref RCAD_DB_Bar[] pBarsXBase, ExtensionHost aSet)
@@ -493,29 +502,29 @@ namespace FootingRebar
             Autodesk.Revit.Symbols.RebarHookType barHookTypeJ1 = rebarCalculator.GetHookType(bottomConfig.SelectedAngle, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
             Autodesk.Revit.Symbols.RebarHookType barHookTypeJ2 = rebarCalculator.GetHookType(bottomConfig.SelectedAngle, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
             Autodesk.Revit.Structural.Enums.RebarStyle styleJ = rebarCalculator.GetRebarStyle(barHookTypeJ1);
-            SteelGrade steelJ = bottomConfig.BarSizeItem.GetSteel();
-            pPar.BottomCoverStart = bottomConfig.MinCover;
+            SteelMaterial steelJ = bottomConfig.BarSizeItem.GetMaterial();
+            pPar.MainBarStart = bottomConfig.MinCover;
             pPar.BottomCoverEnd = bottomConfig.MaxCover;
-            pPar.BottomMode = bottomConfig.Mode;
-            pPar.BottomSpacing = bottomConfig.Spacing;
+            pPar.Style = bottomConfig.Mode;
+            pPar.Cover = bottomConfig.Spacing;
             // The usable bar length is the bottom length minus both end covers. For example, 2.0 −
             // 0.05 − 0.05 gives 1.9.
             double l = footGeom.SectLBottom - bottomConfig.MinCover - bottomConfig.MaxCover;
-            pPar.BottomLengths = new double[] { l };
-            pPar.BottomDepths = new double[] { bottomConfig.MinDepth };
-            pPar.BottomBarIndex = FindOrAddBar(ref pParA, ref pBarsXBase, steelJ.GetName(), styleJ, barTypeJ, barHookTypeJ1, barHookTypeJ2);
+            pPar.MainBarZones = new double[] { l };
+            pPar.MainBarSpacings = new double[] { bottomConfig.MinDepth };
+            pPar.MainBarIndex = FindOrAddBar(ref pParA, ref pBarsXBase, steelJ.GetName(), styleJ, barTypeJ, barHookTypeJ1, barHookTypeJ2);
 
             // Parameters of connecting bars
             barTypeJ = rebarCalculator.GetBarType(bottomConfig.SelectedSpacing);
             barHookTypeJ1 = rebarCalculator.GetHookType(bottomConfig.SelectedLength, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
             barHookTypeJ2 = rebarCalculator.GetHookType(bottomConfig.SelectedLength, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
             styleJ = rebarCalculator.GetRebarStyle(barHookTypeJ1);
-            steelJ = bottomConfig.SpacingItem.GetSteel();
-            pPar.BottomSecondCoverStart = bottomConfig.MinCover;
+            steelJ = bottomConfig.SpacingItem.GetMaterial();
+            pPar.ContourStart = bottomConfig.MinCover;
             pPar.BottomSecondCoverEnd = bottomConfig.MaxCover;
-            pPar.BottomSecondLengths = new double[] { l };
-            pPar.BottomSecondDepths = new double[] { bottomConfig.MaxDepth };
-            pPar.BottomSecondBarIndex = FindOrAddBar(ref pParA, ref pBarsXBase, steelJ.GetName(), styleJ, barTypeJ, barHookTypeJ1, barHookTypeJ2);
+            pPar.ContourZones = new double[] { l };
+            pPar.ContourSpacings = new double[] { bottomConfig.MaxDepth };
+            pPar.ContourBarIndex = FindOrAddBar(ref pParA, ref pBarsXBase, steelJ.GetName(), styleJ, barTypeJ, barHookTypeJ1, barHookTypeJ2);
         }
 
         private void SetTransverseParameters(ref BarParam pPar, ref SectionCatalog pParA, ref RCAD_DB_Bar[] pBarsXBase, ExtensionHost aSet)
@@ -523,39 +532,39 @@ namespace FootingRebar
             //Get geometry params 
             FootingReinforcementData.TransverseRebar tConfig = aSet.GetData().TransverseRebarPart;
             FootingReinforcementData.BottomRebar retSteConfig = aSet.GetData().BottomRebarPart;
-            pPar.TransverseCountLimit = tConfig.CountLimit;
-            pPar.TransverseSpacingLimit = tConfig.SpacingLimit;
-            pPar.TransverseDiameter = tConfig.SelectedDiameter;
+            pPar.LayerBarCountX = tConfig.CountLimit;
+            pPar.LayerBarCountY = tConfig.SpacingLimit;
+            pPar.TransverseSpacing = tConfig.SelectedDiameter;
             // A negative value tells the analysis to use the configured diameter limit. Otherwise
             // the bottom spacing value is used.
             double wh = tConfig.IsActive == true ? -tConfig.MinDiameter : retSteConfig.Spacing;
             double lg = tConfig.IsLocked == true ? -tConfig.MaxDiameter : retSteConfig.Spacing;
-            pPar.TransverseStartLeft = wh;
-            pPar.TransverseEndLeft = lg;
-            pPar.TransverseStartRight = wh;
-            pPar.TransverseEndRight = lg;
+            pPar.TransverseStartOffset = wh;
+            pPar.TransverseEndOffset = lg;
+            pPar.LayerStartOffset = wh;
+            pPar.LayerEndOffset = lg;
 
             // Rebar parameters
-            Autodesk.Revit.Symbols.RebarBarType barTypeJ = rebarCalculator.GetBarType(tConfig.StirrupBarSize);
-            Autodesk.Revit.Symbols.RebarHookType barHookTypeJ1 = rebarCalculator.GetHookType(tConfig.StirrupHook, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
-            Autodesk.Revit.Symbols.RebarHookType barHookTypeJ2 = rebarCalculator.GetHookType(tConfig.StirrupHook, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
+            Autodesk.Revit.Symbols.RebarBarType barTypeJ = rebarCalculator.GetBarType(tConfig.CoverBarSize);
+            Autodesk.Revit.Symbols.RebarHookType barHookTypeJ1 = rebarCalculator.GetHookType(tConfig.FirstAngle, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
+            Autodesk.Revit.Symbols.RebarHookType barHookTypeJ2 = rebarCalculator.GetHookType(tConfig.FirstAngle, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
             Autodesk.Revit.Structural.Enums.RebarStyle styleJ = rebarCalculator.GetRebarStyle(barHookTypeJ1);
-            SteelGrade steelJ = tConfig.StirrupBarItem.GetSteel();
-            pPar.StirrupBarIndex = FindOrAddBar(ref pParA, ref pBarsXBase, steelJ.GetName(), styleJ, barTypeJ, barHookTypeJ1, barHookTypeJ2);
+            SteelMaterial steelJ = tConfig.CoverSpacing.GetMaterial();
+            pPar.InnerBarIndex = FindOrAddBar(ref pParA, ref pBarsXBase, steelJ.GetName(), styleJ, barTypeJ, barHookTypeJ1, barHookTypeJ2);
 
-            barTypeJ = rebarCalculator.GetBarType(tConfig.AdditionalBarSize);
-            barHookTypeJ1 = rebarCalculator.GetHookType(tConfig.AdditionalHook, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
-            barHookTypeJ2 = rebarCalculator.GetHookType(tConfig.AdditionalHook, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
+            barTypeJ = rebarCalculator.GetBarType(tConfig.MainBarSize);
+            barHookTypeJ1 = rebarCalculator.GetHookType(tConfig.SecondAngle, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
+            barHookTypeJ2 = rebarCalculator.GetHookType(tConfig.SecondAngle, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
             styleJ = rebarCalculator.GetRebarStyle(barHookTypeJ1);
-            steelJ = tConfig.AdditionalBarItem.GetSteel();
-            pPar.AdditionalBarIndex = FindOrAddBar(ref pParA, ref pBarsXBase, steelJ.GetName(), styleJ, barTypeJ, barHookTypeJ1, barHookTypeJ2);
+            steelJ = tConfig.MainSpacing.GetMaterial();
+            pPar.LayerBarIndex = FindOrAddBar(ref pParA, ref pBarsXBase, steelJ.GetName(), styleJ, barTypeJ, barHookTypeJ1, barHookTypeJ2);
 
-            barTypeJ = rebarCalculator.GetBarType(tConfig.ConnectingBarSize);
-            barHookTypeJ1 = rebarCalculator.GetHookType(tConfig.ConnectingHook, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
-            barHookTypeJ2 = rebarCalculator.GetHookType(tConfig.ConnectingHook, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
+            barTypeJ = rebarCalculator.GetBarType(tConfig.SecondaryBarSize);
+            barHookTypeJ1 = rebarCalculator.GetHookType(tConfig.ThirdAngle, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
+            barHookTypeJ2 = rebarCalculator.GetHookType(tConfig.ThirdAngle, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
             styleJ = rebarCalculator.GetRebarStyle(barHookTypeJ1);
-            steelJ = tConfig.ConnectingBarItem.GetSteel();
-            pPar.ConnectingBarIndex = FindOrAddBar(ref pParA, ref pBarsXBase, steelJ.GetName(), styleJ, barTypeJ, barHookTypeJ1, barHookTypeJ2);
+            steelJ = tConfig.SecondarySpacing.GetMaterial();
+            pPar.TransverseBarIndex = FindOrAddBar(ref pParA, ref pBarsXBase, steelJ.GetName(), styleJ, barTypeJ, barHookTypeJ1, barHookTypeJ2);
         }
 
         private void SetLongitudinalParameters(ref BarParam pPar, ref SectionCatalog pParA, ref RCAD_DB_Bar[] pBarsXBase, ExtensionHost aSet)
@@ -571,22 +580,22 @@ namespace FootingRebar
             Autodesk.Revit.Symbols.RebarHookType barInTypeH1 = rebarCalculator.GetHookType(pSettExt.SelectedAngle, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
             Autodesk.Revit.Symbols.RebarHookType barInTypeH2 = rebarCalculator.GetHookType(pSettExt.SelectedLength, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
             Autodesk.Revit.Structural.Enums.RebarStyle styleIn = rebarCalculator.GetRebarStyle(barInTypeH1);
-            SteelGrade steelIn = pSettExt.SelectedSpacing.GetSteel();
-            pPar.LongitudinalActive = pSettExt.IsActive;
-            pPar.LongitudinalMode = pSettExt.Mode;
-            pPar.LongitudinalCoverTarget = pSettExt.CoverTarget;
-            pPar.LongitudinalCoverLimit = pSettExt.CoverLimit;
+            SteelMaterial steelIn = pSettExt.SelectedSpacing.GetMaterial();
+            pPar.HasStarterBars = pSettExt.IsActive;
+            pPar.StarterMode = pSettExt.Mode;
+            pPar.StarterLength = pSettExt.CoverTarget;
+            pPar.StarterLegLength = pSettExt.CoverLimit;
             // The longitudinal bars start above the bottom cover plus one bar diameter of the
             // second bottom layer.
-            pPar.LongitudinalOffset = retSteConfig.MinCover + rebarCalculator.GetBarDiameter(barTypeJ);
+            pPar.StarterStart = retSteConfig.MinCover + rebarCalculator.GetBarDiameter(barTypeJ);
             pPar.LongitudinalCoverEnd = retSteConfig.MaxCover;
             double l = footGeom.SectLBottom - retSteConfig.MinCover - retSteConfig.MaxCover;
-            pPar.LongitudinalLengths = new double[] { l };
-            pPar.LongitudinalDepths = new double[] { pSettExt.MaxDimension };
+            pPar.StarterZones = new double[] { l };
+            pPar.StarterSpacings = new double[] { pSettExt.MaxDimension };
             // Longitudinal bars are added to the catalog only when active, so LongitudinalBarIndex
             // keeps its old value when inactive.
-            if (pPar.LongitudinalActive == true)
-                pPar.LongitudinalBarIndex = FindOrAddBar(ref pParA, ref pBarsXBase, steelIn.GetName(), styleIn, barIn, barInTypeH1, barInTypeH2);
+            if (pPar.HasStarterBars == true)
+                pPar.StarterBarIndex = FindOrAddBar(ref pParA, ref pBarsXBase, steelIn.GetName(), styleIn, barIn, barInTypeH1, barInTypeH2);
         }
 
         /// <summary>
@@ -594,7 +603,7 @@ namespace FootingRebar
         /// contents with copies carrying catalog indices. Hook angles are turned into length
         /// factors by dividing by the diameter.
         /// </summary>
-        private void ResolveBarIndices(ref List<BarLayout> pRebarP, ref List<Layer> pRebarE, ref List<SteelData> pRebarC, ref SectionCatalog pParamA, ref RCAD_DB_Bar[] pBarsXBase)
+        private void ResolveBarIndices(ref List<BarLayout> pRebarP, ref List<Layer> pRebarE, ref List<SteelMaterial> pRebarC, ref SectionCatalog pParamA, ref RCAD_DB_Bar[] pBarsXBase)
         {
             Autodesk.Revit.Symbols.RebarBarType Bart;
             Autodesk.Revit.Symbols.RebarHookType hookX = null;
@@ -611,8 +620,8 @@ namespace FootingRebar
                 hookY = null;
                 BarLayout pRebarCin = pRebar;
                 string pSteelNm = pRebar.SteelName;
-                SteelData mySteel = FindSteel(pRebarC, pSteelNm);
-                BarSpacingItem pDataCH = new BarSpacingItem(pRebar.BendDiameter, pRebar.BendDiameter, pRebar.BendDiameter, (SteelGrade)mySteel);
+                SteelMaterial mySteel = FindSteel(pRebarC, pSteelNm);
+                BarSpacingItem pDataCH = new BarSpacingItem(pRebar.BendDiameter, pRebar.BendDiameter, pRebar.BendDiameter, mySteel);
                 string aBarSN = GetBarName(pRebar.Diameter, pSteelNm);
                 string hX = GetHookName(pRebar.StartHookAngle);
                 string hY = GetHookName(pRebar.EndHookAngle);
@@ -629,10 +638,10 @@ namespace FootingRebar
                     styleBarY = new Angle(hY, pRebar.EndHookAngle, pRebar.EndHookLength / pRebar.Diameter);
                 }
 
-                Bart = rebarCalculator.FindBarType(steelX);
+                Bart = rebarCalculator.GetBarType(steelX);
 
-                hookX = rebarCalculator.FindHookType(styleBarX, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
-                hookY = rebarCalculator.FindHookType(styleBarY, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
+                hookX = rebarCalculator.GetHookType(styleBarX, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
+                hookY = rebarCalculator.GetHookType(styleBarY, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
                 // The hooks are passed end-first here, the reverse of their naming.
                 pRebarCin.BarIndex = FindOrAddBar(ref pParamA, ref pBarsXBase, pSteelNm, Autodesk.Revit.Structural.Enums.RebarStyle.Standard, Bart, hookY, hookX);
                 pRebarP_n.Add(pRebarCin);
@@ -644,8 +653,8 @@ namespace FootingRebar
                 styleBarY = null;
                 Layer pRebarCin = pRebar;
                 string pSteelNm = pRebar.SteelName;
-                SteelData mySteel = FindSteel(pRebarC, pSteelNm);
-                BarSpacingItem pDataCH = new BarSpacingItem(pRebar.BendDiameter, pRebar.BendDiameter, pRebar.BendDiameter, (SteelGrade)mySteel);
+                SteelMaterial mySteel = FindSteel(pRebarC, pSteelNm);
+                BarSpacingItem pDataCH = new BarSpacingItem(pRebar.BendDiameter, pRebar.BendDiameter, pRebar.BendDiameter, mySteel);
                 string aBarSN = GetBarName(pRebar.Diameter, pSteelNm);
                 string h1 = GetHookName(pRebar.StartHookAngle);
                 string h2 = GetHookName(pRebar.EndHookAngle);
@@ -659,9 +668,9 @@ namespace FootingRebar
                 {
                     styleBarY = new Angle(h2, pRebar.EndHookAngle, pRebar.EndHookLength / pRebar.Diameter);
                 }
-                Bart = rebarCalculator.FindBarType(steelX);
-                hookX = rebarCalculator.FindHookType(styleBarX, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
-                hookY = rebarCalculator.FindHookType(styleBarY, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
+                Bart = rebarCalculator.GetBarType(steelX);
+                hookX = rebarCalculator.GetHookType(styleBarX, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
+                hookY = rebarCalculator.GetHookType(styleBarY, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
                 pRebarCin.BarIndex = FindOrAddBar(ref pParamA, ref pBarsXBase, pSteelNm, Autodesk.Revit.Structural.Enums.RebarStyle.Standard, Bart, hookY, hookX);
                 pRebarE_n.Add(pRebarCin);
             }
@@ -771,7 +780,7 @@ namespace FootingRebar
             double dAcsT = rebarCalculator.GetBarDiameter(pbarType);
             if (dAcsT != 0)
             {
-                SteelData steel = rebarCalculator.GetSteel(pbarType);
+                SteelMaterial steel = rebarCalculator.GetSteel(pbarType);
 
 
                 pBar.Diameter = ConvertUnit(dAcsT, "UC_SectionDiam");
@@ -782,7 +791,7 @@ namespace FootingRebar
                 // Mass per length is the density times the circular area π·d²/4. For example, d
                 // 0.02 gives about 3.14e‑4.
                 double pSect = System.Math.PI * dAcsT * dAcsT / 4;
-                pBar.Mass = steel != null ? steel.GetDensity() : 0;
+                pBar.Mass = steel != null ? steel.GetUnitWeight() : 0;
                 pBar.Mass = ConvertUnit(pBar.Mass * pSect, "UC_ForceDistLen");
                 pBar.BarHookLen90 = GetHookLength90(pbarType, pbarHType, dAcsT);
                 pBar.BarHookLen180 = GetHookLength180(pbarType, pbarHType, dAcsT);
@@ -915,7 +924,7 @@ namespace FootingRebar
             return 0;
         }
 
-        private SteelData FindSteel(System.Collections.Generic.List<SteelData> aList, string aSteelNm)
+        private SteelMaterial FindSteel(System.Collections.Generic.List<SteelMaterial> aList, string aSteelNm)
         {
             for (int i = 0; i < aList.Count; i++)
             {
@@ -1221,7 +1230,7 @@ namespace FootingRebar
             FootingReinforcementData.OptionSnapshot pageSTDtemp = new FootingReinforcementData.OptionSnapshot();
             pageSTDtemp.CopyFrom(aData.Options);
 
-            pageSTDtemp.FootingCount = footingData.FootingCount();
+            pageSTDtemp.Number = footingData.FootingCount();
             pageSTDtemp.Label = footingData.GetName();
             if (pageSTDtemp.Label == "") pageSTDtemp.Label = Resources.Strings.Texts.FamilyNameContFooting();
 
@@ -1280,7 +1289,7 @@ namespace FootingRebar
             if (iCounter != 0 && showProgress)
             {
                 a.System.SystemBase.Tools.Prograss.Show(iCounter);
-                a.System.SystemBase.Tools.Prograss.Header = Resources.Strings.Texts.ProgressTitle();
+                a.System.SystemBase.Tools.Prograss.Header = Resources.Strings.Texts.ProgressHeader();
                 a.System.SystemBase.Tools.Prograss.Text = Resources.Strings.Texts.ProgressDelete();
                 a.System.SystemBase.Tools.Prograss.Steps = iCounter;
             }
@@ -1385,7 +1394,7 @@ namespace FootingRebar
                     FootingReinforcementData.FootingRecord tempres = new FootingReinforcementData.FootingRecord();
                     tempres.Label = ((existingRebars[i]).RebarShape.RebarStyle).ToString();
                     tempres.Unit = (existingRebars[i].RebarShape).Name;
-                    tempres.Name = (existingRebars[i].BarType).Name;
+                    tempres.Symbol = (existingRebars[i].BarType).Name;
                     tempres.MaxValue = rebarCalculator.GetBarDiameter(existingRebars[i].BarType);
                     tempres.Code = rebarCalculator.GetBarCode(existingRebars[i].BarType);
                     // - WorkPlane name

@@ -6,6 +6,11 @@ using REX.Common;
 using static REX.Common.REXParameter;
 using REX.DReinfFootingCont;
 using FootingReinforcement;
+using FootingGeometry;
+using BarModels;
+using SteelModels;
+using ReinforcementModels;
+using Analysis;
 using Resources = REX.DReinfFootingCont.Resources;
 
 namespace FootingRebar
@@ -82,7 +87,7 @@ namespace FootingRebar
         {
             get
             {
-                FootingGeometry footing = footingData.GetFootingGeometry();
+                ElementSectionInfo footing = footingData.GetFootingGeometry();
                 // Only the first dependence decides the wall kind. If it is missing, its section
                 // type falls back to the enum default, which matches none of the wall cases.
                 REX.Common.Revit.Geometry.REXElement dependence = footing.GetDependence(1);

@@ -9,10 +9,11 @@ using REX.API.Concretes;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit;
 using Autodesk.Revit.Structural.Enums;
+using FootingReinforcement;
 
 namespace FootingRebarExtension
 {
-	class FootingRebarExtension2 : FootingRebar.FootingRebarExtension2, igogaiHgcxbwaHpRJV9.AutomationEngine
+	class FootingRebarExtension2 : FootingRebar.FootingRebarExtension2, AutomationEngine
 	{
 		#region Private Members
 		private	int rebarCounter;
@@ -63,7 +64,7 @@ namespace FootingRebarExtension
 				geometry.SetShortDescription = description;
 				// IsOwner left the element loaded; it is cleared here so the next call starts from
 				// an empty footing set.
-				footingData.Reset();
+				footingData.Clear();
 				return geometry;
 			}
 			else return null;
@@ -72,10 +73,10 @@ namespace FootingRebarExtension
 		{
 			// On success footingData stays filled with the element, because BuildDataGeometry and
 			// the Execute methods read it afterwards. Only the failure path at the end clears it.
-			footingData.Reset();
-			if (footingData.AddElement(element) && footingData.Validate(true, lSlnZPb8ClkJaN58gdS.ElementFilter.Footing))
+			footingData.Clear();
+			if (footingData.AddFooting(element) && footingData.LoadGeometry(true, SectionLoadMode.Full))
 			{
-				r7scWQbYPr6hWSHOXZk.ElementSectionInfo sectionInfo = footingData.GetSectionInfo() as r7scWQbYPr6hWSHOXZk.ElementSectionInfo;
+				ElementSectionInfo sectionInfo = footingData.GetFootingGeometry() as ElementSectionInfo;
 				if (sectionInfo != null)
 				{
 					// Only section kind 2 is accepted as a continuous footing. Any other kind is
@@ -85,22 +86,22 @@ namespace FootingRebarExtension
 					return true;
 				}
 			}
-			footingData.Reset();
+			footingData.Clear();
 			return false;
 		}
 		public System.Boolean IsOwner(System.Collections.Generic.List<System.Object> elements)
 		{
-			footingData.Reset();
+			footingData.Clear();
 			for (int i = 0; i < elements.Count; i++)
 			{
 				var element = elements[i] as Autodesk.Revit.Element;
-				footingData.AddElement(element);
+				footingData.AddFooting(element);
 			}
 			// An empty list never validates. Entries that are not Revit elements are still passed
 			// to AddElement as null.
-			if (footingData.ElementCount() > 0 && footingData.Validate(true, lSlnZPb8ClkJaN58gdS.ElementFilter.Footing))
+			if (footingData.FootingCount() > 0 && footingData.LoadGeometry(true, SectionLoadMode.Full))
 			{
-				r7scWQbYPr6hWSHOXZk.ElementSectionInfo sectionInfo = footingData.GetSectionInfo() as r7scWQbYPr6hWSHOXZk.ElementSectionInfo;
+				ElementSectionInfo sectionInfo = footingData.GetFootingGeometry() as ElementSectionInfo;
 				if (sectionInfo != null)
 				{
 					if (sectionInfo.GetSectionKind() != 2)
@@ -108,13 +109,13 @@ namespace FootingRebarExtension
 					return true;
 				}
 			}
-			footingData.Reset();
+			footingData.Clear();
 			return false;
 		}
 		public System.Collections.Generic.List<System.String> Execute(Autodesk.Revit.Element element, System.String templatePath)
 		{
-			ah.ExtensionHost extension = (ah.ExtensionHost) ThisExtension;
-			if(IsOwner(element) && ((QErULDbkhDfqeErOJKx.RebarContext) rebarCalculator).Reset())
+			ExtensionHost extension = (ExtensionHost) ThisExtension;
+			if(IsOwner(element) && rebarCalculator.LoadBarTypes())
 			{
 				List<Autodesk.Revit.Element> hosts = new List<Autodesk.Revit.Element>();
 				// Settings saved on the element by this extension are loaded first, and its
@@ -133,7 +134,7 @@ namespace FootingRebarExtension
 				}
 				// The load counter is reset before the template is read, so the template load is
 				// counted from zero.
-				extension.GetData().LoadCounter = 0;
+				extension.GetData().LoadCount = 0;
 				// && binds tighter than ||, so an empty templatePath always goes on to create
 				// bars, whatever LoadFromFile returned. A non-empty path needs a successful load
 				// whose status is neither a new extension nor error data.
@@ -162,8 +163,8 @@ namespace FootingRebarExtension
 		}
 		public System.Collections.Generic.List<System.String> Execute(System.Collections.Generic.List<System.Object> elements, System.String templatePath, System.Boolean silent)
 		{
-			ah.ExtensionHost extension = (ah.ExtensionHost) ThisExtension;
-			if(IsOwner(elements) && ((QErULDbkhDfqeErOJKx.RebarContext) rebarCalculator).Reset())
+			ExtensionHost extension = (ExtensionHost) ThisExtension;
+			if(IsOwner(elements) && rebarCalculator.LoadBarTypes())
 			{
 				for (int i = 0; i < elements.Count; i++)
 				{
@@ -181,7 +182,7 @@ namespace FootingRebarExtension
 						}
 					}
 					// Reset per element so each host load starts counting from zero.
-					extension.GetData().LoadCounter = 0;
+					extension.GetData().LoadCount = 0;
 				}
 				
 				// Same precedence as the single-element overload: an empty templatePath skips the
@@ -204,14 +205,14 @@ namespace FootingRebarExtension
 		}
 		public System.Boolean IsValidTemplate(REXElementData elementData, System.String templatePath)
 		{
-			ah.ExtensionHost extension = (ah.ExtensionHost) ThisExtension;
-			extension.GetData().LoadCounter = 0;
+			ExtensionHost extension = (ExtensionHost) ThisExtension;
+			extension.GetData().LoadCount = 0;
 			// Stricter than Execute: only an OK status counts, and the template's geometry must
 			// match the element data given.
 			if( extension.System.LoadFromFile(templatePath) == true && extension.GetData().Status == REXExtensionData.OperationStatus.OperationStatusOK)
 			{
 				var data = elementData as REX.DReinfFootingCont.DataGeometry;
-				if(data != extension.GetData().Geometry)
+				if(data != extension.GetData().FootingGeometry)
 					return false;
 				return true;
 			}
@@ -228,13 +229,13 @@ namespace FootingRebarExtension
 		}
 		public override void OnCreate()
 		{
-			var extension = (ah.ExtensionHost) ThisExtension;
+			var extension = (ExtensionHost) ThisExtension;
 			// An empty selection returns without flagging a failure. A selection with no usable
 			// footing elements is reported through SetCreateFail.
-			if(extension.GetSelection().Count == 0)
+			if(extension.OnGetObjects().Count == 0)
 				return;
-			LoadSelection(extension.GetSelection());
-			if(footingData.ElementCount() == 0)
+			LoadSelection(extension.OnGetObjects());
+			if(footingData.FootingCount() == 0)
 			{
 				extension.SetCreateFail();
 				return;
@@ -242,22 +243,22 @@ namespace FootingRebarExtension
 			OnSetDialogs();
 			// Arc geometry is only set for curve type 2. For other types any previously set arc is
 			// left as it was.
-			if(extension.GetData().Geometry.SectCurveType == 2)
+			if(extension.GetData().FootingGeometry.SectCurveType == 2)
 			{
 				GeometryArc arc = new GeometryArc();
-				arc.Radius = extension.GetData().Geometry.SectRad;
+				arc.Radius = extension.GetData().FootingGeometry.SectRad;
 				extension.SetArcGeometry(arc);
 			}
-			extension.GetGeometry().Width = extension.GetData().Geometry.SectBBottom;
-			extension.GetGeometry().ThicknessWall = extension.GetData().Geometry.SectBWall;
-			extension.GetGeometry().WidthTopface = extension.GetData().Geometry.SectBTop;
-			extension.GetGeometry().ThicknessFoot = extension.GetData().Geometry.SectH;
-			extension.GetGeometry().AddThicknessFoot = extension.GetData().Geometry.SectHadd;
-			extension.GetGeometry().Length = extension.GetData().Geometry.SectLBottom;
-			extension.GetGeometry().Yc = extension.GetData().Geometry.SectYc;
-			extension.GetGeometry().Yt = extension.GetData().Geometry.SectYt;
+			extension.GetGeometry().Width = extension.GetData().FootingGeometry.SectBBottom;
+			extension.GetGeometry().ThicknessWall = extension.GetData().FootingGeometry.SectBWall;
+			extension.GetGeometry().WidthTopface = extension.GetData().FootingGeometry.SectBTop;
+			extension.GetGeometry().ThicknessFoot = extension.GetData().FootingGeometry.SectH;
+			extension.GetGeometry().AddThicknessFoot = extension.GetData().FootingGeometry.SectHadd;
+			extension.GetGeometry().Length = extension.GetData().FootingGeometry.SectLBottom;
+			extension.GetGeometry().Yc = extension.GetData().FootingGeometry.SectYc;
+			extension.GetGeometry().Yt = extension.GetData().FootingGeometry.SectYt;
 			// Section types other than 2, 6 and 4 leave the geometry type unchanged.
-			switch(extension.GetData().Geometry.SectType)
+			switch(extension.GetData().FootingGeometry.SectType)
 			{
 				case 2:
 					extension.GetGeometry().Type = REX.API.Reinforcement.FootingCont.SectionType.Rectangular;
@@ -269,17 +270,17 @@ namespace FootingRebarExtension
 					extension.GetGeometry().Type = REX.API.Reinforcement.FootingCont.SectionType.Triangle;
 					break;
 			}
-			extension.GetDowels().Bar = CreateRebar(extension.GetData().Dowels.BarDiameter, extension.GetData().Dowels.BarSpacing);
-			extension.GetDowels().HookBottom = CreateHook(extension.GetData().Dowels.HookBottom);
-			extension.GetDowels().HookTop = CreateHook(extension.GetData().Dowels.HookTop);
-			extension.GetDowels().Checked = extension.GetData().Dowels.Checked;
-			extension.GetDowels().Cover = CreateCover(extension.GetData().Dowels.Cover);
-			extension.GetDowels().Space = extension.GetData().Dowels.Space;
-			extension.GetDowels().AnchorageLengthInFooting = extension.GetData().Dowels.AnchorageInFooting;
-			extension.GetDowels().AnchorageLengthInWall = extension.GetData().Dowels.AnchorageInWall;
+			extension.GetDowels().Bar = CreateRebar(extension.GetData().LongitudinalRebarPart.SelectedBarSize, extension.GetData().LongitudinalRebarPart.SelectedSpacing);
+			extension.GetDowels().HookBottom = CreateHook(extension.GetData().LongitudinalRebarPart.SelectedLength);
+			extension.GetDowels().HookTop = CreateHook(extension.GetData().LongitudinalRebarPart.SelectedAngle);
+			extension.GetDowels().Checked = extension.GetData().LongitudinalRebarPart.IsActive;
+			extension.GetDowels().Cover = CreateCover(extension.GetData().LongitudinalRebarPart.SelectedLayoutSpacing);
+			extension.GetDowels().Space = extension.GetData().LongitudinalRebarPart.MaxDimension;
+			extension.GetDowels().AnchorageLengthInFooting = extension.GetData().LongitudinalRebarPart.CoverLimit;
+			extension.GetDowels().AnchorageLengthInWall = extension.GetData().LongitudinalRebarPart.CoverTarget;
 			// Dowel types other than Straight and Combined leave the current dowel type unchanged.
 			// The same applies to the main-bar switch below.
-			switch(extension.GetData().Dowels.Type)
+			switch(extension.GetData().LongitudinalRebarPart.Mode)
 			{
 				case BarArrangements.AnalysisMode.Straight:
 					extension.GetDowels().Type = REX.API.Reinforcement.FootingCont.DowelType.Straight;
@@ -288,105 +289,105 @@ namespace FootingRebarExtension
 					extension.GetDowels().Type = REX.API.Reinforcement.FootingCont.DowelType.Combine;
 					break;
 			}
-			extension.GetStirrups().BarBottomStirrups = CreateRebar(extension.GetData().Stirrups.BottomBarDiameter, extension.GetData().Stirrups.BottomBarSpacing);
-			extension.GetStirrups().BarTopStirrups = CreateRebar(extension.GetData().Stirrups.TopBarDiameter, extension.GetData().Stirrups.TopBarSpacing);
-			extension.GetStirrups().BarTransversal = CreateRebar(extension.GetData().Stirrups.TransversalBarDiameter, extension.GetData().Stirrups.TransversalBarSpacing);
-			extension.GetStirrups().HookBottomStirrups = CreateHook(extension.GetData().Stirrups.HookBottom);
-			extension.GetStirrups().HookTopStirrups = CreateHook(extension.GetData().Stirrups.HookTop);
-			extension.GetStirrups().HookBarTransversal = CreateHook(extension.GetData().Stirrups.HookTransversal);
-			extension.GetStirrups().CheckedLeft = extension.GetData().Stirrups.CheckedLeft;
-			extension.GetStirrups().CheckedRight = extension.GetData().Stirrups.CheckedRight;
-			extension.GetStirrups().LengthLeft = extension.GetData().Stirrups.LengthLeft;
-			extension.GetStirrups().LengthRight = extension.GetData().Stirrups.LengthRight;
-			extension.GetStirrups().NumberBarBottomStirrups = extension.GetData().Stirrups.NumberBottom;
-			extension.GetStirrups().NumberBarTopStirrups = extension.GetData().Stirrups.NumberTop;
-			extension.GetStirrups().DistanceBarTransversal = extension.GetData().Stirrups.DistanceTransversal;
-			extension.GetMainBars().BarStirrup = CreateRebar(extension.GetData().MainBars.StirrupBarDiameter, extension.GetData().MainBars.StirrupBarSpacing);
-			extension.GetMainBars().BarTransversal = CreateRebar(extension.GetData().MainBars.TransversalBarDiameter, extension.GetData().MainBars.TransversalBarSpacing);
-			extension.GetMainBars().HookStirrups = CreateHook(extension.GetData().MainBars.HookStirrups);
-			extension.GetMainBars().HookTransversal = CreateHook(extension.GetData().MainBars.HookTransversal);
-			extension.GetMainBars().Cover = CreateCover(extension.GetData().MainBars.Cover);
-			extension.GetMainBars().DistanceLeft = extension.GetData().MainBars.DistanceLeft;
-			extension.GetMainBars().DistanceRight = extension.GetData().MainBars.DistanceRight;
-			extension.GetMainBars().DistanceStirrups = extension.GetData().MainBars.DistanceStirrups;
-			extension.GetMainBars().DistanceTransversal = extension.GetData().MainBars.DistanceTransversal;
-			switch(extension.GetData().MainBars.Type)
+			extension.GetStirrups().BarBottomStirrups = CreateRebar(extension.GetData().TransverseRebarPart.CoverBarSize, extension.GetData().TransverseRebarPart.CoverSpacing);
+			extension.GetStirrups().BarTopStirrups = CreateRebar(extension.GetData().TransverseRebarPart.MainBarSize, extension.GetData().TransverseRebarPart.MainSpacing);
+			extension.GetStirrups().BarTransversal = CreateRebar(extension.GetData().TransverseRebarPart.SecondaryBarSize, extension.GetData().TransverseRebarPart.SecondarySpacing);
+			extension.GetStirrups().HookBottomStirrups = CreateHook(extension.GetData().TransverseRebarPart.FirstAngle);
+			extension.GetStirrups().HookTopStirrups = CreateHook(extension.GetData().TransverseRebarPart.SecondAngle);
+			extension.GetStirrups().HookBarTransversal = CreateHook(extension.GetData().TransverseRebarPart.ThirdAngle);
+			extension.GetStirrups().CheckedLeft = extension.GetData().TransverseRebarPart.IsActive;
+			extension.GetStirrups().CheckedRight = extension.GetData().TransverseRebarPart.IsLocked;
+			extension.GetStirrups().LengthLeft = extension.GetData().TransverseRebarPart.MinDiameter;
+			extension.GetStirrups().LengthRight = extension.GetData().TransverseRebarPart.MaxDiameter;
+			extension.GetStirrups().NumberBarBottomStirrups = extension.GetData().TransverseRebarPart.CountLimit;
+			extension.GetStirrups().NumberBarTopStirrups = extension.GetData().TransverseRebarPart.SpacingLimit;
+			extension.GetStirrups().DistanceBarTransversal = extension.GetData().TransverseRebarPart.SelectedDiameter;
+			extension.GetMainBars().BarStirrup = CreateRebar(extension.GetData().BottomRebarPart.SelectedBarSize, extension.GetData().BottomRebarPart.BarSizeItem);
+			extension.GetMainBars().BarTransversal = CreateRebar(extension.GetData().BottomRebarPart.SelectedSpacing, extension.GetData().BottomRebarPart.SpacingItem);
+			extension.GetMainBars().HookStirrups = CreateHook(extension.GetData().BottomRebarPart.SelectedAngle);
+			extension.GetMainBars().HookTransversal = CreateHook(extension.GetData().BottomRebarPart.SelectedLength);
+			extension.GetMainBars().Cover = CreateCover(extension.GetData().BottomRebarPart.AlternateItem);
+			extension.GetMainBars().DistanceLeft = extension.GetData().BottomRebarPart.MinCover;
+			extension.GetMainBars().DistanceRight = extension.GetData().BottomRebarPart.MaxCover;
+			extension.GetMainBars().DistanceStirrups = extension.GetData().BottomRebarPart.MinDepth;
+			extension.GetMainBars().DistanceTransversal = extension.GetData().BottomRebarPart.MaxDepth;
+			switch(extension.GetData().BottomRebarPart.Mode)
 			{
-				case RFjZt1H4k5s3k04RHRQ.BarStyle.Straight:
+				case BarStyle.Straight:
 					extension.GetMainBars().Type = REX.API.Reinforcement.FootingCont.MainBarsType.Straight;
 					break;
-				case RFjZt1H4k5s3k04RHRQ.BarStyle.Alternate:
+				case BarStyle.Alternate:
 					extension.GetMainBars().Type = REX.API.Reinforcement.FootingCont.MainBarsType.Alternate;
 					break;
-				case RFjZt1H4k5s3k04RHRQ.BarStyle.Combined:
+				case BarStyle.Combined:
 					extension.GetMainBars().Type = REX.API.Reinforcement.FootingCont.MainBarsType.Combine;
 					break;
 			}
 		}
 		public override void OnRun()
 		{
-			ah.ExtensionHost extension = (ah.ExtensionHost) ThisExtension;
+			ExtensionHost extension = (ExtensionHost) ThisExtension;
 			// Copies the dialog values back into stored data. Bars, hooks and covers are resolved
 			// against the library afterwards, so the stored names match library items.
-			extension.GetData().Dowels.Checked = extension.GetDowels().Checked;
-			extension.GetData().Dowels.Space = extension.GetDowels().Space;
-			extension.GetData().Dowels.AnchorageInFooting = extension.GetDowels().AnchorageLengthInFooting;
-			extension.GetData().Dowels.AnchorageInWall = extension.GetDowels().AnchorageLengthInWall;
+			extension.GetData().LongitudinalRebarPart.IsActive = extension.GetDowels().Checked;
+			extension.GetData().LongitudinalRebarPart.MaxDimension = extension.GetDowels().Space;
+			extension.GetData().LongitudinalRebarPart.CoverLimit = extension.GetDowels().AnchorageLengthInFooting;
+			extension.GetData().LongitudinalRebarPart.CoverTarget = extension.GetDowels().AnchorageLengthInWall;
 			switch(extension.GetDowels().Type)
 			{
 				case REX.API.Reinforcement.FootingCont.DowelType.Straight:
-					extension.GetData().Dowels.Type = BarArrangements.AnalysisMode.Straight;
+					extension.GetData().LongitudinalRebarPart.Mode = BarArrangements.AnalysisMode.Straight;
 					break;
 				case REX.API.Reinforcement.FootingCont.DowelType.Combine:
-					extension.GetData().Dowels.Type = BarArrangements.AnalysisMode.Combined;
+					extension.GetData().LongitudinalRebarPart.Mode = BarArrangements.AnalysisMode.Combined;
 					break;
 			}
-			extension.GetData().Stirrups.CheckedLeft = extension.GetStirrups().CheckedLeft;
-			extension.GetData().Stirrups.CheckedRight = extension.GetStirrups().CheckedRight;
-			extension.GetData().Stirrups.LengthLeft = extension.GetStirrups().LengthLeft;
-			extension.GetData().Stirrups.LengthRight = extension.GetStirrups().LengthRight;
-			extension.GetData().Stirrups.NumberBottom = extension.GetStirrups().NumberBarBottomStirrups;
-			extension.GetData().Stirrups.NumberTop = extension.GetStirrups().NumberBarTopStirrups;
-			extension.GetData().Stirrups.DistanceTransversal = extension.GetStirrups().DistanceBarTransversal;
-			extension.GetData().MainBars.DistanceLeft = extension.GetMainBars().DistanceLeft;
-			extension.GetData().MainBars.DistanceRight = extension.GetMainBars().DistanceRight;
-			extension.GetData().MainBars.DistanceStirrups = extension.GetMainBars().DistanceStirrups;
-			extension.GetData().MainBars.DistanceTransversal = extension.GetMainBars().DistanceTransversal;
+			extension.GetData().TransverseRebarPart.IsActive = extension.GetStirrups().CheckedLeft;
+			extension.GetData().TransverseRebarPart.IsLocked = extension.GetStirrups().CheckedRight;
+			extension.GetData().TransverseRebarPart.MinDiameter = extension.GetStirrups().LengthLeft;
+			extension.GetData().TransverseRebarPart.MaxDiameter = extension.GetStirrups().LengthRight;
+			extension.GetData().TransverseRebarPart.CountLimit = extension.GetStirrups().NumberBarBottomStirrups;
+			extension.GetData().TransverseRebarPart.SpacingLimit = extension.GetStirrups().NumberBarTopStirrups;
+			extension.GetData().TransverseRebarPart.SelectedDiameter = extension.GetStirrups().DistanceBarTransversal;
+			extension.GetData().BottomRebarPart.MinCover = extension.GetMainBars().DistanceLeft;
+			extension.GetData().BottomRebarPart.MaxCover = extension.GetMainBars().DistanceRight;
+			extension.GetData().BottomRebarPart.MinDepth = extension.GetMainBars().DistanceStirrups;
+			extension.GetData().BottomRebarPart.MaxDepth = extension.GetMainBars().DistanceTransversal;
 			switch(extension.GetMainBars().Type)
 			{
 				case REX.API.Reinforcement.FootingCont.MainBarsType.Straight:
-					extension.GetData().MainBars.Type = RFjZt1H4k5s3k04RHRQ.BarStyle.Straight;
+					extension.GetData().BottomRebarPart.Mode = BarStyle.Straight;
 					break;
 				case REX.API.Reinforcement.FootingCont.MainBarsType.Alternate:
-					extension.GetData().MainBars.Type = RFjZt1H4k5s3k04RHRQ.BarStyle.Alternate;
+					extension.GetData().BottomRebarPart.Mode = BarStyle.Alternate;
 					break;
 				case REX.API.Reinforcement.FootingCont.MainBarsType.Combine:
-					extension.GetData().MainBars.Type = RFjZt1H4k5s3k04RHRQ.BarStyle.Combined;
+					extension.GetData().BottomRebarPart.Mode = BarStyle.Combined;
 					break;
 			}
-			ConvertBar(extension.GetDowels().Bar, ref extension.GetData().Dowels.BarName, ref extension.GetData().Dowels.BarMaterial);
-			ConvertBar(extension.GetStirrups().BarBottomStirrups, ref extension.GetData().Stirrups.BottomBarName, ref extension.GetData().Stirrups.BottomBarMaterial);
-			ConvertBar(extension.GetStirrups().BarTopStirrups, ref extension.GetData().Stirrups.TopBarName, ref extension.GetData().Stirrups.TopBarMaterial);
-			ConvertBar(extension.GetStirrups().BarTransversal, ref extension.GetData().Stirrups.TransversalBarName, ref extension.GetData().Stirrups.TransversalBarMaterial);
-			ConvertBar(extension.GetMainBars().BarStirrup, ref extension.GetData().MainBars.StirrupBarName, ref extension.GetData().MainBars.StirrupBarMaterial);
-			ConvertBar(extension.GetMainBars().BarTransversal, ref extension.GetData().MainBars.TransversalBarName, ref extension.GetData().MainBars.TransversalBarMaterial);
-			ConvertHook(extension.GetDowels().HookBottom, ref extension.GetData().Dowels.HookBottomName);
-			ConvertHook(extension.GetDowels().HookTop, ref extension.GetData().Dowels.HookTopName);
-			ConvertHook(extension.GetStirrups().HookBottomStirrups, ref extension.GetData().Stirrups.HookBottomName);
-			ConvertHook(extension.GetStirrups().HookBarTransversal, ref extension.GetData().Stirrups.HookTransversalName);
-			ConvertHook(extension.GetStirrups().HookTopStirrups, ref extension.GetData().Stirrups.HookTopName);
-			ConvertHook(extension.GetMainBars().HookTransversal, ref extension.GetData().MainBars.HookTransversalName);
-			ConvertStirrupHook(extension.GetMainBars().HookStirrups, ref extension.GetData().MainBars.HookStirrupsName);
-			ConvertCover(extension.GetDowels().Cover, ref extension.GetData().Dowels.Cover, ref extension.GetData().Dowels.CoverDistance, ref extension.GetData().Dowels.CoverName, ref extension.GetData().Dowels.CoverIndex);
-			ConvertCover(extension.GetMainBars().Cover, ref extension.GetData().MainBars.Cover, ref extension.GetData().MainBars.CoverDistance,
-			                ref extension.GetData().MainBars.CoverName, ref extension.GetData().MainBars.CoverIndex);
+			ConvertBar(extension.GetDowels().Bar, ref extension.GetData().LongitudinalRebarPart.BarSizeLabel, ref extension.GetData().LongitudinalRebarPart.SpacingLabel);
+			ConvertBar(extension.GetStirrups().BarBottomStirrups, ref extension.GetData().TransverseRebarPart.CoverLabel, ref extension.GetData().TransverseRebarPart.UnitLabel);
+			ConvertBar(extension.GetStirrups().BarTopStirrups, ref extension.GetData().TransverseRebarPart.BarSizeLabel, ref extension.GetData().TransverseRebarPart.SpacingLabel);
+			ConvertBar(extension.GetStirrups().BarTransversal, ref extension.GetData().TransverseRebarPart.AngleLabel, ref extension.GetData().TransverseRebarPart.NoteLabel);
+			ConvertBar(extension.GetMainBars().BarStirrup, ref extension.GetData().BottomRebarPart.BarSizeLabel, ref extension.GetData().BottomRebarPart.SpacingLabel);
+			ConvertBar(extension.GetMainBars().BarTransversal, ref extension.GetData().BottomRebarPart.StyleLabel, ref extension.GetData().BottomRebarPart.OptionsLabel);
+			ConvertHook(extension.GetDowels().HookBottom, ref extension.GetData().LongitudinalRebarPart.LengthLabel);
+			ConvertHook(extension.GetDowels().HookTop, ref extension.GetData().LongitudinalRebarPart.AngleLabel);
+			ConvertHook(extension.GetStirrups().HookBottomStirrups, ref extension.GetData().TransverseRebarPart.OptionsLabel);
+			ConvertHook(extension.GetStirrups().HookBarTransversal, ref extension.GetData().TransverseRebarPart.TagLabel);
+			ConvertHook(extension.GetStirrups().HookTopStirrups, ref extension.GetData().TransverseRebarPart.LengthLabel);
+			ConvertHook(extension.GetMainBars().HookTransversal, ref extension.GetData().BottomRebarPart.NoteLabel);
+			ConvertStirrupHook(extension.GetMainBars().HookStirrups, ref extension.GetData().BottomRebarPart.LengthLabel);
+			ConvertCover(extension.GetDowels().Cover, ref extension.GetData().LongitudinalRebarPart.SelectedLayoutSpacing, ref extension.GetData().LongitudinalRebarPart.MinDimension, ref extension.GetData().LongitudinalRebarPart.OptionsLabel, ref extension.GetData().LongitudinalRebarPart.SpacingCodeIndex);
+			ConvertCover(extension.GetMainBars().Cover, ref extension.GetData().BottomRebarPart.AlternateItem, ref extension.GetData().BottomRebarPart.Spacing,
+			                ref extension.GetData().BottomRebarPart.AlternateLabel, ref extension.GetData().BottomRebarPart.AlternateSpacing);
 			// Data is synchronized and committed only after all conversions, so the committed
 			// settings include the resolved names.
-			SynchronizeData();
-			extension.GetData().Settings.Commit();
-			extension.GetData().Stirrups.Commit();
-			extension.GetData().Dowels.Commit();
-			extension.GetData().MainBars.Commit();
+			SyncContourWidth();
+			extension.GetData().GeometryPart.Recalculate();
+			extension.GetData().TransverseRebarPart.Recalculate();
+			extension.GetData().LongitudinalRebarPart.Recalculate();
+			extension.GetData().BottomRebarPart.Recalculate();
 			// Progress is shown only for an interactive run. The Execute methods call base.OnRun
 			// directly, so there showProgress keeps the false set in the constructor.
 			showProgress = true;
@@ -397,7 +398,7 @@ namespace FootingRebarExtension
 		{
 			base.OnSetDialogs();
 		}
-		public override anFEgoHcUUpA7yf9wQG.FootingKind OnTypeFooting
+		public override FootingKind OnTypeFooting
 		{
 			get
 			{
@@ -412,7 +413,7 @@ namespace FootingRebarExtension
 		
 		private void OnRebarCreated(Autodesk.Revit.Elements.Rebar rebar)
 		{
-			ah.ExtensionHost extension = (ah.ExtensionHost) ThisExtension;
+			ExtensionHost extension = (ExtensionHost) ThisExtension;
 			rebarCounter++;
 			// The progress bar advances one step per totalSteps bars created. The per-step counter
 			// then restarts, and stepCounter records how many steps were shown.
@@ -428,10 +429,10 @@ namespace FootingRebarExtension
 			// Brings the progress bar up to one step per element when fewer steps were reported,
 			// for example after a failed run. With 5 elements and 3 steps shown, the position
 			// advances by 2.
-			if (stepCounter != footingData.ElementCount())
+			if (stepCounter != footingData.FootingCount())
 			{
-				int remaining = footingData.ElementCount() - stepCounter;
-				ah.ExtensionHost extension = (ah.ExtensionHost) ThisExtension;
+				int remaining = footingData.FootingCount() - stepCounter;
+				ExtensionHost extension = (ExtensionHost) ThisExtension;
 				extension.System.SystemBase.Tools.Prograss.Position += remaining;
 			}
 			// Cleared here so the next execution starts counting steps from zero.
@@ -443,7 +444,7 @@ namespace FootingRebarExtension
 			// because the element count is read before the Reset below.
 			CompleteProgress();
 			rebarCalculator.Finish();
-			footingData.Reset();
+			footingData.Clear();
 			ClearRebarLists();
 		}
 		private bool CollectElements(System.Collections.Generic.List<System.Object> objects)
@@ -455,19 +456,19 @@ namespace FootingRebarExtension
 				if(element != null)
 					elements.Add(element);
 			}
-			return SelectElements(elements);
+			return LoadFootings(elements);
 		}
 		private void LoadSelection(System.Collections.Generic.List<System.Object> selection)
 		{
-			var extension = (ah.ExtensionHost) ThisExtension;
+			var extension = (ExtensionHost) ThisExtension;
 			if(CollectElements(selection))
 			{
 				// One parameter state is read per loaded element before its stored settings are
 				// loaded. All states are applied together after the loop.
-				REXParameter.ParameterState[] states = new REXParameter.ParameterState[footingData.ElementCount()];
-				for (int i = 0; i < footingData.ElementCount(); i++)
+				REXParameter.ParameterState[] states = new REXParameter.ParameterState[footingData.FootingCount()];
+				for (int i = 0; i < footingData.FootingCount(); i++)
 				{
-					var element = footingData.GetElement(i);
+					var element = footingData.GetFooting(i);
 					states[i] = extension.Revit.Parameters.State(element);
 					List<Autodesk.Revit.Element> hosts = new List<Autodesk.Revit.Element>();
 					List<System.String> extensionIds = ThisExtension.Revit.Parameters.GetExtensionsIdFromElement(element, ref hosts);
@@ -477,7 +478,7 @@ namespace FootingRebarExtension
 				ApplyParameterStates(states);
 			}
 		}
-		private List<System.String> CollectErrors(ah.ExtensionHost extension)
+		private List<System.String> CollectErrors(ExtensionHost extension)
 		{
 			var dataErrors = footingData.GetErrors();
 			var calculationErrors = rebarCalculator.GetErrors();
@@ -515,7 +516,7 @@ namespace FootingRebarExtension
 			if(bar != null)
 			{
 				MaterialSteel steel = bar.MaterialBar as MaterialSteel;
-				k.SteelMaterial material = new k.SteelMaterial();
+				SteelMaterial material = new SteelMaterial();
 				if(steel != null)
 				{
 					material.DampingRatio = steel.DampingRatio;
@@ -533,14 +534,14 @@ namespace FootingRebarExtension
 					material = null;
 				// The bar's bend diameter fills all three bend-diameter slots of the spacing item
 				// used for the lookup.
-				AKCy1XRZcqWD7hwAaJr.BarSpacingItem spacing = new AKCy1XRZcqWD7hwAaJr.BarSpacingItem(bar.BendDiameter, bar.BendDiameter, bar.BendDiameter, material);
-				Q2K04gR4MmZsAZd72FH.BarDiameterItem requested = new Q2K04gR4MmZsAZd72FH.BarDiameterItem(bar.Name, bar.Diameter, spacing);
-				Q2K04gR4MmZsAZd72FH.BarDiameterItem found = KeNxmTmbSl7aIDXbbiw.RebarLibrary.ResolveBar(document, rebarCalculator.MatchBar(requested));
+				BarSpacingItem spacing = new BarSpacingItem(bar.BendDiameter, bar.BendDiameter, bar.BendDiameter, material);
+				BarDiameterItem requested = new BarDiameterItem(bar.Name, bar.Diameter, spacing);
+				BarDiameterItem found = RebarLibrary.ResolveBar(document, rebarCalculator.GetBarType(requested));
 				// A material name is only taken from the first spacing of the resolved bar. With
 				// no spacings the name stays empty.
 				if(found.SpacingCount() > 0)
 				{
-					AKCy1XRZcqWD7hwAaJr.BarSpacingItem foundSpacing = found.GetSpacing(0);
+					BarSpacingItem foundSpacing = found.GetSpacing(0);
 					if(null != foundSpacing.GetMaterial())
 						materialName = foundSpacing.GetMaterial().GetName();
 				}
@@ -552,8 +553,8 @@ namespace FootingRebarExtension
 		{
 			if(hook != null)
 			{
-				v.Angle requested = new v.Angle(hook.Name, hook.Angle, hook.LengthFactory);
-				v.Angle found = KeNxmTmbSl7aIDXbbiw.RebarLibrary.ResolveHook(rebarCalculator.MatchHook(requested, RebarStyle.Standard));
+				Angle requested = new Angle(hook.Name, hook.Angle, hook.LengthFactory);
+				Angle found = RebarLibrary.ResolveHook(rebarCalculator.GetHookType(requested, RebarStyle.Standard));
 				if(found.GetName() != "")
 					hookName = found.GetName();
 			}
@@ -569,27 +570,27 @@ namespace FootingRebarExtension
 				// keeps its previous value.
 				if((rightAngle) < hook.Angle && hook.Angle < (straightAngle) || System.Math.Abs(rightAngle - hook.Angle) < 1e-05 || System.Math.Abs(straightAngle - hook.Angle) < 1e-05)
 				{
-					v.Angle requested = new v.Angle(hook.Name, hook.Angle, hook.LengthFactory);
-					v.Angle found = KeNxmTmbSl7aIDXbbiw.RebarLibrary.ResolveHook(rebarCalculator.MatchHook(requested, RebarStyle.Standard));
+					Angle requested = new Angle(hook.Name, hook.Angle, hook.LengthFactory);
+					Angle found = RebarLibrary.ResolveHook(rebarCalculator.GetHookType(requested, RebarStyle.Standard));
 					if(found.GetName() != "")
 						hookName = found.GetName();
 				}
 			}
 		}
-		private void ConvertCover(Cover cover, ref p6hbMOR3qXIlxV4dJKb.DowelCustomValue coverValue, ref double distance, ref String coverName, ref int coverIndex)
+		private void ConvertCover(Cover cover, ref DowelCustomValue coverValue, ref double distance, ref String coverName, ref int coverIndex)
 		{
 			// A null cover leaves all four outputs unchanged.
 			if(cover != null)
 			{
 				// The cover is looked up by name only. When no stored cover matches, the custom
 				// distance is kept, with an empty name and index -1 marking it as unlisted.
-				p6hbMOR3qXIlxV4dJKb.DowelCustomValue found = ((ah.ExtensionHost) ThisExtension).GetData().FindCover(cover.Name, -1);
+				DowelCustomValue found = ((ExtensionHost) ThisExtension).GetData().FindSpacing(cover.Name, -1);
 				if(null != found)
 				{
 					coverValue = found;
 					distance = found.Value;
 					coverName = found.GetName();
-					coverIndex = ((ah.ExtensionHost) ThisExtension).GetData().GetCoverIndex(found.GetName());
+					coverIndex = ((ExtensionHost) ThisExtension).GetData().IndexOfSpacing(found.GetName());
 				}
 				else
 				{
@@ -600,14 +601,14 @@ namespace FootingRebarExtension
 				}
 			}
 		}
-		private Rebar CreateRebar(Q2K04gR4MmZsAZd72FH.BarDiameterItem diameterItem, AKCy1XRZcqWD7hwAaJr.BarSpacingItem spacingItem)
+		private Rebar CreateRebar(BarDiameterItem diameterItem, BarSpacingItem spacingItem)
 		{
 			Rebar rebar = null;
 			// Returns null when either the diameter or the spacing item is missing. Callers store
 			// that null directly in the dowel, stirrup or main-bar settings.
 			if(null != diameterItem && null != spacingItem)
 			{
-				k.SteelMaterial material = spacingItem.GetMaterial() as k.SteelMaterial;
+				SteelMaterial material = spacingItem.GetMaterial() as SteelMaterial;
 				MaterialSteel steel = null;
 				if(null != material)
 				{
@@ -636,7 +637,7 @@ namespace FootingRebarExtension
 			}
 			return rebar;
 		}
-		private Hook CreateHook(v.Angle hookDefinition)
+		private Hook CreateHook(Angle hookDefinition)
 		{
 			Hook hook = null;
 			if(null != hookDefinition)
@@ -648,7 +649,7 @@ namespace FootingRebarExtension
 			}
 			return hook;
 		}
-		private Cover CreateCover(p6hbMOR3qXIlxV4dJKb.DowelCustomValue coverValue)
+		private Cover CreateCover(DowelCustomValue coverValue)
 		{
 			Cover cover = null;
 			if(null != coverValue)

@@ -322,9 +322,9 @@ namespace FootingReinforcement
             int itemIndex = -1;
             if (null != barSizeData)
             {
-                for (int i = 0; i < barSizeData.GetItemCount(); i++)
+                for (int i = 0; i < barSizeData.SpacingCount(); i++)
                 {
-                    if (barSizeData.GetItem(i).GetSpacing().GetName() == itemName)
+                    if (barSizeData.GetSpacing(i).GetMaterial().GetName() == itemName)
                     {
                         itemIndex = i;
                         break;
@@ -332,12 +332,12 @@ namespace FootingReinforcement
                 }//for i
                 itemIndex = (-1 == itemIndex ? defItem : itemIndex);
                 // If the item list is empty, index 0 is still passed to GetItem.
-                if (itemIndex >= barSizeData.GetItemCount() || itemIndex < 0)
+                if (itemIndex >= barSizeData.SpacingCount() || itemIndex < 0)
                 {
                     itemIndex = 0;
                 }//if
 
-                return barSizeData.GetItem(itemIndex);
+                return barSizeData.GetSpacing(itemIndex);
             }//if
 
             return null;
@@ -380,7 +380,7 @@ namespace FootingReinforcement
 
             for (int i = 0; i < Options.AngleCount(); i++)
             {
-                double val = Options.GetAngle(i).GetValue();
+                double val = Options.GetAngle(i).GetAngle();
                 if (best == -1 && val != 0)
                 {
                     best = i;
@@ -1986,7 +1986,7 @@ namespace FootingReinforcement
                 double Pi180 = Math.PI;
                 foreach (Angle angle in angles)
                 {
-                    double val = angle.GetValue();
+                    double val = angle.GetAngle();
                     if ((Pi90 < val && val < Pi180) || Math.Abs(Pi90 - val) < 0.00001 || Math.Abs(Pi180 - val) < 0.00001)
                     {
                         filtered.Add(angle);

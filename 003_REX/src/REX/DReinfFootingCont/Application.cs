@@ -1,5 +1,6 @@
 using REX.API;
 using REX.Common;
+using FootingReinforcement;
 
 namespace REX.DReinfFootingCont
 {

@@ -5,6 +5,7 @@ using REX.API;
 using REX.API.Interfaces;
 using REX.API.Exceptions;
 using REX.API.Reinforcement.FootingCont;
+using FootingReinforcement;
 
 namespace REX.DReinfFootingCont
 {
@@ -194,7 +195,7 @@ namespace REX.DReinfFootingCont
         {
             get
             {
-                return ((ExtensionHost)ThisExtension).GetDowelBars();
+                return ((ExtensionHost)ThisExtension).GetDowels();
             }
         }
 
@@ -202,7 +203,7 @@ namespace REX.DReinfFootingCont
         {
             get
             {
-                return ((ExtensionHost)ThisExtension).GetLongitudinalBars();
+                return ((ExtensionHost)ThisExtension).GetStirrups();
             }
         }
 

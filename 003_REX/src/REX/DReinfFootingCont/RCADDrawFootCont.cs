@@ -59,8 +59,8 @@ namespace REX.DReinfFootingCont
  			// All drawing geometry is produced in millimetres, whatever the user's unit. Input
  			// values in unit are converted to unitElem before they are used.
  			unitElem = EUnit.MM;  rcadSys.Pref.Unit.User = unitElem;
- 			rcadSys.Database.RcadTrash().Unit = unit;
-  			rcadSys.Database.RcadTrash().MassUnit = massunit;
+ 			rcadSys.Database.GetStore().Unit = unit;
+  			rcadSys.Database.GetStore().MassUnit = massunit;
  			
 			geoParam = (FootingGeometry.Geometry2)listpar["GEOMPARAM"];
 			colParam = (ColumnModels.Column[])listpar["COLUMNPARAM"];
@@ -83,21 +83,21 @@ namespace REX.DReinfFootingCont
 		{
 			try {
 				switch (stepnum) {
-						case 1: progress.Step(RCADTXT.ProgressText1()); break;
-						case 2: progress.Step(RCADTXT.ProgressText2()); break;
-						case 3: progress.Step(RCADTXT.ProgressText3()); break;
-						case 4: progress.Step(RCADTXT.ProgressText4()); break;
-						case 5: progress.Step(RCADTXT.ProgressText5()); break;
-						case 6: progress.Step(RCADTXT.ProgressText6()); break;
-						case 7: progress.Step(RCADTXT.ProgressText7()); break;
-						case 8: progress.Step(RCADTXT.ProgressText8()); break;
-						case 9: progress.Step(RCADTXT.ProgressText9()); break;
-						case 10: progress.Step(RCADTXT.ProgressText10()); break;
-						case 11: progress.Step(RCADTXT.ProgressText11()); break;
-						case 12: progress.Step(RCADTXT.ProgressText12()); break;
-						case 13: progress.Step(RCADTXT.ProgressText13()); break;
-						case 14: progress.Step(RCADTXT.ProgressText14()); break;
-						case 15: progress.Step(RCADTXT.ProgressText15()); break;
+						case 1: progress.Step(RCADTXT.STEPFormwork); break;
+						case 2: progress.Step(RCADTXT.STEPStirrups); break;
+						case 3: progress.Step(RCADTXT.STEPDistributionStirrups); break;
+						case 4: progress.Step(RCADTXT.STEPBarMain); break;
+						case 5: progress.Step(RCADTXT.STEPBarDowels); break;
+						case 6: progress.Step(RCADTXT.STEPDistributionMain); break;
+						case 7: progress.Step(RCADTXT.STEPDimensions); break;
+						case 8: progress.Step(RCADTXT.STEPInitDescriptionManager); break;
+						case 9: progress.Step(RCADTXT.STEPDescriptions); break;
+						case 10: progress.Step(RCADTXT.STEPTable); break;
+						case 11: progress.Step(RCADTXT.STEPArrange); break;
+						case 12: progress.Step(RCADTXT.STEPOnScreenPosition); break;
+						case 13: progress.Step(RCADTXT.STEPPulledBars); break;
+						case 14: progress.Step(RCADTXT.STEPElement); break;
+						case 15: progress.Step(RCADTXT.STEPDistributionDowels); break;
 				}
 			}
 			catch {
@@ -110,7 +110,7 @@ namespace REX.DReinfFootingCont
 		/// </summary>
 		public void Draw()
 		{
-			rcadSys.Database.RcadTrash().AddRcadObj(barDBase);
+			rcadSys.Database.GetStore().SetBarList(barDBase);
 			
 			// The multiplier is kept at 1 or more, so a zero or negative element quantity cannot
 			// scale position numbers down to nothing.
@@ -134,15 +134,15 @@ namespace REX.DReinfFootingCont
 			// out around the formwork, level and dimensions, not around the bars.
 			CreateDescriptionManager();
 
-			if (rebarSet.StirrupCount > 0) {
+			if (rebarSet.ContourDistributionCount > 0) {
 				ProgressStep(2);
 				DrawStirrups();
 			}
-			if (rebarSet.BarCount > 0) {
+			if (rebarSet.MainBarDistributionCount > 0) {
 				ProgressStep(4);
 				DrawMainBars();
 			}
-			if (rebarSet.DowelCount > 0) {
+			if (rebarSet.StarterDistributionCount > 0) {
 				ProgressStep(5);
 				DrawDowels();
 			}
@@ -166,7 +166,7 @@ namespace REX.DReinfFootingCont
 			double shift = rcadSys.Tool.OnScreenLen (3*RCADDrawFootCont.BarExtrusion);			
 			string elemName = drawData.ElementName;
 			if (drawData.AddElem)
-				elemName = rcadSys.Tool.Database.AddVarToLeft(elemName);
+				elemName = rcadSys.Tool.engine.MakeUniqueName(elemName);
 			DrawTitle(elemName, shift / 3.0);
 
  			int newElem = 0;
@@ -248,7 +248,7 @@ namespace REX.DReinfFootingCont
 			pts.Add(outline[0]);
 			pts.Add(outline[1]);
 			formwork.AddLeanConcrete(pts, leanThickness);
-			formwork.Draw();
+			formwork.DrawEntities();
 		}
 
 		private void DrawTitle(string name, double offset)
@@ -258,8 +258,8 @@ namespace REX.DReinfFootingCont
 			// without prefixes.
 			try {
 				if (name.Length>0) lines.Add(name);
-				if (drawData.Position.Length>0) lines.Add(RCADTXT.PositionPrefix()+drawData.Position);
-				if (drawData.ElementQuantity>0) lines.Add(RCADTXT.QuantityPrefix()+drawData.ElementQuantity.ToString());
+				if (drawData.Position.Length>0) lines.Add(RCADTXT.INFPosition+drawData.Position);
+				if (drawData.ElementQuantity>0) lines.Add(RCADTXT.INFElemNum+drawData.ElementQuantity.ToString());
 			}
 			catch {
 				lines.Clear();
@@ -267,20 +267,20 @@ namespace REX.DReinfFootingCont
 				if (drawData.Position.Length>0) lines.Add(drawData.Position);
 				if (drawData.ElementQuantity>0) lines.Add(drawData.ElementQuantity.ToString());
 			}
-			RCADBoundary bound = rcadSys.Tool.Boundary(rcadSys.Trash.GetObjects());
+			RCADBoundary bound = rcadSys.Tool.Boundary(rcadSys.Trash.GetAllIds());
 			// The title is centred over the formwork width and placed 37.5 drawing units plus the
 			// offset above everything drawn so far.
 			RCADPoint pt = new RCADPoint(rcadFormw.GetBoundary().Min.X+0.5*rcadFormw.GetWidth(), bound.Max.Y+37.5+offset, bound.Max.Z); SortedList textParams = new SortedList();
 			textParams.Add("TEXT", (string[])lines.ToArray(typeof(string))); textParams.Add("POINT", pt); textParams.Add("SIZE", 75*rcadSys.Pref.ScaleFactor); textParams.Add("FONT", "Arial"); textParams.Add("COLOR", ESelrozoAcadColor.SELROZO_COLOR_RED); this.cadText = rcadSys.Acad.Text(textParams);
-			cadText.Draw();
+			cadText.DrawEntities();
 		}
 				
 		private void DrawMainBars()
 		{
-			if (rebarSet.BarCount < 1) return;
-			topBar = new RCADRnfBar[rebarSet.Bars.Length];
-			for (int i = 0; i < rebarSet.Bars.Length; i++) {
-				BarData.BarLayout layout = rebarSet.Bars[i];
+			if (rebarSet.MainBarDistributionCount < 1) return;
+			topBar = new RCADRnfBar[rebarSet.MainBars.Length];
+			for (int i = 0; i < rebarSet.MainBars.Length; i++) {
+				BarData.BarLayout layout = rebarSet.MainBars[i];
 				SortedList s3 = new SortedList();
 				
 				// Bar points come in the user unit and are converted and shifted like the outline.
@@ -289,7 +289,7 @@ namespace REX.DReinfFootingCont
 				barPoints += shiftVec.ToPoint();
 				
 				// line parameters
-				s3.Add("HOOKANGLES", new int[] { layout.StartHook, layout.EndHook });
+				s3.Add("HOOKANGLES", new int[] { layout.StartHookAngle, layout.EndHookAngle });
 				s3.Add("POINTS", barPoints);
 				s3.Add("ONAXIS", true);
 				s3.Add("DIAMETER", rcadSys.Pref.Convert(barDBase[layout.BarIndex].Diameter, EUnit.MM, unitElem));
@@ -297,50 +297,50 @@ namespace REX.DReinfFootingCont
 				s3.Add("STEEL", barDBase[layout.BarIndex].Steel);
 				
 				topBar[i] = rcadSys.Rcad.Bar(s3);
-				topBar[i].Draw();
+				topBar[i].DrawEntity();
 			}
 		}
 		
 		private void DrawDowels()
 		{
-			if (rebarSet.DowelCount < 1) return;
-			botBar = new RCADRnfBar[rebarSet.Dowels.Length];
+			if (rebarSet.StarterDistributionCount < 1) return;
+			botBar = new RCADRnfBar[rebarSet.StarterBars.Length];
 			double[] xl = new double[2];
-			for (int i = 0; i < rebarSet.Dowels.Length; i++) {
+			for (int i = 0; i < rebarSet.StarterBars.Length; i++) {
 				SortedList barParams = new SortedList();
-				barParams.Add("DIAMETER", rcadSys.Pref.Convert(barDBase[rebarSet.Dowels[i].BarIndex].Diameter, EUnit.MM, unitElem));
-				barParams.Add("STEEL", barDBase[rebarSet.Dowels[i].BarIndex].Steel);
-				barParams.Add("COVER", rcadSys.Pref.Convert(rebarSet.Dowels[i].Cover, unit, unitElem));
+				barParams.Add("DIAMETER", rcadSys.Pref.Convert(barDBase[rebarSet.StarterBars[i].BarIndex].Diameter, EUnit.MM, unitElem));
+				barParams.Add("STEEL", barDBase[rebarSet.StarterBars[i].BarIndex].Steel);
+				barParams.Add("COVER", rcadSys.Pref.Convert(rebarSet.StarterBars[i].Cover, unit, unitElem));
 				barParams.Add("ONAXIS", true);
 				
-				RCADPointArray dowelPoints = new RCADPointArray(rcadSys.Pref.Convert(rebarSet.Dowels[i].Points, unit, unitElem));
+				RCADPointArray dowelPoints = new RCADPointArray(rcadSys.Pref.Convert(rebarSet.StarterBars[i].Points, unit, unitElem));
 				dowelPoints += shiftVec.ToPoint();
 				// In continuous mode, one dowel spans both sides, so its first and last points
 				// give the two x values. In separate mode, dowel i supplies xl[i], so xl must hold
 				// one x for each of the first two dowels.
-				if (barParam.Mode == BarArrangements.AnalysisMode.Continuous) {
+				if (barParam.StarterMode == BarArrangements.AnalysisMode.Continuous) {
 					xl[0] = dowelPoints[0].X;
 					xl[1] = dowelPoints[dowelPoints.Count-1].X;
 				}
-				else if (barParam.Mode == BarArrangements.AnalysisMode.Separate) {
+				else if (barParam.StarterMode == BarArrangements.AnalysisMode.Separate) {
 					xl[i] = dowelPoints[0].X;
 				}
 				// In continuous mode, and for even dowels in separate mode, the point order is
 				// reversed and the hook pair is swapped to match. The hook angles always come from
 				// the first dowel.
-				if (i%2 == 0 || barParam.Mode == BarArrangements.AnalysisMode.Continuous) dowelPoints.Reverse();
+				if (i%2 == 0 || barParam.StarterMode == BarArrangements.AnalysisMode.Continuous) dowelPoints.Reverse();
 				
 				barParams.Add("POINTS", dowelPoints);
 				
-				if (i%2 == 0 || barParam.Mode == BarArrangements.AnalysisMode.Continuous) {
-					barParams.Add("HOOKANGLES", new int[] { rebarSet.Dowels[0].EndHook, rebarSet.Dowels[0].StartHook });
+				if (i%2 == 0 || barParam.StarterMode == BarArrangements.AnalysisMode.Continuous) {
+					barParams.Add("HOOKANGLES", new int[] { rebarSet.StarterBars[0].EndHookAngle, rebarSet.StarterBars[0].StartHookAngle });
 				}
 				else {
-					barParams.Add("HOOKANGLES", new int[] { rebarSet.Dowels[0].StartHook, rebarSet.Dowels[0].EndHook });
+					barParams.Add("HOOKANGLES", new int[] { rebarSet.StarterBars[0].StartHookAngle, rebarSet.StarterBars[0].EndHookAngle });
 				}
 				
 				botBar[i] = rcadSys.Rcad.Bar(barParams);
-				botBar[i].Draw();
+				botBar[i].DrawEntity();
 			}
 			// Replaces the axis from BuildFormwork with the midpoint between the dowel ends. For
 			// example, dowels at x 200 and 800 give an axis at 500.
@@ -349,18 +349,18 @@ namespace REX.DReinfFootingCont
 		
 		private void DrawStirrups()
 		{
-			if (rebarSet.StirrupCount < 1) return;
-			pilStirr = new RCADRnfStir[rebarSet.Stirrups.Length];
-			for (int i = 0; i < rebarSet.Stirrups.Length; i++) {
+			if (rebarSet.ContourDistributionCount < 1) return;
+			pilStirr = new RCADRnfStir[rebarSet.Contours.Length];
+			for (int i = 0; i < rebarSet.Contours.Length; i++) {
 				SortedList sp = new SortedList();
-				int barIndFReq = rebarSet.Stirrups[i].BarIndex;
+				int barIndFReq = rebarSet.Contours[i].BarIndex;
 				double diam = rcadSys.Pref.Convert(barDBase[barIndFReq].Diameter, EUnit.MM, unitElem);
 				sp.Add("DIAMETER", diam);
-				double cov = rcadSys.Pref.Convert(rebarSet.Stirrups[i].Cover, unit, unitElem);
+				double cov = rcadSys.Pref.Convert(rebarSet.Contours[i].Cover, unit, unitElem);
 				sp.Add("COVER", cov);
 				sp.Add("STEEL", barDBase[barIndFReq].Steel);
-				sp.Add("HOOKANGLES", new int[2] {rebarSet.Stirrups[i].FirstHook, rebarSet.Stirrups[i].SecondHook});
-				RCADPointArray stirPoints = new RCADPointArray (rcadSys.Pref.Convert(rebarSet.Stirrups[i].Contour, unit, unitElem));
+				sp.Add("HOOKANGLES", new int[2] {rebarSet.Contours[i].StartHookAngle, rebarSet.Contours[i].EndHookAngle});
+				RCADPointArray stirPoints = new RCADPointArray (rcadSys.Pref.Convert(rebarSet.Contours[i].Points, unit, unitElem));
 				// Stirrup contours are flattened to Z = 0 so they lie in the section plane with
 				// the formwork.
 				stirPoints.Z = 0.0;
@@ -368,7 +368,7 @@ namespace REX.DReinfFootingCont
 				sp.Add("POINTS", stirPoints);
 				sp.Add("ISCLOSED", false);
 				pilStirr[i] = rcadSys.Rcad.StirrupRectangular(sp);
-				pilStirr[i].Draw();
+				pilStirr[i].DrawEntity();
 			}		
 		}
 		
@@ -376,27 +376,27 @@ namespace REX.DReinfFootingCont
 		{
 			double rad;
 			
-			if (rebarSet.BottomStirrupBars != null) {
-				rad = rcadSys.Pref.Convert(rebarSet.BottomStirrupBars[0].Diameter, unit, unitElem);
+			if (rebarSet.InnerBars != null) {
+				rad = rcadSys.Pref.Convert(rebarSet.InnerBars[0].Diameter, unit, unitElem);
 				// The offset from the bar edge to its centre is half the gap between the drawn
 				// point diameter and the real one. It is computed in millimetres and converted
 				// back to the user unit, because CreatePointDistributions does the unit conversion
 				// itself. The diameter of the first bar is used for the whole set.
 				double distToCenter = (rcadSys.Rcad.RealPtDiameter(rad) - rad)/2.0;
 				distToCenter = rcadSys.Pref.Convert(distToCenter, unitElem, unit);
-				stirrSBot = CreatePointDistributions(rebarSet.BottomStirrupBars, distToCenter);
+				stirrSBot = CreatePointDistributions(rebarSet.InnerBars, distToCenter);
 			}
-			if (rebarSet.TopStirrupBars != null) {
-				rad = rcadSys.Pref.Convert(rebarSet.TopStirrupBars[0].Diameter, unit, unitElem);
+			if (rebarSet.LayerBars != null) {
+				rad = rcadSys.Pref.Convert(rebarSet.LayerBars[0].Diameter, unit, unitElem);
 				double distToCenter = (rcadSys.Rcad.RealPtDiameter(rad) - rad)/2.0;
 				distToCenter = rcadSys.Pref.Convert(distToCenter, unitElem, unit);
-				stirrSTop = CreatePointDistributions(rebarSet.TopStirrupBars, distToCenter);
+				stirrSTop = CreatePointDistributions(rebarSet.LayerBars, distToCenter);
 			}
-			if (rebarSet.LongitudinalBars != null) {
-				rad = rcadSys.Pref.Convert(rebarSet.LongitudinalBars[0].Diameter, unit, unitElem);
+			if (rebarSet.TransverseBars != null) {
+				rad = rcadSys.Pref.Convert(rebarSet.TransverseBars[0].Diameter, unit, unitElem);
 				double distToCenter = (rcadSys.Rcad.RealPtDiameter(rad) - rad)/2.0;
 				distToCenter = rcadSys.Pref.Convert(distToCenter, unitElem, unit);
-				lBar = CreatePointDistributions(rebarSet.LongitudinalBars, distToCenter);
+				lBar = CreatePointDistributions(rebarSet.TransverseBars, distToCenter);
 			}
 		}
 
@@ -433,7 +433,7 @@ namespace REX.DReinfFootingCont
 					distrParams.Add("LENGTH", rcadSys.Pref.Convert(arrInp[i].Length, unit, unitElem));
 					distrParams.Add("STEEL", barDBase[arrInp[i].BarIndex].Steel);
 					rcadArr[i] = rcadSys.Rcad.PointDistrFree(distrParams);
-					rcadArr[i].Draw();
+					rcadArr[i].DrawEntity();
 					distrParams = new SortedList();
 					distrPoints = new RCADPointArray();
 				}
@@ -446,7 +446,7 @@ namespace REX.DReinfFootingCont
 				distrParams.Add("LENGTH", rcadSys.Pref.Convert(arrInp[0].Length, unit, unitElem));
 				distrParams.Add("STEEL", barDBase[arrInp[0].BarIndex].Steel);
 				rcadArr[0] = rcadSys.Rcad.PointDistrFree(distrParams);
-				rcadArr[0].Draw();
+				rcadArr[0].DrawEntity();
 			}
 			return (rcadArr);
 		}
@@ -459,7 +459,7 @@ namespace REX.DReinfFootingCont
 			double tabSpace = 0.5 * onScrBExt;
 			double tabShift = 2.0 * onScrBExt;
 			SortedList descParams = new SortedList();
-			RCADBoundary bound = rcadSys.Tool.Boundary (rcadSys.Trash.GetObjects());
+			RCADBoundary bound = rcadSys.Tool.Boundary (rcadSys.Trash.GetAllIds());
 			descParams.Add("SCALE", rcadSys.Pref.Scale);
 			descParams.Add("TABLETSPACING", tabSpace);
 			descParams.Add("TABLETSHIFT", tabShift);
@@ -583,7 +583,7 @@ namespace REX.DReinfFootingCont
 			
 				// In continuous mode, dowel 0 is described; otherwise dowel 1. In separate mode
 				// the count is doubled for the mirrored dowel that gets no label of its own.
-				int shift = (barParam.Mode == BarArrangements.AnalysisMode.Continuous) ? 0 : 1;
+				int shift = (barParam.StarterMode == BarArrangements.AnalysisMode.Continuous) ? 0 : 1;
 				descParams.Add("ID", botBar[shift].ID);
 				descParams.Add("SEGMENTNUMBER", 0);
 				descParams.Add("SEGMENTPOSITION", 0.4);
@@ -591,19 +591,19 @@ namespace REX.DReinfFootingCont
 				descParams.Add("BENDING", onScrBExt);
 				
 				int barCount = 0;
-				if (rebarSet.DowelDistributions != null) {
-					for (int i=0; i<rebarSet.DowelDistributions[shift].Length; i++) {
-						if (rebarSet.DowelDistributions[shift] != null) {
-							barCount += rebarSet.DowelDistributions[shift][i].Count;
+				if (rebarSet.StarterDistributions != null) {
+					for (int i=0; i<rebarSet.StarterDistributions[shift].Length; i++) {
+						if (rebarSet.StarterDistributions[shift] != null) {
+							barCount += rebarSet.StarterDistributions[shift][i].Count;
 						}
 					}
 				}
-				if (barParam.Mode == BarArrangements.AnalysisMode.Separate) barCount*=2;
+				if (barParam.StarterMode == BarArrangements.AnalysisMode.Separate) barCount*=2;
 				
 				// A spacing is shown only when the chosen dowel has exactly one distribution,
 				// since several distributions have no single spacing.
-				if (rebarSet.DowelDistributions[shift].Length == 1) {
-					descParams.Add("SPACE", rcadSys.Pref.Convert(rebarSet.DowelDistributions[shift][0].Spacing, unit, unitElem));
+				if (rebarSet.StarterDistributions[shift].Length == 1) {
+					descParams.Add("SPACE", rcadSys.Pref.Convert(rebarSet.StarterDistributions[shift][0].Spacing, unit, unitElem));
 					descParams.Add("SPACEHAVE", true);
 				}
 
@@ -630,16 +630,16 @@ namespace REX.DReinfFootingCont
 				descParams.Add("BENDING", onScrBExt);
 				
 				int barCount = 0;
-				if (rebarSet.StirrupDistributions != null) {
-					for (int i=0; i<rebarSet.StirrupDistributions[m].Length; i++) {
-						if (rebarSet.StirrupDistributions[m] != null) {
-							barCount += rebarSet.StirrupDistributions[m][i].Count;
+				if (rebarSet.ContourDistributions != null) {
+					for (int i=0; i<rebarSet.ContourDistributions[m].Length; i++) {
+						if (rebarSet.ContourDistributions[m] != null) {
+							barCount += rebarSet.ContourDistributions[m][i].Count;
 						}
 					}
 				}
 				
-				if (rebarSet.StirrupDistributions[m].Length == 1) {
-					descParams.Add("SPACE", rcadSys.Pref.Convert(rebarSet.StirrupDistributions[m][0].Spacing, unit, unitElem));
+				if (rebarSet.ContourDistributions[m].Length == 1) {
+					descParams.Add("SPACE", rcadSys.Pref.Convert(rebarSet.ContourDistributions[m][0].Spacing, unit, unitElem));
 					descParams.Add("SPACEHAVE", true);
 				}
 				
@@ -667,16 +667,16 @@ namespace REX.DReinfFootingCont
 				descParams.Add("BENDING", onScrBExt);
 				
 				int barCount = 0;
-				if (rebarSet.BarDistributions != null) {
-					for (int i=0; i<rebarSet.BarDistributions[u].Length; i++) {
-						if (rebarSet.BarDistributions[u] != null) {
-							barCount += rebarSet.BarDistributions[u][i].Count;
+				if (rebarSet.MainBarDistributions != null) {
+					for (int i=0; i<rebarSet.MainBarDistributions[u].Length; i++) {
+						if (rebarSet.MainBarDistributions[u] != null) {
+							barCount += rebarSet.MainBarDistributions[u][i].Count;
 						}
 					}
 				}
 				
-				if (rebarSet.BarDistributions[u].Length == 1) {
-					descParams.Add("SPACE", rcadSys.Pref.Convert(rebarSet.BarDistributions[u][0].Spacing, unit, unitElem));
+				if (rebarSet.MainBarDistributions[u].Length == 1) {
+					descParams.Add("SPACE", rcadSys.Pref.Convert(rebarSet.MainBarDistributions[u][0].Spacing, unit, unitElem));
 					descParams.Add("SPACEHAVE", true);
 				}
 
@@ -692,7 +692,7 @@ namespace REX.DReinfFootingCont
 		private void DrawHorizontalDimension()
 		{
 			SortedList s3 = new SortedList();
-			RCADBoundary bound = rcadSys.Tool.Boundary(rcadSys.Trash.GetObjects());
+			RCADBoundary bound = rcadSys.Tool.Boundary(rcadSys.Trash.GetAllIds());
 			// The dimension line runs along the bottom of everything drawn and measures the full
 			// outline width.
 			RCADVector vec = new RCADVector(bound.Min, new RCADPoint(bound.Max.X, bound.Min.Y, bound.Min.Z));
@@ -700,13 +700,13 @@ namespace REX.DReinfFootingCont
 			RCADDimension dim = rcadSys.Acad.Dimension(s3);
 			dim.Add(outline.Min);
 			dim.Add(outline.Max);
-			dim.Draw();
+			dim.DrawEntities();
 		}
 		
 		private void DrawAxis(double x)
 		{
 			RCADPointArray points = new RCADPointArray();
-			RCADBoundary bound = rcadSys.Tool.Boundary(rcadSys.Trash.GetObjects());
+			RCADBoundary bound = rcadSys.Tool.Boundary(rcadSys.Trash.GetAllIds());
 			// The axis extends one extrusion below the formwork and one above the top of the
 			// drawing.
 			RCADPoint origin = new RCADPoint(x, rcadFormw.GetBoundary().Min.Y-onScrBExt, bound.Min.Z);
@@ -717,7 +717,7 @@ namespace REX.DReinfFootingCont
 			s3.Add("POINTS", points);
 			s3.Add("LABEL", drawData.AxisVertical);
 			RCADSymbolAxis rcadSymA = rcadSys.Rcad.Axis(s3);
-			rcadSymA.Draw();
+			rcadSymA.DrawEntity();
 		}
 		
 		private void DrawVerticalDimensions()
@@ -736,7 +736,7 @@ namespace REX.DReinfFootingCont
 				dim.Add(outline[1]);
 				dim.Add(outline[3]);
 			}
-			dim.Draw();
+			dim.DrawEntities();
 		}
 		
 		private void DrawLevel()
@@ -755,9 +755,9 @@ namespace REX.DReinfFootingCont
 			SortedList levelParams = new SortedList();
 			levelParams.Add("POINTS", o);
 			levelParams.Add("LEVEL", level);
-			RCADBoundary bound = rcadSys.Tool.Boundary(rcadSys.Trash.GetObjects());
+			RCADBoundary bound = rcadSys.Tool.Boundary(rcadSys.Trash.GetAllIds());
 			RCADSymbolLevel levelSymbol = rcadSys.Rcad.Level(levelParams);
-			long idshv = levelSymbol.Draw();
+			long idshv = levelSymbol.DrawEntity();
 			// If the symbol comes within one extrusion of other objects on its right, it is moved
 			// left until exactly that gap remains.
 			if (levelSymbol.GetBoundary().Max.X > bound.Min.X-onScrBExt) {
@@ -769,7 +769,7 @@ namespace REX.DReinfFootingCont
 		
 		private void GetTablePoint(double offset, out RCADPoint tablePoint)
 		{
-			RCADBoundary bound = rcadSys.Tool.Boundary(rcadSys.Trash.GetObjects());
+			RCADBoundary bound = rcadSys.Tool.Boundary(rcadSys.Trash.GetAllIds());
 			tablePoint = new RCADPoint(bound.Max.X + offset, bound.Max.Y, bound.Max.Z);
 		}
 		
@@ -791,21 +791,21 @@ namespace REX.DReinfFootingCont
 				c.Add("OBJECTS", new long[]{elemId});
 			}
 			rcadRnfTab = rcadSys.Rcad.Table(c);
-			rcadRnfTab.Draw();
+			rcadRnfTab.DrawEntity();
 		}
 		
 		private int AddElement(string elemName)
 		{
 			// A result of 0 means no element was made; the table then falls back to the position
 			// range.
-			int elemId = rcadSys.Tool.Database.CheckVisab(elemName, drawData.ElementQuantity);
+			int elemId = rcadSys.Tool.engine.CreateNamedElement(elemName, drawData.ElementQuantity);
 			if (elemId == 0)
 				return elemId;
 			
 			// The element is cleared before this drawing's objects are attached, so a redraw
 			// replaces its contents.
-			rcadSys.Tool.Database.ClearElements(new int[] { elemId });
-			rcadSys.Tool.Database.AttachObjects(elemId, rcadSys.Trash.GetObjects());
+			rcadSys.Tool.engine.ClearElements(new int[] { elemId });
+			rcadSys.Tool.engine.AddMembers(elemId, rcadSys.Trash.GetAllIds());
 
 			return elemId;
 		}
@@ -820,9 +820,9 @@ namespace REX.DReinfFootingCont
 			// These match the optional ProgressStep calls in Draw.
 			int arSize = 9;
 			progress = prog;
-			if (rebarSet.StirrupCount > 0) arSize += 1;
-			if (rebarSet.BarCount > 0) arSize += 1;
-			if (rebarSet.DowelCount > 0) arSize += 1;
+			if (rebarSet.ContourDistributionCount > 0) arSize += 1;
+			if (rebarSet.MainBarDistributionCount > 0) arSize += 1;
+			if (rebarSet.StarterDistributionCount > 0) arSize += 1;
 			if (drawData.AddElem) arSize += 1;
 			
 			progress.Steps = arSize;			

@@ -11,6 +11,7 @@ namespace ReinforcedDowel.Controls
     using Autodesk.REX.Controls.Common;
     using Autodesk.REX.Controls.CREXEditbox;
     using FootingReinforcement;
+    using ImageComboBoxes;
 #pragma warning disable 1591
 
     /// <summary>
@@ -107,11 +108,11 @@ namespace ReinforcedDowel.Controls
             var rebar = data.LongitudinalRebarPart;
 
             // affect the handler to the editboxes and the combobox //
-            binder.AddEditBox(0, editBox1);
-            binder.AddEditBox(1, editBox2);
-            binder.AddEditBox(2, editBox3);
-            binder.AddEditBox(3, editBox4);
-            binder.AddEditBox(4, editBox5);
+            binder.RegisterEditBox(0, editBox1);
+            binder.RegisterEditBox(1, editBox2);
+            binder.RegisterEditBox(2, editBox3);
+            binder.RegisterEditBox(3, editBox4);
+            binder.RegisterEditBox(4, editBox5);
 
             // distinguish the product for have the right unit for the editbox and combobox
             if (extension.ThisApplication.Context2.Product.Type == Autodesk.REX.Common.REXInterfaceType.icAEC)
@@ -140,9 +141,9 @@ namespace ReinforcedDowel.Controls
             // shown and EnableControls never reaches it.
             var tempEditBox = new EditBox();
             tempEditBox.Name = "tmp1";
-            binder.AddEditBox(5, tempEditBox);
+            binder.RegisterEditBox(5, tempEditBox);
             // Slot 6 shows the selected bar diameter, which FillSpacingComboBox writes.
-            binder.AddEditBox(6, editBox7);
+            binder.RegisterEditBox(6, editBox7);
 
             // Slot 0 is bounded by the rebar cover limits. Slots 1 to 4 only get a lower bound of
             // 0, and slots 5 and 6 get no bounds.
@@ -198,7 +199,7 @@ namespace ReinforcedDowel.Controls
             {
                 // In combo mode the stored value is first looked for among the custom values. Only
                 // when that fails is the raw MinDimension shown.
-                if (!data.FillSpacingCombo(editBox6, data.Options.GetCustomValues(), dowelCountValue))
+                if (!data.FillSpacingCombo(editBox6, data.Options.Spacings(), dowelCountValue))
                     ThisExtension.DFM.SetDataBase(editBox6, rebar.MinDimension);
             }
 
@@ -306,7 +307,7 @@ namespace ReinforcedDowel.Controls
 
                 // stockage des libelles
                 rebar.BarSizeLabel = selectedDiameter.GetName();
-                rebar.SpacingLabel = selectedSpacing.GetSpacingCode().GetLabel();
+                rebar.SpacingLabel = selectedSpacing.GetMaterial().GetName();
                 rebar.AngleLabel = slabPosition.GetName();
                 rebar.LengthLabel = footingPosition.GetName();
 
@@ -352,7 +353,7 @@ namespace ReinforcedDowel.Controls
 
         private int GetDiameterIndex()
         {
-            return data.Options.IndexOfDiameter(selectedDiameter);
+            return data.Options.IndexOfBarSizeItem(selectedDiameter);
         }
 
         private BarArrangements.AnalysisMode GetAnalysisMode()
@@ -365,7 +366,7 @@ namespace ReinforcedDowel.Controls
 
         private int GetDowelCountIndex()
         {
-            return data.Options.IndexOfCustomValue(dowelCountValue);
+            return data.Options.IndexOfSpacing(dowelCountValue);
         }
 
         /// <summary>
@@ -445,12 +446,12 @@ namespace ReinforcedDowel.Controls
 
             // Supply data to all comboboxes //
             // position in Pad and position in slab same list //
-            ReadOnlyCollection<Angle> angles = data.Options.GetAngles();
-            comboBox4.AddAngles(angles);
-            comboBox5.AddAngles(angles);
+            ReadOnlyCollection<Angle> angles = data.Options.Angles();
+            comboBox4.FillAngles(angles);
+            comboBox5.FillAngles(angles);
 
-            ReadOnlyCollection<BarDiameterItem> diameters = data.Options.GetDiameters();
-            comboBox1.AddDiameters(diameters);
+            ReadOnlyCollection<BarDiameterItem> diameters = data.Options.BarSizes();
+            comboBox1.FillDiameters(diameters);
         }
 
         private void FillSpacingComboBox(DowelComboBox source, DowelComboBox target, BarSpacingItem spacing, int index)
@@ -462,10 +463,10 @@ namespace ReinforcedDowel.Controls
                 double value = 0.0;
                 // With no spacing methods the list stays empty and slot 6 gets 0 instead of the
                 // diameter.
-                if (data.Options.SpacingMethodCount() > 0)
+                if (data.Options.BarSizeCount() > 0)
                 {
                     value = diameter.GetDiameter();
-                    target.AddSpacings(diameter.GetSpacings());
+                    target.FillSpacings(diameter.GetSpacings());
                 }
                 binder.SetValue(index, value);
 
@@ -502,7 +503,7 @@ namespace ReinforcedDowel.Controls
                     ThisExtension.DFM.SetDataBase(editBox6.EditBox, rebar.MinDimension);
                 else
                 {
-                    if (!data.FillSpacingCombo(editBox6, data.Options.GetCustomValues(), dowelCountValue))
+                    if (!data.FillSpacingCombo(editBox6, data.Options.Spacings(), dowelCountValue))
                         ThisExtension.DFM.SetDataBase(editBox6, dowelCountValue.Value);
                 }
             }
@@ -768,7 +769,7 @@ namespace ReinforcedDowel.Controls
                 // In text-box mode the selection is ignored, and dowelCountValue comes from
                 // editBox6_TextChanged.
                 if (editBox6.SelectedIndex >= 0)
-                    dowelCountValue = data.Options.GetCustomValue(editBox6.SelectedIndex);
+                    dowelCountValue = data.Options.GetSpacing(editBox6.SelectedIndex);
             }
         }
 

@@ -1,6 +1,7 @@
 using Autodesk.REX.Controls;
 using Autodesk.REX.Controls.CREXEditbox;
 using FootingReinforcement;
+using ImageComboBoxes;
 using REX.Common;
 using REX.Common.Engine.Controls;
 using REX.DReinfFootingCont.Resources.Images;
@@ -99,40 +100,40 @@ namespace ReinforcementFooting.Ui
 				comboBox1.TextBoxMode = true;
 				comboBox1.Size = new Size(85, 21);
 				ThisExtension.DFM.AddUnitObject(comboBox1.EditBox, REX.Common.REXUnits.EnumUnits.Dimensions_SectionDim, 1);
-				ThisExtension.DFM.SetBaseMaxValue(comboBox1.EditBox, true, bottomRebar.GetSpacingMax());
-				ThisExtension.DFM.SetBaseMinValue(comboBox1.EditBox, true, bottomRebar.GetSpacingMin());
+				ThisExtension.DFM.SetBaseMaxValue(comboBox1.EditBox, true, bottomRebar.MaxSpacingLimit());
+				ThisExtension.DFM.SetBaseMinValue(comboBox1.EditBox, true, bottomRebar.MinSpacingLimit());
 			}
 			else
 			{
 				comboBox1.TextBoxMode = false;
 				comboBox1.Size = new Size(130, 21);
 				ThisExtension.DFM.AddUnitObject(comboBox1, REX.Common.REXUnits.EnumUnits.Dimensions_SectionDim, 1);
-				ThisExtension.DFM.SetBaseMaxValue(comboBox1, true, bottomRebar.GetSpacingMax());
-				ThisExtension.DFM.SetBaseMinValue(comboBox1, true, bottomRebar.GetSpacingMin());
+				ThisExtension.DFM.SetBaseMaxValue(comboBox1, true, bottomRebar.MaxSpacingLimit());
+				ThisExtension.DFM.SetBaseMinValue(comboBox1, true, bottomRebar.MinSpacingLimit());
 			}
 			// Fills slot 0 so that every binder index from 0 to 6 has a box.
 			EditBox editBox = new EditBox();
 			editBox.Name = "tmp1";
-			editBoxBinder.SetEditBox(0, editBox);
-			editBoxBinder.SetEditBox(1, editBox2);
-			editBoxBinder.SetEditBox(2, editBox3);
-			editBoxBinder.SetEditBox(3, editBox4);
-			editBoxBinder.SetEditBox(4, editBox5);
-			editBoxBinder.SetEditBox(5, editBox6);
-			editBoxBinder.SetEditBox(6, editBox7);
-			editBoxBinder.SetMaxValue(1, true, bottomRebar.GetMinDepthMax());
-			editBoxBinder.SetMaxValue(2, true, bottomRebar.GetMaxDepthMax());
-			editBoxBinder.SetMaxValue(3, true, bottomRebar.GetMinCoverMax());
-			editBoxBinder.SetMaxValue(6, true, bottomRebar.GetMaxCoverMax());
-			editBoxBinder.SetMinValue(1, true, bottomRebar.GetMinDepthMin());
-			editBoxBinder.SetMinValue(2, true, bottomRebar.GetMaxDepthMin());
-			editBoxBinder.SetMinValue(3, true, bottomRebar.GetMinCoverMin());
-			editBoxBinder.SetMinValue(6, true, bottomRebar.GetMaxCoverMin());
+			editBoxBinder.RegisterEditBox(0, editBox);
+			editBoxBinder.RegisterEditBox(1, editBox2);
+			editBoxBinder.RegisterEditBox(2, editBox3);
+			editBoxBinder.RegisterEditBox(3, editBox4);
+			editBoxBinder.RegisterEditBox(4, editBox5);
+			editBoxBinder.RegisterEditBox(5, editBox6);
+			editBoxBinder.RegisterEditBox(6, editBox7);
+			editBoxBinder.SetMaxValue(1, true, bottomRebar.MinDepthUpperLimit());
+			editBoxBinder.SetMaxValue(2, true, bottomRebar.MaxDepthLimit());
+			editBoxBinder.SetMaxValue(3, true, bottomRebar.MinCoverUpperLimit());
+			editBoxBinder.SetMaxValue(6, true, bottomRebar.MaxCoverUpperLimit());
+			editBoxBinder.SetMinValue(1, true, bottomRebar.MinDepthLowerLimit());
+			editBoxBinder.SetMinValue(2, true, bottomRebar.MaxDepthLowerLimit());
+			editBoxBinder.SetMinValue(3, true, bottomRebar.MinCoverLowerLimit());
+			editBoxBinder.SetMinValue(6, true, bottomRebar.MaxCoverLowerLimit());
 			if (isTextBoxMode)
 			{
 				ThisExtension.DFM.SetDataBase(comboBox1.EditBox, bottomRebar.Spacing);
 			}
-			else if (!reinforcementData.FillSpacingCombo(comboBox1, reinforcementData.Options.GetDowelValues(), bottomRebar.AlternateItem))
+			else if (!reinforcementData.FillSpacingCombo(comboBox1, reinforcementData.Options.Spacings(), bottomRebar.AlternateItem))
 			{
 				ThisExtension.DFM.SetDataBase(comboBox1, bottomRebar.Spacing);
 			}
@@ -217,18 +218,18 @@ namespace ReinforcementFooting.Ui
 				bottomRebar.SelectedBarSize = mainDiameter;
 				bottomRebar.SpacingItem = secondarySpacing;
 				bottomRebar.BarSizeItem = mainSpacing;
-				bottomRebar.BarSizeLabel = mainDiameter.GetLabel();
-				bottomRebar.SpacingLabel = mainSpacing.GetSpacing().GetLabel();
-				bottomRebar.LengthLabel = mainAngle.GetLabel();
-				bottomRebar.StyleLabel = secondaryDiameter.GetLabel();
-				bottomRebar.OptionsLabel = secondarySpacing.GetSpacing().GetLabel();
-				bottomRebar.NoteLabel = secondaryAngle.GetLabel();
+				bottomRebar.BarSizeLabel = mainDiameter.GetName();
+				bottomRebar.SpacingLabel = mainSpacing.GetMaterial().GetName();
+				bottomRebar.LengthLabel = mainAngle.GetName();
+				bottomRebar.StyleLabel = secondaryDiameter.GetName();
+				bottomRebar.OptionsLabel = secondarySpacing.GetMaterial().GetName();
+				bottomRebar.NoteLabel = secondaryAngle.GetName();
 				bottomRebar.AlternateItem = dowelValue;
 				bottomRebar.AlternateSpacing = GetDowelValueIndex();
 				// A dowel label is only written when the value came from the list.
 				if (!isTextBoxMode && dowelValue != null)
 				{
-					bottomRebar.AlternateLabel = dowelValue.GetLabel();
+					bottomRebar.AlternateLabel = dowelValue.GetName();
 				}
 				bottomRebar.Mode = GetDisplayMode();
 			}
@@ -251,15 +252,15 @@ namespace ReinforcementFooting.Ui
 		}
 		private int GetMainDiameterIndex()
 		{
-			return reinforcementData.Options.IndexOfDiameter(mainDiameter);
+			return reinforcementData.Options.IndexOfBarSizeItem(mainDiameter);
 		}
 		private int GetSecondaryDiameterIndex()
 		{
-			return reinforcementData.Options.IndexOfDiameter(secondaryDiameter);
+			return reinforcementData.Options.IndexOfBarSizeItem(secondaryDiameter);
 		}
 		private int GetDowelValueIndex()
 		{
-			return reinforcementData.Options.IndexOfDowelValue(dowelValue);
+			return reinforcementData.Options.IndexOfSpacing(dowelValue);
 		}
 		/// <summary>
 		/// Footing kinds 1 to 6 offer three layouts: 0 is Length, 1 is Width, 2 is Both. All other
@@ -478,11 +479,11 @@ namespace ReinforcementFooting.Ui
 			comboBox7.Enabled = false;
 			comboBox3.BackColor = SystemColors.Window;
 			comboBox7.BackColor = SystemColors.Window;
-			ReadOnlyCollection<Angle> readOnlyCollection = reinforcementData.Options.GetSecondaryAngles();
+			ReadOnlyCollection<Angle> readOnlyCollection = reinforcementData.Options.Angles();
 			comboBox8.FillAngles(readOnlyCollection);
-			readOnlyCollection = reinforcementData.Options.GetMainAngles();
+			readOnlyCollection = reinforcementData.Options.FilteredAngles();
 			comboBox4.FillAngles(readOnlyCollection);
-			ReadOnlyCollection<BarDiameterItem> readOnlyCollection2 = reinforcementData.Options.GetDiameters();
+			ReadOnlyCollection<BarDiameterItem> readOnlyCollection2 = reinforcementData.Options.BarSizes();
 			comboBox1_1.FillDiameters(readOnlyCollection2);
 			comboBox5.FillDiameters(readOnlyCollection2);
 		}
@@ -499,7 +500,7 @@ namespace ReinforcementFooting.Ui
 				double value = 0.0;
 				// Without a bar table the diameter readout shows 0 and the spacing list stays
 				// empty.
-				if (reinforcementData.Options.GetBarTableCount() > 0)
+				if (reinforcementData.Options.BarSizeCount() > 0)
 				{
 					value = diameter.GetDiameter();
 					spacingCombo.FillSpacings(diameter.GetSpacings());
@@ -646,7 +647,7 @@ namespace ReinforcementFooting.Ui
 			// FillSpacingCombo was filled from.
 			if (!comboBox1.TextBoxMode && comboBox1.SelectedIndex >= 0)
 			{
-				dowelValue = reinforcementData.Options.GetDowelValue(comboBox1.SelectedIndex);
+				dowelValue = reinforcementData.Options.GetSpacing(comboBox1.SelectedIndex);
 			}
 		}
 		private void OnDowelTextChanged(object sender, EventArgs e)

@@ -51,7 +51,7 @@ namespace SectionGeometry.Ui
             {
                 binder.SetText(0, options.Label);
                 binder.SetText(1, options.Unit);
-                binder.SetValue(10, options.Count);
+                binder.SetValue(10, options.Number);
                 binder.SetValue(11, options.Width);
             }
 
