@@ -1186,15 +1186,15 @@ namespace FootingReinfUi
                 {
                     if (!data.FillCoverCombo(comboBoxCover, data.BarCatalog.CoverEntries(), cover))
                     {
-                        ThisExtension.DFM.SetDataBase(comboBoxCover, cover.Distance);
+                        ThisExtension.DFM.SetDataBase(comboBoxCover, xml.LengthAlong);
                     }
                     if (!data.FillCoverCombo(comboBoxCoverLength, data.BarCatalog.CoverEntries(), coverLength))
                     {
-                        ThisExtension.DFM.SetDataBase(comboBoxCoverLength, coverLength.Distance);
+                        ThisExtension.DFM.SetDataBase(comboBoxCoverLength, xml.EdgeAlong);
                     }
                     if (!data.FillCoverCombo(comboBoxCoverWidth, data.BarCatalog.CoverEntries(), coverWidth))
                     {
-                        ThisExtension.DFM.SetDataBase(comboBoxCoverWidth, coverWidth.Distance);
+                        ThisExtension.DFM.SetDataBase(comboBoxCoverWidth, xml.EdgeAcross);
                     }
 
                 }
