@@ -290,11 +290,17 @@ namespace FootingReinforcement
         protected void CollectRebarsForHost(Element footing, FootingSpreadExtension extension)
         {
             SpreadFootingData.RebarCatalog catalog = extension.ExtensionData().BarCatalog;
+            List<int> ids = new List<int>();
             for (int i = 0; i < catalog.SpacingIndexCount(); i++)
             {
-                ElementId id = new ElementId(catalog.GetSpacingIndex(i));
-                Rebar rebar = Document.get_Element(ref id) as Rebar;
-                if (rebar != null && rebar.Host != null && rebar.Host.Id.Value == footing.Id.Value && !rebarsToDelete.Contains(rebar))
+                ids.Add(catalog.GetSpacingIndex(i));
+            }
+            ElementIterator iterator = Document.get_Elements(typeof(Rebar));
+            iterator.Reset();
+            while (iterator.MoveNext())
+            {
+                Rebar rebar = iterator.Current as Rebar;
+                if (rebar != null && ids.Contains(rebar.Id.Value) && rebar.Host != null && rebar.Host.Id.Value == footing.Id.Value && !rebarsToDelete.Contains(rebar))
                 {
                     rebarsToDelete.Add(rebar);
                 }
