@@ -29,7 +29,7 @@ namespace FootingSpreadAddIn
 	/// </summary>
 	class FootingSpreadExtension : REXExtensionObject, IExtension
 	{
-		private const REXInterfaceType InterfaceType = (REXInterfaceType)3;
+		private const REXInterfaceType InterfaceType = REXInterfaceType.REX_IT_REX;
 
 		private RCADSystem m_rcadSystem; 
 		private List<RCADSteelProfile> m_steelProfilesArray;
