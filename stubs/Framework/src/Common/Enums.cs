@@ -105,10 +105,10 @@ namespace Autodesk.REX.Common
         Internal = 2
     }
 
-    /// <summary>How a unit category displays its values.</summary>
+    /// <summary>How a unit category displays its values; the plain decimal display is the one the parts call REAL and Engineering.</summary>
     public enum REXUnitsDisplayTypes
     {
-        Decimal = 0, REAL = Decimal, Engineering = 1, Fraction = 2, FRACTION = Fraction, Architectural = 3, Feet = 4, Inches = 5,
+        Decimal = 0, REAL = Decimal, Engineering = Decimal, Fraction = 2, FRACTION = Fraction, Architectural = 3, Feet = 4, Inches = 5,
         Angle = 6, Coefficient = 7, Percent = 8, INTEGER = 9, GivenValues = 10
     }
 
