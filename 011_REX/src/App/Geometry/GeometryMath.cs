@@ -3520,6 +3520,75 @@ aaa.GetUpperBound(0));
             return tr;
         }
 
+        /// <summary>
+        /// True when the two vectors point into the same half-space (positive dot product).
+        /// </summary>
+        public static bool IsSameDirection(double[] a, double[] b)
+        {
+            return DotProduct(a, b) > 0.0;
+        }
+
+        /// <summary>
+        /// Centre of the circle through three points; the middle point when they lie on a line.
+        /// </summary>
+        public static double[] GetArcCenter(double[] p1, double[] p2, double[] p3)
+        {
+            double[] a = Subtract(p1, p3);
+            double[] b = Subtract(p2, p3);
+            double[] axb = CrossProduct(a, b);
+            double d = 2.0 * DotProduct(axb, axb);
+            if (Math.Abs(d) < 1e-12)
+            {
+                return new double[] { p2[0], p2[1], p2[2] };
+            }
+            double[] t = Subtract(Scale(b, DotProduct(a, a)), Scale(a, DotProduct(b, b)));
+            return Add(p3, Scale(CrossProduct(t, axb), 1.0 / d));
+        }
+
+        /// <summary>
+        /// The contour (flat x, y, z array) without points that repeat the one before them
+        /// within tolerance; a closing point equal to the first is dropped too.
+        /// </summary>
+        public static double[] FilterContour(double[] contour, double tolerance)
+        {
+            List<double> result = new List<double>();
+            int count = contour == null ? 0 : contour.Length / 3;
+            for (int i = 0; i < count; i++)
+            {
+                double[] p = GetPoint(contour, i);
+                int n = result.Count / 3;
+                if (n > 0)
+                {
+                    double[] last = new double[] { result[3 * n - 3], result[3 * n - 2], result[3 * n - 1] };
+                    double[] first = new double[] { result[0], result[1], result[2] };
+                    if (Distance(p, last) <= tolerance || (i == count - 1 && Distance(p, first) <= tolerance))
+                    {
+                        continue;
+                    }
+                }
+                result.AddRange(p);
+            }
+            return result.ToArray();
+        }
+
+        /// <summary>
+        /// The lowest-left point of a contour (flat x, y, z array): smallest x, then smallest y.
+        /// </summary>
+        public static double[] GetFirstPoint(double[] contour)
+        {
+            double[] best = null;
+            int count = contour == null ? 0 : contour.Length / 3;
+            for (int i = 0; i < count; i++)
+            {
+                double[] p = GetPoint(contour, i);
+                if (best == null || p[0] < best[0] - 1e-9 || (Math.Abs(p[0] - best[0]) <= 1e-9 && p[1] < best[1]))
+                {
+                    best = p;
+                }
+            }
+            return best ?? new double[3];
+        }
+
         #endregion
     }
 }
