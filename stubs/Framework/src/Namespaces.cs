@@ -6,7 +6,6 @@ namespace Autodesk.REX.Controls.VirtualComboBoxControl.Interface { internal clas
 namespace Autodesk.REX.Framework { internal class NamespaceFramework { } }
 namespace Autodesk.REX.Framework.Revit { internal class NamespaceRevit { } }
 namespace Autodesk.REX.Storage { internal class NamespaceStorage { } }
-namespace Autodesk.REX.ContentGenerator { internal class NamespaceContentGenerator { } }
 namespace Autodesk.REX.ContentGenerator.ContextWork.Units { internal class NamespaceUnits { } }
 namespace Autodesk.Common.AResourcesControl { internal class NamespaceResources { } }
 namespace Autodesk.Common.Units { internal class NamespaceUnits { } }
