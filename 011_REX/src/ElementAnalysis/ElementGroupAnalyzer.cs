@@ -25,6 +25,7 @@ using SectionAnalysis;
 using Segmentation;
 
 namespace ElementAnalysis {
+    using Element = Autodesk.Revit.Element;
     internal class ElementGroupAnalyzer : REXExtensionObject {
         protected const double Tolerance = 1e-05;
         protected const double LooseTolerance = 0.0001;

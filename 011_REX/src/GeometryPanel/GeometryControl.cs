@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using UnitBinding;
-using WallReinforcement.Data;
+using WallReinforcement;
 using WallReinforcement.Extension;
 
 namespace GeometryPanel

@@ -20,7 +20,7 @@ using App.Geometry;
 using App.Geometry2;
 using App.Levels;
 using App.Models;
-using BAfrqxLlBnshxu6Kywm;
+using WallReinforcement;
 using BarShapes;
 using BarShapes2;
 using Connectors;
@@ -32,6 +32,7 @@ using ExtensionHooks;
 using GeometryPanel;
 using MaterialData;
 using Materials;
+using Materials2;
 using ProfileData;
 using RcadDrawing;
 using RebarData;
@@ -56,6 +57,8 @@ using Visibility;
 using WallReinforcement.Extension;
 
 namespace QKbwD66y1ju1QY8R8fN {
+    using Element = Autodesk.Revit.Element;
+    using Rebar = Autodesk.Revit.Elements.Rebar;
 
     /// <summary>
     /// Class REXExtensionDReinfWall

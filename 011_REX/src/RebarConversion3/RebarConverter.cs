@@ -217,12 +217,12 @@ namespace RebarConversion3
             // attribute and a LAPSPLICE value only from the second.
             if (bar.Attributes.Count > 0)
             {
-                wDmW9Uror9JaVYoFa95.BarAttribute attribute = bar.Attributes[0];
+                UnitValueModel.BarAttribute attribute = bar.Attributes[0];
                 if (attribute.GetName() == "RADIUS") layout.Offsets[0] += attribute.GetValue();
             }
             if (bar.Attributes.Count > 1)
             {
-                wDmW9Uror9JaVYoFa95.BarAttribute attribute = bar.Attributes[1];
+                UnitValueModel.BarAttribute attribute = bar.Attributes[1];
                 if (attribute.GetName() == "LAPSPLICE") layout.Tolerance = attribute.GetValue();
             }
             return layout;

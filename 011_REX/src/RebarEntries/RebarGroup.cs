@@ -35,7 +35,7 @@ namespace RebarEntries
         public Geometry4.Point3D EndHook;
 
         public List<LinkModels.RobotPoint> Positions = new List<LinkModels.RobotPoint>();
-        public List<BarAttributes.BarAttribute> Attributes = new List<BarAttributes.BarAttribute>();
+        public List<UnitValueModel.BarAttribute> Attributes = new List<UnitValueModel.BarAttribute>();
         public List<ArcSegments.ArcSegment> Segments = new List<ArcSegments.ArcSegment>();
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace RebarEntries
         public ReadOnlyCollection<LinkModels.RobotPoint> GetPositions() { return new ReadOnlyCollection<LinkModels.RobotPoint>(this.Positions); }
         public int GetPositionCount() { return this.Positions.Count; }
 
-        public ReadOnlyCollection<BarAttributes.BarAttribute> GetAttributes() { return new ReadOnlyCollection<BarAttributes.BarAttribute>(this.Attributes); }
+        public ReadOnlyCollection<UnitValueModel.BarAttribute> GetAttributes() { return new ReadOnlyCollection<UnitValueModel.BarAttribute>(this.Attributes); }
 
         /// <summary>
         /// Returns false only when rnfBars is null; an empty Positions list adds nothing and still
@@ -147,7 +147,7 @@ namespace RebarEntries
 
                     // Attributes are written before directions and position, in list order, on
                     // each new bar.
-                    foreach (BarAttributes.BarAttribute attr in this.Attributes)
+                    foreach (UnitValueModel.BarAttribute attr in this.Attributes)
                         rnfBar.SetAttribute(attr.GetName(), attr.GetValue());
 
                     // направление арматурного стержня
@@ -222,14 +222,14 @@ namespace RebarEntries
                 bool exit = false;
                 char aName = 'A';
                 double aValue = 0;
-                BarAttributes.BarAttribute attr;
+                UnitValueModel.BarAttribute attr;
 
                 while (!exit)
                 {
                     try
                     {
                         aValue = a.GetAttribute(aName.ToString());
-                        attr = new BarAttributes.BarAttribute();
+                        attr = new UnitValueModel.BarAttribute();
                         attr.SetName(aName.ToString());
                         attr.SetValue(aValue);
                         if (attr.GetValue() != 0)

@@ -7,6 +7,7 @@ using Autodesk.REX.Common;
 
 namespace RebarLibrary
 {
+    using Material = Autodesk.Revit.Elements.Material;
     /// <summary>
     /// Static helpers that move material, cover, bar and hook data between Revit elements and the
     /// plug-in's own data classes, and convert values between display and base units.

@@ -123,7 +123,7 @@ namespace RebarModels
 					// Template parameters are matched to Attributes by order, so the attribute
 					// list must follow the shape's parameter order.
 					short paramIndex = 0;
-					foreach (wDmW9Uror9JaVYoFa95.BarAttribute segment in Attributes)
+					foreach (UnitValueModel.BarAttribute segment in Attributes)
 					{
 						TData.GetAttribute("RBCR_ATT_BAR_TEMPLATE_PARAM", paramIndex).SetDoubleValue("RBCR_PAR_SHAPEPARAM", segment.GetValue() * 1000);
 						paramIndex++;
@@ -204,7 +204,7 @@ namespace RebarModels
 					{
 						// Shape parameters are sent to data model
 						int numAttribute = TData.GetAttributeNumber("RBCR_ATT_BOUNDARYSEGMENT");
-						foreach (wDmW9Uror9JaVYoFa95.BarAttribute segment in Attributes)
+						foreach (UnitValueModel.BarAttribute segment in Attributes)
 						{
 							// This stops once the template runs out of parameters, so extra
 							// attributes are ignored.
@@ -450,12 +450,12 @@ namespace RebarModels
 						firstPoint = centreCoordinates;
 						beforeLastPoint = new double[3] { centreCoordinates[0], centreCoordinates[1] - radius, centreCoordinates[2] };
 						lastPoint = beforeLastPoint;
-						wDmW9Uror9JaVYoFa95.BarAttribute sectionProfile = new wDmW9Uror9JaVYoFa95.BarAttribute();
+						UnitValueModel.BarAttribute sectionProfile = new UnitValueModel.BarAttribute();
 						sectionProfile.SetName("RADIUS");
 						sectionProfile.SetValue(radius);
 						sectionProfile.SetUnit("m");
 						Attributes.Add(sectionProfile);
-						wDmW9Uror9JaVYoFa95.BarAttribute lapsplice = new wDmW9Uror9JaVYoFa95.BarAttribute();
+						UnitValueModel.BarAttribute lapsplice = new UnitValueModel.BarAttribute();
 						lapsplice.SetName("LAPSPLICE");
 						TAttribute = TData.GetAttribute("RBCR_ATT_BAR_DEFPARAM");
 						lapsplice.SetValue(TAttribute.GetDoubleValue("RBCR_PAR_BAR_LAP"));

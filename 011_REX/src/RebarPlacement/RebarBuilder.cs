@@ -25,6 +25,8 @@ using App.Geometry;
 using App.States;
 
 namespace RebarPlacement {
+	using Element = Autodesk.Revit.Element;
+	using Rebar = Autodesk.Revit.Elements.Rebar;
 	internal class RebarBuilder : REXExtensionObject {
 
 		protected List<RexException> Issues;

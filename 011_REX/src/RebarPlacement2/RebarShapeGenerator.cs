@@ -12,11 +12,11 @@ namespace RebarPlacement2
 
         private string databaseName;
         private string libraryName;
-        private REX.ContentGenerator.Converters.REXFamilyConverter familyConverter;
-        private REX.ContentGenerator.Converters.RVTFamilyConverter revitConverter;
-        private REX.ContentGenerator.Families.REXRebarBarTypeDescription barDescription;
+        private Autodesk.REX.ContentGenerator.Converters.REXFamilyConverter familyConverter;
+        private Autodesk.REX.ContentGenerator.Converters.RVTFamilyConverter revitConverter;
+        private Autodesk.REX.ContentGenerator.Families.REXRebarBarTypeDescription barDescription;
         private List<RebarHooks.RebarHook> hooks;
-        private List<REX.ContentGenerator.Families.REXRebarBarTypeDescription> barDescriptions;
+        private List<Autodesk.REX.ContentGenerator.Families.REXRebarBarTypeDescription> barDescriptions;
         private List<RebarSpecs.RebarSpec> barSpecs;
         private List<Materials.MaterialData2> steelGrades;
         private List<string> barSizeNames;
@@ -27,18 +27,18 @@ namespace RebarPlacement2
 
         public RebarShapeGenerator(REX.Common.REXExtension Extension) : base(Extension)
         {
-            familyConverter = new REX.ContentGenerator.Converters.REXFamilyConverter();
+            familyConverter = new Autodesk.REX.ContentGenerator.Converters.REXFamilyConverter();
             // The converter reads the bar catalogue from files.
-            familyConverter.Settings.DatabaseAccess = REX.ContentGenerator.Converters.EDBAccess.file;
+            familyConverter.Settings.DatabaseAccess = Autodesk.REX.ContentGenerator.Converters.EDBAccess.file;
             // Holds a converter bound to the command data. CloseConverter must be called to
             // release it.
-            revitConverter = new REX.ContentGenerator.Converters.RVTFamilyConverter(CommandData, true);
+            revitConverter = new Autodesk.REX.ContentGenerator.Converters.RVTFamilyConverter(CommandData, true);
             databaseName = "bar_PN 2002_#";
             libraryName = "barlib7_iso";
 
             try
             {
-                barDescription = new REX.ContentGenerator.Families.REXRebarBarTypeDescription(databaseName);
+                barDescription = new Autodesk.REX.ContentGenerator.Families.REXRebarBarTypeDescription(databaseName);
             }
             catch (System.Exception a)
             {
@@ -81,7 +81,7 @@ namespace RebarPlacement2
 
             // All lists are created empty, so the Clear methods and loaders never meet null here.
             hooks = new List<RebarHooks.RebarHook>();
-            barDescriptions = new List<REX.ContentGenerator.Families.REXRebarBarTypeDescription>();
+            barDescriptions = new List<Autodesk.REX.ContentGenerator.Families.REXRebarBarTypeDescription>();
             barSpecs = new List<RebarSpecs.RebarSpec>();
             steelGrades = new List<Materials.MaterialData2>();
             barSizeNames = new List<string>();
@@ -101,7 +101,7 @@ namespace RebarPlacement2
                 // The directory is read before the description is recreated and copied onto the
                 // new one, so catalogue lookups keep the same folder.
                 string directory = barDescription.Directory;
-                barDescription = new REX.ContentGenerator.Families.REXRebarBarTypeDescription(databaseName);
+                barDescription = new Autodesk.REX.ContentGenerator.Families.REXRebarBarTypeDescription(databaseName);
                 barDescription.Directory = directory;
             }
             catch (System.Exception a3)
@@ -1067,33 +1067,33 @@ namespace RebarPlacement2
                 // shared barDescription is changed on every call.
                 barDescription.Steel = band.Parameters[0].Material.Name();
                 barDescription.BarSize = band.Specs[0].GetName();
-                REX.ContentGenerator.Families.REXFamilyType rEXFamilyType = familyConverter.GetFamily(barDescription,
-                    default(REX.ContentGenerator.Families.EElementType), default(REX.ContentGenerator.Families.EMaterial),
-                    REX.ContentGenerator.Families.ECategoryType.Rebar);
-                REX.ContentGenerator.Families.REXFamilyType_RebarBarType rEXFamilyType_RebarBarType = rEXFamilyType as REX.ContentGenerator.Families.REXFamilyType_RebarBarType;
+                Autodesk.REX.ContentGenerator.Families.REXFamilyType rEXFamilyType = familyConverter.GetFamily(barDescription,
+                    default(Autodesk.REX.ContentGenerator.Families.EElementType), default(Autodesk.REX.ContentGenerator.Families.EMaterial),
+                    Autodesk.REX.ContentGenerator.Families.ECategoryType.Rebar);
+                Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarBarType rEXFamilyType_RebarBarType = rEXFamilyType as Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarBarType;
 
                 if (list.Count > 1)
                 {
                     double num11 = 0.001;
-                    REX.ContentGenerator.Families.REXFamilyType_RebarHook rEXFamilyType_RebarHook = new REX.ContentGenerator.Families.REXFamilyType_RebarHook();
+                    Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarHook rEXFamilyType_RebarHook = new Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarHook();
                     rEXFamilyType_RebarHook.Parameters.Stirrup = false;
                     rEXFamilyType_RebarHook.Parameters.Seismic = false;
                     // The content generator's hook side is the mirror of Revit's: a Left
                     // orientation maps to eRight, and anything else maps to eLeft. Both ends read
                     // orientation 0.
-                    rEXFamilyType_RebarHook.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? REX.ContentGenerator.Families.EHookOrient.eRight : REX.ContentGenerator.Families.EHookOrient.eLeft;
+                    rEXFamilyType_RebarHook.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight : Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
 
                     // An angle below −0.001 rad flips the side a second time. The magnitude of the
                     // angle alone then picks the hook type.
                     if (band.Hooks[0].GetAngle() < -num11)
                     {
-                        if (rEXFamilyType_RebarHook.Parameters.HookOrient == REX.ContentGenerator.Families.EHookOrient.eRight)
+                        if (rEXFamilyType_RebarHook.Parameters.HookOrient == Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight)
                         {
-                            rEXFamilyType_RebarHook.Parameters.HookOrient = REX.ContentGenerator.Families.EHookOrient.eLeft;
+                            rEXFamilyType_RebarHook.Parameters.HookOrient = Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
                         }
                         else
                         {
-                            rEXFamilyType_RebarHook.Parameters.HookOrient = REX.ContentGenerator.Families.EHookOrient.eRight;
+                            rEXFamilyType_RebarHook.Parameters.HookOrient = Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight;
                         }
                     }
 
@@ -1101,58 +1101,58 @@ namespace RebarPlacement2
                     // 90°, 135° or 180°. Any other angle, including zero, maps to e0.
                     if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - System.Math.PI / 2.0) < num11)
                     {
-                        rEXFamilyType_RebarHook.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e90;
+                        rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e90;
                     }
                     else if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - 2.3561944901923448) < num11)
                     {
-                        rEXFamilyType_RebarHook.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e135;
+                        rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e135;
                     }
                     else if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - System.Math.PI) < num11)
                     {
-                        rEXFamilyType_RebarHook.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e180;
+                        rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e180;
                     }
                     else
                     {
-                        rEXFamilyType_RebarHook.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e0;
+                        rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e0;
                     }
 
-                    REX.ContentGenerator.Families.REXFamilyType_RebarHook rEXFamilyType_RebarHook2 = new REX.ContentGenerator.Families.REXFamilyType_RebarHook();
+                    Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarHook rEXFamilyType_RebarHook2 = new Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarHook();
                     rEXFamilyType_RebarHook2.Parameters.Stirrup = false;
                     rEXFamilyType_RebarHook2.Parameters.Seismic = false;
-                    rEXFamilyType_RebarHook2.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? REX.ContentGenerator.Families.EHookOrient.eRight : REX.ContentGenerator.Families.EHookOrient.eLeft;
+                    rEXFamilyType_RebarHook2.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight : Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
 
                     if (band.Hooks[1].GetAngle() < -num11)
                     {
-                        if (rEXFamilyType_RebarHook2.Parameters.HookOrient == REX.ContentGenerator.Families.EHookOrient.eRight)
+                        if (rEXFamilyType_RebarHook2.Parameters.HookOrient == Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight)
                         {
-                            rEXFamilyType_RebarHook2.Parameters.HookOrient = REX.ContentGenerator.Families.EHookOrient.eLeft;
+                            rEXFamilyType_RebarHook2.Parameters.HookOrient = Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
                         }
                         else
                         {
-                            rEXFamilyType_RebarHook2.Parameters.HookOrient = REX.ContentGenerator.Families.EHookOrient.eRight;
+                            rEXFamilyType_RebarHook2.Parameters.HookOrient = Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight;
                         }
                     }
 
                     if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - System.Math.PI / 2.0) < num11)
                     {
-                        rEXFamilyType_RebarHook2.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e90;
+                        rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e90;
                     }
                     else if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - 2.3561944901923448) < num11)
                     {
-                        rEXFamilyType_RebarHook2.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e135;
+                        rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e135;
                     }
                     else if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - System.Math.PI) < num11)
                     {
-                        rEXFamilyType_RebarHook2.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e180;
+                        rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e180;
                     }
                     else
                     {
-                        rEXFamilyType_RebarHook2.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e0;
+                        rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e0;
                     }
 
                     // Position is copied without unit conversion.
                     REX.Common.Geometry.REXxyz center = new REX.Common.Geometry.REXxyz(band.Position.X, band.Position.Y, band.Position.Z);
-                    REX.ContentGenerator.Families.REXFamilyType_Rebar rEXFamilyType_Rebar = null;
+                    Autodesk.REX.ContentGenerator.Families.REXFamilyType_Rebar rEXFamilyType_Rebar = null;
 
                     // A missing bar type leaves the rebar null, so the method returns false.
                     if (null != rEXFamilyType_RebarBarType)
@@ -1176,81 +1176,81 @@ namespace RebarPlacement2
             {
                 barDescription.Steel = band.Parameters[0].Material.Name();
                 barDescription.BarSize = band.Specs[0].GetName();
-                REX.ContentGenerator.Families.REXFamilyType rEXFamilyType2 = familyConverter.GetFamily(barDescription,
-                    default(REX.ContentGenerator.Families.EElementType), default(REX.ContentGenerator.Families.EMaterial),
-                    REX.ContentGenerator.Families.ECategoryType.Rebar);
-                REX.ContentGenerator.Families.REXFamilyType_RebarBarType rEXFamilyType_RebarBarType2 = rEXFamilyType2 as REX.ContentGenerator.Families.REXFamilyType_RebarBarType;
+                Autodesk.REX.ContentGenerator.Families.REXFamilyType rEXFamilyType2 = familyConverter.GetFamily(barDescription,
+                    default(Autodesk.REX.ContentGenerator.Families.EElementType), default(Autodesk.REX.ContentGenerator.Families.EMaterial),
+                    Autodesk.REX.ContentGenerator.Families.ECategoryType.Rebar);
+                Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarBarType rEXFamilyType_RebarBarType2 = rEXFamilyType2 as Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarBarType;
                 double num13 = 0.001;
-                REX.ContentGenerator.Families.REXFamilyType_RebarHook rEXFamilyType_RebarHook3 = new REX.ContentGenerator.Families.REXFamilyType_RebarHook();
+                Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarHook rEXFamilyType_RebarHook3 = new Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarHook();
                 rEXFamilyType_RebarHook3.Parameters.Stirrup = false;
                 rEXFamilyType_RebarHook3.Parameters.Seismic = false;
-                rEXFamilyType_RebarHook3.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? REX.ContentGenerator.Families.EHookOrient.eRight : REX.ContentGenerator.Families.EHookOrient.eLeft;
+                rEXFamilyType_RebarHook3.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight : Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
 
                 if (band.Hooks[0].GetAngle() < -num13)
                 {
-                    if (rEXFamilyType_RebarHook3.Parameters.HookOrient == REX.ContentGenerator.Families.EHookOrient.eRight)
+                    if (rEXFamilyType_RebarHook3.Parameters.HookOrient == Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight)
                     {
-                        rEXFamilyType_RebarHook3.Parameters.HookOrient = REX.ContentGenerator.Families.EHookOrient.eLeft;
+                        rEXFamilyType_RebarHook3.Parameters.HookOrient = Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
                     }
                     else
                     {
-                        rEXFamilyType_RebarHook3.Parameters.HookOrient = REX.ContentGenerator.Families.EHookOrient.eRight;
+                        rEXFamilyType_RebarHook3.Parameters.HookOrient = Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight;
                     }
                 }
 
                 if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - System.Math.PI / 2.0) < num13)
                 {
-                    rEXFamilyType_RebarHook3.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e90;
+                    rEXFamilyType_RebarHook3.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e90;
                 }
                 else if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - 2.3561944901923448) < num13)
                 {
-                    rEXFamilyType_RebarHook3.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e135;
+                    rEXFamilyType_RebarHook3.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e135;
                 }
                 else if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - System.Math.PI) < num13)
                 {
-                    rEXFamilyType_RebarHook3.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e180;
+                    rEXFamilyType_RebarHook3.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e180;
                 }
                 else
                 {
-                    rEXFamilyType_RebarHook3.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e0;
+                    rEXFamilyType_RebarHook3.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e0;
                 }
 
-                REX.ContentGenerator.Families.REXFamilyType_RebarHook rEXFamilyType_RebarHook4 = new REX.ContentGenerator.Families.REXFamilyType_RebarHook();
+                Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarHook rEXFamilyType_RebarHook4 = new Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarHook();
                 rEXFamilyType_RebarHook4.Parameters.Stirrup = false;
                 rEXFamilyType_RebarHook4.Parameters.Seismic = false;
-                rEXFamilyType_RebarHook4.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? REX.ContentGenerator.Families.EHookOrient.eRight : REX.ContentGenerator.Families.EHookOrient.eLeft;
+                rEXFamilyType_RebarHook4.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight : Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
 
                 if (band.Hooks[1].GetAngle() < -num13)
                 {
-                    if (rEXFamilyType_RebarHook4.Parameters.HookOrient == REX.ContentGenerator.Families.EHookOrient.eRight)
+                    if (rEXFamilyType_RebarHook4.Parameters.HookOrient == Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight)
                     {
-                        rEXFamilyType_RebarHook4.Parameters.HookOrient = REX.ContentGenerator.Families.EHookOrient.eLeft;
+                        rEXFamilyType_RebarHook4.Parameters.HookOrient = Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
                     }
                     else
                     {
-                        rEXFamilyType_RebarHook4.Parameters.HookOrient = REX.ContentGenerator.Families.EHookOrient.eRight;
+                        rEXFamilyType_RebarHook4.Parameters.HookOrient = Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight;
                     }
                 }
 
                 if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - System.Math.PI / 2.0) < num13)
                 {
-                    rEXFamilyType_RebarHook4.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e90;
+                    rEXFamilyType_RebarHook4.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e90;
                 }
                 else if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - 2.3561944901923448) < num13)
                 {
-                    rEXFamilyType_RebarHook4.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e135;
+                    rEXFamilyType_RebarHook4.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e135;
                 }
                 else if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - System.Math.PI) < num13)
                 {
-                    rEXFamilyType_RebarHook4.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e180;
+                    rEXFamilyType_RebarHook4.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e180;
                 }
                 else
                 {
-                    rEXFamilyType_RebarHook4.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e0;
+                    rEXFamilyType_RebarHook4.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e0;
                 }
 
                 REX.Common.Geometry.REXxyz center2 = new REX.Common.Geometry.REXxyz(band.Position.X, band.Position.Y, band.Position.Z);
-                REX.ContentGenerator.Families.REXFamilyType_Rebar rEXFamilyType_Rebar2 = null;
+                Autodesk.REX.ContentGenerator.Families.REXFamilyType_Rebar rEXFamilyType_Rebar2 = null;
 
                 if (null != rEXFamilyType_RebarBarType2)
                 {
@@ -1398,86 +1398,86 @@ namespace RebarPlacement2
                 Autodesk.Revit.Elements.Rebar rebar = null;
                 barDescription.Steel = band.Parameters[0].Material.Name();
                 barDescription.BarSize = band.Specs[0].GetName();
-                REX.ContentGenerator.Families.REXFamilyType rEXFamilyType = familyConverter.GetFamily(barDescription,
-                    default(REX.ContentGenerator.Families.EElementType), default(REX.ContentGenerator.Families.EMaterial),
-                    REX.ContentGenerator.Families.ECategoryType.Rebar);
-                REX.ContentGenerator.Families.REXFamilyType_RebarBarType rEXFamilyType_RebarBarType = rEXFamilyType as REX.ContentGenerator.Families.REXFamilyType_RebarBarType;
+                Autodesk.REX.ContentGenerator.Families.REXFamilyType rEXFamilyType = familyConverter.GetFamily(barDescription,
+                    default(Autodesk.REX.ContentGenerator.Families.EElementType), default(Autodesk.REX.ContentGenerator.Families.EMaterial),
+                    Autodesk.REX.ContentGenerator.Families.ECategoryType.Rebar);
+                Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarBarType rEXFamilyType_RebarBarType = rEXFamilyType as Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarBarType;
 
                 // At least two points are needed before a bar is requested. With fewer, rebar
                 // stays null and the method returns false.
                 if (list.Count > 1)
                 {
                     double num9 = 0.001;
-                    REX.ContentGenerator.Families.REXFamilyType_RebarHook rEXFamilyType_RebarHook = new REX.ContentGenerator.Families.REXFamilyType_RebarHook();
+                    Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarHook rEXFamilyType_RebarHook = new Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarHook();
                     rEXFamilyType_RebarHook.Parameters.Stirrup = false;
                     rEXFamilyType_RebarHook.Parameters.Seismic = false;
-                    rEXFamilyType_RebarHook.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? REX.ContentGenerator.Families.EHookOrient.eRight : REX.ContentGenerator.Families.EHookOrient.eLeft;
+                    rEXFamilyType_RebarHook.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight : Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
 
                     if (band.Hooks[0].GetAngle() < -num9)
                     {
-                        if (rEXFamilyType_RebarHook.Parameters.HookOrient == REX.ContentGenerator.Families.EHookOrient.eRight)
+                        if (rEXFamilyType_RebarHook.Parameters.HookOrient == Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight)
                         {
-                            rEXFamilyType_RebarHook.Parameters.HookOrient = REX.ContentGenerator.Families.EHookOrient.eLeft;
+                            rEXFamilyType_RebarHook.Parameters.HookOrient = Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
                         }
                         else
                         {
-                            rEXFamilyType_RebarHook.Parameters.HookOrient = REX.ContentGenerator.Families.EHookOrient.eRight;
+                            rEXFamilyType_RebarHook.Parameters.HookOrient = Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight;
                         }
                     }
 
                     if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - System.Math.PI / 2.0) < num9)
                     {
-                        rEXFamilyType_RebarHook.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e90;
+                        rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e90;
                     }
                     else if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - 2.3561944901923448) < num9)
                     {
-                        rEXFamilyType_RebarHook.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e135;
+                        rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e135;
                     }
                     else if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - System.Math.PI) < num9)
                     {
-                        rEXFamilyType_RebarHook.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e180;
+                        rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e180;
                     }
                     else
                     {
-                        rEXFamilyType_RebarHook.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e0;
+                        rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e0;
                     }
 
-                    REX.ContentGenerator.Families.REXFamilyType_RebarHook rEXFamilyType_RebarHook2 = new REX.ContentGenerator.Families.REXFamilyType_RebarHook();
+                    Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarHook rEXFamilyType_RebarHook2 = new Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarHook();
                     rEXFamilyType_RebarHook2.Parameters.Stirrup = false;
                     rEXFamilyType_RebarHook2.Parameters.Seismic = false;
-                    rEXFamilyType_RebarHook2.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? REX.ContentGenerator.Families.EHookOrient.eRight : REX.ContentGenerator.Families.EHookOrient.eLeft;
+                    rEXFamilyType_RebarHook2.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight : Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
 
                     if (band.Hooks[1].GetAngle() < -num9)
                     {
-                        if (rEXFamilyType_RebarHook2.Parameters.HookOrient == REX.ContentGenerator.Families.EHookOrient.eRight)
+                        if (rEXFamilyType_RebarHook2.Parameters.HookOrient == Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight)
                         {
-                            rEXFamilyType_RebarHook2.Parameters.HookOrient = REX.ContentGenerator.Families.EHookOrient.eLeft;
+                            rEXFamilyType_RebarHook2.Parameters.HookOrient = Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
                         }
                         else
                         {
-                            rEXFamilyType_RebarHook2.Parameters.HookOrient = REX.ContentGenerator.Families.EHookOrient.eRight;
+                            rEXFamilyType_RebarHook2.Parameters.HookOrient = Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight;
                         }
                     }
 
                     if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - System.Math.PI / 2.0) < num9)
                     {
-                        rEXFamilyType_RebarHook2.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e90;
+                        rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e90;
                     }
                     else if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - 2.3561944901923448) < num9)
                     {
-                        rEXFamilyType_RebarHook2.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e135;
+                        rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e135;
                     }
                     else if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - System.Math.PI) < num9)
                     {
-                        rEXFamilyType_RebarHook2.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e180;
+                        rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e180;
                     }
                     else
                     {
-                        rEXFamilyType_RebarHook2.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e0;
+                        rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e0;
                     }
 
                     REX.Common.Geometry.REXxyz center = new REX.Common.Geometry.REXxyz(band.Position.X, band.Position.Y, band.Position.Z);
-                    REX.ContentGenerator.Families.REXFamilyType_Rebar rEXFamilyType_Rebar = null;
+                    Autodesk.REX.ContentGenerator.Families.REXFamilyType_Rebar rEXFamilyType_Rebar = null;
 
                     if (null != rEXFamilyType_RebarBarType)
                     {
@@ -1634,84 +1634,84 @@ namespace RebarPlacement2
             {
                 barDescription.Steel = band.Parameters[0].Material.Name();
                 barDescription.BarSize = band.Specs[0].GetName();
-                REX.ContentGenerator.Families.REXFamilyType rEXFamilyType = familyConverter.GetFamily(barDescription,
-                    default(REX.ContentGenerator.Families.EElementType), default(REX.ContentGenerator.Families.EMaterial),
-                    REX.ContentGenerator.Families.ECategoryType.Rebar);
-                REX.ContentGenerator.Families.REXFamilyType_RebarBarType rEXFamilyType_RebarBarType = rEXFamilyType as REX.ContentGenerator.Families.REXFamilyType_RebarBarType;
+                Autodesk.REX.ContentGenerator.Families.REXFamilyType rEXFamilyType = familyConverter.GetFamily(barDescription,
+                    default(Autodesk.REX.ContentGenerator.Families.EElementType), default(Autodesk.REX.ContentGenerator.Families.EMaterial),
+                    Autodesk.REX.ContentGenerator.Families.ECategoryType.Rebar);
+                Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarBarType rEXFamilyType_RebarBarType = rEXFamilyType as Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarBarType;
 
                 if (list.Count > 1)
                 {
                     double num11 = 0.001;
-                    REX.ContentGenerator.Families.REXFamilyType_RebarHook rEXFamilyType_RebarHook = new REX.ContentGenerator.Families.REXFamilyType_RebarHook();
+                    Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarHook rEXFamilyType_RebarHook = new Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarHook();
                     rEXFamilyType_RebarHook.Parameters.Stirrup = false;
                     rEXFamilyType_RebarHook.Parameters.Seismic = false;
-                    rEXFamilyType_RebarHook.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? REX.ContentGenerator.Families.EHookOrient.eRight : REX.ContentGenerator.Families.EHookOrient.eLeft;
+                    rEXFamilyType_RebarHook.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight : Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
 
                     if (band.Hooks[0].GetAngle() < -num11)
                     {
-                        if (rEXFamilyType_RebarHook.Parameters.HookOrient == REX.ContentGenerator.Families.EHookOrient.eRight)
+                        if (rEXFamilyType_RebarHook.Parameters.HookOrient == Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight)
                         {
-                            rEXFamilyType_RebarHook.Parameters.HookOrient = REX.ContentGenerator.Families.EHookOrient.eLeft;
+                            rEXFamilyType_RebarHook.Parameters.HookOrient = Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
                         }
                         else
                         {
-                            rEXFamilyType_RebarHook.Parameters.HookOrient = REX.ContentGenerator.Families.EHookOrient.eRight;
+                            rEXFamilyType_RebarHook.Parameters.HookOrient = Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight;
                         }
                     }
 
                     if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - System.Math.PI / 2.0) < num11)
                     {
-                        rEXFamilyType_RebarHook.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e90;
+                        rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e90;
                     }
                     else if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - 2.3561944901923448) < num11)
                     {
-                        rEXFamilyType_RebarHook.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e135;
+                        rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e135;
                     }
                     else if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - System.Math.PI) < num11)
                     {
-                        rEXFamilyType_RebarHook.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e180;
+                        rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e180;
                     }
                     else
                     {
-                        rEXFamilyType_RebarHook.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e0;
+                        rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e0;
                     }
 
-                    REX.ContentGenerator.Families.REXFamilyType_RebarHook rEXFamilyType_RebarHook2 = new REX.ContentGenerator.Families.REXFamilyType_RebarHook();
+                    Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarHook rEXFamilyType_RebarHook2 = new Autodesk.REX.ContentGenerator.Families.REXFamilyType_RebarHook();
                     rEXFamilyType_RebarHook2.Parameters.Stirrup = false;
                     rEXFamilyType_RebarHook2.Parameters.Seismic = false;
-                    rEXFamilyType_RebarHook2.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? REX.ContentGenerator.Families.EHookOrient.eRight : REX.ContentGenerator.Families.EHookOrient.eLeft;
+                    rEXFamilyType_RebarHook2.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight : Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
 
                     if (band.Hooks[1].GetAngle() < -num11)
                     {
-                        if (rEXFamilyType_RebarHook2.Parameters.HookOrient == REX.ContentGenerator.Families.EHookOrient.eRight)
+                        if (rEXFamilyType_RebarHook2.Parameters.HookOrient == Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight)
                         {
-                            rEXFamilyType_RebarHook2.Parameters.HookOrient = REX.ContentGenerator.Families.EHookOrient.eLeft;
+                            rEXFamilyType_RebarHook2.Parameters.HookOrient = Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
                         }
                         else
                         {
-                            rEXFamilyType_RebarHook2.Parameters.HookOrient = REX.ContentGenerator.Families.EHookOrient.eRight;
+                            rEXFamilyType_RebarHook2.Parameters.HookOrient = Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight;
                         }
                     }
 
                     if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - System.Math.PI / 2.0) < num11)
                     {
-                        rEXFamilyType_RebarHook2.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e90;
+                        rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e90;
                     }
                     else if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - 2.3561944901923448) < num11)
                     {
-                        rEXFamilyType_RebarHook2.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e135;
+                        rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e135;
                     }
                     else if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - System.Math.PI) < num11)
                     {
-                        rEXFamilyType_RebarHook2.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e180;
+                        rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e180;
                     }
                     else
                     {
-                        rEXFamilyType_RebarHook2.Parameters.Angle = REX.ContentGenerator.Families.EHookAngles.e0;
+                        rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e0;
                     }
 
                     REX.Common.Geometry.REXxyz center = new REX.Common.Geometry.REXxyz(band.Position.X, band.Position.Y, band.Position.Z);
-                    REX.ContentGenerator.Families.REXFamilyType_Rebar rEXFamilyType_Rebar = null;
+                    Autodesk.REX.ContentGenerator.Families.REXFamilyType_Rebar rEXFamilyType_Rebar = null;
 
                     if (null != rEXFamilyType_RebarBarType)
                     {
@@ -1990,16 +1990,16 @@ namespace RebarPlacement2
             hooks.Add(b);
             // Families are read from the directory chosen in the constructor or in
             // ReloadRebarTypes, under the current databaseName.
-            List<REX.ContentGenerator.Families.REXFamilyType> families = familyConverter.GetFamilies(
+            List<Autodesk.REX.ContentGenerator.Families.REXFamilyType> families = familyConverter.GetFamilies(
                 barDescription.Directory, databaseName,
-                REX.ContentGenerator.Families.ECategoryType.Rebar);
+                Autodesk.REX.ContentGenerator.Families.ECategoryType.Rebar);
 
             for (int i = 0; i < families.Count; i++)
             {
                 // Each family's Description is cast with as. A description that is not a
                 // REXRebarBarTypeDescription is stored as null, and reading Steel from it on the
                 // next line throws.
-                REX.ContentGenerator.Families.REXRebarBarTypeDescription rEXRebarBarTypeDescription = families[i].Description as REX.ContentGenerator.Families.REXRebarBarTypeDescription;
+                Autodesk.REX.ContentGenerator.Families.REXRebarBarTypeDescription rEXRebarBarTypeDescription = families[i].Description as Autodesk.REX.ContentGenerator.Families.REXRebarBarTypeDescription;
                 barDescriptions.Add(rEXRebarBarTypeDescription);
                 string steel = rEXRebarBarTypeDescription.Steel;
                 Materials.MaterialData2 material = new Materials.MaterialData2();

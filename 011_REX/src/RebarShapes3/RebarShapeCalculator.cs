@@ -6,6 +6,8 @@ namespace RebarShapes3
 {
 	internal partial class RebarShapeCalculator : RebarPlacement2.RebarShapeGenerator
 	{
+		public delegate void RebarCreatedHandler(Autodesk.Revit.Elements.Rebar rebar);
+
 		/// <summary>
 		/// Invoked by RaiseRebarCreated after each wall is placed successfully.
 		/// </summary>
@@ -391,7 +393,7 @@ namespace RebarShapes3
 				Autodesk.Revit.Geometry.XYZArray xYZArray = App.Geometry.GeometryMath.ToXYZArray(b);
 				a2 = App.Geometry.GeometryMath.TransformPoints(a2, rvtTransform);
 				Autodesk.Revit.Geometry.XYZ b2 = App.Geometry.GeometryMath.TransformVector(xYZArray[0], rvtTransform);
-				array[j] = base.CollectHookShapesWithLimit(a2, b2, c, e, h, i, m, n);
+				array[j] = base.CollectHookShapesFromXyzWithLimit(a2, b2, c, e, h, i, m, n);
 			}
 			pathSpecGroups.Add(array);
 			return pathSpecGroups.Count - 1;
@@ -412,7 +414,7 @@ namespace RebarShapes3
 			return pathSpecGroups.Count - 1;
 		}
 
-		public override int CollectHookShapesWithLimit(Autodesk.Revit.Geometry.XYZArray a, Autodesk.Revit.Geometry.XYZ b, RebarSpecs.RebarSpec c, RebarHooks.RebarHook e, RebarHooks.RebarHook h, RebarFields.RebarField i, RebarFields.RebarField m, RebarData2.BarParameters n)
+		public override int CollectHookShapesFromXyzWithLimit(Autodesk.Revit.Geometry.XYZArray a, Autodesk.Revit.Geometry.XYZ b, RebarSpecs.RebarSpec c, RebarHooks.RebarHook e, RebarHooks.RebarHook h, RebarFields.RebarField i, RebarFields.RebarField m, RebarData2.BarParameters n)
 		{
 			int[] array = new int[elementGroup.rrQOTanugm()];
 			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
@@ -421,7 +423,7 @@ namespace RebarShapes3
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
 				Autodesk.Revit.Geometry.XYZArray a2 = App.Geometry.GeometryMath.TransformPoints(a, rvtTransform);
 				Autodesk.Revit.Geometry.XYZ b2 = App.Geometry.GeometryMath.TransformVector(b, rvtTransform);
-				array[j] = base.CollectHookShapesWithLimit(a2, b2, c, e, h, i, m, n);
+				array[j] = base.CollectHookShapesFromXyzWithLimit(a2, b2, c, e, h, i, m, n);
 			}
 			pathSpecGroups.Add(array);
 			return pathSpecGroups.Count - 1;

@@ -6,7 +6,7 @@ namespace ReinforcementUi
 	using RebarData2;
 	using RebarHooks;
 	using RebarSpecs;
-	using ReinforcementSettings;
+	using WallReinforcement;
 	using ResultStates;
 	using REX.Common;
 	using System;

@@ -16,7 +16,7 @@ using REX.Common.Robot.Reinforcement;
 using REX.Common.Geometry;
 using Materials2;
 using RebarEntries;
-using wDmW9Uror9JaVYoFa95;
+using UnitValueModel;
 using RebarModels;
 using Materials;
 

@@ -1,6 +1,4 @@
 using System;
-using REX.Common.ActionEdit;
-using REX.Common.Attributes;
 using Autodesk.REX.Common;
 
 namespace SectionDimensionsPanel

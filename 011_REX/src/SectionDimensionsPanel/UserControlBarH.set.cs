@@ -1,6 +1,4 @@
 using System;
-using REX.Common.ActionEdit;
-using REX.Common.Attributes;
 
 namespace SectionDimensionsPanel
 {
@@ -37,7 +35,7 @@ namespace SectionDimensionsPanel
         /// </summary>
         bool isRevitMode = false;
 
-        BAfrqxLlBnshxu6Kywm.ReinforcementSettingsData wallData;
+        WallReinforcement.ReinforcementSettingsData wallData;
         UnitBinding.UnitBinder unitBinder;
 
         /// <summary>
@@ -251,7 +249,7 @@ namespace SectionDimensionsPanel
         /// </summary>
         private void LoadValues()
         {
-            BAfrqxLlBnshxu6Kywm.ReinforcementSettingsData.SectionParameters d = wallData.hFawa2lmN;
+            WallReinforcement.ReinforcementSettingsData.SectionParameters d = wallData.hFawa2lmN;
 
             // In Revit mode the limits go to the inner edit boxes, because DFM registered those
             // rather than the combos.
@@ -396,7 +394,7 @@ namespace SectionDimensionsPanel
         /// the list stays empty and the diameter shown is 0. A null spec leaves the list empty and
         /// the diameter unchanged.
         /// </summary>
-        private void FillBarCombo(DcbRQb6uQ6sxfUTj7kU.ItemComboBox specCombo, DcbRQb6uQ6sxfUTj7kU.ItemComboBox barCombo, RebarData2.BarParameters selection, int boxIndex)
+        private void FillBarCombo(ItemComboBoxes.ItemComboBox specCombo, ItemComboBoxes.ItemComboBox barCombo, RebarData2.BarParameters selection, int boxIndex)
         {
             RebarSpecs.RebarSpec spec = specCombo.ZTwwJNmFT() as RebarSpecs.RebarSpec;
             barCombo.Items.Clear();

@@ -23,7 +23,7 @@ using WallReinforcement.Extension;
 
 namespace WallReinforcement.Elements
 {
-    internal class WallRebarExtension : WallExtensionBase, IElementMatcher
+    internal class WallRebarExtension : REXExtensionDReinfWall, IElementMatcher
     {
         private int CurrentStepCount;
         private int NumberIteration;

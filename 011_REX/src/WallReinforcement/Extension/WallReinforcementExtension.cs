@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Autodesk.REX.Common;
-using BAfrqxLlBnshxu6Kywm;
+using WallReinforcement;
 using Errors2;
 using ExtensionHooks;
 using GeometryPanel;
@@ -16,12 +16,12 @@ using ReinforcementResults;
 using ReinforcementUi;
 using RexErrors;
 using SectionDimensionsPanel;
-using sXVyde6JPLTha2HJsw9;
-using uIQJJE6vOeDinm70jk5;
 using WallStudControls;
 
 namespace WallReinforcement.Extension
 {
+	using Geometry = REX.API.Reinforcement.Wall.Geometry;
+
 	/// <summary>
 	/// Extension entry point. It builds the tab pages, picks a host handler by product and context,
 	/// and routes load, save, run and error reporting through that handler.
@@ -97,7 +97,7 @@ namespace WallReinforcement.Extension
 				}
 				else
 				{
-					handler = new HostedRebarHandler(this);
+					handler = new REXExtensionDReinfWall(this);
 				}
 			}
 			else if (!ExtensionContext.Control.APIContext)

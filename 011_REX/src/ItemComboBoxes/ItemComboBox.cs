@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace ItemComboBoxes
+{
+    internal class ItemComboBox : ComboBox
+    {
+    }
+}
