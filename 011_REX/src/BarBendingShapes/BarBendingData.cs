@@ -33,7 +33,7 @@ namespace BarBendingShapes
             _dHookDirEnd.CopyTo(shapeData.Tangent, 0);
 
             shapeData.Revision = _hookStart;
-            shapeData.nHookEnd = _hookEnd;
+            shapeData.EndHook = _hookEnd;
             shapeData.Magnitude = _Diam;
             shapeData.Label = _Steel;
 

@@ -20,7 +20,7 @@ namespace DrawingElements
 		/// </summary>
 		public void CopyFrom(ComputationState source)
 		{
-			base.Name = source.Name;
+			base.DimensionSet = source.DimensionSet;
 			this.Revision = source.Revision;
 			base.Weights = source.Weights;
 			this.Values = source.Values;

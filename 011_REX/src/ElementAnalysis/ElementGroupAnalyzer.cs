@@ -299,10 +299,10 @@ namespace ElementAnalysis {
                 if (segmented != null) {
                     double width = segmented.GetMaxWidth(0);
                     ExportField side = segmented.GetSectionSide(0);
-                    if ((side & ExportField.Start) != 0) {
+                    if ((side & ExportField.Length) != 0) {
                         width = 0.0;
                     }
-                    if ((side & ExportField.Both) != 0) {
+                    if ((side & ExportField.Flag) != 0) {
                         width = 0.0;
                     }
                     if ((side & ExportField.Grade) != 0) {
@@ -314,10 +314,10 @@ namespace ElementAnalysis {
                     int last = segmented.CountActiveGroups() - 1;
                     width = segmented.GetMaxWidth(last);
                     side = segmented.GetSectionSide(last);
-                    if ((side & ExportField.Start) != 0) {
+                    if ((side & ExportField.Length) != 0) {
                         width = 0.0;
                     }
-                    if ((side & ExportField.Both) != 0) {
+                    if ((side & ExportField.Flag) != 0) {
                         width = 0.0;
                     }
                     if ((side & ExportField.Grade) != 0) {
@@ -424,14 +424,14 @@ namespace ElementAnalysis {
         /// </summary>
         public string GetNameFor(REXElement element) {
             switch (kind) {
-                case BarShapeKind.Beam:
+                case BarShapeKind.Straight:
                     return GetReferenceLevelName(element.familyInst);
-                case BarShapeKind.Column:
+                case BarShapeKind.Hook90:
                     return GetBaseLevelName(element.familyInst);
                 case BarShapeKind.Loop:
                 case BarShapeKind.Hook180:
-                case BarShapeKind.PileCap:
-                case BarShapeKind.Footing:
+                case BarShapeKind.Bent:
+                case BarShapeKind.Hook135:
                 case BarShapeKind.Corner:
                     return GetFamilyLevelName(element.familyInst);
                 case BarShapeKind.Closed:
@@ -443,7 +443,7 @@ namespace ElementAnalysis {
         }
 
         public double GetBaseLevelElevationFor(REXElement element) {
-            if (kind == BarShapeKind.Column) {
+            if (kind == BarShapeKind.Hook90) {
                 return GetBaseLevelElevation(element.familyInst);
             }
             return 0.0;
@@ -472,14 +472,14 @@ namespace ElementAnalysis {
         /// </summary>
         public string GetLevelNameFor(REXElement element) {
             switch (kind) {
-                case BarShapeKind.Beam:
+                case BarShapeKind.Straight:
                     return GetReferenceLevelName(element.familyInst);
-                case BarShapeKind.Column:
+                case BarShapeKind.Hook90:
                     return GetTopLevelName(element.familyInst);
                 case BarShapeKind.Loop:
                 case BarShapeKind.Hook180:
-                case BarShapeKind.PileCap:
-                case BarShapeKind.Footing:
+                case BarShapeKind.Bent:
+                case BarShapeKind.Hook135:
                 case BarShapeKind.Corner:
                     return GetFamilyLevelName(element.familyInst);
                 case BarShapeKind.Closed:
@@ -491,7 +491,7 @@ namespace ElementAnalysis {
         }
 
         public double GetLevelElevationFor(REXElement element) {
-            if (kind == BarShapeKind.Column) {
+            if (kind == BarShapeKind.Hook90) {
                 return GetTopLevelElevation(element.familyInst);
             }
             return 0.0;
@@ -524,14 +524,14 @@ namespace ElementAnalysis {
         /// </summary>
         public double GetCoverDistanceFor(REXElement element) {
             switch (kind) {
-                case BarShapeKind.Beam:
+                case BarShapeKind.Straight:
                     return GetStartElevation(element.familyInst);
-                case BarShapeKind.Column:
+                case BarShapeKind.Hook90:
                     return GetBaseOffset(element.familyInst);
                 case BarShapeKind.Loop:
                 case BarShapeKind.Hook180:
-                case BarShapeKind.PileCap:
-                case BarShapeKind.Footing:
+                case BarShapeKind.Bent:
+                case BarShapeKind.Hook135:
                 case BarShapeKind.Corner:
                     return GetInstanceElevation(element.familyInst);
                 case BarShapeKind.Closed:
@@ -565,14 +565,14 @@ namespace ElementAnalysis {
         /// </summary>
         public double GetDimensionFor(REXElement element) {
             switch (kind) {
-                case BarShapeKind.Beam:
+                case BarShapeKind.Straight:
                     return GetEndElevation(element.familyInst);
-                case BarShapeKind.Column:
+                case BarShapeKind.Hook90:
                     return GetTopOffset(element.familyInst);
                 case BarShapeKind.Loop:
                 case BarShapeKind.Hook180:
-                case BarShapeKind.PileCap:
-                case BarShapeKind.Footing:
+                case BarShapeKind.Bent:
+                case BarShapeKind.Hook135:
                 case BarShapeKind.Corner:
                     return GetInstanceElevation(element.familyInst);
                 case BarShapeKind.Closed:
@@ -586,13 +586,13 @@ namespace ElementAnalysis {
         public string GetDefaultCoverNameFor(REXElement element) {
             if (element != null) {
                 switch (kind) {
-                    case BarShapeKind.Beam:
-                    case BarShapeKind.Column:
+                    case BarShapeKind.Straight:
+                    case BarShapeKind.Hook90:
                     case BarShapeKind.Hook180:
                     case BarShapeKind.Loop:
                     case BarShapeKind.Spiral:
-                    case BarShapeKind.PileCap:
-                    case BarShapeKind.Footing:
+                    case BarShapeKind.Bent:
+                    case BarShapeKind.Hook135:
                     case BarShapeKind.Closed:
                     case BarShapeKind.Open:
                     case BarShapeKind.Corner:
@@ -606,13 +606,13 @@ namespace ElementAnalysis {
         public string GetCoverNameFor(REXElement element, RebarProperty property) {
             if (element != null) {
                 switch (kind) {
-                    case BarShapeKind.Beam:
-                    case BarShapeKind.Column:
+                    case BarShapeKind.Straight:
+                    case BarShapeKind.Hook90:
                     case BarShapeKind.Hook180:
                     case BarShapeKind.Loop:
                     case BarShapeKind.Spiral:
-                    case BarShapeKind.PileCap:
-                    case BarShapeKind.Footing:
+                    case BarShapeKind.Bent:
+                    case BarShapeKind.Hook135:
                     case BarShapeKind.Closed:
                     case BarShapeKind.Open:
                     case BarShapeKind.Corner:
@@ -749,10 +749,10 @@ namespace ElementAnalysis {
         /// Closed, is rejected.
         /// </summary>
         private bool IsSupported(REXElement element) {
-            if (kind == BarShapeKind.Beam) {
+            if (kind == BarShapeKind.Straight) {
                 return IsValidBeam(element);
             }
-            if (kind == BarShapeKind.Column) {
+            if (kind == BarShapeKind.Hook90) {
                 return IsValidColumn(element);
             }
             if (kind == BarShapeKind.Loop) {
@@ -764,10 +764,10 @@ namespace ElementAnalysis {
             if (kind == BarShapeKind.Spiral) {
                 return IsValidWall(element);
             }
-            if (kind == BarShapeKind.Footing) {
+            if (kind == BarShapeKind.Hook135) {
                 return IsValidTrapezoidFooting(element);
             }
-            if (kind == BarShapeKind.PileCap) {
+            if (kind == BarShapeKind.Bent) {
                 return IsValidFramedFooting(element);
             }
             if (kind == BarShapeKind.Corner) {
@@ -1156,7 +1156,7 @@ namespace ElementAnalysis {
                 if (!IsAlreadyEntry((Element)elements.Current)) {
                     FamilyInstance familyInstance = elements.Current as FamilyInstance;
                     if (familyInstance != null) {
-                        if (kind == BarShapeKind.Beam) {
+                        if (kind == BarShapeKind.Straight) {
                             if (familyInstance.StructuralType == StructuralType.Column || familyInstance.StructuralType == StructuralType.Footing) {
                                 selectedElements.Add(familyInstance);
                             }
@@ -1166,12 +1166,12 @@ namespace ElementAnalysis {
                                 selectedElements.Add(familyInstance);
                             }
                         }
-                        else if (kind == BarShapeKind.Footing) {
+                        else if (kind == BarShapeKind.Hook135) {
                             if (familyInstance.StructuralType == StructuralType.Footing) {
                                 selectedElements.Add(familyInstance);
                             }
                         }
-                        else if (kind == BarShapeKind.Column) {
+                        else if (kind == BarShapeKind.Hook90) {
                             if (familyInstance.StructuralType == StructuralType.Footing || familyInstance.StructuralType == StructuralType.Beam) {
                                 selectedElements.Add(familyInstance);
                             }
@@ -1179,7 +1179,7 @@ namespace ElementAnalysis {
                     }
                     Wall wall = elements.Current as Wall;
                     if (wall != null) {
-                        if (kind == BarShapeKind.Beam) {
+                        if (kind == BarShapeKind.Straight) {
                             selectedElements.Add(wall);
                         }
                         else if (kind == BarShapeKind.Loop) {
@@ -1195,13 +1195,13 @@ namespace ElementAnalysis {
                     }
                     Floor floor = elements.Current as Floor;
                     if (floor != null) {
-                        if (kind == BarShapeKind.Column) {
+                        if (kind == BarShapeKind.Hook90) {
                             selectedElements.Add(floor);
                         }
                         if (kind == BarShapeKind.Cranked) {
                             selectedElements.Add(floor);
                         }
-                        if (kind == BarShapeKind.Beam) {
+                        if (kind == BarShapeKind.Straight) {
                             selectedElements.Add(floor);
                         }
                     }
@@ -1241,10 +1241,10 @@ namespace ElementAnalysis {
                 if (other != null) {
                     XYZ point = new XYZ();
                     FlagSet position = FlagSet.None;
-                    if (kind == BarShapeKind.Beam) {
+                    if (kind == BarShapeKind.Straight) {
                         position = FindBeamConnection(geometry, other, ref point);
                     }
-                    else if (kind == BarShapeKind.Column) {
+                    else if (kind == BarShapeKind.Hook90) {
                         position = FindColumnConnection(geometry, other, ref point);
                     }
                     else if (kind == BarShapeKind.Hook180) {
@@ -1265,7 +1265,7 @@ namespace ElementAnalysis {
                             position = FlagSet.None;
                         }
                     }
-                    else if (kind == BarShapeKind.Footing) {
+                    else if (kind == BarShapeKind.Hook135) {
                         position = FindStackedConnection(geometry, other, ref point);
                         if (!HasNoFramedSections(other)) {
                             position = FlagSet.None;
@@ -1289,8 +1289,8 @@ namespace ElementAnalysis {
             switch (kind) {
                 case BarShapeKind.Hook180:
                 case BarShapeKind.Spiral:
-                case BarShapeKind.PileCap:
-                case BarShapeKind.Footing:
+                case BarShapeKind.Bent:
+                case BarShapeKind.Hook135:
                 case BarShapeKind.Cranked:
                     return BuildSingleGroups(entry, connected, positions, connectorKind);
                 default:
@@ -1582,11 +1582,11 @@ namespace ElementAnalysis {
                 // that only reaches a face flush counts as below or above only.
                 if (otherStart.Z < bottomHit.Z && Math.Abs(otherStart.Z - bottomHit.Z) > 0.0001 && otherEnd.Z > topHit.Z && Math.Abs(otherEnd.Z - topHit.Z) > 0.0001) {
                     TrimToConnection(beam, contour, point);
-                    return FlagSet.Both;
+                    return FlagSet.Second | FlagSet.Third;
                 }
                 if (otherStart.Z < bottomHit.Z && Math.Abs(otherStart.Z - bottomHit.Z) > 0.0001) {
                     TrimToConnection(beam, contour, point);
-                    return FlagSet.Start;
+                    return FlagSet.Second;
                 }
                 // A column only above the beam gives Third and does not trim the beam.
                 if (otherEnd.Z > topHit.Z && Math.Abs(otherEnd.Z - topHit.Z) > 0.0001) {
@@ -1659,14 +1659,14 @@ namespace ElementAnalysis {
                         else {
                             if (otherBottom < beamBottom && otherTop > beamTop) {
                                 TrimToConnection(beam, contour, point);
-                                return FlagSet.Both;
+                                return FlagSet.Second | FlagSet.Third;
                             }
                             // && binds tighter than ||, so a flush contact of the other's top with
                             // the beam bottom gives Start even when the overlap test fails. The
                             // Third test below works the same way for the beam top.
                             if (otherBottom < beamBottom && otherTop > beamBottom || Math.Abs(otherTop - beamBottom) < 0.0001) {
                                 TrimToConnection(beam, contour, point);
-                                return FlagSet.Start;
+                                return FlagSet.Second;
                             }
                             if (otherTop > beamTop && otherBottom < beamTop || Math.Abs(otherBottom - beamTop) < 0.0001) {
                                 return FlagSet.Third;
@@ -1772,7 +1772,7 @@ namespace ElementAnalysis {
                         // the hit, inclusive within 0.0001.
                         if ((columnStart.Z < top || Math.Abs(columnStart.Z - top) < 0.0001) && (columnStart.Z > bottom || Math.Abs(columnStart.Z - bottom) < 0.0001)) {
                             point = columnStart;
-                            return FlagSet.Start;
+                            return FlagSet.Second;
                         }
                         // Head test; the first operand repeats the foot height, and the head
                         // height enters only through the flush checks and through the raised axis
@@ -1798,7 +1798,7 @@ namespace ElementAnalysis {
                     // inside its plan contour, and the column continues above it.
                     if ((columnStart.Z < otherEnd.Z || Math.Abs(columnStart.Z - otherEnd.Z) < Tolerance) && (columnStart.Z > otherStart.Z || Math.Abs(columnStart.Z - otherStart.Z) < Tolerance) && columnEnd.Z > otherEnd.Z && GeometryMath.IsPointInPolygon(baseContour, columnStart)) {
                         point = columnStart;
-                        return FlagSet.Start;
+                        return FlagSet.Second;
                     }
                 }
                 else if (topContour != null) {
@@ -1813,7 +1813,7 @@ namespace ElementAnalysis {
                         // This branch returns the head point with the Start flag. BuildSegments
                         // later places the group at the head's station.
                         point = columnEnd;
-                        return FlagSet.Start;
+                        return FlagSet.Second;
                     }
                 }
             }
@@ -1867,7 +1867,7 @@ namespace ElementAnalysis {
                     }
                 }
                 if (!outside2) {
-                    return FlagSet.Start;
+                    return FlagSet.Second;
                 }
             }
             return FlagSet.None;
@@ -1929,7 +1929,7 @@ namespace ElementAnalysis {
                     }
                 }
                 if (!outside) {
-                    return FlagSet.Start;
+                    return FlagSet.Second;
                 }
             }
             return FlagSet.None;
@@ -2054,7 +2054,7 @@ namespace ElementAnalysis {
                                     }
                                 }
                                 if (count >= 2) {
-                                    return FlagSet.Start;
+                                    return FlagSet.Second;
                                 }
                             }
                         }
@@ -2240,15 +2240,15 @@ namespace ElementAnalysis {
                     return false;
                 }
                 switch (kind) {
-                    case BarShapeKind.Beam:
-                    case BarShapeKind.Column:
+                    case BarShapeKind.Straight:
+                    case BarShapeKind.Hook90:
                     case BarShapeKind.Loop:
                     case BarShapeKind.Corner:
                         return SegmentsMatch(sections, referenceSections);
                     case BarShapeKind.Hook180:
                     case BarShapeKind.Open:
-                    case BarShapeKind.PileCap:
-                    case BarShapeKind.Footing:
+                    case BarShapeKind.Bent:
+                    case BarShapeKind.Hook135:
                     case BarShapeKind.Spiral:
                     case BarShapeKind.Cranked:
                         return GroupsMatch(sections, referenceSections);
@@ -2763,11 +2763,11 @@ namespace ElementAnalysis {
             if (coverTypes.Count > 0 && cover != null) {
                 CoverDistance converted = new CoverDistance(cover);
                 converted.Distance = RebarCatalogHelper.InterfaceSectionCharacteristic(ThisContext, converted.Distance);
-                if (cover.GetName() != "") {
+                if (cover.GetFamilyName() != "") {
                     foreach (RebarCoverType item in coverTypes) {
                         double coverDistance = item.CoverDistance;
                         string name = item.Name;
-                        if (name.StartsWith(cover.GetName()) && Math.Abs(coverDistance - converted.Distance) < Tolerance) {
+                        if (name.StartsWith(cover.GetFamilyName()) && Math.Abs(coverDistance - converted.Distance) < Tolerance) {
                             return item;
                         }
                     }
@@ -2782,7 +2782,7 @@ namespace ElementAnalysis {
                 }
                 // The last cached type serves as the template for CreateCoverType.
                 RebarCoverType rebarCoverType = coverTypes[coverTypes.Count - 1];
-                converted.SetName(MakeUniqueCoverName(converted.GetName()));
+                converted.SetFamilyName(MakeUniqueCoverName(converted.GetFamilyName()));
                 rebarCoverType = RebarCatalogHelper.CreateCoverType(rebarCoverType, converted);
                 if (rebarCoverType != null) {
                     coverTypes.Add(rebarCoverType);

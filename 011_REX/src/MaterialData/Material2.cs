@@ -9,7 +9,7 @@ namespace MaterialData
 	/// </summary>
 	internal class Material2
 	{
-		protected MaterialKind materialType;
+		protected MaterialField materialType;
 
 		private string name;
 
@@ -21,7 +21,7 @@ namespace MaterialData
 
 		public Material2()
 		{
-			materialType = MaterialKind.Position;
+			materialType = MaterialField.Position;
 			name = "";
 			poissonRatio = 0.2;
 			thermalExpansion = 1.82E-05;
@@ -44,7 +44,7 @@ namespace MaterialData
 			}
 		}
 
-		public MaterialKind MaterialType()
+		public MaterialField MaterialType()
 		{
 			return materialType;
 		}

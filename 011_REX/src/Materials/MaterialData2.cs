@@ -22,7 +22,7 @@ namespace Materials
             // 1.66 here, while Reset alone leaves it at 0.
             Reset();
 
-			this.materialKind = dM1e3vLYhKV4dYvN6C0.MaterialKind.Diameter;
+			this.materialType = dM1e3vLYhKV4dYvN6C0.MaterialField.Diameter;
 			Ambient = 0;
 			Diffuse = 0;
 			Specular = 0;
@@ -48,7 +48,7 @@ namespace Materials
 				Density = Material.Density;
 				Diffuse = Material.Diffuse;
                 SetThermalExpansion(Material.ThermalExpansion());
-                materialKind = Material.MaterialType();
+                materialType = Material.MaterialType();
                 SetDampingRatio(Material.DampingRatio());
                 Ambient = Material.Ambient;
 			}

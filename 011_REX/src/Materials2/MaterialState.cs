@@ -18,7 +18,7 @@ namespace Materials2
             // Reset runs first because it zeroes every field. The assignments below must come
             // after it, or the 0.02 default thickness would be wiped.
             Reset();
-            _Type = dM1e3vLYhKV4dYvN6C0.SbDhqfLpsCIEmexSfes.Name;
+            materialType = dM1e3vLYhKV4dYvN6C0.MaterialField.Name;
             Weight = 0.0;
             Height = 0.0;
             Width = 0.0;
@@ -41,7 +41,7 @@ namespace Materials2
                 SetPoissonRatio(Material.PoissonRatio());
                 Height = Material.Height;
                 SetThermalExpansion(Material.ThermalExpansion());
-                _Type = Material.MaterialType();
+                materialType = Material.MaterialType();
                 SetDampingRatio(Material.DampingRatio());
                 Weight = Material.Weight;
             }

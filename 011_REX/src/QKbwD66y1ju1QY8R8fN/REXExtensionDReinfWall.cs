@@ -688,9 +688,9 @@ namespace QKbwD66y1ju1QY8R8fN {
                         GetBarTypes(pSteelParam, vGroup.Revision, out vBarType, out vStartHook, out vEndHook);
                         TrajectoryState vFirst = vGroup.Elements[0];
                         double[] vDirection = ((ComputationState) vGroup).Weights;
-                        _ = ((ComputationState) vGroup).isOOgleMP[0];
+                        _ = ((ComputationState) vGroup).DimensionSet[0];
                         int vPairStep = vGroup.Policy == VisibilityState.isOOgleMP ? 1 : 2;
-                        if (((ComputationState) vGroup).isOOgleMP == null) {
+                        if (((ComputationState) vGroup).DimensionSet == null) {
                             continue;
                         }
                         // When groups are paired (pair step 2) and the geometry option is on, a
@@ -700,12 +700,12 @@ namespace QKbwD66y1ju1QY8R8fN {
                             index += vPairStep - 1;
                         } else if (vGroup.Strategy == SplitRunState) {
                             vRebarId = Catalog.AddPathRebarSpec(SwapYZ(vFirst.Origin), SwapYZ(vDirection), vBarType, vStartHook, vEndHook, RebarField.Position, RebarField.Diameter);
-                            if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).isOOgleMP)) {
+                            if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).DimensionSet)) {
                                 vValid = false;
                             }
                         } else {
                             vRebarId = Catalog.AddPathRebarSpec(SwapYZ(vFirst.Origin), SwapYZ(vDirection), vBarType, vStartHook, vEndHook, vStartField, vEndField);
-                            if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).isOOgleMP)) {
+                            if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).DimensionSet)) {
                                 vValid = false;
                             }
                         }
@@ -733,9 +733,9 @@ namespace QKbwD66y1ju1QY8R8fN {
                         GetBarTypes(pSteelParam, vGroup.Revision, out vBarType, out vStartHook, out vEndHook);
                         TrajectoryState vFirst = vGroup.Elements[0];
                         double[] vDirection = ((ComputationState) vGroup).Weights;
-                        _ = ((ComputationState) vGroup).isOOgleMP[0];
+                        _ = ((ComputationState) vGroup).DimensionSet[0];
                         int vPairStep = vGroup.Policy == VisibilityState.isOOgleMP ? 1 : 2;
-                        if (((ComputationState) vGroup).isOOgleMP == null) {
+                        if (((ComputationState) vGroup).DimensionSet == null) {
                             continue;
                         }
                         // Vertical bars skip on Paused rather than Running; otherwise the pair
@@ -744,7 +744,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                             index += vPairStep - 1;
                         } else {
                             vRebarId = Catalog.AddPathRebarSpec(SwapYZ(vFirst.Origin), SwapYZ(vDirection), vBarType, vStartHook, vEndHook, vStartField, vEndField);
-                            if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).isOOgleMP)) {
+                            if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).DimensionSet)) {
                                 vValid = false;
                             }
                         }
@@ -765,9 +765,9 @@ namespace QKbwD66y1ju1QY8R8fN {
                         GetBarTypes(pSteelParam, vGroup.Revision, out vBarType, out vStartHook, out vEndHook);
                         TrajectoryState vFirst = vGroup.Elements[0];
                         double[] vDirection = ((ComputationState) vGroup).Weights;
-                        _ = ((ComputationState) vGroup).isOOgleMP[0];
+                        _ = ((ComputationState) vGroup).DimensionSet[0];
                         vRebarId = Catalog.AddPathRebarSpec(SwapYZ(vFirst.Origin), SwapYZ(vDirection), vBarType, vStartHook, vEndHook, RebarField.Position, RebarField.Diameter);
-                        if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).isOOgleMP)) {
+                        if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).DimensionSet)) {
                             vValid = false;
                         }
                     }
@@ -796,7 +796,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                                     }
                                 } else {
                                     vRebarId = Catalog.AddPathRebarSpec(SwapYZ(vFirst.Origin), SwapYZ(vEnd), vBarType, vStartHook, vEndHook, RebarField.Diameter, RebarField.Position);
-                                    if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).isOOgleMP)) {
+                                    if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).DimensionSet)) {
                                         vValid = false;
                                     }
                                 }
@@ -804,9 +804,9 @@ namespace QKbwD66y1ju1QY8R8fN {
                                 GetBarTypes(pSteelParam, ((ComputationState) vCurves).Revision, out vBarType, out vStartHook, out vEndHook);
                                 RebarLayoutData vLayout = vCurves.Curves[0];
                                 double[] vDirection = vCurves.Weights;
-                                _ = ((ComputationState) vCurves).isOOgleMP[0];
+                                _ = ((ComputationState) vCurves).DimensionSet[0];
                                 vRebarId = Catalog.AddPathRebarSpec(SwapYZ(vLayout.Positions), SwapYZ(vDirection), vBarType, vStartHook, vEndHook, RebarField.Position, RebarField.Diameter);
-                                if (!ValidateDimensions(vRebarId, ((ComputationState) vCurves).isOOgleMP)) {
+                                if (!ValidateDimensions(vRebarId, ((ComputationState) vCurves).DimensionSet)) {
                                     vValid = false;
                                 }
                             }
@@ -1107,29 +1107,29 @@ namespace QKbwD66y1ju1QY8R8fN {
             ReinforcementSettingsData vDataFormWin = pvDataBase.WallData();
             ReinforcementSettingsData.LoadParameters vLoads = vDataFormWin.Loads;
 
-            RebarBarType vBarType = Catalog.FindBarType(vLoads.Sed11rFYi);
-            RebarHookType vStartHook = Catalog.FindHookType(vLoads.tPA5HxMgs, RebarStyle.Standard);
-            RebarHookType vEndHook = Catalog.FindHookType(vLoads.tPA5HxMgs, RebarStyle.Standard);
+            RebarBarType vBarType = Catalog.FindBarType(vLoads.FirstCategory);
+            RebarHookType vStartHook = Catalog.FindHookType(vLoads.FirstHook, RebarStyle.Standard);
+            RebarHookType vEndHook = Catalog.FindHookType(vLoads.FirstHook, RebarStyle.Standard);
             RebarStyle vStyle = Catalog.GetHookStyle(vStartHook);
             if (vStartHook == null) {
                 vStyle = Catalog.GetHookStyle(vEndHook);
             }
-            Material2 vMaterial = vLoads.bBM26F2Gs.uCBOFOvLC();
+            Material2 vMaterial = vLoads.FirstBar.Material;
             string vMaterialName = null != vMaterial ? vMaterial.Name() : "";
             pLayout.Count = FindOrAddBar(ref pSteelParam, ref pDbBar, vMaterialName, vStyle, vBarType, vStartHook, vEndHook);
 
             // The third load bar below reuses this bar type and material, and changes only the
             // hooks.
-            vBarType = Catalog.FindBarType(vLoads.DmbbcZoRb);
-            vEndHook = Catalog.FindHookType(vLoads.B9NypOtYA, RebarStyle.Standard);
-            vStartHook = Catalog.FindHookType(vLoads.B9NypOtYA, RebarStyle.Standard);
+            vBarType = Catalog.FindBarType(vLoads.SecondCategory);
+            vEndHook = Catalog.FindHookType(vLoads.Definition, RebarStyle.Standard);
+            vStartHook = Catalog.FindHookType(vLoads.Definition, RebarStyle.Standard);
             vStyle = Catalog.GetHookStyle(vStartHook);
-            vMaterial = vLoads.rsI9DaaTl.uCBOFOvLC();
+            vMaterial = vLoads.SecondBar.Material;
             vMaterialName = null != vMaterial ? vMaterial.Name() : "";
             pLayout.Index = FindOrAddBar(ref pSteelParam, ref pDbBar, vMaterialName, vStyle, vBarType, vStartHook, vEndHook);
 
-            vEndHook = Catalog.FindHookType(vLoads.UCcJQyviX, RebarStyle.Standard);
-            vStartHook = Catalog.FindHookType(vLoads.UCcJQyviX, RebarStyle.Standard);
+            vEndHook = Catalog.FindHookType(vLoads.SecondHook, RebarStyle.Standard);
+            vStartHook = Catalog.FindHookType(vLoads.SecondHook, RebarStyle.Standard);
             vStyle = Catalog.GetHookStyle(vStartHook);
             if (vStartHook == null) {
                 vStyle = Catalog.GetHookStyle(vEndHook);
@@ -1137,12 +1137,12 @@ namespace QKbwD66y1ju1QY8R8fN {
             pLayout.Mode = FindOrAddBar(ref pSteelParam, ref pDbBar, vMaterialName, vStyle, vBarType, vStartHook, vEndHook);
 
             pLayout.Style = Level2.Low;
-            pLayout.Brush = vLoads.hu;
-            pLayout.IsLocked = vLoads.ATPgVpbZw;
+            pLayout.Brush = vLoads.State;
+            pLayout.IsLocked = vLoads.IsEnabled;
             pLayout.Angle = vLoads.LoadValue;
             pLayout.Elevation = vLoads.LoadSpacing;
-            pLayout.Flags = vLoads.XmM4tGhP8;
-            pLayout.Tag = vLoads.Pbfq2XWET;
+            pLayout.Flags = vLoads.BarCount;
+            pLayout.Tag = vLoads.RowCount;
         }
 
         /// <summary>
@@ -1219,13 +1219,13 @@ namespace QKbwD66y1ju1QY8R8fN {
                 // place so the caller's references see the updated items.
                 vBarParameters = new BarParameters(iobjC.Scale, iobjC.Scale, iobjC.Scale, (Material2) vMaterial);              
                 vBarName= GetBarName(iobjC.Magnitude, vAuxDimName);
-                vStartHookName = GetHookName(iobjC.SCMiLVAGY);
+                vStartHookName = GetHookName(iobjC.EndHook);
                 vEndHookName = GetHookName(iobjC.Revision);
                 vRebarSpec = new RebarSpec(vBarName, iobjC.Magnitude, vBarParameters);
                 if (iobjC.Magnitude !=0d) {
                     // Hook length factor is the hook length over the bar magnitude, and is only
                     // computed for a nonzero magnitude.
-                    vStartAngle = new RebarHook(vStartHookName, iobjC.SCMiLVAGY, iobjC.Axis / iobjC.Magnitude);
+                    vStartAngle = new RebarHook(vStartHookName, iobjC.EndHook, iobjC.Axis / iobjC.Magnitude);
                 }
                 if (iobjC.Magnitude !=0d) {
                     vEndAngle = new RebarHook(vEndHookName, iobjC.Revision, iobjC.Tolerance / iobjC.Magnitude);
@@ -1564,7 +1564,7 @@ namespace QKbwD66y1ju1QY8R8fN {
             if (pGroup.Elements.Count != 0 && pGroup.Mode == ToggleState.isOOgleMP) {
                 double vLength = 0d;
                 TrajectoryState vFirst = pGroup.Elements[0];
-                Dimensions vDimension = ((ComputationState) pGroup).isOOgleMP[0];
+                Dimensions vDimension = ((ComputationState) pGroup).DimensionSet[0];
                 // A distribution of one bar or fewer has no contour, and null is returned through
                 // SwapYZ.
                 if (vDimension.Index > 1) {

@@ -161,7 +161,7 @@ namespace RebarLibrary
                     // missing value looks the same as a stored zero.
                     Materials2.MaterialState concreteData = new Materials2.MaterialState();
 
-                    concreteData.Strength = RebarCatalogHelper.GetDoubleParam(concrete,
+                    concreteData.Width = RebarCatalogHelper.GetDoubleParam(concrete,
                                                         ConcreteCompressionParameter);
                     concreteData.Weight = RebarCatalogHelper.GetDoubleParam(concrete,
                                                         UnitWeightParameter);
@@ -206,7 +206,7 @@ namespace RebarLibrary
                                                    ThermalExpansionParameter));
                     steelData.Shininess = RebarCatalogHelper.GetDoubleParam(steel,
                                                     MinimumYieldStressParameter);
-                    steelData.Strength = RebarCatalogHelper.GetDoubleParam(steel,
+                    steelData.Specular = RebarCatalogHelper.GetDoubleParam(steel,
                                                     MinimumTensileStrengthParameter);
                     steelData.SetName(steel.Name);
 
@@ -232,7 +232,7 @@ namespace RebarLibrary
                 {
                     Materials2.MaterialState concreteData = new Materials2.MaterialState();
 
-                    concreteData.Strength = RebarCatalogHelper.GetDoubleParam(concrete,
+                    concreteData.Width = RebarCatalogHelper.GetDoubleParam(concrete,
                                                    ConcreteCompressionParameter);
                     concreteData.Weight = RebarCatalogHelper.GetDoubleParam(concrete,
                                                    UnitWeightParameter);
@@ -274,7 +274,7 @@ namespace RebarLibrary
                                                     ThermalExpansionParameter));
                     steelData.Shininess = RebarCatalogHelper.GetDoubleParam(steel,
                                                      MinimumYieldStressParameter);
-                    steelData.Strength = RebarCatalogHelper.GetDoubleParam(steel,
+                    steelData.Specular = RebarCatalogHelper.GetDoubleParam(steel,
                                                      MinimumTensileStrengthParameter);
                     steelData.SetName(material.Name);
 
@@ -294,7 +294,7 @@ namespace RebarLibrary
             {
                 RebarSpecs.RebarSpec rebarSpec = new RebarSpecs.RebarSpec();
                 RebarData2.BarParameters barParameters = new RebarData2.BarParameters();
-                rebarSpec.SetName(barType.Name);
+                rebarSpec.SetFamilyName(barType.Name);
 
                 Autodesk.Revit.Parameter parameter = barType.get_Parameter(BarDiameterParameter);
                 if (parameter != null) rebarSpec.SetDiameter(parameter.AsDouble());
@@ -334,7 +334,7 @@ namespace RebarLibrary
                 RebarSpecs.RebarSpec rebarSpec = new RebarSpecs.RebarSpec();
                 RebarData2.BarParameters barParameters = new RebarData2.BarParameters();
                 barParameters.Material = RebarCatalogHelper.ReadMaterialData(document, barType);
-                rebarSpec.SetName(barType.Name);
+                rebarSpec.SetFamilyName(barType.Name);
 
                 Autodesk.Revit.Parameter parameter = barType.get_Parameter(BarDiameterParameter);
                 if (parameter != null) rebarSpec.SetDiameter(parameter.AsDouble());
@@ -367,7 +367,7 @@ namespace RebarLibrary
             {
                 RebarHooks.RebarHook hook = new RebarHooks.RebarHook();
                 Autodesk.Revit.Parameter parameter = hookType.get_Parameter(HookAngleParameter);
-                hook.SetName(hookType.Name);
+                hook.SetFamilyName(hookType.Name);
                 if (parameter != null) hook.SetAngle(parameter.AsDouble());
 
                 parameter = hookType.get_Parameter(HookLengthParameter);
@@ -384,12 +384,12 @@ namespace RebarLibrary
         public static Autodesk.Revit.Symbols.RebarCoverType CreateCoverType(Autodesk.Revit.Symbols.RebarCoverType baseCoverType, CoverDistances.CoverDistance coverDistance)
         {
             Autodesk.Revit.Symbols.RebarCoverType newRebarCover = null;
-            if (coverDistance.GetName() != "" && coverDistance.Distance != 0)
+            if (coverDistance.GetFamilyName() != "" && coverDistance.Distance != 0)
             {
                 try
                 {
                     Autodesk.Revit.Symbol duplicate =
-                      baseCoverType.Duplicate(coverDistance.GetName());
+                      baseCoverType.Duplicate(coverDistance.GetFamilyName());
 
                     newRebarCover =
                       duplicate as Autodesk.Revit.Symbols.RebarCoverType;
@@ -438,7 +438,7 @@ namespace RebarLibrary
                             concrete.ThermalExpansionCoefficientX = concreteData.ThermalExpansion();
 
                             SetElementParameter(concrete, ConcreteCompressionParameter,
-                                concreteData.Strength);
+                                concreteData.Width);
 
                             SetElementParameter(concrete, UnitWeightParameter,
                                  concreteData.Weight);
@@ -455,7 +455,7 @@ namespace RebarLibrary
                             return concrete;
                         }
                     }
-                    else if (materialData.MaterialType() == dM1e3vLYhKV4dYvN6C0.MaterialKind.Diameter)
+                    else if (materialData.MaterialType() == dM1e3vLYhKV4dYvN6C0.MaterialField.Diameter)
                     {
                         Autodesk.Revit.Elements.MaterialSteel steel =
                                 document.Settings.Materials.AddSteel(materialData.Name());
@@ -484,7 +484,7 @@ namespace RebarLibrary
                                 steelData.Shininess);
 
                             SetElementParameter(steel, MinimumTensileStrengthParameter,
-                                steelData.Strength);
+                                steelData.Specular);
 
                             SetElementParameter(steel, DampingRatioParameter,
                                 steelData.DampingRatio());
@@ -513,11 +513,11 @@ namespace RebarLibrary
         public static Autodesk.Revit.Symbols.RebarBarType CreateRebarBarType(Autodesk.Revit.Symbols.RebarBarType baseBarType, RebarSpecs.RebarSpec rebarSpec,
             RebarData2.BarParameters barParameters)
         {
-            if (baseBarType != null && rebarSpec != null && barParameters != null && rebarSpec.GetName() != "" && rebarSpec.GetDiameter() != 0)
+            if (baseBarType != null && rebarSpec != null && barParameters != null && rebarSpec.GetFamilyName() != "" && rebarSpec.GetDiameter() != 0)
             {
                 try
                 {
-                    Autodesk.Revit.Symbol duplicate = baseBarType.Duplicate(rebarSpec.GetName());
+                    Autodesk.Revit.Symbol duplicate = baseBarType.Duplicate(rebarSpec.GetFamilyName());
                     Autodesk.Revit.Symbols.RebarBarType newRebarBar = duplicate as Autodesk.Revit.Symbols.RebarBarType;
 
                     // This holds the duplicate's bar diameter inherited from the base type, not a
@@ -566,13 +566,13 @@ namespace RebarLibrary
         public static Autodesk.Revit.Symbols.RebarHookType CreateRebarHookType(Autodesk.Revit.Symbols.RebarHookType baseHookType, RebarHooks.RebarHook hook, RebarStyle style)
         {
             Autodesk.Revit.Symbols.RebarHookType newRebarHook = null;
-            if (baseHookType != null && hook != null && hook.GetName() != "" &&
+            if (baseHookType != null && hook != null && hook.GetFamilyName() != "" &&
                hook.GetAngle() != 0 && hook.GetLength() != 0)
             {
                 try
                 {
                     Autodesk.Revit.Symbol duplicate =
-                      baseHookType.Duplicate(hook.GetName());
+                      baseHookType.Duplicate(hook.GetFamilyName());
 
                     newRebarHook =
                       duplicate as Autodesk.Revit.Symbols.RebarHookType;

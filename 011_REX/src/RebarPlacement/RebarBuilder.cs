@@ -405,7 +405,7 @@ namespace RebarPlacement {
 			RebarField[] rebarOrientations = { hookOrient, hookOrient2 };
 			XYZArray _point = GeometryMath.ToXYZArray(normal);
 			var item = new RebarBarInfo {
-				ShapeKind				= StateKind.Polyline,
+				ShapeKind				= StateKind.Disabled,
 				Position 						= _point[0],
 				Points 						= GeometryMath.ToXYZArray(points),
 				HookTypes 	= rebarHooks,
@@ -431,7 +431,7 @@ namespace RebarPlacement {
 		    RebarHookType[] rebarHooks = { hook, hook2 };
 			RebarField[] rebarOrientations = { hookOrient, hookOrient2 };
 			var item = new RebarBarInfo {
-				ShapeKind				= StateKind.Polyline,
+				ShapeKind				= StateKind.Disabled,
 				Position 						= normal,
 				Points 						= points,
 				HookTypes 	= rebarHooks,
@@ -455,7 +455,7 @@ namespace RebarPlacement {
 			RebarField[] rebarOrientations = { hookOrient, hookOrient2 };
 			XYZArray _point = GeometryMath.ToXYZArray(center);
 			var item = new RebarBarInfo {
-				ShapeKind				= StateKind.Arc2,
+				ShapeKind				= StateKind.Enabled,
 				Position 						= _point[0],
 				Points 						= GeometryMath.ToXYZArray(points),
 				Scale						= spanLength,
@@ -483,7 +483,7 @@ namespace RebarPlacement {
 			XYZArray points = new XYZArray();
 			points.Append(startPoint);
 			var item = new RebarBarInfo {
-				ShapeKind				= StateKind.Arc2,
+				ShapeKind				= StateKind.Enabled,
 				Position 						= center,
 				Points 						= points,
 				Scale						= spanLength,
@@ -511,7 +511,7 @@ namespace RebarPlacement {
 			RebarField[] rebarOrientations = { hookOrient, hookOrient2 };
 			XYZArray _point = GeometryMath.ToXYZArray(normal);
 			var item = new RebarBarInfo {
-				ShapeKind				= StateKind.Polyline,
+				ShapeKind				= StateKind.Disabled,
 				Position 						= _point[0],
 				Points 						= GeometryMath.ToXYZArray(points),
 				HookTypes 	= rebarHooks,
@@ -535,7 +535,7 @@ namespace RebarPlacement {
 		    RebarHookType[] rebarHooks = { hook, hook2 };
 			RebarField[] rebarOrientations = { hookOrient, hookOrient2 };
 			var item = new RebarBarInfo {
-				ShapeKind				= StateKind.Polyline,
+				ShapeKind				= StateKind.Disabled,
 				Position 						= normal,
 				Points 						= points,
 				HookTypes 	= rebarHooks,
@@ -736,7 +736,7 @@ namespace RebarPlacement {
 			
 			XYZArray _point = GeometryMath.ToXYZArray(normal);
 			var info = new RebarBarInfo {
-				ShapeKind 				= StateKind.Polyline,
+				ShapeKind 				= StateKind.Disabled,
 				Points 							= GeometryMath.ToXYZArray(points),
 				Position 							= _point[0],
 				HookTypes 		= rebarHooks,
@@ -762,7 +762,7 @@ namespace RebarPlacement {
 		    RebarHookType[] rebarHooks = { hook, hook2 };
 			RebarField[] rebarOrientations = { hookOrient, hookOrient2 };
 			var info = new RebarBarInfo {
-				ShapeKind 				= StateKind.Polyline,
+				ShapeKind 				= StateKind.Disabled,
 				Points 							= points,
 				Position 							= normal,
 				HookTypes 		= rebarHooks,
@@ -790,7 +790,7 @@ namespace RebarPlacement {
 			RebarField[] rebarOrientations = { hookOrient, hookOrient2 };
 			XYZArray _point = GeometryMath.ToXYZArray(normal);
 			var info = new RebarBarInfo {
-				ShapeKind 				= StateKind.Arc2,
+				ShapeKind 				= StateKind.Enabled,
 				Points 							= GeometryMath.ToXYZArray(center),
 				Position 							= _point[0],
 				Spacing 									= radius,
@@ -820,7 +820,7 @@ namespace RebarPlacement {
 			XYZArray points = new XYZArray();
 			points.Append(center);
 			var info = new RebarBarInfo {
-				ShapeKind 				= StateKind.Arc2,
+				ShapeKind 				= StateKind.Enabled,
 				Points 							= points,
 				Position 							= normal,
 				Spacing 									= radius,
@@ -868,7 +868,7 @@ namespace RebarPlacement {
 			// The stored shape kind is Polyline, but BuildArcRebar builds from the anchor data and
 			// ignores the shape kind.
 			var info = new RebarBarInfo {
-				ShapeKind 				= StateKind.Polyline,
+				ShapeKind 				= StateKind.Disabled,
 				Position 							= normal_[0],
 				Points 							= GeometryMath.ToXYZArray(points),
 				HookTypes 		= rebarHooks,
@@ -913,7 +913,7 @@ namespace RebarPlacement {
 			badg.Anchor = ConvertPoint(badg.Anchor);
 
 			var info = new RebarBarInfo {
-				ShapeKind 				= StateKind.Polyline,
+				ShapeKind 				= StateKind.Disabled,
 				Position 							= normal,
 				Points 							= points,
 				HookTypes 		= rebarHooks,
@@ -940,7 +940,7 @@ namespace RebarPlacement {
 		    RebarBarType[] barTypes = { bar1, bar2 };
 			XYZArray _point = GeometryMath.ToXYZArray(normal);
 			var info = new RebarBarInfo {
-				ShapeKind 				= StateKind.Polyline,
+				ShapeKind 				= StateKind.Disabled,
 				Position 							= _point[0],
 				Points 							= GeometryMath.ToXYZArray(points),
 				HookTypes 		= rebarHooks,
@@ -967,7 +967,7 @@ namespace RebarPlacement {
 		    RebarHookType[] rebarHooks = { hook, hook2 };
 		    RebarBarType[] barTypes = { bar1, bar2 };
 			var info = new RebarBarInfo {
-				ShapeKind 				= StateKind.Polyline,
+				ShapeKind 				= StateKind.Disabled,
 				Position 							= normal,
 				Points 							= points,
 				HookTypes 		= rebarHooks,
@@ -1779,7 +1779,7 @@ namespace RebarPlacement {
 				}
 				
 				if (c && HookTypes.Count > 0) {
-					newArg.SetName(MakeUniqueHookTypeName(newArg.GetName()));
+					newArg.SetFamilyName(MakeUniqueHookTypeName(newArg.GetFamilyName()));
 					// A new hook type is based on the first hook type in the list.
 					RebarHookType newHook = RebarCatalogHelper.CreateRebarHookType(HookTypes[0], newArg, b);
 					if (null != newHook) {
@@ -1815,7 +1815,7 @@ namespace RebarPlacement {
 					string classNameB = (MaterialData2)null != material2 ? material2.Name() : "";
 					
 					// Check
-					if (IsPrefixOf(set1.GetName(), set4.GetName()) 
+					if (IsPrefixOf(set1.GetFamilyName(), set4.GetFamilyName()) 
 						&& IsPrefixOf(sClassName, classNameB)
 						&& Math.Abs(set4.GetDiameter() - set1.GetDiameter()) < GeometryTolerance) {
 						if (Math.Abs(set5.BendDiameter - set2.BendDiameter) < GeometryTolerance ||
@@ -1857,7 +1857,7 @@ namespace RebarPlacement {
 					double circumference = 6.283185307179586 * set2.BendHookDiameter / 2;
 					// make new name
 					// verify if similar family name exist
-					set1.SetName(MakeUniqueBarTypeName(set1.GetName()));
+					set1.SetFamilyName(MakeUniqueBarTypeName(set1.GetFamilyName()));
 					// create double type barType
 					RebarBarType newBarType = RebarCatalogHelper.CreateRebarBarType(BarTypes[0], set1, set2);
 					if (null != newBarType) {

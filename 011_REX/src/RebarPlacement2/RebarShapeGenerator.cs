@@ -1066,7 +1066,7 @@ namespace RebarPlacement2
                 // The bar type is looked up by the first spec's steel name and bar size. The
                 // shared barDescription is changed on every call.
                 barDescription.Steel = band.Parameters[0].Material.Name();
-                barDescription.BarSize = band.Specs[0].GetName();
+                barDescription.BarSize = band.Specs[0].GetFamilyName();
                 Autodesk.REX.ContentGenerator.Families.REXFamilyType rEXFamilyType = familyConverter.GetFamily(barDescription,
                     default(Autodesk.REX.ContentGenerator.Families.EElementType), default(Autodesk.REX.ContentGenerator.Families.EMaterial),
                     Autodesk.REX.ContentGenerator.Families.ECategoryType.Rebar);
@@ -1175,7 +1175,7 @@ namespace RebarPlacement2
             else
             {
                 barDescription.Steel = band.Parameters[0].Material.Name();
-                barDescription.BarSize = band.Specs[0].GetName();
+                barDescription.BarSize = band.Specs[0].GetFamilyName();
                 Autodesk.REX.ContentGenerator.Families.REXFamilyType rEXFamilyType2 = familyConverter.GetFamily(barDescription,
                     default(Autodesk.REX.ContentGenerator.Families.EElementType), default(Autodesk.REX.ContentGenerator.Families.EMaterial),
                     Autodesk.REX.ContentGenerator.Families.ECategoryType.Rebar);
@@ -1397,7 +1397,7 @@ namespace RebarPlacement2
 
                 Autodesk.Revit.Elements.Rebar rebar = null;
                 barDescription.Steel = band.Parameters[0].Material.Name();
-                barDescription.BarSize = band.Specs[0].GetName();
+                barDescription.BarSize = band.Specs[0].GetFamilyName();
                 Autodesk.REX.ContentGenerator.Families.REXFamilyType rEXFamilyType = familyConverter.GetFamily(barDescription,
                     default(Autodesk.REX.ContentGenerator.Families.EElementType), default(Autodesk.REX.ContentGenerator.Families.EMaterial),
                     Autodesk.REX.ContentGenerator.Families.ECategoryType.Rebar);
@@ -1633,7 +1633,7 @@ namespace RebarPlacement2
             if (!flag2)
             {
                 barDescription.Steel = band.Parameters[0].Material.Name();
-                barDescription.BarSize = band.Specs[0].GetName();
+                barDescription.BarSize = band.Specs[0].GetFamilyName();
                 Autodesk.REX.ContentGenerator.Families.REXFamilyType rEXFamilyType = familyConverter.GetFamily(barDescription,
                     default(Autodesk.REX.ContentGenerator.Families.EElementType), default(Autodesk.REX.ContentGenerator.Families.EMaterial),
                     Autodesk.REX.ContentGenerator.Families.ECategoryType.Rebar);

@@ -662,20 +662,20 @@ namespace ReinforcementUi
 
 			// The stored mode index is clamped to the two items added by FillControls; an index
 			// out of range falls back to 0 and is written back into the settings.
-			modeIndex = specLocal.ModeIndex;
+			modeIndex = specLocal.TypeIndex;
 
 			if (modeIndex >= comboBoxMode.Items.Count || modeIndex < 0)
 				modeIndex = 0;
 
-			specLocal.ModeIndex = modeIndex;
+			specLocal.TypeIndex = modeIndex;
 
-			mainRebarSpec = specLocal.MainRebarSpec;
-			mainBar = specLocal.MainBar;
-			mainHook = specLocal.MainHook;
+			mainRebarSpec = specLocal.FirstCategory;
+			mainBar = specLocal.FirstBar;
+			mainHook = specLocal.FirstHook;
 			secondHook = specLocal.SecondHook;
-			distributionRebarSpec = specLocal.DistributionRebarSpec;
-			distributionBar = specLocal.DistributionBar;
-			distributionHook = specLocal.DistributionHook;
+			distributionRebarSpec = specLocal.SecondCategory;
+			distributionBar = specLocal.SecondBar;
+			distributionHook = specLocal.Definition;
 
 			if (comboBoxMainSpec.Items.Count > 0)
 				comboBoxMainSpec.SelectItem(mainRebarSpec);
@@ -707,46 +707,46 @@ namespace ReinforcementUi
 			{
 				var specLocal = settingsData.Loads;
 
-				specLocal.ModeIndex = modeIndex;
+				specLocal.TypeIndex = modeIndex;
 
-				specLocal.MainRebarSpecIndex = GetMainRebarSpecIndex();
-				specLocal.MainBarIndex = GetMainBarIndex();
-				specLocal.MainHookIndex = GetMainHookIndex();
+				specLocal.FirstCategoryIndex = GetMainRebarSpecIndex();
+				specLocal.FirstBarIndex = GetMainBarIndex();
+				specLocal.FirstHookIndex = GetMainHookIndex();
 				specLocal.SecondHookIndex = GetSecondHookIndex();
-				specLocal.DistributionRebarSpecIndex = GetDistributionRebarSpecIndex();
-				specLocal.DistributionBarIndex = GetDistributionBarIndex();
-				specLocal.DistributionHookIndex = GetDistributionHookIndex();
+				specLocal.SecondCategoryIndex = GetDistributionRebarSpecIndex();
+				specLocal.SecondBarIndex = GetDistributionBarIndex();
+				specLocal.DefinitionIndex = GetDistributionHookIndex();
 				// The cover box is saved as LoadSpacing and the clear distance box as LoadValue.
 				// InitializeValues reads them back the same way.
 				specLocal.LoadSpacing = unitBinder.GetValueByIndex(CoverBox);
 				specLocal.LoadValue = unitBinder.GetValueByIndex(ClearDistanceBox);
-				specLocal.MainBarCount = (int)numericUpDownMainBarCount.Value;
-				specLocal.DistributionBarCount = (int)numericUpDownDistributionBarCount.Value;
+				specLocal.BarCount = (int)numericUpDownMainBarCount.Value;
+				specLocal.RowCount = (int)numericUpDownDistributionBarCount.Value;
 				specLocal.IsEnabled = checkBoxEnable.Checked;
-				specLocal.Mode = GetMode();
+				specLocal.State = GetMode();
 
-				specLocal.MainBar = mainBar;
-				specLocal.DistributionBar = distributionBar;
+				specLocal.FirstBar = mainBar;
+				specLocal.SecondBar = distributionBar;
 
-				specLocal.MainRebarSpec = mainRebarSpec;
-				specLocal.DistributionRebarSpec = distributionRebarSpec;
+				specLocal.FirstCategory = mainRebarSpec;
+				specLocal.SecondCategory = distributionRebarSpec;
 
-				specLocal.MainHook = mainHook;
+				specLocal.FirstHook = mainHook;
 				specLocal.SecondHook = secondHook;
-				specLocal.DistributionHook = distributionHook;
+				specLocal.Definition = distributionHook;
 
 				// These calls dereference the stored spec, bar and hook objects, so each of them
 				// must be non-null by the time SaveSettings runs.
-				specLocal.MainRebarSpecName = mainRebarSpec.GetFamilyName();
-				specLocal.MainBarName = mainBar.Material.GetName();
+				specLocal.FirstCategoryName = mainRebarSpec.GetFamilyName();
+				specLocal.FirstBarName = mainBar.Material.Name();
 
-				specLocal.MainHookName = mainHook.GetFamilyName();
+				specLocal.FirstHookName = mainHook.GetFamilyName();
 				specLocal.SecondHookName = secondHook.GetFamilyName();
 
-				specLocal.DistributionRebarSpecName = distributionRebarSpec.GetFamilyName();
-				specLocal.DistributionBarName = distributionBar.Material.GetName();
+				specLocal.SecondCategoryName = distributionRebarSpec.GetFamilyName();
+				specLocal.SecondBarName = distributionBar.Material.Name();
 
-				specLocal.DistributionHookName = distributionHook.GetFamilyName();
+				specLocal.DefinitionName = distributionHook.GetFamilyName();
 			}
 		}
 
@@ -759,7 +759,7 @@ namespace ReinforcementUi
 			if (modeIndex == 0)
 				return ResultState.Success;
 			else if (modeIndex == 1)
-				return ResultState.Double;
+				return ResultState.Failure;
 			else
 				return default(ResultState);
 		}
@@ -814,7 +814,7 @@ namespace ReinforcementUi
 
 		private void UpdateMainBarCountRange()
 		{
-			if (GetMode() == ResultState.Double)
+			if (GetMode() == ResultState.Failure)
 			{
 				int a = (int)(numericUpDownMainBarCount.Value / 2);
 
@@ -851,23 +851,23 @@ namespace ReinforcementUi
 		{
 			var specLocal = settingsData.Loads;
 			
-			unitBinder.SetMaxDisplayRangeByIndex(CoverBox, true, specLocal.GetMaxLoadSpacing());
-			unitBinder.SetMaxDisplayRangeByIndex(ClearDistanceBox, true, specLocal.GetMaxLoadValue());
-			unitBinder.SetMinDisplayRangeByIndex(CoverBox, true, specLocal.GetMinLoadSpacing());
-			unitBinder.SetMinDisplayRangeByIndex(ClearDistanceBox, true, specLocal.GetMinLoadValue());
+			unitBinder.SetMaxDisplayRangeByIndex(CoverBox, true, specLocal.MaxLoadSpacing());
+			unitBinder.SetMaxDisplayRangeByIndex(ClearDistanceBox, true, specLocal.MaxLoadValue());
+			unitBinder.SetMinDisplayRangeByIndex(CoverBox, true, specLocal.MinLoadSpacing());
+			unitBinder.SetMinDisplayRangeByIndex(ClearDistanceBox, true, specLocal.MinLoadValue());
 
 			unitBinder.SetDisplayValueByIndex(CoverBox, specLocal.LoadSpacing);
 			unitBinder.SetDisplayValueByIndex(ClearDistanceBox, specLocal.LoadValue);
 
 			// A stored count outside the spinner range would make assigning Value throw, so it is
 			// reset to the minimum first: 2 for main bars and 1 for distribution bars.
-			if ((decimal)specLocal.MainBarCount < numericUpDownMainBarCount.Minimum || (decimal)specLocal.MainBarCount > numericUpDownMainBarCount.Maximum)
-				specLocal.MainBarCount = (int)numericUpDownMainBarCount.Minimum;
-			if ((decimal)specLocal.DistributionBarCount < numericUpDownDistributionBarCount.Minimum || (decimal)specLocal.DistributionBarCount > numericUpDownDistributionBarCount.Maximum)
-				specLocal.DistributionBarCount = (int)numericUpDownDistributionBarCount.Minimum;
+			if ((decimal)specLocal.BarCount < numericUpDownMainBarCount.Minimum || (decimal)specLocal.BarCount > numericUpDownMainBarCount.Maximum)
+				specLocal.BarCount = (int)numericUpDownMainBarCount.Minimum;
+			if ((decimal)specLocal.RowCount < numericUpDownDistributionBarCount.Minimum || (decimal)specLocal.RowCount > numericUpDownDistributionBarCount.Maximum)
+				specLocal.RowCount = (int)numericUpDownDistributionBarCount.Minimum;
 
-			numericUpDownMainBarCount.Value = specLocal.MainBarCount;
-			numericUpDownDistributionBarCount.Value = specLocal.DistributionBarCount;
+			numericUpDownMainBarCount.Value = specLocal.BarCount;
+			numericUpDownDistributionBarCount.Value = specLocal.RowCount;
 		}
 
 		private void FillControls()
@@ -1000,7 +1000,7 @@ namespace ReinforcementUi
 		{
 			bool isPosType2 = false;
 
-			if (GetMode() == ResultState.Double)
+			if (GetMode() == ResultState.Failure)
 			{
 				isPosType2 = true;
 			}

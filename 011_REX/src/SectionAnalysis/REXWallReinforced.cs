@@ -67,7 +67,7 @@ namespace SectionAnalysis
                     {
                         hasBeam = true;
                     }
-                    else if (position == FlagSet.WALL)
+                    else if (position == FlagSet.Fourth)
                     {
                         hasWall = true;
                     }
@@ -77,7 +77,7 @@ namespace SectionAnalysis
                 // Third (column) is added independently.
                 if (hasWall) // если есть стена - тогда она имеет приоритет над балкой
                 {
-                    result |= FlagSet.WALL;
+                    result |= FlagSet.Fourth;
                 }
                 if (hasWall != true)
                 {
@@ -120,7 +120,7 @@ namespace SectionAnalysis
                         {
                             hasBeam = true;
                         }
-                        else if (position == FlagSet.WALL)
+                        else if (position == FlagSet.Fourth)
                         {
                             hasWall = true;
                         }
@@ -129,7 +129,7 @@ namespace SectionAnalysis
 
                 if (hasWall) // если есть стена - тогда она имеет приоритет над балками
                 {
-                    result |= FlagSet.WALL;
+                    result |= FlagSet.Fourth;
                 }
 
                 if (hasWall != true)
@@ -206,7 +206,7 @@ namespace SectionAnalysis
                             topKind = 1;
                             topWidth = width;
                         }
-                        if ((position == FlagSet.WALL) && (baseWidth < width))
+                        if ((position == FlagSet.Fourth) && (baseWidth < width))
                         {
                             hasBase = true;
                             baseKind = 1;
@@ -233,7 +233,7 @@ namespace SectionAnalysis
                             topKind = 2;
                             topWidth = width;
                         }
-                        if ((position == FlagSet.WALL) && (baseWidth < width))
+                        if ((position == FlagSet.Fourth) && (baseWidth < width))
                         {
                             hasBase = true;
                             baseKind = 2;
@@ -260,7 +260,7 @@ namespace SectionAnalysis
                             topKind = 2;
                             topWidth = width;
                         }
-                        if ((position == FlagSet.WALL) && (baseWidth < width))
+                        if ((position == FlagSet.Fourth) && (baseWidth < width))
                         {
                             hasBase = true;
                             baseKind = 2;
@@ -288,7 +288,7 @@ namespace SectionAnalysis
 
                 if (hasBase && baseKind == 2)
                 {
-                    result |= ExportField.BASE_BEAM;
+                    result |= ExportField.Length;
                 }
                 if (hasFree && freeKind == 1)
                 {
@@ -296,7 +296,7 @@ namespace SectionAnalysis
                 }
                 if (hasFree && freeKind == 2)
                 {
-                    result |= ExportField.FREE_BEAM;
+                    result |= ExportField.Flag;
                 }
                 if (hasTop && topKind == 1 )
                 {
@@ -321,19 +321,19 @@ namespace SectionAnalysis
 
                 // When the host offers both base variants, Diameter (kind 1) is preferred; in
                 // practice only one is ever set by ComputeSectionSide.
-                if ((kind & ConnectorKind.BASE) != 0) //есть ли достуаемый Base.
+                if ((kind & ConnectorKind.Start) != 0) //есть ли достуаемый Base.
                 {
                     if ((sides & ExportField.Diameter) != 0)
                     {
                         result |= ExportField.Diameter;
 
                     }
-                    else if ((sides & ExportField.BASE_BEAM) != 0)
+                    else if ((sides & ExportField.Length) != 0)
                     {
-                        result |= ExportField.BASE_BEAM;
+                        result |= ExportField.Length;
                     }
                 }
-                if ((kind & ConnectorKind.TOP) != 0) // есть ли достуаемый Тop.
+                if ((kind & ConnectorKind.End) != 0) // есть ли достуаемый Тop.
                 {
                     if ((sides & ExportField.Color) != 0)
                     {
@@ -352,9 +352,9 @@ namespace SectionAnalysis
                         result |= ExportField.Position;
 
                     }
-                    else if ((sides & ExportField.FREE_BEAM) != 0)
+                    else if ((sides & ExportField.Flag) != 0)
                     {
-                        result |= ExportField.FREE_BEAM;
+                        result |= ExportField.Flag;
                     }
                 }
                 return result;
@@ -399,7 +399,7 @@ namespace SectionAnalysis
             {
                 // ALL asks for every connector kind, so all positions, including FREE ones, take
                 // part.
-                ConnectorKind kind = ConnectorKind.ALL;
+                ConnectorKind kind = ConnectorKind.Single | ConnectorKind.Start | ConnectorKind.End;
 
                 double decimal_size = ComputeMaxDimension(element, kind);
 

@@ -1065,7 +1065,7 @@ namespace SectionDesign
             // called.
             for (int count = bars.Count, i = 0; i < count; i = i + 2)
             {
-                App.Geometry2.Dimensions size = bars[i].Sizes[0];
+                App.Geometry2.Dimensions size = bars[i].DimensionSet[0];
                 currentZone = App.Geometry.GeometryMath.BoundingBox(bars[i].Values);
 
                 double start = size.Width + steel.Items[mainIndex].Diameter / 2 + steel.Items[barIndex].Diameter / 2;
@@ -1225,7 +1225,7 @@ namespace SectionDesign
             direction.CopyTo(state.Weights, 0);
 
             dimensionBuilder = new Dimensioning.DimensionBuilder(array, array2);
-            state.Sizes = dimensionBuilder.Build();
+            state.DimensionSet = dimensionBuilder.Build();
 
             DrawingElements.DrawingElementGroup bar = new DrawingElements.DrawingElementGroup();
             bar.CopyFrom(state);
@@ -1266,7 +1266,7 @@ namespace SectionDesign
             direction.CopyTo(state.Weights, 0);
 
             dimensionBuilder = new Dimensioning.DimensionBuilder(array, array2);
-            state.Sizes = dimensionBuilder.Build();
+            state.DimensionSet = dimensionBuilder.Build();
 
             DrawingElements.DrawingElementGroup bar = new DrawingElements.DrawingElementGroup();
             bar.CopyFrom(state);
@@ -1295,7 +1295,7 @@ namespace SectionDesign
             direction.CopyTo(state.Weights, 0);
 
             dimensionBuilder = new Dimensioning.DimensionBuilder(array, array2);
-            state.Sizes = dimensionBuilder.Build();
+            state.DimensionSet = dimensionBuilder.Build();
 
             DrawingElements.DrawingElementGroup bar = new DrawingElements.DrawingElementGroup();
             bar.CopyFrom(state);
@@ -1325,7 +1325,7 @@ namespace SectionDesign
             axis.CopyTo(state.Weights, 0);
 
             dimensionBuilder = new Dimensioning.DimensionBuilder(array2, array3);
-            state.Sizes = dimensionBuilder.Build();
+            state.DimensionSet = dimensionBuilder.Build();
 
             DrawingElements.DrawingElementGroup bar = new DrawingElements.DrawingElementGroup();
             bar.CopyFrom(state);
@@ -1352,7 +1352,7 @@ namespace SectionDesign
             axis.CopyTo(state.Weights, 0);
 
             dimensionBuilder = new Dimensioning.DimensionBuilder(array2, array3);
-            state.Sizes = dimensionBuilder.Build();
+            state.DimensionSet = dimensionBuilder.Build();
 
             RebarShapes.RebarCurveSet shape = new RebarShapes.RebarCurveSet();
             shape.CopyFrom(state);
@@ -1371,15 +1371,15 @@ namespace SectionDesign
             App.Geometry2.Dimensions[] sizes = new App.Geometry2.Dimensions[1];
             DrawingElements.DrawingElementGroup bar = new DrawingElements.DrawingElementGroup();
 
-            sizes[0].Height = ((App.Models.ComputationState)shape).Sizes[0].Height;
-            sizes[0].Depth = ((App.Models.ComputationState)shape).Sizes[0].Depth;
-            sizes[0].Width = ((App.Models.ComputationState)shape).Sizes[0].Width;
-            sizes[0].Index = ((App.Models.ComputationState)shape).Sizes[0].Index;
+            sizes[0].Height = ((App.Models.ComputationState)shape).DimensionSet[0].Height;
+            sizes[0].Depth = ((App.Models.ComputationState)shape).DimensionSet[0].Depth;
+            sizes[0].Width = ((App.Models.ComputationState)shape).DimensionSet[0].Width;
+            sizes[0].Index = ((App.Models.ComputationState)shape).DimensionSet[0].Index;
             bar.CopyFrom(shape);
 
-            bar.Sizes = sizes;
-            bar.Sizes[0].Width = bar.Sizes[0].Width - steel.Items[barIndex].Diameter;
-            bar.Sizes[0].Height = bar.Sizes[0].Height - steel.Items[barIndex].Diameter;
+            bar.DimensionSet = sizes;
+            bar.DimensionSet[0].Width = bar.DimensionSet[0].Width - steel.Items[barIndex].Diameter;
+            bar.DimensionSet[0].Height = bar.DimensionSet[0].Height - steel.Items[barIndex].Diameter;
             SetLongitudinalShape(bar, barIndex, startCover, endCover, direction, range);
 
             bar.Mode = Toggles.ToggleState.Enabled;
@@ -1396,15 +1396,15 @@ namespace SectionDesign
             App.Geometry2.Dimensions[] sizes = new App.Geometry2.Dimensions[1];
             DrawingElements.DrawingElementGroup bar = new DrawingElements.DrawingElementGroup();
 
-            sizes[0].Height = ((App.Models.ComputationState)shape).Sizes[0].Height;
-            sizes[0].Depth = ((App.Models.ComputationState)shape).Sizes[0].Depth;
-            sizes[0].Width = ((App.Models.ComputationState)shape).Sizes[0].Width;
-            sizes[0].Index = ((App.Models.ComputationState)shape).Sizes[0].Index;
+            sizes[0].Height = ((App.Models.ComputationState)shape).DimensionSet[0].Height;
+            sizes[0].Depth = ((App.Models.ComputationState)shape).DimensionSet[0].Depth;
+            sizes[0].Width = ((App.Models.ComputationState)shape).DimensionSet[0].Width;
+            sizes[0].Index = ((App.Models.ComputationState)shape).DimensionSet[0].Index;
             bar.CopyFrom(shape);
 
-            bar.Sizes = sizes;
-            bar.Sizes[0].Width = bar.Sizes[0].Width + steel.Items[barIndex].Diameter;
-            bar.Sizes[0].Height = bar.Sizes[0].Height + steel.Items[barIndex].Diameter;
+            bar.DimensionSet = sizes;
+            bar.DimensionSet[0].Width = bar.DimensionSet[0].Width + steel.Items[barIndex].Diameter;
+            bar.DimensionSet[0].Height = bar.DimensionSet[0].Height + steel.Items[barIndex].Diameter;
             SetTieShape(bar, barIndex, startCover, endCover, direction, range);
 
             bar.Mode = Toggles.ToggleState.Enabled;

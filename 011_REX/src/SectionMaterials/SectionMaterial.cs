@@ -9,7 +9,7 @@ namespace SectionMaterials
 		public SectionMaterial()
 		{
 			this.Reset();
-			base.Kind = MaterialKind.Section;
+			base.materialType = MaterialField.Length;
 			this.Density = 0.0;
 			this.PoissonRatio2 = 0.0;
 			this.ElasticModulus = 0.0;
@@ -36,7 +36,7 @@ namespace SectionMaterials
 				this.Hardness = Material.Hardness;
 				this.SetThermalExpansion(Material.ThermalExpansion());
 				// The kind comes from the source, so a copy need not be a section material.
-				base.Kind = Material.MaterialType();
+				base.materialType = Material.MaterialType();
 				this.SetDampingRatio(Material.DampingRatio());
 				this.Density = Material.Density;
 			}

@@ -252,7 +252,7 @@ namespace WallReinforcement
             {
                 for (int i = 0; i < category.GetItemCount(); i++)
                 {
-                    if (category.GetItem(i).Material.GetName() == name)
+                    if (category.GetItem(i).Material.Name() == name)
                     {
                         index = i;
                         break;
@@ -355,7 +355,7 @@ namespace WallReinforcement
             for (int i = 0; i < Units.CategoryCount(); i++)
             {
                 RebarSpecs.RebarSpec category = Units.GetCategory(i);
-                if (name == category.GetName())
+                if (name == category.GetFamilyName())
                 {
                     result = i;
                     return result;
@@ -371,7 +371,7 @@ namespace WallReinforcement
             for (int i = 0; i < Units.DefinitionCount(); i++)
             {
                 RebarHooks.RebarHook definition = Units.GetDefinition(i);
-                if (name == definition.GetName())
+                if (name == definition.GetFamilyName())
                 {
                     result = i;
                     return result;
@@ -387,7 +387,7 @@ namespace WallReinforcement
             for (int i = 0; i < Units.OptionCount(); i++)
             {
                 CoverDistances.CoverDistance option = Units.GetOption(i);
-                if (name == option.GetName())
+                if (name == option.GetFamilyName())
                 {
                     result = i;
                     return result;
@@ -413,10 +413,10 @@ namespace WallReinforcement
                     for (int i = 0; i < options.Count; i++)
                     {
                         string text = this.ThisExtension.Units.DisplayTextFromBase(options[i].Distance, REXUnits.EnumUnits.Dimensions_CoverChar, 1, true);
-                        comboBox.Items.Add(options[i].GetName() + " <" + text + ">");
+                        comboBox.Items.Add(options[i].GetFamilyName() + " <" + text + ">");
                         // Distances are compared with exact double equality, so a value that has
                         // been converted by units can fail to match.
-                        if (selected != null && selected.Distance == options[i].Distance && selected.GetName() == options[i].GetName())
+                        if (selected != null && selected.Distance == options[i].Distance && selected.GetFamilyName() == options[i].GetFamilyName())
                         {
                             comboBox.SelectedIndex = i;
                             result = true;
@@ -1815,7 +1815,7 @@ namespace WallReinforcement
                 }
                 Category = data.GetUnitCategory(CategoryName, CategoryIndex);
                 Bar = data.GetBarParameters(Category, BarName, BarIndex);
-                if (Mode == App.Modes.ModeKind.None)
+                if (Mode == App.Modes.ModeKind.Standard)
                 {
                     Mode = App.Modes.ModeKind.Alternate;
                 }
@@ -2144,15 +2144,15 @@ namespace WallReinforcement
                 // from Reset, which sets Active.
                 if (StartStatus != LoadStatuses.LoadStatus.Active && StartStatus != LoadStatuses.LoadStatus.Pending && StartStatus != LoadStatuses.LoadStatus.Inactive)
                 {
-                    StartStatus = LoadStatuses.LoadStatus.None;
+                    StartStatus = LoadStatuses.LoadStatus.Default;
                 }
                 if (MiddleStatus != LoadStatuses.LoadStatus.Active && MiddleStatus != LoadStatuses.LoadStatus.Pending && MiddleStatus != LoadStatuses.LoadStatus.Inactive)
                 {
-                    MiddleStatus = LoadStatuses.LoadStatus.None;
+                    MiddleStatus = LoadStatuses.LoadStatus.Default;
                 }
                 if (EndStatus != LoadStatuses.LoadStatus.Active && EndStatus != LoadStatuses.LoadStatus.Pending && EndStatus != LoadStatuses.LoadStatus.Inactive)
                 {
-                    EndStatus = LoadStatuses.LoadStatus.None;
+                    EndStatus = LoadStatuses.LoadStatus.Default;
                 }
                 MainCategory = data.GetUnitCategory(MainCategoryName, MainCategoryIndex);
                 ExtraCategory = data.GetUnitCategory(ExtraCategoryName, ExtraCategoryIndex);

@@ -193,8 +193,8 @@ namespace WallStudControls
 				this.settingsData.Mesh.EndMode = this.GetEndMode();
 				this.settingsData.Mesh.Bar = this.barParameters;
 				this.settingsData.Mesh.Spec = this.rebarSpec;
-				this.settingsData.Mesh.SpecName = this.rebarSpec.GetName();
-				this.settingsData.Mesh.MaterialName = this.barParameters.Material.GetName();
+				this.settingsData.Mesh.SpecName = this.rebarSpec.GetFamilyName();
+				this.settingsData.Mesh.MaterialName = this.barParameters.Material.Name();
 			}
 		}
 		/// <summary>

@@ -15,7 +15,7 @@ namespace App.Models {
 
         public ComputationState() {
             Mode = Toggles.ToggleState.Enabled;
-            Strategy = RunStates.RunState.NotStarted;
+            Strategy = RunStates.RunState.Idle;
             Policy = Visibility.VisibilityState.Visible;
             Values = null;
             Weights = null;

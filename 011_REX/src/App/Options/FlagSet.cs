@@ -10,6 +10,7 @@ namespace App.Options
 		First,
 		Second,
 		Third = 4,
-		Fourth = 8
+		Fourth = 8,
+		FREE = 16
 	}
 }

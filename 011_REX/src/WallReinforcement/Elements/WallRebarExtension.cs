@@ -684,8 +684,8 @@ namespace WallReinforcement.Elements
                     if (null != circle1.Material)
                         result = circle1.Material.Name();
                 }
-                if (factoryResult.GetName() != "")
-                    dialog = factoryResult.GetName();
+                if (factoryResult.GetFamilyName() != "")
+                    dialog = factoryResult.GetFamilyName();
             }
         }
 
@@ -701,8 +701,8 @@ namespace WallReinforcement.Elements
 
                 // Hooks are always resolved with the standard style.
                 RebarHook factoryResult = RebarLibrary.RebarCatalogHelper.ReadRebarHookData(Catalog.ResolveHookType(hook, RebarStyle.Standard));
-                if (factoryResult.GetName() != "")
-                    dialog = factoryResult.GetName();
+                if (factoryResult.GetFamilyName() != "")
+                    dialog = factoryResult.GetFamilyName();
             }
         }
 
@@ -721,8 +721,8 @@ namespace WallReinforcement.Elements
                     RebarHook hook = new RebarHook(factoryStructure.Name, factoryStructure.Angle, factoryStructure.LengthFactory);
 
                     RebarHook factoryResult = RebarLibrary.RebarCatalogHelper.ReadRebarHookData(Catalog.ResolveHookType(hook, RebarStyle.Standard));
-                    if (factoryResult.GetName() != "")
-                        dialog = factoryResult.GetName();
+                    if (factoryResult.GetFamilyName() != "")
+                        dialog = factoryResult.GetFamilyName();
                 }
             }
         }
@@ -745,8 +745,8 @@ namespace WallReinforcement.Elements
                 {
                     cobject = ecResult;
                     cunits = ecResult.Distance;
-                    ccaption = ecResult.GetName();
-                    cindex = ((WallReinforcementExtension)ThisExtension).WallData().IndexOfCover(ecResult.GetName());
+                    ccaption = ecResult.GetFamilyName();
+                    cindex = ((WallReinforcementExtension)ThisExtension).WallData().IndexOfCover(ecResult.GetFamilyName());
                 }
                 else
                 {
@@ -791,7 +791,7 @@ namespace WallReinforcement.Elements
                         newSteel = null;
                 }
                 rResult = new REX.API.Reinforcement.Rebar();
-                rResult.Name = reinforcement.GetName();
+                rResult.Name = reinforcement.GetFamilyName();
                 rResult.Diameter = reinforcement.GetDiameter();
                 rResult.BendDiameter = circle.BendDiameter;
                 rResult.MaterialBar = newSteel;
@@ -807,7 +807,7 @@ namespace WallReinforcement.Elements
             if (null != hook)
             {
                 hResult = new REX.API.Reinforcement.Hook();
-                hResult.Name = hook.GetName();
+                hResult.Name = hook.GetFamilyName();
                 hResult.Angle = hook.GetAngle();
                 hResult.LengthFactory = hook.GetLength();
             }
@@ -822,7 +822,7 @@ namespace WallReinforcement.Elements
             if (null != elementCover)
             {
                 cResult = new REX.API.Reinforcement.Cover();
-                cResult.Name = elementCover.GetName();
+                cResult.Name = elementCover.GetFamilyName();
                 cResult.Distance = elementCover.Distance;
             }
             return cResult;

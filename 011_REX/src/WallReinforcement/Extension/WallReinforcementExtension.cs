@@ -447,10 +447,10 @@ namespace WallReinforcement.Extension
 			case HookKind.Loop:
 				message = Texts.ErrorTypeReinfHookText();
 				return true;
-			case HookKind.Geometry:
+			case HookKind.Hook90:
 				message = Texts.ErrorCheckGeomText() + error.Message;
 				return false;
-			case HookKind.Shape:
+			case HookKind.Hook135:
 				message = Texts.ErrorTypeReinfShapeText();
 				return true;
 			case HookKind.Straight:
