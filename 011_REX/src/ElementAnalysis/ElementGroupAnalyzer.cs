@@ -597,7 +597,7 @@ namespace ElementAnalysis {
                     case BarShapeKind.Open:
                     case BarShapeKind.Corner:
                     case BarShapeKind.Cranked:
-                        return GetCoverTypeName(element.familyInst, RebarProperty.Exterior);
+                        return GetCoverTypeName(element.familyInst, RebarProperty.Diameter);
                 }
             }
             return "";
@@ -2680,13 +2680,13 @@ namespace ElementAnalysis {
             if (element != null) {
                 ElementId elementId;
                 switch (property) {
-                    case RebarProperty.Exterior:
+                    case RebarProperty.Diameter:
                         elementId = GeometryMath.GetParameterElementId(element, BuiltInParameter.CLEAR_COVER_EXTERIOR);
                         break;
                     case RebarProperty.Position:
                         elementId = GeometryMath.GetParameterElementId(element, BuiltInParameter.CLEAR_COVER_BOTTOM);
                         break;
-                    case RebarProperty.Other:
+                    case RebarProperty.Length:
                         elementId = GeometryMath.GetParameterElementId(element, BuiltInParameter.CLEAR_COVER_OTHER);
                         break;
                     case RebarProperty.Color:

@@ -139,7 +139,7 @@ namespace GeometryPanel
 				this.unitBinder.SetDisplayValueByIndex(6, snapshot.ColumnCount);
 				this.unitBinder.SetDisplayValueByIndex(7, snapshot.MinimumValue);
 				this.unitBinder.SetDisplayValueByIndex(8, snapshot.MaximumValue);
-				this.unitBinder.SetDisplayValueByIndex(9, snapshot.DefaultValue);
+				this.unitBinder.SetDisplayValueByIndex(9, snapshot.RowCount);
 			}
 			this.unitBinder.SetDisplayValueByIndex(3, this.settingsData.WallGeometry.GeomT);
 			this.unitBinder.SetDisplayValueByIndex(4, this.settingsData.WallGeometry.GeomL);
@@ -158,15 +158,15 @@ namespace GeometryPanel
 			// Saving before LoadFromModel has run leaves the model untouched instead of throwing.
 			if (this.settingsData != null)
 			{
-				this.settingsData.Geometry.FirstOptionChecked = this.radioButton1.Checked;
+				this.settingsData.Geometry.IsEnabled = this.radioButton1.Checked;
 				this.settingsData.IsAutoSized = this.checkBox1.Checked;
 			}
 		}
 
 		private void UpdateOptionButtons()
 		{
-			this.radioButton1.Checked = this.settingsData.Geometry.FirstOptionChecked;
-			this.radioButton2.Checked = !this.settingsData.Geometry.FirstOptionChecked;
+			this.radioButton1.Checked = this.settingsData.Geometry.IsEnabled;
+			this.radioButton2.Checked = !this.settingsData.Geometry.IsEnabled;
 		}
 
 		private void UpdateImages()

@@ -167,8 +167,8 @@ namespace QKbwD66y1ju1QY8R8fN {
             if (CollectSelectedWalls()) {
                 // Each host's parameter state is stored at that host's index. ClassifyRebar,
                 // ClassifyAreaReinforcement and ConfirmReinforcementInfo rely on this same order.
-                REXParameter.ParameterState[] vRebar_state=new REXParameter.ParameterState[HostSource.rrQOTanugm()];
-                for (int vrIndex=0;vrIndex<HostSource.rrQOTanugm();vrIndex++) {
+                REXParameter.ParameterState[] vRebar_state=new REXParameter.ParameterState[HostSource.EntryCount];
+                for (int vrIndex=0;vrIndex<HostSource.EntryCount;vrIndex++) {
                     Element vElem=HostSource.GetFamilyInstanceAt(vrIndex);
                     vRebar_state[vrIndex]=vDataBase.Revit.Parameters.State(vElem);   
                     List<Element> exist_element=new List<Element>();
@@ -211,7 +211,7 @@ namespace QKbwD66y1ju1QY8R8fN {
             // Otherwise the load is reported as an error.
             if (fFromHost && UpdateGeometry(vDataBase.WallData())) {
                 vDataBase.WallData().Geometry.Validate();
-                vDataBase.WallData().hFawa2lmN.Validate();
+                vDataBase.WallData().Section.Validate();
                 vDataBase.WallData().Stirrups.Validate();
                 vDataBase.WallData().Mesh.Validate();
                 vDataBase.WallData().Loads.Validate();
@@ -358,7 +358,7 @@ namespace QKbwD66y1ju1QY8R8fN {
         public virtual void ResetState() {
             WallReinforcementExtension vDataBase= (WallReinforcementExtension) ThisExtension;
             vDataBase.WallData().Geometry.Validate();
-            vDataBase.WallData().hFawa2lmN.Validate();
+            vDataBase.WallData().Section.Validate();
             vDataBase.WallData().Stirrups.Validate();
             vDataBase.WallData().Mesh.Validate();
             vDataBase.WallData().Loads.Validate();
@@ -414,7 +414,7 @@ namespace QKbwD66y1ju1QY8R8fN {
         }
 
         protected bool TryAddHostedRebar(Rebar vObj) {
-            for (int i=0;i<HostSource.rrQOTanugm();i++) {
+            for (int i=0;i<HostSource.EntryCount;i++) {
                 // A rebar is kept only when its host is one of the analysed walls. The return
                 // value tells whether it was added.
                 if (vObj.Host.Id.Value==HostSource.GetFamilyInstanceAt(i).Id.Value ) {
@@ -431,16 +431,16 @@ namespace QKbwD66y1ju1QY8R8fN {
             ReinforcementSettingsData.UnitLibrary data = vDataBase.WallData().Units;
             if (data!=null) {
 
-                for (int i=0;i<data.XmM4tGhP8();i++) {                    
+                for (int i=0;i<data.IdCount();i++) {                    
                     ElementId vIds =new ElementId();
-                    vIds.Value=data.HKoktCmjd(i);
+                    vIds.Value=data.GetId(i);
 
                     // The same stored id is tried both as a rebar and as area reinforcement.
                     // Rebars must also be hosted by an analysed wall, while area reinforcement is
                     // taken without a host check.
                     Rebar vRebar = m_vCommandData.Application.ActiveDocument.get_Element(ref vIds) as Rebar;
                     if (vRebar!=null) {
-                        for (int ih=0;ih<HostSource.rrQOTanugm();ih++) {
+                        for (int ih=0;ih<HostSource.EntryCount;ih++) {
                             if (vRebar.Host.Id.Value==HostSource.GetFamilyInstanceAt(ih).Id.Value ) {
                                 m_vRebarDeleting.Add(vRebar);
                                 break;
@@ -459,7 +459,7 @@ namespace QKbwD66y1ju1QY8R8fN {
 
         protected bool IsHostedRebar(Rebar vObj) {
 
-            for (int i=0;i<HostSource.rrQOTanugm();i++) {
+            for (int i=0;i<HostSource.EntryCount;i++) {
                 if (vObj.Host.Id.Value==HostSource.GetFamilyInstanceAt(i).Id.Value ) {
                     return true;
                 }
@@ -468,7 +468,7 @@ namespace QKbwD66y1ju1QY8R8fN {
         }
 
         protected void ClassifyRebar(Rebar vObj, REXParameter.ParameterState[] pExist) {
-            for (int i=0;i<HostSource.rrQOTanugm();i++) {
+            for (int i=0;i<HostSource.EntryCount;i++) {
                 if (vObj.Host.Id.Value==HostSource.GetFamilyInstanceAt(i).Id.Value ) {
                     // Rebars on hosts whose state is Missing or Other go to m_vRebarDelete, which
                     // the user is asked about. All others go to m_vRebarDeleting.
@@ -483,7 +483,7 @@ namespace QKbwD66y1ju1QY8R8fN {
         }
 
         protected void ClassifyAreaReinforcement(AreaReinforcement vObj, REXParameter.ParameterState[] pExist) {
-            for (int i=0;i<HostSource.rrQOTanugm();i++) {
+            for (int i=0;i<HostSource.EntryCount;i++) {
                 // Area reinforcement is matched to its host through the host parameter rather than
                 // a Host property.
                 if (GeometryMath.GetParameterElementId(vObj, AreaReinforcementHostParameter).Value==HostSource.GetFamilyInstanceAt(i).Id.Value ) {
@@ -500,9 +500,9 @@ namespace QKbwD66y1ju1QY8R8fN {
         protected void CollectWallReinforcement(Element vObjExcel, WallReinforcementExtension vDataBase) {
             ReinforcementSettingsData.UnitLibrary data = vDataBase.WallData().Units;
             if (data!=null) {
-                for (int i=0;i<data.XmM4tGhP8();i++) {                    
+                for (int i=0;i<data.IdCount();i++) {                    
                     ElementId vIds = new ElementId();
-                    vIds.Value=data.HKoktCmjd(i);
+                    vIds.Value=data.GetId(i);
 
                     Rebar vRebar = m_vCommandData.Application.ActiveDocument.get_Element(ref vIds) as Rebar;
                     // Only reinforcement hosted by the given wall is collected from the stored
@@ -541,7 +541,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                 // The error reported depends on the case: no walls selected, or walls selected but
                 // none accepted by the analyser. Validation issues of both the analyser and the
                 // catalog are shown even when validation fails.
-                if (HostSource.rrQOTanugm()!=0) {
+                if (HostSource.EntryCount!=0) {
                     bool ret = HostSource.Validate(true, ConnectorKind.Single) && ((RebarBuilder) Catalog).Initialize();
                     ((WallReinforcementExtension) ThisExtension).ShowValidationErrors(HostSource.Issues);
                     ((WallReinforcementExtension) ThisExtension).ShowValidationErrors(Catalog.GetIssues());
@@ -592,9 +592,9 @@ namespace QKbwD66y1ju1QY8R8fN {
 
 
             // These three calls come before the catalogs are filled, which they then rebuild.
-            vDataBase.WallData().Units.FLBiDSAft();
-            vDataBase.WallData().Units.fRBNXrFt2();
-            vDataBase.WallData().Units.sBUe37qaQ();
+            vDataBase.WallData().Units.ClearCategories();
+            vDataBase.WallData().Units.ClearDefinitions();
+            vDataBase.WallData().Units.ClearOptions();
 
 
             for (int i=0;i<vRebarBarType.Count;i++) {
@@ -611,34 +611,34 @@ namespace QKbwD66y1ju1QY8R8fN {
                     vRebarBarType[i].Name , 
                     Catalog.GetBarDiameter(vRebarBarType[i]), 
                     vBarParameters);
-                vDataBase.WallData().Units.lH3P8cm6e(vRebarSpec);
+                vDataBase.WallData().Units.AddCategory(vRebarSpec);
             }
 
             // A "none" hook with angle 0 is always entry 0, so real hook types start at index 1.
             RebarHook vAngle = new RebarHook(Texts.ComboNullText(), 0, 0d);
-            vDataBase.WallData().Units.io(vAngle);
+            vDataBase.WallData().Units.AddDefinition(vAngle);
             for (int i=1;i<=vRebarHookType.Count;i++) {
                 vAngle = new RebarHook(vRebarHookType[i-1].Name, Catalog.GetHookBendFactor(vRebarHookType[i-1]), Catalog.GetHookLengthFactor(vRebarHookType[i-1]));
-                vDataBase.WallData().Units.io(vAngle);
+                vDataBase.WallData().Units.AddDefinition(vAngle);
             }
-            string vstrName_base_rebar= HostSource.GetCoverNameFor(HostSource.SCMiLVAGY(), RebarProperty.aPdry9Nqp);
-            string vstrName_along_rebar= HostSource.GetCoverNameFor(HostSource.SCMiLVAGY(), RebarProperty.Grade);
-            string vstrName_transversal_rebar= HostSource.GetCoverNameFor(HostSource.SCMiLVAGY(), RebarProperty.Color);
+            string vstrName_base_rebar= HostSource.GetCoverNameFor(HostSource.GetFirstGeometry(), RebarProperty.Diameter);
+            string vstrName_along_rebar= HostSource.GetCoverNameFor(HostSource.GetFirstGeometry(), RebarProperty.Grade);
+            string vstrName_transversal_rebar= HostSource.GetCoverNameFor(HostSource.GetFirstGeometry(), RebarProperty.Color);
             for (int i=0;i<vRebarCoverType.Count;i++) {
                 CoverDistance vConfigCover = new CoverDistance(vRebarCoverType[i].Name, RebarLibrary.RebarCatalogHelper.BaseSectionCharacteristic(ThisContext, vRebarCoverType[i].CoverDistance));
-                vDataBase.WallData().Units.muYh8dqiH(vConfigCover);
+                vDataBase.WallData().Units.AddOption(vConfigCover);
                 // The cover matching the base rebar name also sets the base unit and resets
                 // defaults, so it must be handled before any later defaults are applied.
-                if (vConfigCover.fTj0BSuT7()==vstrName_base_rebar) {
-                    vDataBase.WallData().hFawa2lmN.ogcOrKQaa8=vConfigCover;
+                if (vConfigCover.GetFamilyName()==vstrName_base_rebar) {
+                    vDataBase.WallData().Section.ogcOrKQaa8=vConfigCover;
                     vDataBase.WallData().BaseUnit=vConfigCover.Distance;
                     vDataBase.WallData().SetDefaults();
                 }
-                if (vConfigCover.fTj0BSuT7()==vstrName_along_rebar) {
-                    vDataBase.WallData().hFawa2lmN.j6BOP948IN=vConfigCover;
+                if (vConfigCover.GetFamilyName()==vstrName_along_rebar) {
+                    vDataBase.WallData().Section.j6BOP948IN=vConfigCover;
                 }
-                if (vConfigCover.fTj0BSuT7()==vstrName_transversal_rebar) {
-                    vDataBase.WallData().hFawa2lmN.sP8O6Cdil2=vConfigCover;
+                if (vConfigCover.GetFamilyName()==vstrName_transversal_rebar) {
+                    vDataBase.WallData().Section.sP8O6Cdil2=vConfigCover;
                 }
             }
         }
@@ -660,7 +660,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                     Catalog.SetReportProgress(true);
                     // Progress steps are groups times hosts. Example: 6 groups on 2 walls gives 12
                     // steps.
-                    int vSteps = BarCount * HostSource.rrQOTanugm();
+                    int vSteps = BarCount * HostSource.EntryCount;
                     pvDataBase.System.SystemBase.Tools.Prograss.Show(vSteps);
                     pvDataBase.System.SystemBase.Tools.Prograss.Header = Texts.ProgressHeaderText();
                     pvDataBase.System.SystemBase.Tools.Prograss.Text = Texts.ProgressGeneratedText();
@@ -849,7 +849,7 @@ namespace QKbwD66y1ju1QY8R8fN {
         private void CheckSeismicReinforcement(LayoutParameters pLayout, ElementModels.ElementSet2 pSteelParam, WallReinforcementExtension pvDataBase) {
             try {
                 ReinforcementSettingsData.GeometryOptions vGeometry = pvDataBase.WallData().Geometry;
-                ReinforcementSettingsData.SectionParameters vSection = pvDataBase.WallData().hFawa2lmN;
+                ReinforcementSettingsData.SectionParameters vSection = pvDataBase.WallData().Section;
                 BarCount = 1;
                 if (vGeometry.IsEnabled) {
                     // The check direction is the unit Y vector (0, 1, 0).
@@ -917,8 +917,8 @@ namespace QKbwD66y1ju1QY8R8fN {
         /// </summary>
         private void FillGeometryData(ref RebarShapeData pGeomParam, ref LayoutParameters pLayout, ref VectorArrayMath pVectors, WallReinforcementExtension pvDataBase) {
             ReinforcementSettingsData vDataFormWin = pvDataBase.WallData();
-            ReinforcementSettingsData.SectionParameters vSection = pvDataBase.WallData().hFawa2lmN;
-            REXElement vElement = HostSource.SCMiLVAGY();
+            ReinforcementSettingsData.SectionParameters vSection = pvDataBase.WallData().Section;
+            REXElement vElement = HostSource.GetFirstGeometry();
             HostSource.GetFirstSection(REXSectionTypeCut.ALONG);
 
             CoverDistance vArrayData = new CoverDistance(GetCoverName(vSection.TopCover), vSection.TopCover);
@@ -979,7 +979,7 @@ namespace QKbwD66y1ju1QY8R8fN {
         /// </summary>
         private void FillMainBarData(ref LayoutParameters pLayout, ref ElementModels.ElementSet2 pSteelParam, ref RCAD_DB_Bar[] pDbBar, WallReinforcementExtension pvDataBase) {
             pvDataBase.WallData();
-            ReinforcementSettingsData.SectionParameters vSection = pvDataBase.WallData().hFawa2lmN;
+            ReinforcementSettingsData.SectionParameters vSection = pvDataBase.WallData().Section;
 
             RebarBarType vBarType = Catalog.FindBarType(vSection.TopCategory);
             RebarHookType vStartHook = Catalog.FindHookType(vSection.TopDefinition, RebarStyle.Standard);
@@ -1278,7 +1278,7 @@ namespace QKbwD66y1ju1QY8R8fN {
         }
 
         private void ApplyMaterialToAll(ref MaterialState pMaterial) {
-            for (int i = 0; i < HostSource.rrQOTanugm(); i++) {
+            for (int i = 0; i < HostSource.EntryCount; i++) {
                 HostSource.ApplyMaterialAt(i, pMaterial);
             }
         }
@@ -1725,7 +1725,7 @@ namespace QKbwD66y1ju1QY8R8fN {
             ReinforcementSettingsData.UnitLibrarySnapshot vSnapshot = new ReinforcementSettingsData.UnitLibrarySnapshot();
             vSnapshot.CopyFrom(pData.Units);
             ElementSectionSet vSections = HostSource.GetFirstSections();
-            vSnapshot.ColumnCount = HostSource.rrQOTanugm();
+            vSnapshot.ColumnCount = HostSource.EntryCount;
             vSnapshot.CategoryName = HostSource.GetFirstTypeName();
             vSnapshot.DisplayName = HostSource.GetFirstElementName();
             vSnapshot.Description = HostSource.GetCommonName();
@@ -1733,13 +1733,13 @@ namespace QKbwD66y1ju1QY8R8fN {
             vSnapshot.MaximumValue = HostSource.GetCommonDimension();
             vSnapshot.IsLocked = HostSource.AllSameNames();
             vSnapshot.IsDefault = HostSource.AllSameCoverDistance();
-            vSnapshot.aPdry9Nqp = vSections.CountActiveGroups();
+            vSnapshot.RowCount = vSections.CountActiveGroups();
             pData.Units = vSnapshot;
             // The contour grid is rebuilt here, so FillGeometryData reads the strips of the last
             // dialog setup.
             BuildContourGrid();
             pData.Geometry.Validate();
-            pData.hFawa2lmN.Validate();
+            pData.Section.Validate();
             pData.Stirrups.Validate();
             pData.Mesh.Validate();
             pData.Loads.Validate();
@@ -1825,15 +1825,15 @@ namespace QKbwD66y1ju1QY8R8fN {
             if (data != null) {
                 ReadOnlyCollection<Rebar> vRebars = Catalog.GetRebars();
                 ReadOnlyCollection<AreaReinforcement> vAreas = Catalog.GetAreaReinforcements();
-                for (int i = 0; i < HostSource.rrQOTanugm(); i++) {
+                for (int i = 0; i < HostSource.EntryCount; i++) {
                     Element vHost = HostSource.GetFamilyInstanceAt(i);
-                    data.cyusDGVTh();
+                    data.ClearIds();
                     foreach (Rebar vRebar in vRebars) {
                         // Rebars are tied to a host by their Host id, and area reinforcement by
                         // its host parameter. Host data is saved after the ids of that host are
                         // added.
                         if (vHost.Id.Value == vRebar.Host.Id.Value) {
-                            data.YUvGZ4qNG(vRebar.Id.Value);
+                            data.AddId(vRebar.Id.Value);
                             pvDataBase.Revit.Parameters.SaveToHost(vRebar, REXSystem.DataOperationType.Data, false);
                         }
                     }
@@ -1841,7 +1841,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                     foreach (AreaReinforcement vArea in vAreas) {
                         vHostId = GeometryMath.GetParameterElementId(vArea, AreaReinforcementHostParameter);
                         if (vHost.Id.Value == vHostId.Value) {
-                            data.YUvGZ4qNG(vArea.Id.Value);
+                            data.AddId(vArea.Id.Value);
                         }
                     }
                     pvDataBase.Revit.Parameters.SaveToHost(HostSource.GetFamilyInstanceAt(i));
@@ -1904,7 +1904,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                 vEntry.MaterialNote = vRebar.RebarShape.Name;
                 vEntry.MaterialGrade = vRebar.BarType.Name;
                 vEntry.MaterialCost = Catalog.GetBarDiameter(vRebar.BarType);
-                vEntry.aPdry9Nqp = Catalog.GetBarMaterialName(vRebar.BarType);
+                vEntry.MaterialType = Catalog.GetBarMaterialName(vRebar.BarType);
                 vParameter = vRebar.get_Parameter(RebarQuantityParameter);
                 if (vParameter != null) {
                     vEntry.MaterialCount = vParameter.AsInteger();
@@ -1915,11 +1915,11 @@ namespace QKbwD66y1ju1QY8R8fN {
                     // it is stored.
                     vEntry.MaterialDensity = ((WallReinforcementExtension) ThisExtension).Units.BaseFromInterface(vParameter.AsDouble(), REXUnits.EnumUnits.Dimensions_Length);
                 }
-                ((WallReinforcementExtension) ThisExtension).WallData().Materials.uCBOFOvLC.Add(vEntry);
+                ((WallReinforcementExtension) ThisExtension).WallData().Materials.Entries.Add(vEntry);
             }
             // Returns true only for a single host with exported rebars when a UI is present.
             // Otherwise template mode is turned off.
-            if (m_vrRebar_To_remove_by_not_found_exist.Count > 0 && HostSource.rrQOTanugm() == 1 && !((WallReinforcementExtension) ThisExtension).ExtensionContext.Control.NoUI) {
+            if (m_vrRebar_To_remove_by_not_found_exist.Count > 0 && HostSource.EntryCount == 1 && !((WallReinforcementExtension) ThisExtension).ExtensionContext.Control.NoUI) {
                 vResult = true;
             } else {
                 ((WallReinforcementExtension) ThisExtension).SetTemplateMode(false);
@@ -1983,7 +1983,7 @@ namespace QKbwD66y1ju1QY8R8fN {
         private void ConfirmReinforcementInfo(REXParameter.ParameterState[] vRebar_state) {
             System.Windows.Forms.DialogResult vResult =System.Windows.Forms.DialogResult.Yes;
             REXParameter.ParameterState vState= REXParameter.ParameterState.Ok;
-            for (int i=0;i<HostSource.rrQOTanugm() ;i++)  {
+            for (int i=0;i<HostSource.EntryCount ;i++)  {
                 // The question is asked only if some host has state Missing or Other and rebars on
                 // such hosts are scheduled. Answering No adds an empty NoInfo message.
                 if (vRebar_state[i]==(REXParameter.ParameterState.Missing)  || vRebar_state[i]==REXParameter.ParameterState.Other) {

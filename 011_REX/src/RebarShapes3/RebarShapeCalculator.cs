@@ -173,7 +173,7 @@ namespace RebarShapes3
 			}
 			// The group's geometry decides whether an arc correction and the hook lengths apply.
 			// When it returns null, only the straight estimate is returned, with no hook lengths.
-			REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.SCMiLVAGY();
+			REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetFirstGeometry();
 			if (rEXElement != null)
 			{
 				// On a curved wall the straight estimate is replaced by the arc length between the
@@ -221,8 +221,8 @@ namespace RebarShapes3
 		{
 			// Holds one id from the base class per wall, in the same order as GetGeometry(j). The
 			// validate methods read it back by that position.
-			int[] array = new int[elementGroup.rrQOTanugm()];
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			int[] array = new int[elementGroup.EntryCount];
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				// The arrays are rebuilt on every pass, so each wall transforms its own copy of
 				// the local points.
@@ -265,8 +265,8 @@ namespace RebarShapes3
 		/// </summary>
 		public override int CollectPathShapesWithLimit(double[] a, double[] b, RebarSpecs.RebarSpec c, RebarHooks.RebarHook e, RebarHooks.RebarHook h, RebarFields.RebarField i, RebarFields.RebarField m, RebarData2.BarParameters n)
 		{
-			int[] array = new int[elementGroup.rrQOTanugm()];
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			int[] array = new int[elementGroup.EntryCount];
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				Autodesk.Revit.Geometry.XYZArray a2 = App.Geometry.GeometryMath.ToXYZArray(a);
 				Autodesk.Revit.Geometry.XYZArray xYZArray = App.Geometry.GeometryMath.ToXYZArray(b);
@@ -297,8 +297,8 @@ namespace RebarShapes3
 		/// </summary>
 		public override int AddRebarSpec(Autodesk.Revit.Geometry.XYZArray a, Autodesk.Revit.Geometry.XYZ b, Autodesk.Revit.Symbols.RebarBarType c, Autodesk.Revit.Symbols.RebarHookType e, Autodesk.Revit.Symbols.RebarHookType h, RebarFields.RebarField i, RebarFields.RebarField m)
 		{
-			int[] array = new int[elementGroup.rrQOTanugm()];
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			int[] array = new int[elementGroup.EntryCount];
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -330,8 +330,8 @@ namespace RebarShapes3
 		/// </summary>
 		public override int CollectPathShapesFromXyzWithLimit(Autodesk.Revit.Geometry.XYZArray a, Autodesk.Revit.Geometry.XYZ b, RebarSpecs.RebarSpec c, RebarHooks.RebarHook e, RebarHooks.RebarHook h, RebarFields.RebarField i, RebarFields.RebarField m, RebarData2.BarParameters n)
 		{
-			int[] array = new int[elementGroup.rrQOTanugm()];
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			int[] array = new int[elementGroup.EntryCount];
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -362,8 +362,8 @@ namespace RebarShapes3
 		/// </summary>
 		public override int AddPathRebarSpec(double[] a, double[] b, Autodesk.Revit.Symbols.RebarBarType c, Autodesk.Revit.Symbols.RebarHookType e, Autodesk.Revit.Symbols.RebarHookType h, RebarFields.RebarField i, RebarFields.RebarField m)
 		{
-			int[] array = new int[elementGroup.rrQOTanugm()];
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			int[] array = new int[elementGroup.EntryCount];
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -384,8 +384,8 @@ namespace RebarShapes3
 		/// </summary>
 		public override int CollectHookShapesWithLimit(double[] a, double[] b, RebarSpecs.RebarSpec c, RebarHooks.RebarHook e, RebarHooks.RebarHook h, RebarFields.RebarField i, RebarFields.RebarField m, RebarData2.BarParameters n)
 		{
-			int[] array = new int[elementGroup.rrQOTanugm()];
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			int[] array = new int[elementGroup.EntryCount];
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -401,8 +401,8 @@ namespace RebarShapes3
 
 		public override int AddPathRebarSpec(Autodesk.Revit.Geometry.XYZArray a, Autodesk.Revit.Geometry.XYZ b, Autodesk.Revit.Symbols.RebarBarType c, Autodesk.Revit.Symbols.RebarHookType e, Autodesk.Revit.Symbols.RebarHookType h, RebarFields.RebarField i, RebarFields.RebarField m)
 		{
-			int[] array = new int[elementGroup.rrQOTanugm()];
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			int[] array = new int[elementGroup.EntryCount];
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -416,8 +416,8 @@ namespace RebarShapes3
 
 		public override int CollectHookShapesFromXyzWithLimit(Autodesk.Revit.Geometry.XYZArray a, Autodesk.Revit.Geometry.XYZ b, RebarSpecs.RebarSpec c, RebarHooks.RebarHook e, RebarHooks.RebarHook h, RebarFields.RebarField i, RebarFields.RebarField m, RebarData2.BarParameters n)
 		{
-			int[] array = new int[elementGroup.rrQOTanugm()];
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			int[] array = new int[elementGroup.EntryCount];
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -437,7 +437,7 @@ namespace RebarShapes3
 		{
 			// a must come from a rebarSpecGroups index. An index out of range throws.
 			int[] array = rebarSpecGroups[a];
-			for (int i = 0; i < elementGroup.rrQOTanugm(); i++)
+			for (int i = 0; i < elementGroup.EntryCount; i++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(i);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -477,7 +477,7 @@ namespace RebarShapes3
 		public bool ValidatePrimaryPathWithLimit(int a, double b, double c, int e)
 		{
 			int[] array = rebarSpecGroups[a];
-			for (int i = 0; i < elementGroup.rrQOTanugm(); i++)
+			for (int i = 0; i < elementGroup.EntryCount; i++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(i);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -512,7 +512,7 @@ namespace RebarShapes3
 		public bool ValidatePathWithElements(int a, double b, double c, int e, List<Autodesk.Revit.Element> h)
 		{
 			int[] array = rebarSpecGroups[a];
-			for (int i = 0; i < elementGroup.rrQOTanugm(); i++)
+			for (int i = 0; i < elementGroup.EntryCount; i++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(i);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -549,7 +549,7 @@ namespace RebarShapes3
 		public bool ValidatePathWithElementsAndLimit(int a, double b, double c, int e, List<Autodesk.Revit.Element> h)
 		{
 			int[] array = rebarSpecGroups[a];
-			for (int i = 0; i < elementGroup.rrQOTanugm(); i++)
+			for (int i = 0; i < elementGroup.EntryCount; i++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(i);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -588,7 +588,7 @@ namespace RebarShapes3
 		public bool ValidateSecondaryPath(int a, double b, double c, int e)
 		{
 			int[] array = pathSpecGroups[a];
-			for (int i = 0; i < elementGroup.rrQOTanugm(); i++)
+			for (int i = 0; i < elementGroup.EntryCount; i++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(i);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -623,7 +623,7 @@ namespace RebarShapes3
 		public bool ValidateSecondaryPathWithLimit(int a, double b, double c, int e)
 		{
 			int[] array = pathSpecGroups[a];
-			for (int i = 0; i < elementGroup.rrQOTanugm(); i++)
+			for (int i = 0; i < elementGroup.EntryCount; i++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(i);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -658,7 +658,7 @@ namespace RebarShapes3
 		public bool ValidateSecondaryPathWithElements(int a, double b, double c, int e, List<Autodesk.Revit.Element> h)
 		{
 			int[] array = pathSpecGroups[a];
-			for (int i = 0; i < elementGroup.rrQOTanugm(); i++)
+			for (int i = 0; i < elementGroup.EntryCount; i++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(i);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -697,7 +697,7 @@ namespace RebarShapes3
 		public bool ValidateSecondaryPathWithElementsAndLimit(int a, double b, double c, int e, List<Autodesk.Revit.Element> h)
 		{
 			int[] array = pathSpecGroups[a];
-			for (int i = 0; i < elementGroup.rrQOTanugm(); i++)
+			for (int i = 0; i < elementGroup.EntryCount; i++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(i);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -772,7 +772,7 @@ namespace RebarShapes3
 			{
 				return false;
 			}
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -850,7 +850,7 @@ namespace RebarShapes3
 			{
 				return false;
 			}
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -918,7 +918,7 @@ namespace RebarShapes3
 			{
 				return false;
 			}
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -989,7 +989,7 @@ namespace RebarShapes3
 			{
 				return false;
 			}
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -1078,7 +1078,7 @@ namespace RebarShapes3
 			{
 				return false;
 			}
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -1107,7 +1107,7 @@ namespace RebarShapes3
 			{
 				return false;
 			}
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;

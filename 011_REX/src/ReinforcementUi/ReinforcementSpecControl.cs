@@ -766,27 +766,27 @@ namespace ReinforcementUi
 
 		private int GetMainRebarSpecIndex()
 		{
-			return settingsData.Units.IndexOfRebarSpec(mainRebarSpec);
+			return settingsData.Units.IndexOfCategory(mainRebarSpec);
 		}
 
 		private int GetDistributionRebarSpecIndex()
 		{
-			return settingsData.Units.IndexOfRebarSpec(distributionRebarSpec);
+			return settingsData.Units.IndexOfCategory(distributionRebarSpec);
 		}
 
 		private int GetMainHookIndex()
 		{
-			return settingsData.Units.IndexOfHook(mainHook);
+			return settingsData.Units.IndexOfDefinition(mainHook);
 		}
 
 		private int GetSecondHookIndex()
 		{
-			return settingsData.Units.IndexOfHook(secondHook);
+			return settingsData.Units.IndexOfDefinition(secondHook);
 		}
 
 		private int GetDistributionHookIndex()
 		{
-			return settingsData.Units.IndexOfHook(distributionHook);
+			return settingsData.Units.IndexOfDefinition(distributionHook);
 		}
 
 		private int GetDistributionBarIndex()
@@ -904,16 +904,16 @@ namespace ReinforcementUi
 
 			pictureBoxSpec.BackgroundImage = REX.DReinfWall.Resources.Images.Images.Spec1Bitmap();
 
-			System.Collections.ObjectModel.ReadOnlyCollection<RebarSpec> wallMaterialCol = settingsData.Units.GetRebarSpecs();
+			System.Collections.ObjectModel.ReadOnlyCollection<RebarSpec> wallMaterialCol = settingsData.Units.GetCategories();
 
 			comboBoxMainSpec.AddRebarSpecs(wallMaterialCol);
 			comboBoxDistributionSpec.AddRebarSpecs(wallMaterialCol);
 
-			System.Collections.ObjectModel.ReadOnlyCollection<RebarHook> layerCol = settingsData.Units.GetDistributionHooks();
+			System.Collections.ObjectModel.ReadOnlyCollection<RebarHook> layerCol = settingsData.Units.GetBentDefinitions();
 
 			comboBoxDistributionHook.AddHooks(layerCol);
 
-			layerCol = settingsData.Units.GetMainHooks();
+			layerCol = settingsData.Units.GetDefinitions();
 			
 			comboBoxMainHook.AddHooks(layerCol);
 			comboBoxSecondHook.AddHooks(layerCol);
@@ -937,7 +937,7 @@ namespace ReinforcementUi
 
 				// When the settings have no diameters, the diameter shows 0 and the bar list stays
 				// empty.
-				if (settingsData.Units.GetDiameterCount() > 0)
+				if (settingsData.Units.CategoryCount() > 0)
 				{
 					diameter = f.GetDiameter();
 

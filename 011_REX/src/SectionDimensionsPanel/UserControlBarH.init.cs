@@ -85,9 +85,9 @@ namespace SectionDimensionsPanel
 
             LoadValues();
 
-            arrangementIndex = wallData.hFawa2lmN.lcrcoOTUI;
-            horizontalEndIndex = wallData.hFawa2lmN.GradeIndex;
-            verticalEndIndex = wallData.hFawa2lmN.LayerCount;
+            arrangementIndex = wallData.Section.lcrcoOTUI;
+            horizontalEndIndex = wallData.Section.GradeIndex;
+            verticalEndIndex = wallData.Section.LayerCount;
      
             // Out-of-range stored indices fall back to 0 and are written back. For example, a
             // stored vertical end index of 1 becomes 0, because that combo has one item.
@@ -100,20 +100,20 @@ namespace SectionDimensionsPanel
             if (verticalEndIndex >= verticalEndCombo.Items.Count || verticalEndIndex < 0)
                 verticalEndIndex = 0;
 
-            wallData.hFawa2lmN.lcrcoOTUI = arrangementIndex;
-            wallData.hFawa2lmN.GradeIndex = horizontalEndIndex;
-            wallData.hFawa2lmN.LayerCount = verticalEndIndex;
+            wallData.Section.lcrcoOTUI = arrangementIndex;
+            wallData.Section.GradeIndex = horizontalEndIndex;
+            wallData.Section.LayerCount = verticalEndIndex;
 
-            topSpec         = wallData.hFawa2lmN.TopCategory;
-            topBar          = wallData.hFawa2lmN.TopSelection;
-            topHook         = wallData.hFawa2lmN.TopDefinition;
-            bottomSpec      = wallData.hFawa2lmN.BottomCategory;
-            bottomBar       = wallData.hFawa2lmN.BottomSelection;
-            bottomHook      = wallData.hFawa2lmN.BottomDefinition;
+            topSpec         = wallData.Section.TopCategory;
+            topBar          = wallData.Section.TopSelection;
+            topHook         = wallData.Section.TopDefinition;
+            bottomSpec      = wallData.Section.BottomCategory;
+            bottomBar       = wallData.Section.BottomSelection;
+            bottomHook      = wallData.Section.BottomDefinition;
 
-            topCover        = wallData.hFawa2lmN.ogcOrKQaa8;
-            bottomCover     = wallData.hFawa2lmN.j6BOP948IN;
-            sideCover       = wallData.hFawa2lmN.sP8O6Cdil2;
+            topCover        = wallData.Section.ogcOrKQaa8;
+            bottomCover     = wallData.Section.j6BOP948IN;
+            sideCover       = wallData.Section.sP8O6Cdil2;
 
             // Selecting items raises the change handlers, which copy the selection back into these
             // fields and fill the bar combos. That is why the fields are loaded first.

@@ -46,80 +46,80 @@ namespace SectionDimensionsPanel
         {
             if (wallData != null && unitBinder != null)
             {
-                wallData.hFawa2lmN.lcrcoOTUI = arrangementIndex;
-                wallData.hFawa2lmN.GradeIndex = horizontalEndIndex;
-                wallData.hFawa2lmN.LayerCount = verticalEndIndex;
-                wallData.hFawa2lmN.TopBarCategoryIndex = GetTopCategoryIndex();
-                wallData.hFawa2lmN.TopBarOptionIndex = GetTopBarOptionIndex();
-                wallData.hFawa2lmN.RT7mEIEAP = GetTopHookIndex();
-                wallData.hFawa2lmN.BottomBarOptionIndex = GetBottomCategoryIndex();
-                wallData.hFawa2lmN.UqvEvA6Ra = GetBottomBarOptionIndex();
-                wallData.hFawa2lmN.nGqaBNkwh = GetBottomHookIndex();
-                wallData.hFawa2lmN.E1ldra4KL = GetTopCoverIndex();
-                wallData.hFawa2lmN.hh = GetBottomCoverIndex();
-                wallData.hFawa2lmN.Z8do6UQld = GetSideCoverIndex();
+                wallData.Section.lcrcoOTUI = arrangementIndex;
+                wallData.Section.GradeIndex = horizontalEndIndex;
+                wallData.Section.LayerCount = verticalEndIndex;
+                wallData.Section.TopBarCategoryIndex = GetTopCategoryIndex();
+                wallData.Section.TopBarOptionIndex = GetTopBarOptionIndex();
+                wallData.Section.RT7mEIEAP = GetTopHookIndex();
+                wallData.Section.BottomBarOptionIndex = GetBottomCategoryIndex();
+                wallData.Section.UqvEvA6Ra = GetBottomBarOptionIndex();
+                wallData.Section.nGqaBNkwh = GetBottomHookIndex();
+                wallData.Section.E1ldra4KL = GetTopCoverIndex();
+                wallData.Section.hh = GetBottomCoverIndex();
+                wallData.Section.Z8do6UQld = GetSideCoverIndex();
 
                 // In Revit mode the distances are read from the edit boxes themselves. Otherwise
                 // the stored cover objects supply them, and a null cover leaves the previous value
                 // in place.
                 if (isRevitMode)
                 {
-                    wallData.hFawa2lmN.SideCover = ThisExtension.DFM.GetDataBase(sideCoverCombo.EditBox);
-                    wallData.hFawa2lmN.BottomCover = ThisExtension.DFM.GetDataBase(bottomCoverCombo.EditBox);
-                    wallData.hFawa2lmN.TopCover = ThisExtension.DFM.GetDataBase(topCoverCombo.EditBox);
+                    wallData.Section.SideCover = ThisExtension.DFM.GetDataBase(sideCoverCombo.EditBox);
+                    wallData.Section.BottomCover = ThisExtension.DFM.GetDataBase(bottomCoverCombo.EditBox);
+                    wallData.Section.TopCover = ThisExtension.DFM.GetDataBase(topCoverCombo.EditBox);
                 }
                 else
                 {
                     if (sideCover != null)
-                        wallData.hFawa2lmN.SideCover = sideCover.Distance;
+                        wallData.Section.SideCover = sideCover.Distance;
 
                     if(bottomCover != null)
-                        wallData.hFawa2lmN.BottomCover = bottomCover.Distance;
+                        wallData.Section.BottomCover = bottomCover.Distance;
 
                     if(topCover != null)
-                        wallData.hFawa2lmN.TopCover = topCover.Distance;
+                        wallData.Section.TopCover = topCover.Distance;
                 }
 
                 // Unit binder slots 3 to 9 are editBox4, editBox5, editBox6, editBox7, editBox9,
                 // editBox8 and editBox10, in the order bound in InitializeFromExtension. Slots 7
                 // and 8 swap box numbers.
-                wallData.hFawa2lmN.HV2OHq6Qs0 = unitBinder.vR2oIxyns(3);
-                wallData.hFawa2lmN.Vj3OfOFdai = unitBinder.vR2oIxyns(4);
-                wallData.hFawa2lmN.VbBOA9g7R9 = unitBinder.vR2oIxyns(5);
-                wallData.hFawa2lmN.qfVOZeIo7S = unitBinder.vR2oIxyns(6);
-                wallData.hFawa2lmN.JZlOwZcjYT = unitBinder.vR2oIxyns(7);
-                wallData.hFawa2lmN.Mf2ODMkj2L = unitBinder.vR2oIxyns(8);
-                wallData.hFawa2lmN.cXFOkberVj = unitBinder.vR2oIxyns(9);
+                wallData.Section.HV2OHq6Qs0 = unitBinder.vR2oIxyns(3);
+                wallData.Section.Vj3OfOFdai = unitBinder.vR2oIxyns(4);
+                wallData.Section.VbBOA9g7R9 = unitBinder.vR2oIxyns(5);
+                wallData.Section.qfVOZeIo7S = unitBinder.vR2oIxyns(6);
+                wallData.Section.JZlOwZcjYT = unitBinder.vR2oIxyns(7);
+                wallData.Section.Mf2ODMkj2L = unitBinder.vR2oIxyns(8);
+                wallData.Section.cXFOkberVj = unitBinder.vR2oIxyns(9);
 
-                wallData.hFawa2lmN.LocationMode = GetArrangementFlag();
-                wallData.hFawa2lmN.TopAnchor = GetHorizontalEndState();
-                wallData.hFawa2lmN.BottomAnchor = GetVerticalEndState();
-                wallData.hFawa2lmN.TopCategory = topSpec;
-                wallData.hFawa2lmN.BottomCategory = bottomSpec;
-                wallData.hFawa2lmN.TopDefinition = topHook;
-                wallData.hFawa2lmN.BottomDefinition = bottomHook;
-                wallData.hFawa2lmN.TopSelection = topBar;
-                wallData.hFawa2lmN.BottomSelection = bottomBar;
-                wallData.hFawa2lmN.ogcOrKQaa8 = topCover;
-                wallData.hFawa2lmN.j6BOP948IN = bottomCover;
-                wallData.hFawa2lmN.sP8O6Cdil2 = sideCover;
+                wallData.Section.LocationMode = GetArrangementFlag();
+                wallData.Section.TopAnchor = GetHorizontalEndState();
+                wallData.Section.BottomAnchor = GetVerticalEndState();
+                wallData.Section.TopCategory = topSpec;
+                wallData.Section.BottomCategory = bottomSpec;
+                wallData.Section.TopDefinition = topHook;
+                wallData.Section.BottomDefinition = bottomHook;
+                wallData.Section.TopSelection = topBar;
+                wallData.Section.BottomSelection = bottomBar;
+                wallData.Section.ogcOrKQaa8 = topCover;
+                wallData.Section.j6BOP948IN = bottomCover;
+                wallData.Section.sP8O6Cdil2 = sideCover;
 
                 // The name calls below dereference topSpec, topBar, topHook, bottomSpec, bottomBar
                 // and bottomHook without a null check, so all six must be set before saving.
-                wallData.hFawa2lmN.TopBarCategoryName = topSpec.fTj0BSuT7();
-                wallData.hFawa2lmN.TopBarOptionName = topBar.Material.lH3P8cm6e();
-                wallData.hFawa2lmN.BottomBarCategoryName = topHook.fTj0BSuT7();
-                wallData.hFawa2lmN.BottomBarOptionName = bottomSpec.fTj0BSuT7();
-                wallData.hFawa2lmN.WOunALv3T = bottomBar.Material.lH3P8cm6e();
-                wallData.hFawa2lmN.nSiUmDOYb = bottomHook.fTj0BSuT7();
+                wallData.Section.TopBarCategoryName = topSpec.GetFamilyName();
+                wallData.Section.TopBarOptionName = topBar.Material.lH3P8cm6e();
+                wallData.Section.BottomBarCategoryName = topHook.GetFamilyName();
+                wallData.Section.BottomBarOptionName = bottomSpec.GetFamilyName();
+                wallData.Section.WOunALv3T = bottomBar.Material.lH3P8cm6e();
+                wallData.Section.nSiUmDOYb = bottomHook.GetFamilyName();
                 // Cover names are stored only outside Revit mode, where a cover can come from the
                 // list.
                 if(!isRevitMode && topCover != null)
-                    wallData.hFawa2lmN.MOjFNGCA8 = topCover.fTj0BSuT7();
+                    wallData.Section.MOjFNGCA8 = topCover.GetFamilyName();
                 if(!isRevitMode && bottomCover != null)
-                    wallData.hFawa2lmN.wZAuHITyb = bottomCover.fTj0BSuT7();
+                    wallData.Section.wZAuHITyb = bottomCover.GetFamilyName();
                 if(!isRevitMode && sideCover != null)
-                    wallData.hFawa2lmN.pDElGiX68 = sideCover.fTj0BSuT7();
+                    wallData.Section.pDElGiX68 = sideCover.GetFamilyName();
             }
         }
     
@@ -167,11 +167,11 @@ namespace SectionDimensionsPanel
         /// </summary>
         private int GetTopHookIndex()
         {
-            return wallData.Units.gFuZG64om(topHook);
+            return wallData.Units.IndexOfDefinition(topHook);
         }
         private int GetBottomHookIndex()
         {
-            return wallData.Units.gFuZG64om(bottomHook);
+            return wallData.Units.IndexOfDefinition(bottomHook);
         }
         private int GetTopBarOptionIndex()
         {
@@ -183,23 +183,23 @@ namespace SectionDimensionsPanel
         }
         private int GetTopCategoryIndex()
         {
-            return wallData.Units.YH8H9S5Xk(topSpec);
+            return wallData.Units.IndexOfCategory(topSpec);
         }
         private int GetBottomCategoryIndex()
         {
-            return wallData.Units.YH8H9S5Xk(bottomSpec);
+            return wallData.Units.IndexOfCategory(bottomSpec);
         }
         private int GetTopCoverIndex()
         {
-            return wallData.Units.iq(topCover);
+            return wallData.Units.IndexOfOption(topCover);
         }
         private int GetBottomCoverIndex()
         {
-            return wallData.Units.iq(bottomCover);
+            return wallData.Units.IndexOfOption(bottomCover);
         }
         private int GetSideCoverIndex()
         {
-            return wallData.Units.iq(sideCover);
+            return wallData.Units.IndexOfOption(sideCover);
         }
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace SectionDimensionsPanel
         /// </summary>
         private void LoadValues()
         {
-            WallReinforcement.ReinforcementSettingsData.SectionParameters d = wallData.hFawa2lmN;
+            WallReinforcement.ReinforcementSettingsData.SectionParameters d = wallData.Section;
 
             // In Revit mode the limits go to the inner edit boxes, because DFM registered those
             // rather than the combos.
@@ -305,14 +305,14 @@ namespace SectionDimensionsPanel
                 {
                     // When PopulateOptionCombo returns false, the stored distance is written as a
                     // plain value instead.
-                    if (!wallData.PopulateOptionCombo(sideCoverCombo, wallData.Units.ip(), d.sP8O6Cdil2))
+                    if (!wallData.PopulateOptionCombo(sideCoverCombo, wallData.Units.GetOptions(), d.sP8O6Cdil2))
                         ThisExtension.DFM.SetDataBase(sideCoverCombo, d.SideCover);
 
-                    if (!wallData.PopulateOptionCombo(bottomCoverCombo, wallData.Units.ip(), d.j6BOP948IN))
+                    if (!wallData.PopulateOptionCombo(bottomCoverCombo, wallData.Units.GetOptions(), d.j6BOP948IN))
                         ThisExtension.DFM.SetDataBase(bottomCoverCombo, d.BottomCover);
                 }
 
-                if (!wallData.PopulateOptionCombo(topCoverCombo, wallData.Units.ip(), d.ogcOrKQaa8))
+                if (!wallData.PopulateOptionCombo(topCoverCombo, wallData.Units.GetOptions(), d.ogcOrKQaa8))
                     ThisExtension.DFM.SetDataBase(topCoverCombo, d.TopCover);
             }
 
@@ -377,13 +377,13 @@ namespace SectionDimensionsPanel
             topBarCombo.BackColor = System.Drawing.SystemColors.Window;
             bottomBarCombo.BackColor = System.Drawing.SystemColors.Window;
 
-            System.Collections.ObjectModel.ReadOnlyCollection<RebarSpecs.RebarSpec> specs = wallData.Units.kKRWWSHaj();
+            System.Collections.ObjectModel.ReadOnlyCollection<RebarSpecs.RebarSpec> specs = wallData.Units.GetCategories();
 
             // Top and bottom share the same spec and hook collections.
             topSpecCombo.FfErrm6Ks(specs);
             bottomSpecCombo.FfErrm6Ks(specs);
 
-			System.Collections.ObjectModel.ReadOnlyCollection<RebarHooks.RebarHook> hooks = wallData.Units.Qh2Y10Ia0();
+			System.Collections.ObjectModel.ReadOnlyCollection<RebarHooks.RebarHook> hooks = wallData.Units.GetDefinitions();
             topHookCombo.kt(hooks);
             bottomHookCombo.kt(hooks);
         }
@@ -403,7 +403,7 @@ namespace SectionDimensionsPanel
             {
                 double diameter = 0;
 
-                if (wallData.Units.Sed11rFYi() > 0)
+                if (wallData.Units.CategoryCount() > 0)
                 {
                     diameter = spec.GetDiameter();
                     barCombo.ks(spec.GetItems());
@@ -522,28 +522,28 @@ namespace SectionDimensionsPanel
                 }
                 else
                 {
-                    if (!wallData.PopulateOptionCombo(sideCoverCombo, wallData.Units.ip(), sideCover))
+                    if (!wallData.PopulateOptionCombo(sideCoverCombo, wallData.Units.GetOptions(), sideCover))
                     {
                         if(sideCover != null)
                             ThisExtension.DFM.SetDataBase(sideCoverCombo, sideCover.Distance);
                         else
-                            ThisExtension.DFM.SetDataBase(sideCoverCombo, ((WallReinforcement.Extension.WallReinforcementExtension)ThisExtension).WallData().hFawa2lmN.SideCover);
+                            ThisExtension.DFM.SetDataBase(sideCoverCombo, ((WallReinforcement.Extension.WallReinforcementExtension)ThisExtension).WallData().Section.SideCover);
                     }
                     
-                    if (!wallData.PopulateOptionCombo(bottomCoverCombo, wallData.Units.ip(), bottomCover))
+                    if (!wallData.PopulateOptionCombo(bottomCoverCombo, wallData.Units.GetOptions(), bottomCover))
                     {
                         if (bottomCover != null)
                             ThisExtension.DFM.SetDataBase(bottomCoverCombo, bottomCover.Distance);
                         else
-                            ThisExtension.DFM.SetDataBase(bottomCoverCombo, ((WallReinforcement.Extension.WallReinforcementExtension)ThisExtension).WallData().hFawa2lmN.BottomCover);
+                            ThisExtension.DFM.SetDataBase(bottomCoverCombo, ((WallReinforcement.Extension.WallReinforcementExtension)ThisExtension).WallData().Section.BottomCover);
                     }                        
 
-                    if (!wallData.PopulateOptionCombo(topCoverCombo, wallData.Units.ip(), topCover))
+                    if (!wallData.PopulateOptionCombo(topCoverCombo, wallData.Units.GetOptions(), topCover))
                     {
                         if (topCover != null)
                             ThisExtension.DFM.SetDataBase(topCoverCombo, topCover.Distance);
                         else
-                            ThisExtension.DFM.SetDataBase(topCoverCombo, ((WallReinforcement.Extension.WallReinforcementExtension)ThisExtension).WallData().hFawa2lmN.TopCover);
+                            ThisExtension.DFM.SetDataBase(topCoverCombo, ((WallReinforcement.Extension.WallReinforcementExtension)ThisExtension).WallData().Section.TopCover);
                     }
                 }
             }
@@ -659,7 +659,7 @@ namespace SectionDimensionsPanel
             if (!sideCoverCombo.TextBoxMode)
             {
                 if (sideCoverCombo.SelectedIndex >= 0)
-                    sideCover = wallData.Units.hFawa2lmN(sideCoverCombo.SelectedIndex);
+                    sideCover = wallData.Units.GetOption(sideCoverCombo.SelectedIndex);
             }
         }
 
@@ -688,7 +688,7 @@ namespace SectionDimensionsPanel
             if (!bottomCoverCombo.TextBoxMode)
             {
                 if (bottomCoverCombo.SelectedIndex >= 0)
-                    bottomCover = wallData.Units.hFawa2lmN(bottomCoverCombo.SelectedIndex);
+                    bottomCover = wallData.Units.GetOption(bottomCoverCombo.SelectedIndex);
             }
         }
 
@@ -713,7 +713,7 @@ namespace SectionDimensionsPanel
             if (!topCoverCombo.TextBoxMode)
             {
                 if (topCoverCombo.SelectedIndex >= 0)
-                    topCover = wallData.Units.hFawa2lmN(topCoverCombo.SelectedIndex);
+                    topCover = wallData.Units.GetOption(topCoverCombo.SelectedIndex);
             }
         }
 

@@ -229,7 +229,7 @@ namespace WallStudControls
 		}
 		private int GetSpecIndex()
 		{
-			return this.settingsData.Units.IndexOfSpec(this.rebarSpec);
+			return this.settingsData.Units.IndexOfCategory(this.rebarSpec);
 		}
 		public void UpdateSpacingLimits()
 		{
@@ -332,7 +332,7 @@ namespace WallStudControls
 			this.editBox5.Enabled = false;
 			this.comboBox2.Enabled = false;
 			this.comboBox2.BackColor = SystemColors.Window;
-			ReadOnlyCollection<RebarSpec> specs = this.settingsData.Units.GetRebarSpecs();
+			ReadOnlyCollection<RebarSpec> specs = this.settingsData.Units.GetCategories();
 			this.comboBox1.SetItems(specs);
 		}
 		private void FillBarCombo(ItemComboBox specCombo, ItemComboBox barCombo, BarParameters selectedBar, int index)
@@ -343,7 +343,7 @@ namespace WallStudControls
 			{
 				// With no units loaded, the bar list stays empty and the diameter box shows 0.
 				double diameter = 0.0;
-				if (this.settingsData.Units.GetCount() > 0)
+				if (this.settingsData.Units.CategoryCount() > 0)
 				{
 					diameter = spec.GetDiameter();
 					barCombo.AddItems(spec.GetItems());

@@ -73,7 +73,7 @@ namespace WallReinforcement.Elements
                 elementData.SetShortDescription = description;
                 // HostSource is emptied again after the description is built, so this query leaves
                 // no hosts behind.
-                HostSource.Clear();
+                HostSource.ResetCollections();
                 return elementData;
             }
             else
@@ -85,10 +85,10 @@ namespace WallReinforcement.Elements
             var faceWall = element as Autodesk.Revit.Elements.Wall;
             // HostSource is rebuilt on every call. On failure it is left empty, and on success it
             // holds just this wall.
-            HostSource.Clear();
-            if (faceWall != null && HostSource.AddElement(element) && HostSource.HasValidElements(true, ConnectorKind.Single))
+            HostSource.ResetCollections();
+            if (faceWall != null && HostSource.TryAddElement(element) && HostSource.Validate(true, ConnectorKind.Single))
                 return true;
-            HostSource.Clear();
+            HostSource.ResetCollections();
             return false;
         }
 
@@ -96,17 +96,17 @@ namespace WallReinforcement.Elements
         {
             // Every element is added, including ones that are not Revit elements. Ownership then
             // depends on at least one host being held and the host set passing validation.
-            HostSource.Clear();
+            HostSource.ResetCollections();
             for (int i = 0; i < elements.Count; i++)
             {
                 var element = elements[i] as Autodesk.Revit.Element;
-                HostSource.AddElement(element);
+                HostSource.TryAddElement(element);
             }
-            if (HostSource.GetCount() > 0 && HostSource.HasValidElements(true, ConnectorKind.Single))
+            if (HostSource.EntryCount > 0 && HostSource.Validate(true, ConnectorKind.Single))
             {
                 return true;
             }
-            HostSource.Clear();
+            HostSource.ResetCollections();
             return false;
         }
 
@@ -240,7 +240,7 @@ namespace WallReinforcement.Elements
             if(blockExtension.GetUserObjects().Count != 0)
             {
                 LoadElements(blockExtension.GetUserObjects());
-                if (HostSource.GetCount() == 0)
+                if (HostSource.EntryCount == 0)
                 {
                     blockExtension.SetCreateFail();
                     return;
@@ -544,9 +544,9 @@ namespace WallReinforcement.Elements
             // Tops up the progress bar for hosts that produced no completed step, so the bar ends
             // at its full length. For example, with 5 hosts and NumberIteration 3, Position moves
             // forward by 2. If every host stepped, nothing is added.
-            if (this.NumberIteration != HostSource.GetCount())
+            if (this.NumberIteration != HostSource.EntryCount)
             {
-                int ValueNext = HostSource.GetCount() - this.NumberIteration;
+                int ValueNext = HostSource.EntryCount - this.NumberIteration;
                 WallReinforcementExtension blockExtension = (WallReinforcementExtension)ThisExtension;
                 blockExtension.System.SystemBase.Tools.Prograss.Position = blockExtension.System.SystemBase.Tools.Prograss.Position + ValueNext;
             }
@@ -560,7 +560,7 @@ namespace WallReinforcement.Elements
             // HostSource.GetCount() to work out the remaining steps.
             this.AddProgress();
             Catalog.ResetLists();
-            HostSource.Clear();
+            HostSource.ResetCollections();
             ClearRebarLists();
         }
 
@@ -586,9 +586,9 @@ namespace WallReinforcement.Elements
             {
                 // Parameter states are captured before LoadFromHost runs, one state per host in
                 // the same order as HostSource.
-                REX.Common.REXParameter.ParameterState[] exists = new REX.Common.REXParameter.ParameterState[HostSource.GetCount()];
+                REX.Common.REXParameter.ParameterState[] exists = new REX.Common.REXParameter.ParameterState[HostSource.EntryCount];
 
-                for (int i = 0; i < HostSource.GetCount(); i++)
+                for (int i = 0; i < HostSource.EntryCount; i++)
                 {
                     Autodesk.Revit.Element element = HostSource.GetElement(i);
                     exists[i] = blockExtension.Revit.Parameters.State(element);
@@ -610,7 +610,7 @@ namespace WallReinforcement.Elements
             // Catalog issues are looked up before host issues, and the first issue that resolves
             // through LoadFromTable ends the search. Identifiers from the earlier, failed lookups
             // stay in the returned list.
-            List<RexException> hostIssues = HostSource.GetIssues();
+            List<RexException> hostIssues = HostSource.Issues;
             List<RexException> catalogIssues = Catalog.GetIssues();
             List<string> allIdentifiers = new List<string>();
             for (int i = 0; i < catalogIssues.Count; i++)
