@@ -630,15 +630,15 @@ namespace QKbwD66y1ju1QY8R8fN {
                 // The cover matching the base rebar name also sets the base unit and resets
                 // defaults, so it must be handled before any later defaults are applied.
                 if (vConfigCover.GetFamilyName()==vstrName_base_rebar) {
-                    vDataBase.WallData().Section.ogcOrKQaa8=vConfigCover;
+                    vDataBase.WallData().Section.CoverOption1=vConfigCover;
                     vDataBase.WallData().BaseUnit=vConfigCover.Distance;
                     vDataBase.WallData().SetDefaults();
                 }
                 if (vConfigCover.GetFamilyName()==vstrName_along_rebar) {
-                    vDataBase.WallData().Section.j6BOP948IN=vConfigCover;
+                    vDataBase.WallData().Section.CoverOption2=vConfigCover;
                 }
                 if (vConfigCover.GetFamilyName()==vstrName_transversal_rebar) {
-                    vDataBase.WallData().Section.sP8O6Cdil2=vConfigCover;
+                    vDataBase.WallData().Section.CoverOption3=vConfigCover;
                 }
             }
         }
@@ -924,27 +924,27 @@ namespace QKbwD66y1ju1QY8R8fN {
             CoverDistance vArrayData = new CoverDistance(GetCoverName(vSection.TopCover), vSection.TopCover);
             // A stored cover object takes precedence over the plain distance. A stored cover with
             // an empty name is given the name built from its distance.
-            if (vSection.ogcOrKQaa8!=null) {
-                if (vSection.ogcOrKQaa8.fTj0BSuT7()==""){
-                    vSection.ogcOrKQaa8.aPdry9Nqp(GetCoverName(vSection.ogcOrKQaa8.Distance));
+            if (vSection.CoverOption1!=null) {
+                if (vSection.CoverOption1.fTj0BSuT7()==""){
+                    vSection.CoverOption1.aPdry9Nqp(GetCoverName(vSection.CoverOption1.Distance));
                 }
-                vArrayData=vSection.ogcOrKQaa8;
+                vArrayData=vSection.CoverOption1;
             }
 
             CoverDistance vArrayData1 = new CoverDistance(GetCoverName(vSection.BottomCover), vSection.BottomCover);
-            if (vSection.j6BOP948IN!=null) {
-                if (vSection.j6BOP948IN.fTj0BSuT7()==""){
-                    vSection.j6BOP948IN.aPdry9Nqp(GetCoverName(vSection.j6BOP948IN.Distance));
+            if (vSection.CoverOption2!=null) {
+                if (vSection.CoverOption2.fTj0BSuT7()==""){
+                    vSection.CoverOption2.aPdry9Nqp(GetCoverName(vSection.CoverOption2.Distance));
                 }
-                vArrayData1=vSection.j6BOP948IN;
+                vArrayData1=vSection.CoverOption2;
             }
 
             CoverDistance vArrayData2 = new CoverDistance(GetCoverName(vSection.SideCover), vSection.SideCover);
-            if (vSection.sP8O6Cdil2!=null) {
-                if (vSection.sP8O6Cdil2.fTj0BSuT7()==""){
-                    vSection.sP8O6Cdil2.aPdry9Nqp(GetCoverName(vSection.sP8O6Cdil2.Distance));
+            if (vSection.CoverOption3!=null) {
+                if (vSection.CoverOption3.fTj0BSuT7()==""){
+                    vSection.CoverOption3.aPdry9Nqp(GetCoverName(vSection.CoverOption3.Distance));
                 }
-                vArrayData2=vSection.sP8O6Cdil2;
+                vArrayData2=vSection.CoverOption3;
             }
 
             // Covers are passed as top, two nulls, side, bottom.
@@ -990,7 +990,7 @@ namespace QKbwD66y1ju1QY8R8fN {
             if (vStartHook == null) {
                 vStyle = Catalog.GetHookStyle(vEndHook);
             }
-            Material2 vMaterial = vSection.TopSelection.uCBOFOvLC();
+            Material2 vMaterial = vSection.TopSelection.Material;
             string vMaterialName = null != vMaterial ? vMaterial.Name() : "";
             // The indices written into the layout refer to entries of pSteelParam.isOOgleMP and
             // pDbBar. GetBarTypes later reads them back by the same index.
@@ -1003,7 +1003,7 @@ namespace QKbwD66y1ju1QY8R8fN {
             if (vStartHook == null) {
                 vStyle = Catalog.GetHookStyle(vEndHook);
             }
-            vMaterial = vSection.BottomSelection.uCBOFOvLC();
+            vMaterial = vSection.BottomSelection.Material;
             vMaterialName = null != vMaterial ? vMaterial.Name() : "";
             pLayout.StartIndex = FindOrAddBar(ref pSteelParam, ref pDbBar, vMaterialName, vStyle, vBarType, vStartHook, vEndHook);
 
@@ -1015,13 +1015,13 @@ namespace QKbwD66y1ju1QY8R8fN {
             pLayout.Height = vSection.BottomCover + nGeoTop;
             pLayout.Depth = vSection.SideCover + nGeoBot;
             pLayout.Width = vSection.TopCover;
-            pLayout.LeftMargin = vSection.HV2OHq6Qs0;
-            pLayout.RightMargin = vSection.Vj3OfOFdai;
-            pLayout.TopMargin = vSection.VbBOA9g7R9;
-            pLayout.BottomMargin = vSection.qfVOZeIo7S;
-            pLayout.OffsetX = vSection.JZlOwZcjYT;
-            pLayout.OffsetY = vSection.Mf2ODMkj2L;
-            pLayout.Scale = vSection.cXFOkberVj;
+            pLayout.LeftMargin = vSection.BottomExtension;
+            pLayout.RightMargin = vSection.TopExtension;
+            pLayout.TopMargin = vSection.VerticalSpacing;
+            pLayout.BottomMargin = vSection.EdgeSpacing;
+            pLayout.OffsetX = vSection.StartExtension;
+            pLayout.OffsetY = vSection.EndExtension;
+            pLayout.Scale = vSection.HorizontalSpacing;
             pLayout.isOOgleMP = vSection.LocationMode;
             pLayout.StartPoint = vSection.TopAnchor;
             pLayout.EndPoint = vSection.BottomAnchor;

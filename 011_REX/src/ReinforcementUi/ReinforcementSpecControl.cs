@@ -718,8 +718,8 @@ namespace ReinforcementUi
 				specLocal.DefinitionIndex = GetDistributionHookIndex();
 				// The cover box is saved as LoadSpacing and the clear distance box as LoadValue.
 				// InitializeValues reads them back the same way.
-				specLocal.LoadSpacing = unitBinder.GetValueByIndex(CoverBox);
-				specLocal.LoadValue = unitBinder.GetValueByIndex(ClearDistanceBox);
+				specLocal.LoadSpacing = unitBinder.GetBaseValueByIndex(CoverBox);
+				specLocal.LoadValue = unitBinder.GetBaseValueByIndex(ClearDistanceBox);
 				specLocal.BarCount = (int)numericUpDownMainBarCount.Value;
 				specLocal.RowCount = (int)numericUpDownDistributionBarCount.Value;
 				specLocal.IsEnabled = checkBoxEnable.Checked;

@@ -85,7 +85,7 @@ namespace SectionDimensionsPanel
 
             LoadValues();
 
-            arrangementIndex = wallData.Section.lcrcoOTUI;
+            arrangementIndex = wallData.Section.TypeIndex;
             horizontalEndIndex = wallData.Section.GradeIndex;
             verticalEndIndex = wallData.Section.LayerCount;
      
@@ -100,7 +100,7 @@ namespace SectionDimensionsPanel
             if (verticalEndIndex >= verticalEndCombo.Items.Count || verticalEndIndex < 0)
                 verticalEndIndex = 0;
 
-            wallData.Section.lcrcoOTUI = arrangementIndex;
+            wallData.Section.TypeIndex = arrangementIndex;
             wallData.Section.GradeIndex = horizontalEndIndex;
             wallData.Section.LayerCount = verticalEndIndex;
 
@@ -111,9 +111,9 @@ namespace SectionDimensionsPanel
             bottomBar       = wallData.Section.BottomSelection;
             bottomHook      = wallData.Section.BottomDefinition;
 
-            topCover        = wallData.Section.ogcOrKQaa8;
-            bottomCover     = wallData.Section.j6BOP948IN;
-            sideCover       = wallData.Section.sP8O6Cdil2;
+            topCover        = wallData.Section.CoverOption1;
+            bottomCover     = wallData.Section.CoverOption2;
+            sideCover       = wallData.Section.CoverOption3;
 
             // Selecting items raises the change handlers, which copy the selection back into these
             // fields and fill the bar combos. That is why the fields are loaded first.

@@ -46,18 +46,18 @@ namespace SectionDimensionsPanel
         {
             if (wallData != null && unitBinder != null)
             {
-                wallData.Section.lcrcoOTUI = arrangementIndex;
+                wallData.Section.TypeIndex = arrangementIndex;
                 wallData.Section.GradeIndex = horizontalEndIndex;
                 wallData.Section.LayerCount = verticalEndIndex;
                 wallData.Section.TopBarCategoryIndex = GetTopCategoryIndex();
                 wallData.Section.TopBarOptionIndex = GetTopBarOptionIndex();
-                wallData.Section.RT7mEIEAP = GetTopHookIndex();
+                wallData.Section.TopDefinitionIndex = GetTopHookIndex();
                 wallData.Section.BottomBarOptionIndex = GetBottomCategoryIndex();
-                wallData.Section.UqvEvA6Ra = GetBottomBarOptionIndex();
-                wallData.Section.nGqaBNkwh = GetBottomHookIndex();
-                wallData.Section.E1ldra4KL = GetTopCoverIndex();
-                wallData.Section.hh = GetBottomCoverIndex();
-                wallData.Section.Z8do6UQld = GetSideCoverIndex();
+                wallData.Section.BottomSelectionIndex = GetBottomBarOptionIndex();
+                wallData.Section.BottomDefinitionIndex = GetBottomHookIndex();
+                wallData.Section.CoverOption1Index = GetTopCoverIndex();
+                wallData.Section.CoverOption2Index = GetBottomCoverIndex();
+                wallData.Section.CoverOption3Index = GetSideCoverIndex();
 
                 // In Revit mode the distances are read from the edit boxes themselves. Otherwise
                 // the stored cover objects supply them, and a null cover leaves the previous value
@@ -83,13 +83,13 @@ namespace SectionDimensionsPanel
                 // Unit binder slots 3 to 9 are editBox4, editBox5, editBox6, editBox7, editBox9,
                 // editBox8 and editBox10, in the order bound in InitializeFromExtension. Slots 7
                 // and 8 swap box numbers.
-                wallData.Section.HV2OHq6Qs0 = unitBinder.vR2oIxyns(3);
-                wallData.Section.Vj3OfOFdai = unitBinder.vR2oIxyns(4);
-                wallData.Section.VbBOA9g7R9 = unitBinder.vR2oIxyns(5);
-                wallData.Section.qfVOZeIo7S = unitBinder.vR2oIxyns(6);
-                wallData.Section.JZlOwZcjYT = unitBinder.vR2oIxyns(7);
-                wallData.Section.Mf2ODMkj2L = unitBinder.vR2oIxyns(8);
-                wallData.Section.cXFOkberVj = unitBinder.vR2oIxyns(9);
+                wallData.Section.BottomExtension = unitBinder.GetBaseValueByIndex(3);
+                wallData.Section.TopExtension = unitBinder.GetBaseValueByIndex(4);
+                wallData.Section.VerticalSpacing = unitBinder.GetBaseValueByIndex(5);
+                wallData.Section.EdgeSpacing = unitBinder.GetBaseValueByIndex(6);
+                wallData.Section.StartExtension = unitBinder.GetBaseValueByIndex(7);
+                wallData.Section.EndExtension = unitBinder.GetBaseValueByIndex(8);
+                wallData.Section.HorizontalSpacing = unitBinder.GetBaseValueByIndex(9);
 
                 wallData.Section.LocationMode = GetArrangementFlag();
                 wallData.Section.TopAnchor = GetHorizontalEndState();
@@ -100,26 +100,26 @@ namespace SectionDimensionsPanel
                 wallData.Section.BottomDefinition = bottomHook;
                 wallData.Section.TopSelection = topBar;
                 wallData.Section.BottomSelection = bottomBar;
-                wallData.Section.ogcOrKQaa8 = topCover;
-                wallData.Section.j6BOP948IN = bottomCover;
-                wallData.Section.sP8O6Cdil2 = sideCover;
+                wallData.Section.CoverOption1 = topCover;
+                wallData.Section.CoverOption2 = bottomCover;
+                wallData.Section.CoverOption3 = sideCover;
 
                 // The name calls below dereference topSpec, topBar, topHook, bottomSpec, bottomBar
                 // and bottomHook without a null check, so all six must be set before saving.
                 wallData.Section.TopBarCategoryName = topSpec.GetFamilyName();
-                wallData.Section.TopBarOptionName = topBar.Material.lH3P8cm6e();
+                wallData.Section.TopBarOptionName = topBar.Material.Name();
                 wallData.Section.BottomBarCategoryName = topHook.GetFamilyName();
                 wallData.Section.BottomBarOptionName = bottomSpec.GetFamilyName();
-                wallData.Section.WOunALv3T = bottomBar.Material.lH3P8cm6e();
-                wallData.Section.nSiUmDOYb = bottomHook.GetFamilyName();
+                wallData.Section.BottomSelectionName = bottomBar.Material.Name();
+                wallData.Section.BottomDefinitionName = bottomHook.GetFamilyName();
                 // Cover names are stored only outside Revit mode, where a cover can come from the
                 // list.
                 if(!isRevitMode && topCover != null)
-                    wallData.Section.MOjFNGCA8 = topCover.GetFamilyName();
+                    wallData.Section.CoverOption1Name = topCover.GetFamilyName();
                 if(!isRevitMode && bottomCover != null)
-                    wallData.Section.wZAuHITyb = bottomCover.GetFamilyName();
+                    wallData.Section.CoverOption2Name = bottomCover.GetFamilyName();
                 if(!isRevitMode && sideCover != null)
-                    wallData.Section.pDElGiX68 = sideCover.GetFamilyName();
+                    wallData.Section.CoverOption3Name = sideCover.GetFamilyName();
             }
         }
     
@@ -226,7 +226,7 @@ namespace SectionDimensionsPanel
         public double GetOffsetValue()
         {
             if (unitBinder != null)
-                return unitBinder.vR2oIxyns(5);
+                return unitBinder.GetBaseValueByIndex(5);
 
             return 0;
         }
@@ -237,7 +237,7 @@ namespace SectionDimensionsPanel
         public double GetPitchDiameterValue()
         {
             if (unitBinder != null)
-                return unitBinder.vR2oIxyns(9);
+                return unitBinder.GetBaseValueByIndex(9);
 
             return 0;
         }
@@ -255,41 +255,41 @@ namespace SectionDimensionsPanel
             // rather than the combos.
             if (isRevitMode)
             {
-                ThisExtension.DFM.SetBaseMaxValue(sideCoverCombo.EditBox, true, d.uCBOFOvLC());
-                ThisExtension.DFM.SetBaseMaxValue(bottomCoverCombo.EditBox, true, d.uCBOFOvLC());
-                ThisExtension.DFM.SetBaseMaxValue(topCoverCombo.EditBox, true, d.aPdry9Nqp());
+                ThisExtension.DFM.SetBaseMaxValue(sideCoverCombo.EditBox, true, d.MaxSideCover());
+                ThisExtension.DFM.SetBaseMaxValue(bottomCoverCombo.EditBox, true, d.MaxSideCover());
+                ThisExtension.DFM.SetBaseMaxValue(topCoverCombo.EditBox, true, d.MaxTopCover());
 
-                ThisExtension.DFM.SetBaseMinValue(sideCoverCombo.EditBox, true, d.kKRWWSHaj());
-                ThisExtension.DFM.SetBaseMinValue(bottomCoverCombo.EditBox, true, d.kKRWWSHaj());
-                ThisExtension.DFM.SetBaseMinValue(topCoverCombo.EditBox, true, d.Qh2Y10Ia0());
+                ThisExtension.DFM.SetBaseMinValue(sideCoverCombo.EditBox, true, d.MinSideCover());
+                ThisExtension.DFM.SetBaseMinValue(bottomCoverCombo.EditBox, true, d.MinSideCover());
+                ThisExtension.DFM.SetBaseMinValue(topCoverCombo.EditBox, true, d.MinTopCover());
             }
             else
             {
-                ThisExtension.DFM.SetBaseMaxValue(sideCoverCombo, true, d.uCBOFOvLC());
-                ThisExtension.DFM.SetBaseMaxValue(bottomCoverCombo, true, d.uCBOFOvLC());
+                ThisExtension.DFM.SetBaseMaxValue(sideCoverCombo, true, d.MaxSideCover());
+                ThisExtension.DFM.SetBaseMaxValue(bottomCoverCombo, true, d.MaxSideCover());
                 ThisExtension.DFM.SetBaseMaxValue(topCoverCombo, true, 0.02);
 
-                ThisExtension.DFM.SetBaseMinValue(sideCoverCombo, true, d.kKRWWSHaj());
-                ThisExtension.DFM.SetBaseMinValue(bottomCoverCombo, true, d.kKRWWSHaj());
-                ThisExtension.DFM.SetBaseMinValue(topCoverCombo, true, d.Qh2Y10Ia0());
+                ThisExtension.DFM.SetBaseMinValue(sideCoverCombo, true, d.MinSideCover());
+                ThisExtension.DFM.SetBaseMinValue(bottomCoverCombo, true, d.MinSideCover());
+                ThisExtension.DFM.SetBaseMinValue(topCoverCombo, true, d.MinTopCover());
             }
 
             // Display ranges for slots 3 to 9: maximums first, then minimums.
-            unitBinder.SetMaxDisplayRangeByIndex(3, true, d.hp());
-            unitBinder.SetMaxDisplayRangeByIndex(4, true, d.YUvGZ4qNG());
-            unitBinder.SetMaxDisplayRangeByIndex(5, true, d.fRBNXrFt2());
-            unitBinder.SetMaxDisplayRangeByIndex(6, true, d.cyusDGVTh());
-            unitBinder.SetMaxDisplayRangeByIndex(7, true, d.YH8H9S5Xk());
-            unitBinder.SetMaxDisplayRangeByIndex(8, true, d.gFuZG64om());
-            unitBinder.SetMaxDisplayRangeByIndex(9, true, d.hq());
+            unitBinder.SetMaxDisplayRangeByIndex(3, true, d.MaxBottomExtension());
+            unitBinder.SetMaxDisplayRangeByIndex(4, true, d.MaxTopExtension());
+            unitBinder.SetMaxDisplayRangeByIndex(5, true, d.MaxVerticalSpacing());
+            unitBinder.SetMaxDisplayRangeByIndex(6, true, d.MaxEdgeSpacing());
+            unitBinder.SetMaxDisplayRangeByIndex(7, true, d.MaxStartExtension());
+            unitBinder.SetMaxDisplayRangeByIndex(8, true, d.MaxEndExtension());
+            unitBinder.SetMaxDisplayRangeByIndex(9, true, d.MaxHorizontalSpacing());
 
-            unitBinder.SetMinDisplayRangeByIndex(3, true, d.jKTCDS5ue());
-            unitBinder.SetMinDisplayRangeByIndex(4, true, d.hr());
-            unitBinder.SetMinDisplayRangeByIndex(5, true, d.Sed11rFYi());
-            unitBinder.SetMinDisplayRangeByIndex(6, true, d.UCcJQyviX());
-            unitBinder.SetMinDisplayRangeByIndex(7, true, d.rsI9DaaTl());
-            unitBinder.SetMinDisplayRangeByIndex(8, true, d.XmM4tGhP8());
-            unitBinder.SetMinDisplayRangeByIndex(9, true, d.hs());
+            unitBinder.SetMinDisplayRangeByIndex(3, true, d.MinBottomExtension());
+            unitBinder.SetMinDisplayRangeByIndex(4, true, d.MinTopExtension());
+            unitBinder.SetMinDisplayRangeByIndex(5, true, d.MinVerticalSpacing());
+            unitBinder.SetMinDisplayRangeByIndex(6, true, d.MinEdgeSpacing());
+            unitBinder.SetMinDisplayRangeByIndex(7, true, d.MinStartExtension());
+            unitBinder.SetMinDisplayRangeByIndex(8, true, d.MinEndExtension());
+            unitBinder.SetMinDisplayRangeByIndex(9, true, d.MinHorizontalSpacing());
 
             if (isRevitMode)
             {
@@ -301,28 +301,28 @@ namespace SectionDimensionsPanel
             {
                 // Side and bottom covers are filled only when lcrcoOTUI is 0, the arrangement that
                 // enables their panels. The top cover is always filled.
-                if (d.lcrcoOTUI == 0)
+                if (d.TypeIndex == 0)
                 {
                     // When PopulateOptionCombo returns false, the stored distance is written as a
                     // plain value instead.
-                    if (!wallData.PopulateOptionCombo(sideCoverCombo, wallData.Units.GetOptions(), d.sP8O6Cdil2))
+                    if (!wallData.PopulateOptionCombo(sideCoverCombo, wallData.Units.GetOptions(), d.CoverOption3))
                         ThisExtension.DFM.SetDataBase(sideCoverCombo, d.SideCover);
 
-                    if (!wallData.PopulateOptionCombo(bottomCoverCombo, wallData.Units.GetOptions(), d.j6BOP948IN))
+                    if (!wallData.PopulateOptionCombo(bottomCoverCombo, wallData.Units.GetOptions(), d.CoverOption2))
                         ThisExtension.DFM.SetDataBase(bottomCoverCombo, d.BottomCover);
                 }
 
-                if (!wallData.PopulateOptionCombo(topCoverCombo, wallData.Units.GetOptions(), d.ogcOrKQaa8))
+                if (!wallData.PopulateOptionCombo(topCoverCombo, wallData.Units.GetOptions(), d.CoverOption1))
                     ThisExtension.DFM.SetDataBase(topCoverCombo, d.TopCover);
             }
 
-            unitBinder.SetDisplayValueByIndex(3, d.HV2OHq6Qs0);
-            unitBinder.SetDisplayValueByIndex(4, d.Vj3OfOFdai);
-            unitBinder.SetDisplayValueByIndex(5, d.VbBOA9g7R9);
-            unitBinder.SetDisplayValueByIndex(6, d.qfVOZeIo7S);
-            unitBinder.SetDisplayValueByIndex(7, d.JZlOwZcjYT);
-            unitBinder.SetDisplayValueByIndex(8, d.Mf2ODMkj2L);
-            unitBinder.SetDisplayValueByIndex(9, d.cXFOkberVj);
+            unitBinder.SetDisplayValueByIndex(3, d.BottomExtension);
+            unitBinder.SetDisplayValueByIndex(4, d.TopExtension);
+            unitBinder.SetDisplayValueByIndex(5, d.VerticalSpacing);
+            unitBinder.SetDisplayValueByIndex(6, d.EdgeSpacing);
+            unitBinder.SetDisplayValueByIndex(7, d.StartExtension);
+            unitBinder.SetDisplayValueByIndex(8, d.EndExtension);
+            unitBinder.SetDisplayValueByIndex(9, d.HorizontalSpacing);
         }
 
 

@@ -184,10 +184,10 @@ namespace WallStudControls
 				this.settingsData.Mesh.BarIndex = this.GetBarIndex();
 				this.settingsData.Mesh.RowCount = (int)this.numericUpDown1.Value;
 				this.settingsData.Mesh.ColumnCount = (int)this.numericUpDown2.Value;
-				this.settingsData.Mesh.MeshCoverX = this.unitBinder.GetValueByIndex(5);
-				this.settingsData.Mesh.MeshCoverY = this.unitBinder.GetValueByIndex(6);
-				this.settingsData.Mesh.StudLength = this.unitBinder.GetValueByIndex(7);
-				this.settingsData.Mesh.MeshSpacing = this.unitBinder.GetValueByIndex(8);
+				this.settingsData.Mesh.MeshCoverX = this.unitBinder.GetBaseValueByIndex(5);
+				this.settingsData.Mesh.MeshCoverY = this.unitBinder.GetBaseValueByIndex(6);
+				this.settingsData.Mesh.StudLength = this.unitBinder.GetBaseValueByIndex(7);
+				this.settingsData.Mesh.MeshSpacing = this.unitBinder.GetBaseValueByIndex(8);
 				this.settingsData.Mesh.IsIncluded = this.checkBox1.Checked;
 				this.settingsData.Mesh.DistributionMode = this.GetDistributionMode();
 				this.settingsData.Mesh.EndMode = this.GetEndMode();
@@ -417,8 +417,8 @@ namespace WallStudControls
 		}
 		private void UpdateTotals()
 		{
-			double rowTotal = this.unitBinder.GetValueByIndex(1);
-			double columnTotal = this.unitBinder.GetValueByIndex(2);
+			double rowTotal = this.unitBinder.GetBaseValueByIndex(1);
+			double columnTotal = this.unitBinder.GetBaseValueByIndex(2);
 			// Each total is pitch times count. For example, 0.2 with 5 rows gives 1.0. The result
 			// is shown in slot 3 or 4.
 			rowTotal *= (int)this.numericUpDown1.Value;
