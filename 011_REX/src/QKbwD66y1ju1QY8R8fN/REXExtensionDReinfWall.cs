@@ -1034,25 +1034,25 @@ namespace QKbwD66y1ju1QY8R8fN {
             ReinforcementSettingsData vDataFormWin = pvDataBase.WallData();
             ReinforcementSettingsData.StirrupParameters vStirrups = vDataFormWin.Stirrups;
 
-            RebarBarType vBarType = Catalog.FindBarType(vStirrups.nGqaBNkwh);
-            RebarHookType vStartHook = Catalog.FindHookType(vStirrups.ig, RebarStyle.Standard);
-            RebarHookType vEndHook = Catalog.FindHookType(vStirrups.ig, RebarStyle.Standard);
+            RebarBarType vBarType = Catalog.FindBarType(vStirrups.MainCategory);
+            RebarHookType vStartHook = Catalog.FindHookType(vStirrups.MainHook, RebarStyle.Standard);
+            RebarHookType vEndHook = Catalog.FindHookType(vStirrups.MainHook, RebarStyle.Standard);
             RebarStyle vStyle = Catalog.GetHookStyle(vStartHook);
             if (vStartHook == null) {
                 vStyle = Catalog.GetHookStyle(vEndHook);
             }
-            Material2 vMaterial = vStirrups.mE5B8msQ1.uCBOFOvLC();
+            Material2 vMaterial = vStirrups.MainBar.Material;
             string vMaterialName = null != vMaterial ? vMaterial.Name() : "";
             pLayout.ColumnCount = FindOrAddBar(ref pSteelParam, ref pDbBar, vMaterialName, vStyle, vBarType, vStartHook, vEndHook);
 
-            vBarType = Catalog.FindBarType(vStirrups.E1ldra4KL);
-            vStartHook = Catalog.FindHookType(vStirrups.Z8do6UQld, RebarStyle.Standard);
-            vEndHook = Catalog.FindHookType(vStirrups.Z8do6UQld, RebarStyle.Standard);
+            vBarType = Catalog.FindBarType(vStirrups.ExtraCategory);
+            vStartHook = Catalog.FindHookType(vStirrups.ExtraHook, RebarStyle.Standard);
+            vEndHook = Catalog.FindHookType(vStirrups.ExtraHook, RebarStyle.Standard);
             vStyle = Catalog.GetHookStyle(vStartHook);
             if (vStartHook == null) {
                 vStyle = Catalog.GetHookStyle(vEndHook);
             }
-            vMaterial = vStirrups.UqvEvA6Ra.uCBOFOvLC();
+            vMaterial = vStirrups.ExtraBar.Material;
             vMaterialName = null != vMaterial ? vMaterial.Name() : "";
             pLayout.EndIndex = FindOrAddBar(ref pSteelParam, ref pDbBar, vMaterialName, vStyle, vBarType, vStartHook, vEndHook);
 
@@ -1062,9 +1062,9 @@ namespace QKbwD66y1ju1QY8R8fN {
             pLayout.CellHeight = vStirrups.StirrupCoverSide;
             pLayout.BorderWidth = vStirrups.StirrupCoverTop;
             pLayout.BorderHeight = vStirrups.StirrupCoverBottom;
-            pLayout.PrimaryColor = vStirrups.d7eLfyOaI;
-            pLayout.SecondaryColor = vStirrups.ie;
-            pLayout.BorderColor = vStirrups.RT7mEIEAP;
+            pLayout.PrimaryColor = vStirrups.StartStatus;
+            pLayout.SecondaryColor = vStirrups.MiddleStatus;
+            pLayout.BorderColor = vStirrups.EndStatus;
         }
 
         /// <summary>
@@ -1074,7 +1074,7 @@ namespace QKbwD66y1ju1QY8R8fN {
             ReinforcementSettingsData vDataFormWin = pvDataBase.WallData();
             ReinforcementSettingsData.MeshParameters vDataFreeLine = vDataFormWin.Mesh;
 
-            RebarBarType vBarType = Catalog.FindBarType(vDataFreeLine.hFawa2lmN);
+            RebarBarType vBarType = Catalog.FindBarType(vDataFreeLine.Category);
             // Mesh bars always get a 180 degree hook (bend PI) whose length factor is spacing over
             // bar diameter. Example: spacing 0.15 and diameter 0.01 give 15.
             RebarHook vHook = new RebarHook(GetHookName(180), Math.PI, vDataFreeLine.MeshSpacing / Catalog.GetBarDiameter(vBarType));
@@ -1084,19 +1084,19 @@ namespace QKbwD66y1ju1QY8R8fN {
             if (vStartHook == null) {
                 vStyle = Catalog.GetHookStyle(vEndHook);
             }
-            Material2 vMaterial = vDataFreeLine.hx.uCBOFOvLC();
+            Material2 vMaterial = vDataFreeLine.Bar.Material;
             string vMaterialName = null != vMaterial ? vMaterial.Name() : "";
 
-            pLayout.IsVisible = vDataFreeLine.Sed11rFYi;
-            pLayout.tLfunfC5D = vDataFreeLine.HKoktCmjd;
-            pLayout.Font = vDataFreeLine.kKRWWSHaj;
-            pLayout.Priority = vDataFreeLine.pHHK9aGkV;
-            pLayout.Order = vDataFreeLine.Qh2Y10Ia0;
+            pLayout.IsVisible = vDataFreeLine.IsEnabled;
+            pLayout.Kind = vDataFreeLine.Mode;
+            pLayout.Font = vDataFreeLine.Display;
+            pLayout.Priority = vDataFreeLine.LayersX;
+            pLayout.Order = vDataFreeLine.LayersY;
             pLayout.Weight = vDataFreeLine.MeshCoverX;
             pLayout.Tolerance = vDataFreeLine.MeshCoverY;
-            pLayout.Padding = vDataFreeLine.vXltIjC9Z;
+            pLayout.Padding = vDataFreeLine.Offset;
             pLayout.ShadowOffset = vDataFreeLine.MeshSpacing;
-            pLayout.Opacity = vDataFreeLine.DmbbcZoRb;
+            pLayout.Opacity = vDataFreeLine.Overlap;
             pLayout.Level = FindOrAddBar(ref pSteelParam, ref pDbBar, vMaterialName, vStyle, vBarType, vStartHook, vEndHook);
         }
 

@@ -1520,7 +1520,7 @@ namespace SectionDesign
 
             // Extra bars get a shape only in Alternate mode. In any other mode the bar has no
             // elements.
-            if (parameters.ModeSetting == App.Modes.ModeKind.Alternate)
+            if (parameters.Kind == App.Modes.ModeKind.Alternate)
             {
                 double[] points = new double[6];
                 double[] point = new double[3];

@@ -138,8 +138,8 @@ namespace WallStudControls
 			// compare against the item counts.
 			this.InitializeCombos();
 			this.InitializeCoverValues();
-			this.distributionTypeIndex = mesh.DistributionTypeIndex;
-			this.endTypeIndex = mesh.EndTypeIndex;
+			this.distributionTypeIndex = mesh.TypeIndex;
+			this.endTypeIndex = mesh.SubTypeIndex;
 			// Stored indices may be out of range for the items filled just above. Any such index
 			// falls back to 0, and the corrected value is written back to the mesh so the stored
 			// data matches what is shown.
@@ -151,9 +151,9 @@ namespace WallStudControls
 			{
 				this.endTypeIndex = 0;
 			}
-			mesh.DistributionTypeIndex = this.distributionTypeIndex;
-			mesh.EndTypeIndex = this.endTypeIndex;
-			this.rebarSpec = mesh.Spec;
+			mesh.TypeIndex = this.distributionTypeIndex;
+			mesh.SubTypeIndex = this.endTypeIndex;
+			this.rebarSpec = mesh.Category;
 			this.barParameters = mesh.Bar;
 			if (this.comboBox1.Items.Count > 0)
 			{
@@ -172,29 +172,29 @@ namespace WallStudControls
 			// already true, so assigning false alone would also fire, but this keeps it
 			// independent of that default.
 			this.checkBox1.Checked = true;
-			this.checkBox1.Checked = mesh.IsIncluded;
+			this.checkBox1.Checked = mesh.IsEnabled;
 		}
 		public void SaveSettings()
 		{
 			if (this.settingsData != null && this.unitBinder != null)
 			{
-				this.settingsData.Mesh.DistributionTypeIndex = this.distributionTypeIndex;
-				this.settingsData.Mesh.EndTypeIndex = this.endTypeIndex;
-				this.settingsData.Mesh.SpecIndex = this.GetSpecIndex();
+				this.settingsData.Mesh.TypeIndex = this.distributionTypeIndex;
+				this.settingsData.Mesh.SubTypeIndex = this.endTypeIndex;
+				this.settingsData.Mesh.CategoryIndex = this.GetSpecIndex();
 				this.settingsData.Mesh.BarIndex = this.GetBarIndex();
-				this.settingsData.Mesh.RowCount = (int)this.numericUpDown1.Value;
-				this.settingsData.Mesh.ColumnCount = (int)this.numericUpDown2.Value;
+				this.settingsData.Mesh.LayersX = (int)this.numericUpDown1.Value;
+				this.settingsData.Mesh.LayersY = (int)this.numericUpDown2.Value;
 				this.settingsData.Mesh.MeshCoverX = this.unitBinder.GetBaseValueByIndex(5);
 				this.settingsData.Mesh.MeshCoverY = this.unitBinder.GetBaseValueByIndex(6);
-				this.settingsData.Mesh.StudLength = this.unitBinder.GetBaseValueByIndex(7);
+				this.settingsData.Mesh.Offset = this.unitBinder.GetBaseValueByIndex(7);
 				this.settingsData.Mesh.MeshSpacing = this.unitBinder.GetBaseValueByIndex(8);
-				this.settingsData.Mesh.IsIncluded = this.checkBox1.Checked;
-				this.settingsData.Mesh.DistributionMode = this.GetDistributionMode();
-				this.settingsData.Mesh.EndMode = this.GetEndMode();
+				this.settingsData.Mesh.IsEnabled = this.checkBox1.Checked;
+				this.settingsData.Mesh.Mode = this.GetDistributionMode();
+				this.settingsData.Mesh.Display = this.GetEndMode();
 				this.settingsData.Mesh.Bar = this.barParameters;
-				this.settingsData.Mesh.Spec = this.rebarSpec;
-				this.settingsData.Mesh.SpecName = this.rebarSpec.GetFamilyName();
-				this.settingsData.Mesh.MaterialName = this.barParameters.Material.Name();
+				this.settingsData.Mesh.Category = this.rebarSpec;
+				this.settingsData.Mesh.CategoryName = this.rebarSpec.GetFamilyName();
+				this.settingsData.Mesh.BarName = this.barParameters.Material.Name();
 			}
 		}
 		/// <summary>
@@ -282,28 +282,28 @@ namespace WallStudControls
 		private void InitializeCoverValues()
 		{
 			ReinforcementSettingsData.MeshParameters mesh = this.settingsData.Mesh;
-			this.unitBinder.SetMaxDisplayRangeByIndex(5, true, mesh.GetMaxCoverX());
-			this.unitBinder.SetMaxDisplayRangeByIndex(6, true, mesh.GetMaxCoverY());
-			this.unitBinder.SetMinDisplayRangeByIndex(5, true, mesh.GetMinCoverX());
-			this.unitBinder.SetMinDisplayRangeByIndex(6, true, mesh.GetMinCoverY());
+			this.unitBinder.SetMaxDisplayRangeByIndex(5, true, mesh.MaxCoverX());
+			this.unitBinder.SetMaxDisplayRangeByIndex(6, true, mesh.MaxCoverY());
+			this.unitBinder.SetMinDisplayRangeByIndex(5, true, mesh.MinCoverX());
+			this.unitBinder.SetMinDisplayRangeByIndex(6, true, mesh.MinCoverY());
 			this.unitBinder.SetDisplayValueByIndex(5, mesh.MeshCoverX);
 			this.unitBinder.SetDisplayValueByIndex(6, mesh.MeshCoverY);
 			this.unitBinder.SetDisplayValueByIndex(8, mesh.MeshSpacing);
 			this.unitBinder.SetMinDisplayRangeByIndex(8, true, 0.0);
 			// A count of zero, or one above the control's current maximum, is reset to 2. Two is
 			// also valid for the Primary pattern, which needs an even count of at least 2.
-			if (mesh.RowCount == 0 || mesh.RowCount > this.numericUpDown1.Maximum)
+			if (mesh.LayersX == 0 || mesh.LayersX > this.numericUpDown1.Maximum)
 			{
-				mesh.RowCount = 2;
+				mesh.LayersX = 2;
 			}
-			if (mesh.ColumnCount == 0 || mesh.ColumnCount > this.numericUpDown2.Maximum)
+			if (mesh.LayersY == 0 || mesh.LayersY > this.numericUpDown2.Maximum)
 			{
-				mesh.ColumnCount = 2;
+				mesh.LayersY = 2;
 			}
 			// Assigning Value raises ValueChanged and so UpdateTotals, which reads binder slots 1
 			// and 2. The binder must therefore be bound before this point.
-			this.numericUpDown1.Value = this.settingsData.Mesh.RowCount;
-			this.numericUpDown2.Value = this.settingsData.Mesh.ColumnCount;
+			this.numericUpDown1.Value = this.settingsData.Mesh.LayersX;
+			this.numericUpDown2.Value = this.settingsData.Mesh.LayersY;
 		}
 		private void InitializeCombos()
 		{
