@@ -824,9 +824,9 @@ namespace QKbwD66y1ju1QY8R8fN {
         /// </summary>
         private void GetBarTypes(ElementModels.ElementSet2 pSteelParam, int pIndex, out RebarBarType pBarType, out RebarHookType pStartHook, out RebarHookType pEndHook) {
             // The entry index must be one produced by FindOrAddBar for the same pSteelParam.
-            pBarType = pSteelParam.isOOgleMP[pIndex].Source as RebarBarType;
-            pStartHook = pSteelParam.isOOgleMP[pIndex].SCMiLVAGY as RebarHookType;
-            pEndHook = pSteelParam.isOOgleMP[pIndex].Owner as RebarHookType;
+            pBarType = pSteelParam.Snapshots[pIndex].Source as RebarBarType;
+            pStartHook = pSteelParam.Snapshots[pIndex].Target as RebarHookType;
+            pEndHook = pSteelParam.Snapshots[pIndex].Owner as RebarHookType;
         }
 
         /// <summary>
@@ -1304,9 +1304,9 @@ namespace QKbwD66y1ju1QY8R8fN {
             // degrees.
             int vStartAngle = (int) Math.Round(Catalog.GetHookBendFactor(pStartHook) * 180d / Math.PI);
             int vEndAngle = (int) Math.Round(Catalog.GetHookBendFactor(pEndHook) * 180d / Math.PI);
-            if (pSteelParam.isOOgleMP != null) {
-                for (int i = 0; i < pSteelParam.isOOgleMP.Length; i++) {
-                    RebarSnapshot vBar = pSteelParam.isOOgleMP[i];
+            if (pSteelParam.Snapshots != null) {
+                for (int i = 0; i < pSteelParam.Snapshots.Length; i++) {
+                    RebarSnapshot vBar = pSteelParam.Snapshots[i];
                     // An existing entry is reused only when diameter, both offsets, both hook
                     // angles and the material title all match. So two bars differing only in hook
                     // type but with the same angles share one entry.
@@ -1324,13 +1324,13 @@ namespace QKbwD66y1ju1QY8R8fN {
             RebarSnapshot[] vNewBars = new RebarSnapshot[vIndex + 1];
             for (int i = 0; i < vIndex; i++) {
                 vNewDbBar[i] = pDbBar[i];
-                vNewBars[i] = pSteelParam.isOOgleMP[i];
+                vNewBars[i] = pSteelParam.Snapshots[i];
             }
             vNewBars[vIndex].Scale = vDiameter;
             vNewBars[vIndex].OffsetX = vOffsetX;
             vNewBars[vIndex].OffsetY = vOffsetY;
             vNewBars[vIndex].Title = pMaterialName;
-            vNewBars[vIndex].SCMiLVAGY = pStartHook;
+            vNewBars[vIndex].Target = pStartHook;
             vNewBars[vIndex].Owner = pEndHook;
             vNewBars[vIndex].Source = pBarType;
             vNewBars[vIndex].Rows = vStartAngle;
@@ -1343,7 +1343,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                 FillDbBar(ref vNewDbBar[vIndex], pMaterialName, pStyle, pBarType, pEndHook);
             }
             pDbBar = vNewDbBar;
-            pSteelParam.isOOgleMP = vNewBars;
+            pSteelParam.Snapshots = vNewBars;
             return vIndex;
         }
 

@@ -117,7 +117,7 @@ namespace RebarConversion2
 				result.Columns = (int)Math.Round(180.0 * FcStirrupBorder.GetAngle() / Math.PI);
 			}
 			result.Source = FEDConstraintStirrup;
-			result.StartHook = FuStirrupBorder;
+			result.Target = FuStirrupBorder;
 			result.Owner = FcStirrupBorder;
 			return result;
 		}

@@ -110,8 +110,8 @@ namespace SectionDesign
         /// </summary>
         private void AdjustZones()
         {
-            double horizontalCover = parameters.Width + steel.Items[parameters.RowCount].Diameter / 2;
-            double verticalCover = parameters.Width + steel.Items[parameters.StartIndex].Diameter / 2;
+            double horizontalCover = parameters.Width + steel.Snapshots[parameters.RowCount].Scale / 2;
+            double verticalCover = parameters.Width + steel.Snapshots[parameters.StartIndex].Scale / 2;
 
             for (int i = 0; i < geometry.Vertices.Length; i++)
             {
@@ -244,9 +244,9 @@ namespace SectionDesign
             int crossIndex = parameters.StartIndex;
             int edgeIndex = parameters.ColumnCount;
 
-            double startCover = steel.Items[mainIndex].Diameter / 2d;
-            double endCover = steel.Items[mainIndex].Diameter / 2d;
-            double minOffset = parameters.Width + steel.Items[mainIndex].Diameter / 2;
+            double startCover = steel.Snapshots[mainIndex].Scale / 2d;
+            double endCover = steel.Snapshots[mainIndex].Scale / 2d;
+            double minOffset = parameters.Width + steel.Snapshots[mainIndex].Scale / 2;
 
             double remaining;
 
@@ -261,13 +261,13 @@ namespace SectionDesign
             else
             {
                 remaining = geometry.Spacing - parameters.Depth - parameters.Height;
-                startCover = parameters.Depth + remaining / 2d - steel.Items[mainIndex].Diameter / 2d;
-                endCover = parameters.Height + remaining / 2d - steel.Items[mainIndex].Diameter / 2d;
+                startCover = parameters.Depth + remaining / 2d - steel.Snapshots[mainIndex].Scale / 2d;
+                endCover = parameters.Height + remaining / 2d - steel.Snapshots[mainIndex].Scale / 2d;
             }
 
-            if (steel.Items[crossIndex].StartHook != 0 || steel.Items[crossIndex].EndHook != 0)
+            if (steel.Snapshots[crossIndex].Rows != 0 || steel.Snapshots[crossIndex].Columns != 0)
             {
-                minOffset = minOffset + steel.Items[crossIndex].Diameter + 0.5 * steel.Items[crossIndex].HookBendDiameter;
+                minOffset = minOffset + steel.Snapshots[crossIndex].Scale + 0.5 * steel.Snapshots[crossIndex].OffsetY;
             }
 
             horizontalStartOffset = parameters.LeftMargin;
@@ -333,27 +333,27 @@ namespace SectionDesign
             int crossIndex = parameters.StartIndex;
             int edgeIndex = parameters.EndIndex;
 
-            double startCover = steel.Items[crossIndex].Diameter / 2;
-            double endCover = steel.Items[crossIndex].Diameter / 2;
-            double minOffset = parameters.Width + steel.Items[crossIndex].Diameter / 2;
+            double startCover = steel.Snapshots[crossIndex].Scale / 2;
+            double endCover = steel.Snapshots[crossIndex].Scale / 2;
+            double minOffset = parameters.Width + steel.Snapshots[crossIndex].Scale / 2;
 
             double remaining;
 
             if (parameters.Status == StatusFlags.StatusFlag.Inactive)
             {
-                startCover = startCover + parameters.Depth + steel.Items[mainIndex].Diameter;
-                endCover = endCover + parameters.Height + steel.Items[mainIndex].Diameter;
+                startCover = startCover + parameters.Depth + steel.Snapshots[mainIndex].Scale;
+                endCover = endCover + parameters.Height + steel.Snapshots[mainIndex].Scale;
             }
             else
             {
                 remaining = geometry.Spacing - parameters.Depth - parameters.Height;
-                startCover = parameters.Depth + remaining / 2d + steel.Items[crossIndex].Diameter / 2d;
-                endCover = parameters.Height + remaining / 2d + steel.Items[crossIndex].Diameter / 2d;
+                startCover = parameters.Depth + remaining / 2d + steel.Snapshots[crossIndex].Scale / 2d;
+                endCover = parameters.Height + remaining / 2d + steel.Snapshots[crossIndex].Scale / 2d;
             }
 
-            if (steel.Items[mainIndex].StartHook != 0 || steel.Items[mainIndex].EndHook != 0)
+            if (steel.Snapshots[mainIndex].Rows != 0 || steel.Snapshots[mainIndex].Columns != 0)
             {
-                minOffset = minOffset + steel.Items[mainIndex].Diameter + 0.5 * steel.Items[mainIndex].HookBendDiameter;
+                minOffset = minOffset + steel.Snapshots[mainIndex].Scale + 0.5 * steel.Snapshots[mainIndex].OffsetY;
             }
 
             verticalStartOffset = parameters.OffsetX;
@@ -405,8 +405,8 @@ namespace SectionDesign
             int crossIndex = parameters.StartIndex;
             int barIndex = parameters.Level;
 
-            double startCover = parameters.Depth - steel.Items[mainIndex].Diameter;
-            double endCover = parameters.Height - steel.Items[mainIndex].Diameter;
+            double startCover = parameters.Depth - steel.Snapshots[mainIndex].Scale;
+            double endCover = parameters.Height - steel.Snapshots[mainIndex].Scale;
 
             int index = 0;
             double forward = 0;
@@ -471,7 +471,7 @@ namespace SectionDesign
 
                 // A first row closer to the edge than half a bar plus half its bend is moved in by
                 // one full row spacing at both ends.
-                if (horizontalStartOffset < steel.Items[barIndex].Diameter / 2 + steel.Items[barIndex].BendDiameter / 2)
+                if (horizontalStartOffset < steel.Snapshots[barIndex].Scale / 2 + steel.Snapshots[barIndex].OffsetX / 2)
                 {
                     horizontalStartOffset = horizontalStartOffset + spaceX;
                     horizontalEndOffset = horizontalEndOffset + spaceX;
@@ -491,8 +491,8 @@ namespace SectionDesign
             endX = bounds[3] - verticalEndOffset;
             endY = bounds[4] - horizontalEndOffset;
 
-            halfDiameter = steel.Items[barIndex].Diameter / 2;
-            barOffset = steel.Items[barIndex].BendDiameter / 2 + steel.Items[barIndex].Diameter / 2;
+            halfDiameter = steel.Snapshots[barIndex].Scale / 2;
+            barOffset = steel.Snapshots[barIndex].OffsetX / 2 + steel.Snapshots[barIndex].Scale / 2;
 
             // The grid start moves by whole main-bar pitches, so the extra bars land on main-bar
             // positions.
@@ -587,7 +587,7 @@ namespace SectionDesign
 
                             position[0] = array[0];
 
-                            position[0] += steel.Items[crossIndex].Diameter / 2 + steel.Items[barIndex].Diameter / 2;
+                            position[0] += steel.Snapshots[crossIndex].Scale / 2 + steel.Snapshots[barIndex].Scale / 2;
 
                             // At an edge or opening side where the bar end would overlap by less
                             // than half a diameter, the bar ends one grid step earlier.
@@ -684,7 +684,7 @@ namespace SectionDesign
 
             // When the main bar is thicker than this bar, the covers grow by the difference so
             // both bars keep the same outer face. A negative difference is clamped to 0.
-            double extra = steel.Items[column].Diameter - steel.Items[primaryIndex].Diameter;
+            double extra = steel.Snapshots[column].Scale - steel.Snapshots[primaryIndex].Scale;
             if (extra < 0)
             {
                 extra = 0;
@@ -1028,8 +1028,8 @@ namespace SectionDesign
 
                     // Start and end offsets are moved by half of each of the two diameters, so the
                     // edge bars sit next to the distributed bars instead of on top of them.
-                    double startOffset = firstSlice.Offset - steel.Items[barIndex].Diameter / 2 - steel.Items[mainIndex].Diameter / 2;
-                    double endOffset = lastSlice.spanLength + steel.Items[barIndex].Diameter / 2 + steel.Items[mainIndex].Diameter / 2;
+                    double startOffset = firstSlice.Offset - steel.Snapshots[barIndex].Scale / 2 - steel.Snapshots[mainIndex].Scale / 2;
+                    double endOffset = lastSlice.spanLength + steel.Snapshots[barIndex].Scale / 2 + steel.Snapshots[mainIndex].Scale / 2;
 
                     App.Models.ComputationState bar = CreateEdgeBar(channel, startOffset, endOffset, spacing, barIndex, 0,
                         new double[] { 0, 0, 1 }, -geometry.Spacing / 2 + startCover);
@@ -1068,7 +1068,7 @@ namespace SectionDesign
                 App.Geometry2.Dimensions size = bars[i].DimensionSet[0];
                 currentZone = App.Geometry.GeometryMath.BoundingBox(bars[i].Values);
 
-                double start = size.Width + steel.Items[mainIndex].Diameter / 2 + steel.Items[barIndex].Diameter / 2;
+                double start = size.Width + steel.Snapshots[mainIndex].Scale / 2 + steel.Snapshots[barIndex].Scale / 2;
                 double end = size.Height + start;
                 double edge = bounds[0] + cover;
 
@@ -1116,7 +1116,7 @@ namespace SectionDesign
                 divisions[2] = parameters.Flags;
                 divisions[3] = parameters.Tag + 2;
 
-                count = meshBuilder.BuildSimpleMesh(ref points, ref normals, shape.Curves[0], divisions, steel.Items[barIndex].Diameter);
+                count = meshBuilder.BuildSimpleMesh(ref points, ref normals, shape.Curves[0], divisions, steel.Snapshots[barIndex].Scale);
             }
 
 
@@ -1378,8 +1378,8 @@ namespace SectionDesign
             bar.CopyFrom(shape);
 
             bar.DimensionSet = sizes;
-            bar.DimensionSet[0].Width = bar.DimensionSet[0].Width - steel.Items[barIndex].Diameter;
-            bar.DimensionSet[0].Height = bar.DimensionSet[0].Height - steel.Items[barIndex].Diameter;
+            bar.DimensionSet[0].Width = bar.DimensionSet[0].Width - steel.Snapshots[barIndex].Scale;
+            bar.DimensionSet[0].Height = bar.DimensionSet[0].Height - steel.Snapshots[barIndex].Scale;
             SetLongitudinalShape(bar, barIndex, startCover, endCover, direction, range);
 
             bar.Mode = Toggles.ToggleState.Enabled;
@@ -1403,8 +1403,8 @@ namespace SectionDesign
             bar.CopyFrom(shape);
 
             bar.DimensionSet = sizes;
-            bar.DimensionSet[0].Width = bar.DimensionSet[0].Width + steel.Items[barIndex].Diameter;
-            bar.DimensionSet[0].Height = bar.DimensionSet[0].Height + steel.Items[barIndex].Diameter;
+            bar.DimensionSet[0].Width = bar.DimensionSet[0].Width + steel.Snapshots[barIndex].Scale;
+            bar.DimensionSet[0].Height = bar.DimensionSet[0].Height + steel.Snapshots[barIndex].Scale;
             SetTieShape(bar, barIndex, startCover, endCover, direction, range);
 
             bar.Mode = Toggles.ToggleState.Enabled;
@@ -1468,7 +1468,7 @@ namespace SectionDesign
 
             pointMath.CopyPoint(points, 2, point, 1);
             count = points.Length / 3;
-            bendingData = new BarBendingShapes.BarBendingData(points, normal, count, steel.Items[barIndex].StartHook, steel.Items[barIndex].EndHook, steel.Items[barIndex].Diameter, steel.Items[barIndex].Area, steel.Items[barIndex].BendDiameter, steel.Items[barIndex].HookBendDiameter, barIndex);
+            bendingData = new BarBendingShapes.BarBendingData(points, normal, count, steel.Snapshots[barIndex].Rows, steel.Snapshots[barIndex].Columns, steel.Snapshots[barIndex].Scale, steel.Snapshots[barIndex].Title, steel.Snapshots[barIndex].OffsetX, steel.Snapshots[barIndex].OffsetY, barIndex);
             bar.Elements.Add(bendingData.GetShapeData());
             bar.Revision = barIndex;
         }
@@ -1507,7 +1507,7 @@ namespace SectionDesign
             }
 
             int count = points.Length / 3;
-            bendingData = new BarBendingShapes.BarBendingData(points, normal, count, steel.Items[barIndex].StartHook, steel.Items[barIndex].EndHook, steel.Items[barIndex].Diameter, steel.Items[barIndex].Area, steel.Items[barIndex].BendDiameter, steel.Items[barIndex].HookBendDiameter, barIndex);
+            bendingData = new BarBendingShapes.BarBendingData(points, normal, count, steel.Snapshots[barIndex].Rows, steel.Snapshots[barIndex].Columns, steel.Snapshots[barIndex].Scale, steel.Snapshots[barIndex].Title, steel.Snapshots[barIndex].OffsetX, steel.Snapshots[barIndex].OffsetY, barIndex);
             bar.Elements.Add(bendingData.GetShapeData());
             bar.Revision = barIndex;
         }
@@ -1531,7 +1531,7 @@ namespace SectionDesign
                 point = vectorMath.Add(point, vectorMath.Scale(axis, -endCover));
                 pointMath.CopyPoint(points, 2, point, 1);
                 int count = points.Length / 3;
-                bendingData = new BarBendingShapes.BarBendingData(points, normal, count, steel.Items[barIndex].StartHook, steel.Items[barIndex].EndHook, steel.Items[barIndex].Diameter, steel.Items[barIndex].Area, steel.Items[barIndex].BendDiameter, steel.Items[barIndex].HookBendDiameter, barIndex);
+                bendingData = new BarBendingShapes.BarBendingData(points, normal, count, steel.Snapshots[barIndex].Rows, steel.Snapshots[barIndex].Columns, steel.Snapshots[barIndex].Scale, steel.Snapshots[barIndex].Title, steel.Snapshots[barIndex].OffsetX, steel.Snapshots[barIndex].OffsetY, barIndex);
                 bar.Elements.Add(bendingData.GetShapeData());
                 bar.Revision = barIndex;
             }
@@ -1553,7 +1553,7 @@ namespace SectionDesign
                 pointMath.CopyPoint(points, 4, point, 1);
                 int count = points.Length / 3;
 
-                shapeBuilder = new RebarShapes2.RebarShapeBuilder(points, count, true, steel.Items[barIndex].Diameter, steel.Items[barIndex].Area, 0, steel.Items[barIndex].BendDiameter, steel.Items[barIndex].HookBendDiameter, steel.Items[barIndex].StartHook, steel.Items[barIndex].EndHook, barIndex);
+                shapeBuilder = new RebarShapes2.RebarShapeBuilder(points, count, true, steel.Snapshots[barIndex].Scale, steel.Snapshots[barIndex].Title, 0, steel.Snapshots[barIndex].OffsetX, steel.Snapshots[barIndex].OffsetY, steel.Snapshots[barIndex].Rows, steel.Snapshots[barIndex].Columns, barIndex);
                 shape.Curves.Add(shapeBuilder.GetShapeData());
                 ((App.Models.ComputationState)shape).Revision = barIndex;
             }
@@ -1575,7 +1575,7 @@ namespace SectionDesign
             pointMath.CopyPoint(points, 2, point, 1);
             int count = points.Length / 3;
 
-            bendingData = new BarBendingShapes.BarBendingData(points, normal, count, steel.Items[barIndex].StartHook, steel.Items[barIndex].EndHook, steel.Items[barIndex].Diameter, steel.Items[barIndex].Area, steel.Items[barIndex].BendDiameter, steel.Items[barIndex].HookBendDiameter, barIndex);
+            bendingData = new BarBendingShapes.BarBendingData(points, normal, count, steel.Snapshots[barIndex].Rows, steel.Snapshots[barIndex].Columns, steel.Snapshots[barIndex].Scale, steel.Snapshots[barIndex].Title, steel.Snapshots[barIndex].OffsetX, steel.Snapshots[barIndex].OffsetY, barIndex);
             bar.Elements.Add(bendingData.GetShapeData());
             bar.Revision = barIndex;
         }
@@ -1588,14 +1588,14 @@ namespace SectionDesign
             double[] point = new double[3];
             // Moves the bar off the centre line by half its hook bend and diameter. It also shifts
             // by half the cover difference, so unequal covers stay centred between the faces.
-            double offset = (-steel.Items[barIndex].HookBendDiameter / 2 - steel.Items[barIndex].Diameter / 2) + (startCover - endCover) / 2;
+            double offset = (-steel.Snapshots[barIndex].OffsetY / 2 - steel.Snapshots[barIndex].Scale / 2) + (startCover - endCover) / 2;
             pointMath.SetPoint(point, 1, bounds[0] + range[0], offset, bounds[1]);
             pointMath.CopyPoint(points, 1, point, 1);
             pointMath.SetPoint(point, 1, bounds[0] + range[1], offset, bounds[1]);
             pointMath.CopyPoint(points, 2, point, 1);
             int count = points.Length / 3;
 
-            bendingData = new BarBendingShapes.BarBendingData(points, normal, count, steel.Items[barIndex].StartHook, steel.Items[barIndex].EndHook, steel.Items[barIndex].Diameter, steel.Items[barIndex].Area, steel.Items[barIndex].BendDiameter, steel.Items[barIndex].HookBendDiameter, barIndex);
+            bendingData = new BarBendingShapes.BarBendingData(points, normal, count, steel.Snapshots[barIndex].Rows, steel.Snapshots[barIndex].Columns, steel.Snapshots[barIndex].Scale, steel.Snapshots[barIndex].Title, steel.Snapshots[barIndex].OffsetX, steel.Snapshots[barIndex].OffsetY, barIndex);
             bar.Elements.Add(bendingData.GetShapeData());
             bar.Revision = barIndex;
         }
@@ -1605,7 +1605,7 @@ namespace SectionDesign
             normal = vectorMath.Normalize(normal);
             double[] points = new double[6];
             double[] point = new double[3];
-            double offset = steel.Items[barIndex].HookBendDiameter / 2 + steel.Items[barIndex].Diameter / 2;
+            double offset = steel.Snapshots[barIndex].OffsetY / 2 + steel.Snapshots[barIndex].Scale / 2;
             // Both ends of range are equal for ties, so x is the stirrup position plus half the
             // hook bend and half the diameter.
             double x = range[0] + (range[1] - range[0]) / 2 + offset;
@@ -1615,7 +1615,7 @@ namespace SectionDesign
             pointMath.CopyPoint(points, 2, point, 1);
             int count = points.Length / 3;
 
-            bendingData = new BarBendingShapes.BarBendingData(points, normal, count, steel.Items[barIndex].StartHook, steel.Items[barIndex].EndHook, steel.Items[barIndex].Diameter, steel.Items[barIndex].Area, steel.Items[barIndex].BendDiameter, steel.Items[barIndex].HookBendDiameter, barIndex);
+            bendingData = new BarBendingShapes.BarBendingData(points, normal, count, steel.Snapshots[barIndex].Rows, steel.Snapshots[barIndex].Columns, steel.Snapshots[barIndex].Scale, steel.Snapshots[barIndex].Title, steel.Snapshots[barIndex].OffsetX, steel.Snapshots[barIndex].OffsetY, barIndex);
             bar.Elements.Add(bendingData.GetShapeData());
             bar.Revision = barIndex;
         }
