@@ -118,16 +118,16 @@ namespace SectionDimensionsPanel
             // Selecting items raises the change handlers, which copy the selection back into these
             // fields and fill the bar combos. That is why the fields are loaded first.
             if (topSpecCombo.Items.Count > 0)
-                topSpecCombo.MIZUKOV4X(topSpec);
+                topSpecCombo.SelectItem(topSpec);
 
             if (topHookCombo.Items.Count > 0)
-                topHookCombo.MIZUKOV4X(topHook);
+                topHookCombo.SelectItem(topHook);
 
             if (bottomSpecCombo.Items.Count > 0)
-                bottomSpecCombo.MIZUKOV4X(bottomSpec);
+                bottomSpecCombo.SelectItem(bottomSpec);
 
             if (bottomHookCombo.Items.Count > 0)
-                bottomHookCombo.MIZUKOV4X(bottomHook);
+                bottomHookCombo.SelectItem(bottomHook);
             
             if (arrangementCombo.Items.Count > 0)
                 arrangementCombo.SelectedIndex = arrangementIndex;

@@ -380,12 +380,12 @@ namespace SectionDimensionsPanel
             System.Collections.ObjectModel.ReadOnlyCollection<RebarSpecs.RebarSpec> specs = wallData.Units.GetCategories();
 
             // Top and bottom share the same spec and hook collections.
-            topSpecCombo.FfErrm6Ks(specs);
-            bottomSpecCombo.FfErrm6Ks(specs);
+            topSpecCombo.AddRebarSpecs(specs);
+            bottomSpecCombo.AddRebarSpecs(specs);
 
 			System.Collections.ObjectModel.ReadOnlyCollection<RebarHooks.RebarHook> hooks = wallData.Units.GetDefinitions();
-            topHookCombo.kt(hooks);
-            bottomHookCombo.kt(hooks);
+            topHookCombo.AddHooks(hooks);
+            bottomHookCombo.AddHooks(hooks);
         }
 
         /// <summary>
@@ -396,7 +396,7 @@ namespace SectionDimensionsPanel
         /// </summary>
         private void FillBarCombo(ItemComboBoxes.ItemComboBox specCombo, ItemComboBoxes.ItemComboBox barCombo, RebarData2.BarParameters selection, int boxIndex)
         {
-            RebarSpecs.RebarSpec spec = specCombo.ZTwwJNmFT() as RebarSpecs.RebarSpec;
+            RebarSpecs.RebarSpec spec = specCombo.GetSelectedItem() as RebarSpecs.RebarSpec;
             barCombo.Items.Clear();
 
             if (spec != null)
@@ -406,7 +406,7 @@ namespace SectionDimensionsPanel
                 if (wallData.Units.CategoryCount() > 0)
                 {
                     diameter = spec.GetDiameter();
-                    barCombo.ks(spec.GetItems());
+                    barCombo.AddBars(spec.GetItems());
                 }
 
                 unitBinder.SetDisplayValueByIndex(boxIndex, diameter);
@@ -414,9 +414,9 @@ namespace SectionDimensionsPanel
                 // Restores the previous bar where possible. If nothing ends up selected, the first
                 // item is taken, so a non-empty list always has a selection.
                 if (selection != null && barCombo.Items.Count > 0)
-                    barCombo.MIZUKOV4X(selection);
+                    barCombo.SelectItem(selection);
 
-                if (barCombo.ZTwwJNmFT() == null && barCombo.Items.Count > 0)
+                if (barCombo.GetSelectedItem() == null && barCombo.Items.Count > 0)
                     barCombo.SelectedIndex = 0;
             }
         }
@@ -610,7 +610,7 @@ namespace SectionDimensionsPanel
         private void OnTopSpecChanged(object sender, System.EventArgs e)
         {
             if (topSpecCombo.SelectedIndex >= 0)
-                topSpec = topSpecCombo.ZTwwJNmFT() as RebarSpecs.RebarSpec;
+                topSpec = topSpecCombo.GetSelectedItem() as RebarSpecs.RebarSpec;
 
             FillBarCombo(topSpecCombo, topBarCombo, topBar, 10);
         }
@@ -618,19 +618,19 @@ namespace SectionDimensionsPanel
         private void OnTopBarChanged(object sender, System.EventArgs e)
         {
             if (topBarCombo.SelectedIndex >= 0)
-                topBar = topBarCombo.ZTwwJNmFT() as RebarData2.BarParameters;
+                topBar = topBarCombo.GetSelectedItem() as RebarData2.BarParameters;
         }
 
         private void OnBottomBarChanged(object sender, System.EventArgs e)
         {
             if (bottomBarCombo.SelectedIndex >= 0)
-                bottomBar = bottomBarCombo.ZTwwJNmFT() as RebarData2.BarParameters;
+                bottomBar = bottomBarCombo.GetSelectedItem() as RebarData2.BarParameters;
         }
 
         private void OnTopHookChanged(object sender, System.EventArgs e)
         {
             if (topHookCombo.SelectedIndex >= 0)
-                topHook = topHookCombo.ZTwwJNmFT() as RebarHooks.RebarHook;
+                topHook = topHookCombo.GetSelectedItem() as RebarHooks.RebarHook;
         }
 
         /// <summary>
@@ -639,7 +639,7 @@ namespace SectionDimensionsPanel
         private void OnBottomSpecChanged(object sender, System.EventArgs e)
         {
             if (bottomSpecCombo.SelectedIndex >= 0)
-                bottomSpec = bottomSpecCombo.ZTwwJNmFT() as RebarSpecs.RebarSpec;
+                bottomSpec = bottomSpecCombo.GetSelectedItem() as RebarSpecs.RebarSpec;
 
             FillBarCombo(bottomSpecCombo, bottomBarCombo, bottomBar, 11);
         }
@@ -647,7 +647,7 @@ namespace SectionDimensionsPanel
         private void OnBottomHookChanged(object sender, System.EventArgs e)
         {
             if (bottomHookCombo.SelectedIndex >= 0)
-                bottomHook = bottomHookCombo.ZTwwJNmFT() as RebarHooks.RebarHook;
+                bottomHook = bottomHookCombo.GetSelectedItem() as RebarHooks.RebarHook;
         }
 
         /// <summary>

@@ -333,7 +333,7 @@ namespace WallStudControls
 			this.comboBox2.Enabled = false;
 			this.comboBox2.BackColor = SystemColors.Window;
 			ReadOnlyCollection<RebarSpec> specs = this.settingsData.Units.GetCategories();
-			this.comboBox1.SetItems(specs);
+			this.comboBox1.AddRebarSpecs(specs);
 		}
 		private void FillBarCombo(ItemComboBox specCombo, ItemComboBox barCombo, BarParameters selectedBar, int index)
 		{
@@ -346,7 +346,7 @@ namespace WallStudControls
 				if (this.settingsData.Units.CategoryCount() > 0)
 				{
 					diameter = spec.GetDiameter();
-					barCombo.AddItems(spec.GetItems());
+					barCombo.AddBars(spec.GetItems());
 				}
 				this.unitBinder.SetDisplayValueByIndex(index, diameter);
 				// The previously chosen bar is kept if the new spec lists it. Otherwise the first
