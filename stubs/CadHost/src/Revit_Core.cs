@@ -174,8 +174,14 @@ namespace Autodesk.Revit
         public Materials Materials { get { return materials; } }
     }
 
+    /// <summary>A set of materials.</summary>
+    public abstract class MaterialSet : IEnumerable
+    {
+        public abstract IEnumerator GetEnumerator();
+    }
+
     /// <summary>The document's materials.</summary>
-    public class Materials : IEnumerable
+    public class Materials : MaterialSet
     {
         private readonly Document document;
         internal Materials(Document document) { this.document = document; }
@@ -185,7 +191,7 @@ namespace Autodesk.Revit
         public Elements.MaterialConcrete AddConcrete(string name) { return document.Add(new Elements.MaterialConcrete { Name = name }); }
         public Elements.MaterialSteel AddSteel(string name) { return document.Add(new Elements.MaterialSteel { Name = name }); }
         public Elements.Material AddOther(string name) { return document.Add(new Elements.Material { Name = name }); }
-        public IEnumerator GetEnumerator() { return All().GetEnumerator(); }
+        public override IEnumerator GetEnumerator() { return All().GetEnumerator(); }
     }
 
     /// <summary>Where an element stands.</summary>
