@@ -1434,7 +1434,7 @@ namespace ElementAnalysis {
             entry.Sections = segmented;
             // SpanCount is zero when every station collapsed onto one point, for example a member
             // of length below 0.0001.
-            if (segmented.SpanCount() != 0) {
+            if (segmented.SpanCount != 0) {
                 return true;
             }
             return false;
@@ -2271,7 +2271,7 @@ namespace ElementAnalysis {
             if (segmented != null && segmented2 != null) {
                 // Both sets must have been built as SegmentedElement. A plain ElementSectionSet on
                 // either side makes the entries differ.
-                if (segmented.CountActiveGroups() != segmented2.CountActiveGroups() || segmented.SpanCount() != segmented2.SpanCount()) {
+                if (segmented.CountActiveGroups() != segmented2.CountActiveGroups() || segmented.SpanCount != segmented2.SpanCount) {
                     return false;
                 }
             }
@@ -2279,17 +2279,17 @@ namespace ElementAnalysis {
                 return false;
             }
             bool differs = false;
-            for (int i = 0; i < segmented.SpanCount(); i++) {
+            for (int i = 0; i < segmented.SpanCount; i++) {
                 if (Math.Abs(segmented.GetSegmentLength(i) - segmented2.GetSegmentLength(i)) > 0.0001) {
                     differs = true;
                     break;
                 }
             }
             if (differs) {
-                for (int j = 0; j < segmented.SpanCount(); j++) {
+                for (int j = 0; j < segmented.SpanCount; j++) {
                     // Reversed comparison: span j of the first set is matched to span
                     // SpanCount-1-j of the second.
-                    int index = segmented2.SpanCount() - 1 - j;
+                    int index = segmented2.SpanCount - 1 - j;
                     if (Math.Abs(segmented.GetSegmentLength(j) - segmented2.GetSegmentLength(index)) > 0.0001) {
                         return false;
                     }

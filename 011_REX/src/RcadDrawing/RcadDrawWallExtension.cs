@@ -102,7 +102,7 @@ namespace RcadDrawing
 				// Every failure is logged as fatal and swallowed, so callers cannot detect it.
 				Logging.Logger.ConfigureSource("");
 				Logging.Logger.LogAtException(Logging.Logger.LogLevel.Fatal
-					, Rcad.Common.RCADTXT.ERRExport()
+					, Rcad.Common.RCADTXT.ERRExport
 					, ex);
 			}
 		}

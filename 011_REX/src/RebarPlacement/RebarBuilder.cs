@@ -356,7 +356,7 @@ namespace RebarPlacement {
 		// Get rebar category material as string
 		public string GetBarCategoryName(RebarBarType a) {
 			if (null != a) {
-				Material b = a.Category.Material;
+				Autodesk.Revit.Elements.Material b = a.Category.Material;
 				if (null != b)
 					return b.Name;
 			}

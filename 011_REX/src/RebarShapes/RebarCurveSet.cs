@@ -23,7 +23,7 @@ namespace RebarShapes
         /// </summary>
         public void CopyFrom(ComputationState source)
         {
-            isOOgleMP = source.DimensionSet;
+            DimensionSet = source.DimensionSet;
             Revision = source.Revision;
             Weights = source.Weights;
             Values = source.Values;

@@ -189,8 +189,8 @@ namespace WallStudControls
 				this.settingsData.Mesh.Offset = this.unitBinder.GetBaseValueByIndex(7);
 				this.settingsData.Mesh.MeshSpacing = this.unitBinder.GetBaseValueByIndex(8);
 				this.settingsData.Mesh.IsEnabled = this.checkBox1.Checked;
-				this.settingsData.Mesh.Mode = this.GetDistributionMode();
-				this.settingsData.Mesh.Display = this.GetEndMode();
+				this.settingsData.Mesh.Display = this.GetDistributionMode();
+				this.settingsData.Mesh.Mode = this.GetEndMode();
 				this.settingsData.Mesh.Bar = this.barParameters;
 				this.settingsData.Mesh.Category = this.rebarSpec;
 				this.settingsData.Mesh.CategoryName = this.rebarSpec.GetFamilyName();

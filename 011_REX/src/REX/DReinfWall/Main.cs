@@ -7,6 +7,7 @@ using System.ComponentModel;
 using REX.Common;
 using REX.API;
 
+using WallReinforcement;
 using WallReinforcement.Extension;
 
 //------------------------------------------------------------------------------------------

@@ -140,49 +140,49 @@ namespace REX.DReinfWall
                 {
                     // Step indices are fixed keys for the messages.
                     case 1:
-                        progress.Step(RCADTXT.STEPFormwork());
+                        progress.Step(RCADTXT.STEPFormwork);
                         break;
                     case 2:
-                        progress.Step(RCADTXT.STEPStirrups());
+                        progress.Step(RCADTXT.STEPStirrups);
                         break;
                     case 3:
-                        progress.Step(RCADTXT.STEPDistributionStirrups());
+                        progress.Step(RCADTXT.STEPDistributionStirrups);
                         break;
                     case 4:
-                        progress.Step(RCADTXT.STEPBarMain());
+                        progress.Step(RCADTXT.STEPBarMain);
                         break;
                     case 5:
-                        progress.Step(RCADTXT.STEPBarDowels());
+                        progress.Step(RCADTXT.STEPBarDowels);
                         break;
                     case 6:
-                        progress.Step(RCADTXT.STEPDistributionMain());
+                        progress.Step(RCADTXT.STEPDistributionMain);
                         break;
                     case 7:
-                        progress.Step(RCADTXT.STEPDimensions());
+                        progress.Step(RCADTXT.STEPDimensions);
                         break;
                     case 8:
-                        progress.Step(RCADTXT.STEPInitDescriptionManager());
+                        progress.Step(RCADTXT.STEPInitDescriptionManager);
                         break;
                     case 9:
-                        progress.Step(RCADTXT.STEPDescriptions());
+                        progress.Step(RCADTXT.STEPDescriptions);
                         break;
                     case 10:
-                        progress.Step(RCADTXT.STEPTable());
+                        progress.Step(RCADTXT.STEPTable);
                         break;
                     case 11:
-                        progress.Step(RCADTXT.STEPArrange());
+                        progress.Step(RCADTXT.STEPArrange);
                         break;
                     case 12:
-                        progress.Step(RCADTXT.STEPOnScreenPosition());
+                        progress.Step(RCADTXT.STEPOnScreenPosition);
                         break;
                     case 13:
-                        progress.Step(RCADTXT.STEPPulledBars());
+                        progress.Step(RCADTXT.STEPPulledBars);
                         break;
                     case 14:
-                        progress.Step(RCADTXT.STEPElement());
+                        progress.Step(RCADTXT.STEPElement);
                         break;
                     case 15:
-                        progress.Step(RCADTXT.STEPDistributionDowels());
+                        progress.Step(RCADTXT.STEPDistributionDowels);
                         break;
                     // Unknown steps do nothing.
                     default:
@@ -1882,12 +1882,12 @@ namespace REX.DReinfWall
                 // Empty position text is skipped.
                 if (drawingData.Position.Length > 0)
                 {
-                    lines.Add(RCADTXT.INFPosition() + drawingData.Position);
+                    lines.Add(RCADTXT.INFPosition + drawingData.Position);
                 }
                 // A quantity of 0 or less is left out of the caption.
                 if (drawingData.ElementQuantity > 0)
                 {
-                    lines.Add(RCADTXT.INFElemNum() + drawingData.ElementQuantity.ToString());
+                    lines.Add(RCADTXT.INFElemNum + drawingData.ElementQuantity.ToString());
                 }
             }
             catch
