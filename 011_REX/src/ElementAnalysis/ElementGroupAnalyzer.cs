@@ -2847,7 +2847,7 @@ namespace ElementAnalysis {
         /// </summary>
         private void ToInterfaceUnits(MaterialState material) {
             if (null != material) {
-                material.Modulus = RebarCatalogHelper.InterfaceStress(ThisContext, material.Modulus);
+                material.Width = RebarCatalogHelper.InterfaceStress(ThisContext, material.Width);
                 material.Height = RebarCatalogHelper.InterfaceStress(ThisContext, material.Height);
                 material.Weight = RebarCatalogHelper.InterfaceStress(ThisContext, material.Weight);
                 material.SetDampingRatio(RebarCatalogHelper.InterfaceForceDistVolume(ThisContext, material.DampingRatio()));
@@ -2857,7 +2857,7 @@ namespace ElementAnalysis {
 
         private void ToBaseUnits(MaterialState material) {
             if (null != material) {
-                material.Modulus = RebarCatalogHelper.BaseStress(ThisContext, material.Modulus);
+                material.Width = RebarCatalogHelper.BaseStress(ThisContext, material.Width);
                 material.Height = RebarCatalogHelper.BaseStress(ThisContext, material.Height);
                 material.Weight = RebarCatalogHelper.BaseStress(ThisContext, material.Weight);
                 material.SetDampingRatio(RebarCatalogHelper.BaseForceDistVolume(ThisContext, material.DampingRatio()));

@@ -152,7 +152,7 @@ namespace QKbwD66y1ju1QY8R8fN {
             HostSource=new ElementGroupAnalyzer(Extension, BarShapeKind.Spiral);
             // The catalog is linked to the analyser right after both exist. Host lookups in the
             // catalog depend on it.
-            Catalog.mh2utsyPN(HostSource);
+            Catalog.SetElementCollection(HostSource);
             m_bRePasport=false;
 
             ShowProgress= true;
@@ -671,11 +671,11 @@ namespace QKbwD66y1ju1QY8R8fN {
                 bool vValid = true;
 
                 // horizontal bars
-                if (pReinfObjects.isOOgleMP != null) {
+                if (pReinfObjects.outerPoints != null) {
                     vStartField = RebarField.Name;
                     vEndField = RebarField.Name;
-                    for (int index = 0; index < pReinfObjects.isOOgleMP.Count; index++) {
-                        DrawingElementGroup vGroup = pReinfObjects.isOOgleMP[index] as DrawingElementGroup;
+                    for (int index = 0; index < pReinfObjects.outerPoints.Count; index++) {
+                        DrawingElementGroup vGroup = pReinfObjects.outerPoints[index] as DrawingElementGroup;
                         // The start and end field choices are toggled before the null check, so a
                         // skipped group still flips the pattern for the next one. Starting from
                         // Name, the first group gets Diameter/Position, the second
@@ -901,10 +901,10 @@ namespace QKbwD66y1ju1QY8R8fN {
                 // With the geometry option on, horizontal and vertical groups come in pairs and
                 // only one of each pair is created, so they count half. Integer division: 5 groups
                 // count as 2.
-                vCount += pReinfObjects.isOOgleMP.Count / 2;
+                vCount += pReinfObjects.outerPoints.Count / 2;
                 vCount += pReinfObjects.innerPoints.Count / 2;
             } else {
-                vCount += pReinfObjects.isOOgleMP.Count;
+                vCount += pReinfObjects.outerPoints.Count;
                 vCount += pReinfObjects.innerPoints.Count;
             }
             vCount += pReinfObjects.cornerPoints.Count;
@@ -925,24 +925,24 @@ namespace QKbwD66y1ju1QY8R8fN {
             // A stored cover object takes precedence over the plain distance. A stored cover with
             // an empty name is given the name built from its distance.
             if (vSection.CoverOption1!=null) {
-                if (vSection.CoverOption1.fTj0BSuT7()==""){
-                    vSection.CoverOption1.aPdry9Nqp(GetCoverName(vSection.CoverOption1.Distance));
+                if (vSection.CoverOption1.GetFamilyName()==""){
+                    vSection.CoverOption1.SetFamilyName(GetCoverName(vSection.CoverOption1.Distance));
                 }
                 vArrayData=vSection.CoverOption1;
             }
 
             CoverDistance vArrayData1 = new CoverDistance(GetCoverName(vSection.BottomCover), vSection.BottomCover);
             if (vSection.CoverOption2!=null) {
-                if (vSection.CoverOption2.fTj0BSuT7()==""){
-                    vSection.CoverOption2.aPdry9Nqp(GetCoverName(vSection.CoverOption2.Distance));
+                if (vSection.CoverOption2.GetFamilyName()==""){
+                    vSection.CoverOption2.SetFamilyName(GetCoverName(vSection.CoverOption2.Distance));
                 }
                 vArrayData1=vSection.CoverOption2;
             }
 
             CoverDistance vArrayData2 = new CoverDistance(GetCoverName(vSection.SideCover), vSection.SideCover);
             if (vSection.CoverOption3!=null) {
-                if (vSection.CoverOption3.fTj0BSuT7()==""){
-                    vSection.CoverOption3.aPdry9Nqp(GetCoverName(vSection.CoverOption3.Distance));
+                if (vSection.CoverOption3.GetFamilyName()==""){
+                    vSection.CoverOption3.SetFamilyName(GetCoverName(vSection.CoverOption3.Distance));
                 }
                 vArrayData2=vSection.CoverOption3;
             }
@@ -950,14 +950,14 @@ namespace QKbwD66y1ju1QY8R8fN {
             // Covers are passed as top, two nulls, side, bottom.
             HostSource.ApplyToEntries(vArrayData, null, null, vArrayData2, vArrayData1);
 
-            pGeomParam.isOOgleMP = vDataFormWin.WallGeometry.OutlineWall;
+            pGeomParam.Coordinates = vDataFormWin.WallGeometry.OutlineWall;
             // A closed flag is stored for the outline and for each opening.
-            pGeomParam.IsClosed = GeometryMath.EDIOLCK1ie(pGeomParam.isOOgleMP);
+            pGeomParam.IsClosed = GeometryMath.IsPolygonValid(pGeomParam.Coordinates);
             pGeomParam.Segments = new double[vDataFormWin.WallGeometry.NumberOpening][];
             pGeomParam.Flags = new bool[vDataFormWin.WallGeometry.NumberOpening];
             for (int i = 0; i < vDataFormWin.WallGeometry.NumberOpening; i++) {
                 pGeomParam.Segments[i] = vDataFormWin.WallGeometry.OutlineWindow[i];
-                pGeomParam.Flags[i] = GeometryMath.EDIOLCK1ie(pGeomParam.Segments[i]);
+                pGeomParam.Flags[i] = GeometryMath.IsPolygonValid(pGeomParam.Segments[i]);
             }
             pGeomParam.Vertices = new double[m_vListContourFace.Count][];
             pGeomParam.Normals = new double[m_vWholeGeomFaceCoord.Count][];
@@ -1022,7 +1022,7 @@ namespace QKbwD66y1ju1QY8R8fN {
             pLayout.OffsetX = vSection.StartExtension;
             pLayout.OffsetY = vSection.EndExtension;
             pLayout.Scale = vSection.HorizontalSpacing;
-            pLayout.isOOgleMP = vSection.LocationMode;
+            pLayout.Status = vSection.LocationMode;
             pLayout.StartPoint = vSection.TopAnchor;
             pLayout.EndPoint = vSection.BottomAnchor;
         }

@@ -188,7 +188,7 @@ namespace RebarShapes3
 					// while the start's X is used as is.
 					double x2 = xYZ2.X - elementGroup.GetFirstLength();
 					Autodesk.Revit.Geometry.XYZ rvtCenterPoint = rEXElementArc.rvtCenterPoint;
-					xYZ = App.Geometry.GeometryMath.lcrcoOTUI(xYZ, rEXElement.rvtTransform);
+					xYZ = App.Geometry.GeometryMath.TransformPoint(xYZ, rEXElement.rvtTransform);
 					// The center is lifted to the bar's height so the radius is measured
 					// horizontally.
 					rvtCenterPoint.Z = xYZ.Z;
@@ -286,7 +286,7 @@ namespace RebarShapes3
 				XYZ = App.Geometry.GeometryMath.TransformPoint(XYZ, rvtTransform);
 				double num2 = App.Geometry.GeometryMath.AngleOfDirection(XYZ, a2[0]);
 				double num3 = App.Geometry.GeometryMath.AngleOfDirection(XYZ, a2[a2.Size - 1]);
-				array[j] = base.__nbe4b0e259e9e1d456ae054b5(XYZ, num2, num3, num, b2, c, e, h, i, m, n);
+				array[j] = base.CollectArcShapes(XYZ, num2, num3, num, b2, c, e, h, i, m, n);
 			}
 			rebarSpecGroups.Add(array);
 			return rebarSpecGroups.Count - 1;
@@ -350,7 +350,7 @@ namespace RebarShapes3
 				XYZ = App.Geometry.GeometryMath.TransformPoint(XYZ, rvtTransform);
 				double num2 = App.Geometry.GeometryMath.AngleOfDirection(XYZ, a2[0]);
 				double num3 = App.Geometry.GeometryMath.AngleOfDirection(XYZ, a2[a.Size - 1]);
-				array[j] = base.__nbe4b0e259e9e1d456ae054b5(XYZ, num2, num3, num, b2, c, e, h, i, m, n);
+				array[j] = base.CollectArcShapes(XYZ, num2, num3, num, b2, c, e, h, i, m, n);
 			}
 			rebarSpecGroups.Add(array);
 			return rebarSpecGroups.Count - 1;
@@ -492,7 +492,7 @@ namespace RebarShapes3
 					double num = rEXElementArc.radius;
 					Autodesk.Revit.Geometry.XYZ a2 = App.Geometry.GeometryMath.TransformPoint(rEXElementArc.rvtCenterPoint, rvtTransform);
 					AttributeFields.AttributeField dir = (AttributeFields.AttributeField)(rEXElementArc.sideOrient ? 0 : 1);
-					if (!__ne771cbe304882ddb78335ecc(array[i], familyInst, a2, num, b, c, e, dir))
+					if (!UpdateRotatedRebarShape(array[i], familyInst, a2, num, b, c, e, dir))
 					{
 						return false;
 					}
@@ -568,7 +568,7 @@ namespace RebarShapes3
 					double num = rEXElementArc.radius;
 					Autodesk.Revit.Geometry.XYZ xYZ = App.Geometry.GeometryMath.TransformPoint(rEXElementArc.rvtCenterPoint, rvtTransform);
 					AttributeFields.AttributeField dir = (AttributeFields.AttributeField)(rEXElementArc.sideOrient ? 0 : 1);
-					if (!__ne771cbe304882ddb78335ecc(array[i], familyInst, xYZ, num, b, c, e, dir))
+					if (!UpdateRotatedRebarShape(array[i], familyInst, xYZ, num, b, c, e, dir))
 					{
 						return false;
 					}
@@ -638,7 +638,7 @@ namespace RebarShapes3
 					double num = rEXElementArc.radius;
 					Autodesk.Revit.Geometry.XYZ a2 = App.Geometry.GeometryMath.TransformPoint(rEXElementArc.rvtCenterPoint, rvtTransform);
 					AttributeFields.AttributeField dir = (AttributeFields.AttributeField)(rEXElementArc.sideOrient ? 0 : 1);
-					if (!QW2QTC9k7N(array[i], familyInst, a2, num, b, c, e, dir))
+					if (!UpdateRotatedFreeRebarShape(array[i], familyInst, a2, num, b, c, e, dir))
 					{
 						return false;
 					}
@@ -716,7 +716,7 @@ namespace RebarShapes3
 					double num = rEXElementArc.radius;
 					Autodesk.Revit.Geometry.XYZ a2 = App.Geometry.GeometryMath.TransformPoint(rEXElementArc.rvtCenterPoint, rvtTransform);
 					AttributeFields.AttributeField dir = (AttributeFields.AttributeField)(rEXElementArc.sideOrient ? 0 : 1);
-					if (!QW2QTC9k7N(array[i], familyInst, a2, num, b, c, e, dir))
+					if (!UpdateRotatedFreeRebarShape(array[i], familyInst, a2, num, b, c, e, dir))
 					{
 						return false;
 					}
@@ -881,14 +881,14 @@ namespace RebarShapes3
 					double num5 = GetArcEndAngle(rEXElement);
 					num4 += ChordAngle(num2, lengths);
 					num5 += ChordAngle(num3, lengths);
-					if (!__nc172020fd95bc49bcd3f98e1(familyInst, a3, b2, lengths, num4, num5, dir, e, h, i, m, n, p))
+					if (!CreateArcRebar(familyInst, a3, b2, lengths, num4, num5, dir, e, h, i, m, n, p))
 					{
 						return false;
 					}
 				}
 				else if (!HasSquareSide(a2))
 				{
-					if (!wGQQo9lX50(familyInst, a2, b2, e, h, i, m, n, p))
+					if (!CreateSingleRebar(familyInst, a2, b2, e, h, i, m, n, p))
 					{
 						return false;
 					}
@@ -898,7 +898,7 @@ namespace RebarShapes3
 					double num6 = App.Geometry.GeometryMath.SquareSide(a2);
 					Autodesk.Revit.Geometry.XYZArray a4 = App.Geometry.GeometryMath.BoundingBox(a2);
 					Autodesk.Revit.Geometry.XYZ p2 = new Autodesk.Revit.Geometry.XYZ(a4[0].X + (a4[1].X - a4[0].X) / 2.0, a4[0].Y + (a4[1].Y - a4[0].Y) / 2.0, a4[0].Z + (a4[1].Z - a4[0].Z) / 2.0);
-					if (!wGQQo9lX50(familyInst, p2, num6, b2, e, h, i, m, n, p))
+					if (!CreateSingleRebar(familyInst, p2, num6, b2, e, h, i, m, n, p))
 					{
 						return false;
 					}
@@ -1024,14 +1024,14 @@ namespace RebarShapes3
 					double num5 = GetArcEndAngle(rEXElement);
 					num4 += ChordAngle(num2, lengths);
 					num5 += ChordAngle(num3, lengths);
-					if (!__nc172020fd95bc49bcd3f98e1(familyInst, a3, b2, lengths, num4, num5, dir, e, h, i, m, n, r))
+					if (!CreateArcRebar(familyInst, a3, b2, lengths, num4, num5, dir, e, h, i, m, n, r))
 					{
 						return false;
 					}
 				}
 				else if (!HasSquareSide(a2))
 				{
-					if (!wGQQo9lX50(familyInst, a2, b2, e, h, i, m, n, r))
+					if (!CreateSingleRebar(familyInst, a2, b2, e, h, i, m, n, r))
 					{
 						return false;
 					}
@@ -1041,7 +1041,7 @@ namespace RebarShapes3
 					double num6 = App.Geometry.GeometryMath.SquareSide(a2);
 					Autodesk.Revit.Geometry.XYZArray a4 = App.Geometry.GeometryMath.BoundingBox(a2);
 					Autodesk.Revit.Geometry.XYZ p2 = new Autodesk.Revit.Geometry.XYZ(a4[0].X + (a4[1].X - a4[0].X) / 2.0, a4[0].Y + (a4[1].Y - a4[0].Y) / 2.0, a4[0].Z + (a4[1].Z - a4[0].Z) / 2.0);
-					if (!wGQQo9lX50(familyInst, p2, num6, b2, e, h, i, m, n, r))
+					if (!CreateSingleRebar(familyInst, p2, num6, b2, e, h, i, m, n, r))
 					{
 						return false;
 					}
@@ -1150,7 +1150,7 @@ namespace RebarShapes3
 		/// </summary>
 		private Autodesk.Revit.Geometry.XYZ OffsetByHalfDiameter(Autodesk.Revit.Geometry.XYZ a, Autodesk.Revit.Geometry.XYZ b, Autodesk.Revit.Symbols.RebarHookType c, double e)
 		{
-			Autodesk.Revit.Geometry.XYZ b2 = App.Geometry.GeometryMath.hFawa2lmN(b, a);
+			Autodesk.Revit.Geometry.XYZ b2 = App.Geometry.GeometryMath.Subtract(b, a);
 			b2 = App.Geometry.GeometryMath.Normalize(b2);
 			b2 = App.Geometry.GeometryMath.Scale(b2, e / 2.0);
 			if (c != null)

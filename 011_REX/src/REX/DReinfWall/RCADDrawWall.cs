@@ -102,9 +102,9 @@ namespace REX.DReinfWall
             // The user unit of the library is set to the model unit.
             rcad.Pref.Unit.User = modelUnit;
             // The data manager reports in the user unit.
-            rcad.Database.GetDataManager().Unit = unit;
+            rcad.Database.GetStore().Unit = unit;
             // The same for mass.
-            rcad.Database.GetDataManager().MassUnit = massunit;
+            rcad.Database.GetStore().MassUnit = massunit;
 
             // Cast from the parameter list.
             geomParam = (RebarShapeData)listpar[ParameterKeys.RNF_WALL_GEOM_PARAM];
@@ -201,7 +201,7 @@ namespace REX.DReinfWall
         public void Draw()
         {
             // The bar database must be set before any bar is created.
-            rcad.Database.GetDataManager().SetBarList(dataBarArr);
+            rcad.Database.GetStore().SetBarList(dataBarArr);
 
             // At least 1, so a quantity of 0 does not zero the bar counts.
             rcad.Rcad.PositionMultiplier = Math.Max(drawingData.ElementQuantity, 1);
@@ -272,7 +272,7 @@ namespace REX.DReinfWall
             double extraLy = 3.0 * dyView;
             string elemName = drawingData.ElementName;
             // A unique name is needed only when a named element is to be created.
-            if (drawingData.AddElem) elemName = rcad.Tool.SpecFunc.MakeUniqueName(elemName);
+            if (drawingData.AddElem) elemName = rcad.Tool.engine.MakeUniqueName(elemName);
             this.FormAdditionalTextForCaption(elemName, extraLy);
 
             // 0 means no element.
@@ -509,7 +509,7 @@ namespace REX.DReinfWall
             param.Add("SECTIONPOINTS", arr);
 
             // The section's current extents set the label height.
-            RCADBoundary boundToView = rcad.Tool.Boundary(rcad.Trash.GetByArea("SECTION" + index.ToString()));
+            RCADBoundary boundToView = rcad.Tool.Boundary(rcad.Trash.GetIdArrayOfArea("SECTION" + index.ToString()));
 
             // The label is centred over the section, above its contents.
             RCADPoint ptNumber = new RCADPoint(poly.GetBoundary().Max.X -
@@ -542,9 +542,9 @@ namespace REX.DReinfWall
             RCADSymbolSection sectionDir = CreateSectionSymbol(ptWallOrg, sectionPolyArr[0],
                 0, viewHeight, onScreenLen, true);
 
-            RCADBoundary tempBoundary = rcad.Tool.Boundary(rcad.Trash.GetByArea("VIEW"));
+            RCADBoundary tempBoundary = rcad.Tool.Boundary(rcad.Trash.GetIdArrayOfArea("VIEW"));
             // Deleted so that the real symbols drawn later are not doubled.
-            rcad.Trash.DeleteObjects(sectionDir.ID);
+            rcad.Trash.RemoveAndEraseAll(sectionDir.ID);
 
             return tempBoundary;
         }
@@ -876,7 +876,7 @@ namespace REX.DReinfWall
                 // The step between stacked tablets is one description column plus the pull
                 // spacing.
                 double step = rightManagerArr[0].GetDist("DISTRIBUTION") + dyPulling;
-                RCADBoundary view = rcad.Tool.Boundary(rcad.Trash.GetByArea("VIEW"));
+                RCADBoundary view = rcad.Tool.Boundary(rcad.Trash.GetIdArrayOfArea("VIEW"));
                 double shiftX = view.Min.X - rightManagerArr[0].XInitLeft;
                 int shiftIndex = 0;
 
@@ -981,7 +981,7 @@ namespace REX.DReinfWall
             {
                 SortedList param = new SortedList();
                 double step = rightManagerArr[0].GetDist("DISTRIBUTION") + dyPulling;
-                RCADBoundary view = rcad.Tool.Boundary(rcad.Trash.GetByArea("VIEW"));
+                RCADBoundary view = rcad.Tool.Boundary(rcad.Trash.GetIdArrayOfArea("VIEW"));
                 SortedList<double, int> sortedDistr = new SortedList<double, int>();
 
                 // Section distributions are optional.
@@ -1681,9 +1681,9 @@ namespace REX.DReinfWall
         private void DrawVerBarPulling(double distance)
         {
             RCADBoundary sectionBound = rcad.Tool.Boundary
-                (rcad.Trash.GetByArea("SECTION0"));
+                (rcad.Trash.GetIdArrayOfArea("SECTION0"));
             RCADBoundary planBound = rcad.Tool.Boundary
-                (rcad.Trash.GetByArea("PLAN0"));
+                (rcad.Trash.GetIdArrayOfArea("PLAN0"));
             // Set per bar below.
             RCADBoundary border = null;
             int position = 0;
@@ -1771,7 +1771,7 @@ namespace REX.DReinfWall
                 int index = edgeBarArr.Length - 1;
                 // The border is the first section.
                 RCADBoundary border = rcad.Tool.Boundary
-                    (rcad.Trash.GetByArea("SECTION0"));
+                    (rcad.Trash.GetIdArrayOfArea("SECTION0"));
                 SortedList param = new SortedList();
                 param.Add("ID", (int)edgeBarArr[index].ID);
                 param.Add("POSITION", edgePosArr[0]);
@@ -1795,7 +1795,7 @@ namespace REX.DReinfWall
                 int index = strToWrite - 1;
                 // The border is the last section.
                 RCADBoundary border = rcad.Tool.Boundary
-                    (rcad.Trash.GetByArea("SECTION" + index.ToString()));
+                    (rcad.Trash.GetIdArrayOfArea("SECTION" + index.ToString()));
 
                 // Walks inner bars from the last entry to the first. When an entry's Policy is
                 // Hidden, the index is stepped back one extra place before the null check. That
@@ -1835,7 +1835,7 @@ namespace REX.DReinfWall
             if (matRnfWallData.outerPoints != null)
             {
                 // The border starts at the main view.
-                RCADBoundary border = rcad.Tool.Boundary(rcad.Trash.GetByArea("VIEW"));
+                RCADBoundary border = rcad.Tool.Boundary(rcad.Trash.GetIdArrayOfArea("VIEW"));
 
                 // Walks in reverse with the same Hidden step-back as the inner bars. Each pulled
                 // bar's boundary becomes the border for the next one, so the shapes stack away
@@ -1911,7 +1911,7 @@ namespace REX.DReinfWall
             // The last plan is the topmost one, so the caption sits above everything.
             int index = planPolyArr.Length - 1;
             RCADBoundary bound = rcad.Tool.Boundary
-                (rcad.Trash.GetByArea("PLAN" + index.ToString()));
+                (rcad.Trash.GetIdArrayOfArea("PLAN" + index.ToString()));
             RCADPoint pt = new RCADPoint(formwork.GetBoundary().Min.X +
                 0.5 * formwork.GetWidth(), bound.Max.Y + 37.5 + extraLy, bound.Max.Z);
             SortedList param = new SortedList();
@@ -1953,7 +1953,7 @@ namespace REX.DReinfWall
                 // Null sections get no manager.
                 if (sectionPolyArr[i] != null)
                 {
-                    bound = rcad.Tool.Boundary(rcad.Trash.GetByArea(area));
+                    bound = rcad.Tool.Boundary(rcad.Trash.GetIdArrayOfArea(area));
                     param.Add("XRIGHT", bound.Max.X);
                     param.Add("UPRIGHT", bound.Min.Y - 2 * dyPulling);
                     // Section tablets are hung 2*dyPulling below the section.
@@ -1972,7 +1972,7 @@ namespace REX.DReinfWall
             double descWidth = 2 * MeasureDescriptionWidth();
             double width = descWidth;
             // Plan 0 sets the column count.
-            bound = rcad.Tool.Boundary(rcad.Trash.GetByArea("PLAN0"));
+            bound = rcad.Tool.Boundary(rcad.Trash.GetIdArrayOfArea("PLAN0"));
 
             // Column layout depends on the PLAN0 width. Every plan uses the same column count.
             double fullWidth = bound.LenX;
@@ -1990,7 +1990,7 @@ namespace REX.DReinfWall
             for (int i = 0; i < planPolyArr.Length; i++)
             {
                 area = "PLAN" + i.ToString();
-                bound = rcad.Tool.Boundary(rcad.Trash.GetByArea(area));
+                bound = rcad.Tool.Boundary(rcad.Trash.GetIdArrayOfArea(area));
                 barManagerArr[i] = new RCADDescriptionManager[count];
                 // The same column count in every plan.
                 for (int j = 0; j < count; j++)
@@ -2021,7 +2021,7 @@ namespace REX.DReinfWall
 
             // Widths restart from the sample width.
             width = descWidth;
-            bound = rcad.Tool.Boundary(rcad.Trash.GetByArea("VIEW"));
+            bound = rcad.Tool.Boundary(rcad.Trash.GetIdArrayOfArea("VIEW"));
             fullWidth = bound.LenX;
             // Column widths come from the VIEW area, but the columns start from the view bounds
             // measured with the temporary section symbol.
@@ -2095,8 +2095,8 @@ namespace REX.DReinfWall
 
             double width = description.GetBoundary().LenX;
             // Both temporary objects are removed so they are neither saved nor tabled.
-            rcad.Trash.DeleteObject(description.ID);
-            rcad.Trash.DeleteObject(bar.ID);
+            rcad.Trash.RemoveAndErase(description.ID);
+            rcad.Trash.RemoveAndErase(bar.ID);
             return width;
         }
 
@@ -2474,7 +2474,7 @@ namespace REX.DReinfWall
             SortedList param = new SortedList();
             param.Add("POINTS", points);
             param.Add("LEVEL", level);
-            RCADBoundary view = rcad.Tool.Boundary(rcad.Trash.GetByArea("VIEW"));
+            RCADBoundary view = rcad.Tool.Boundary(rcad.Trash.GetIdArrayOfArea("VIEW"));
             RCADSymbolLevel symbol = rcad.Rcad.Level(param, "VIEW");
             // The symbol ID is kept for the move.
             long id = symbol.DrawEntity();
@@ -2493,7 +2493,7 @@ namespace REX.DReinfWall
         {
             double offset = rcad.Tool.OnScreenLen(5);
             RCADPointArray points = new RCADPointArray();
-            RCADBoundary view = rcad.Tool.Boundary(rcad.Trash.GetByArea("VIEW"));
+            RCADBoundary view = rcad.Tool.Boundary(rcad.Trash.GetIdArrayOfArea("VIEW"));
             // The vertical axis runs through the middle of the formwork, from below it to above
             // the view.
             RCADPoint pt = new RCADPoint(ptWallOrg.X + 0.5 * formwork.GetWidth(),
@@ -2537,7 +2537,7 @@ namespace REX.DReinfWall
                 // openings.
                 long[] ids = new long[formwork.ID.Length];
                 formwork.ID.CopyTo(ids, 0);
-                RCADBoundary bound = rcad.Tool.Boundary(rcad.Trash.GetByArea("VIEW"));
+                RCADBoundary bound = rcad.Tool.Boundary(rcad.Trash.GetIdArrayOfArea("VIEW"));
                 param = new SortedList();
                 vector = new RCADVector(new RCADPoint(bound.Max.X, formwork.GetBoundary().Min.Y,
                     formwork.GetBoundary().Min.Z), bound.Max);
@@ -2587,7 +2587,7 @@ namespace REX.DReinfWall
             {
                 long[] ids = new long[formwork.ID.Length];
                 formwork.ID.CopyTo(ids, 0);
-                RCADBoundary bound = rcad.Tool.Boundary(rcad.Trash.GetByArea("VIEW"));
+                RCADBoundary bound = rcad.Tool.Boundary(rcad.Trash.GetIdArrayOfArea("VIEW"));
                 param = new SortedList();
                 vector = new RCADVector(new RCADPoint(formwork.GetBoundary().Min.X, bound.Min.Y, bound.Min.Z),
                     new RCADPoint(formwork.GetBoundary().Max.X, bound.Min.Y, bound.Min.Z));
@@ -2624,7 +2624,7 @@ namespace REX.DReinfWall
             // Only the first section gets its thickness dimensioned.
             if (sectionPolyArr != null && sectionPolyArr[0] != null)
             {
-                RCADBoundary section = rcad.Tool.Boundary(rcad.Trash.GetByArea("SECTION0"));
+                RCADBoundary section = rcad.Tool.Boundary(rcad.Trash.GetIdArrayOfArea("SECTION0"));
                 param = new SortedList();
                 vector = new RCADVector(new RCADPoint(sectionPolyArr[0].GetBoundary().Min.X, section.Min.Y, section.Min.Z),
                     new RCADPoint(sectionPolyArr[0].GetBoundary().Max.X, section.Min.Y, section.Min.Z));
@@ -2697,7 +2697,7 @@ namespace REX.DReinfWall
         {
             RCADBoundary bound = null;
             // Read before any move, so view stays the original view bounds.
-            long[] viewIds = rcad.Trash.GetByArea("VIEW");
+            long[] viewIds = rcad.Trash.GetIdArrayOfArea("VIEW");
             RCADBoundary view = rcad.Tool.Boundary(viewIds);
             double xMax = view.Max.X;
             double yMax = view.Max.Y;
@@ -2709,7 +2709,7 @@ namespace REX.DReinfWall
                 // Null sections are skipped and leave xMax unchanged.
                 if (sectionPolyArr[i] != null)
                 {
-                    long[] ids = rcad.Trash.GetByArea("SECTION" + i.ToString());
+                    long[] ids = rcad.Trash.GetIdArrayOfArea("SECTION" + i.ToString());
                     bound = rcad.Tool.Boundary(ids);
                     // Each section is moved to the right of the previous one, gap apart, starting
                     // right of the view.
@@ -2730,7 +2730,7 @@ namespace REX.DReinfWall
             {
                 if (planPolyArr[i] != null)
                 {
-                    long[] ids = rcad.Trash.GetByArea("PLAN" + i.ToString());
+                    long[] ids = rcad.Trash.GetIdArrayOfArea("PLAN" + i.ToString());
                     bound = rcad.Tool.Boundary(ids);
                     // Plans are stacked one above another, each gap above the last.
                     move = new RCADVector(0, yMax - bound.Min.Y + gap, 0);
@@ -2743,7 +2743,7 @@ namespace REX.DReinfWall
             }
 
             // The table is aligned to the moved first section.
-            bound = rcad.Tool.Boundary(rcad.Trash.GetByArea("SECTION0"));
+            bound = rcad.Tool.Boundary(rcad.Trash.GetIdArrayOfArea("SECTION0"));
             // Uses the view bounds from before the move, so the table starts right of the original
             // view and below SECTION0.
             tableOrg = new RCADPoint(view.Max.X + gap, bound.Min.Y - gap, 0);
@@ -2754,19 +2754,19 @@ namespace REX.DReinfWall
         {
             // A zero index means no element was created. Nothing is grouped and the table falls
             // back to a position range.
-            int index = rcad.Tool.SpecFunc.CreateNamedElement(elemName, drawingData.ElementQuantity);
+            int index = rcad.Tool.engine.CreateNamedElement(elemName, drawingData.ElementQuantity);
             // Returned unchanged so that FormCaption falls back to a range table.
             if (index == 0)
             {
                 return index;
             }
             // The same service object as SpecFunc.
-            SelrozoElementService service = rcad.Tool.SpecFunc;
+            SelrozoElementService service = rcad.Tool.engine;
             // The element is grouped on its own.
             service.CreateGroupFromElements(new int[1] { index });
             // Every object drawn so far goes into the element, so this must run after all drawing
             // that belongs to it.
-            rcad.Tool.SpecFunc.AddObjectsToElement(index, rcad.Trash.GetAllObjects());
+            rcad.Tool.engine.AddObjectsToElement(index, rcad.Trash.GetAllIds());
             return index;
         }
 
