@@ -73,6 +73,16 @@ namespace Rcad.Common
             return diameter * (former / 2 + 1);
         }
 
+        /// <summary>
+        /// The detailing program's norm record of a bar of the given steel and diameter (work
+        /// units), or null when its bar norm has no such bar.
+        /// </summary>
+        public DrasaRex.IRbcrBarNormRecordData GetRecordData(string steel, double diameter)
+        {
+            DrasaRex.IRbcrBarNormDbCtrl norm = m_sys.RBCRService.CreateBarNormDbCtrl();
+            return norm == null ? null : norm.GetRecordData(steel, norm.GetDiamNameFromDiam(diameter));
+        }
+
         private int FindBar(string steel, double diameter, EUnit unit)
         {
             for (int i = 0; i < m_bars.Length; i++)
