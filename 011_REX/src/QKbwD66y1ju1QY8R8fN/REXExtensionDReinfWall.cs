@@ -689,7 +689,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                         TrajectoryState vFirst = vGroup.Elements[0];
                         double[] vDirection = ((ComputationState) vGroup).Weights;
                         _ = ((ComputationState) vGroup).DimensionSet[0];
-                        int vPairStep = vGroup.Policy == VisibilityState.isOOgleMP ? 1 : 2;
+                        int vPairStep = vGroup.Policy == VisibilityState.Visible ? 1 : 2;
                         if (((ComputationState) vGroup).DimensionSet == null) {
                             continue;
                         }
@@ -734,7 +734,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                         TrajectoryState vFirst = vGroup.Elements[0];
                         double[] vDirection = ((ComputationState) vGroup).Weights;
                         _ = ((ComputationState) vGroup).DimensionSet[0];
-                        int vPairStep = vGroup.Policy == VisibilityState.isOOgleMP ? 1 : 2;
+                        int vPairStep = vGroup.Policy == VisibilityState.Visible ? 1 : 2;
                         if (((ComputationState) vGroup).DimensionSet == null) {
                             continue;
                         }
@@ -1561,7 +1561,7 @@ namespace QKbwD66y1ju1QY8R8fN {
         /// </summary>
         private double[] GetDistributionContour(DrawingElementGroup pGroup) {
             double[] vContour = pGroup.Values;
-            if (pGroup.Elements.Count != 0 && pGroup.Mode == ToggleState.isOOgleMP) {
+            if (pGroup.Elements.Count != 0 && pGroup.Mode == ToggleState.Enabled) {
                 double vLength = 0d;
                 TrajectoryState vFirst = pGroup.Elements[0];
                 Dimensions vDimension = ((ComputationState) pGroup).DimensionSet[0];

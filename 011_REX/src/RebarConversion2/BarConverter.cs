@@ -87,7 +87,7 @@ namespace RebarConversion2
 			// The lookup expects the diameter in working units, so it is converted from metres
 			// first.
 			double num = RS.Pref.Convert(FEDConstraintStirrup.GetDiameter(), EUnit.M, RS.Pref.Unit.Work);
-			IRbcrBarNormRecordData iRbcrBarNormRecordData = RS.Database.GetStore().VaLYPv2mL(AcierProfil, num);
+			IRbcrBarNormRecordData iRbcrBarNormRecordData = RS.Database.GetStore().GetRecordData(AcierProfil, num);
 			if (iRbcrBarNormRecordData == null)
 			{
 				return result;

@@ -592,7 +592,7 @@ namespace RebarPlacement {
 					Index			= quantity,
 					Anchor			= _point[0],
 					Cover					= T,
-					AnchorType					= anchorType
+					Attribute					= anchorType
 				};
 
 				rebarSpecs[shapeIndex].HostElement = host;
@@ -622,7 +622,7 @@ namespace RebarPlacement {
 					Index			= quantity,
 					Anchor			= startPoint,
 					Cover					= T,
-					AnchorType					= anchorType
+					Attribute					= anchorType
 				};
 
 				rebarSpecs[shapeIndex].HostElement = host;
@@ -678,7 +678,7 @@ namespace RebarPlacement {
 					Index			= quantity,
 					Anchor			= _point[0],
 					Cover					= T,
-					AnchorType					= anchorType
+					Attribute					= anchorType
 				};
 				
 				pathSpecs[shapeIndex].HostElement = host;
@@ -708,7 +708,7 @@ namespace RebarPlacement {
 					Index			= quantity,
 					Anchor			= startPoint,
 					Cover					= T,
-					AnchorType					= anchorType
+					Attribute					= anchorType
 				};
 				
 				pathSpecs[shapeIndex].HostElement = host;
@@ -852,7 +852,7 @@ namespace RebarPlacement {
 			XYZArray points_ = GeometryMath.ToXYZArray(points);
 			var badg = new RebarAnchorData {
 				Cover 				= radius,
-				AnchorType 			= rule,
+				Attribute 			= rule,
 				Anchor 									= points_[0],
 				Spacing				= startAngle,
 				Elongation				= endAngle
@@ -899,7 +899,7 @@ namespace RebarPlacement {
 			points.Append(center);
 			var badg = new RebarAnchorData {
 				Cover 				= radius,
-				AnchorType 			= rule,
+				Attribute 			= rule,
 				Anchor 									= points[0],
 				Spacing				= startAngle,
 				Elongation				= endAngle
@@ -1129,7 +1129,7 @@ namespace RebarPlacement {
 			double
 				barD = RebarCatalogHelper.InterfaceSectionCharacteristic(ThisContext, GetBarDiameter(b.BarTypes[0])),
 				// shift direction.
-				shift = (int)a.AnchorType == 0 ? -1 : 1,
+				shift = (int)a.Attribute == 0 ? -1 : 1,
 				// distance between line A and Spiral steps
 				offsetParallel = a.Cover,
 				// Length shift Z-axis
@@ -1305,8 +1305,8 @@ namespace RebarPlacement {
 				item.Append((Curve)arcB);
 				// An arc bar built here always gets no hook kind at its start and the standard
 				// kind at its end, whatever the caller passed in.
-				a.HookKinds[0] = RebarField.NoHook;
-				a.HookKinds[1] = RebarField.StandardHook;
+				a.HookKinds[0] = RebarField.Diameter;
+				a.HookKinds[1] = RebarField.Position;
 			}
 			if (item.Size == 0)
 				return false;

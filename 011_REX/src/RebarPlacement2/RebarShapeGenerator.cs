@@ -499,7 +499,7 @@ namespace RebarPlacement2
                 anchor.Index = num4;
                 anchor.Anchor = point3D[0];
                 anchor.Cover = num;
-                anchor.Direction = type;
+                anchor.Attribute = type;
 
                 ((RebarBars.RebarBarInfo)rebarShapes[i]).HostElement = element1;
                 anchor.Cover = RebarLibrary.RebarCatalogHelper.InterfaceSectionCharacteristic(ThisContext, anchor.Cover);
@@ -526,7 +526,7 @@ namespace RebarPlacement2
                 anchor.Index = num4;
                 anchor.Anchor = pos;
                 anchor.Cover = num;
-                anchor.Direction = type;
+                anchor.Attribute = type;
 
                 ((RebarBars.RebarBarInfo)rebarShapes[i]).HostElement = element1;
                 anchor.Cover = RebarLibrary.RebarCatalogHelper.InterfaceSectionCharacteristic(ThisContext, anchor.Cover);
@@ -576,7 +576,7 @@ namespace RebarPlacement2
                 anchor.Index = num4;
                 anchor.Anchor = point3D[0];
                 anchor.Cover = num;
-                anchor.Direction = type;
+                anchor.Attribute = type;
 
                 ((RebarBars.RebarBarInfo)freeShapes[i]).HostElement = element1;
                 anchor.Cover = RebarLibrary.RebarCatalogHelper.InterfaceSectionCharacteristic(ThisContext, anchor.Cover);
@@ -603,7 +603,7 @@ namespace RebarPlacement2
                 anchor.Index = num4;
                 anchor.Anchor = pos;
                 anchor.Cover = num;
-                anchor.Direction = type;
+                anchor.Attribute = type;
 
                 ((RebarBars.RebarBarInfo)freeShapes[i]).HostElement = element1;
                 anchor.Cover = RebarLibrary.RebarCatalogHelper.InterfaceSectionCharacteristic(ThisContext, anchor.Cover);
@@ -764,7 +764,7 @@ namespace RebarPlacement2
             Autodesk.Revit.Geometry.XYZArray point3D2 = App.Geometry.GeometryMath.ToXYZArray(pos);
             RebarAnchors.RebarAnchorData anchor = default(RebarAnchors.RebarAnchorData);
             anchor.Cover = a;
-            anchor.Direction = type;
+            anchor.Attribute = type;
             anchor.Anchor = point3D2[0];
             anchor.Spacing = b;
             anchor.Elongation = c;
@@ -812,7 +812,7 @@ namespace RebarPlacement2
 
             RebarAnchors.RebarAnchorData anchor = default(RebarAnchors.RebarAnchorData);
             anchor.Cover = a;
-            anchor.Direction = type;
+            anchor.Attribute = type;
             anchor.Anchor = point3D[0];
             anchor.Spacing = b;
             anchor.Elongation = c;
@@ -1318,7 +1318,7 @@ namespace RebarPlacement2
             double num = band.Specs[0].GetDiameter();
             // A Key direction rotates the copies clockwise about Z, and any other direction
             // rotates them counter-clockwise.
-            int num3 = ((p0.Direction == AttributeFields.AttributeField.Key) ? (-1) : 1);
+            int num3 = ((p0.Attribute == AttributeFields.AttributeField.Key) ? (-1) : 1);
             double num4 = p0.Cover;
             // num5 is the angular step between consecutive bars. num6 is the angle of the first
             // bar, and it grows by num5 after each bar is placed at 1339. Both come from

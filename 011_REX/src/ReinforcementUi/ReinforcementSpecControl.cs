@@ -791,12 +791,12 @@ namespace ReinforcementUi
 
 		private int GetDistributionBarIndex()
 		{
-			return distributionRebarSpec.IndexOfItem(distributionBar);
+			return distributionRebarSpec.IndexOf(distributionBar);
 		}
 
 		private int GetMainBarIndex()
 		{
-			return mainRebarSpec.IndexOfItem(mainBar);
+			return mainRebarSpec.IndexOf(mainBar);
 		}
 
 		public bool IsEnabledChecked()

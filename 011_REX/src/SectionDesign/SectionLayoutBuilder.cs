@@ -47,7 +47,7 @@ namespace SectionDesign
         public ProfileData.ProfileCollections Build()
         {
             this.result = new ProfileData.ProfileCollections();
-            this.bounds = App.Geometry.GeometryMath.BoundingBox(this.geometry.Outline);
+            this.bounds = App.Geometry.GeometryMath.BoundingBox(this.geometry.Coordinates);
             this.Initialize();
             this.ComputeReinforcement();
             return this.result;
@@ -69,7 +69,7 @@ namespace SectionDesign
         {
             if (!this.geometry.IsClosed)
             {
-                this.pointMath.ReversePoints(this.geometry.Outline);
+                this.pointMath.ReversePoints(this.geometry.Coordinates);
             }
 
             for (int i = 1; i < this.geometry.Segments.Length; i++)
@@ -215,7 +215,7 @@ namespace SectionDesign
                         double value = Math.Abs(array[j] - array[j + 1]);
                         if (value > Tolerance)
                         {
-                            section.Position = array[j];
+                            section.Value = array[j];
                             section.SelectedIndices = FindOpenings(array[j]);
                             result.sections.Add(section);
                         }
@@ -223,7 +223,7 @@ namespace SectionDesign
                     else
                     {
 
-                        section.Position = array[j];
+                        section.Value = array[j];
                         section.SelectedIndices = FindOpenings(array[j]);
                         result.sections.Add(section);
                     }
@@ -300,7 +300,7 @@ namespace SectionDesign
                 ComputeDistributedBars(App.Channels.ChannelKind.Primary, horizontalStartOffset, horizontalEndOffset, geometry.Vertices,
                     parameters.TopMargin, startCover, endCover, parameters.Width, mainIndex, result.outerPoints, out starts, out ends);
 
-                if (parameters.Status == StatusFlags.StatusFlag.Inactive && parameters.StartPoint == Selection.SelectionState.Unselected)
+                if (parameters.Status == StatusFlags.StatusFlag.Inactive && parameters.StartPoint == Selection.SelectionState.Partial)
                 {
                     ComputeUBars(parameters.BottomMargin, parameters.TopMargin, startCover, endCover, parameters.Width, mainIndex, mainIndex, result.outerPoints);
                 }
@@ -784,8 +784,8 @@ namespace SectionDesign
                         // Swapping brings them into the same axes as the other bars. This runs
                         // after ComputeStirrups, ComputeLongitudinalBar and ComputeTieBars have
                         // read the shape.
-                        SwapYZ(startShape.Curves[0].Points);
-                        SwapYZ(startShape.Curves[0].Origin);
+                        SwapYZ(startShape.Curves[0].Offsets);
+                        SwapYZ(startShape.Curves[0].Positions);
 
                         result.pointArrays.Add(currentGroup);
 
@@ -813,8 +813,8 @@ namespace SectionDesign
                         ComputeLongitudinalBar(endShape, bottomIndex, startCover, endCover, direction, range);
                         ComputeTieBars(endShape, bottomIndex, startCover, endCover, direction, range);
 
-                        SwapYZ(endShape.Curves[0].Points);
-                        SwapYZ(endShape.Curves[0].Origin);
+                        SwapYZ(endShape.Curves[0].Offsets);
+                        SwapYZ(endShape.Curves[0].Positions);
 
                         result.pointArrays.Add(currentGroup);
                     }
@@ -1771,7 +1771,7 @@ namespace SectionDesign
             {
                 double[] point = new double[]
                 {
-                    result.sections[i].Position,
+                    result.sections[i].Value,
                     y,
                     zone[2]
                 };

@@ -130,7 +130,7 @@ namespace SectionDimensionsPanel
         private StatusFlags.StatusFlag GetArrangementFlag() 
         {
             if (arrangementIndex == 0)
-                return StatusFlags.StatusFlag.FfErrm6Ks;
+                return StatusFlags.StatusFlag.Inactive;
             else if(arrangementIndex == 1)
                 return StatusFlags.StatusFlag.Active;
 
@@ -145,7 +145,7 @@ namespace SectionDimensionsPanel
             if (horizontalEndIndex == 0)
                 return Selection.SelectionState.Selected;
             else if(horizontalEndIndex == 1)
-                return Selection.SelectionState.FfErrm6Ks;
+                return Selection.SelectionState.Partial;
 
             return default(Selection.SelectionState);
         }
@@ -157,7 +157,7 @@ namespace SectionDimensionsPanel
             if (verticalEndIndex == 0)
                 return Selection.SelectionState.Selected;
             else if (verticalEndIndex == 1)
-                return Selection.SelectionState.FfErrm6Ks;
+                return Selection.SelectionState.Partial;
 
             return default(Selection.SelectionState);
         }
@@ -175,11 +175,11 @@ namespace SectionDimensionsPanel
         }
         private int GetTopBarOptionIndex()
         {
-            return topSpec.aPdry9Nqp(topBar);
+            return topSpec.IndexOf(topBar);
         }
         private int GetBottomBarOptionIndex()
         {
-            return bottomSpec.aPdry9Nqp(bottomBar);
+            return bottomSpec.IndexOf(bottomBar);
         }
         private int GetTopCategoryIndex()
         {
@@ -336,8 +336,8 @@ namespace SectionDimensionsPanel
             arrangementImages.Images.Clear();
             verticalEndImages.Images.Clear();
 
-            arrangementImages.Images.Add( REX.DReinfWall.Resources.Images.Images.vipOfs0p7A());
-            arrangementImages.Images.Add( REX.DReinfWall.Resources.Images.Images.Po5OonnDYL());
+            arrangementImages.Images.Add( REX.DReinfWall.Resources.Images.Images.ComboReinfType1Bitmap());
+            arrangementImages.Images.Add( REX.DReinfWall.Resources.Images.Images.ComboReinfType2Bitmap());
 
             horizontalEndImages.Images.Add( REX.DReinfWall.Resources.Images.Images.ComboEndHType1Bitmap());
             horizontalEndImages.Images.Add( REX.DReinfWall.Resources.Images.Images.ComboEndHType2Bitmap());
@@ -431,7 +431,7 @@ namespace SectionDimensionsPanel
             horizontalEndCombo.Items.Clear();
             horizontalEndCombo.SetImageList(horizontalEndImages);
 
-            if(GetArrangementFlag() == StatusFlags.StatusFlag.FfErrm6Ks)
+            if(GetArrangementFlag() == StatusFlags.StatusFlag.Inactive)
             {
                 horizontalEndCombo.Items.Add(new REX.Common.Engine.Controls.ImageComboItem(0));
                 horizontalEndCombo.Items.Add(new REX.Common.Engine.Controls.ImageComboItem(1));
@@ -455,13 +455,13 @@ namespace SectionDimensionsPanel
             WallStudControls.StudPanelControl pinsPage = extension.GetPinsPage();
             bool enabled = false;
 
-            if (GetArrangementFlag() == StatusFlags.StatusFlag.FfErrm6Ks)
+            if (GetArrangementFlag() == StatusFlags.StatusFlag.Inactive)
                 enabled = true;
 
             pinsPage.SetIncludeEnabled(enabled);
 
-            App.FormControls.FormControls2.SCMiLVAGY(panel10.Controls, enabled);
-            App.FormControls.FormControls2.SCMiLVAGY(panel12.Controls, enabled);
+            App.FormControls.FormControls2.SetControlsEnabled(panel10.Controls, enabled);
+            App.FormControls.FormControls2.SetControlsEnabled(panel12.Controls, enabled);
         }
         
         /// <summary>
@@ -472,10 +472,10 @@ namespace SectionDimensionsPanel
         {
             bool enabled = false;
 
-            if (GetHorizontalEndState() == Selection.SelectionState.FfErrm6Ks)
+            if (GetHorizontalEndState() == Selection.SelectionState.Partial)
                 enabled = true;
 
-            App.FormControls.FormControls2.SCMiLVAGY(panel9.Controls, enabled);
+            App.FormControls.FormControls2.SetControlsEnabled(panel9.Controls, enabled);
         }
 
         private void UpdateVerticalEnd()
@@ -491,14 +491,14 @@ namespace SectionDimensionsPanel
         {
             if (wallData.WallGeometry.NumberOpening == 0)
             {
-                if (GetHorizontalEndState() == Selection.SelectionState.FfErrm6Ks)
+                if (GetHorizontalEndState() == Selection.SelectionState.Partial)
                     sectionPicture.BackgroundImage = REX.DReinfWall.Resources.Images.Images.BarsH21Bitmap();
                 else
                     sectionPicture.BackgroundImage = REX.DReinfWall.Resources.Images.Images.BarsH11Bitmap();
             }
             else
             {
-                if (GetHorizontalEndState() == Selection.SelectionState.FfErrm6Ks)
+                if (GetHorizontalEndState() == Selection.SelectionState.Partial)
                     sectionPicture.BackgroundImage = REX.DReinfWall.Resources.Images.Images.BarsH22Bitmap();
                 else
                     sectionPicture.BackgroundImage = REX.DReinfWall.Resources.Images.Images.BarsH12Bitmap();
@@ -512,7 +512,7 @@ namespace SectionDimensionsPanel
         /// </summary>
         private void ResetCoverValues()
         {
-            if (GetArrangementFlag() == StatusFlags.StatusFlag.FfErrm6Ks)
+            if (GetArrangementFlag() == StatusFlags.StatusFlag.Inactive)
             {
                 if (isRevitMode)
                 {

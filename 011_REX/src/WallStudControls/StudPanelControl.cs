@@ -225,7 +225,7 @@ namespace WallStudControls
 		}
 		private int GetBarIndex()
 		{
-			return this.rebarSpec.IndexOfItem(this.barParameters);
+			return this.rebarSpec.IndexOf(this.barParameters);
 		}
 		private int GetSpecIndex()
 		{

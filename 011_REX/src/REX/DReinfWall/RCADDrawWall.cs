@@ -329,7 +329,7 @@ namespace REX.DReinfWall
             ptWallOrg = new RCADPoint(0, 0, 0);
 
             // Outline in model units.
-            wBounds = new RCADPointArray(rcad.Pref.Convert(geomParam.Points, unit, modelUnit));
+            wBounds = new RCADPointArray(rcad.Pref.Convert(geomParam.Coordinates, unit, modelUnit));
 
             // Open outlines are reversed so the polyline winding matches closed ones.
             if (geomParam.IsClosed == false)
@@ -447,9 +447,9 @@ namespace REX.DReinfWall
                 // Each section outline is drawn in its own area.
                 sectionPolyArr[i].DrawEntity();
 
-                for (int j = 0; j < matRnfWallData.sections[i].HoleIndices.Count; j++)
+                for (int j = 0; j < matRnfWallData.sections[i].SelectedIndices.Count; j++)
                 {
-                    int sectionNum = matRnfWallData.sections[i].HoleIndices[j];
+                    int sectionNum = matRnfWallData.sections[i].SelectedIndices[j];
                     // Converted to model units.
                     RCADPointArray hole =
                         new RCADPointArray(rcad.Pref.Convert(geomParam.Segments[sectionNum],
@@ -485,7 +485,7 @@ namespace REX.DReinfWall
                 // Each cut is placed at the section's X position along the wall, at full view
                 // height.
                 CreateSectionSymbol(ptWallOrg + new RCADPoint(rcad.Pref.Convert(
-                    matRnfWallData.sections[i].Position, unit, modelUnit), 0, 0),
+                    matRnfWallData.sections[i].Value, unit, modelUnit), 0, 0),
                     sectionPolyArr[i], i, viewHeight, onScreenLen, true);
             }
         }
@@ -1134,7 +1134,7 @@ namespace REX.DReinfWall
 
                 DrawingElementGroup group = (DrawingElementGroup)matRnfWallData.cornerPoints[0];
                 // One arrow per bar of the first distribution zone, numbered from 0.
-                int count = ((ComputationState)group).Dist[0].BarCount;
+                int count = ((ComputationState)group).DimensionSet[0].Index;
                 int[] arrowPoints = new int[count];
                 for (int i = 0; i < count; i++)
                 {
@@ -1361,7 +1361,7 @@ namespace REX.DReinfWall
             array.Z = 0;
 
             // The zones are converted to model units.
-            RCADDistrZone[] distrZones = BarConverter.ConvertToZones(edge.Dist, rcad, 0, unit, modelUnit);
+            RCADDistrZone[] distrZones = BarConverter.ConvertToZones(edge.DimensionSet, rcad, 0, unit, modelUnit);
             double startX = array[0].X;
             if (distrZones != null)
             {
@@ -1465,7 +1465,7 @@ namespace REX.DReinfWall
         {
             // The same conversion feeds the zone to the linear distribution.
             RCADDistrZone[] zone = BarConverter.ConvertToZones
-                (bar.Dist, rcad, 0, unit, modelUnit);
+                (bar.DimensionSet, rcad, 0, unit, modelUnit);
             // Distribution linked to this bar.
             long entityBarID = entity.ID;
             double shift = 0;
@@ -1603,7 +1603,7 @@ namespace REX.DReinfWall
             RCADPoint startPt = new RCADPoint(array[pointIndex]);
             // Zones in model units.
             RCADDistrZone[] zone = BarConverter.ConvertToZones
-                (bar.Dist, rcad, 0, unit, modelUnit);
+                (bar.DimensionSet, rcad, 0, unit, modelUnit);
             // The array is reused for the distribution points.
             array = new RCADPointArray();
 
@@ -2766,7 +2766,7 @@ namespace REX.DReinfWall
             service.CreateGroupFromElements(new int[1] { index });
             // Every object drawn so far goes into the element, so this must run after all drawing
             // that belongs to it.
-            rcad.Tool.engine.AddObjectsToElement(index, rcad.Trash.GetAllIds());
+            rcad.Tool.engine.AddMembers(index, rcad.Trash.GetAllIds());
             return index;
         }
 

@@ -272,13 +272,13 @@ namespace WallReinforcement.Elements
                 {
                     case default(SelectionState):
                     case SelectionState.Selected: blockExtension.GetDistributionBars().ReinfHoriziontalEdgeType = REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeSimple; break;
-                    case SelectionState.Unselected: blockExtension.GetDistributionBars().ReinfHoriziontalEdgeType = REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeDouble; break;
+                    case SelectionState.Partial: blockExtension.GetDistributionBars().ReinfHoriziontalEdgeType = REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeDouble; break;
                 }
                 switch (blockExtension.WallData().Reinforcement.VerticalEdgeType)
                 {
                     case default(SelectionState):
                     case SelectionState.Selected: blockExtension.GetDistributionBars().ReinfVerticalEdgeType = REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeSimple; break;
-                    case SelectionState.Unselected: blockExtension.GetDistributionBars().ReinfVerticalEdgeType = REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeDouble; break;
+                    case SelectionState.Partial: blockExtension.GetDistributionBars().ReinfVerticalEdgeType = REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeDouble; break;
                 }
                 // Inactive, and the default value, map to Seismic; Active maps to Standard. This
                 // pairing is reversed in OnRun.
@@ -385,13 +385,13 @@ namespace WallReinforcement.Elements
             switch (horizontalEdgeType)
             {
                 case REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeSimple: blockExtension.WallData().Reinforcement.HorizontalEdgeType = SelectionState.Selected; break;
-                case REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeDouble: blockExtension.WallData().Reinforcement.HorizontalEdgeType = SelectionState.Unselected; break;
+                case REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeDouble: blockExtension.WallData().Reinforcement.HorizontalEdgeType = SelectionState.Partial; break;
             }
             var verticalEdgeType = blockExtension.GetDistributionBars().ReinfVerticalEdgeType;
             switch (verticalEdgeType)
             {
                 case REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeSimple: blockExtension.WallData().Reinforcement.VerticalEdgeType = SelectionState.Selected; break;
-                case REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeDouble: blockExtension.WallData().Reinforcement.VerticalEdgeType = SelectionState.Unselected; break;
+                case REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeDouble: blockExtension.WallData().Reinforcement.VerticalEdgeType = SelectionState.Partial; break;
             }
             var type = blockExtension.GetDistributionBars().Type;
             switch (type)

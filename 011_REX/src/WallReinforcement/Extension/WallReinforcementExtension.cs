@@ -207,7 +207,7 @@ namespace WallReinforcement.Extension
 			}
 			if (sectionDimensionBar != null)
 			{
-				sectionDimensionBar.SaveSettings();
+				sectionDimensionBar.SaveData();
 			}
 			if (dowelControl != null)
 			{
