@@ -677,6 +677,22 @@ namespace WallReinforcement
             /// gives MaxSideCover = max(0.005, 0.01) = 0.01, and the 0.02 default is then cut to
             /// 0.01.
             /// </summary>
+            /// <summary>
+            /// Drops the catalogue objects, so the next Validate finds them again by their names.
+            /// </summary>
+            public void ClearMaterials()
+            {
+                TopCategory = null;
+                BottomCategory = null;
+                TopSelection = null;
+                BottomSelection = null;
+                TopDefinition = null;
+                BottomDefinition = null;
+                CoverOption1 = null;
+                CoverOption2 = null;
+                CoverOption3 = null;
+            }
+
             public void Validate()
             {
                 if (data != null)
@@ -1482,6 +1498,20 @@ namespace WallReinforcement
             /// SmallUnit and LoadSpacing to the wall thickness, and the maximum checks that follow
             /// then cap those defaults. Counts of zero or below become 2 bars and 1 row.
             /// </summary>
+            /// <summary>
+            /// Drops the catalogue objects, so the next Validate finds them again by their names.
+            /// </summary>
+            public void ClearMaterials()
+            {
+                FirstCategory = null;
+                SecondCategory = null;
+                FirstBar = null;
+                SecondBar = null;
+                FirstHook = null;
+                SecondHook = null;
+                Definition = null;
+            }
+
             public void Validate()
             {
                 if (LoadValue < MinLoadValue() || LoadValue > MaxLoadValue())
@@ -1781,6 +1811,15 @@ namespace WallReinforcement
             /// A spacing of zero or below becomes one sixth of the wall thickness. Example: GeomT =
             /// 0.3 gives 0.05. Only this lower bound is applied to MeshSpacing.
             /// </summary>
+            /// <summary>
+            /// Drops the catalogue objects, so the next Validate finds them again by their names.
+            /// </summary>
+            public void ClearMaterials()
+            {
+                Category = null;
+                Bar = null;
+            }
+
             public void Validate()
             {
                 if (MeshSpacing <= 0.0)
@@ -2090,6 +2129,19 @@ namespace WallReinforcement
             /// of a small wall. Example, metric: GeomL = 1.0 gives a maximum of 0.5, so a 0.6
             /// default becomes 0.5.
             /// </summary>
+            /// <summary>
+            /// Drops the catalogue objects, so the next Validate finds them again by their names.
+            /// </summary>
+            public void ClearMaterials()
+            {
+                MainCategory = null;
+                ExtraCategory = null;
+                MainBar = null;
+                ExtraBar = null;
+                MainHook = null;
+                ExtraHook = null;
+            }
+
             public void Validate()
             {
                 if (StirrupSpacing < MinStirrupSpacing() || StirrupSpacing > MaxStirrupSpacing())

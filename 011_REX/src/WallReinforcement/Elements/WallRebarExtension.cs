@@ -123,13 +123,13 @@ namespace WallReinforcement.Elements
                 // ids on the element, its data loads, and the loaded status is Done.
                 if (extensionsId.Contains(ThisApplication.Context2.Extension.Name))
                     if (blockExtension.Revit.Parameters.LoadFromHost(element))
-                        if (blockExtension.WallData().Status == REX.Common.REXExtensionData.OperationStatus.OperationStatusDone)
+                        if (blockExtension.WallData().Status == REX.Common.REXExtensionData.OperationStatus.OperationStatusOK)
                         {
                             CollectWallReinforcement(element, blockExtension);
                         }
                 // NumWindow is zeroed for every owned element, whether or not stored reinforcement
                 // was found on it.
-                blockExtension.WallData().NumWindow = 0;
+                blockExtension.WallData().LoadedCount = 0;
 
                 // Because && binds tighter than ||, an empty path alone is enough to run
                 // generation. Otherwise the template file must load and its status must be neither
@@ -174,9 +174,9 @@ namespace WallReinforcement.Elements
                     var extensionsId = ThisExtension.Revit.Parameters.GetExtensionsIdFromElement(element, ref innerElements);
                     if (extensionsId.Contains(ThisApplication.Context2.Extension.Name))
                         if (blockExtension.Revit.Parameters.LoadFromHost(element))
-                            if (blockExtension.WallData().Status == REX.Common.REXExtensionData.OperationStatus.OperationStatusDone)
+                            if (blockExtension.WallData().Status == REX.Common.REXExtensionData.OperationStatus.OperationStatusOK)
                                 CollectWallReinforcement(element, blockExtension);
-                    blockExtension.WallData().NumWindow = 0;
+                    blockExtension.WallData().LoadedCount = 0;
                 }
                 // Same rule as the single-element overload: an empty path runs on its own,
                 // otherwise the file must load with a usable status.
@@ -205,10 +205,10 @@ namespace WallReinforcement.Elements
             var blockExtension = (WallReinforcementExtension)ThisExtension;
             if (blockExtension.System.LoadFromFile(path))
             {
-                if (blockExtension.WallData().Status == REX.Common.REXExtensionData.OperationStatus.OperationStatusDone)
+                if (blockExtension.WallData().Status == REX.Common.REXExtensionData.OperationStatus.OperationStatusOK)
                 {
                     var reinforcement = control as REX.DReinfWall.DataGeometry;
-                    if (blockExtension.WallData().TemplateGeometry == reinforcement)
+                    if (blockExtension.WallData().WallGeometry == reinforcement)
                         return true;
                 }
             }
@@ -248,24 +248,24 @@ namespace WallReinforcement.Elements
                 // Dialogs are set before the stored template values are copied into the API
                 // objects.
                 OnSetDialogs();
-                blockExtension.GetGeometry().Height = blockExtension.WallData().TemplateGeometry.GeomH;
-                blockExtension.GetGeometry().Length = blockExtension.WallData().TemplateGeometry.GeomL;
-                blockExtension.GetGeometry().Thickness = blockExtension.WallData().TemplateGeometry.GeomT;
-                blockExtension.GetDistributionBars().BarHorizontal = CreateRebar(blockExtension.WallData().Reinforcement.BarHorizontal, blockExtension.WallData().Reinforcement.BarHorizontalParameters);
-                blockExtension.GetDistributionBars().BarVertical = CreateRebar(blockExtension.WallData().Reinforcement.BarVertical, blockExtension.WallData().Reinforcement.BarVerticalParameters);
-                blockExtension.GetDistributionBars().HookHorizontal = CreateHook(blockExtension.WallData().Reinforcement.HookHorizontal);
-                blockExtension.GetDistributionBars().HookVertical = CreateHook(blockExtension.WallData().Reinforcement.HookVertical);
-                blockExtension.GetDistributionBars().CoverExterior = CreateCover(blockExtension.WallData().Reinforcement.CoverExterior);
-                blockExtension.GetDistributionBars().CoverInterior = CreateCover(blockExtension.WallData().Reinforcement.CoverInterior);
-                blockExtension.GetDistributionBars().Cover = CreateCover(blockExtension.WallData().Reinforcement.Cover);
-                blockExtension.GetDistributionBars().DistanceToBottomFace = blockExtension.WallData().Reinforcement.DistanceBottomToFace;
-                blockExtension.GetDistributionBars().DistanceToTopFace = blockExtension.WallData().Reinforcement.DistanceTopToFace;
-                blockExtension.GetDistributionBars().DistanceToLeftFace = blockExtension.WallData().Reinforcement.DistanceLeftToFace;
-                blockExtension.GetDistributionBars().DistanceToRightFace = blockExtension.WallData().Reinforcement.DistanceRightToFace;
-                blockExtension.GetDistributionBars().LengthHorizontal = blockExtension.WallData().Reinforcement.LengthHorizontal;
-                blockExtension.GetDistributionBars().SpaceHorizontal = blockExtension.WallData().Reinforcement.SpaceHorizontal;
-                blockExtension.GetDistributionBars().SpaceVertical = blockExtension.WallData().Reinforcement.SpaceVertical;
-                SelectionState horizontalEdgeType = blockExtension.WallData().Reinforcement.HorizontalEdgeType;
+                blockExtension.GetGeometry().Height = blockExtension.WallData().WallGeometry.GeomH;
+                blockExtension.GetGeometry().Length = blockExtension.WallData().WallGeometry.GeomL;
+                blockExtension.GetGeometry().Thickness = blockExtension.WallData().WallGeometry.GeomT;
+                blockExtension.GetDistributionBars().BarHorizontal = CreateRebar(blockExtension.WallData().Section.TopCategory, blockExtension.WallData().Section.TopSelection);
+                blockExtension.GetDistributionBars().BarVertical = CreateRebar(blockExtension.WallData().Section.BottomCategory, blockExtension.WallData().Section.BottomSelection);
+                blockExtension.GetDistributionBars().HookHorizontal = CreateHook(blockExtension.WallData().Section.TopDefinition);
+                blockExtension.GetDistributionBars().HookVertical = CreateHook(blockExtension.WallData().Section.BottomDefinition);
+                blockExtension.GetDistributionBars().CoverExterior = CreateCover(blockExtension.WallData().Section.CoverOption1);
+                blockExtension.GetDistributionBars().CoverInterior = CreateCover(blockExtension.WallData().Section.CoverOption2);
+                blockExtension.GetDistributionBars().Cover = CreateCover(blockExtension.WallData().Section.CoverOption3);
+                blockExtension.GetDistributionBars().DistanceToBottomFace = blockExtension.WallData().Section.BottomExtension;
+                blockExtension.GetDistributionBars().DistanceToTopFace = blockExtension.WallData().Section.TopExtension;
+                blockExtension.GetDistributionBars().DistanceToLeftFace = blockExtension.WallData().Section.StartExtension;
+                blockExtension.GetDistributionBars().DistanceToRightFace = blockExtension.WallData().Section.EndExtension;
+                blockExtension.GetDistributionBars().LengthHorizontal = blockExtension.WallData().Section.EdgeSpacing;
+                blockExtension.GetDistributionBars().SpaceHorizontal = blockExtension.WallData().Section.HorizontalSpacing;
+                blockExtension.GetDistributionBars().SpaceVertical = blockExtension.WallData().Section.VerticalSpacing;
+                SelectionState horizontalEdgeType = blockExtension.WallData().Section.TopAnchor;
                 // These switches must mirror those in OnRun. The default enum value falls through
                 // to the same case as Selected, so unset data maps to a simple edge.
                 switch (horizontalEdgeType)
@@ -274,7 +274,7 @@ namespace WallReinforcement.Elements
                     case SelectionState.Selected: blockExtension.GetDistributionBars().ReinfHoriziontalEdgeType = REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeSimple; break;
                     case SelectionState.Partial: blockExtension.GetDistributionBars().ReinfHoriziontalEdgeType = REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeDouble; break;
                 }
-                switch (blockExtension.WallData().Reinforcement.VerticalEdgeType)
+                switch (blockExtension.WallData().Section.BottomAnchor)
                 {
                     case default(SelectionState):
                     case SelectionState.Selected: blockExtension.GetDistributionBars().ReinfVerticalEdgeType = REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeSimple; break;
@@ -282,23 +282,23 @@ namespace WallReinforcement.Elements
                 }
                 // Inactive, and the default value, map to Seismic; Active maps to Standard. This
                 // pairing is reversed in OnRun.
-                switch (blockExtension.WallData().Reinforcement.Type)
+                switch (blockExtension.WallData().Section.LocationMode)
                 {
                     case default(StatusFlag):
                     case StatusFlag.Inactive: blockExtension.GetDistributionBars().Type = REX.API.Reinforcement.Wall.ReinforcementType.Seismic; break;
                     case StatusFlag.Active: blockExtension.GetDistributionBars().Type = REX.API.Reinforcement.Wall.ReinforcementType.Standard; break;
                 }
-                blockExtension.GetDowel().BarHorizontal = CreateRebar(blockExtension.WallData().Supports.BarHorizontal, blockExtension.WallData().Supports.BarHorizontalParameters);
-                blockExtension.GetDowel().BarVertical = CreateRebar(blockExtension.WallData().Supports.BarVertical, blockExtension.WallData().Supports.BarVerticalParameters);
-                blockExtension.GetDowel().HookHorizontal = CreateHook(blockExtension.WallData().Supports.HookHorizontal);
-                blockExtension.GetDowel().HookVertical = CreateHook(blockExtension.WallData().Supports.HookVertical);
-                blockExtension.GetDowel().HorizontalLeftLengthInWall = blockExtension.WallData().Supports.HorizontalLeftLengthInWall;
-                blockExtension.GetDowel().HorizontalLeftLengthOutWall = blockExtension.WallData().Supports.HorizontalLeftLengthOutWall;
-                blockExtension.GetDowel().HorizontalRightLengthInWall = blockExtension.WallData().Supports.HorizontalRightLengthInWall;
-                blockExtension.GetDowel().HorizontalRightLengthOutWall = blockExtension.WallData().Supports.HorizontalRightLengthOutWall;
-                blockExtension.GetDowel().VerticalTopLengthInWall = blockExtension.WallData().Supports.VerticalTopLengthInWall;
-                blockExtension.GetDowel().VerticalTopLengthOutWall = blockExtension.WallData().Supports.VerticalTopLengthOutWall;
-                LoadStatus type = blockExtension.WallData().Supports.TypeLeftDowel;
+                blockExtension.GetDowel().BarHorizontal = CreateRebar(blockExtension.WallData().Stirrups.MainCategory, blockExtension.WallData().Stirrups.MainBar);
+                blockExtension.GetDowel().BarVertical = CreateRebar(blockExtension.WallData().Stirrups.ExtraCategory, blockExtension.WallData().Stirrups.ExtraBar);
+                blockExtension.GetDowel().HookHorizontal = CreateHook(blockExtension.WallData().Stirrups.MainHook);
+                blockExtension.GetDowel().HookVertical = CreateHook(blockExtension.WallData().Stirrups.ExtraHook);
+                blockExtension.GetDowel().HorizontalLeftLengthInWall = blockExtension.WallData().Stirrups.StirrupCoverStart;
+                blockExtension.GetDowel().HorizontalLeftLengthOutWall = blockExtension.WallData().Stirrups.StirrupSpacing;
+                blockExtension.GetDowel().HorizontalRightLengthInWall = blockExtension.WallData().Stirrups.StirrupCoverSide;
+                blockExtension.GetDowel().HorizontalRightLengthOutWall = blockExtension.WallData().Stirrups.StirrupCoverEnd;
+                blockExtension.GetDowel().VerticalTopLengthInWall = blockExtension.WallData().Stirrups.StirrupCoverBottom;
+                blockExtension.GetDowel().VerticalTopLengthOutWall = blockExtension.WallData().Stirrups.StirrupCoverTop;
+                LoadStatus type = blockExtension.WallData().Stirrups.StartStatus;
                 // The dowel mapping is Pending to Bend180, Active or default to Straight, and
                 // Failed to Bend90. It is the same for left, right and top, and OnRun reverses it.
                 switch (type)
@@ -306,36 +306,36 @@ namespace WallReinforcement.Elements
                     case LoadStatus.Pending: blockExtension.GetDowel().TypeLeft = REX.API.Reinforcement.Wall.DowelType.Bend180; break;
                     case default(LoadStatus):
                     case LoadStatus.Active: blockExtension.GetDowel().TypeLeft = REX.API.Reinforcement.Wall.DowelType.Straight; break;
-                    case LoadStatus.Failed: blockExtension.GetDowel().TypeLeft = REX.API.Reinforcement.Wall.DowelType.Bend90; break;
+                    case LoadStatus.Inactive: blockExtension.GetDowel().TypeLeft = REX.API.Reinforcement.Wall.DowelType.Bend90; break;
                 }
 
-                LoadStatus typeRight = blockExtension.WallData().Supports.TypeRightDowel;
+                LoadStatus typeRight = blockExtension.WallData().Stirrups.MiddleStatus;
                 switch (typeRight)
                 {
                     case LoadStatus.Pending: blockExtension.GetDowel().TypeRight = REX.API.Reinforcement.Wall.DowelType.Bend180; break;
                     case default(LoadStatus):
                     case LoadStatus.Active: blockExtension.GetDowel().TypeRight = REX.API.Reinforcement.Wall.DowelType.Straight; break;
-                    case LoadStatus.Failed: blockExtension.GetDowel().TypeRight = REX.API.Reinforcement.Wall.DowelType.Bend90; break;
+                    case LoadStatus.Inactive: blockExtension.GetDowel().TypeRight = REX.API.Reinforcement.Wall.DowelType.Bend90; break;
                 }
 
-                switch (blockExtension.WallData().Supports.TypeTopDowel)
+                switch (blockExtension.WallData().Stirrups.EndStatus)
                 {
                     case LoadStatus.Pending: blockExtension.GetDowel().TypeTop = REX.API.Reinforcement.Wall.DowelType.Bend180; break;
                     case default(LoadStatus):
                     case LoadStatus.Active: blockExtension.GetDowel().TypeTop = REX.API.Reinforcement.Wall.DowelType.Straight; break;
-                    case LoadStatus.Failed: blockExtension.GetDowel().TypeTop = REX.API.Reinforcement.Wall.DowelType.Bend90; break;
+                    case LoadStatus.Inactive: blockExtension.GetDowel().TypeTop = REX.API.Reinforcement.Wall.DowelType.Bend90; break;
                 }
 
-                blockExtension.GetPins().Bar = CreateRebar(blockExtension.WallData().Pins.Bar, blockExtension.WallData().Pins.BarParameters);
-                blockExtension.GetPins().Checked = blockExtension.WallData().Pins.Checked;
-                blockExtension.GetPins().DimensionA = blockExtension.WallData().Pins.DimensionA;
-                blockExtension.GetPins().DimensionB = blockExtension.WallData().Pins.DimensionB;
-                blockExtension.GetPins().DimensionC = blockExtension.WallData().Pins.DimensionC;
-                blockExtension.GetPins().SpaceHorizontal = blockExtension.WallData().Pins.SpaceX_Separation;
-                blockExtension.GetPins().SpaceVertical = blockExtension.WallData().Pins.SpaceY_Separation;
+                blockExtension.GetPins().Bar = CreateRebar(blockExtension.WallData().Mesh.Category, blockExtension.WallData().Mesh.Bar);
+                blockExtension.GetPins().Checked = blockExtension.WallData().Mesh.IsEnabled;
+                blockExtension.GetPins().DimensionA = blockExtension.WallData().Mesh.MeshSpacing;
+                blockExtension.GetPins().DimensionB = blockExtension.WallData().Mesh.Offset;
+                blockExtension.GetPins().DimensionC = blockExtension.WallData().Mesh.Overlap;
+                blockExtension.GetPins().SpaceHorizontal = blockExtension.WallData().Mesh.MeshCoverY;
+                blockExtension.GetPins().SpaceVertical = blockExtension.WallData().Mesh.MeshCoverX;
                 // A Separation value outside the three listed cases leaves the distribution type
                 // unchanged.
-                switch (blockExtension.WallData().Pins.Separation)
+                switch (blockExtension.WallData().Mesh.Display)
                 {
                     case DisplayMode.Tertiary: blockExtension.GetPins().DistributionType = REX.API.Reinforcement.Wall.PinsDistributionType.Adjust; break;
                     case DisplayMode.Primary: blockExtension.GetPins().DistributionType = REX.API.Reinforcement.Wall.PinsDistributionType.Standard; break;
@@ -343,24 +343,24 @@ namespace WallReinforcement.Elements
                 }
                 // Only the circle pin type has a mapping; any other stored type leaves the API
                 // value unchanged.
-                switch (blockExtension.WallData().Pins.Type)
+                switch (blockExtension.WallData().Mesh.Mode)
                 {
                     case default(ModeKind):
                     case ModeKind.Alternate: blockExtension.GetPins().Type = REX.API.Reinforcement.Wall.PinsType.Circle; break;
                 }
 
-                blockExtension.GetSeismicReinforcement().BarLonguitudinal = CreateRebar(blockExtension.WallData().SeismicSecondary.BarLongitudinal, blockExtension.WallData().SeismicSecondary.BarLongitudinalParameters);
-                blockExtension.GetSeismicReinforcement().BarStirrup = CreateRebar(blockExtension.WallData().SeismicSecondary.BarStirrup, blockExtension.WallData().SeismicSecondary.BarStirrupParameters);
-                blockExtension.GetSeismicReinforcement().HookLongitudinal = CreateHook(blockExtension.WallData().SeismicSecondary.HookLongitudinal);
-                blockExtension.GetSeismicReinforcement().HookStirrup = CreateHook(blockExtension.WallData().SeismicSecondary.HookStirrup);
-                blockExtension.GetSeismicReinforcement().HookStud = CreateHook(blockExtension.WallData().SeismicSecondary.HookStud);
-                blockExtension.GetSeismicReinforcement().Checked = blockExtension.WallData().SeismicSecondary.Checked;
-                blockExtension.GetSeismicReinforcement().NumberBarThickness = blockExtension.WallData().SeismicSecondary.NumberLongitudinalBars;
-                blockExtension.GetSeismicReinforcement().NumberBarWidth = blockExtension.WallData().SeismicSecondary.NumberTrasversalBars;
-                blockExtension.GetSeismicReinforcement().Space = blockExtension.WallData().SeismicSecondary.SeparationBars;
-                blockExtension.GetSeismicReinforcement().Width = blockExtension.WallData().SeismicSecondary.Diameter;
+                blockExtension.GetSeismicReinforcement().BarLonguitudinal = CreateRebar(blockExtension.WallData().Loads.FirstCategory, blockExtension.WallData().Loads.FirstBar);
+                blockExtension.GetSeismicReinforcement().BarStirrup = CreateRebar(blockExtension.WallData().Loads.SecondCategory, blockExtension.WallData().Loads.SecondBar);
+                blockExtension.GetSeismicReinforcement().HookLongitudinal = CreateHook(blockExtension.WallData().Loads.FirstHook);
+                blockExtension.GetSeismicReinforcement().HookStirrup = CreateHook(blockExtension.WallData().Loads.Definition);
+                blockExtension.GetSeismicReinforcement().HookStud = CreateHook(blockExtension.WallData().Loads.SecondHook);
+                blockExtension.GetSeismicReinforcement().Checked = blockExtension.WallData().Loads.IsEnabled;
+                blockExtension.GetSeismicReinforcement().NumberBarThickness = blockExtension.WallData().Loads.BarCount;
+                blockExtension.GetSeismicReinforcement().NumberBarWidth = blockExtension.WallData().Loads.RowCount;
+                blockExtension.GetSeismicReinforcement().Space = blockExtension.WallData().Loads.LoadValue;
+                blockExtension.GetSeismicReinforcement().Width = blockExtension.WallData().Loads.LoadSpacing;
                 // Success, and the default value, map to Standard; Failure maps to TypeI.
-                switch (blockExtension.WallData().SeismicSecondary.Type)
+                switch (blockExtension.WallData().Loads.State)
                 {
                     case default(ResultState):
                     case ResultState.Success: blockExtension.GetSeismicReinforcement().Type = REX.API.Reinforcement.Wall.SeismicType.Standard; break;
@@ -374,72 +374,72 @@ namespace WallReinforcement.Elements
             WallReinforcementExtension blockExtension = (WallReinforcementExtension)ThisExtension;
             // Copies the API objects back into the stored wall data. Each switch reverses the
             // matching one in OnCreate, so changes must be made in both places.
-            blockExtension.WallData().Reinforcement.DistanceBottomToFace = blockExtension.GetDistributionBars().DistanceToBottomFace;
-            blockExtension.WallData().Reinforcement.DistanceTopToFace = blockExtension.GetDistributionBars().DistanceToTopFace;
-            blockExtension.WallData().Reinforcement.DistanceLeftToFace = blockExtension.GetDistributionBars().DistanceToLeftFace;
-            blockExtension.WallData().Reinforcement.DistanceRightToFace = blockExtension.GetDistributionBars().DistanceToRightFace;
-            blockExtension.WallData().Reinforcement.LengthHorizontal = blockExtension.GetDistributionBars().LengthHorizontal;
-            blockExtension.WallData().Reinforcement.SpaceHorizontal = blockExtension.GetDistributionBars().SpaceHorizontal;
-            blockExtension.WallData().Reinforcement.SpaceVertical = blockExtension.GetDistributionBars().SpaceVertical;
+            blockExtension.WallData().Section.BottomExtension = blockExtension.GetDistributionBars().DistanceToBottomFace;
+            blockExtension.WallData().Section.TopExtension = blockExtension.GetDistributionBars().DistanceToTopFace;
+            blockExtension.WallData().Section.StartExtension = blockExtension.GetDistributionBars().DistanceToLeftFace;
+            blockExtension.WallData().Section.EndExtension = blockExtension.GetDistributionBars().DistanceToRightFace;
+            blockExtension.WallData().Section.EdgeSpacing = blockExtension.GetDistributionBars().LengthHorizontal;
+            blockExtension.WallData().Section.HorizontalSpacing = blockExtension.GetDistributionBars().SpaceHorizontal;
+            blockExtension.WallData().Section.VerticalSpacing = blockExtension.GetDistributionBars().SpaceVertical;
             var horizontalEdgeType = blockExtension.GetDistributionBars().ReinfHoriziontalEdgeType;
             switch (horizontalEdgeType)
             {
-                case REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeSimple: blockExtension.WallData().Reinforcement.HorizontalEdgeType = SelectionState.Selected; break;
-                case REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeDouble: blockExtension.WallData().Reinforcement.HorizontalEdgeType = SelectionState.Partial; break;
+                case REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeSimple: blockExtension.WallData().Section.TopAnchor = SelectionState.Selected; break;
+                case REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeDouble: blockExtension.WallData().Section.TopAnchor = SelectionState.Partial; break;
             }
             var verticalEdgeType = blockExtension.GetDistributionBars().ReinfVerticalEdgeType;
             switch (verticalEdgeType)
             {
-                case REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeSimple: blockExtension.WallData().Reinforcement.VerticalEdgeType = SelectionState.Selected; break;
-                case REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeDouble: blockExtension.WallData().Reinforcement.VerticalEdgeType = SelectionState.Partial; break;
+                case REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeSimple: blockExtension.WallData().Section.BottomAnchor = SelectionState.Selected; break;
+                case REX.API.Reinforcement.Wall.ReinforcementEdgeType.ReinforcementEdgeDouble: blockExtension.WallData().Section.BottomAnchor = SelectionState.Partial; break;
             }
             var type = blockExtension.GetDistributionBars().Type;
             switch (type)
             {
-                case REX.API.Reinforcement.Wall.ReinforcementType.Seismic: blockExtension.WallData().Reinforcement.Type = StatusFlag.Inactive; break;
-                case REX.API.Reinforcement.Wall.ReinforcementType.Standard: blockExtension.WallData().Reinforcement.Type = StatusFlag.Active; break;
+                case REX.API.Reinforcement.Wall.ReinforcementType.Seismic: blockExtension.WallData().Section.LocationMode = StatusFlag.Inactive; break;
+                case REX.API.Reinforcement.Wall.ReinforcementType.Standard: blockExtension.WallData().Section.LocationMode = StatusFlag.Active; break;
             }
 
-            blockExtension.WallData().Supports.HorizontalLeftLengthInWall = blockExtension.GetDowel().HorizontalLeftLengthInWall;
-            blockExtension.WallData().Supports.HorizontalLeftLengthOutWall = blockExtension.GetDowel().HorizontalLeftLengthOutWall;
-            blockExtension.WallData().Supports.HorizontalRightLengthInWall = blockExtension.GetDowel().HorizontalRightLengthInWall;
-            blockExtension.WallData().Supports.HorizontalRightLengthOutWall = blockExtension.GetDowel().HorizontalRightLengthOutWall;
-            blockExtension.WallData().Supports.VerticalTopLengthInWall = blockExtension.GetDowel().VerticalTopLengthInWall;
-            blockExtension.WallData().Supports.VerticalTopLengthOutWall = blockExtension.GetDowel().VerticalTopLengthOutWall;
+            blockExtension.WallData().Stirrups.StirrupCoverStart = blockExtension.GetDowel().HorizontalLeftLengthInWall;
+            blockExtension.WallData().Stirrups.StirrupSpacing = blockExtension.GetDowel().HorizontalLeftLengthOutWall;
+            blockExtension.WallData().Stirrups.StirrupCoverSide = blockExtension.GetDowel().HorizontalRightLengthInWall;
+            blockExtension.WallData().Stirrups.StirrupCoverEnd = blockExtension.GetDowel().HorizontalRightLengthOutWall;
+            blockExtension.WallData().Stirrups.StirrupCoverBottom = blockExtension.GetDowel().VerticalTopLengthInWall;
+            blockExtension.WallData().Stirrups.StirrupCoverTop = blockExtension.GetDowel().VerticalTopLengthOutWall;
             var typeLeft = blockExtension.GetDowel().TypeLeft;
             switch (typeLeft)
             {
-                case REX.API.Reinforcement.Wall.DowelType.Bend180: blockExtension.WallData().Supports.TypeLeftDowel = LoadStatus.Pending; break;
-                case REX.API.Reinforcement.Wall.DowelType.Straight: blockExtension.WallData().Supports.TypeLeftDowel = LoadStatus.Active; break;
-                case REX.API.Reinforcement.Wall.DowelType.Bend90: blockExtension.WallData().Supports.TypeLeftDowel = LoadStatus.Failed; break;
+                case REX.API.Reinforcement.Wall.DowelType.Bend180: blockExtension.WallData().Stirrups.StartStatus = LoadStatus.Pending; break;
+                case REX.API.Reinforcement.Wall.DowelType.Straight: blockExtension.WallData().Stirrups.StartStatus = LoadStatus.Active; break;
+                case REX.API.Reinforcement.Wall.DowelType.Bend90: blockExtension.WallData().Stirrups.StartStatus = LoadStatus.Inactive; break;
             }
             var typeRight = blockExtension.GetDowel().TypeRight;
             switch (typeRight)
             {
-                case REX.API.Reinforcement.Wall.DowelType.Bend180: blockExtension.WallData().Supports.TypeRightDowel = LoadStatus.Pending; break;
-                case REX.API.Reinforcement.Wall.DowelType.Straight: blockExtension.WallData().Supports.TypeRightDowel = LoadStatus.Active; break;
-                case REX.API.Reinforcement.Wall.DowelType.Bend90: blockExtension.WallData().Supports.TypeRightDowel = LoadStatus.Failed; break;
+                case REX.API.Reinforcement.Wall.DowelType.Bend180: blockExtension.WallData().Stirrups.MiddleStatus = LoadStatus.Pending; break;
+                case REX.API.Reinforcement.Wall.DowelType.Straight: blockExtension.WallData().Stirrups.MiddleStatus = LoadStatus.Active; break;
+                case REX.API.Reinforcement.Wall.DowelType.Bend90: blockExtension.WallData().Stirrups.MiddleStatus = LoadStatus.Inactive; break;
             }
 
             var typeTop = blockExtension.GetDowel().TypeTop;
             switch (typeTop)
             {
-                case REX.API.Reinforcement.Wall.DowelType.Bend180: blockExtension.WallData().Supports.TypeTopDowel = LoadStatus.Pending; break;
-                case REX.API.Reinforcement.Wall.DowelType.Straight: blockExtension.WallData().Supports.TypeTopDowel = LoadStatus.Active; break;
-                case REX.API.Reinforcement.Wall.DowelType.Bend90: blockExtension.WallData().Supports.TypeTopDowel = LoadStatus.Failed; break;
+                case REX.API.Reinforcement.Wall.DowelType.Bend180: blockExtension.WallData().Stirrups.EndStatus = LoadStatus.Pending; break;
+                case REX.API.Reinforcement.Wall.DowelType.Straight: blockExtension.WallData().Stirrups.EndStatus = LoadStatus.Active; break;
+                case REX.API.Reinforcement.Wall.DowelType.Bend90: blockExtension.WallData().Stirrups.EndStatus = LoadStatus.Inactive; break;
             }
-            blockExtension.WallData().Pins.Checked = blockExtension.GetPins().Checked;
-            blockExtension.WallData().Pins.DimensionA = blockExtension.GetPins().DimensionA;
-            blockExtension.WallData().Pins.DimensionB = blockExtension.GetPins().DimensionB;
-            blockExtension.WallData().Pins.DimensionC = blockExtension.GetPins().DimensionC;
-            blockExtension.WallData().Pins.SpaceX_Separation = blockExtension.GetPins().SpaceHorizontal;
-            blockExtension.WallData().Pins.SpaceY_Separation = blockExtension.GetPins().SpaceVertical;
+            blockExtension.WallData().Mesh.IsEnabled = blockExtension.GetPins().Checked;
+            blockExtension.WallData().Mesh.MeshSpacing = blockExtension.GetPins().DimensionA;
+            blockExtension.WallData().Mesh.Offset = blockExtension.GetPins().DimensionB;
+            blockExtension.WallData().Mesh.Overlap = blockExtension.GetPins().DimensionC;
+            blockExtension.WallData().Mesh.MeshCoverY = blockExtension.GetPins().SpaceHorizontal;
+            blockExtension.WallData().Mesh.MeshCoverX = blockExtension.GetPins().SpaceVertical;
             var distributionType = blockExtension.GetPins().DistributionType;
             switch (distributionType)
             {
-                case REX.API.Reinforcement.Wall.PinsDistributionType.Adjust: blockExtension.WallData().Pins.Separation = DisplayMode.Tertiary; break;
-                case REX.API.Reinforcement.Wall.PinsDistributionType.Standard: blockExtension.WallData().Pins.Separation = DisplayMode.Primary; break;
-                case REX.API.Reinforcement.Wall.PinsDistributionType.Fit: blockExtension.WallData().Pins.Separation = DisplayMode.Secondary; break;
+                case REX.API.Reinforcement.Wall.PinsDistributionType.Adjust: blockExtension.WallData().Mesh.Display = DisplayMode.Tertiary; break;
+                case REX.API.Reinforcement.Wall.PinsDistributionType.Standard: blockExtension.WallData().Mesh.Display = DisplayMode.Primary; break;
+                case REX.API.Reinforcement.Wall.PinsDistributionType.Fit: blockExtension.WallData().Mesh.Display = DisplayMode.Secondary; break;
             }
 
             // Only the circle type is written back; any other API pin type leaves the stored type
@@ -447,48 +447,48 @@ namespace WallReinforcement.Elements
             REX.API.Reinforcement.Wall.PinsType pinType = blockExtension.GetPins().Type;
             if (pinType == REX.API.Reinforcement.Wall.PinsType.Circle)
             {
-                blockExtension.WallData().Pins.Type = ModeKind.Alternate;
+                blockExtension.WallData().Mesh.Mode = ModeKind.Alternate;
             }
-            blockExtension.WallData().SeismicSecondary.Checked = blockExtension.GetSeismicReinforcement().Checked;
-            blockExtension.WallData().SeismicSecondary.NumberLongitudinalBars = blockExtension.GetSeismicReinforcement().NumberBarThickness;
-            blockExtension.WallData().SeismicSecondary.NumberTrasversalBars = blockExtension.GetSeismicReinforcement().NumberBarWidth;
-            blockExtension.WallData().SeismicSecondary.SeparationBars = blockExtension.GetSeismicReinforcement().Space;
-            blockExtension.WallData().SeismicSecondary.Diameter = blockExtension.GetSeismicReinforcement().Width;
+            blockExtension.WallData().Loads.IsEnabled = blockExtension.GetSeismicReinforcement().Checked;
+            blockExtension.WallData().Loads.BarCount = blockExtension.GetSeismicReinforcement().NumberBarThickness;
+            blockExtension.WallData().Loads.RowCount = blockExtension.GetSeismicReinforcement().NumberBarWidth;
+            blockExtension.WallData().Loads.LoadValue = blockExtension.GetSeismicReinforcement().Space;
+            blockExtension.WallData().Loads.LoadSpacing = blockExtension.GetSeismicReinforcement().Width;
             switch (blockExtension.GetSeismicReinforcement().Type)
             {
-                case REX.API.Reinforcement.Wall.SeismicType.Standard: blockExtension.WallData().SeismicSecondary.Type = ResultState.Success; break;
-                case REX.API.Reinforcement.Wall.SeismicType.TypeI: blockExtension.WallData().SeismicSecondary.Type = ResultState.Failure; break;
+                case REX.API.Reinforcement.Wall.SeismicType.Standard: blockExtension.WallData().Loads.State = ResultState.Success; break;
+                case REX.API.Reinforcement.Wall.SeismicType.TypeI: blockExtension.WallData().Loads.State = ResultState.Failure; break;
             }
 
-            RebarFactoryToData(blockExtension.GetDistributionBars().BarHorizontal, ref blockExtension.WallData().Reinforcement.BarHorizontalName, ref blockExtension.WallData().Reinforcement.BarHorizontalMaterial);
-            RebarFactoryToData(blockExtension.GetDistributionBars().BarVertical, ref blockExtension.WallData().Reinforcement.BarVerticalName, ref blockExtension.WallData().Reinforcement.BarVerticalMaterial);
+            RebarFactoryToData(blockExtension.GetDistributionBars().BarHorizontal, ref blockExtension.WallData().Section.TopBarCategoryName, ref blockExtension.WallData().Section.TopBarOptionName);
+            RebarFactoryToData(blockExtension.GetDistributionBars().BarVertical, ref blockExtension.WallData().Section.BottomBarOptionName, ref blockExtension.WallData().Section.BottomSelectionName);
 
-            RebarFactoryToData(blockExtension.GetDowel().BarHorizontal, ref blockExtension.WallData().Supports.BarHorizontalName, ref blockExtension.WallData().Supports.BarHorizontalMaterial);
-            RebarFactoryToData(blockExtension.GetDowel().BarVertical, ref blockExtension.WallData().Supports.BarVerticalName, ref blockExtension.WallData().Supports.BarVerticalMaterial);
-            RebarFactoryToData(blockExtension.GetPins().Bar, ref blockExtension.WallData().Pins.BarName, ref blockExtension.WallData().Pins.BarMaterial);
-            RebarFactoryToData(blockExtension.GetSeismicReinforcement().BarLonguitudinal, ref blockExtension.WallData().SeismicSecondary.BarLongitudinalName, ref blockExtension.WallData().SeismicSecondary.BarLongitudinalMaterial);
-            RebarFactoryToData(blockExtension.GetSeismicReinforcement().BarStirrup, ref blockExtension.WallData().SeismicSecondary.BarStirrupName, ref blockExtension.WallData().SeismicSecondary.BarStirrupMaterial);
+            RebarFactoryToData(blockExtension.GetDowel().BarHorizontal, ref blockExtension.WallData().Stirrups.MainCategoryName, ref blockExtension.WallData().Stirrups.MainBarName);
+            RebarFactoryToData(blockExtension.GetDowel().BarVertical, ref blockExtension.WallData().Stirrups.ExtraCategoryName, ref blockExtension.WallData().Stirrups.ExtraBarName);
+            RebarFactoryToData(blockExtension.GetPins().Bar, ref blockExtension.WallData().Mesh.CategoryName, ref blockExtension.WallData().Mesh.BarName);
+            RebarFactoryToData(blockExtension.GetSeismicReinforcement().BarLonguitudinal, ref blockExtension.WallData().Loads.FirstCategoryName, ref blockExtension.WallData().Loads.FirstBarName);
+            RebarFactoryToData(blockExtension.GetSeismicReinforcement().BarStirrup, ref blockExtension.WallData().Loads.SecondCategoryName, ref blockExtension.WallData().Loads.SecondBarName);
 
-            HookFactoryToData(blockExtension.GetDistributionBars().HookHorizontal, ref blockExtension.WallData().Reinforcement.HookHorizontalName);
-            HookFactoryToData(blockExtension.GetDistributionBars().HookVertical, ref blockExtension.WallData().Reinforcement.HookVerticalName);
-            HookFactoryToData(blockExtension.GetDowel().HookHorizontal, ref blockExtension.WallData().Supports.HookHorizontalName);
-            HookFactoryToData(blockExtension.GetDowel().HookVertical, ref blockExtension.WallData().Supports.HookVerticalName);
-            HookFactoryToData(blockExtension.GetSeismicReinforcement().HookLongitudinal, ref blockExtension.WallData().SeismicSecondary.HookLongitudinalName);
-            HookFactoryToData(blockExtension.GetSeismicReinforcement().HookStirrup, ref blockExtension.WallData().SeismicSecondary.HookStirrupName);
-            HookFactoryToData(blockExtension.GetSeismicReinforcement().HookStud, ref blockExtension.WallData().SeismicSecondary.HookStudName);
+            HookFactoryToData(blockExtension.GetDistributionBars().HookHorizontal, ref blockExtension.WallData().Section.BottomBarCategoryName);
+            HookFactoryToData(blockExtension.GetDistributionBars().HookVertical, ref blockExtension.WallData().Section.BottomDefinitionName);
+            HookFactoryToData(blockExtension.GetDowel().HookHorizontal, ref blockExtension.WallData().Stirrups.MainHookName);
+            HookFactoryToData(blockExtension.GetDowel().HookVertical, ref blockExtension.WallData().Stirrups.ExtraHookName);
+            HookFactoryToData(blockExtension.GetSeismicReinforcement().HookLongitudinal, ref blockExtension.WallData().Loads.FirstHookName);
+            HookFactoryToData(blockExtension.GetSeismicReinforcement().HookStirrup, ref blockExtension.WallData().Loads.DefinitionName);
+            HookFactoryToData(blockExtension.GetSeismicReinforcement().HookStud, ref blockExtension.WallData().Loads.SecondHookName);
 
-            CoverFactoryToData(blockExtension.GetDistributionBars().CoverExterior, ref blockExtension.WallData().Reinforcement.CoverExterior, ref blockExtension.WallData().Reinforcement.CoverExteriorValue, ref blockExtension.WallData().Reinforcement.CoverExteriorName, ref blockExtension.WallData().Reinforcement.CoverExteriorIndex);
-            CoverFactoryToData(blockExtension.GetDistributionBars().CoverInterior, ref blockExtension.WallData().Reinforcement.CoverInterior, ref blockExtension.WallData().Reinforcement.CoverInteriorValue, ref blockExtension.WallData().Reinforcement.CoverInteriorName, ref blockExtension.WallData().Reinforcement.CoverInteriorIndex);
-            CoverFactoryToData(blockExtension.GetDistributionBars().Cover, ref blockExtension.WallData().Reinforcement.Cover, ref blockExtension.WallData().Reinforcement.CoverValue, ref blockExtension.WallData().Reinforcement.CoverName, ref blockExtension.WallData().Reinforcement.CoverIndex);
+            CoverFactoryToData(blockExtension.GetDistributionBars().CoverExterior, ref blockExtension.WallData().Section.CoverOption1, ref blockExtension.WallData().Section.TopCover, ref blockExtension.WallData().Section.CoverOption1Name, ref blockExtension.WallData().Section.CoverOption1Index);
+            CoverFactoryToData(blockExtension.GetDistributionBars().CoverInterior, ref blockExtension.WallData().Section.CoverOption2, ref blockExtension.WallData().Section.BottomCover, ref blockExtension.WallData().Section.CoverOption2Name, ref blockExtension.WallData().Section.CoverOption2Index);
+            CoverFactoryToData(blockExtension.GetDistributionBars().Cover, ref blockExtension.WallData().Section.CoverOption3, ref blockExtension.WallData().Section.SideCover, ref blockExtension.WallData().Section.CoverOption3Name, ref blockExtension.WallData().Section.CoverOption3Index);
 
             // Catalogs are loaded and the stored material lists cleared after the names and
             // materials have been written back, and before generation starts.
             LoadDialogCatalogs();
-            blockExtension.WallData().Materials.ClearMaterials();
-            blockExtension.WallData().Supports.ClearMaterials();
-            blockExtension.WallData().Reinforcement.ClearMaterials();
-            blockExtension.WallData().SeismicSecondary.ClearMaterials();
-            blockExtension.WallData().Pins.ClearMaterials();
+            blockExtension.WallData().Materials.Entries.Clear();
+            blockExtension.WallData().Stirrups.ClearMaterials();
+            blockExtension.WallData().Section.ClearMaterials();
+            blockExtension.WallData().Loads.ClearMaterials();
+            blockExtension.WallData().Mesh.ClearMaterials();
             // Progress is shown only while the base run executes.
             ShowProgress = true;
             base.OnRun();
@@ -590,7 +590,7 @@ namespace WallReinforcement.Elements
 
                 for (int i = 0; i < HostSource.EntryCount; i++)
                 {
-                    Autodesk.Revit.Element element = HostSource.GetElement(i);
+                    Autodesk.Revit.Element element = HostSource.GetFamilyInstanceAt(i);
                     exists[i] = blockExtension.Revit.Parameters.State(element);
                     var innerElements =
                                 new List<Autodesk.Revit.Element>();
@@ -616,7 +616,7 @@ namespace WallReinforcement.Elements
             for (int i = 0; i < catalogIssues.Count; i++)
             {
                 string identifier = "";
-                bool isSuccess = blockExtension.LoadFromTable(catalogIssues[i], out identifier);
+                bool isSuccess = blockExtension.IsFatalError(catalogIssues[i], out identifier);
                 allIdentifiers.Add(identifier);
                 if (isSuccess)
                     return allIdentifiers;
@@ -624,7 +624,7 @@ namespace WallReinforcement.Elements
             for (int i = 0; i < hostIssues.Count; i++)
             {
                 string identifier = "";
-                bool isSuccess = blockExtension.LoadFromTable(hostIssues[i], out identifier);
+                bool isSuccess = blockExtension.IsFatalError(hostIssues[i], out identifier);
                 allIdentifiers.Add(identifier);
                 if (isSuccess)
                     return allIdentifiers;
@@ -659,7 +659,7 @@ namespace WallReinforcement.Elements
                     // stored in Roughness, and UnitWeight is stored through SetDampingRatio.
                     _materialStructure.Roughness = materialSteel.DampingRatio;
                     _materialStructure.Shininess = materialSteel.MinimumTensilStress;
-                    _materialStructure.YieldStress = materialSteel.MinimumYieldStress;
+                    _materialStructure.Specular = materialSteel.MinimumYieldStress;
                     _materialStructure.SetName(materialSteel.Name);
                     _materialStructure.SetPoissonRatio(materialSteel.PoissonRatio);
                     _materialStructure.Density = materialSteel.ReductionFactor;
@@ -740,13 +740,13 @@ namespace WallReinforcement.Elements
             {
                 // Covers are matched by name against the wall data. A match supplies the object,
                 // distance, caption and list index.
-                CoverDistance ecResult = ((WallReinforcementExtension)ThisExtension).WallData().FindCover(factoryStructure.Name, -1);
+                CoverDistance ecResult = ((WallReinforcementExtension)ThisExtension).WallData().GetUnitOption(factoryStructure.Name, -1);
                 if (null != ecResult)
                 {
                     cobject = ecResult;
                     cunits = ecResult.Distance;
                     ccaption = ecResult.GetFamilyName();
-                    cindex = ((WallReinforcementExtension)ThisExtension).WallData().IndexOfCover(ecResult.GetFamilyName());
+                    cindex = ((WallReinforcementExtension)ThisExtension).WallData().FindOptionIndex(ecResult.GetFamilyName());
                 }
                 else
                 {
@@ -777,7 +777,7 @@ namespace WallReinforcement.Elements
                     // Reverse of the field mapping in RebarFactoryToData. Keep the two in step.
                     newSteel.DampingRatio = inSteel.Roughness;
                     newSteel.MinimumTensilStress = inSteel.Shininess;
-                    newSteel.MinimumYieldStress = inSteel.YieldStress;
+                    newSteel.MinimumYieldStress = inSteel.Specular;
                     newSteel.PoissonRatio = inSteel.PoissonRatio();
                     newSteel.ReductionFactor = inSteel.Density;
                     newSteel.ShearModulus = inSteel.Diffuse;

@@ -17,6 +17,7 @@ using ReinforcementUi;
 using RexErrors;
 using SectionDimensionsPanel;
 using WallStudControls;
+using WallReinforcement.Elements;
 
 namespace WallReinforcement.Extension
 {
