@@ -6,7 +6,7 @@ namespace BeamRebarConversion
         LinkModels.RobotPoint startPoint;
         double sectionWidth, sectionHeight;
         REX.Common.Robot.Reinforcement.eRobotRnfCode rnfCode;
-        readonly Geometry.VectorGeometry vectorGeometry;
+        readonly VectorGeometry.VectorMath vectorGeometry;
         readonly VectorArrays.VectorArrayMath arrays;
         REX.Common.Robot.RobotReinfSettings settings;
         string robotVersion;
@@ -22,7 +22,7 @@ namespace BeamRebarConversion
             this.sectionWidth = _SectionB;
             this.sectionHeight = _SectionH;
             this.rnfCode = _Code;
-            this.vectorGeometry = new Geometry.VectorGeometry();
+            this.vectorGeometry = new VectorGeometry.VectorMath();
             this.arrays = new VectorArrays.VectorArrayMath();
             this.settings = _Settings;
             this.robotVersion = _RobotVersion;

@@ -1,6 +1,6 @@
 using System;
 using App.Levels;
-using Geometry;
+using VectorGeometry;
 using RebarLayouts;
 using VectorArrays;
 
@@ -8,7 +8,7 @@ namespace CurvedPanels
 {
     internal class ArcPolygonBuilder
     {
-        private static VectorGeometry geometry = new VectorGeometry();
+        private static VectorMath geometry = new VectorMath();
         private static VectorArrayMath vectors = new VectorArrayMath();
 
         public int GenerateCircularProfile(ref double[] POSITIONS, ref double[] POSITIONS_D, double[] center, double[] axis, double radius,
@@ -312,7 +312,7 @@ namespace CurvedPanels
             double[] POINTS_3_4 = vectors.GetPoint(layout.Positions, j + 1);
 
             double[] D4_VECTOR = geometry.Normalize(geometry.Subtract(POINTS_2_3, POINTS_3_4));
-            double[] normal = geometry.Perpendicular(D4_VECTOR);
+            double[] normal = geometry.Perpendicular2D(D4_VECTOR);
 
             // Both ends move by half the thickness plus half a bar along the normal, onto the bar
             // line.
@@ -331,23 +331,23 @@ namespace CurvedPanels
 
             // Each end slides along the edge to line up with its offset corner, so interior bars
             // sit between the corners and not the raw vertices.
-            if (geometry.Length(gdzie1) > 0)
+            if (geometry.Magnitude(gdzie1) > 0)
             {
                 angle = geometry.AngleBetween(D4_VECTOR, gdzie1);
 
-                POINTS_2_3 = geometry.Add(POINTS_2_3, geometry.Scale(D4_VECTOR, geometry.Length(gdzie1) * Math.Cos(angle)));
+                POINTS_2_3 = geometry.Add(POINTS_2_3, geometry.Scale(D4_VECTOR, geometry.Magnitude(gdzie1) * Math.Cos(angle)));
             }
             // On a closed outline the last edge ends at the first offset corner.
             gdzie1 = geometry.Subtract(POINTS_3_4, vectors.GetPoint(PROVIDED_DC, (layout.IsClosed && j * 3 == PROVIDED_DC.Length) ? 1 : (j + 1)));
-            if (geometry.Length(gdzie1) > 0)
+            if (geometry.Magnitude(gdzie1) > 0)
             {
                 angle = geometry.AngleBetween(geometry.Scale(D4_VECTOR, -1), gdzie1);
 
-                POINTS_3_4 = geometry.Add(POINTS_3_4, geometry.Scale(D4_VECTOR, -geometry.Length(gdzie1) * Math.Cos(angle)));
+                POINTS_3_4 = geometry.Add(POINTS_3_4, geometry.Scale(D4_VECTOR, -geometry.Magnitude(gdzie1) * Math.Cos(angle)));
             }
 
             // nV interior bars make nV + 1 equal gaps.
-            double step = geometry.Length(geometry.Subtract(POINTS_2_3, POINTS_3_4)) / (nV + 1);
+            double step = geometry.Magnitude(geometry.Subtract(POINTS_2_3, POINTS_3_4)) / (nV + 1);
             for (int l = 0; l < nV; l++)
             {
                 vectors.CopyPoint(obecne, l + 1, geometry.Add(POINTS_2_3, geometry.Scale(D4_VECTOR, (l + 1) * step)), 1);
@@ -361,7 +361,7 @@ namespace CurvedPanels
             double[] POINTS_2_3 = vectors.GetPoint(layout.Positions, j);
             double[] POINTS_3_4 = vectors.GetPoint(layout.Positions, j + 1);
             double[] D4_VECTOR = geometry.Normalize(geometry.Subtract(POINTS_2_3, POINTS_3_4));
-            double[] normal = geometry.Perpendicular(D4_VECTOR);
+            double[] normal = geometry.Perpendicular2D(D4_VECTOR);
             // The edge direction and its shifted start are returned so callers can project later
             // bars onto this line.
             TO = D4_VECTOR;
@@ -391,8 +391,8 @@ namespace CurvedPanels
             // corners 2 and 3 swap so the four corners are walked in order around the
             // quadrilateral.
             bool diagonal =
-                geometry.Length(geometry.Subtract(vectors.GetPoint(corners, 1), vectors.GetPoint(corners, 3))) >
-                geometry.Length(geometry.Subtract(vectors.GetPoint(corners, 1), vectors.GetPoint(corners, 2)));
+                geometry.Magnitude(geometry.Subtract(vectors.GetPoint(corners, 1), vectors.GetPoint(corners, 3))) >
+                geometry.Magnitude(geometry.Subtract(vectors.GetPoint(corners, 1), vectors.GetPoint(corners, 2)));
 
             if (!diagonal)
             {
@@ -414,7 +414,7 @@ namespace CurvedPanels
                 total = 0;
             for (int j = 0; j < 3; j++)
             {
-                di[j] = geometry.Length(geometry.Subtract(vectors.GetPoint(corners, j + 1), vectors.GetPoint(corners, j + 2)));
+                di[j] = geometry.Magnitude(geometry.Subtract(vectors.GetPoint(corners, j + 1), vectors.GetPoint(corners, j + 2)));
                 total += di[j];
             }
 
@@ -472,7 +472,7 @@ namespace CurvedPanels
             double[] end = new double[] {vectors.GetPointX(secondPoints, 2), vectors.GetPointY(secondPoints, 2), 0};
             double[] D4_VECTOR = geometry.Normalize(geometry.Subtract(start, end));
             direction = vectors.GetPoint(D4_VECTOR, 1);
-            origin = geometry.ProjectPointOntoLine(vectors.GetPoint(corners, 1), start, D4_VECTOR);
+            origin = geometry.ProjectOnto(vectors.GetPoint(corners, 1), start, D4_VECTOR);
 
             int pozycja = 1;
             for (int j = 0; j < 4; j++)
@@ -480,7 +480,7 @@ namespace CurvedPanels
                 vectors.CopyPoint(POSITIONS, pozycja, corners, j + 1);
                 vectors.CopyPoint(POSITIONS_D, pozycja++, cornerDirections, j + 1);
 
-                double[] newPoint = geometry.ProjectPointOntoLine(vectors.GetPoint(corners, j + 1), start, D4_VECTOR);
+                double[] newPoint = geometry.ProjectOnto(vectors.GetPoint(corners, j + 1), start, D4_VECTOR);
                 // Bars sit at equal gaps between the side's corners, so n bars use n + 1 gaps; a
                 // side of 300 with 2 bars gets a spacing of 100.
                 double DISTANCES = di[j] / (barsPerSide[j] + 1);
@@ -509,8 +509,8 @@ namespace CurvedPanels
             vectors.SetPoint(corners, 3, vectors.GetPointX(firstPoints, 3), vectors.GetPointY(firstPoints, 3), 0);
 
             bool diagonal =
-                geometry.Length(geometry.Subtract(vectors.GetPoint(corners, 1), vectors.GetPoint(corners, 3))) >
-                geometry.Length(geometry.Subtract(vectors.GetPoint(corners, 1), vectors.GetPoint(corners, 2)));
+                geometry.Magnitude(geometry.Subtract(vectors.GetPoint(corners, 1), vectors.GetPoint(corners, 3))) >
+                geometry.Magnitude(geometry.Subtract(vectors.GetPoint(corners, 1), vectors.GetPoint(corners, 2)));
 
             // When the short diagonal runs from corner 1, an odd count rounds up and the middle
             // gap is marked skipped for the later edge split.
@@ -560,7 +560,7 @@ namespace CurvedPanels
                     else
                     {
                         // An open start has no previous edge, so a perpendicular takes its place.
-                        gdzie1 = geometry.Perpendicular(gdzie2);
+                        gdzie1 = geometry.Perpendicular2D(gdzie2);
                         if (layout.Sections == 0)
                             noExtension = true;
                     }
@@ -569,7 +569,7 @@ namespace CurvedPanels
                 if (j == templ && !layout.IsClosed)
                 {
                     isEnd = true;
-                    gdzie2 = geometry.Scale(geometry.Perpendicular(gdzie1), -1);
+                    gdzie2 = geometry.Scale(geometry.Perpendicular2D(gdzie1), -1);
                     if (layout.Rows == 0)
                         noExtension = true;
                 }
@@ -585,7 +585,7 @@ namespace CurvedPanels
                     // used instead, and a zero bisector falls back to the reversed incoming edge.
                     if (Math.Abs(halfSine) < 0.001)
                     {
-                        if (geometry.Length(NETWORK) == 0)
+                        if (geometry.Magnitude(NETWORK) == 0)
                         {
                             NETWORK = geometry.Scale(gdzie1, -1);
                         }
@@ -783,7 +783,7 @@ namespace CurvedPanels
 
             POSITIONS = new double[barCounts.Length][];
             POSITIONS_D = new double[barCounts.Length][];
-            normal = geometry.Perpendicular(direction);
+            normal = geometry.Perpendicular2D(direction);
 
             for (int j = 0; j < barCounts.Length; j++)
             {
@@ -804,8 +804,8 @@ namespace CurvedPanels
 
                         if (!skipped)
                         {
-                            start = geometry.ProjectPointOntoLine(vectors.GetPoint(points, k + 1), origin, direction);
-                            end = geometry.ProjectPointOntoLine(vectors.GetPoint(points, k + 2), origin, direction);
+                            start = geometry.ProjectOnto(vectors.GetPoint(points, k + 1), origin, direction);
+                            end = geometry.ProjectOnto(vectors.GetPoint(points, k + 2), origin, direction);
                             step = geometry.Subtract(start, end);
                             // Equal gaps along each projected segment: n bars make n + 1 parts.
                             step = geometry.Scale(step, 1.0 / (barCounts[j] + 1));

@@ -20,7 +20,7 @@ namespace RebarConversion3
         double sectionB;
         double sectionH;
         eRobotRnfShapeCode shapeCode;
-        Geometry.VectorGeometry vectorGeometry;
+        VectorGeometry.VectorMath vectorGeometry;
         VectorArrays.VectorArrayMath arrayMath;
         RobotReinfSettings settings;
         TransformDbl transform;
@@ -36,7 +36,7 @@ namespace RebarConversion3
             this.sectionB = _SectionB;
             this.sectionH = _SectionH;
             this.shapeCode = _Code;
-            this.vectorGeometry = new Geometry.VectorGeometry();
+            this.vectorGeometry = new VectorGeometry.VectorMath();
             this.arrayMath = new VectorArrays.VectorArrayMath();
             this.settings = _Settings;
         }
@@ -49,7 +49,7 @@ namespace RebarConversion3
         {
             this.transform = _Tran;
             this.shapeCode = _Code;
-            this.vectorGeometry = new Geometry.VectorGeometry();
+            this.vectorGeometry = new VectorGeometry.VectorMath();
             this.arrayMath = new VectorArrays.VectorArrayMath();
             this.settings = _Settings;
         }

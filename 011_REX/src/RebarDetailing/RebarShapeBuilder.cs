@@ -4,7 +4,7 @@ namespace RebarDetailing
     using System.Collections.Generic;
     using REX.Common.Robot.Reinforcement;
     using LinkModels;
-    using Geometry;
+    using VectorGeometry;
     using VectorArrays;
     using App.Geometry;
     using App.Geometry2;
@@ -25,7 +25,7 @@ namespace RebarDetailing
 
         private eRobotRnfShapeCode shapeCode;
 
-        private VectorGeometry vectorGeometry;
+        private VectorMath vectorGeometry;
 
         private VectorArrayMath vectorArrays;
 
@@ -43,7 +43,7 @@ namespace RebarDetailing
             this.sectionH = UnitScale * _SectionH;
             this.startPoint = new RobotPoint(_Start[0], _Start[1], _Start[2]);
             this.shapeCode = _Code;
-            this.vectorGeometry = new VectorGeometry();
+            this.vectorGeometry = new VectorMath();
             this.vectorArrays = new VectorArrayMath();
         }
 
@@ -52,7 +52,7 @@ namespace RebarDetailing
             REX.Common.Revit.Geometry.TransformDbl _Trans)
         {
             this.shapeCode = _Code;
-            this.vectorGeometry = new VectorGeometry();
+            this.vectorGeometry = new VectorMath();
             this.vectorArrays = new VectorArrayMath();
             this.transform = _Trans;
             // The start point is taken from the transform origin, so the translated and aligned

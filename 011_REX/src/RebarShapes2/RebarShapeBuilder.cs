@@ -10,7 +10,7 @@ namespace RebarShapes2
 		#region [ ===== VARIABLES ===== ]
 		private RebarLayouts.RebarLayoutData shapeData;
 		private static VectorArrays.VectorArrayMath vectorMath;
-		private static Geometry.VectorGeometry geometry;
+		private static VectorGeometry.VectorMath geometry;
 		#endregion
 
 		// ============================== PUBLIC ================================ 
@@ -42,7 +42,7 @@ namespace RebarShapes2
 		static RebarShapeBuilder()
 		{
 			vectorMath = new VectorArrays.VectorArrayMath();
-			geometry = new Geometry.VectorGeometry();
+			geometry = new VectorGeometry.VectorMath();
 		}
 
 		public RebarLayouts.RebarLayoutData GetShapeData()
@@ -77,14 +77,14 @@ namespace RebarShapes2
 				{
 					// On an open shape the first node has no previous segment, so a perpendicular
 					// of the next direction stands in for it and the end is cut square.
-					prevDir = (shapeData.IsClosed) ? geometry.Subtract(point, vectorMath.GetPoint(shapeData.Offsets, shapeData.Index)) : geometry.Perpendicular(nextDir);
+					prevDir = (shapeData.IsClosed) ? geometry.Subtract(point, vectorMath.GetPoint(shapeData.Offsets, shapeData.Index)) : geometry.Perpendicular2D(nextDir);
 				}
 				// last node
 				if (i == shapeData.Index)
 				{
 					// On a closed shape the last node uses the segment back to node 1; on an open
 					// one a reversed perpendicular cuts the end square.
-					nextDir = (shapeData.IsClosed) ? geometry.Subtract(point, vectorMath.GetPoint(shapeData.Offsets, 1)) : geometry.Scale(geometry.Perpendicular(prevDir), -1);
+					nextDir = (shapeData.IsClosed) ? geometry.Subtract(point, vectorMath.GetPoint(shapeData.Offsets, 1)) : geometry.Scale(geometry.Perpendicular2D(prevDir), -1);
 				}
 				offsetPoint = geometry.IntersectOffsetLines(point, prevDir, nextDir, offset);
 				shapeData.Count = shapeData.Count + 1;

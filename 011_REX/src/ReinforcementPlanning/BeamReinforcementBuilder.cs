@@ -13,7 +13,7 @@ namespace ReinforcementPlanning {
         private double sectionWidth;
         private double sectionHeight;
         private REX.Common.Robot.Reinforcement.eRobotRnfCode rnfCode;
-        private Geometry.VectorGeometry vectorGeometry;
+        private VectorGeometry.VectorMath vectorGeometry;
         private VectorArrays.VectorArrayMath vectorArrayMath;
         /// <summary>
         /// Konstruktor klasy zawierającej informację o pozycji ściany oraz wymiarach przekroju
@@ -30,7 +30,7 @@ namespace ReinforcementPlanning {
             this.origin = new LinkModels.RobotPoint(_Start[0], _Start[1], _Start[2]);
             // konstrukcja prętowa
             this.rnfCode = _Code;
-            vectorGeometry = new Geometry.VectorGeometry();
+            vectorGeometry = new VectorGeometry.VectorMath();
             vectorArrayMath = new VectorArrays.VectorArrayMath();
         }
 

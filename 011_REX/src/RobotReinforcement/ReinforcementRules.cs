@@ -1,7 +1,7 @@
 using System;
 using REX.Common.Robot.Reinforcement;
 using App.Levels;
-using Geometry;
+using VectorGeometry;
 using RebarEntries;
 using VectorArrays;
 namespace RobotReinforcement
@@ -1678,7 +1678,7 @@ namespace RobotReinforcement
 		/// </summary>
 		public bool ReadObservation(RebarGroup group, out int startAngle, out int endAngle, out double startLength, out double endLength, out double bendRadius, out double[] startDirection, out double[] endDirection, out int category, out bool flag)
 		{
-			VectorGeometry vectorGeometry = new VectorGeometry();
+			VectorMath vectorGeometry = new VectorMath();
 			VectorArrayMath vectorArrayMath = new VectorArrayMath();
 			category = 0;
 			startAngle = 0;

@@ -22,7 +22,7 @@ namespace SectionDesign
         private ElementModels.ElementSet2 steel;
         private ProfileData.ProfileCollections result;
         private VectorArrays.VectorArrayMath pointMath;
-        private Geometry.VectorGeometry vectorMath;
+        private VectorGeometry.VectorMath vectorMath;
         private CurvedPanels.ArcPolygonBuilder meshBuilder;
         private RebarShapes2.RebarShapeBuilder shapeBuilder;
         private Dimensioning.DimensionBuilder dimensionBuilder;
@@ -56,7 +56,7 @@ namespace SectionDesign
         private void Initialize()
         {
             this.pointMath = new VectorArrays.VectorArrayMath();
-            this.vectorMath = new Geometry.VectorGeometry();
+            this.vectorMath = new VectorGeometry.VectorMath();
             this.meshBuilder = new CurvedPanels.ArcPolygonBuilder();
             this.OrientContours();
         }

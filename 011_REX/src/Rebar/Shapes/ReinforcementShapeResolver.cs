@@ -1,6 +1,6 @@
 using System;
 using App.Levels;
-using Geometry;
+using VectorGeometry;
 using RebarEntries;
 using RebarModels;
 using VectorArrays;
@@ -364,7 +364,7 @@ namespace Rebar.Shapes
         public bool ComputeShapeGeometry(RebarShapeBuilder shape, out int startAngle, out int endAngle, out double startLength, out double endLength, out double bendRadius, out double[] startDirection, out double[] endDirection, out int hookType, out bool reversed)
         {
             // Initialize
-            VectorGeometry vectorGeometry = new VectorGeometry(); VectorArrayMath arrayMath = new VectorArrayMath();
+            VectorMath vectorGeometry = new VectorMath(); VectorArrayMath arrayMath = new VectorArrayMath();
             hookType = 0;
             // Each out value is set before the switch, for two reasons. C# requires every out
             // parameter to be assigned before any return, and the return false paths and the
