@@ -41,10 +41,12 @@ namespace Detailing.Stub
             return new IdIterator(app.Drawing.Objects.OfType<DetailingObject>().Where(o => o.Category == "ELEMENT").Select(o => o.ObjectID));
         }
 
-        /// <summary>Steel styles and materials; the stand-in defines none.</summary>
+        /// <summary>Steel styles and materials: one profile style per section of the settings (ids 1, 2, ...) and one material (id 1).</summary>
         public ISelrozoIterator CreateSteelStyleIdIterator(ERbcrSteelEntityType ssType)
         {
-            return new IdIterator(new int[0]);
+            int count = ssType == ERbcrSteelEntityType.RBCR_SET_PROFILE_STYLE ? app.Settings.Keys("profiles").Count
+                : ssType == ERbcrSteelEntityType.RBCR_SET_PROFILE_MATERIAL ? 1 : 0;
+            return new IdIterator(Enumerable.Range(1, count));
         }
 
         /// <summary>The group new elements go to; made on first use.</summary>

@@ -33,7 +33,7 @@ namespace Detailing.Stub
         public IRbcrDbEditService GetReinforcementDbEditService() { return reinforcementService; }
         public IRbcrJobSettings GetReinforcementJobSettings() { return new JobSettings(app.Settings); }
         public IRbcrElEditService GetReinforcementElEditService() { return elementService; }
-        public IRbCSProfileCSStorage GetSteelProfileCSStorage() { return new ProfileStorage(); }
+        public IRbCSProfileCSStorage GetSteelProfileCSStorage() { return new ProfileStorage(app.Settings); }
         public IRbCSTools GetSteelTools() { return new CommandLine(app.Drawing); }
 
         /// <summary>The open drawing is a reinforcement drawing.</summary>
@@ -149,11 +149,18 @@ namespace Detailing.Stub
         }
     }
 
-    /// <summary>Steel profile sections; the stand-in defines none and has no dialog to define them.</summary>
+    /// <summary>Steel profile sections: those of the settings (set "profiles"); there is no dialog to define more.</summary>
     public partial class ProfileStorage : IRbCSProfileCSStorage
     {
-        public int GetCount() { return 0; }
-        public string GetSection(int lIndex) { throw new ArgumentOutOfRangeException("lIndex", "No steel profile sections are defined."); }
+        readonly System.Collections.Generic.List<string> sections;
+
+        internal ProfileStorage(Settings settings)
+        {
+            sections = settings.Keys("profiles");
+        }
+
+        public int GetCount() { return sections.Count; }
+        public string GetSection(int lIndex) { return sections[lIndex]; }
         public void LaunchDefinitionDialog() { }
     }
 

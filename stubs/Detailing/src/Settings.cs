@@ -55,6 +55,13 @@ namespace Detailing.Stub
             }
         }
 
+        /// <summary>The keys of a set in file order; empty when there is none.</summary>
+        internal List<string> Keys(string set)
+        {
+            List<KeyValuePair<string, string>> list;
+            return sets.TryGetValue(set, out list) ? list.Select(kv => kv.Key).ToList() : new List<string>();
+        }
+
         /// <summary>A single setting, or null when the settings do not hold it.</summary>
         internal string Value(string set, string key)
         {
