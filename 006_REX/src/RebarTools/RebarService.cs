@@ -37,6 +37,7 @@ namespace RebarTools
         private const double FeetToMetres = 0.3048;
 
         private readonly Document document;
+        private readonly Autodesk.Revit.Creation.Application creation;
         private readonly List<RebarBarType> barTypes = new List<RebarBarType>();
         private readonly List<RebarHookType> hookTypes = new List<RebarHookType>();
         private readonly List<Rebar> created = new List<Rebar>();
@@ -59,6 +60,7 @@ namespace RebarTools
             : base(extension)
         {
             document = extension.Revit.CommandData().Application.ActiveDocument;
+            creation = extension.Revit.CommandData().Application.Create;
             LoadTypes();
         }
 
@@ -329,7 +331,7 @@ namespace RebarTools
                 XYZ current = ToFeet(PointMath.ToGlobal(point, own));
                 if (previous != null && PointMath.Distance(previous, current) > 1e-06)
                 {
-                    curves.Append(document.Application.Create.NewLineBound(previous, current));
+                    curves.Append(creation.NewLineBound(previous, current));
                 }
                 if (previous == null || PointMath.Distance(previous, current) > 1e-06)
                 {
