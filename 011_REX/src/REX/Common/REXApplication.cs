@@ -269,8 +269,8 @@ namespace REX.Common
 				#region REX_Name verification
 				if((REX_Context.Extension.Name == null) || (REX_Context.Extension.Name == ""))
 				{
-					Logger.LogAt(Logger.LogLevel.Trace, "Name of Extension has not set!\nUsing assembly name: " + Assembly.GetExecutingAssembly().GetName().Name);
-					REX_Context.Extension.Name	= Assembly.GetExecutingAssembly().GetName().Name;
+					Logger.LogAt(Logger.LogLevel.Trace, "Name of Extension has not set!\nUsing assembly name: " + GetType().Assembly.GetName().Name);
+					REX_Context.Extension.Name	= GetType().Assembly.GetName().Name;
 				}
 				#endregion
 
