@@ -1,16 +1,16 @@
 namespace ReinforcedFootingUi
 {
     using SpreadFootingRebar;
-    using BarShapes;
+    using am;
     using UnitBinding;
-    using BarTypes;
-    using ExtensionDispatch;
+    using RebarShapes;
+    using Editors;
     using BarControls;
     using FootingSpreadReinforcement;
     using REX.Common;
     using REX.DReinfFootingSpread;
     using REX.DReinfFootingSpread.Resources.Images;
-    using Measurement;
+    using Measures;
     using Autodesk.REX.Common;
     using Autodesk.REX.Controls;
     using Autodesk.REX.Controls.Common;
@@ -24,10 +24,10 @@ namespace ReinforcedFootingUi
 
     internal class ReinfBotControl : REXExtensionControl
     {
-        private BarType barEntry;
+        private BarSize barEntry;
         private BarBendShape barInstance;
         private PolarVector hookEntry;
-        private BarType secondBarEntry;
+        private BarSize secondBarEntry;
         private PolarVector secondHookEntry;
         private BarBendShape secondBarInstance;
         private NamedDistance coverEntry;
@@ -188,15 +188,15 @@ namespace ReinforcedFootingUi
             {
                 // When FillCoverCombo returns false, no list entry was taken from the stored
                 // cover, so the stored distance is written into the box directly.
-                if (!this.data.FillCoverCombo(this.editBox3, this.data.BarCatalog.GetCovers(), parameters.CoverEntry))
+                if (!this.data.FillCoverCombo(this.editBox3, this.data.BarCatalog.CoverEntries(), parameters.CoverEntry))
                 {
                     base.ThisExtension.DFM.SetDataBase(this.editBox3, parameters.LengthAlong);
                 }
-                if (!this.data.FillCoverCombo(this.editBox4, this.data.BarCatalog.GetCovers(), parameters.AltCoverEntry))
+                if (!this.data.FillCoverCombo(this.editBox4, this.data.BarCatalog.CoverEntries(), parameters.AltCoverEntry))
                 {
                     base.ThisExtension.DFM.SetDataBase(this.editBox4, parameters.EdgeAlong);
                 }
-                if (!this.data.FillCoverCombo(this.editBox5, this.data.BarCatalog.GetCovers(), parameters.ExtraCoverEntry))
+                if (!this.data.FillCoverCombo(this.editBox5, this.data.BarCatalog.CoverEntries(), parameters.ExtraCoverEntry))
                 {
                     base.ThisExtension.DFM.SetDataBase(this.editBox5, parameters.EdgeAcross);
                 }
@@ -330,12 +330,12 @@ namespace ReinforcedFootingUi
         /// </summary>
         private int GetInstanceIndex()
         {
-            BarType bar = this.data.BarCatalog.GetBar(this.GetBarIndex());
+            BarSize bar = this.data.BarCatalog.GetBarEntryAt(this.GetBarIndex());
             if (this.comboBox3.GetSelectedItem() != null)
             {
-                for (int i = 0; i < bar.GetShapeCount(); i++)
+                for (int i = 0; i < bar.ShapeCount(); i++)
                 {
-                    if (bar.GetShape(i).GetDefinition().GetName() == this.comboBox3.GetSelectedItem().ToString())
+                    if (bar.GetShapeAt(i).GetDefinition().GetName() == this.comboBox3.GetSelectedItem().ToString())
                     {
                         return i;
                     }
@@ -346,12 +346,12 @@ namespace ReinforcedFootingUi
 
         private int GetSecondInstanceIndex()
         {
-            BarType bar = this.data.BarCatalog.GetBar(this.GetSecondBarIndex());
+            BarSize bar = this.data.BarCatalog.GetBarEntryAt(this.GetSecondBarIndex());
             if (this.comboBox8.GetSelectedItem() != null)
             {
-                for (int i = 0; i < bar.GetShapeCount(); i++)
+                for (int i = 0; i < bar.ShapeCount(); i++)
                 {
-                    if (bar.GetShape(i).GetDefinition().GetName() == this.comboBox8.GetSelectedItem().ToString())
+                    if (bar.GetShapeAt(i).GetDefinition().GetName() == this.comboBox8.GetSelectedItem().ToString())
                     {
                         return i;
                     }
@@ -368,9 +368,9 @@ namespace ReinforcedFootingUi
         {
             if (this.comboBox4.GetSelectedItem() != null)
             {
-                for (int i = 0; i < this.data.BarCatalog.GetHookCount(); i++)
+                for (int i = 0; i < this.data.BarCatalog.HookEntryCount(); i++)
                 {
-                    PolarVector hook = this.data.BarCatalog.GetHook(i);
+                    PolarVector hook = this.data.BarCatalog.GetHookEntryAt(i);
                     if (hook.GetName() == this.comboBox4.GetSelectedItem().ToString())
                     {
                         return i;
@@ -384,9 +384,9 @@ namespace ReinforcedFootingUi
         {
             if (this.comboBox6.GetSelectedItem() != null)
             {
-                for (int i = 0; i < this.data.BarCatalog.GetHookCount(); i++)
+                for (int i = 0; i < this.data.BarCatalog.HookEntryCount(); i++)
                 {
-                    PolarVector hook = this.data.BarCatalog.GetHook(i);
+                    PolarVector hook = this.data.BarCatalog.GetHookEntryAt(i);
                     if (hook.GetName() == this.comboBox6.GetSelectedItem().ToString())
                     {
                         return i;
@@ -400,9 +400,9 @@ namespace ReinforcedFootingUi
         {
             if (this.comboBox1.GetSelectedItem() != null)
             {
-                for (int i = 0; i < this.data.BarCatalog.GetBarCount(); i++)
+                for (int i = 0; i < this.data.BarCatalog.BarEntryCount(); i++)
                 {
-                    BarType bar = this.data.BarCatalog.GetBar(i);
+                    BarSize bar = this.data.BarCatalog.GetBarEntryAt(i);
                     if (bar.GetName() == this.comboBox1.GetSelectedItem().ToString())
                     {
                         return i;
@@ -416,9 +416,9 @@ namespace ReinforcedFootingUi
         {
             if (this.comboBox5.GetSelectedItem() != null)
             {
-                for (int i = 0; i < this.data.BarCatalog.GetBarCount(); i++)
+                for (int i = 0; i < this.data.BarCatalog.BarEntryCount(); i++)
                 {
-                    BarType bar = this.data.BarCatalog.GetBar(i);
+                    BarSize bar = this.data.BarCatalog.GetBarEntryAt(i);
                     if (bar.GetName() == this.comboBox5.GetSelectedItem().ToString())
                     {
                         return i;
@@ -434,17 +434,17 @@ namespace ReinforcedFootingUi
         /// </summary>
         private int GetCoverIndex()
         {
-            return this.data.BarCatalog.IndexOfCover(this.coverEntry);
+            return this.data.BarCatalog.IndexOfCoverEntry(this.coverEntry);
         }
 
         private int GetAltCoverIndex()
         {
-            return this.data.BarCatalog.IndexOfCover(this.altCoverEntry);
+            return this.data.BarCatalog.IndexOfCoverEntry(this.altCoverEntry);
         }
 
         private int GetExtraCoverIndex()
         {
-            return this.data.BarCatalog.IndexOfCover(this.extraCoverEntry);
+            return this.data.BarCatalog.IndexOfCoverEntry(this.extraCoverEntry);
         }
 
         public void OnModelChanged()
@@ -472,75 +472,75 @@ namespace ReinforcedFootingUi
         private void refreshImageBackground()
         {
             DataGeometry dataGeometry = this.data.FootingGeometry;
-            if ((dataGeometry.typeFooting == TypeFooting.RECTANGLE) && (dataGeometry.typeColumn == TypeColumn.NONE))
+            if ((dataGeometry.typeFooting == TypeFooting.RECTANGLE) && (dataGeometry.typeColumn == TypeColumn.NULL))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotReinf2();
+                this.pictureBox1.BackgroundImage = Images.ViewBotReinf2;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[4];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[4];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.RECTANGLE) && (dataGeometry.typeColumn == TypeColumn.CIRCLE))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotCircle2();
+                this.pictureBox1.BackgroundImage = Images.ViewBotCircle2;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[1];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[1];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.RECTANGLE) && (dataGeometry.typeColumn == TypeColumn.RECTANGLE))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotRect2();
+                this.pictureBox1.BackgroundImage = Images.ViewBotRect2;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[1];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[1];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.RECTANGLE) && (dataGeometry.typeColumn == TypeColumn.OTHER))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotSteel2();
+                this.pictureBox1.BackgroundImage = Images.ViewBotSteel2;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[4];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[4];
             }
-            else if ((dataGeometry.typeFooting == TypeFooting.T_SECTION) && (dataGeometry.typeColumn == TypeColumn.NONE))
+            else if ((dataGeometry.typeFooting == TypeFooting.T_SECTION) && (dataGeometry.typeColumn == TypeColumn.NULL))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotReinf1();
+                this.pictureBox1.BackgroundImage = Images.ViewBotReinf1;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[3];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[3];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.T_SECTION) && (dataGeometry.typeColumn == TypeColumn.CIRCLE))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotCircle1();
+                this.pictureBox1.BackgroundImage = Images.ViewBotCircle1;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[0];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[0];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.T_SECTION) && (dataGeometry.typeColumn == TypeColumn.RECTANGLE))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotRect1();
+                this.pictureBox1.BackgroundImage = Images.ViewBotRect1;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[0];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[0];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.T_SECTION) && (dataGeometry.typeColumn == TypeColumn.OTHER))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotSteel1();
+                this.pictureBox1.BackgroundImage = Images.ViewBotSteel1;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[3];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[3];
             }
-            else if ((dataGeometry.typeFooting == TypeFooting.TRAPEZOID) && (dataGeometry.typeColumn == TypeColumn.NONE))
+            else if ((dataGeometry.typeFooting == TypeFooting.TRAPEZOID) && (dataGeometry.typeColumn == TypeColumn.NULL))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotReinf3();
+                this.pictureBox1.BackgroundImage = Images.ViewBotReinf3;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[5];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[5];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.TRAPEZOID) && (dataGeometry.typeColumn == TypeColumn.CIRCLE))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotCircle3();
+                this.pictureBox1.BackgroundImage = Images.ViewBotCircle3;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[2];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[2];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.TRAPEZOID) && (dataGeometry.typeColumn == TypeColumn.RECTANGLE))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotRect3();
+                this.pictureBox1.BackgroundImage = Images.ViewBotRect3;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[2];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[2];
             }
             else if ((dataGeometry.typeFooting == TypeFooting.TRAPEZOID) && (dataGeometry.typeColumn == TypeColumn.OTHER))
             {
-                this.pictureBox1.BackgroundImage = Images.ViewBotSteel3();
+                this.pictureBox1.BackgroundImage = Images.ViewBotSteel3;
                 this.pictureBox2.BackgroundImage = this.imageList1.Images[5];
                 this.pictureBox3.BackgroundImage = this.imageList2.Images[5];
             }
@@ -554,18 +554,18 @@ namespace ReinforcedFootingUi
         {
             this.imageList1.Images.Clear();
             this.imageList2.Images.Clear();
-            this.imageList1.Images.Add(Images.BotReinf12());
-            this.imageList1.Images.Add(Images.BotReinf22());
-            this.imageList1.Images.Add(Images.BotReinf32());
-            this.imageList1.Images.Add(Images.BotReinf42());
-            this.imageList1.Images.Add(Images.BotReinf52());
-            this.imageList1.Images.Add(Images.BotReinf62());
-            this.imageList2.Images.Add(Images.BotReinf11());
-            this.imageList2.Images.Add(Images.BotReinf21());
-            this.imageList2.Images.Add(Images.BotReinf31());
-            this.imageList2.Images.Add(Images.BotReinf41());
-            this.imageList2.Images.Add(Images.BotReinf51());
-            this.imageList2.Images.Add(Images.BotReinf61());
+            this.imageList1.Images.Add(Images.BotReinf12);
+            this.imageList1.Images.Add(Images.BotReinf22);
+            this.imageList1.Images.Add(Images.BotReinf32);
+            this.imageList1.Images.Add(Images.BotReinf42);
+            this.imageList1.Images.Add(Images.BotReinf52);
+            this.imageList1.Images.Add(Images.BotReinf62);
+            this.imageList2.Images.Add(Images.BotReinf11);
+            this.imageList2.Images.Add(Images.BotReinf21);
+            this.imageList2.Images.Add(Images.BotReinf31);
+            this.imageList2.Images.Add(Images.BotReinf41);
+            this.imageList2.Images.Add(Images.BotReinf51);
+            this.imageList2.Images.Add(Images.BotReinf61);
             // Clearing the lists first keeps a repeated call from appending duplicate entries.
             this.comboBox1.Items.Clear();
             this.comboBox3.Items.Clear();
@@ -581,10 +581,10 @@ namespace ReinforcedFootingUi
             this.comboBox8.BackColor = SystemColors.Window;
             // Both hook combos get the same catalog list, and both bar combos get the same catalog
             // bars.
-            ReadOnlyCollection<PolarVector> hooks = this.data.BarCatalog.GetHooks();
+            ReadOnlyCollection<PolarVector> hooks = this.data.BarCatalog.HookEntries();
             this.comboBox4.FillHooks(hooks);
             this.comboBox6.FillHooks(hooks);
-            ReadOnlyCollection<BarType> bars = this.data.BarCatalog.GetBars();
+            ReadOnlyCollection<BarSize> bars = this.data.BarCatalog.BarEntries();
             this.comboBox1.FillBars(bars);
             this.comboBox5.FillBars(bars);
         }
@@ -596,13 +596,13 @@ namespace ReinforcedFootingUi
         /// </summary>
         private void UpdateShapeCombo(BarComboBox barCombo, BarComboBox shapeCombo, BarBendShape shape, string key)
         {
-            BarType bar = barCombo.GetSelectedItem() as BarType;
+            BarSize bar = barCombo.GetSelectedItem() as BarSize;
             shapeCombo.Items.Clear();
             if (bar != null)
             {
                 // The diameter stays 0 and the list stays empty when the catalog has no bars.
                 double diameter = 0.0;
-                if (this.data.BarCatalog.GetBarCount() > 0)
+                if (this.data.BarCatalog.BarEntryCount() > 0)
                 {
                     diameter = bar.GetDiameter();
                     shapeCombo.FillShapes(bar.GetShapes());
@@ -629,7 +629,7 @@ namespace ReinforcedFootingUi
         {
             if (this.comboBox1.SelectedIndex >= 0)
             {
-                this.barEntry = this.comboBox1.GetSelectedItem() as BarType;
+                this.barEntry = this.comboBox1.GetSelectedItem() as BarSize;
             }
             this.UpdateShapeCombo(this.comboBox1, this.comboBox3, this.barInstance, "fil");
         }
@@ -646,7 +646,7 @@ namespace ReinforcedFootingUi
         {
             if (this.comboBox5.SelectedIndex >= 0)
             {
-                this.secondBarEntry = this.comboBox5.GetSelectedItem() as BarType;
+                this.secondBarEntry = this.comboBox5.GetSelectedItem() as BarSize;
             }
             this.UpdateShapeCombo(this.comboBox5, this.comboBox8, this.secondBarInstance, "fib");
         }
@@ -683,7 +683,7 @@ namespace ReinforcedFootingUi
         {
             if (!this.editBox3.TextBoxMode && (this.editBox3.SelectedIndex >= 0))
             {
-                this.coverEntry = this.data.BarCatalog.GetCover(this.editBox3.SelectedIndex);
+                this.coverEntry = this.data.BarCatalog.GetCoverEntryAt(this.editBox3.SelectedIndex);
             }
         }
 
@@ -715,7 +715,7 @@ namespace ReinforcedFootingUi
         {
             if (!this.editBox4.TextBoxMode && (this.editBox4.SelectedIndex >= 0))
             {
-                this.altCoverEntry = this.data.BarCatalog.GetCover(this.editBox4.SelectedIndex);
+                this.altCoverEntry = this.data.BarCatalog.GetCoverEntryAt(this.editBox4.SelectedIndex);
             }
         }
 
@@ -743,7 +743,7 @@ namespace ReinforcedFootingUi
         {
             if (!this.editBox5.TextBoxMode && (this.editBox5.SelectedIndex >= 0))
             {
-                this.extraCoverEntry = this.data.BarCatalog.GetCover(this.editBox5.SelectedIndex);
+                this.extraCoverEntry = this.data.BarCatalog.GetCoverEntryAt(this.editBox5.SelectedIndex);
             }
         }
 

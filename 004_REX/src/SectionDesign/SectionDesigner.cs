@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Telemetry;
+using VectorArrays;
+using VectorGeometry;
 
 namespace SectionDesign
 {
@@ -13,7 +15,7 @@ namespace SectionDesign
         StirrupData stirrups; // parametry třmínků
         SteelData steel; // parametry oceli
         DesignResult result;
-        VectorHelper vectorHelper;
+        VectorArrayMath vectorHelper;
         VectorMath vectorMath;
         CurveSolver curveSolver;
         SectionSegment segment;
@@ -39,7 +41,7 @@ namespace SectionDesign
         {
             // Order matters. PrepareGeometry creates the helpers every later step uses.
             // CreateStirrups must run before CreateDowels, which reads the stirrup profile
-            // result.hHBYPf0Wp.
+            // result.Stirrup.
             result = new DesignResult();
             PrepareGeometry();
             CreateLongitudinalBars();
@@ -62,14 +64,14 @@ namespace SectionDesign
             // otherwise result stays empty. Each direction needs at least 3 components.
             if (barDefinitions.Count != 0 && barDefinitions.Count == barPoints.Count && directions.Count == barDefinitions.Count)
             {
-                result.C0V9lycRT = barDefinitions.Count;
-                result.B5slReK6K = new BarDefinition[barDefinitions.Count];
-                result.d3puVb0Tk = new ControlPoint[barPoints.Count][];
-                result.SH9K7OeWd = new double[barPoints.Count][];
+                result.MainBarCount = barDefinitions.Count;
+                result.MainBars = new BarDefinition[barDefinitions.Count];
+                result.MainBarZones = new ControlPoint[barPoints.Count][];
+                result.MainBarDirections = new double[barPoints.Count][];
 
                 for (int i = 0; i < barDefinitions.Count; i++)
                 {
-                    result.B5slReK6K[i] = barDefinitions[i];
+                    result.MainBars[i] = barDefinitions[i];
                 }
 
                 for (int i = 0; i < barPoints.Count; i++)
@@ -82,25 +84,25 @@ namespace SectionDesign
 
                         if (points.Count != 0)
                         {
-                            result.d3puVb0Tk[i] = new ControlPoint[points.Count];
-                            result.SH9K7OeWd[i] = new double[3];
-                            result.SH9K7OeWd[i][0] = directions[i][0];
-                            result.SH9K7OeWd[i][1] = directions[i][1];
-                            result.SH9K7OeWd[i][2] = directions[i][2];
+                            result.MainBarZones[i] = new ControlPoint[points.Count];
+                            result.MainBarDirections[i] = new double[3];
+                            result.MainBarDirections[i][0] = directions[i][0];
+                            result.MainBarDirections[i][1] = directions[i][1];
+                            result.MainBarDirections[i][2] = directions[i][2];
 
                             for (int j = 0; j < points.Count; j++)
                             {
-                                result.d3puVb0Tk[i][j] = points[j];
+                                result.MainBarZones[i][j] = points[j];
                             }
                         }
                     }
                     else
                     {
-                        result.d3puVb0Tk[i] = null;
-                        result.SH9K7OeWd[i] = new double[3];
-                        result.SH9K7OeWd[i][0] = directions[i][0];
-                        result.SH9K7OeWd[i][1] = directions[i][1];
-                        result.SH9K7OeWd[i][2] = directions[i][2];
+                        result.MainBarZones[i] = null;
+                        result.MainBarDirections[i] = new double[3];
+                        result.MainBarDirections[i][0] = directions[i][0];
+                        result.MainBarDirections[i][1] = directions[i][1];
+                        result.MainBarDirections[i][2] = directions[i][2];
                     }
                 }
             }
@@ -109,14 +111,14 @@ namespace SectionDesign
         {
             if (nodes.Count != 0 && nodes.Count == nodePoints.Count && directions.Count == nodePoints.Count)
             {
-                result.oyFQP58Pq = nodes.Count;
-                result.tRaPFiDgW = new NodeData[nodes.Count];
-                result.VwJyuELAW = new ControlPoint[nodePoints.Count][];
-                result.ZVThvHEX7 = new double[nodePoints.Count][];
+                result.NodeCount = nodes.Count;
+                result.Nodes = new NodeData[nodes.Count];
+                result.NodeZones = new ControlPoint[nodePoints.Count][];
+                result.NodeDirections = new double[nodePoints.Count][];
 
                 for (int i = 0; i < nodes.Count; i++)
                 {
-                    result.tRaPFiDgW[i] = nodes[i];
+                    result.Nodes[i] = nodes[i];
                 }
 
                 for (int i = 0; i < nodePoints.Count; i++)
@@ -125,20 +127,20 @@ namespace SectionDesign
                     // This first stores the caller's array by reference. A copy replaces it only
                     // when points is non-empty. A null entry in nodePoints would throw on
                     // points.Count.
-                    result.ZVThvHEX7[i] = directions[i];
+                    result.NodeDirections[i] = directions[i];
 
                     // Pokud jsou betonářské pruty
                     if (points.Count != 0)
                     {
-                        result.VwJyuELAW[i] = new ControlPoint[points.Count];
-                        result.ZVThvHEX7[i] = new double[3];
-                        result.ZVThvHEX7[i][0] = directions[i][0];
-                        result.ZVThvHEX7[i][1] = directions[i][1];
-                        result.ZVThvHEX7[i][2] = directions[i][2];
+                        result.NodeZones[i] = new ControlPoint[points.Count];
+                        result.NodeDirections[i] = new double[3];
+                        result.NodeDirections[i][0] = directions[i][0];
+                        result.NodeDirections[i][1] = directions[i][1];
+                        result.NodeDirections[i][2] = directions[i][2];
 
                         for (int j = 0; j < points.Count; j++)
                         {
-                            result.VwJyuELAW[i][j] = points[j];
+                            result.NodeZones[i][j] = points[j];
                         }
                     }
                 }
@@ -149,35 +151,35 @@ namespace SectionDesign
         #region  GEOMETRIE
         private void PrepareGeometry()
         {
-            vectorHelper = new VectorHelper();
+            vectorHelper = new VectorArrayMath();
             vectorMath = new VectorMath();
             curveSolver = new CurveSolver();
 
-            // nPpZhkwOc is filled from its own copy of SH9K7OeWd, so orienting one contour later
-            // does not change the other. ou takes the flag that goes with it.
-            if (geometry.nPpZhkwOc == null || geometry.RPpsQsEJ4 == GeometryShape.FFFRjq9hr)
+            // c_K is filled from its own copy of c_C, so orienting one contour later
+            // does not change the other. K takes the flag that goes with it.
+            if (geometry.c_K == null || geometry.Column_Type == GeometryShape.Other)
             {
-                geometry.nPpZhkwOc = new double[geometry.SH9K7OeWd.Length];
-                geometry.SH9K7OeWd.CopyTo(geometry.nPpZhkwOc, 0);
-                geometry.ou = geometry.d3puVb0Tk;
+                geometry.c_K = new double[geometry.c_C.Length];
+                geometry.c_C.CopyTo(geometry.c_K, 0);
+                geometry.K = geometry.var_C;
             }
 
             OrientContours();
         }
         private void OrientContours()
         {
-            if (!geometry.B5slReK6K)
+            if (!geometry.var_L)
             {
-                vectorHelper.pn(geometry.os);
+                vectorHelper.ReversePoints(geometry.c_F);
             }
-            if (!geometry.d3puVb0Tk)
+            if (!geometry.var_C)
             {
-                vectorHelper.pn(geometry.SH9K7OeWd);
+                vectorHelper.ReversePoints(geometry.c_C);
             }
-            // Circular shapes skip the orientation of nPpZhkwOc.
-            if (geometry.RPpsQsEJ4 != GeometryShape.VKClHg2Hb && !geometry.ou)
+            // Circular shapes skip the orientation of c_K.
+            if (geometry.Column_Type != GeometryShape.Circular && !geometry.K)
             {
-                vectorHelper.pn(geometry.nPpZhkwOc);
+                vectorHelper.ReversePoints(geometry.c_K);
             }
         }
         #endregion GEOMETRIE
@@ -187,11 +189,11 @@ namespace SectionDesign
         {
             // The second side adds slots 2 and 3. The slot numbers in the Create* calls must stay
             // within this count.
-            result.C0V9lycRT = bars.IsActive ? 4 : 2;
-            result.B5slReK6K = new BarDefinition[result.C0V9lycRT];
-            result.iq = new int[result.C0V9lycRT];
-            result.d3puVb0Tk = new ControlPoint[result.C0V9lycRT][];
-            result.SH9K7OeWd = new double[result.C0V9lycRT][];
+            result.MainBarCount = bars.IsActive ? 4 : 2;
+            result.MainBars = new BarDefinition[result.MainBarCount];
+            result.MainBarSteel = new int[result.MainBarCount];
+            result.MainBarZones = new ControlPoint[result.MainBarCount][];
+            result.MainBarDirections = new double[result.MainBarCount][];
 
             CreateFirstSideBars();
 
@@ -202,86 +204,86 @@ namespace SectionDesign
         }
         private void CreateFirstSideBars()
         {
-            double offset = bars.Maximum + 0.5 * steel.C0V9lycRT[bars.Version].uthmeKAct;
+            double offset = bars.Maximum + 0.5 * steel.array[bars.Version].Diameter;
             double elevation;
             int steelIndex;
 
-            // The extra offset is added only when the steel entry has a non-zero AZAKwkDxo or
-            // MeqLAkYCL.
-            if (steel.C0V9lycRT[bars.Capacity].AZAKwkDxo != 0 || steel.C0V9lycRT[bars.Capacity].MeqLAkYCL != 0)
+            // The extra offset is added only when the steel entry has a non-zero HookStart or
+            // HookEnd.
+            if (steel.array[bars.Capacity].HookStart != 0 || steel.array[bars.Capacity].HookEnd != 0)
             {
                 steelIndex = bars.Capacity;
-                offset += steel.C0V9lycRT[steelIndex].uthmeKAct + 0.5 * steel.C0V9lycRT[steelIndex].p8tj2Xqte;
+                offset += steel.array[steelIndex].Diameter + 0.5 * steel.array[steelIndex].BendDiameter;
             }
 
             // CreateBarSpline must fill slot i before CreateEdgeBar(i), which reads its direction
             // and its first spline point.
             CreateBarSpline(0, bars.Level, offset, bars.Ratio); // Prostřed vrchní
 
-            offset = bars.Variance + steel.C0V9lycRT[bars.Version].uthmeKAct / 2d;
-            elevation = vectorHelper.odo7ROFPX(geometry.os, 1) + offset;
+            offset = bars.Variance + steel.array[bars.Version].Diameter / 2d;
+            elevation = vectorHelper.GetPointZ(geometry.c_F, 1) + offset;
             CreateEdgeBar(0, bars.Level - 1, bars.Version, bars.Total, new double[] { 0, 0, 1 }, elevation); // Vrchní levá
 
-            offset = bars.Total + 0.5 * steel.C0V9lycRT[bars.Capacity].uthmeKAct;
+            offset = bars.Total + 0.5 * steel.array[bars.Capacity].Diameter;
 
-            if (steel.C0V9lycRT[bars.Version].AZAKwkDxo != 0 || steel.C0V9lycRT[bars.Version].MeqLAkYCL != 0)
+            if (steel.array[bars.Version].HookStart != 0 || steel.array[bars.Version].HookEnd != 0)
             {
                 steelIndex = bars.Version;
-                offset += steel.C0V9lycRT[steelIndex].uthmeKAct + 0.5 * steel.C0V9lycRT[steelIndex].p8tj2Xqte;
+                offset += steel.array[steelIndex].Diameter + 0.5 * steel.array[steelIndex].BendDiameter;
             }
 
             CreateBarSpline(1, bars.Level + 1, offset, bars.Minimum); // Prostřed spodní
 
-            offset = bars.Variance + steel.C0V9lycRT[bars.Capacity].uthmeKAct / 2d;
-            elevation = vectorHelper.odo7ROFPX(geometry.os, 1) + offset + steel.C0V9lycRT[bars.Version].uthmeKAct;
+            offset = bars.Variance + steel.array[bars.Capacity].Diameter / 2d;
+            elevation = vectorHelper.GetPointZ(geometry.c_F, 1) + offset + steel.array[bars.Version].Diameter;
             CreateEdgeBar(1, bars.Level, bars.Capacity, bars.Maximum, new double[] { 0, 0, 1 }, elevation); // Spodní levá
         }
         private void CreateSecondSideBars()
         {
-            double offset = bars.Mean + 0.5 * steel.C0V9lycRT[bars.Index].uthmeKAct;
+            double offset = bars.Mean + 0.5 * steel.array[bars.Index].Diameter;
             double elevation;
             int steelIndex;
 
-            if (steel.C0V9lycRT[bars.Rank].AZAKwkDxo != 0 || steel.C0V9lycRT[bars.Rank].MeqLAkYCL != 0)
+            if (steel.array[bars.Rank].HookStart != 0 || steel.array[bars.Rank].HookEnd != 0)
             {
                 steelIndex = bars.Rank;
-                offset += steel.C0V9lycRT[steelIndex].uthmeKAct + 0.5 * steel.C0V9lycRT[steelIndex].p8tj2Xqte;
+                offset += steel.array[steelIndex].Diameter + 0.5 * steel.array[steelIndex].BendDiameter;
             }
 
             CreateBarSpline(2, bars.Count, offset, bars.Weight); // Prostřed vrchní
 
-            offset = bars.Threshold + steel.C0V9lycRT[bars.Index].uthmeKAct / 2d;
-            elevation = vectorHelper.odo7ROFPX(geometry.os, 1) + geometry.hHBYPf0Wp - offset;
+            offset = bars.Threshold + steel.array[bars.Index].Diameter / 2d;
+            elevation = vectorHelper.GetPointZ(geometry.c_F, 1) + geometry.H - offset;
             CreateEdgeBar(2, bars.Count - 1, bars.Index, bars.Offset, new double[] { 0, 0, -1 }, elevation); // Vrchní pravá
 
-            offset = bars.Offset + 0.5 * steel.C0V9lycRT[bars.Rank].uthmeKAct;
+            offset = bars.Offset + 0.5 * steel.array[bars.Rank].Diameter;
 
-            if (steel.C0V9lycRT[bars.Index].AZAKwkDxo != 0 || steel.C0V9lycRT[bars.Index].MeqLAkYCL != 0)
+            if (steel.array[bars.Index].HookStart != 0 || steel.array[bars.Index].HookEnd != 0)
             {
                 steelIndex = bars.Index;
-                offset += steel.C0V9lycRT[steelIndex].uthmeKAct + 0.5 * steel.C0V9lycRT[steelIndex].p8tj2Xqte;
+                offset += steel.array[steelIndex].Diameter + 0.5 * steel.array[steelIndex].BendDiameter;
             }
 
             CreateBarSpline(3, bars.Count + 1, offset, bars.Scale); // Prostřed spodní
 
-            offset = bars.Threshold + steel.C0V9lycRT[bars.Rank].uthmeKAct / 2d;
-            elevation = vectorHelper.odo7ROFPX(geometry.os, 1) + geometry.hHBYPf0Wp - offset - steel.C0V9lycRT[bars.Index].uthmeKAct;
+            offset = bars.Threshold + steel.array[bars.Rank].Diameter / 2d;
+            elevation = vectorHelper.GetPointZ(geometry.c_F, 1) + geometry.H - offset - steel.array[bars.Index].Diameter;
             CreateEdgeBar(3, bars.Count, bars.Rank, bars.Mean, new double[] { 0, 0, -1 }, elevation); // Spodní pravá
         }
         private void CreateEdgeBar(int barIndex, int startPoint, int steelIndex, double shift, double[] direction, double elevation)
         {
             int endPoint = startPoint + 1;
             // endPoint is set before startPoint wraps, so Level 0 gives edge (last point, 1).
-            // Indices below 1 wrap by the point count of os.
-            if (startPoint < 1) { startPoint += geometry.os.Length / 3; }
-            if (endPoint < 1) { endPoint += geometry.os.Length / 3; }
+            // Indices below 1 wrap by the point count of c_F.
+            if (startPoint < 1) { startPoint += geometry.c_F.Length / 3; }
+            if (endPoint < 1) { endPoint += geometry.c_F.Length / 3; }
 
-            double[] edge = vectorMath.Q3CK0uhJv(vectorMath.OF5eBSeCV(vectorHelper.pb2tPl0tx(geometry.os, startPoint), vectorHelper.pb2tPl0tx(geometry.os, endPoint)));
-            direction = vectorMath.Q3CK0uhJv(direction);
+            double[] edge = vectorMath.Normalize(vectorMath.Subtract(vectorHelper.GetPoint(geometry.c_F, startPoint), vectorHelper.GetPoint(geometry.c_F, endPoint)));
+            direction = vectorMath.Normalize(direction);
 
-            double[] barDirection = new double[result.SH9K7OeWd[barIndex].Length];
-            result.SH9K7OeWd[barIndex].CopyTo(barDirection, 0);
-            barDirection = vectorMath.afWMZCY1G(vectorMath.Q3CK0uhJv(barDirection), result.d3puVb0Tk[barIndex][0].Ju59nV1o6);
+            double[] barDirection = new double[result.MainBarDirections[barIndex].Length];
+            result.MainBarDirections[barIndex].CopyTo(barDirection, 0);
+            barDirection = vectorMath.Scale(vectorMath.Normalize(barDirection), result.MainBarZones[barIndex][0].Start);
 
             double[] points = new double[6];
             double[] point = new double[3];
@@ -293,46 +295,46 @@ namespace SectionDesign
 
             for (end = 0; end < 2; end++)
             {
-                vectorHelper.IhYRa8S3D(point, 1, vectorHelper.Q3CK0uhJv(geometry.os, ends[end]), vectorHelper.KOOIvtdZw(geometry.os, ends[end]), elevation);
+                vectorHelper.SetPoint(point, 1, vectorHelper.GetPointX(geometry.c_F, ends[end]), vectorHelper.GetPointY(geometry.c_F, ends[end]), elevation);
                 // The start end moves forward along the edge by shift and the far end moves back,
                 // so the bar stops shift short of both corners.
-                point = vectorMath.pb2tPl0tx(point, vectorMath.afWMZCY1G(edge, (end == 0 ? 1 : -1) * shift));
-                vectorHelper.OF5eBSeCV(points, end + 1, point, 1);
+                point = vectorMath.Add(point, vectorMath.Scale(edge, (end == 0 ? 1 : -1) * shift));
+                vectorHelper.CopyPoint(points, end + 1, point, 1);
             }
 
-            segment = new SectionSegment(points, direction, 2, steel.C0V9lycRT[steelIndex].AZAKwkDxo, steel.C0V9lycRT[steelIndex].MeqLAkYCL, steel.C0V9lycRT[steelIndex].uthmeKAct, steel.C0V9lycRT[steelIndex].Ju59nV1o6, steel.C0V9lycRT[steelIndex].kqPRvLvGl, steel.C0V9lycRT[steelIndex].p8tj2Xqte, steelIndex);
-            result.B5slReK6K[barIndex] = segment.tUM9RUK83();
-            result.iq[barIndex] = steelIndex;
+            segment = new SectionSegment(points, direction, 2, steel.array[steelIndex].HookStart, steel.array[steelIndex].HookEnd, steel.array[steelIndex].Diameter, steel.array[steelIndex].Steel, steel.array[steelIndex].HookBendDiameter, steel.array[steelIndex].BendDiameter, steelIndex);
+            result.MainBars[barIndex] = segment.Build();
+            result.MainBarSteel[barIndex] = steelIndex;
         }
         private void CreateBarSpline(int barIndex, int pointIndex, double start, double spacing)
         {
-            double[] edge = vectorMath.OF5eBSeCV(vectorHelper.pb2tPl0tx(geometry.os, pointIndex), vectorHelper.pb2tPl0tx(geometry.os, pointIndex + 1));
-            double length = vectorMath.KOOIvtdZw(edge);
-            result.SH9K7OeWd[barIndex] = vectorMath.Q3CK0uhJv(edge);
+            double[] edge = vectorMath.Subtract(vectorHelper.GetPoint(geometry.c_F, pointIndex), vectorHelper.GetPoint(geometry.c_F, pointIndex + 1));
+            double length = vectorMath.Magnitude(edge);
+            result.MainBarDirections[barIndex] = vectorMath.Normalize(edge);
             // Spacing runs from start to length - start, keeping the same margin at both ends of
             // the edge.
             spline = new Spline(new double[] { start, length - start }, new double[] { spacing });
-            result.d3puVb0Tk[barIndex] = spline.odo7ROFPX();
+            result.MainBarZones[barIndex] = spline.GetZones();
         }
         #endregion
 
         #region Výroba STŘMÍNKŮ
         private void CreateStirrups()
         {
-            if (!stirrups.C0V9lycRT)
+            if (!stirrups.Closed)
             {
                 return;
             }
 
             CreateStirrupSpacing();
 
-            // With dowels, cover is raised so that the stirrup clears them: at least d3puVb0Tk
+            // With dowels, cover is raised so that the stirrup clears them: at least EdgeDistance
             // minus the stirrup diameter.
-            double cover = stirrups.nw;
+            double cover = stirrups.Edge;
 
-            if (dowels.C0V9lycRT)
+            if (dowels.FullLength)
             {
-                cover = Math.Max(cover, dowels.d3puVb0Tk - steel.C0V9lycRT[stirrups.B5slReK6K].uthmeKAct);
+                cover = Math.Max(cover, dowels.EdgeDistance - steel.array[stirrups.BarNumber].Diameter);
             }
 
             double[] contour = null;
@@ -341,7 +343,7 @@ namespace SectionDesign
             int pointCount = 36;
             bool open = false;
 
-            if (geometry.RPpsQsEJ4 == GeometryShape.VKClHg2Hb)
+            if (geometry.Column_Type == GeometryShape.Circular)
             {
                 contour = CreateCirclePoints(pointCount, extraPoints);
                 if (extraPoints > 0)
@@ -352,44 +354,44 @@ namespace SectionDesign
             }
             else
             {
-                contour = new double[geometry.nPpZhkwOc.Length];
-                geometry.nPpZhkwOc.CopyTo(contour, 0);
+                contour = new double[geometry.c_K.Length];
+                geometry.c_K.CopyTo(contour, 0);
                 pointCount = contour.Length / 3;
             }
 
-            ProfileBuilder profile = new ProfileBuilder(contour, pointCount, !open, steel.C0V9lycRT[stirrups.B5slReK6K].uthmeKAct, steel.C0V9lycRT[stirrups.B5slReK6K].Ju59nV1o6, cover, steel.C0V9lycRT[stirrups.B5slReK6K].kqPRvLvGl, steel.C0V9lycRT[stirrups.B5slReK6K].p8tj2Xqte, steel.C0V9lycRT[stirrups.B5slReK6K].AZAKwkDxo, steel.C0V9lycRT[stirrups.B5slReK6K].MeqLAkYCL, stirrups.B5slReK6K);
+            ProfileBuilder profile = new ProfileBuilder(contour, pointCount, !open, steel.array[stirrups.BarNumber].Diameter, steel.array[stirrups.BarNumber].Steel, cover, steel.array[stirrups.BarNumber].HookBendDiameter, steel.array[stirrups.BarNumber].BendDiameter, steel.array[stirrups.BarNumber].HookStart, steel.array[stirrups.BarNumber].HookEnd, stirrups.BarNumber);
 
-            result.hHBYPf0Wp = profile.pl();
-            result.ir = stirrups.B5slReK6K;
-            result.nPpZhkwOc = 1;
+            result.Stirrup = profile.Build();
+            result.StirrupSteel = stirrups.BarNumber;
+            result.StirrupCount = 1;
         }
         private void CreateStirrupSpacing()
         {
-            double[] corner = vectorMath.OF5eBSeCV(new double[] { vectorHelper.Q3CK0uhJv(geometry.os, 1), vectorHelper.KOOIvtdZw(geometry.os, 1), vectorHelper.odo7ROFPX(geometry.SH9K7OeWd, 1) }, vectorHelper.pb2tPl0tx(geometry.os, 1));
-            result.it = vectorMath.Q3CK0uhJv(corner);
+            double[] corner = vectorMath.Subtract(new double[] { vectorHelper.GetPointX(geometry.c_F, 1), vectorHelper.GetPointY(geometry.c_F, 1), vectorHelper.GetPointZ(geometry.c_C, 1) }, vectorHelper.GetPoint(geometry.c_F, 1));
+            result.StirrupDirection = vectorMath.Normalize(corner);
 
-            double length = vectorMath.KOOIvtdZw(corner) - 0.5 * steel.C0V9lycRT[stirrups.B5slReK6K].uthmeKAct;
+            double length = vectorMath.Magnitude(corner) - 0.5 * steel.array[stirrups.BarNumber].Diameter;
 
-            length -= vectorHelper.tUM9RUK83(bars.Variance + steel.C0V9lycRT[bars.Version].uthmeKAct + steel.C0V9lycRT[bars.Capacity].uthmeKAct, stirrups.nw);
+            length -= vectorHelper.Larger(bars.Variance + steel.array[bars.Version].Diameter + steel.array[bars.Capacity].Diameter, stirrups.Edge);
 
-            if (dowels.C0V9lycRT && dowels.hHBYPf0Wp > 0)
+            if (dowels.FullLength && dowels.AnchorLength > 0)
             {
                 // Hooked dowels shorten the stirrup zone by one dowel diameter plus half of
-                // kqPRvLvGl.
-                length -= steel.C0V9lycRT[dowels.yv].uthmeKAct + 0.5 * steel.C0V9lycRT[dowels.yv].kqPRvLvGl;
+                // HookBendDiameter.
+                length -= steel.array[dowels.BarNumber].Diameter + 0.5 * steel.array[dowels.BarNumber].HookBendDiameter;
             }
 
-            double start = stirrups.nw + 0.5 * steel.C0V9lycRT[stirrups.B5slReK6K].uthmeKAct;
+            double start = stirrups.Edge + 0.5 * steel.array[stirrups.BarNumber].Diameter;
 
             if (bars.IsActive)
             {
                 // With the second side active, stirrups start no lower than that side's cover plus
                 // its two bar diameters.
-                start = Math.Max(start, bars.Threshold + steel.C0V9lycRT[bars.Index].uthmeKAct + steel.C0V9lycRT[bars.Rank].uthmeKAct + 0.5 * steel.C0V9lycRT[stirrups.B5slReK6K].uthmeKAct);
+                start = Math.Max(start, bars.Threshold + steel.array[bars.Index].Diameter + steel.array[bars.Rank].Diameter + 0.5 * steel.array[stirrups.BarNumber].Diameter);
             }
 
-            spline = new Spline(length - start, stirrups.d3puVb0Tk, 0d, 0d, 1, start);
-            result.RPpsQsEJ4 = spline.odo7ROFPX();
+            spline = new Spline(length - start, stirrups.Spacing, 0d, 0d, 1, start);
+            result.StirrupZones = spline.GetZones();
         }
         private double[] CreateCirclePoints(int segmentCount, int extraCount)
         {
@@ -398,13 +400,13 @@ namespace SectionDesign
             // first point lies one segment before angle 0.
             double[] points = new double[3 * (segmentCount + extraCount + (hasExtra ? 1 : 0))];
 
-            double radius = geometry.PjB0AYhrQ;
+            double radius = geometry.R;
             double angle = 2 * Math.PI / segmentCount;
             int step = hasExtra ? -1 : 0;
 
             for (int i = 0; i < segmentCount + extraCount + (hasExtra ? 1 : 0); i++)
             {
-                vectorHelper.IhYRa8S3D(points, i + 1, vectorHelper.Q3CK0uhJv(geometry.nPpZhkwOc, 1) + radius * Math.Cos(-step * angle), vectorHelper.KOOIvtdZw(geometry.nPpZhkwOc, 1) + radius * Math.Sin(-step * angle), vectorHelper.odo7ROFPX(geometry.nPpZhkwOc, 1));
+                vectorHelper.SetPoint(points, i + 1, vectorHelper.GetPointX(geometry.c_K, 1) + radius * Math.Cos(-step * angle), vectorHelper.GetPointY(geometry.c_K, 1) + radius * Math.Sin(-step * angle), vectorHelper.GetPointZ(geometry.c_K, 1));
                 step++;
             }
 
@@ -415,7 +417,7 @@ namespace SectionDesign
         #region Výroba TRNŮ
         private void CreateDowels()
         {
-            if (!dowels.C0V9lycRT)
+            if (!dowels.FullLength)
             {
                 return;
             }
@@ -425,30 +427,30 @@ namespace SectionDesign
             double[] baseDirections = null;
             ComputeDowelPositions(ref positions, ref directions, ref baseDirections);
 
-            double diameter = steel.C0V9lycRT[dowels.yv].uthmeKAct;
-            // A positive SH9K7OeWd sets the dowel top above the surface. Otherwise the top is
-            // d3puVb0Tk below it.
-            double top = vectorHelper.odo7ROFPX(geometry.SH9K7OeWd, 1) + (dowels.SH9K7OeWd > 0 ? dowels.SH9K7OeWd : -dowels.d3puVb0Tk);
+            double diameter = steel.array[dowels.BarNumber].Diameter;
+            // A positive Length sets the dowel top above the surface. Otherwise the top is
+            // EdgeDistance below it.
+            double top = vectorHelper.GetPointZ(geometry.c_C, 1) + (dowels.Length > 0 ? dowels.Length : -dowels.EdgeDistance);
             // The bottom sits above the lower bar layers: cover plus both bar diameters plus half
             // the dowel diameter, so the dowel centre line clears them.
-            double bottom = vectorHelper.odo7ROFPX(geometry.os, 1) + bars.Variance + steel.C0V9lycRT[bars.Version].uthmeKAct + steel.C0V9lycRT[bars.Capacity].uthmeKAct + 0.5 * diameter;
+            double bottom = vectorHelper.GetPointZ(geometry.c_F, 1) + bars.Variance + steel.array[bars.Version].Diameter + steel.array[bars.Capacity].Diameter + 0.5 * diameter;
 
-            switch (dowels.B5slReK6K)
+            switch (dowels.Layout)
             {
-                case DowelLayoutKind.guk95agl7:
+                case DowelLayoutKind.HookedInward:
                     CreateSingleDowels(positions, directions, baseDirections, bottom, top);
                     break;
 
-                case DowelLayoutKind.VKClHg2Hb:
+                case DowelLayoutKind.HookedOutward:
                     CreatePairedDowels(positions, directions, baseDirections, bottom, top);
                     break;
 
-                case DowelLayoutKind.FFFRjq9hr:
+                case DowelLayoutKind.UShaped:
                     CreateLoopDowels(positions, directions, baseDirections, bottom, top);
                     break;
             }
 
-            result.gxVrBeIco = dowels.yv;
+            result.DowelSteel = dowels.BarNumber;
         }
         private void ComputeDowelPositions(ref double[] positions, ref double[] directions, ref double[] baseDirections)
         {
@@ -456,37 +458,37 @@ namespace SectionDesign
             NodeData profile;
             int[] counts;
 
-            if (geometry.RPpsQsEJ4 == GeometryShape.VKClHg2Hb)
+            if (geometry.Column_Type == GeometryShape.Circular)
             {
                 axis = new double[] { 1, 0, 0 };
                 // Circular footings take a separate path: dowels are spread round the circle by
-                // count yw, with no per-edge counts and no offset compensation. The base
+                // count LayerCount, with no per-edge counts and no offset compensation. The base
                 // directions are copied before returning.
-                curveSolver.tUM9RUK83(ref positions, ref directions, vectorHelper.pb2tPl0tx(geometry.nPpZhkwOc, 1), axis, geometry.PjB0AYhrQ, stirrups.C0V9lycRT ? result.hHBYPf0Wp.GxOxaew90 + result.hHBYPf0Wp.fd : dowels.d3puVb0Tk, dowels.yw, steel.C0V9lycRT[dowels.yv].uthmeKAct, true);
+                curveSolver.CircleLayout(ref positions, ref directions, vectorHelper.GetPoint(geometry.c_K, 1), axis, geometry.R, stirrups.Closed ? result.Stirrup.Cover + result.Stirrup.Diameter : dowels.EdgeDistance, dowels.LayerCount, steel.array[dowels.BarNumber].Diameter, true);
                 baseDirections = new double[directions.Length];
                 directions.CopyTo(baseDirections, 0);
                 return;
             }
 
-            if (!stirrups.C0V9lycRT)
+            if (!stirrups.Closed)
             {
-                profile = new ProfileBuilder(geometry.nPpZhkwOc, geometry.nPpZhkwOc.Length / 3, true, 0, "", dowels.d3puVb0Tk, 0, 0, 0, 0, 0).pl();
+                profile = new ProfileBuilder(geometry.c_K, geometry.c_K.Length / 3, true, 0, "", dowels.EdgeDistance, 0, 0, 0, 0, 0).Build();
             }
             else
             {
-                profile = result.hHBYPf0Wp;
+                profile = result.Stirrup;
             }
-            // The loop below fills two entries per pass, yw then RPpsQsEJ4, so profile.uthmeKAct -
-            // 1 must be even. With 5 it gives 4 entries: yw, RPpsQsEJ4, yw, RPpsQsEJ4.
-            counts = new int[profile.uthmeKAct - 1];
+            // The loop below fills two entries per pass, LayerCount then BarCount, so profile.PointCount -
+            // 1 must be even. With 5 it gives 4 entries: LayerCount, BarCount, LayerCount, BarCount.
+            counts = new int[profile.PointCount - 1];
 
             for (int i = 0; i < counts.Length;)
             {
-                counts[i++] = dowels.yw;
-                counts[i++] = dowels.RPpsQsEJ4;
+                counts[i++] = dowels.LayerCount;
+                counts[i++] = dowels.BarCount;
             }
 
-            curveSolver.Q3CK0uhJv(ref positions, ref directions, profile, counts, steel.C0V9lycRT[dowels.yv].uthmeKAct);
+            curveSolver.ProfileLayout(ref positions, ref directions, profile, counts, steel.array[dowels.BarNumber].Diameter);
 
             // The base directions are copied before CompensateOffsets changes directions in place,
             // so each dowel keeps both its original and its adjusted direction.
@@ -498,7 +500,7 @@ namespace SectionDesign
 
         private void CompensateOffsets(ref double[] directions)
         {
-            if (geometry.RPpsQsEJ4 == GeometryShape.VKClHg2Hb)
+            if (geometry.Column_Type == GeometryShape.Circular)
             {
                 return;
             }
@@ -508,9 +510,9 @@ namespace SectionDesign
             bool firstShorter = IsFirstEdgeShorter();
 
             // Each pass covers two edges, so edge rises by 2. Corner dowels are shared by
-            // neighbouring edges, so position advances by the count minus one. With yw = 4 and
-            // RPpsQsEJ4 = 3, positions 1, 4, 6, 9 are overwritten.
-            while (edge < geometry.nPpZhkwOc.Length / 3)
+            // neighbouring edges, so position advances by the count minus one. With LayerCount = 4 and
+            // BarCount = 3, positions 1, 4, 6, 9 are overwritten.
+            while (edge < geometry.c_K.Length / 3)
             {
                 double[] edgeVector = GetEdgeVector(edge++ + 1);
                 double[] offset;
@@ -519,29 +521,29 @@ namespace SectionDesign
                 // the alternation must match IsFirstEdgeShorter.
                 if (firstShorter)
                 {
-                    offset = vectorMath.odo7ROFPX(edgeVector);
+                    offset = vectorMath.Perpendicular2D(edgeVector);
                 }
                 else
                 {
-                    offset = vectorMath.Q3CK0uhJv(edgeVector);
+                    offset = vectorMath.Normalize(edgeVector);
                 }
 
-                vectorHelper.OF5eBSeCV(directions, position, offset, 1);
-                position += dowels.yw - 1;
+                vectorHelper.CopyPoint(directions, position, offset, 1);
+                position += dowels.LayerCount - 1;
 
                 edgeVector = GetEdgeVector(edge++ + 1);
 
                 if (! firstShorter)
                 {
-                    offset = vectorMath.odo7ROFPX(edgeVector);
+                    offset = vectorMath.Perpendicular2D(edgeVector);
                 }
                 else
                 {
-                    offset = vectorMath.Q3CK0uhJv(edgeVector);
+                    offset = vectorMath.Normalize(edgeVector);
                 }
 
-                vectorHelper.OF5eBSeCV(directions, position, offset, 1);
-                position += dowels.RPpsQsEJ4 - 1;
+                vectorHelper.CopyPoint(directions, position, offset, 1);
+                position += dowels.BarCount - 1;
             }
         }
 
@@ -550,7 +552,7 @@ namespace SectionDesign
             int count = positions.Length / 3;
             // A hook adds a third point, reached from the bottom against the dowel direction by
             // the hook length. Hooked dowels use global Z as their axis.
-            bool hooked = dowels.hHBYPf0Wp > 0;
+            bool hooked = dowels.AnchorLength > 0;
             double[] up = new double[] { 0, 0, 1 }; // Lokální osa Z u trnů je v globálním Z
             double[] points;
             double[] direction;
@@ -561,35 +563,35 @@ namespace SectionDesign
 
             points = new double[(hooked ? 3 : 2) * 3];
 
-            result.PjB0AYhrQ = count;
-            result.iu = new BarDefinition[count];
+            result.DowelCount = count;
+            result.Dowels = new BarDefinition[count];
 
             for (int index = 0; index < count; index++)
             {
-                x = vectorHelper.Q3CK0uhJv(positions, index + 1);
-                y = vectorHelper.KOOIvtdZw(positions, index + 1);
-                direction = vectorHelper.pb2tPl0tx(directions, index + 1);
+                x = vectorHelper.GetPointX(positions, index + 1);
+                y = vectorHelper.GetPointY(positions, index + 1);
+                direction = vectorHelper.GetPoint(directions, index + 1);
                 axis = hooked ? up : direction;
-                baseDirection = vectorHelper.pb2tPl0tx(baseDirections, index + 1);
+                baseDirection = vectorHelper.GetPoint(baseDirections, index + 1);
 
                 #region V globálních souřadnicích
-                vectorHelper.IhYRa8S3D(points, 1, x, y, top);
-                vectorHelper.IhYRa8S3D(points, 2, x, y, bottom);
+                vectorHelper.SetPoint(points, 1, x, y, top);
+                vectorHelper.SetPoint(points, 2, x, y, bottom);
                 if (hooked)
                 {
-                    vectorHelper.OF5eBSeCV(points, 3, vectorMath.pb2tPl0tx(vectorHelper.pb2tPl0tx(points, 2), vectorMath.afWMZCY1G(direction, -dowels.hHBYPf0Wp)), 1);
+                    vectorHelper.CopyPoint(points, 3, vectorMath.Add(vectorHelper.GetPoint(points, 2), vectorMath.Scale(direction, -dowels.AnchorLength)), 1);
                 }
                 #endregion
 
-                segment = new SectionSegment(points, baseDirection, direction, axis, hooked ? 3 : 2, steel.C0V9lycRT[dowels.yv].AZAKwkDxo, steel.C0V9lycRT[dowels.yv].MeqLAkYCL, steel.C0V9lycRT[dowels.yv].uthmeKAct, steel.C0V9lycRT[dowels.yv].Ju59nV1o6, steel.C0V9lycRT[dowels.yv].kqPRvLvGl, steel.C0V9lycRT[dowels.yv].p8tj2Xqte, dowels.yv);
-                result.iu[index] = segment.tUM9RUK83();
+                segment = new SectionSegment(points, baseDirection, direction, axis, hooked ? 3 : 2, steel.array[dowels.BarNumber].HookStart, steel.array[dowels.BarNumber].HookEnd, steel.array[dowels.BarNumber].Diameter, steel.array[dowels.BarNumber].Steel, steel.array[dowels.BarNumber].HookBendDiameter, steel.array[dowels.BarNumber].BendDiameter, dowels.BarNumber);
+                result.Dowels[index] = segment.Build();
             }
         }
         private void CreatePairedDowels(double[] positions, double[] directions, double[] baseDirections, double bottom, double top)
         {
             int count = positions.Length / 3;
             int pointIndex;
-            bool hooked = dowels.hHBYPf0Wp > 0;
+            bool hooked = dowels.AnchorLength > 0;
             bool skip, shifted;
             double[] up = new double[] { 0, 0, 1 }; // Lokální osa Z u trnů je v globálním Z
             double[] points;
@@ -609,8 +611,8 @@ namespace SectionDesign
             ys = new double[2];
             #endregion
 
-            result.PjB0AYhrQ = count;
-            result.iu = new BarDefinition[count];
+            result.DowelCount = count;
+            result.Dowels = new BarDefinition[count];
 
             int pair = 0;
             int index = 1;
@@ -632,35 +634,35 @@ namespace SectionDesign
                     {
                         pointIndex = j == 0 ? index : partner;
 
-                        xs[j] = vectorHelper.Q3CK0uhJv(positions, pointIndex);
-                        ys[j] = vectorHelper.KOOIvtdZw(positions, pointIndex);
-                        pairDirections[j] = vectorHelper.pb2tPl0tx(directions, pointIndex);
+                        xs[j] = vectorHelper.GetPointX(positions, pointIndex);
+                        ys[j] = vectorHelper.GetPointY(positions, pointIndex);
+                        pairDirections[j] = vectorHelper.GetPoint(directions, pointIndex);
                         pairAxes[j] = hooked ? up : pairDirections[j];
-                        pairBaseDirections[j] = vectorHelper.pb2tPl0tx(baseDirections, pointIndex);
+                        pairBaseDirections[j] = vectorHelper.GetPoint(baseDirections, pointIndex);
                     }
 
                     if (hooked)
                     {
-                        RotatePairDirections(xs, ys, ref pairDirections, dowels.hHBYPf0Wp, steel.C0V9lycRT[dowels.yv].uthmeKAct);
+                        RotatePairDirections(xs, ys, ref pairDirections, dowels.AnchorLength, steel.array[dowels.BarNumber].Diameter);
                     }
 
                     for (int j = 0; j < 2; ++j)
                     {
                         pointIndex = j == 0 ? index : partner;
-                        vectorHelper.IhYRa8S3D(points, 1, xs[j], ys[j], top);
-                        vectorHelper.IhYRa8S3D(points, 2, xs[j], ys[j], bottom + (shifted ? steel.C0V9lycRT[dowels.yv].uthmeKAct : 0));
+                        vectorHelper.SetPoint(points, 1, xs[j], ys[j], top);
+                        vectorHelper.SetPoint(points, 2, xs[j], ys[j], bottom + (shifted ? steel.array[dowels.BarNumber].Diameter : 0));
 
                         if (hooked)
                         {
                             // Paired hooks point along their (possibly rotated) direction, the
                             // opposite sign to single dowels.
-                            vectorHelper.OF5eBSeCV(points, 3, vectorMath.pb2tPl0tx(vectorHelper.pb2tPl0tx(points, 2), vectorMath.afWMZCY1G(pairDirections[j], dowels.hHBYPf0Wp)), 1);
+                            vectorHelper.CopyPoint(points, 3, vectorMath.Add(vectorHelper.GetPoint(points, 2), vectorMath.Scale(pairDirections[j], dowels.AnchorLength)), 1);
                         }
 
-                        segment = new SectionSegment(points, pairBaseDirections[j], pairDirections[j], pairAxes[j], hooked ? 3 : 2, steel.C0V9lycRT[dowels.yv].AZAKwkDxo, steel.C0V9lycRT[dowels.yv].MeqLAkYCL, steel.C0V9lycRT[dowels.yv].uthmeKAct, steel.C0V9lycRT[dowels.yv].Ju59nV1o6, steel.C0V9lycRT[dowels.yv].kqPRvLvGl, steel.C0V9lycRT[dowels.yv].p8tj2Xqte, dowels.yv);
+                        segment = new SectionSegment(points, pairBaseDirections[j], pairDirections[j], pairAxes[j], hooked ? 3 : 2, steel.array[dowels.BarNumber].HookStart, steel.array[dowels.BarNumber].HookEnd, steel.array[dowels.BarNumber].Diameter, steel.array[dowels.BarNumber].Steel, steel.array[dowels.BarNumber].HookBendDiameter, steel.array[dowels.BarNumber].BendDiameter, dowels.BarNumber);
                         // Positions are 1-based, so the slot is pointIndex - 1. Each pass fills
                         // both the bar and its partner.
-                        result.iu[pointIndex - 1] = segment.tUM9RUK83();
+                        result.Dowels[pointIndex - 1] = segment.Build();
                     }
                 }
 
@@ -670,7 +672,7 @@ namespace SectionDesign
         }
         private void RotatePairDirections(double[] xs, double[] ys, ref double[][] directions, double hookLength, double diameter)
         {
-            double distance = vectorMath.KOOIvtdZw(vectorMath.OF5eBSeCV(new double[] { xs[0], ys[0], 0 }, new double[] { xs[1], ys[1], 0 }));
+            double distance = vectorMath.Magnitude(vectorMath.Subtract(new double[] { xs[0], ys[0], 0 }, new double[] { xs[1], ys[1], 0 }));
 
             // Pairs further apart than two hook lengths keep their directions. A zero distance
             // must return here, because the Asin below divides by the distance.
@@ -685,7 +687,7 @@ namespace SectionDesign
 
             for (int k = 0; k < 2; k++)
             {
-                directions[k] = vectorMath.aofPncS3L(directions[k], angle);
+                directions[k] = vectorMath.RotateZ(directions[k], angle);
             }
         }
         private void CreateLoopDowels(double[] positions, double[] directions, double[] baseDirections, double bottom, double top)
@@ -693,8 +695,8 @@ namespace SectionDesign
             // Each loop uses two positions, so there are half as many bars as positions.
             int count = positions.Length / 6;
             double[] points = new double[12];
-            result.PjB0AYhrQ = count;
-            result.iu = new BarDefinition[count];
+            result.DowelCount = count;
+            result.Dowels = new BarDefinition[count];
 
             int loop = 0;
             int index = 1;
@@ -702,7 +704,7 @@ namespace SectionDesign
             bool shifted;
             bool skip;
 
-            // A skip steps loop back, so iu[loop] is still filled in order with no gaps.
+            // A skip steps loop back, so Dowels[loop] is still filled in order with no gaps.
             while (loop < count)
             {
                 partner = GetPairedIndex(index, out shifted, out skip);
@@ -714,27 +716,27 @@ namespace SectionDesign
                 else
                 {
                     #region "Koutové" body prutů přiřazené upraveným souřadnicím
-                    double x1 = vectorHelper.Q3CK0uhJv(positions, index);
-                    double y1 = vectorHelper.KOOIvtdZw(positions, index);
-                    double x2 = vectorHelper.Q3CK0uhJv(positions, partner);
-                    double y2 = vectorHelper.KOOIvtdZw(positions, partner);
+                    double x1 = vectorHelper.GetPointX(positions, index);
+                    double y1 = vectorHelper.GetPointY(positions, index);
+                    double x2 = vectorHelper.GetPointX(positions, partner);
+                    double y2 = vectorHelper.GetPointY(positions, partner);
 
                     // Four corners: down at the first position, across at the partner's bottom
                     // elevation, and up to top again.
-                    vectorHelper.IhYRa8S3D(points, 1, x1, y1, top);
-                    vectorHelper.IhYRa8S3D(points, 2, x1, y1, bottom + (shifted ? steel.C0V9lycRT[dowels.yv].uthmeKAct : 0));
+                    vectorHelper.SetPoint(points, 1, x1, y1, top);
+                    vectorHelper.SetPoint(points, 2, x1, y1, bottom + (shifted ? steel.array[dowels.BarNumber].Diameter : 0));
 
                     // The partner's bottom reuses point 2's height, so a shifted loop stays level.
-                    vectorHelper.IhYRa8S3D(points, 3, x2, y2, vectorHelper.odo7ROFPX(points, 2));
-                    vectorHelper.IhYRa8S3D(points, 4, x2, y2, top);
+                    vectorHelper.SetPoint(points, 3, x2, y2, vectorHelper.GetPointZ(points, 2));
+                    vectorHelper.SetPoint(points, 4, x2, y2, top);
 
                     double[] loopDirections = new double[6];
 
-                    vectorHelper.OF5eBSeCV(loopDirections, 1, baseDirections, index);
-                    vectorHelper.OF5eBSeCV(loopDirections, 2, baseDirections, partner);
+                    vectorHelper.CopyPoint(loopDirections, 1, baseDirections, index);
+                    vectorHelper.CopyPoint(loopDirections, 2, baseDirections, partner);
 
-                    segment = new SectionSegment(points, loopDirections, vectorHelper.pb2tPl0tx(directions, index), vectorHelper.pb2tPl0tx(directions, partner), 4, steel.C0V9lycRT[dowels.yv].AZAKwkDxo, steel.C0V9lycRT[dowels.yv].MeqLAkYCL, steel.C0V9lycRT[dowels.yv].uthmeKAct, steel.C0V9lycRT[dowels.yv].Ju59nV1o6, steel.C0V9lycRT[dowels.yv].kqPRvLvGl, steel.C0V9lycRT[dowels.yv].p8tj2Xqte, dowels.yv);
-                    result.iu[loop] = segment.tUM9RUK83();
+                    segment = new SectionSegment(points, loopDirections, vectorHelper.GetPoint(directions, index), vectorHelper.GetPoint(directions, partner), 4, steel.array[dowels.BarNumber].HookStart, steel.array[dowels.BarNumber].HookEnd, steel.array[dowels.BarNumber].Diameter, steel.array[dowels.BarNumber].Steel, steel.array[dowels.BarNumber].HookBendDiameter, steel.array[dowels.BarNumber].BendDiameter, dowels.BarNumber);
+                    result.Dowels[loop] = segment.Build();
                     #endregion
                 }
 
@@ -750,35 +752,35 @@ namespace SectionDesign
 
             firstShorter = IsFirstEdgeShorter();
 
-            // Index of the last dowel round a four-edge outline whose corners are shared. With yw
-            // = 4 and RPpsQsEJ4 = 3, last = 10. Index 1 pairs with 9 when the first edge is
+            // Index of the last dowel round a four-edge outline whose corners are shared. With LayerCount
+            // = 4 and BarCount = 3, last = 10. Index 1 pairs with 9 when the first edge is
             // shorter, otherwise with 4. Indices 2 and 3 pair with 8 and 7. Index 5 pairs with 10.
-            int last = (dowels.yw + dowels.RPpsQsEJ4 - 2) * 2;
+            int last = (dowels.LayerCount + dowels.BarCount - 2) * 2;
 
             if (index == 1)
             {
                 if (firstShorter)
                 {
-                    return last - dowels.RPpsQsEJ4 + 2;
+                    return last - dowels.BarCount + 2;
                 }
 
-                return dowels.yw;
+                return dowels.LayerCount;
             }
-            else if (index < dowels.yw)
+            else if (index < dowels.LayerCount)
             {
                 // Only one member of each pair is marked shifted, and which one depends on the
                 // edge order. Callers lift that member's bottom point by one dowel diameter.
                 shifted = !firstShorter;
-                return last - dowels.RPpsQsEJ4 + 2 - (index - 1);
+                return last - dowels.BarCount + 2 - (index - 1);
             }
-            else if (index == dowels.yw)
+            else if (index == dowels.LayerCount)
             {
                 if (firstShorter)
                 {
-                    return index + dowels.RPpsQsEJ4 - 1;
+                    return index + dowels.BarCount - 1;
                 }
 
-                // When the first edge is longer, the dowel at index yw has already been used as
+                // When the first edge is longer, the dowel at index LayerCount has already been used as
                 // the partner of index 1, so it is skipped.
                 skip = true;
                 return 0;
@@ -786,31 +788,31 @@ namespace SectionDesign
             else
             {
                 shifted = firstShorter;
-                return last - (index - dowels.yw) + 1;
+                return last - (index - dowels.LayerCount) + 1;
             }
         }
 
         private bool IsFirstEdgeShorter()
         {
-            if (geometry.RPpsQsEJ4 == GeometryShape.VKClHg2Hb)
+            if (geometry.Column_Type == GeometryShape.Circular)
             {
                 return false;
             }
 
-            double first = vectorMath.KOOIvtdZw(GetEdgeVector(1));
-            double second = vectorMath.KOOIvtdZw(GetEdgeVector(2));
+            double first = vectorMath.Magnitude(GetEdgeVector(1));
+            double second = vectorMath.Magnitude(GetEdgeVector(2));
             return first < second;
         }
         private double[] GetEdgeVector(int index)
         {
             // Edges are 1-based. The last edge closes back to point 1, and an index past the point
             // count gives null.
-            if (index > geometry.nPpZhkwOc.Length / 3)
+            if (index > geometry.c_K.Length / 3)
             {
                 return null;
             }
 
-            return vectorMath.OF5eBSeCV(vectorHelper.pb2tPl0tx(geometry.nPpZhkwOc, index), vectorHelper.pb2tPl0tx(geometry.nPpZhkwOc, (index == geometry.nPpZhkwOc.Length / 3 ? 1 : index + 1)));
+            return vectorMath.Subtract(vectorHelper.GetPoint(geometry.c_K, index), vectorHelper.GetPoint(geometry.c_K, (index == geometry.c_K.Length / 3 ? 1 : index + 1)));
         }
         #endregion
     }
