@@ -204,8 +204,10 @@ namespace REX.DReinfPile.Resources.Dialogs
 
             SplitContainer vSplit = new SplitContainer();
             vSplit.Name = REXUI.NameVSplit;
-            vSplit.Dock = DockStyle.Fill;
+            vSplit.Size = new Size(1000, 454);
+            vSplit.FixedPanel = FixedPanel.Panel1;
             vSplit.SplitterDistance = 180;
+            vSplit.Dock = DockStyle.Fill;
             vSplit.Panel1.Controls.Add(toolbox);
             vSplit.Panel1.Controls.Add(list);
             vSplit.Panel2.Controls.Add(inner);

@@ -63,7 +63,7 @@ namespace REX.DReinfPile.Resources.Dialogs
             MainPanel.Dock = DockStyle.Fill;
             Buttons.Name = "Buttons";
             Buttons.Dock = DockStyle.Bottom;
-            Buttons.Height = 40;
+            Buttons.Size = new Size(1000, 40);
             Help.Name = "Help";
             Help.Text = "Help";
             Help.AutoSize = true;
