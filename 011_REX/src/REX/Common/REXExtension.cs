@@ -572,7 +572,9 @@ namespace REX.Common
             {
                 return this.GetForm();
             }
-            return WindowHelper.ResolveParentWindow(this.ThisApplication.Context2);
+            // No live parent window: no owner (a wrapper of a zero handle is no window to own a box).
+            IWin32Window parent = WindowHelper.ResolveParentWindow(this.ThisApplication.Context2);
+            return parent.Handle == IntPtr.Zero ? null : parent;
         }
 
         public virtual bool OnInitialize()
