@@ -20,7 +20,7 @@ using App.Geometry;
 using App.Geometry2;
 using App.Levels;
 using App.Models;
-using BAfrqxLlBnshxu6Kywm;
+using WallReinforcement;
 using BarShapes;
 using BarShapes2;
 using Connectors;
@@ -32,6 +32,7 @@ using ExtensionHooks;
 using GeometryPanel;
 using MaterialData;
 using Materials;
+using Materials2;
 using ProfileData;
 using RcadDrawing;
 using RebarData;
@@ -56,6 +57,8 @@ using Visibility;
 using WallReinforcement.Extension;
 
 namespace QKbwD66y1ju1QY8R8fN {
+    using Element = Autodesk.Revit.Element;
+    using Rebar = Autodesk.Revit.Elements.Rebar;
 
     /// <summary>
     /// Class REXExtensionDReinfWall
@@ -149,7 +152,7 @@ namespace QKbwD66y1ju1QY8R8fN {
             HostSource=new ElementGroupAnalyzer(Extension, BarShapeKind.Spiral);
             // The catalog is linked to the analyser right after both exist. Host lookups in the
             // catalog depend on it.
-            Catalog.mh2utsyPN(HostSource);
+            Catalog.SetElementCollection(HostSource);
             m_bRePasport=false;
 
             ShowProgress= true;
@@ -164,8 +167,8 @@ namespace QKbwD66y1ju1QY8R8fN {
             if (CollectSelectedWalls()) {
                 // Each host's parameter state is stored at that host's index. ClassifyRebar,
                 // ClassifyAreaReinforcement and ConfirmReinforcementInfo rely on this same order.
-                REXParameter.ParameterState[] vRebar_state=new REXParameter.ParameterState[HostSource.rrQOTanugm()];
-                for (int vrIndex=0;vrIndex<HostSource.rrQOTanugm();vrIndex++) {
+                REXParameter.ParameterState[] vRebar_state=new REXParameter.ParameterState[HostSource.EntryCount];
+                for (int vrIndex=0;vrIndex<HostSource.EntryCount;vrIndex++) {
                     Element vElem=HostSource.GetFamilyInstanceAt(vrIndex);
                     vRebar_state[vrIndex]=vDataBase.Revit.Parameters.State(vElem);   
                     List<Element> exist_element=new List<Element>();
@@ -208,7 +211,7 @@ namespace QKbwD66y1ju1QY8R8fN {
             // Otherwise the load is reported as an error.
             if (fFromHost && UpdateGeometry(vDataBase.WallData())) {
                 vDataBase.WallData().Geometry.Validate();
-                vDataBase.WallData().hFawa2lmN.Validate();
+                vDataBase.WallData().Section.Validate();
                 vDataBase.WallData().Stirrups.Validate();
                 vDataBase.WallData().Mesh.Validate();
                 vDataBase.WallData().Loads.Validate();
@@ -355,7 +358,7 @@ namespace QKbwD66y1ju1QY8R8fN {
         public virtual void ResetState() {
             WallReinforcementExtension vDataBase= (WallReinforcementExtension) ThisExtension;
             vDataBase.WallData().Geometry.Validate();
-            vDataBase.WallData().hFawa2lmN.Validate();
+            vDataBase.WallData().Section.Validate();
             vDataBase.WallData().Stirrups.Validate();
             vDataBase.WallData().Mesh.Validate();
             vDataBase.WallData().Loads.Validate();
@@ -411,7 +414,7 @@ namespace QKbwD66y1ju1QY8R8fN {
         }
 
         protected bool TryAddHostedRebar(Rebar vObj) {
-            for (int i=0;i<HostSource.rrQOTanugm();i++) {
+            for (int i=0;i<HostSource.EntryCount;i++) {
                 // A rebar is kept only when its host is one of the analysed walls. The return
                 // value tells whether it was added.
                 if (vObj.Host.Id.Value==HostSource.GetFamilyInstanceAt(i).Id.Value ) {
@@ -428,16 +431,16 @@ namespace QKbwD66y1ju1QY8R8fN {
             ReinforcementSettingsData.UnitLibrary data = vDataBase.WallData().Units;
             if (data!=null) {
 
-                for (int i=0;i<data.XmM4tGhP8();i++) {                    
+                for (int i=0;i<data.IdCount();i++) {                    
                     ElementId vIds =new ElementId();
-                    vIds.Value=data.HKoktCmjd(i);
+                    vIds.Value=data.GetId(i);
 
                     // The same stored id is tried both as a rebar and as area reinforcement.
                     // Rebars must also be hosted by an analysed wall, while area reinforcement is
                     // taken without a host check.
                     Rebar vRebar = m_vCommandData.Application.ActiveDocument.get_Element(ref vIds) as Rebar;
                     if (vRebar!=null) {
-                        for (int ih=0;ih<HostSource.rrQOTanugm();ih++) {
+                        for (int ih=0;ih<HostSource.EntryCount;ih++) {
                             if (vRebar.Host.Id.Value==HostSource.GetFamilyInstanceAt(ih).Id.Value ) {
                                 m_vRebarDeleting.Add(vRebar);
                                 break;
@@ -456,7 +459,7 @@ namespace QKbwD66y1ju1QY8R8fN {
 
         protected bool IsHostedRebar(Rebar vObj) {
 
-            for (int i=0;i<HostSource.rrQOTanugm();i++) {
+            for (int i=0;i<HostSource.EntryCount;i++) {
                 if (vObj.Host.Id.Value==HostSource.GetFamilyInstanceAt(i).Id.Value ) {
                     return true;
                 }
@@ -465,7 +468,7 @@ namespace QKbwD66y1ju1QY8R8fN {
         }
 
         protected void ClassifyRebar(Rebar vObj, REXParameter.ParameterState[] pExist) {
-            for (int i=0;i<HostSource.rrQOTanugm();i++) {
+            for (int i=0;i<HostSource.EntryCount;i++) {
                 if (vObj.Host.Id.Value==HostSource.GetFamilyInstanceAt(i).Id.Value ) {
                     // Rebars on hosts whose state is Missing or Other go to m_vRebarDelete, which
                     // the user is asked about. All others go to m_vRebarDeleting.
@@ -480,7 +483,7 @@ namespace QKbwD66y1ju1QY8R8fN {
         }
 
         protected void ClassifyAreaReinforcement(AreaReinforcement vObj, REXParameter.ParameterState[] pExist) {
-            for (int i=0;i<HostSource.rrQOTanugm();i++) {
+            for (int i=0;i<HostSource.EntryCount;i++) {
                 // Area reinforcement is matched to its host through the host parameter rather than
                 // a Host property.
                 if (GeometryMath.GetParameterElementId(vObj, AreaReinforcementHostParameter).Value==HostSource.GetFamilyInstanceAt(i).Id.Value ) {
@@ -497,9 +500,9 @@ namespace QKbwD66y1ju1QY8R8fN {
         protected void CollectWallReinforcement(Element vObjExcel, WallReinforcementExtension vDataBase) {
             ReinforcementSettingsData.UnitLibrary data = vDataBase.WallData().Units;
             if (data!=null) {
-                for (int i=0;i<data.XmM4tGhP8();i++) {                    
+                for (int i=0;i<data.IdCount();i++) {                    
                     ElementId vIds = new ElementId();
-                    vIds.Value=data.HKoktCmjd(i);
+                    vIds.Value=data.GetId(i);
 
                     Rebar vRebar = m_vCommandData.Application.ActiveDocument.get_Element(ref vIds) as Rebar;
                     // Only reinforcement hosted by the given wall is collected from the stored
@@ -538,7 +541,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                 // The error reported depends on the case: no walls selected, or walls selected but
                 // none accepted by the analyser. Validation issues of both the analyser and the
                 // catalog are shown even when validation fails.
-                if (HostSource.rrQOTanugm()!=0) {
+                if (HostSource.EntryCount!=0) {
                     bool ret = HostSource.Validate(true, ConnectorKind.Single) && ((RebarBuilder) Catalog).Initialize();
                     ((WallReinforcementExtension) ThisExtension).ShowValidationErrors(HostSource.Issues);
                     ((WallReinforcementExtension) ThisExtension).ShowValidationErrors(Catalog.GetIssues());
@@ -589,9 +592,9 @@ namespace QKbwD66y1ju1QY8R8fN {
 
 
             // These three calls come before the catalogs are filled, which they then rebuild.
-            vDataBase.WallData().Units.FLBiDSAft();
-            vDataBase.WallData().Units.fRBNXrFt2();
-            vDataBase.WallData().Units.sBUe37qaQ();
+            vDataBase.WallData().Units.ClearCategories();
+            vDataBase.WallData().Units.ClearDefinitions();
+            vDataBase.WallData().Units.ClearOptions();
 
 
             for (int i=0;i<vRebarBarType.Count;i++) {
@@ -608,34 +611,34 @@ namespace QKbwD66y1ju1QY8R8fN {
                     vRebarBarType[i].Name , 
                     Catalog.GetBarDiameter(vRebarBarType[i]), 
                     vBarParameters);
-                vDataBase.WallData().Units.lH3P8cm6e(vRebarSpec);
+                vDataBase.WallData().Units.AddCategory(vRebarSpec);
             }
 
             // A "none" hook with angle 0 is always entry 0, so real hook types start at index 1.
             RebarHook vAngle = new RebarHook(Texts.ComboNullText(), 0, 0d);
-            vDataBase.WallData().Units.io(vAngle);
+            vDataBase.WallData().Units.AddDefinition(vAngle);
             for (int i=1;i<=vRebarHookType.Count;i++) {
                 vAngle = new RebarHook(vRebarHookType[i-1].Name, Catalog.GetHookBendFactor(vRebarHookType[i-1]), Catalog.GetHookLengthFactor(vRebarHookType[i-1]));
-                vDataBase.WallData().Units.io(vAngle);
+                vDataBase.WallData().Units.AddDefinition(vAngle);
             }
-            string vstrName_base_rebar= HostSource.GetCoverNameFor(HostSource.SCMiLVAGY(), RebarProperty.aPdry9Nqp);
-            string vstrName_along_rebar= HostSource.GetCoverNameFor(HostSource.SCMiLVAGY(), RebarProperty.Grade);
-            string vstrName_transversal_rebar= HostSource.GetCoverNameFor(HostSource.SCMiLVAGY(), RebarProperty.Color);
+            string vstrName_base_rebar= HostSource.GetCoverNameFor(HostSource.GetFirstGeometry(), RebarProperty.Diameter);
+            string vstrName_along_rebar= HostSource.GetCoverNameFor(HostSource.GetFirstGeometry(), RebarProperty.Grade);
+            string vstrName_transversal_rebar= HostSource.GetCoverNameFor(HostSource.GetFirstGeometry(), RebarProperty.Color);
             for (int i=0;i<vRebarCoverType.Count;i++) {
                 CoverDistance vConfigCover = new CoverDistance(vRebarCoverType[i].Name, RebarLibrary.RebarCatalogHelper.BaseSectionCharacteristic(ThisContext, vRebarCoverType[i].CoverDistance));
-                vDataBase.WallData().Units.muYh8dqiH(vConfigCover);
+                vDataBase.WallData().Units.AddOption(vConfigCover);
                 // The cover matching the base rebar name also sets the base unit and resets
                 // defaults, so it must be handled before any later defaults are applied.
-                if (vConfigCover.fTj0BSuT7()==vstrName_base_rebar) {
-                    vDataBase.WallData().hFawa2lmN.ogcOrKQaa8=vConfigCover;
+                if (vConfigCover.GetFamilyName()==vstrName_base_rebar) {
+                    vDataBase.WallData().Section.CoverOption1=vConfigCover;
                     vDataBase.WallData().BaseUnit=vConfigCover.Distance;
                     vDataBase.WallData().SetDefaults();
                 }
-                if (vConfigCover.fTj0BSuT7()==vstrName_along_rebar) {
-                    vDataBase.WallData().hFawa2lmN.j6BOP948IN=vConfigCover;
+                if (vConfigCover.GetFamilyName()==vstrName_along_rebar) {
+                    vDataBase.WallData().Section.CoverOption2=vConfigCover;
                 }
-                if (vConfigCover.fTj0BSuT7()==vstrName_transversal_rebar) {
-                    vDataBase.WallData().hFawa2lmN.sP8O6Cdil2=vConfigCover;
+                if (vConfigCover.GetFamilyName()==vstrName_transversal_rebar) {
+                    vDataBase.WallData().Section.CoverOption3=vConfigCover;
                 }
             }
         }
@@ -657,7 +660,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                     Catalog.SetReportProgress(true);
                     // Progress steps are groups times hosts. Example: 6 groups on 2 walls gives 12
                     // steps.
-                    int vSteps = BarCount * HostSource.rrQOTanugm();
+                    int vSteps = BarCount * HostSource.EntryCount;
                     pvDataBase.System.SystemBase.Tools.Prograss.Show(vSteps);
                     pvDataBase.System.SystemBase.Tools.Prograss.Header = Texts.ProgressHeaderText();
                     pvDataBase.System.SystemBase.Tools.Prograss.Text = Texts.ProgressGeneratedText();
@@ -668,11 +671,11 @@ namespace QKbwD66y1ju1QY8R8fN {
                 bool vValid = true;
 
                 // horizontal bars
-                if (pReinfObjects.isOOgleMP != null) {
+                if (pReinfObjects.outerPoints != null) {
                     vStartField = RebarField.Name;
                     vEndField = RebarField.Name;
-                    for (int index = 0; index < pReinfObjects.isOOgleMP.Count; index++) {
-                        DrawingElementGroup vGroup = pReinfObjects.isOOgleMP[index] as DrawingElementGroup;
+                    for (int index = 0; index < pReinfObjects.outerPoints.Count; index++) {
+                        DrawingElementGroup vGroup = pReinfObjects.outerPoints[index] as DrawingElementGroup;
                         // The start and end field choices are toggled before the null check, so a
                         // skipped group still flips the pattern for the next one. Starting from
                         // Name, the first group gets Diameter/Position, the second
@@ -685,9 +688,9 @@ namespace QKbwD66y1ju1QY8R8fN {
                         GetBarTypes(pSteelParam, vGroup.Revision, out vBarType, out vStartHook, out vEndHook);
                         TrajectoryState vFirst = vGroup.Elements[0];
                         double[] vDirection = ((ComputationState) vGroup).Weights;
-                        _ = ((ComputationState) vGroup).isOOgleMP[0];
-                        int vPairStep = vGroup.Policy == VisibilityState.isOOgleMP ? 1 : 2;
-                        if (((ComputationState) vGroup).isOOgleMP == null) {
+                        _ = ((ComputationState) vGroup).DimensionSet[0];
+                        int vPairStep = vGroup.Policy == VisibilityState.Visible ? 1 : 2;
+                        if (((ComputationState) vGroup).DimensionSet == null) {
                             continue;
                         }
                         // When groups are paired (pair step 2) and the geometry option is on, a
@@ -697,12 +700,12 @@ namespace QKbwD66y1ju1QY8R8fN {
                             index += vPairStep - 1;
                         } else if (vGroup.Strategy == SplitRunState) {
                             vRebarId = Catalog.AddPathRebarSpec(SwapYZ(vFirst.Origin), SwapYZ(vDirection), vBarType, vStartHook, vEndHook, RebarField.Position, RebarField.Diameter);
-                            if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).isOOgleMP)) {
+                            if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).DimensionSet)) {
                                 vValid = false;
                             }
                         } else {
                             vRebarId = Catalog.AddPathRebarSpec(SwapYZ(vFirst.Origin), SwapYZ(vDirection), vBarType, vStartHook, vEndHook, vStartField, vEndField);
-                            if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).isOOgleMP)) {
+                            if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).DimensionSet)) {
                                 vValid = false;
                             }
                         }
@@ -730,9 +733,9 @@ namespace QKbwD66y1ju1QY8R8fN {
                         GetBarTypes(pSteelParam, vGroup.Revision, out vBarType, out vStartHook, out vEndHook);
                         TrajectoryState vFirst = vGroup.Elements[0];
                         double[] vDirection = ((ComputationState) vGroup).Weights;
-                        _ = ((ComputationState) vGroup).isOOgleMP[0];
-                        int vPairStep = vGroup.Policy == VisibilityState.isOOgleMP ? 1 : 2;
-                        if (((ComputationState) vGroup).isOOgleMP == null) {
+                        _ = ((ComputationState) vGroup).DimensionSet[0];
+                        int vPairStep = vGroup.Policy == VisibilityState.Visible ? 1 : 2;
+                        if (((ComputationState) vGroup).DimensionSet == null) {
                             continue;
                         }
                         // Vertical bars skip on Paused rather than Running; otherwise the pair
@@ -741,7 +744,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                             index += vPairStep - 1;
                         } else {
                             vRebarId = Catalog.AddPathRebarSpec(SwapYZ(vFirst.Origin), SwapYZ(vDirection), vBarType, vStartHook, vEndHook, vStartField, vEndField);
-                            if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).isOOgleMP)) {
+                            if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).DimensionSet)) {
                                 vValid = false;
                             }
                         }
@@ -762,9 +765,9 @@ namespace QKbwD66y1ju1QY8R8fN {
                         GetBarTypes(pSteelParam, vGroup.Revision, out vBarType, out vStartHook, out vEndHook);
                         TrajectoryState vFirst = vGroup.Elements[0];
                         double[] vDirection = ((ComputationState) vGroup).Weights;
-                        _ = ((ComputationState) vGroup).isOOgleMP[0];
+                        _ = ((ComputationState) vGroup).DimensionSet[0];
                         vRebarId = Catalog.AddPathRebarSpec(SwapYZ(vFirst.Origin), SwapYZ(vDirection), vBarType, vStartHook, vEndHook, RebarField.Position, RebarField.Diameter);
-                        if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).isOOgleMP)) {
+                        if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).DimensionSet)) {
                             vValid = false;
                         }
                     }
@@ -793,7 +796,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                                     }
                                 } else {
                                     vRebarId = Catalog.AddPathRebarSpec(SwapYZ(vFirst.Origin), SwapYZ(vEnd), vBarType, vStartHook, vEndHook, RebarField.Diameter, RebarField.Position);
-                                    if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).isOOgleMP)) {
+                                    if (!ValidateDimensions(vRebarId, ((ComputationState) vGroup).DimensionSet)) {
                                         vValid = false;
                                     }
                                 }
@@ -801,9 +804,9 @@ namespace QKbwD66y1ju1QY8R8fN {
                                 GetBarTypes(pSteelParam, ((ComputationState) vCurves).Revision, out vBarType, out vStartHook, out vEndHook);
                                 RebarLayoutData vLayout = vCurves.Curves[0];
                                 double[] vDirection = vCurves.Weights;
-                                _ = ((ComputationState) vCurves).isOOgleMP[0];
+                                _ = ((ComputationState) vCurves).DimensionSet[0];
                                 vRebarId = Catalog.AddPathRebarSpec(SwapYZ(vLayout.Positions), SwapYZ(vDirection), vBarType, vStartHook, vEndHook, RebarField.Position, RebarField.Diameter);
-                                if (!ValidateDimensions(vRebarId, ((ComputationState) vCurves).isOOgleMP)) {
+                                if (!ValidateDimensions(vRebarId, ((ComputationState) vCurves).DimensionSet)) {
                                     vValid = false;
                                 }
                             }
@@ -821,9 +824,9 @@ namespace QKbwD66y1ju1QY8R8fN {
         /// </summary>
         private void GetBarTypes(ElementModels.ElementSet2 pSteelParam, int pIndex, out RebarBarType pBarType, out RebarHookType pStartHook, out RebarHookType pEndHook) {
             // The entry index must be one produced by FindOrAddBar for the same pSteelParam.
-            pBarType = pSteelParam.isOOgleMP[pIndex].Source as RebarBarType;
-            pStartHook = pSteelParam.isOOgleMP[pIndex].SCMiLVAGY as RebarHookType;
-            pEndHook = pSteelParam.isOOgleMP[pIndex].Owner as RebarHookType;
+            pBarType = pSteelParam.Snapshots[pIndex].Source as RebarBarType;
+            pStartHook = pSteelParam.Snapshots[pIndex].Target as RebarHookType;
+            pEndHook = pSteelParam.Snapshots[pIndex].Owner as RebarHookType;
         }
 
         /// <summary>
@@ -846,7 +849,7 @@ namespace QKbwD66y1ju1QY8R8fN {
         private void CheckSeismicReinforcement(LayoutParameters pLayout, ElementModels.ElementSet2 pSteelParam, WallReinforcementExtension pvDataBase) {
             try {
                 ReinforcementSettingsData.GeometryOptions vGeometry = pvDataBase.WallData().Geometry;
-                ReinforcementSettingsData.SectionParameters vSection = pvDataBase.WallData().hFawa2lmN;
+                ReinforcementSettingsData.SectionParameters vSection = pvDataBase.WallData().Section;
                 BarCount = 1;
                 if (vGeometry.IsEnabled) {
                     // The check direction is the unit Y vector (0, 1, 0).
@@ -898,10 +901,10 @@ namespace QKbwD66y1ju1QY8R8fN {
                 // With the geometry option on, horizontal and vertical groups come in pairs and
                 // only one of each pair is created, so they count half. Integer division: 5 groups
                 // count as 2.
-                vCount += pReinfObjects.isOOgleMP.Count / 2;
+                vCount += pReinfObjects.outerPoints.Count / 2;
                 vCount += pReinfObjects.innerPoints.Count / 2;
             } else {
-                vCount += pReinfObjects.isOOgleMP.Count;
+                vCount += pReinfObjects.outerPoints.Count;
                 vCount += pReinfObjects.innerPoints.Count;
             }
             vCount += pReinfObjects.cornerPoints.Count;
@@ -914,47 +917,47 @@ namespace QKbwD66y1ju1QY8R8fN {
         /// </summary>
         private void FillGeometryData(ref RebarShapeData pGeomParam, ref LayoutParameters pLayout, ref VectorArrayMath pVectors, WallReinforcementExtension pvDataBase) {
             ReinforcementSettingsData vDataFormWin = pvDataBase.WallData();
-            ReinforcementSettingsData.SectionParameters vSection = pvDataBase.WallData().hFawa2lmN;
-            REXElement vElement = HostSource.SCMiLVAGY();
+            ReinforcementSettingsData.SectionParameters vSection = pvDataBase.WallData().Section;
+            REXElement vElement = HostSource.GetFirstGeometry();
             HostSource.GetFirstSection(REXSectionTypeCut.ALONG);
 
             CoverDistance vArrayData = new CoverDistance(GetCoverName(vSection.TopCover), vSection.TopCover);
             // A stored cover object takes precedence over the plain distance. A stored cover with
             // an empty name is given the name built from its distance.
-            if (vSection.ogcOrKQaa8!=null) {
-                if (vSection.ogcOrKQaa8.fTj0BSuT7()==""){
-                    vSection.ogcOrKQaa8.aPdry9Nqp(GetCoverName(vSection.ogcOrKQaa8.Distance));
+            if (vSection.CoverOption1!=null) {
+                if (vSection.CoverOption1.GetFamilyName()==""){
+                    vSection.CoverOption1.SetFamilyName(GetCoverName(vSection.CoverOption1.Distance));
                 }
-                vArrayData=vSection.ogcOrKQaa8;
+                vArrayData=vSection.CoverOption1;
             }
 
             CoverDistance vArrayData1 = new CoverDistance(GetCoverName(vSection.BottomCover), vSection.BottomCover);
-            if (vSection.j6BOP948IN!=null) {
-                if (vSection.j6BOP948IN.fTj0BSuT7()==""){
-                    vSection.j6BOP948IN.aPdry9Nqp(GetCoverName(vSection.j6BOP948IN.Distance));
+            if (vSection.CoverOption2!=null) {
+                if (vSection.CoverOption2.GetFamilyName()==""){
+                    vSection.CoverOption2.SetFamilyName(GetCoverName(vSection.CoverOption2.Distance));
                 }
-                vArrayData1=vSection.j6BOP948IN;
+                vArrayData1=vSection.CoverOption2;
             }
 
             CoverDistance vArrayData2 = new CoverDistance(GetCoverName(vSection.SideCover), vSection.SideCover);
-            if (vSection.sP8O6Cdil2!=null) {
-                if (vSection.sP8O6Cdil2.fTj0BSuT7()==""){
-                    vSection.sP8O6Cdil2.aPdry9Nqp(GetCoverName(vSection.sP8O6Cdil2.Distance));
+            if (vSection.CoverOption3!=null) {
+                if (vSection.CoverOption3.GetFamilyName()==""){
+                    vSection.CoverOption3.SetFamilyName(GetCoverName(vSection.CoverOption3.Distance));
                 }
-                vArrayData2=vSection.sP8O6Cdil2;
+                vArrayData2=vSection.CoverOption3;
             }
 
             // Covers are passed as top, two nulls, side, bottom.
             HostSource.ApplyToEntries(vArrayData, null, null, vArrayData2, vArrayData1);
 
-            pGeomParam.isOOgleMP = vDataFormWin.WallGeometry.OutlineWall;
+            pGeomParam.Coordinates = vDataFormWin.WallGeometry.OutlineWall;
             // A closed flag is stored for the outline and for each opening.
-            pGeomParam.IsClosed = GeometryMath.EDIOLCK1ie(pGeomParam.isOOgleMP);
+            pGeomParam.IsClosed = GeometryMath.IsPolygonValid(pGeomParam.Coordinates);
             pGeomParam.Segments = new double[vDataFormWin.WallGeometry.NumberOpening][];
             pGeomParam.Flags = new bool[vDataFormWin.WallGeometry.NumberOpening];
             for (int i = 0; i < vDataFormWin.WallGeometry.NumberOpening; i++) {
                 pGeomParam.Segments[i] = vDataFormWin.WallGeometry.OutlineWindow[i];
-                pGeomParam.Flags[i] = GeometryMath.EDIOLCK1ie(pGeomParam.Segments[i]);
+                pGeomParam.Flags[i] = GeometryMath.IsPolygonValid(pGeomParam.Segments[i]);
             }
             pGeomParam.Vertices = new double[m_vListContourFace.Count][];
             pGeomParam.Normals = new double[m_vWholeGeomFaceCoord.Count][];
@@ -976,7 +979,7 @@ namespace QKbwD66y1ju1QY8R8fN {
         /// </summary>
         private void FillMainBarData(ref LayoutParameters pLayout, ref ElementModels.ElementSet2 pSteelParam, ref RCAD_DB_Bar[] pDbBar, WallReinforcementExtension pvDataBase) {
             pvDataBase.WallData();
-            ReinforcementSettingsData.SectionParameters vSection = pvDataBase.WallData().hFawa2lmN;
+            ReinforcementSettingsData.SectionParameters vSection = pvDataBase.WallData().Section;
 
             RebarBarType vBarType = Catalog.FindBarType(vSection.TopCategory);
             RebarHookType vStartHook = Catalog.FindHookType(vSection.TopDefinition, RebarStyle.Standard);
@@ -987,7 +990,7 @@ namespace QKbwD66y1ju1QY8R8fN {
             if (vStartHook == null) {
                 vStyle = Catalog.GetHookStyle(vEndHook);
             }
-            Material2 vMaterial = vSection.TopSelection.uCBOFOvLC();
+            Material2 vMaterial = vSection.TopSelection.Material;
             string vMaterialName = null != vMaterial ? vMaterial.Name() : "";
             // The indices written into the layout refer to entries of pSteelParam.isOOgleMP and
             // pDbBar. GetBarTypes later reads them back by the same index.
@@ -1000,7 +1003,7 @@ namespace QKbwD66y1ju1QY8R8fN {
             if (vStartHook == null) {
                 vStyle = Catalog.GetHookStyle(vEndHook);
             }
-            vMaterial = vSection.BottomSelection.uCBOFOvLC();
+            vMaterial = vSection.BottomSelection.Material;
             vMaterialName = null != vMaterial ? vMaterial.Name() : "";
             pLayout.StartIndex = FindOrAddBar(ref pSteelParam, ref pDbBar, vMaterialName, vStyle, vBarType, vStartHook, vEndHook);
 
@@ -1012,14 +1015,14 @@ namespace QKbwD66y1ju1QY8R8fN {
             pLayout.Height = vSection.BottomCover + nGeoTop;
             pLayout.Depth = vSection.SideCover + nGeoBot;
             pLayout.Width = vSection.TopCover;
-            pLayout.LeftMargin = vSection.HV2OHq6Qs0;
-            pLayout.RightMargin = vSection.Vj3OfOFdai;
-            pLayout.TopMargin = vSection.VbBOA9g7R9;
-            pLayout.BottomMargin = vSection.qfVOZeIo7S;
-            pLayout.OffsetX = vSection.JZlOwZcjYT;
-            pLayout.OffsetY = vSection.Mf2ODMkj2L;
-            pLayout.Scale = vSection.cXFOkberVj;
-            pLayout.isOOgleMP = vSection.LocationMode;
+            pLayout.LeftMargin = vSection.BottomExtension;
+            pLayout.RightMargin = vSection.TopExtension;
+            pLayout.TopMargin = vSection.VerticalSpacing;
+            pLayout.BottomMargin = vSection.EdgeSpacing;
+            pLayout.OffsetX = vSection.StartExtension;
+            pLayout.OffsetY = vSection.EndExtension;
+            pLayout.Scale = vSection.HorizontalSpacing;
+            pLayout.Status = vSection.LocationMode;
             pLayout.StartPoint = vSection.TopAnchor;
             pLayout.EndPoint = vSection.BottomAnchor;
         }
@@ -1031,25 +1034,25 @@ namespace QKbwD66y1ju1QY8R8fN {
             ReinforcementSettingsData vDataFormWin = pvDataBase.WallData();
             ReinforcementSettingsData.StirrupParameters vStirrups = vDataFormWin.Stirrups;
 
-            RebarBarType vBarType = Catalog.FindBarType(vStirrups.nGqaBNkwh);
-            RebarHookType vStartHook = Catalog.FindHookType(vStirrups.ig, RebarStyle.Standard);
-            RebarHookType vEndHook = Catalog.FindHookType(vStirrups.ig, RebarStyle.Standard);
+            RebarBarType vBarType = Catalog.FindBarType(vStirrups.MainCategory);
+            RebarHookType vStartHook = Catalog.FindHookType(vStirrups.MainHook, RebarStyle.Standard);
+            RebarHookType vEndHook = Catalog.FindHookType(vStirrups.MainHook, RebarStyle.Standard);
             RebarStyle vStyle = Catalog.GetHookStyle(vStartHook);
             if (vStartHook == null) {
                 vStyle = Catalog.GetHookStyle(vEndHook);
             }
-            Material2 vMaterial = vStirrups.mE5B8msQ1.uCBOFOvLC();
+            Material2 vMaterial = vStirrups.MainBar.Material;
             string vMaterialName = null != vMaterial ? vMaterial.Name() : "";
             pLayout.ColumnCount = FindOrAddBar(ref pSteelParam, ref pDbBar, vMaterialName, vStyle, vBarType, vStartHook, vEndHook);
 
-            vBarType = Catalog.FindBarType(vStirrups.E1ldra4KL);
-            vStartHook = Catalog.FindHookType(vStirrups.Z8do6UQld, RebarStyle.Standard);
-            vEndHook = Catalog.FindHookType(vStirrups.Z8do6UQld, RebarStyle.Standard);
+            vBarType = Catalog.FindBarType(vStirrups.ExtraCategory);
+            vStartHook = Catalog.FindHookType(vStirrups.ExtraHook, RebarStyle.Standard);
+            vEndHook = Catalog.FindHookType(vStirrups.ExtraHook, RebarStyle.Standard);
             vStyle = Catalog.GetHookStyle(vStartHook);
             if (vStartHook == null) {
                 vStyle = Catalog.GetHookStyle(vEndHook);
             }
-            vMaterial = vStirrups.UqvEvA6Ra.uCBOFOvLC();
+            vMaterial = vStirrups.ExtraBar.Material;
             vMaterialName = null != vMaterial ? vMaterial.Name() : "";
             pLayout.EndIndex = FindOrAddBar(ref pSteelParam, ref pDbBar, vMaterialName, vStyle, vBarType, vStartHook, vEndHook);
 
@@ -1059,9 +1062,9 @@ namespace QKbwD66y1ju1QY8R8fN {
             pLayout.CellHeight = vStirrups.StirrupCoverSide;
             pLayout.BorderWidth = vStirrups.StirrupCoverTop;
             pLayout.BorderHeight = vStirrups.StirrupCoverBottom;
-            pLayout.PrimaryColor = vStirrups.d7eLfyOaI;
-            pLayout.SecondaryColor = vStirrups.ie;
-            pLayout.BorderColor = vStirrups.RT7mEIEAP;
+            pLayout.PrimaryColor = vStirrups.StartStatus;
+            pLayout.SecondaryColor = vStirrups.MiddleStatus;
+            pLayout.BorderColor = vStirrups.EndStatus;
         }
 
         /// <summary>
@@ -1071,7 +1074,7 @@ namespace QKbwD66y1ju1QY8R8fN {
             ReinforcementSettingsData vDataFormWin = pvDataBase.WallData();
             ReinforcementSettingsData.MeshParameters vDataFreeLine = vDataFormWin.Mesh;
 
-            RebarBarType vBarType = Catalog.FindBarType(vDataFreeLine.hFawa2lmN);
+            RebarBarType vBarType = Catalog.FindBarType(vDataFreeLine.Category);
             // Mesh bars always get a 180 degree hook (bend PI) whose length factor is spacing over
             // bar diameter. Example: spacing 0.15 and diameter 0.01 give 15.
             RebarHook vHook = new RebarHook(GetHookName(180), Math.PI, vDataFreeLine.MeshSpacing / Catalog.GetBarDiameter(vBarType));
@@ -1081,19 +1084,19 @@ namespace QKbwD66y1ju1QY8R8fN {
             if (vStartHook == null) {
                 vStyle = Catalog.GetHookStyle(vEndHook);
             }
-            Material2 vMaterial = vDataFreeLine.hx.uCBOFOvLC();
+            Material2 vMaterial = vDataFreeLine.Bar.Material;
             string vMaterialName = null != vMaterial ? vMaterial.Name() : "";
 
-            pLayout.IsVisible = vDataFreeLine.Sed11rFYi;
-            pLayout.tLfunfC5D = vDataFreeLine.HKoktCmjd;
-            pLayout.Font = vDataFreeLine.kKRWWSHaj;
-            pLayout.Priority = vDataFreeLine.pHHK9aGkV;
-            pLayout.Order = vDataFreeLine.Qh2Y10Ia0;
+            pLayout.IsVisible = vDataFreeLine.IsEnabled;
+            pLayout.Kind = vDataFreeLine.Mode;
+            pLayout.Font = vDataFreeLine.Display;
+            pLayout.Priority = vDataFreeLine.LayersX;
+            pLayout.Order = vDataFreeLine.LayersY;
             pLayout.Weight = vDataFreeLine.MeshCoverX;
             pLayout.Tolerance = vDataFreeLine.MeshCoverY;
-            pLayout.Padding = vDataFreeLine.vXltIjC9Z;
+            pLayout.Padding = vDataFreeLine.Offset;
             pLayout.ShadowOffset = vDataFreeLine.MeshSpacing;
-            pLayout.Opacity = vDataFreeLine.DmbbcZoRb;
+            pLayout.Opacity = vDataFreeLine.Overlap;
             pLayout.Level = FindOrAddBar(ref pSteelParam, ref pDbBar, vMaterialName, vStyle, vBarType, vStartHook, vEndHook);
         }
 
@@ -1104,29 +1107,29 @@ namespace QKbwD66y1ju1QY8R8fN {
             ReinforcementSettingsData vDataFormWin = pvDataBase.WallData();
             ReinforcementSettingsData.LoadParameters vLoads = vDataFormWin.Loads;
 
-            RebarBarType vBarType = Catalog.FindBarType(vLoads.Sed11rFYi);
-            RebarHookType vStartHook = Catalog.FindHookType(vLoads.tPA5HxMgs, RebarStyle.Standard);
-            RebarHookType vEndHook = Catalog.FindHookType(vLoads.tPA5HxMgs, RebarStyle.Standard);
+            RebarBarType vBarType = Catalog.FindBarType(vLoads.FirstCategory);
+            RebarHookType vStartHook = Catalog.FindHookType(vLoads.FirstHook, RebarStyle.Standard);
+            RebarHookType vEndHook = Catalog.FindHookType(vLoads.FirstHook, RebarStyle.Standard);
             RebarStyle vStyle = Catalog.GetHookStyle(vStartHook);
             if (vStartHook == null) {
                 vStyle = Catalog.GetHookStyle(vEndHook);
             }
-            Material2 vMaterial = vLoads.bBM26F2Gs.uCBOFOvLC();
+            Material2 vMaterial = vLoads.FirstBar.Material;
             string vMaterialName = null != vMaterial ? vMaterial.Name() : "";
             pLayout.Count = FindOrAddBar(ref pSteelParam, ref pDbBar, vMaterialName, vStyle, vBarType, vStartHook, vEndHook);
 
             // The third load bar below reuses this bar type and material, and changes only the
             // hooks.
-            vBarType = Catalog.FindBarType(vLoads.DmbbcZoRb);
-            vEndHook = Catalog.FindHookType(vLoads.B9NypOtYA, RebarStyle.Standard);
-            vStartHook = Catalog.FindHookType(vLoads.B9NypOtYA, RebarStyle.Standard);
+            vBarType = Catalog.FindBarType(vLoads.SecondCategory);
+            vEndHook = Catalog.FindHookType(vLoads.Definition, RebarStyle.Standard);
+            vStartHook = Catalog.FindHookType(vLoads.Definition, RebarStyle.Standard);
             vStyle = Catalog.GetHookStyle(vStartHook);
-            vMaterial = vLoads.rsI9DaaTl.uCBOFOvLC();
+            vMaterial = vLoads.SecondBar.Material;
             vMaterialName = null != vMaterial ? vMaterial.Name() : "";
             pLayout.Index = FindOrAddBar(ref pSteelParam, ref pDbBar, vMaterialName, vStyle, vBarType, vStartHook, vEndHook);
 
-            vEndHook = Catalog.FindHookType(vLoads.UCcJQyviX, RebarStyle.Standard);
-            vStartHook = Catalog.FindHookType(vLoads.UCcJQyviX, RebarStyle.Standard);
+            vEndHook = Catalog.FindHookType(vLoads.SecondHook, RebarStyle.Standard);
+            vStartHook = Catalog.FindHookType(vLoads.SecondHook, RebarStyle.Standard);
             vStyle = Catalog.GetHookStyle(vStartHook);
             if (vStartHook == null) {
                 vStyle = Catalog.GetHookStyle(vEndHook);
@@ -1134,12 +1137,12 @@ namespace QKbwD66y1ju1QY8R8fN {
             pLayout.Mode = FindOrAddBar(ref pSteelParam, ref pDbBar, vMaterialName, vStyle, vBarType, vStartHook, vEndHook);
 
             pLayout.Style = Level2.Low;
-            pLayout.Brush = vLoads.hu;
-            pLayout.IsLocked = vLoads.ATPgVpbZw;
+            pLayout.Brush = vLoads.State;
+            pLayout.IsLocked = vLoads.IsEnabled;
             pLayout.Angle = vLoads.LoadValue;
             pLayout.Elevation = vLoads.LoadSpacing;
-            pLayout.Flags = vLoads.XmM4tGhP8;
-            pLayout.Tag = vLoads.Pbfq2XWET;
+            pLayout.Flags = vLoads.BarCount;
+            pLayout.Tag = vLoads.RowCount;
         }
 
         /// <summary>
@@ -1216,13 +1219,13 @@ namespace QKbwD66y1ju1QY8R8fN {
                 // place so the caller's references see the updated items.
                 vBarParameters = new BarParameters(iobjC.Scale, iobjC.Scale, iobjC.Scale, (Material2) vMaterial);              
                 vBarName= GetBarName(iobjC.Magnitude, vAuxDimName);
-                vStartHookName = GetHookName(iobjC.SCMiLVAGY);
+                vStartHookName = GetHookName(iobjC.EndHook);
                 vEndHookName = GetHookName(iobjC.Revision);
                 vRebarSpec = new RebarSpec(vBarName, iobjC.Magnitude, vBarParameters);
                 if (iobjC.Magnitude !=0d) {
                     // Hook length factor is the hook length over the bar magnitude, and is only
                     // computed for a nonzero magnitude.
-                    vStartAngle = new RebarHook(vStartHookName, iobjC.SCMiLVAGY, iobjC.Axis / iobjC.Magnitude);
+                    vStartAngle = new RebarHook(vStartHookName, iobjC.EndHook, iobjC.Axis / iobjC.Magnitude);
                 }
                 if (iobjC.Magnitude !=0d) {
                     vEndAngle = new RebarHook(vEndHookName, iobjC.Revision, iobjC.Tolerance / iobjC.Magnitude);
@@ -1275,7 +1278,7 @@ namespace QKbwD66y1ju1QY8R8fN {
         }
 
         private void ApplyMaterialToAll(ref MaterialState pMaterial) {
-            for (int i = 0; i < HostSource.rrQOTanugm(); i++) {
+            for (int i = 0; i < HostSource.EntryCount; i++) {
                 HostSource.ApplyMaterialAt(i, pMaterial);
             }
         }
@@ -1301,9 +1304,9 @@ namespace QKbwD66y1ju1QY8R8fN {
             // degrees.
             int vStartAngle = (int) Math.Round(Catalog.GetHookBendFactor(pStartHook) * 180d / Math.PI);
             int vEndAngle = (int) Math.Round(Catalog.GetHookBendFactor(pEndHook) * 180d / Math.PI);
-            if (pSteelParam.isOOgleMP != null) {
-                for (int i = 0; i < pSteelParam.isOOgleMP.Length; i++) {
-                    RebarSnapshot vBar = pSteelParam.isOOgleMP[i];
+            if (pSteelParam.Snapshots != null) {
+                for (int i = 0; i < pSteelParam.Snapshots.Length; i++) {
+                    RebarSnapshot vBar = pSteelParam.Snapshots[i];
                     // An existing entry is reused only when diameter, both offsets, both hook
                     // angles and the material title all match. So two bars differing only in hook
                     // type but with the same angles share one entry.
@@ -1321,13 +1324,13 @@ namespace QKbwD66y1ju1QY8R8fN {
             RebarSnapshot[] vNewBars = new RebarSnapshot[vIndex + 1];
             for (int i = 0; i < vIndex; i++) {
                 vNewDbBar[i] = pDbBar[i];
-                vNewBars[i] = pSteelParam.isOOgleMP[i];
+                vNewBars[i] = pSteelParam.Snapshots[i];
             }
             vNewBars[vIndex].Scale = vDiameter;
             vNewBars[vIndex].OffsetX = vOffsetX;
             vNewBars[vIndex].OffsetY = vOffsetY;
             vNewBars[vIndex].Title = pMaterialName;
-            vNewBars[vIndex].SCMiLVAGY = pStartHook;
+            vNewBars[vIndex].Target = pStartHook;
             vNewBars[vIndex].Owner = pEndHook;
             vNewBars[vIndex].Source = pBarType;
             vNewBars[vIndex].Rows = vStartAngle;
@@ -1340,7 +1343,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                 FillDbBar(ref vNewDbBar[vIndex], pMaterialName, pStyle, pBarType, pEndHook);
             }
             pDbBar = vNewDbBar;
-            pSteelParam.isOOgleMP = vNewBars;
+            pSteelParam.Snapshots = vNewBars;
             return vIndex;
         }
 
@@ -1558,10 +1561,10 @@ namespace QKbwD66y1ju1QY8R8fN {
         /// </summary>
         private double[] GetDistributionContour(DrawingElementGroup pGroup) {
             double[] vContour = pGroup.Values;
-            if (pGroup.Elements.Count != 0 && pGroup.Mode == ToggleState.isOOgleMP) {
+            if (pGroup.Elements.Count != 0 && pGroup.Mode == ToggleState.Enabled) {
                 double vLength = 0d;
                 TrajectoryState vFirst = pGroup.Elements[0];
-                Dimensions vDimension = ((ComputationState) pGroup).isOOgleMP[0];
+                Dimensions vDimension = ((ComputationState) pGroup).DimensionSet[0];
                 // A distribution of one bar or fewer has no contour, and null is returned through
                 // SwapYZ.
                 if (vDimension.Index > 1) {
@@ -1722,7 +1725,7 @@ namespace QKbwD66y1ju1QY8R8fN {
             ReinforcementSettingsData.UnitLibrarySnapshot vSnapshot = new ReinforcementSettingsData.UnitLibrarySnapshot();
             vSnapshot.CopyFrom(pData.Units);
             ElementSectionSet vSections = HostSource.GetFirstSections();
-            vSnapshot.ColumnCount = HostSource.rrQOTanugm();
+            vSnapshot.ColumnCount = HostSource.EntryCount;
             vSnapshot.CategoryName = HostSource.GetFirstTypeName();
             vSnapshot.DisplayName = HostSource.GetFirstElementName();
             vSnapshot.Description = HostSource.GetCommonName();
@@ -1730,13 +1733,13 @@ namespace QKbwD66y1ju1QY8R8fN {
             vSnapshot.MaximumValue = HostSource.GetCommonDimension();
             vSnapshot.IsLocked = HostSource.AllSameNames();
             vSnapshot.IsDefault = HostSource.AllSameCoverDistance();
-            vSnapshot.aPdry9Nqp = vSections.CountActiveGroups();
+            vSnapshot.RowCount = vSections.CountActiveGroups();
             pData.Units = vSnapshot;
             // The contour grid is rebuilt here, so FillGeometryData reads the strips of the last
             // dialog setup.
             BuildContourGrid();
             pData.Geometry.Validate();
-            pData.hFawa2lmN.Validate();
+            pData.Section.Validate();
             pData.Stirrups.Validate();
             pData.Mesh.Validate();
             pData.Loads.Validate();
@@ -1822,15 +1825,15 @@ namespace QKbwD66y1ju1QY8R8fN {
             if (data != null) {
                 ReadOnlyCollection<Rebar> vRebars = Catalog.GetRebars();
                 ReadOnlyCollection<AreaReinforcement> vAreas = Catalog.GetAreaReinforcements();
-                for (int i = 0; i < HostSource.rrQOTanugm(); i++) {
+                for (int i = 0; i < HostSource.EntryCount; i++) {
                     Element vHost = HostSource.GetFamilyInstanceAt(i);
-                    data.cyusDGVTh();
+                    data.ClearIds();
                     foreach (Rebar vRebar in vRebars) {
                         // Rebars are tied to a host by their Host id, and area reinforcement by
                         // its host parameter. Host data is saved after the ids of that host are
                         // added.
                         if (vHost.Id.Value == vRebar.Host.Id.Value) {
-                            data.YUvGZ4qNG(vRebar.Id.Value);
+                            data.AddId(vRebar.Id.Value);
                             pvDataBase.Revit.Parameters.SaveToHost(vRebar, REXSystem.DataOperationType.Data, false);
                         }
                     }
@@ -1838,7 +1841,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                     foreach (AreaReinforcement vArea in vAreas) {
                         vHostId = GeometryMath.GetParameterElementId(vArea, AreaReinforcementHostParameter);
                         if (vHost.Id.Value == vHostId.Value) {
-                            data.YUvGZ4qNG(vArea.Id.Value);
+                            data.AddId(vArea.Id.Value);
                         }
                     }
                     pvDataBase.Revit.Parameters.SaveToHost(HostSource.GetFamilyInstanceAt(i));
@@ -1901,7 +1904,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                 vEntry.MaterialNote = vRebar.RebarShape.Name;
                 vEntry.MaterialGrade = vRebar.BarType.Name;
                 vEntry.MaterialCost = Catalog.GetBarDiameter(vRebar.BarType);
-                vEntry.aPdry9Nqp = Catalog.GetBarMaterialName(vRebar.BarType);
+                vEntry.MaterialType = Catalog.GetBarMaterialName(vRebar.BarType);
                 vParameter = vRebar.get_Parameter(RebarQuantityParameter);
                 if (vParameter != null) {
                     vEntry.MaterialCount = vParameter.AsInteger();
@@ -1912,11 +1915,11 @@ namespace QKbwD66y1ju1QY8R8fN {
                     // it is stored.
                     vEntry.MaterialDensity = ((WallReinforcementExtension) ThisExtension).Units.BaseFromInterface(vParameter.AsDouble(), REXUnits.EnumUnits.Dimensions_Length);
                 }
-                ((WallReinforcementExtension) ThisExtension).WallData().Materials.uCBOFOvLC.Add(vEntry);
+                ((WallReinforcementExtension) ThisExtension).WallData().Materials.Entries.Add(vEntry);
             }
             // Returns true only for a single host with exported rebars when a UI is present.
             // Otherwise template mode is turned off.
-            if (m_vrRebar_To_remove_by_not_found_exist.Count > 0 && HostSource.rrQOTanugm() == 1 && !((WallReinforcementExtension) ThisExtension).ExtensionContext.Control.NoUI) {
+            if (m_vrRebar_To_remove_by_not_found_exist.Count > 0 && HostSource.EntryCount == 1 && !((WallReinforcementExtension) ThisExtension).ExtensionContext.Control.NoUI) {
                 vResult = true;
             } else {
                 ((WallReinforcementExtension) ThisExtension).SetTemplateMode(false);
@@ -1980,7 +1983,7 @@ namespace QKbwD66y1ju1QY8R8fN {
         private void ConfirmReinforcementInfo(REXParameter.ParameterState[] vRebar_state) {
             System.Windows.Forms.DialogResult vResult =System.Windows.Forms.DialogResult.Yes;
             REXParameter.ParameterState vState= REXParameter.ParameterState.Ok;
-            for (int i=0;i<HostSource.rrQOTanugm() ;i++)  {
+            for (int i=0;i<HostSource.EntryCount ;i++)  {
                 // The question is asked only if some host has state Missing or Other and rebars on
                 // such hosts are scheduled. Answering No adds an empty NoInfo message.
                 if (vRebar_state[i]==(REXParameter.ParameterState.Missing)  || vRebar_state[i]==REXParameter.ParameterState.Other) {
