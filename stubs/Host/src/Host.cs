@@ -41,6 +41,12 @@ namespace Host
             "REX.DReinfSlabCorner", "REX.DReinfSlabOpening", "REX.DReinfWall", "REX.DReinfWallCorner"
         };
 
+        /// <summary>
+        /// Parts that know the detailing program by the product type ASD (the others by AutoCAD): 001 builds its
+        /// detailing pages and drawing handler only under ASD.
+        /// </summary>
+        private static readonly string[] DetailingAsAsd = { "REX.DReinfColumn" };
+
         /// <summary>The design link (002) drives the analysis program in every context.</summary>
         private const string AnalysisPart = "REX.DReinfDesign";
 
@@ -171,7 +177,7 @@ namespace Host
             else
             {
                 new REX.Common.REXDirectAccess().PresetContext(ref rexContext);
-                rexContext.Product.Type = context == "RCad" ? REXInterfaceType.AutoCAD
+                rexContext.Product.Type = context == "RCad" ? (Array.IndexOf(DetailingAsAsd, type.Namespace) >= 0 ? REXInterfaceType.ASD : REXInterfaceType.AutoCAD)
                     : context == "Robot" ? REXInterfaceType.Robot : REXInterfaceType.REX;
             }
             if (context == "RCad" || context == "Robot")
