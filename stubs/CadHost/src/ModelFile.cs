@@ -50,6 +50,11 @@ namespace Autodesk.Revit
             XElement root = XDocument.Load(path).Root;
             Document doc = new Document { PathName = Path.GetFullPath(path), Title = Att(root, "title") ?? Path.GetFileNameWithoutExtension(path) };
             doc.DisplayUnitSystem = Enums.DisplayUnit.METRIC;
+            // Elements the reader makes that the file doesn't hold (rebar shapes) take ids after every id of the file.
+            int top = 0, value;
+            foreach (XElement x in root.Descendants())
+                if (x.Attribute("id") != null && int.TryParse(x.Attribute("id").Value, out value) && value > top) top = value;
+            doc.ReserveIds(top);
             Reader r = new Reader(doc);
             r.ReadTypes(root);
             foreach (XElement x in root.Elements()) r.ReadElement(x, null);
