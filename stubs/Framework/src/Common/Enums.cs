@@ -10,7 +10,8 @@ namespace Autodesk.REX.Common
     {
         REXInterfaceAutoCAD = 0, AutoCAD = 0, REX_INTERFACE_TYPE_AUTOCAD = 0, ACD = 0,
         // The parts cast 1 for the CAD host's interface (its units, its product type).
-        RevitDlls = 1, REXInterfaceRevit = 1, REX_INTERFACE_TYPE_REVIT = 1, REX_for_Revit = 1, Revit = 1,
+        // Revit first: its name is the value's text (run contexts compare with it).
+        Revit = 1, RevitDlls = 1, REXInterfaceRevit = 1, REX_INTERFACE_TYPE_REVIT = 1, REX_for_Revit = 1,
         Robot = 2, REXInterfaceTypeREXAnalysis = 2, RobotBIM = 3,
         REX_IT_REX = 4, REXInterfaceTypeBaseRex = 4, REX = 4, REX_REXX = 4,
         REXInterfaceTypeRE = 5, REXInstance = 5,
