@@ -134,5 +134,22 @@ namespace Scientific.Tests.Column
             ((ISelection)api).Objects = new List<object> { column };
             Assert.Single(((ISelection)api).Objects);
         }
+
+        [Fact]
+        public void DesignLinkRun_MarksTheData_AndMakesLappedDowelsAndASpiralPerZone()
+        {
+            // The design link (002) creates the module with the run context "Robot".
+            Document doc = Document.Open(ColumnHost.Model("column_circle.xml"));
+            ColumnCore.ColumnExtension ext = (ColumnCore.ColumnExtension)ColumnHost.Create(doc, "Robot").GetExtension();
+            ext.OnSetDialogs();
+            ext.ColumnData.Layout.IsRotated = true;       // spiral instead of stirrups
+            ext.ColumnData.Parameters.ConfigMode = 3;     // lapped dowels
+            ext.ColumnData.Layout.AnchorMode = 3;         // three zones along the height
+            ext.OnRun();
+            Assert.True(ext.ColumnData.HasExtendedFlag);
+            List<Rebar> rebars = ColumnHost.Rebars(doc);
+            Assert.Equal(12, rebars.Count(r => r.RebarShape.RebarStyle == RebarStyle.Standard));
+            Assert.Equal(3, rebars.Count(r => r.RebarShape.RebarStyle == RebarStyle.StirrupTie));
+        }
     }
 }
