@@ -1,24 +1,25 @@
 namespace FootingReinforcement
 {
     /// <summary>
-    /// Layout of the bottom reinforcement. Width: bars across the width only. Length: closed
-    /// bars (stirrups) round the section only. Both: bars across the width and stirrups round the
-    /// wall head, with the bars along the footing inside them.
+    /// Layout of the bottom reinforcement: Length, main bars across the width only; Both, closed
+    /// bars (stirrups) round the section only; Width, the main bars and stirrups round the wall
+    /// head, with bars along the footing inside them. The pages, the data and the bar layout
+    /// each name the three layouts their own way.
     /// </summary>
     internal enum BarStyle
     {
         Both = 0,
-        Combined = Both,
-        Pedestal = Both,
+        Alternate = Both,
+        Stirrup = Both,
 
         Length = 1,
-        Alternate = Length,
-        Stirrup = Length,
+        Straight = Length,
+        None = Length,
+        /// <summary>Set for a tapered section, which takes main bars only.</summary>
+        Inclined = Length,
 
         Width = 2,
-        Straight = Width,
-        None = Width,
-        /// <summary>Set for a tapered section, which takes bars across its width.</summary>
-        Inclined = Width
+        Combined = Width,
+        Pedestal = Width
     }
 }
