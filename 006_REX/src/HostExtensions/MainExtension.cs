@@ -7,7 +7,6 @@ using PileCapRebar;
 using PileModel;
 using PileReinforcement;
 using Phases;
-using Rcad.Global;
 using RebarBatch;
 using REX.Common;
 using REX.DReinfPile.Resources.Dialogs;
@@ -129,7 +128,7 @@ namespace HostExtensions
             // Restore the selection automatically in Revit
             if( ThisApplication.Context2.Product.Type == Autodesk.REX.Common.REXInterfaceType.REXInterfaceRevit )
             {
-                Rcad.Global.Revit.AutoSelectionRestore = true;
+                Revit.AutoSelectionRestore = true;
             }
 
             base.OnCreate();
@@ -262,9 +261,9 @@ namespace HostExtensions
             L1.DisableCommands.Add( "ToolStripMenuItemPrint" );
 
             System.SetCaption();
-            int levelFirst = System.Level;
-            int levelSecond = System.Level;
-            int levelThird = System.Level;
+            int levelFirst = (int)System.Level;
+            int levelSecond = (int)System.Level;
+            int levelThird = (int)System.Level;
 
             #endregion Overridden method : OnCreateLayout
         }
@@ -638,7 +637,7 @@ namespace HostExtensions
                     Definition = Texts.ErrorTypeReinfShape();
                     return true;
                 case PhaseKind.Member1:
-                    Definition = Texts.ErrorInitData() + message.Message;
+                    Definition = Texts.ErrorCheckReinf() + message.Message;
                     return false;
                 default:
                     Definition = "";

@@ -20,7 +20,7 @@ namespace RebarConversion3
         double sectionB;
         double sectionH;
         eRobotRnfShapeCode shapeCode;
-        Geometry.VectorGeometry vectorGeometry;
+        VectorGeometry.VectorMath vectorGeometry;
         VectorArrays.VectorArrayMath arrayMath;
         RobotReinfSettings settings;
         TransformDbl transform;
@@ -36,7 +36,7 @@ namespace RebarConversion3
             this.sectionB = _SectionB;
             this.sectionH = _SectionH;
             this.shapeCode = _Code;
-            this.vectorGeometry = new Geometry.VectorGeometry();
+            this.vectorGeometry = new VectorGeometry.VectorMath();
             this.arrayMath = new VectorArrays.VectorArrayMath();
             this.settings = _Settings;
         }
@@ -49,7 +49,7 @@ namespace RebarConversion3
         {
             this.transform = _Tran;
             this.shapeCode = _Code;
-            this.vectorGeometry = new Geometry.VectorGeometry();
+            this.vectorGeometry = new VectorGeometry.VectorMath();
             this.arrayMath = new VectorArrays.VectorArrayMath();
             this.settings = _Settings;
         }
@@ -217,12 +217,12 @@ namespace RebarConversion3
             // attribute and a LAPSPLICE value only from the second.
             if (bar.Attributes.Count > 0)
             {
-                wDmW9Uror9JaVYoFa95.BarAttribute attribute = bar.Attributes[0];
+                UnitValueModel.BarAttribute attribute = bar.Attributes[0];
                 if (attribute.GetName() == "RADIUS") layout.Offsets[0] += attribute.GetValue();
             }
             if (bar.Attributes.Count > 1)
             {
-                wDmW9Uror9JaVYoFa95.BarAttribute attribute = bar.Attributes[1];
+                UnitValueModel.BarAttribute attribute = bar.Attributes[1];
                 if (attribute.GetName() == "LAPSPLICE") layout.Tolerance = attribute.GetValue();
             }
             return layout;

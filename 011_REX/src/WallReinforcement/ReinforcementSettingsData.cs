@@ -252,7 +252,7 @@ namespace WallReinforcement
             {
                 for (int i = 0; i < category.GetItemCount(); i++)
                 {
-                    if (category.GetItem(i).Material.GetName() == name)
+                    if (category.GetItem(i).Material.Name() == name)
                     {
                         index = i;
                         break;
@@ -355,7 +355,7 @@ namespace WallReinforcement
             for (int i = 0; i < Units.CategoryCount(); i++)
             {
                 RebarSpecs.RebarSpec category = Units.GetCategory(i);
-                if (name == category.GetName())
+                if (name == category.GetFamilyName())
                 {
                     result = i;
                     return result;
@@ -371,7 +371,7 @@ namespace WallReinforcement
             for (int i = 0; i < Units.DefinitionCount(); i++)
             {
                 RebarHooks.RebarHook definition = Units.GetDefinition(i);
-                if (name == definition.GetName())
+                if (name == definition.GetFamilyName())
                 {
                     result = i;
                     return result;
@@ -387,7 +387,7 @@ namespace WallReinforcement
             for (int i = 0; i < Units.OptionCount(); i++)
             {
                 CoverDistances.CoverDistance option = Units.GetOption(i);
-                if (name == option.GetName())
+                if (name == option.GetFamilyName())
                 {
                     result = i;
                     return result;
@@ -413,10 +413,10 @@ namespace WallReinforcement
                     for (int i = 0; i < options.Count; i++)
                     {
                         string text = this.ThisExtension.Units.DisplayTextFromBase(options[i].Distance, REXUnits.EnumUnits.Dimensions_CoverChar, 1, true);
-                        comboBox.Items.Add(options[i].GetName() + " <" + text + ">");
+                        comboBox.Items.Add(options[i].GetFamilyName() + " <" + text + ">");
                         // Distances are compared with exact double equality, so a value that has
                         // been converted by units can fail to match.
-                        if (selected != null && selected.Distance == options[i].Distance && selected.GetName() == options[i].GetName())
+                        if (selected != null && selected.Distance == options[i].Distance && selected.GetFamilyName() == options[i].GetFamilyName())
                         {
                             comboBox.SelectedIndex = i;
                             result = true;
@@ -677,6 +677,22 @@ namespace WallReinforcement
             /// gives MaxSideCover = max(0.005, 0.01) = 0.01, and the 0.02 default is then cut to
             /// 0.01.
             /// </summary>
+            /// <summary>
+            /// Drops the catalogue objects, so the next Validate finds them again by their names.
+            /// </summary>
+            public void ClearMaterials()
+            {
+                TopCategory = null;
+                BottomCategory = null;
+                TopSelection = null;
+                BottomSelection = null;
+                TopDefinition = null;
+                BottomDefinition = null;
+                CoverOption1 = null;
+                CoverOption2 = null;
+                CoverOption3 = null;
+            }
+
             public void Validate()
             {
                 if (data != null)
@@ -1482,6 +1498,20 @@ namespace WallReinforcement
             /// SmallUnit and LoadSpacing to the wall thickness, and the maximum checks that follow
             /// then cap those defaults. Counts of zero or below become 2 bars and 1 row.
             /// </summary>
+            /// <summary>
+            /// Drops the catalogue objects, so the next Validate finds them again by their names.
+            /// </summary>
+            public void ClearMaterials()
+            {
+                FirstCategory = null;
+                SecondCategory = null;
+                FirstBar = null;
+                SecondBar = null;
+                FirstHook = null;
+                SecondHook = null;
+                Definition = null;
+            }
+
             public void Validate()
             {
                 if (LoadValue < MinLoadValue() || LoadValue > MaxLoadValue())
@@ -1781,6 +1811,15 @@ namespace WallReinforcement
             /// A spacing of zero or below becomes one sixth of the wall thickness. Example: GeomT =
             /// 0.3 gives 0.05. Only this lower bound is applied to MeshSpacing.
             /// </summary>
+            /// <summary>
+            /// Drops the catalogue objects, so the next Validate finds them again by their names.
+            /// </summary>
+            public void ClearMaterials()
+            {
+                Category = null;
+                Bar = null;
+            }
+
             public void Validate()
             {
                 if (MeshSpacing <= 0.0)
@@ -1815,7 +1854,7 @@ namespace WallReinforcement
                 }
                 Category = data.GetUnitCategory(CategoryName, CategoryIndex);
                 Bar = data.GetBarParameters(Category, BarName, BarIndex);
-                if (Mode == App.Modes.ModeKind.None)
+                if (Mode == App.Modes.ModeKind.Standard)
                 {
                     Mode = App.Modes.ModeKind.Alternate;
                 }
@@ -2090,6 +2129,19 @@ namespace WallReinforcement
             /// of a small wall. Example, metric: GeomL = 1.0 gives a maximum of 0.5, so a 0.6
             /// default becomes 0.5.
             /// </summary>
+            /// <summary>
+            /// Drops the catalogue objects, so the next Validate finds them again by their names.
+            /// </summary>
+            public void ClearMaterials()
+            {
+                MainCategory = null;
+                ExtraCategory = null;
+                MainBar = null;
+                ExtraBar = null;
+                MainHook = null;
+                ExtraHook = null;
+            }
+
             public void Validate()
             {
                 if (StirrupSpacing < MinStirrupSpacing() || StirrupSpacing > MaxStirrupSpacing())
@@ -2144,15 +2196,15 @@ namespace WallReinforcement
                 // from Reset, which sets Active.
                 if (StartStatus != LoadStatuses.LoadStatus.Active && StartStatus != LoadStatuses.LoadStatus.Pending && StartStatus != LoadStatuses.LoadStatus.Inactive)
                 {
-                    StartStatus = LoadStatuses.LoadStatus.None;
+                    StartStatus = LoadStatuses.LoadStatus.Default;
                 }
                 if (MiddleStatus != LoadStatuses.LoadStatus.Active && MiddleStatus != LoadStatuses.LoadStatus.Pending && MiddleStatus != LoadStatuses.LoadStatus.Inactive)
                 {
-                    MiddleStatus = LoadStatuses.LoadStatus.None;
+                    MiddleStatus = LoadStatuses.LoadStatus.Default;
                 }
                 if (EndStatus != LoadStatuses.LoadStatus.Active && EndStatus != LoadStatuses.LoadStatus.Pending && EndStatus != LoadStatuses.LoadStatus.Inactive)
                 {
-                    EndStatus = LoadStatuses.LoadStatus.None;
+                    EndStatus = LoadStatuses.LoadStatus.Default;
                 }
                 MainCategory = data.GetUnitCategory(MainCategoryName, MainCategoryIndex);
                 ExtraCategory = data.GetUnitCategory(ExtraCategoryName, ExtraCategoryIndex);

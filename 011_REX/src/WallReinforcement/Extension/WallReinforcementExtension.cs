@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Autodesk.REX.Common;
-using BAfrqxLlBnshxu6Kywm;
+using WallReinforcement;
 using Errors2;
 using ExtensionHooks;
 using GeometryPanel;
@@ -16,12 +16,13 @@ using ReinforcementResults;
 using ReinforcementUi;
 using RexErrors;
 using SectionDimensionsPanel;
-using sXVyde6JPLTha2HJsw9;
-using uIQJJE6vOeDinm70jk5;
 using WallStudControls;
+using WallReinforcement.Elements;
 
 namespace WallReinforcement.Extension
 {
+	using Geometry = REX.API.Reinforcement.Wall.Geometry;
+
 	/// <summary>
 	/// Extension entry point. It builds the tab pages, picks a host handler by product and context,
 	/// and routes load, save, run and error reporting through that handler.
@@ -97,7 +98,7 @@ namespace WallReinforcement.Extension
 				}
 				else
 				{
-					handler = new HostedRebarHandler(this);
+					handler = new REXExtensionDReinfWall(this);
 				}
 			}
 			else if (!ExtensionContext.Control.APIContext)
@@ -207,7 +208,7 @@ namespace WallReinforcement.Extension
 			}
 			if (sectionDimensionBar != null)
 			{
-				sectionDimensionBar.SaveSettings();
+				sectionDimensionBar.SaveData();
 			}
 			if (dowelControl != null)
 			{
@@ -447,10 +448,10 @@ namespace WallReinforcement.Extension
 			case HookKind.Loop:
 				message = Texts.ErrorTypeReinfHookText();
 				return true;
-			case HookKind.Geometry:
+			case HookKind.Hook90:
 				message = Texts.ErrorCheckGeomText() + error.Message;
 				return false;
-			case HookKind.Shape:
+			case HookKind.Hook135:
 				message = Texts.ErrorTypeReinfShapeText();
 				return true;
 			case HookKind.Straight:
