@@ -936,14 +936,15 @@ namespace FootingRebar
 
 
         /// <summary>
-        /// Only the diameter is rounded, to 3 decimals. Unknown unit names give 0.
+        /// Only the diameter is converted, from metres to the millimetres of the bar database, and
+        /// rounded to 3 decimals. Unknown unit names give 0.
         /// </summary>
         private double ConvertUnit(double p, string name)
         {
             switch (name)
             {
                 case "UC_SectionDiam":
-                    return System.Math.Round(p, 3);
+                    return System.Math.Round(p * 1000.0, 3);
                 case "UC_Coeff":
                     return p;
                 case "UC_ForceDistLen":

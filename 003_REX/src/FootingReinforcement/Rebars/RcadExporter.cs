@@ -6,9 +6,9 @@ using REX.Common;
 namespace FootingReinforcement
 {
     /// <summary>
-    /// Hands one run's footing section and bars to the detailing program: connects to it with the
-    /// drawing settings of the model, adds them to the data under DRAWINGDATA and draws the
-    /// section with RCADDrawFootCont.
+    /// Hands one run's footing section and bars to the detailing program the framework holds:
+    /// adds the model's drawing settings to the data under DRAWINGDATA and draws the section with
+    /// RCADDrawFootCont.
     /// </summary>
     internal class RcadExporter : REXExtensionObject
     {
@@ -18,8 +18,8 @@ namespace FootingReinforcement
         }
 
         /// <summary>
-        /// Draws when the detailing program can be reached; any failure is logged and the drawing
-        /// is left as far as it got.
+        /// Draws when the framework holds the detailing program; any failure is logged and the
+        /// drawing is left as far as it got.
         /// </summary>
         public void Export(SortedList data)
         {
@@ -28,10 +28,10 @@ namespace FootingReinforcement
                 REX.Drawing.RCADDrawingData drawingData = new REX.Drawing.RCADDrawingData();
                 Autodesk.REX.Common.REXContext context = ThisExtension.ThisApplication.Context2;
                 drawingData.Read(ref context);
-                if (!ThisExtension.RCAD.Connect(drawingData.ASDType, drawingData.ASDTemplate, drawingData.ASDVersion))
-                    return;
                 DrasaRex.SelrozoRcad rcad = (DrasaRex.SelrozoRcad)ThisExtension.RCAD.RCad;
                 DrasaRex.SelrozoAutoCAD autoCad = (DrasaRex.SelrozoAutoCAD)ThisExtension.RCAD.AutoCAD;
+                if (rcad == null || autoCad == null)
+                    return;
                 data.Add("DRAWINGDATA", drawingData);
                 RCADSystem system = new RCADSystem("RBCR", rcad, autoCad);
                 REX.DReinfFootingCont.RCADDrawFootCont drawing = new REX.DReinfFootingCont.RCADDrawFootCont(system, data, EUnit.M, EUnit.KG, this);
