@@ -13,13 +13,13 @@ namespace FootingReinforcement
     /// <summary>
     /// Numbered slots of unit edit boxes on a page. Each box takes its unit from its Tag (unit
     /// name, then optionally a separator and the decimals, e.g. "UC_SectionDim,1"); values go in
-    /// and out in internal units and are shown in display units. A text change is reported as
+    /// and out in the base units the data keeps (metres) and are shown in the user's display
+    /// units, whatever program the extension runs in. A text change is reported as
     /// CellChanged, leaving a box (or Enter) as RecalculateRequested.
     /// </summary>
     internal class EditBoxBinder
     {
         private readonly REXExtension extension;
-        private readonly REXInterfaceType interfaceType;
         private readonly EditBox[] boxes;
         private readonly string[] units;
         private readonly int[] decimals;
@@ -32,7 +32,6 @@ namespace FootingReinforcement
         public EditBoxBinder(REXExtension extension, int count, REXInterfaceType interfaceType)
         {
             this.extension = extension;
-            this.interfaceType = interfaceType;
             boxes = new EditBox[count];
             units = new string[count];
             decimals = new int[count];
@@ -81,18 +80,18 @@ namespace FootingReinforcement
             };
         }
 
-        /// <summary>Shows the internal value in display units; text boxes are left alone.</summary>
+        /// <summary>Shows the base value in display units; text boxes are left alone.</summary>
         public void SetValue(int index, double value)
         {
             EditBox box = Box(index);
             if (box == null || box.DataType == EditBox.EControlType.STRING)
                 return;
             updating = true;
-            box.SetValue(extension.Units.I2D(value, units[index], (double)decimals[index], interfaceType));
+            box.SetValue(extension.Units.Display(value, units[index], (double)decimals[index]));
             updating = false;
         }
 
-        /// <summary>The shown value in internal units; 0 for an empty, text or unbound slot.</summary>
+        /// <summary>The shown value in base units; 0 for an empty, text or unbound slot.</summary>
         public double GetValue(int index)
         {
             EditBox box = Box(index);
@@ -101,7 +100,7 @@ namespace FootingReinforcement
             Autodesk.REX.Controls.Common.EControlState state = box.GetState();
             if (state != Autodesk.REX.Controls.Common.EControlState.VALID && state != Autodesk.REX.Controls.Common.EControlState.INVALID)
                 return 0.0;
-            return extension.Units.D2I(box.GetValue(), units[index], (double)decimals[index], interfaceType);
+            return extension.Units.Base(box.GetValue(), units[index], (double)decimals[index]);
         }
 
         public void SetText(int index, string text)
@@ -114,14 +113,14 @@ namespace FootingReinforcement
             updating = false;
         }
 
-        /// <summary>The limit is given in internal units.</summary>
+        /// <summary>The limit is given in base units.</summary>
         public void SetMaxValue(int index, bool check, double value)
         {
             EditBox box = Box(index);
             if (box == null)
                 return;
             box.RangeMaxCheck = check;
-            box.RangeMax = extension.Units.I2D(value, units[index], (double)decimals[index], interfaceType);
+            box.RangeMax = extension.Units.Display(value, units[index], (double)decimals[index]);
         }
 
         public void SetMinValue(int index, bool check, double value)
@@ -130,7 +129,7 @@ namespace FootingReinforcement
             if (box == null)
                 return;
             box.RangeMinCheck = check;
-            box.RangeMin = extension.Units.I2D(value, units[index], (double)decimals[index], interfaceType);
+            box.RangeMin = extension.Units.Display(value, units[index], (double)decimals[index]);
         }
 
         private EditBox Box(int index)
