@@ -14,6 +14,6 @@ namespace App.Geometry
 		public double Area;
 		public double Inertia;
 		public double Radius;
-		public CoordinateList Nodes;
+		public XYZArray Nodes;
 	}
 }
