@@ -55,6 +55,15 @@ namespace Scientific.Tests.FootingCont
         }
 
         [Fact]
+        public void Clear_OfAFootingThePartDidNotReinforce_ReportsNothingCleared()
+        {
+            Document doc = FootingContRun.OpenModel();
+            REXContext context;
+            FootingContRun.Create(doc, "OperationClear", out context).Show();
+            Assert.Equal(REXResultType.ClearFailed, context.Extension.Result);
+        }
+
+        [Fact]
         public void SaveAndLoad_KeepTheSettingsInATemplate()
         {
             Document doc = FootingContRun.OpenModel();
@@ -86,6 +95,8 @@ namespace Scientific.Tests.FootingCont
             string drawing = File.ReadAllText(path);
             Assert.Contains("type=OT_BAR", drawing);
             Assert.Contains("type=OT_DISTR_POINT_FREE", drawing);
+            // The 6 mm bars of the sample are drawn 0.6 wide in the drawing's centimetres.
+            Assert.Contains("RBCR_PAR_DIAMETER=0.6 ", drawing);
             Assert.Equal(0, FootingContRun.RebarsOn(doc, FootingContRun.Footing(doc)));
         }
 
