@@ -50,6 +50,9 @@ namespace Autodesk.Revit
             XElement root = XDocument.Load(path).Root;
             Document doc = new Document { PathName = Path.GetFullPath(path), Title = Att(root, "title") ?? Path.GetFileNameWithoutExtension(path) };
             doc.DisplayUnitSystem = Enums.DisplayUnit.METRIC;
+            // Elements the reader makes itself (default types, rebar shapes) must not take an id the file gives later.
+            foreach (XElement x in root.Descendants())
+                doc.Reserve(Int(x, "id", 0));
             Reader r = new Reader(doc);
             r.ReadTypes(root);
             foreach (XElement x in root.Elements()) r.ReadElement(x, null);
