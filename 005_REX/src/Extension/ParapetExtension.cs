@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using Autodesk.REX.Common;
 using REX.Common;
 using REX.API.Reinforcement.Parapet;
+using HV2hrt0VktkJWhTnqrr;
+using MgyqDpU7S8JsXrbJVZ4;
 
 namespace Extension
 {
@@ -28,7 +30,7 @@ namespace Extension
 		// Other objects
 		private ExtensionSettings settings;	// Containes extension settings
 		private OperationHandler operation;			// Serves for data input/output and exchange with AC or AM
-		private Geometry geometry;	// Containes parapet geometry
+		private REX.API.Reinforcement.Parapet.Geometry geometry;	// Containes parapet geometry
 		private REX.API.Reinforcement.Parapet.Reinforcement reinforcement;	// Containes parapet reinforcement
 		private List<object> extraObjects;
 		private REX.DReinfParapet.ExtensionAPI extensionApi;					// Extension API object
@@ -42,7 +44,7 @@ namespace Extension
 			// Flags
 			this.SetArbitraryDialog(true);
 			// Extension API objects
-			this.geometry = new Geometry();
+			this.geometry = new REX.API.Reinforcement.Parapet.Geometry();
 			this.reinforcement = new REX.API.Reinforcement.Parapet.Reinforcement();
 			this.extraObjects = new List<object>();
 		}
@@ -546,7 +548,7 @@ namespace Extension
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]
-		public Geometry GetGeometry()
+		public REX.API.Reinforcement.Parapet.Geometry GetGeometry()
 		{
 			return this.geometry;
 		}

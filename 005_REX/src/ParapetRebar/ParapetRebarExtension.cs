@@ -54,7 +54,7 @@ namespace ParapetRebar
 
     private void BuildOutlineSection()
     {
-      REX.DReinfParapet.TypeShape type = this.extensionData.ACRI8SsJp.Type;
+      REX.DReinfParapet.TypeShape type = this.extensionData.Geometry.Type;
       XYZ start;
       XYZ origin;
       XYZ p1;
@@ -71,14 +71,14 @@ namespace ParapetRebar
       x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.wPC8QqPQD(unitX);
       x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.wPC8QqPQD(unitY);
       x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.wPC8QqPQD(unitZ);
-      double height = this.extensionData.ACRI8SsJp.Height;
-      double firstGap = this.extensionData.ACRI8SsJp.FirstGap;
-      double secondGap = this.extensionData.ACRI8SsJp.SecondGap;
-      double width = this.extensionData.ACRI8SsJp.Width;
-      double baseHeight = this.extensionData.ACRI8SsJp.BaseHeight;
-      double firstBevel = this.extensionData.ACRI8SsJp.FirstBevel;
-      double secondBevel = this.extensionData.ACRI8SsJp.SecondBevel;
-      double allowance = this.extensionData.ACRI8SsJp.Allowance;
+      double height = this.extensionData.Geometry.Height;
+      double firstGap = this.extensionData.Geometry.FirstGap;
+      double secondGap = this.extensionData.Geometry.SecondGap;
+      double width = this.extensionData.Geometry.Width;
+      double baseHeight = this.extensionData.Geometry.BaseHeight;
+      double firstBevel = this.extensionData.Geometry.FirstBevel;
+      double secondBevel = this.extensionData.Geometry.SecondBevel;
+      double allowance = this.extensionData.Geometry.Allowance;
       double offset = 1000.0 * this.millimeterInFeet;
       origin = new XYZ(0.0, 0.0, 0.0);
       start = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.t2GwCuO83(origin, unitX, offset);
@@ -112,8 +112,8 @@ namespace ParapetRebar
           outline = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.iqaUZsgxt(new XYZ[6] { start, origin, p1, p2, gapCorner, end });
           break;
       }
-      coordinates = GeometryTools.CoordinateConverter.qnJe7iI5aT(outline);
-      this.geometryParams.eWtqxZGld = coordinates;
+      coordinates = App.Geometry.GeometryMath.ToDoubleArray(outline);
+      this.geometryParams.Outline = coordinates;
     }
 
     public void ShowProgress(string text)
@@ -163,7 +163,7 @@ namespace ParapetRebar
       {
         Mode = WhatCreate
       };
-      for (int index = 0; index < this.SelectedElements.nhRqjPUSTp(); index++)
+      for (int index = 0; index < this.SelectedElements.GetCount(); index++)
       {
         Autodesk.Revit.Element familyInst = this.SelectedElements.vr(index).a39SwJJap(0).familyInst;
         context.Hosts.Add(familyInst);
@@ -175,10 +175,10 @@ namespace ParapetRebar
         this.SetProgressSteps(2);
         this.StepProgress(REX.DReinfParapet.Resources.Strings.Texts.us());
       }
-      REX.DReinfParapet.TypeShape type = this.extensionData.ACRI8SsJp.Type;
-      int ka = this.extensionData.bfV5GHxVi.ka;
-      double[] yLounlistSection = this.extensionData.ACRI8SsJp.OutlineSect;
-      XYZArray contour = GeometryTools.CoordinateConverter.rO4em8MGJH(yLounlistSection);
+      REX.DReinfParapet.TypeShape type = this.extensionData.Geometry.Type;
+      int ka = this.extensionData.Reinforcement.Type;
+      double[] yLounlistSection = this.extensionData.Geometry.OutlineSect;
+      XYZArray contour = App.Geometry.GeometryMath.ToXYZArray(yLounlistSection);
       XYZArray points;
       // A lowest point at index 0 is kept. Any later lowest point is dropped so the remaining
       // contour starts at points[0].
@@ -195,7 +195,7 @@ namespace ParapetRebar
       if (WhatCreate == JSSmhXUa9twkufSWZcE.sLsF2hUOnXHduLFlVFu.eWtqxZGld)
       {
         ga0coJraQ5O8s2YekQS.rr1NPTrOyDRCw1fcy17 helper = new ga0coJraQ5O8s2YekQS.rr1NPTrOyDRCw1fcy17();
-        double anchor = context.BarDiameter * this.extensionData.bfV5GHxVi.wo47T7SMS;
+        double anchor = context.BarDiameter * this.extensionData.Reinforcement.LengthInPlate;
         int size = points.Size;
         if (side == ParapetRebarExtension.SideOrientation.Left)
         {
@@ -217,9 +217,9 @@ namespace ParapetRebar
           yLounlistSection[0] = shifted;
           yLounlistSection[(size - 1) * 3] = shifted;
         }
-        this.geometryParams.eWtqxZGld = yLounlistSection;
-        this.geometryParams.fd = type;
-        this.geometryParams.lgfNam6T3 = this.extensionData.bfV5GHxVi.ka;
+        this.geometryParams.Outline = yLounlistSection;
+        this.geometryParams.ShapeType = type;
+        this.geometryParams.ShapeVariant = this.extensionData.Reinforcement.Type;
       }
       double[] layers = new double[2];
       double[] spacings = new double[1];
@@ -233,21 +233,21 @@ namespace ParapetRebar
       oc6sT9rkIVxjqRpKMnq.CqKSNGricqOANi93623[] distributions = distributionModel.eUYwDhOdl();
       context.BarCount = distributions[0].FuenwNXyK;
       double slopeLimitY = 0.0;
-      double effectiveHeight = this.extensionData.ACRI8SsJp.Height;
+      double effectiveHeight = this.extensionData.Geometry.Height;
       double slopeRun = 0.0;
       double slopeRatio = 0.0;
       if (type == REX.DReinfParapet.TypeShape.Sharp)
-        effectiveHeight -= Math.Max(this.extensionData.ACRI8SsJp.FirstBevel, this.extensionData.ACRI8SsJp.SecondBevel);
+        effectiveHeight -= Math.Max(this.extensionData.Geometry.FirstBevel, this.extensionData.Geometry.SecondBevel);
       // Distance from a face to the main bar axis, which is cover plus half a bar diameter. All
       // inner dimensions below subtract it on both sides.
       double coverOffset = context.Cover + 0.5 * context.BarDiameter;
-      double gapWidth = this.extensionData.ACRI8SsJp.FirstGap - 2.0 * coverOffset;
-      double restWidth = this.extensionData.ACRI8SsJp.Width - 2.0 * coverOffset - gapWidth;
+      double gapWidth = this.extensionData.Geometry.FirstGap - 2.0 * coverOffset;
+      double restWidth = this.extensionData.Geometry.Width - 2.0 * coverOffset - gapWidth;
       double coverOffsetY = coverOffset;
-      double gapHeight = this.extensionData.ACRI8SsJp.SecondGap - 2.0 * coverOffsetY;
-      double innerBaseHeight = this.extensionData.ACRI8SsJp.BaseHeight - 2.0 * coverOffsetY;
-      double anchorX = context.BarDiameter * this.extensionData.bfV5GHxVi.wo47T7SMS;
-      double anchorY = context.BarDiameter * this.extensionData.bfV5GHxVi.PrM6AnS6P;
+      double gapHeight = this.extensionData.Geometry.SecondGap - 2.0 * coverOffsetY;
+      double innerBaseHeight = this.extensionData.Geometry.BaseHeight - 2.0 * coverOffsetY;
+      double anchorX = context.BarDiameter * this.extensionData.Reinforcement.LengthInPlate;
+      double anchorY = context.BarDiameter * this.extensionData.Reinforcement.LengthInParapet;
       XYZ contourPoint = points[0];
       XYZ basePoint = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.HWHM9oK4f(contourPoint, context.AxisX, coverOffset, context.AxisY, coverOffsetY);
       XYZ gapPoint = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.t2GwCuO83(basePoint, context.AxisX, gapWidth);
@@ -302,13 +302,13 @@ namespace ParapetRebar
       if (type == REX.DReinfParapet.TypeShape.Slanted)
       {
         XYZ slopeTop = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.t2GwCuO83(contourPoint, context.AxisY, effectiveHeight);
-        XYZ slopeEdge = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.HWHM9oK4f(slopeTop, context.AxisX, this.extensionData.ACRI8SsJp.Width, context.NegAxisY, this.extensionData.ACRI8SsJp.FirstBevel);
-        XYZ slopeBottom = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.t2GwCuO83(slopeEdge, context.NegAxisY, this.extensionData.ACRI8SsJp.BaseHeight);
-        XYZ slopeInner = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.HWHM9oK4f(slopeBottom, context.NegAxisX, this.extensionData.ACRI8SsJp.Width - this.extensionData.ACRI8SsJp.FirstGap, context.AxisY, this.extensionData.ACRI8SsJp.SecondBevel);
-        XYZ gapTop = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.HWHM9oK4f(contourPoint, context.AxisX, this.extensionData.ACRI8SsJp.FirstGap, context.AxisY, this.extensionData.ACRI8SsJp.SecondGap);
+        XYZ slopeEdge = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.HWHM9oK4f(slopeTop, context.AxisX, this.extensionData.Geometry.Width, context.NegAxisY, this.extensionData.Geometry.FirstBevel);
+        XYZ slopeBottom = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.t2GwCuO83(slopeEdge, context.NegAxisY, this.extensionData.Geometry.BaseHeight);
+        XYZ slopeInner = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.HWHM9oK4f(slopeBottom, context.NegAxisX, this.extensionData.Geometry.Width - this.extensionData.Geometry.FirstGap, context.AxisY, this.extensionData.Geometry.SecondBevel);
+        XYZ gapTop = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.HWHM9oK4f(contourPoint, context.AxisX, this.extensionData.Geometry.FirstGap, context.AxisY, this.extensionData.Geometry.SecondGap);
         slopeLimitY = slopeInner.Y;
         XYZ intersection1;
-        GeometryTools.CoordinateConverter.dwEqOdCy7E(contourPoint, slopeTop, slopeBottom, slopeInner, true, out intersection1);
+        App.Geometry.GeometryMath.IntersectLines(contourPoint, slopeTop, slopeBottom, slopeInner, true, out intersection1);
         polyline = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.iqaUZsgxt(new XYZ[4] { intersection1, slopeTop, slopeEdge, slopeBottom });
         offsetPolyline = this.OffsetPolyline(polyline, context.Cover, context.BarDiameter);
         lowerPoint = offsetPolyline[0];
@@ -316,12 +316,12 @@ namespace ParapetRebar
         farTop = offsetPolyline[2];
         farLower = offsetPolyline[3];
         XYZ intersection2;
-        GeometryTools.CoordinateConverter.dwEqOdCy7E(slopeTop, slopeEdge, slopeInner, gapTop, true, out intersection2);
+        App.Geometry.GeometryMath.IntersectLines(slopeTop, slopeEdge, slopeInner, gapTop, true, out intersection2);
         polyline = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.iqaUZsgxt(new XYZ[4] { contourPoint, slopeTop, intersection2, gapTop });
         offsetPolyline = this.OffsetPolyline(polyline, context.Cover, context.BarDiameter);
         topGap = offsetPolyline[2];
-        slopeRun = this.extensionData.ACRI8SsJp.Width - this.extensionData.ACRI8SsJp.FirstGap;
-        slopeRatio = this.extensionData.ACRI8SsJp.SecondBevel / slopeRun;
+        slopeRun = this.extensionData.Geometry.Width - this.extensionData.Geometry.FirstGap;
+        slopeRatio = this.extensionData.Geometry.SecondBevel / slopeRun;
         // On a slanted underside, the far lower bar is lifted by slope × horizontal run, so it
         // stays under the bevel. A 180° hook needs only the bend run; a 90° hook also needs its
         // straight leg.
@@ -600,7 +600,7 @@ namespace ParapetRebar
       XYZ direction = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.koQLW3SbO(pa2, pb2);
       XYZ normal = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.LVSRB7XAy(direction, LAiu5vUkODZy0aOFmWZ.bj.eWtqxZGld, -90.0 * sign);
       double shift = (p4.BarDiameter + p4.StirrupDiameter) * 0.5;
-      length = GeometryTools.CoordinateConverter.iw(pa2, pb2);
+      length = App.Geometry.GeometryMath.Distance(pa2, pb2);
       count = (int) x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.r0TVYf759(length / p4.StirrupSpacing, 1.0, vDb1hhUqvQilk9nQsA7.JENkTYUGdlScZmIyVx7.lgfNam6T3);
       // Leftover length is shared equally at both ends. If an end gap is under 0.6 spacing, one
       // bar is dropped. Example: length 1.0, spacing 0.2, 5 bars gives gap 0.1 < 0.12, so 4 bars
@@ -630,7 +630,7 @@ namespace ParapetRebar
       XYZ direction = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.koQLW3SbO(pa2, p2);
       XYZ normal = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.LVSRB7XAy(direction, LAiu5vUkODZy0aOFmWZ.bj.eWtqxZGld, -90.0 * sign);
       double shift = (p5.BarDiameter + p5.StirrupDiameter) * 0.5;
-      length = GeometryTools.CoordinateConverter.iw(pa2, p2);
+      length = App.Geometry.GeometryMath.Distance(pa2, p2);
       count = (int) x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.r0TVYf759(length / p5.StirrupSpacing, 1.0, vDb1hhUqvQilk9nQsA7.JENkTYUGdlScZmIyVx7.lgfNam6T3);
       startOffset = (length - (count - 1) * p5.StirrupSpacing) / 2.0;
       if (startOffset < p5.StirrupSpacing * 0.6)
@@ -773,7 +773,7 @@ namespace ParapetRebar
       // concrete face.
       double r = cover + 0.5 * unitBarDiameter;
       bool closed = false;
-      double[] p3 = GeometryTools.CoordinateConverter.qnJe7iI5aT(p0_1);
+      double[] p3 = App.Geometry.GeometryMath.ToDoubleArray(p0_1);
       int size = p0_1.Size;
       double[] numArray = new double[size * 3 + 3];
       int count = 0;
@@ -800,7 +800,7 @@ namespace ParapetRebar
         helper.FuenwNXyK(numArray, count, numArray, 1);
       }
       numArray = helper.kTvRHEk2E(numArray, count);
-      return GeometryTools.CoordinateConverter.rO4em8MGJH(numArray);
+      return App.Geometry.GeometryMath.ToXYZArray(numArray);
     }
 
     /// <summary>
@@ -810,17 +810,17 @@ namespace ParapetRebar
     /// </summary>
     public XYZ ComputeBendPoint(XYZ contourPoint1, XYZ contourPoint2, XYZ contourPoint3, double BarRadius, double b1, double unitb)
     {
-      XYZ xyz1 = GeometryTools.CoordinateConverter.PehKoqbru(GeometryTools.CoordinateConverter.bfV5GHxVi(contourPoint1, contourPoint2));
-      XYZ xyz2 = GeometryTools.CoordinateConverter.PehKoqbru(GeometryTools.CoordinateConverter.bfV5GHxVi(contourPoint3, contourPoint2));
-      XYZ xyz3 = GeometryTools.CoordinateConverter.PehKoqbru(GeometryTools.CoordinateConverter.w65YLZdaM(xyz1, xyz2));
-      double a = GeometryTools.CoordinateConverter.ix(xyz3);
-      double num1 = GeometryTools.CoordinateConverter.ix(xyz1);
-      double num2 = GeometryTools.CoordinateConverter.ftKki6FwZ(xyz3, xyz1) / (a * num1);
+      XYZ xyz1 = App.Geometry.GeometryMath.Normalize(App.Geometry.GeometryMath.Subtract(contourPoint1, contourPoint2));
+      XYZ xyz2 = App.Geometry.GeometryMath.Normalize(App.Geometry.GeometryMath.Subtract(contourPoint3, contourPoint2));
+      XYZ xyz3 = App.Geometry.GeometryMath.Normalize(App.Geometry.GeometryMath.Add(xyz1, xyz2));
+      double a = App.Geometry.GeometryMath.Length(xyz3);
+      double num1 = App.Geometry.GeometryMath.Length(xyz1);
+      double num2 = App.Geometry.GeometryMath.Dot(xyz3, xyz1) / (a * num1);
       double num3 = Math.Acos(num2);
       if (Math.Abs(num3) > 0.0)
       {
         double points2 = (0.5 * b1 + 0.5 * BarRadius) / Math.Sin(num3) - 0.5 * b1 + unitb * 0.5;
-        XYZ xyz4 = GeometryTools.CoordinateConverter.w65YLZdaM(contourPoint2, GeometryTools.CoordinateConverter.wPFvBOwIN(xyz3, points2));
+        XYZ xyz4 = App.Geometry.GeometryMath.Add(contourPoint2, App.Geometry.GeometryMath.Scale(xyz3, points2));
         return xyz4;
       }
       return null;
@@ -834,9 +834,9 @@ namespace ParapetRebar
     public XYZArray RemovePoint(XYZArray wo47Tpb2S, int j)
     {
       ga0coJraQ5O8s2YekQS.rr1NPTrOyDRCw1fcy17 helper = new ga0coJraQ5O8s2YekQS.rr1NPTrOyDRCw1fcy17();
-      double[] p0_1 = GeometryTools.CoordinateConverter.qnJe7iI5aT(wo47Tpb2S);
+      double[] p0_1 = App.Geometry.GeometryMath.ToDoubleArray(wo47Tpb2S);
       helper.ig(p0_1, j);
-      return GeometryTools.CoordinateConverter.rO4em8MGJH(p0_1);
+      return App.Geometry.GeometryMath.ToXYZArray(p0_1);
     }
 
     /// <summary>
@@ -915,41 +915,41 @@ namespace ParapetRebar
     /// </summary>
     private void ApplyCovers(ParapetRebarExtension.RebarContext p)
     {
-      double p1_1 = this.extensionData.bfV5GHxVi.aHMxS4Dl0;
+      double p1_1 = this.extensionData.Reinforcement.CoverDistance;
       iXTG9B0DGRkxe6ihncn.CoverDescriptor p2_1 = new iXTG9B0DGRkxe6ihncn.CoverDescriptor(this.FormatCoverName(p1_1), p1_1);
-      if (this.extensionData.bfV5GHxVi.QVHoZrGgc != null)
+      if (this.extensionData.Reinforcement.Cover != null)
       {
-        if (this.extensionData.bfV5GHxVi.QVHoZrGgc.FtfelBwOD() == "")
-          this.extensionData.bfV5GHxVi.QVHoZrGgc.s5SNkgusT(this.FormatCoverName(this.extensionData.bfV5GHxVi.QVHoZrGgc.GnfqHt452));
-        p2_1 = this.extensionData.bfV5GHxVi.QVHoZrGgc;
+        if (this.extensionData.Reinforcement.Cover.GetName() == "")
+          this.extensionData.Reinforcement.Cover.s5SNkgusT(this.FormatCoverName(this.extensionData.Reinforcement.Cover.Distance));
+        p2_1 = this.extensionData.Reinforcement.Cover;
       }
-      for (int index1 = 0; index1 < this.SelectedElements.nhRqjPUSTp(); index1++)
+      for (int index1 = 0; index1 < this.SelectedElements.GetCount(); index1++)
       {
-        Autodesk.Revit.Element element = this.SelectedElements.vt(index1);
+        Autodesk.Revit.Element element = this.SelectedElements.GetElement(index1);
         if (element.Category.Id.Value == -2001320L)
         {
-          Autodesk.Revit.ElementId paramId1 = GeometryTools.CoordinateConverter.PALeSj3Crq(element, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_TOP);
-          Autodesk.Revit.ElementId paramId2 = GeometryTools.CoordinateConverter.PALeSj3Crq(element, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_BOTTOM);
-          Autodesk.Revit.ElementId paramId3 = GeometryTools.CoordinateConverter.PALeSj3Crq(element, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_OTHER);
+          Autodesk.Revit.ElementId paramId1 = App.Geometry.GeometryMath.GetParameterElementId(element, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_TOP);
+          Autodesk.Revit.ElementId paramId2 = App.Geometry.GeometryMath.GetParameterElementId(element, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_BOTTOM);
+          Autodesk.Revit.ElementId paramId3 = App.Geometry.GeometryMath.GetParameterElementId(element, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_OTHER);
           RebarCoverType element1 = this.commandData.Application.ActiveDocument.get_Element(ref paramId1) as RebarCoverType;
           RebarCoverType element2 = this.commandData.Application.ActiveDocument.get_Element(ref paramId2) as RebarCoverType;
           RebarCoverType element3 = this.commandData.Application.ActiveDocument.get_Element(ref paramId3) as RebarCoverType;
-          iXTG9B0DGRkxe6ihncn.CoverDescriptor p5 = element3 != null && element3.CoverDistance > p2_1.GnfqHt452 ? p2_1 : null;
-          iXTG9B0DGRkxe6ihncn.CoverDescriptor p3 = element1 != null && element1.CoverDistance > p2_1.GnfqHt452 ? p2_1 : null;
-          iXTG9B0DGRkxe6ihncn.CoverDescriptor p4 = element2 != null && element2.CoverDistance > p2_1.GnfqHt452 ? p2_1 : null;
+          iXTG9B0DGRkxe6ihncn.CoverDescriptor p5 = element3 != null && element3.CoverDistance > p2_1.Distance ? p2_1 : null;
+          iXTG9B0DGRkxe6ihncn.CoverDescriptor p3 = element1 != null && element1.CoverDistance > p2_1.Distance ? p2_1 : null;
+          iXTG9B0DGRkxe6ihncn.CoverDescriptor p4 = element2 != null && element2.CoverDistance > p2_1.Distance ? p2_1 : null;
           this.SelectedElements.duGUUJRJC(element, p5, p3, p4, null, null);
         }
         if (element.Category.Id.Value == -2000011L)
         {
-          Autodesk.Revit.ElementId paramId1 = GeometryTools.CoordinateConverter.PALeSj3Crq(element, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_EXTERIOR);
-          Autodesk.Revit.ElementId paramId2 = GeometryTools.CoordinateConverter.PALeSj3Crq(element, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_INTERIOR);
-          Autodesk.Revit.ElementId paramId3 = GeometryTools.CoordinateConverter.PALeSj3Crq(element, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_OTHER);
+          Autodesk.Revit.ElementId paramId1 = App.Geometry.GeometryMath.GetParameterElementId(element, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_EXTERIOR);
+          Autodesk.Revit.ElementId paramId2 = App.Geometry.GeometryMath.GetParameterElementId(element, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_INTERIOR);
+          Autodesk.Revit.ElementId paramId3 = App.Geometry.GeometryMath.GetParameterElementId(element, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_OTHER);
           RebarCoverType element1 = this.commandData.Application.ActiveDocument.get_Element(ref paramId1) as RebarCoverType;
           RebarCoverType element2 = this.commandData.Application.ActiveDocument.get_Element(ref paramId2) as RebarCoverType;
           RebarCoverType element3 = this.commandData.Application.ActiveDocument.get_Element(ref paramId3) as RebarCoverType;
-          iXTG9B0DGRkxe6ihncn.CoverDescriptor p5 = element3 != null && element3.CoverDistance > p2_1.GnfqHt452 ? p2_1 : null;
-          iXTG9B0DGRkxe6ihncn.CoverDescriptor p3 = element1 != null && element1.CoverDistance > p2_1.GnfqHt452 ? p2_1 : null;
-          iXTG9B0DGRkxe6ihncn.CoverDescriptor p4 = element2 != null && element2.CoverDistance > p2_1.GnfqHt452 ? p2_1 : null;
+          iXTG9B0DGRkxe6ihncn.CoverDescriptor p5 = element3 != null && element3.CoverDistance > p2_1.Distance ? p2_1 : null;
+          iXTG9B0DGRkxe6ihncn.CoverDescriptor p3 = element1 != null && element1.CoverDistance > p2_1.Distance ? p2_1 : null;
+          iXTG9B0DGRkxe6ihncn.CoverDescriptor p4 = element2 != null && element2.CoverDistance > p2_1.Distance ? p2_1 : null;
           this.SelectedElements.duGUUJRJC(element, p5, null, null, p3, p4);
         }
       }
@@ -957,15 +957,15 @@ namespace ParapetRebar
       for (int index2 = 0; index2 < p.Hosts.Count; index2++)
       {
         Autodesk.Revit.Element element = p.Hosts[index2];
-        Autodesk.Revit.ElementId paramId4 = GeometryTools.CoordinateConverter.PALeSj3Crq(element, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_TOP);
-        Autodesk.Revit.ElementId paramId5 = GeometryTools.CoordinateConverter.PALeSj3Crq(element, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_BOTTOM);
-        Autodesk.Revit.ElementId paramId6 = GeometryTools.CoordinateConverter.PALeSj3Crq(element, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_OTHER);
+        Autodesk.Revit.ElementId paramId4 = App.Geometry.GeometryMath.GetParameterElementId(element, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_TOP);
+        Autodesk.Revit.ElementId paramId5 = App.Geometry.GeometryMath.GetParameterElementId(element, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_BOTTOM);
+        Autodesk.Revit.ElementId paramId6 = App.Geometry.GeometryMath.GetParameterElementId(element, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_OTHER);
         RebarCoverType element4 = this.commandData.Application.ActiveDocument.get_Element(ref paramId4) as RebarCoverType;
         RebarCoverType element5 = this.commandData.Application.ActiveDocument.get_Element(ref paramId5) as RebarCoverType;
         RebarCoverType element6 = this.commandData.Application.ActiveDocument.get_Element(ref paramId6) as RebarCoverType;
-        iXTG9B0DGRkxe6ihncn.CoverDescriptor p5 = element6 != null && element6.CoverDistance > p2_1.GnfqHt452 ? p2_1 : null;
-        iXTG9B0DGRkxe6ihncn.CoverDescriptor p3 = element4 != null && element4.CoverDistance > p2_1.GnfqHt452 ? p2_1 : null;
-        iXTG9B0DGRkxe6ihncn.CoverDescriptor p4 = element5 != null && element5.CoverDistance > p2_1.GnfqHt452 ? p2_1 : null;
+        iXTG9B0DGRkxe6ihncn.CoverDescriptor p5 = element6 != null && element6.CoverDistance > p2_1.Distance ? p2_1 : null;
+        iXTG9B0DGRkxe6ihncn.CoverDescriptor p3 = element4 != null && element4.CoverDistance > p2_1.Distance ? p2_1 : null;
+        iXTG9B0DGRkxe6ihncn.CoverDescriptor p4 = element5 != null && element5.CoverDistance > p2_1.Distance ? p2_1 : null;
         this.SelectedElements.duGUUJRJC(element, p5, p3, p4, null, null);
       }
     }
@@ -976,10 +976,10 @@ namespace ParapetRebar
       ParapetExtension thisExtension = (ParapetExtension) this.ThisExtension;
       if (this.CheckSelection())
       {
-        REX.Common.REXParameter.ParameterState[] parameterStateArray = new REX.Common.REXParameter.ParameterState[this.SelectedElements.nhRqjPUSTp()];
-        for (int index = 0; index < this.SelectedElements.nhRqjPUSTp(); index++)
+        REX.Common.REXParameter.ParameterState[] parameterStateArray = new REX.Common.REXParameter.ParameterState[this.SelectedElements.GetCount()];
+        for (int index = 0; index < this.SelectedElements.GetCount(); index++)
         {
-          Autodesk.Revit.Element element = this.SelectedElements.vt(index);
+          Autodesk.Revit.Element element = this.SelectedElements.GetElement(index);
           parameterStateArray[index] = thisExtension.Revit.Parameters.State(element);
           List<Autodesk.Revit.Element> parameterElementList = new List<Autodesk.Revit.Element>();
           List<string> extensionIds = this.ThisExtension.Revit.Parameters.GetExtensionsIdFromElement(element, ref parameterElementList);
@@ -1020,8 +1020,8 @@ namespace ParapetRebar
       ParapetExtension thisExtension = (ParapetExtension) this.ThisExtension;
       if (set && this.SyncGeometry(thisExtension.GetDataStore()))
       {
-        thisExtension.GetDataStore().vnR7tpLTm.__n32aab1380d2950ed558ff77b();
-        thisExtension.GetDataStore().bfV5GHxVi.__n32aab1380d2950ed558ff77b();
+        thisExtension.GetDataStore().Settings.Update();
+        thisExtension.GetDataStore().Reinforcement.Update();
         return true;
       }
       thisExtension.ReportError(REX.DReinfParapet.Resources.Strings.Texts.UkD2EH5lH(), Autodesk.REX.Common.REXErrorLevel.REXErrorLevel_Error);
@@ -1039,10 +1039,10 @@ namespace ParapetRebar
       ParapetExtension thisExtension = (ParapetExtension) this.ThisExtension;
       if (this.CheckSelection())
       {
-        REX.Common.REXParameter.ParameterState[] parameterStateArray = new REX.Common.REXParameter.ParameterState[this.SelectedElements.nhRqjPUSTp()];
-        for (int index1 = 0; index1 < this.SelectedElements.nhRqjPUSTp(); index1++)
+        REX.Common.REXParameter.ParameterState[] parameterStateArray = new REX.Common.REXParameter.ParameterState[this.SelectedElements.GetCount()];
+        for (int index1 = 0; index1 < this.SelectedElements.GetCount(); index1++)
         {
-          Autodesk.Revit.Element element = this.SelectedElements.vt(index1);
+          Autodesk.Revit.Element element = this.SelectedElements.GetElement(index1);
           parameterStateArray[index1] = thisExtension.Revit.Parameters.State(element);
           List<Autodesk.Revit.Element> parameterElementList = new List<Autodesk.Revit.Element>();
           List<string> extensionIds = this.ThisExtension.Revit.Parameters.GetExtensionsIdFromElement(element, ref parameterElementList);
@@ -1069,9 +1069,9 @@ namespace ParapetRebar
     public virtual void ResetGeometry()
     {
       ParapetExtension thisExtension = (ParapetExtension) this.ThisExtension;
-      thisExtension.GetDataStore().vnR7tpLTm.__n32aab1380d2950ed558ff77b();
-      thisExtension.GetDataStore().bfV5GHxVi.__n32aab1380d2950ed558ff77b();
-      thisExtension.GetDataStore().ACRI8SsJp = this.BuildParapetGeometry();
+      thisExtension.GetDataStore().Settings.Update();
+      thisExtension.GetDataStore().Reinforcement.Update();
+      thisExtension.GetDataStore().Geometry = this.BuildParapetGeometry();
     }
 
     protected void ClearExistingLists()
@@ -1126,9 +1126,9 @@ namespace ParapetRebar
 
     protected bool TryAddHostedRebar(Autodesk.Revit.Elements.Rebar rebar)
     {
-      for (int index = 0; index < this.SelectedElements.nhRqjPUSTp(); index++)
+      for (int index = 0; index < this.SelectedElements.GetCount(); index++)
       {
-        if (rebar.Host.Id.Value == this.SelectedElements.vt(index).Id.Value)
+        if (rebar.Host.Id.Value == this.SelectedElements.GetElement(index).Id.Value)
         {
           this.hostedRebars.Add(rebar);
           return true;
@@ -1139,9 +1139,9 @@ namespace ParapetRebar
 
     protected bool IsHostedInSelection(Autodesk.Revit.Elements.Rebar rebar)
     {
-      for (int index = 0; index < this.SelectedElements.nhRqjPUSTp(); index++)
+      for (int index = 0; index < this.SelectedElements.GetCount(); index++)
       {
-        if (rebar.Host.Id.Value == this.SelectedElements.vt(index).Id.Value)
+        if (rebar.Host.Id.Value == this.SelectedElements.GetElement(index).Id.Value)
           return true;
       }
       return false;
@@ -1150,7 +1150,7 @@ namespace ParapetRebar
     protected void LoadExistingRebarIds(REX.Common.REXParameter.ParameterState[] State)
     {
       ParapetExtension parapetExtension = (ParapetExtension) this.ThisExtension;
-      HV2hrt0VktkJWhTnqrr.ExtensionData.p5miOWUyytL7bfQqoXC rebarIds = parapetExtension.GetDataStore().aYZD6haFD;
+      HV2hrt0VktkJWhTnqrr.ExtensionData.p5miOWUyytL7bfQqoXC rebarIds = parapetExtension.GetDataStore().ExtraData;
       if (rebarIds == null)
         return;
       for (int index = 0; index < rebarIds.e8yF9JmcE(); ++index)
@@ -1165,7 +1165,7 @@ namespace ParapetRebar
 
     protected void LoadPreviousRebars(Autodesk.Revit.Element p0_1, ParapetExtension parapetExtension)
     {
-      HV2hrt0VktkJWhTnqrr.ExtensionData.p5miOWUyytL7bfQqoXC rebarIds = parapetExtension.GetDataStore().aYZD6haFD;
+      HV2hrt0VktkJWhTnqrr.ExtensionData.p5miOWUyytL7bfQqoXC rebarIds = parapetExtension.GetDataStore().ExtraData;
       if (rebarIds == null)
         return;
       for (int index = 0; index < rebarIds.e8yF9JmcE(); ++index)
@@ -1215,7 +1215,7 @@ namespace ParapetRebar
           ++num3;
           numArray[2, num2] = dataGeometry.OutlineSect[num3];
         }
-        GeometryTools.CoordinateConverter.AOBwKrUwa(ref numArray, 1);
+        App.Geometry.GeometryMath.SortMatrixColumns(ref numArray, 1);
         dataGeometry.Height = numArray[1, num1 - 1] - numArray[1, 0];
         dataGeometry.SecondGap = numArray[1, 2] - numArray[1, 0];
         dataGeometry.Length = this.SelectedElements.Vt4EfSPNS();
@@ -1241,7 +1241,7 @@ namespace ParapetRebar
         {
           p.Width = Math.Abs(Points[0, upperBound] - Points[0, upperBound - 1]);
           double num1 = Points[1, upperBound];
-          GeometryTools.CoordinateConverter.AOBwKrUwa(ref Points, 0);
+          App.Geometry.GeometryMath.SortMatrixColumns(ref Points, 0);
           double num2 = Math.Abs(num1 - Points[1, 1]);
           int num3;
           if (num2 >= 1E-05 && Math.Abs(num1 - Points[1, 0]) >= 1E-05)
@@ -1267,7 +1267,7 @@ namespace ParapetRebar
           p.BaseHeight = Math.Abs(Points[1, upperBound] - Points[1, upperBound - 2]);
           p.Width = Math.Abs(Points[0, upperBound] - Points[0, upperBound - 1]);
           double num1 = Points[1, upperBound];
-          GeometryTools.CoordinateConverter.AOBwKrUwa(ref Points, 0);
+          App.Geometry.GeometryMath.SortMatrixColumns(ref Points, 0);
           double num3 = Math.Abs(num1 - Points[1, 1]);
           int num4;
           if (num3 >= 1E-05 && Math.Abs(num1 - Points[1, 0]) >= 1E-05)
@@ -1292,7 +1292,7 @@ namespace ParapetRebar
         if (upperBound >= 7)
         {
           double num = Points[1, upperBound];
-          GeometryTools.CoordinateConverter.AOBwKrUwa(ref Points, 0);
+          App.Geometry.GeometryMath.SortMatrixColumns(ref Points, 0);
           double num2 = Math.Abs(num - Points[1, 1]);
           int num3;
           if (num2 >= 1E-05 && Math.Abs(num - Points[1, 0]) >= 1E-05)
@@ -1348,7 +1348,7 @@ namespace ParapetRebar
           double num1 = Points[1, upperBound];
           double num2 = Points[0, upperBound];
           p.FirstGap = Math.Abs(Points[0, upperBound - 1] - Points[0, upperBound - 2]);
-          GeometryTools.CoordinateConverter.AOBwKrUwa(ref Points, 0);
+          App.Geometry.GeometryMath.SortMatrixColumns(ref Points, 0);
           double num3 = Points[0, 2];
           int num4;
           if (Math.Abs(num3 - num2) >= 1E-05)
@@ -1392,25 +1392,25 @@ namespace ParapetRebar
       int multiplicity = this.FindLongestEdgeStart(p);
       double num3 = 1E-05;
       LayerBoundaryModel.Clear();
-      if (GeometryTools.CoordinateConverter.D7nqThNee3(p[0], p[num2]))
+      if (App.Geometry.GeometryMath.PointsEqual(p[0], p[num2]))
         num2--;
       for (int index = 0; index <= num2; index++)
       {
-        int inx1 = GeometryTools.CoordinateConverter.jn(num2 + 1, index + multiplicity);
-        int inx2 = GeometryTools.CoordinateConverter.jn(num2 + 1, inx1 + 1);
-        int inx3 = GeometryTools.CoordinateConverter.jn(num2 + 1, inx1 - 1);
-        double[] contourPoint = GeometryTools.CoordinateConverter.vnR7tpLTm(p[inx2], p[inx1]);
-        double[] contourPoint2 = GeometryTools.CoordinateConverter.vnR7tpLTm(p[inx1], p[inx3]);
-        GeometryTools.CoordinateConverter.ZiEBnnuAo(contourPoint);
-        GeometryTools.CoordinateConverter.ZiEBnnuAo(contourPoint2);
-        contourPoint = GeometryTools.CoordinateConverter.a9qWMIv19(contourPoint);
-        contourPoint2 = GeometryTools.CoordinateConverter.a9qWMIv19(contourPoint2);
-        if (Math.Abs(GeometryTools.CoordinateConverter.Ed8qYiZJST(contourPoint, contourPoint2)) < num3)
+        int inx1 = App.Geometry.GeometryMath.PositiveModulo(num2 + 1, index + multiplicity);
+        int inx2 = App.Geometry.GeometryMath.PositiveModulo(num2 + 1, inx1 + 1);
+        int inx3 = App.Geometry.GeometryMath.PositiveModulo(num2 + 1, inx1 - 1);
+        double[] contourPoint = App.Geometry.GeometryMath.Subtract(p[inx2], p[inx1]);
+        double[] contourPoint2 = App.Geometry.GeometryMath.Subtract(p[inx1], p[inx3]);
+        App.Geometry.GeometryMath.Length(contourPoint);
+        App.Geometry.GeometryMath.Length(contourPoint2);
+        contourPoint = App.Geometry.GeometryMath.Normalize(contourPoint);
+        contourPoint2 = App.Geometry.GeometryMath.Normalize(contourPoint2);
+        if (Math.Abs(App.Geometry.GeometryMath.Dot(contourPoint, contourPoint2)) < num3)
         {
           if (this.AddCorner(LayerBoundaryModel, p[inx1]))
             ++num1;
         }
-        else if (Math.Abs(Math.Abs(GeometryTools.CoordinateConverter.Ed8qYiZJST(contourPoint, contourPoint2)) - 1.0) > num3)
+        else if (Math.Abs(Math.Abs(App.Geometry.GeometryMath.Dot(contourPoint, contourPoint2)) - 1.0) > num3)
           this.AddCorner(LayerBoundaryModel, p[inx1]);
       }
       return num1;
@@ -1427,7 +1427,7 @@ namespace ParapetRebar
       for (int index2 = 0; index2 <= num2; index2++)
       {
         int index3 = index2 == num2 ? 0 : index2 + 1;
-        double num3 = GeometryTools.CoordinateConverter.cQOXODH9X(p[index2], p[index3]);
+        double num3 = App.Geometry.GeometryMath.Distance(p[index2], p[index3]);
         if (num1 < num3)
         {
           num1 = num3;
@@ -1444,7 +1444,7 @@ namespace ParapetRebar
     {
       if (p.Count != 0)
       {
-        if (!GeometryTools.CoordinateConverter.D7nqThNee3(p[0], l2))
+        if (!App.Geometry.GeometryMath.PointsEqual(p[0], l2))
         {
           p.Add(l2);
           return true;
@@ -1480,22 +1480,22 @@ namespace ParapetRebar
         xyz1_2.Z = xyz1_1.Z;
         xyz1_1.X = 0.0;
         xyz1_2.X = 0.0;
-        xyz1_1.Y -= GeometryTools.CoordinateConverter.iv * 2.0;
-        xyz1_2.Y += GeometryTools.CoordinateConverter.iv * 2.0;
+        xyz1_1.Y -= App.Geometry.GeometryMath.Tolerance * 2.0;
+        xyz1_2.Y += App.Geometry.GeometryMath.Tolerance * 2.0;
         XYZ Point1;
         XYZ xyz2;
         XYZ pointLine10 = new XYZ();
-        bool inside = GeometryTools.CoordinateConverter.wHhqu5BsqX(rvtContourFaceCoord1, xyz1_1);
-        xyz1_1.Y += GeometryTools.CoordinateConverter.iv * 2.0;
-        xyz1_2.Y -= GeometryTools.CoordinateConverter.iv * 2.0;
+        bool inside = App.Geometry.GeometryMath.IsPointInPolygon(rvtContourFaceCoord1, xyz1_1);
+        xyz1_1.Y += App.Geometry.GeometryMath.Tolerance * 2.0;
+        xyz1_2.Y -= App.Geometry.GeometryMath.Tolerance * 2.0;
         XYZ newContourPoint = new XYZ(0.0, -1.0, 0.0);
         Point1 = xyz1_1;
         if (inside)
         {
-          newContourPoint = GeometryTools.CoordinateConverter.wPFvBOwIN(newContourPoint, -1.0);
+          newContourPoint = App.Geometry.GeometryMath.Scale(newContourPoint, -1.0);
           Point1 = xyz1_2;
         }
-        xyz2 = GeometryTools.CoordinateConverter.w65YLZdaM(Point1, GeometryTools.CoordinateConverter.wPFvBOwIN(newContourPoint, 1.0));
+        xyz2 = App.Geometry.GeometryMath.Add(Point1, App.Geometry.GeometryMath.Scale(newContourPoint, 1.0));
         for (int index = 0; index < rvtContourFaceCoord1.Size; ++index)
         {
           int num1 = index == rvtContourFaceCoord1.Size - 1 ? 0 : index + 1;
@@ -1503,7 +1503,7 @@ namespace ParapetRebar
           xyz1_2 = rvtContourFaceCoord1[num1];
           xyz1_1.Z = Point1.Z;
           xyz1_2.Z = xyz2.Z;
-          if (GeometryTools.CoordinateConverter.dwEqOdCy7E(Point1, xyz2, xyz1_1, xyz1_2, false, out pointLine10) && GeometryTools.CoordinateConverter.XylqD6w4M2(xyz1_1, xyz1_2, pointLine10) && !GeometryTools.CoordinateConverter.XylqD6w4M2(Point1, xyz2, pointLine10))
+          if (App.Geometry.GeometryMath.IntersectLines(Point1, xyz2, xyz1_1, xyz1_2, false, out pointLine10) && App.Geometry.GeometryMath.IsPointOnSegment(xyz1_1, xyz1_2, pointLine10) && !App.Geometry.GeometryMath.IsPointOnSegment(Point1, xyz2, pointLine10))
             break;
         }
         rvtContourFaceCoord1.Clear();
@@ -1606,36 +1606,36 @@ namespace ParapetRebar
       ReadOnlyCollection<RebarCoverType> rebarCoverTypeCollection = this.SelectedElements.XHHqznw5rC();
       // The catalogue is rebuilt from the document each time. A bar type without a material gets a
       // placeholder material name.
-      parapetExtension.GetDataStore().aYZD6haFD.LIAUkmJUR();
-      parapetExtension.GetDataStore().aYZD6haFD.a39SwJJap();
-      parapetExtension.GetDataStore().aYZD6haFD.AOBwKrUwa();
+      parapetExtension.GetDataStore().ExtraData.LIAUkmJUR();
+      parapetExtension.GetDataStore().ExtraData.a39SwJJap();
+      parapetExtension.GetDataStore().ExtraData.AOBwKrUwa();
       for (int index1 = 0; index1 < rebarBarTypeCollection.Count; index1++)
       {
         aLn5bj02syuq8A2Qb3J.SteelMaterialHandle material = ((t.LicenseChecker) this.RebarService).f8xpRba30(rebarBarTypeCollection[index1]);
-        if (null == material || material.f8xpRba30() == "")
+        if (null == material || material.GetName() == "")
         {
           material = new aLn5bj02syuq8A2Qb3J.SteelMaterialHandle();
-          material.LIAUkmJUR(REX.DReinfParapet.Resources.Strings.Texts.v6gf9U7Zw());
+          material.SetName(REX.DReinfParapet.Resources.Strings.Texts.DefaultMaterialName());
         }
         aVoEGv0mVfLoJSsksq1.ItemOption dataRebarTypeParams = new aVoEGv0mVfLoJSsksq1.ItemOption(this.RebarService.WpEmbbZPN(rebarBarTypeCollection[index1]), this.RebarService.WpEmbbZPN(rebarBarTypeCollection[index1]), this.RebarService.WpEmbbZPN(rebarBarTypeCollection[index1]), material);
         fXBqIT07KBOimlD6rCo.RebarDescriptor rebarDescriptor = new fXBqIT07KBOimlD6rCo.RebarDescriptor(rebarBarTypeCollection[index1].Name, this.RebarService.OlF3dF7gk(rebarBarTypeCollection[index1]), dataRebarTypeParams);
-        parapetExtension.GetDataStore().aYZD6haFD.GnfqHt452(rebarDescriptor);
+        parapetExtension.GetDataStore().ExtraData.GnfqHt452(rebarDescriptor);
       }
       // Entry 0 is the no-hook choice, so document hook types start at index 1.
       ah.HookDescriptor hookDescriptor = new ah.HookDescriptor(REX.DReinfParapet.Resources.Strings.Texts.bLqYm9QmE(), 0, 0.0);
-      parapetExtension.GetDataStore().aYZD6haFD.FtfelBwOD(hookDescriptor);
+      parapetExtension.GetDataStore().ExtraData.FtfelBwOD(hookDescriptor);
       for (int index2 = 1; index2 <= rebarHookTypeCollection.Count; index2++)
       {
         hookDescriptor = new ah.HookDescriptor(rebarHookTypeCollection[index2 - 1].Name, ((t.LicenseChecker) this.RebarService).ACRI8SsJp(rebarHookTypeCollection[index2 - 1]), this.RebarService.aYZD6haFD(rebarHookTypeCollection[index2 - 1]));
-        parapetExtension.GetDataStore().aYZD6haFD.FtfelBwOD(hookDescriptor);
+        parapetExtension.GetDataStore().ExtraData.FtfelBwOD(hookDescriptor);
       }
       string defaultCoverName = this.SelectedElements.ANrZBaxtQ(this.SelectedElements.Hf2MafemC());
       for (int index3 = 0; index3 < rebarCoverTypeCollection.Count; index3++)
       {
         iXTG9B0DGRkxe6ihncn.CoverDescriptor p2 = new iXTG9B0DGRkxe6ihncn.CoverDescriptor(rebarCoverTypeCollection[index3].Name, l.DescriptorRegistry.w65YLZdaM(this.ThisContext, rebarCoverTypeCollection[index3].CoverDistance));
-        parapetExtension.GetDataStore().aYZD6haFD.s5SNkgusT(p2);
-        if (p2.FtfelBwOD() == defaultCoverName)
-          parapetExtension.GetDataStore().bfV5GHxVi.QVHoZrGgc = p2;
+        parapetExtension.GetDataStore().ExtraData.s5SNkgusT(p2);
+        if (p2.GetName() == defaultCoverName)
+          parapetExtension.GetDataStore().Reinforcement.Cover = p2;
       }
     }
 
@@ -1644,14 +1644,14 @@ namespace ParapetRebar
       if (L4XqWctljB6.Count != 0)
       {
         for (int index1 = 0; index1 <= L4XqWctljB6.Count - 1; index1++)
-          this.SelectedElements.vq(L4XqWctljB6[index1]);
-        if (this.SelectedElements.nhRqjPUSTp() != 0)
+          this.SelectedElements.Add(L4XqWctljB6[index1]);
+        if (this.SelectedElements.GetCount() != 0)
         {
-          bool valid = this.SelectedElements.t2GYICuO83(true, t6vNnQrnJPAF4J5ZYIM.LicenseFeature.s5SNkgusT) && ((t.LicenseChecker) this.RebarService).GnfqHt452();
+          bool valid = this.SelectedElements.CheckLicense(true, t6vNnQrnJPAF4J5ZYIM.LicenseFeature.Parapet) && ((t.LicenseChecker) this.RebarService).IsLicensed();
           if (((ParapetExtension) this.ThisExtension).ExtensionContext.Control.StandardRunContext != REX.Common.REXExtensionContext.REXStandardRunContext.OperationClear)
           {
-            ((ParapetExtension) this.ThisExtension).ReportErrors(this.SelectedElements.umeeNspWty());
-            ((ParapetExtension) this.ThisExtension).ReportErrors(this.RebarService.el());
+            ((ParapetExtension) this.ThisExtension).ReportErrors(this.SelectedElements.GetResults());
+            ((ParapetExtension) this.ThisExtension).ReportErrors(this.RebarService.GetResults());
           }
           else
             valid = true;
@@ -1691,18 +1691,18 @@ namespace ParapetRebar
         string rebarTypeName = element.duGUUJRJC;
         ag.SteelMaterialDescriptor typeDataClass = this.FindSteelMaterial(rebarTypeNames, rebarTypeName);
         aVoEGv0mVfLoJSsksq1.ItemOption option = new aVoEGv0mVfLoJSsksq1.ItemOption(element.Wf3iawFaX, element.Wf3iawFaX, element.Wf3iawFaX, (aLn5bj02syuq8A2Qb3J.SteelMaterialHandle) typeDataClass);
-        string typeName = this.FormatBarTypeName(element.s4hVW5pvR, rebarTypeName);
+        string typeName = this.FormatBarTypeName(element.Diameter, rebarTypeName);
         string name1 = this.FormatHookName(element.Hf2MafemC);
         string name2 = this.FormatHookName(element.eUYwDhOdl);
-        rebarTypeData = new fXBqIT07KBOimlD6rCo.RebarDescriptor(typeName, element.s4hVW5pvR, option);
-        if (element.s4hVW5pvR != 0.0)
-          rebarStirrovNumeral = new ah.HookDescriptor(name1, element.Hf2MafemC, element.kTvRHEk2E / element.s4hVW5pvR);
-        if (element.s4hVW5pvR != 0.0)
-          rebarLatFlsNumeral = new ah.HookDescriptor(name2, element.eUYwDhOdl, element.fhGTvNooE / element.s4hVW5pvR);
-        rebarBarType = this.RebarService.a39SwJJap(rebarTypeData);
-        rebarHookType2 = this.RebarService.LIAUkmJUR(rebarStirrovNumeral, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
-        rebarHookType1 = this.RebarService.LIAUkmJUR(rebarLatFlsNumeral, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
-        pregDataLine.KZsWV7I3M = this.FindOrAddBarData(ref useDataSteel, ref useDBases, rebarTypeName, Autodesk.Revit.Structural.Enums.RebarStyle.Standard, rebarBarType, rebarHookType1, rebarHookType2);
+        rebarTypeData = new fXBqIT07KBOimlD6rCo.RebarDescriptor(typeName, element.Diameter, option);
+        if (element.Diameter != 0.0)
+          rebarStirrovNumeral = new ah.HookDescriptor(name1, element.Hf2MafemC, element.kTvRHEk2E / element.Diameter);
+        if (element.Diameter != 0.0)
+          rebarLatFlsNumeral = new ah.HookDescriptor(name2, element.eUYwDhOdl, element.fhGTvNooE / element.Diameter);
+        rebarBarType = this.RebarService.ConvertBar(rebarTypeData);
+        rebarHookType2 = this.RebarService.ConvertHook(rebarStirrovNumeral, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
+        rebarHookType1 = this.RebarService.ConvertHook(rebarLatFlsNumeral, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
+        pregDataLine.BarType = this.FindOrAddBarData(ref useDataSteel, ref useDBases, rebarTypeName, Autodesk.Revit.Structural.Enums.RebarStyle.Standard, rebarBarType, rebarHookType1, rebarHookType2);
         updatedDistributions.Add(pregDataLine);
       }
       foreach (XC58NfrctA3kQd6Tq5B.StirrupInfo p5 in stirrupList)
@@ -1714,17 +1714,17 @@ namespace ParapetRebar
         ag.SteelMaterialDescriptor typeDataClass = this.FindSteelMaterial(rebarTypeNames, rebarTypeName);
         aVoEGv0mVfLoJSsksq1.ItemOption option = new aVoEGv0mVfLoJSsksq1.ItemOption(p5.Wf3iawFaX, p5.Wf3iawFaX, p5.Wf3iawFaX, (aLn5bj02syuq8A2Qb3J.SteelMaterialHandle) typeDataClass);
         string typeName = this.FormatBarTypeName(p5.kTvRHEk2E, rebarTypeName);
-        string name1 = this.FormatHookName(p5.gtTXBNON9);
-        string name2 = this.FormatHookName(p5.xq);
+        string name1 = this.FormatHookName(p5.StartHook);
+        string name2 = this.FormatHookName(p5.EndHook);
         rebarTypeData = new fXBqIT07KBOimlD6rCo.RebarDescriptor(typeName, p5.kTvRHEk2E, option);
         if (p5.kTvRHEk2E != 0.0)
-          rebarStirrovNumeral = new ah.HookDescriptor(name1, p5.gtTXBNON9, p5.xr / p5.kTvRHEk2E);
+          rebarStirrovNumeral = new ah.HookDescriptor(name1, p5.StartHook, p5.xr / p5.kTvRHEk2E);
         if (p5.kTvRHEk2E != 0.0)
-          rebarLatFlsNumeral = new ah.HookDescriptor(name2, p5.xq, p5.eglLAi4k8 / p5.kTvRHEk2E);
-        rebarBarType = this.RebarService.a39SwJJap(rebarTypeData);
-        rebarHookType2 = this.RebarService.LIAUkmJUR(rebarStirrovNumeral, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
-        rebarHookType1 = this.RebarService.LIAUkmJUR(rebarLatFlsNumeral, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
-        p0.KZsWV7I3M = this.FindOrAddBarData(ref useDataSteel, ref useDBases, rebarTypeName, Autodesk.Revit.Structural.Enums.RebarStyle.Standard, rebarBarType, rebarHookType1, rebarHookType2);
+          rebarLatFlsNumeral = new ah.HookDescriptor(name2, p5.EndHook, p5.eglLAi4k8 / p5.kTvRHEk2E);
+        rebarBarType = this.RebarService.ConvertBar(rebarTypeData);
+        rebarHookType2 = this.RebarService.ConvertHook(rebarStirrovNumeral, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
+        rebarHookType1 = this.RebarService.ConvertHook(rebarLatFlsNumeral, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
+        p0.BarType = this.FindOrAddBarData(ref useDataSteel, ref useDBases, rebarTypeName, Autodesk.Revit.Structural.Enums.RebarStyle.Standard, rebarBarType, rebarHookType1, rebarHookType2);
         updatedStirrups.Add(p0);
       }
       stirrupList.Clear();
@@ -1737,7 +1737,7 @@ namespace ParapetRebar
 
     private void CollectOutlines(ref Ipp7CJ09R6Ya325gt2G.TtpGGU0MPdhogNQoJcl outlineElementList)
     {
-      for (int index = 0; index < this.SelectedElements.nhRqjPUSTp(); ++index)
+      for (int index = 0; index < this.SelectedElements.GetCount(); ++index)
         this.SelectedElements.eUYwDhOdl(index, outlineElementList);
     }
 
@@ -1754,7 +1754,7 @@ namespace ParapetRebar
       RebarHookType p5,
       RebarHookType p6)
     {
-      if (rebarTypeName == REX.DReinfParapet.Resources.Strings.Texts.v6gf9U7Zw())
+      if (rebarTypeName == REX.DReinfParapet.Resources.Strings.Texts.DefaultMaterialName())
         rebarTypeName = this.RebarService.Wg18i2gxJ(p4);
       if (rebarTypeName == "")
         rebarTypeName = REX.DReinfParapet.Resources.Strings.Texts.HWHM9oK4f();
@@ -1819,7 +1819,7 @@ namespace ParapetRebar
       rcadBar.Steel = rebarTypeName;
       // Cross-section area π·d²/4, multiplied by the material value to give mass per length.
       double num = 3.1415926535897931 * dMaterDiameter * dMaterDiameter / 4.0;
-      rcadBar.Mass = p3 != null ? p3.OlF3dF7gk() : 0.0;
+      rcadBar.Mass = p3 != null ? p3.GetUnitWeight() : 0.0;
       rcadBar.Mass = this.ConvertUnits(rcadBar.Mass * num, "UC_ForceDistLen");
       rcadBar.BarHookLen90 = this.GetHookLength90(barType, lastHook, dMaterDiameter);
       rcadBar.BarHookLen180 = this.GetHookLength180(barType, lastHook, dMaterDiameter);
@@ -1919,7 +1919,7 @@ namespace ParapetRebar
     {
       for (int index = 0; index < rTypeName.Count; ++index)
       {
-        if (rTypeName[index].f8xpRba30() == rebarTypeName)
+        if (rTypeName[index].GetName() == rebarTypeName)
           return rTypeName[index];
       }
       return null;
@@ -2027,7 +2027,7 @@ namespace ParapetRebar
               plus,
               rDiam.ToString()
             };
-            Right = GeometryTools.CoordinateConverter.jc(strArray);
+            Right = App.Geometry.GeometryMath.ConcatAll(strArray);
           }
           if (Right == "s")
             Right = rebarTypeName;
@@ -2037,7 +2037,7 @@ namespace ParapetRebar
           source,
           Right
         };
-        source = GeometryTools.CoordinateConverter.jc(strArray1);
+        source = App.Geometry.GeometryMath.ConcatAll(strArray1);
       }
       return source;
     }
@@ -2049,7 +2049,7 @@ namespace ParapetRebar
       strArray1[1] = " - ";
       strArray1[2] = number.ToString();
       strArray1[3] = " deg.";
-      return GeometryTools.CoordinateConverter.jc(strArray1);
+      return App.Geometry.GeometryMath.ConcatAll(strArray1);
     }
 
     /// <summary>
@@ -2071,14 +2071,14 @@ namespace ParapetRebar
         SteelVisiblePropertiesController.FtfelBwOD();
       this.LoadRebarCatalog();
       HV2hrt0VktkJWhTnqrr.ExtensionData.ParapetExtraData extraData = new HV2hrt0VktkJWhTnqrr.ExtensionData.ParapetExtraData();
-      extraData.GnfqHt452(SteelVisiblePropertiesController.aYZD6haFD);
-      extraData.LIAUkmJUR = this.SelectedElements.nhRqjPUSTp();
-      extraData.FtfelBwOD = this.SelectedElements.Z7M4QbRlV();
-      extraData.s5SNkgusT = this.SelectedElements.fFShLlLOC();
+      extraData.GnfqHt452(SteelVisiblePropertiesController.ExtraData);
+      extraData.LIAUkmJUR = this.SelectedElements.GetCount();
+      extraData.FamilyName = this.SelectedElements.Z7M4QbRlV();
+      extraData.TypeName = this.SelectedElements.fFShLlLOC();
       extraData.f8xpRba30 = this.SelectedElements.YpxH7RXD6();
-      SteelVisiblePropertiesController.aYZD6haFD = extraData;
-      SteelVisiblePropertiesController.vnR7tpLTm.__n32aab1380d2950ed558ff77b();
-      SteelVisiblePropertiesController.bfV5GHxVi.__n32aab1380d2950ed558ff77b();
+      SteelVisiblePropertiesController.ExtraData = extraData;
+      SteelVisiblePropertiesController.Settings.Update();
+      SteelVisiblePropertiesController.Reinforcement.Update();
     }
 
     /// <summary>
@@ -2087,12 +2087,12 @@ namespace ParapetRebar
     /// </summary>
     private bool SyncGeometry(HV2hrt0VktkJWhTnqrr.ExtensionData data)
     {
-      if (this.ParapetGeometry == data.ACRI8SsJp)
+      if (this.ParapetGeometry == data.Geometry)
       {
-        data.ACRI8SsJp = this.ParapetGeometry;
+        data.Geometry = this.ParapetGeometry;
         return true;
       }
-      data.ACRI8SsJp = this.ParapetGeometry;
+      data.Geometry = this.ParapetGeometry;
       return false;
     }
 
@@ -2141,11 +2141,11 @@ namespace ParapetRebar
 
     private void SaveRebarsToHosts(ParapetExtension thisExtension)
     {
-      HV2hrt0VktkJWhTnqrr.ExtensionData.p5miOWUyytL7bfQqoXC rebarIds = thisExtension.GetDataStore().aYZD6haFD;
+      HV2hrt0VktkJWhTnqrr.ExtensionData.p5miOWUyytL7bfQqoXC rebarIds = thisExtension.GetDataStore().ExtraData;
       ReadOnlyCollection<Autodesk.Revit.Elements.Rebar> rebars = this.RebarService.cWZqpKKSsV();
-      for (int index = 0; index < this.SelectedElements.nhRqjPUSTp(); ++index)
+      for (int index = 0; index < this.SelectedElements.GetCount(); ++index)
       {
-        Autodesk.Revit.Element element1 = this.SelectedElements.vt(index);
+        Autodesk.Revit.Element element1 = this.SelectedElements.GetElement(index);
         Autodesk.Revit.Element element2 = this.SelectedElements.vr(index).a39SwJJap(0).familyInst;
         rebarIds.OgPMAtENe();
         foreach (Autodesk.Revit.Elements.Rebar rebar in rebars)
@@ -2201,7 +2201,7 @@ namespace ParapetRebar
       }
       // Returns true only for a single host with existing bars and a UI. Otherwise the dialog for
       // arbitrary bars is turned off.
-      if (this.hostedRebars.Count > 0 && this.SelectedElements.nhRqjPUSTp() == 1 && !this.extension.ExtensionContext.Control.NoUI)
+      if (this.hostedRebars.Count > 0 && this.SelectedElements.GetCount() == 1 && !this.extension.ExtensionContext.Control.NoUI)
       {
         result = true;
       }
@@ -2270,7 +2270,7 @@ namespace ParapetRebar
     {
       DialogResult result = DialogResult.Yes;
       REX.Common.REXParameter.ParameterState state = REX.Common.REXParameter.ParameterState.Ok;
-      for (int index = 0; index < this.SelectedElements.nhRqjPUSTp(); index++)
+      for (int index = 0; index < this.SelectedElements.GetCount(); index++)
       {
         if (State[index] == REX.Common.REXParameter.ParameterState.Ok || State[index] == REX.Common.REXParameter.ParameterState.Other)
         {
@@ -2329,22 +2329,22 @@ namespace ParapetRebar
       {
         distribution.ng = path.Size;
         distribution.FuenwNXyK = distribution.ng;
-        distribution.vmAq7Ek5b = GeometryTools.CoordinateConverter.qnJe7iI5aT(path);
-        distribution.mJSNfc3rl = distribution.vmAq7Ek5b;
+        distribution.Points = App.Geometry.GeometryMath.ToDoubleArray(path);
+        distribution.mJSNfc3rl = distribution.Points;
         this.RebarService.eDfdGg8d9(hookType);
         string typeName = this.RebarService.wPFvBOwIN(barType);
         Autodesk.Revit.Structural.Enums.RebarStyle style = this.RebarService.eDfdGg8d9(hookType);
-        distribution.KZsWV7I3M = this.FindOrAddBarData(ref steel, ref bars, typeName, style, barType, hookType, hookType);
-        af.SJNKxkr5DcVobsGukem barData = steel.xg[distribution.KZsWV7I3M];
+        distribution.BarType = this.FindOrAddBarData(ref steel, ref bars, typeName, style, barType, hookType, hookType);
+        af.SJNKxkr5DcVobsGukem barData = steel.xg[distribution.BarType];
         distribution.duGUUJRJC = typeName;
-        distribution.s4hVW5pvR = barData.fc;
+        distribution.Diameter = barData.fc;
         distribution.eUYwDhOdl = barData.duGUUJRJC;
         distribution.Hf2MafemC = barData.s4hVW5pvR;
         distribution.Wf3iawFaX = barData.mJSNfc3rl;
         distribution.nj = barData.FuenwNXyK;
-        distribution.nh = GeometryTools.CoordinateConverter.qnJe7iI5aT(direction);
-        distribution.gtTXBNON9 = GeometryTools.CoordinateConverter.qnJe7iI5aT(direction);
-        distribution.eglLAi4k8 = GeometryTools.CoordinateConverter.qnJe7iI5aT(direction);
+        distribution.Normal = App.Geometry.GeometryMath.ToDoubleArray(direction);
+        distribution.gtTXBNON9 = App.Geometry.GeometryMath.ToDoubleArray(direction);
+        distribution.eglLAi4k8 = App.Geometry.GeometryMath.ToDoubleArray(direction);
       }
     }
 
@@ -2352,7 +2352,7 @@ namespace ParapetRebar
     {
       if (path.Size <= 1)
         return;
-      double[] coordinates = GeometryTools.CoordinateConverter.qnJe7iI5aT(path);
+      double[] coordinates = App.Geometry.GeometryMath.ToDoubleArray(path);
       this.RebarService.eDfdGg8d9(startHook);
       string typeName = this.RebarService.wPFvBOwIN(barType);
       Autodesk.Revit.Structural.Enums.RebarStyle style = this.RebarService.eDfdGg8d9(startHook);
@@ -2401,9 +2401,9 @@ namespace ParapetRebar
 
       public RebarContext(HV2hrt0VktkJWhTnqrr.ExtensionData d, N53VK0rbublqw8KISu3.KNWfRArFBkjVEBuNZqU rMan)
       {
-        this.MainBarType = rMan.cQOXODH9X(d.bfV5GHxVi.KroKXHfx0);
-        this.HookType = rMan.ZiEBnnuAo(d.bfV5GHxVi.MYIi4NfQ9, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
-        this.StirrupBarType = rMan.cQOXODH9X(d.bfV5GHxVi.v6gf9U7Zw);
+        this.MainBarType = rMan.ConvertBar(d.Reinforcement.TransversalBar);
+        this.HookType = rMan.ConvertHook(d.Reinforcement.TransversalHook, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
+        this.StirrupBarType = rMan.ConvertBar(d.Reinforcement.LongitudinalBar);
         this.AxisX = new XYZ(1.0, 0.0, 0.0);
         this.AxisY = new XYZ(0.0, 1.0, 0.0);
         this.AxisZ = new XYZ(0.0, 0.0, 1.0);
@@ -2411,17 +2411,17 @@ namespace ParapetRebar
         this.NegAxisY = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.wPC8QqPQD(this.AxisY);
         this.NegAxisZ = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.wPC8QqPQD(this.AxisZ);
         // The cover gets a small extra margin of iv·0.01.
-        this.Cover = d.bfV5GHxVi.aHMxS4Dl0 + GeometryTools.CoordinateConverter.iv * 0.01;
-        this.Length = d.ACRI8SsJp.Length;
+        this.Cover = d.Reinforcement.CoverDistance + App.Geometry.GeometryMath.Tolerance * 0.01;
+        this.Length = d.Geometry.Length;
         this.BarDiameter = rMan.OlF3dF7gk(this.MainBarType);
         this.BendDiameter = rMan.WpEmbbZPN(this.MainBarType);
-        this.DistributionSpacing = d.bfV5GHxVi.fbJhvVJld;
+        this.DistributionSpacing = d.Reinforcement.SpaceTransversal;
         this.InnerLength = this.Length - 2.0 * this.Cover - 2.0 * this.BarDiameter;
         this.CoverPlusDiameter = this.Cover + this.BarDiameter;
-        this.HookAngle = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.r0TVYf759(x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.lgfNam6T3(d.bfV5GHxVi.MYIi4NfQ9.GnfqHt452()), 1.0, vDb1hhUqvQilk9nQsA7.JENkTYUGdlScZmIyVx7.lgfNam6T3);
+        this.HookAngle = x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.r0TVYf759(x2XHAAUcPxmFo0sxMxh.vPM3HtULk4O1LJ35nhV.lgfNam6T3(d.Reinforcement.TransversalHook.GetAngle()), 1.0, vDb1hhUqvQilk9nQsA7.JENkTYUGdlScZmIyVx7.lgfNam6T3);
         this.HookLength = rMan.aYZD6haFD(this.HookType) * this.BarDiameter;
         this.StirrupDiameter = rMan.OlF3dF7gk(this.StirrupBarType);
-        this.StirrupSpacing = d.bfV5GHxVi.EbHcoIWep;
+        this.StirrupSpacing = d.Reinforcement.SpaceLongitudinal;
         // Bars run the element length minus cover at both ends and start one cover in.
         this.BarLength = this.Length - 2.0 * this.Cover;
         this.StartOffset = this.Cover;
@@ -2562,14 +2562,14 @@ namespace ParapetRebar
           int j = i + 1;
           if (j == first.Size)
             j = 0;
-          int m = GeometryTools.CoordinateConverter.jn(first.Size, i - 1);
+          int m = App.Geometry.GeometryMath.PositiveModulo(first.Size, i - 1);
           XYZ previous = first[m];
           XYZ current = first[i];
           XYZ next = first[j];
-          XYZ incoming = GeometryTools.CoordinateConverter.bfV5GHxVi(current, previous);
-          XYZ outgoing = GeometryTools.CoordinateConverter.bfV5GHxVi(next, current);
-          incoming = GeometryTools.CoordinateConverter.PehKoqbru(incoming);
-          outgoing = GeometryTools.CoordinateConverter.PehKoqbru(outgoing);
+          XYZ incoming = App.Geometry.GeometryMath.Subtract(current, previous);
+          XYZ outgoing = App.Geometry.GeometryMath.Subtract(next, current);
+          incoming = App.Geometry.GeometryMath.Normalize(incoming);
+          outgoing = App.Geometry.GeometryMath.Normalize(outgoing);
           for (int x = 0; x < second.Size; x++)
           {
             int y = x + 1;
@@ -2577,19 +2577,19 @@ namespace ParapetRebar
               y = 0;
             XYZ segmentStart = second[x];
             XYZ segmentEnd = second[y];
-            if (GeometryTools.CoordinateConverter.dwEqOdCy7E(current, next, segmentStart, segmentEnd, true, out intersection))
+            if (App.Geometry.GeometryMath.IntersectLines(current, next, segmentStart, segmentEnd, true, out intersection))
             {
-              int before = GeometryTools.CoordinateConverter.jn(second.Size, x - 1);
+              int before = App.Geometry.GeometryMath.PositiveModulo(second.Size, x - 1);
               XYZ beforePoint = second[before];
-              XYZ segmentIncoming = GeometryTools.CoordinateConverter.bfV5GHxVi(segmentStart, beforePoint);
-              XYZ segmentOutgoing = GeometryTools.CoordinateConverter.bfV5GHxVi(segmentEnd, segmentStart);
-              segmentIncoming = GeometryTools.CoordinateConverter.PehKoqbru(segmentIncoming);
-              segmentOutgoing = GeometryTools.CoordinateConverter.PehKoqbru(segmentOutgoing);
-              if (!GeometryTools.CoordinateConverter.yE8q2jEkI6(segmentStart, intersection) || !GeometryTools.CoordinateConverter.yE8q2jEkI6(segmentIncoming, outgoing))
+              XYZ segmentIncoming = App.Geometry.GeometryMath.Subtract(segmentStart, beforePoint);
+              XYZ segmentOutgoing = App.Geometry.GeometryMath.Subtract(segmentEnd, segmentStart);
+              segmentIncoming = App.Geometry.GeometryMath.Normalize(segmentIncoming);
+              segmentOutgoing = App.Geometry.GeometryMath.Normalize(segmentOutgoing);
+              if (!App.Geometry.GeometryMath.PointsEqual(segmentStart, intersection) || !App.Geometry.GeometryMath.PointsEqual(segmentIncoming, outgoing))
               {
-                if (!GeometryTools.CoordinateConverter.yE8q2jEkI6(current, intersection) || !GeometryTools.CoordinateConverter.yE8q2jEkI6(incoming, segmentOutgoing))
+                if (!App.Geometry.GeometryMath.PointsEqual(current, intersection) || !App.Geometry.GeometryMath.PointsEqual(incoming, segmentOutgoing))
                 {
-                  if (GeometryTools.CoordinateConverter.yE8q2jEkI6(current, intersection) && GeometryTools.CoordinateConverter.yE8q2jEkI6(segmentStart, intersection) || GeometryTools.CoordinateConverter.yE8q2jEkI6(segmentEnd, intersection))
+                  if (App.Geometry.GeometryMath.PointsEqual(current, intersection) && App.Geometry.GeometryMath.PointsEqual(segmentStart, intersection) || App.Geometry.GeometryMath.PointsEqual(segmentEnd, intersection))
                     touchCount++;
                   a.AddIntersection(intersection, i);
                   b.AddIntersection(intersection, x);
@@ -2608,7 +2608,7 @@ namespace ParapetRebar
       {
         for (int c = 0; c < b.Size; c++)
         {
-          if (!GeometryTools.CoordinateConverter.wHhqu5BsqX(a, b[c]))
+          if (!App.Geometry.GeometryMath.IsPointInPolygon(a, b[c]))
             return false;
         }
         return true;
@@ -2680,7 +2680,7 @@ namespace ParapetRebar
         for (int c = 0; c < a.Size; c++)
         {
           XYZ point = a[c];
-          if (!GeometryTools.CoordinateConverter.wHhqu5BsqX(b, point))
+          if (!App.Geometry.GeometryMath.IsPointInPolygon(b, point))
             return c;
         }
         return -1;
@@ -2691,7 +2691,7 @@ namespace ParapetRebar
         for (int c = 0; c < a.Size; c++)
         {
           XYZ point = a[c];
-          if (GeometryTools.CoordinateConverter.wHhqu5BsqX(b, point))
+          if (App.Geometry.GeometryMath.IsPointInPolygon(b, point))
             return c;
         }
         return -1;
@@ -2699,7 +2699,7 @@ namespace ParapetRebar
 
       private XYZArray EnsureOrientation(XYZArray a)
       {
-        if (!GeometryTools.CoordinateConverter.HotqroCGjW(a))
+        if (!App.Geometry.GeometryMath.IsPolygonValid(a))
           return this.Reverse(a);
         return a;
       }
@@ -2800,7 +2800,7 @@ namespace ParapetRebar
               }
               if (unique)
               {
-                if (last == null || !GeometryTools.CoordinateConverter.yE8q2jEkI6(last, points[e]))
+                if (last == null || !App.Geometry.GeometryMath.PointsEqual(last, points[e]))
                 {
                   last = points[e];
                   count++;
@@ -2824,9 +2824,9 @@ namespace ParapetRebar
         public bool MoveNext()
         {
           this.position++;
-          int index = GeometryTools.CoordinateConverter.jn(this.Contour.Size, this.position);
+          int index = App.Geometry.GeometryMath.PositiveModulo(this.Contour.Size, this.position);
           XYZ point = this.Contour[index];
-          if (this.start == null || !GeometryTools.CoordinateConverter.yE8q2jEkI6(point, this.start))
+          if (this.start == null || !App.Geometry.GeometryMath.PointsEqual(point, this.start))
           {
             if (!this.switched)
               this.current = point;
@@ -2847,18 +2847,18 @@ namespace ParapetRebar
           int entry = this.FindEntry(this.position);
           if (entry != -1)
           {
-            int next = GeometryTools.CoordinateConverter.jn(this.Contour.Size, this.position + 1);
-            XYZ direction = GeometryTools.CoordinateConverter.bfV5GHxVi(this.Contour[next], this.current);
-            direction = GeometryTools.CoordinateConverter.PehKoqbru(direction);
+            int next = App.Geometry.GeometryMath.PositiveModulo(this.Contour.Size, this.position + 1);
+            XYZ direction = App.Geometry.GeometryMath.Subtract(this.Contour[next], this.current);
+            direction = App.Geometry.GeometryMath.Normalize(direction);
             double best = 0.0;
             List<XYZ> points = this.Intersections[entry].Points;
             entry = -1;
             for (int h = 0; h < points.Count; h++)
             {
-              XYZ offset = GeometryTools.CoordinateConverter.bfV5GHxVi(points[h], this.current);
-              double distance = GeometryTools.CoordinateConverter.ix(offset);
-              offset = GeometryTools.CoordinateConverter.PehKoqbru(offset);
-              if (GeometryTools.CoordinateConverter.yE8q2jEkI6(offset, direction))
+              XYZ offset = App.Geometry.GeometryMath.Subtract(points[h], this.current);
+              double distance = App.Geometry.GeometryMath.Length(offset);
+              offset = App.Geometry.GeometryMath.Normalize(offset);
+              if (App.Geometry.GeometryMath.PointsEqual(offset, direction))
               {
                 if (best < Tolerance)
                   best = distance;
@@ -2887,11 +2887,11 @@ namespace ParapetRebar
           {
             for (int d = 0; d < this.Intersections[c].Points.Count; d++)
             {
-              if (GeometryTools.CoordinateConverter.yE8q2jEkI6(this.Intersections[c].Points[d], a))
+              if (App.Geometry.GeometryMath.PointsEqual(this.Intersections[c].Points[d], a))
               {
-                int nextIndex = GeometryTools.CoordinateConverter.jn(this.Contour.Size, this.Intersections[c].EdgeIndex + 1);
+                int nextIndex = App.Geometry.GeometryMath.PositiveModulo(this.Contour.Size, this.Intersections[c].EdgeIndex + 1);
                 XYZ nextPoint = this.Contour[nextIndex];
-                if (!GeometryTools.CoordinateConverter.yE8q2jEkI6(nextPoint, a))
+                if (!App.Geometry.GeometryMath.PointsEqual(nextPoint, a))
                 {
                   this.position = this.Intersections[c].EdgeIndex - 1;
                   this.switchCount++;
@@ -2916,7 +2916,7 @@ namespace ParapetRebar
 
         private int FindEntry(int a)
         {
-          a = GeometryTools.CoordinateConverter.jn(this.Contour.Size, a);
+          a = App.Geometry.GeometryMath.PositiveModulo(this.Contour.Size, a);
           for (int b = 0; b < this.Intersections.Count; b++)
           {
             if (this.Intersections[b].EdgeIndex == a)
@@ -2931,7 +2931,7 @@ namespace ParapetRebar
           {
             for (int c = 0; c < b.Points.Count; c++)
             {
-              if (GeometryTools.CoordinateConverter.yE8q2jEkI6(a, b.Points[c]))
+              if (App.Geometry.GeometryMath.PointsEqual(a, b.Points[c]))
                 return true;
             }
           }

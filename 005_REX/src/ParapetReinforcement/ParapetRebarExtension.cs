@@ -8,6 +8,15 @@ using REX.API.Reinforcement.Parapet;
 using REX.Common;
 using REX.DReinfParapet;
 using REX.DReinfParapet.Resources;
+using ag;
+using ah;
+using aVoEGv0mVfLoJSsksq1;
+using fXBqIT07KBOimlD6rCo;
+using iXTG9B0DGRkxe6ihncn;
+using l;
+using t;
+using t6vNnQrnJPAF4J5ZYIM;
+using Strings = REX.DReinfParapet.Resources.Strings;
 
 namespace ParapetReinforcement
 {
@@ -276,7 +285,7 @@ namespace ParapetReinforcement
             extension.GetDataStore().LoadMode = 0;
             // A template is valid only if it loads with no error status and its stored geometry
             // matches the given element data. A failed load or any other status gives false.
-            if (extension.System.LoadFromFile(b) == true && extension.GetDataStore().Status == REXExtensionData.OperationStatus.OperationStatusNoError)
+            if (extension.System.LoadFromFile(b) == true && extension.GetDataStore().Status == REXExtensionData.OperationStatus.OperationStatusOK)
             {
                 DataGeometry geometry = a as DataGeometry;
 
@@ -831,6 +840,11 @@ namespace ParapetReinforcement
         int createdBarCount;
 
         int progressPosition;
+
+        /// <summary>
+        /// Bars made for one progress step.
+        /// </summary>
+        int BarsPerStep = 1;
 
         #endregion Variables       
 

@@ -60,8 +60,8 @@ namespace RebarExtension
       }
       catch (System.Exception ex)
       {
-        ErrorLogging.ErrorLog.SetContext("");
-        ErrorLogging.ErrorLog.Write(ErrorLogging.ErrorLog.Severity.Error, "Setting ASD unit exception!: " + args.Name, ex);
+        Logging.Logger.ConfigureSource("");
+        Logging.Logger.LogAtException(Logging.Logger.LogLevel.Error, "Setting ASD unit exception!: " + args.Name, ex);
       }
     }
 

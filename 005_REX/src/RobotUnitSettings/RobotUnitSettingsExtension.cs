@@ -90,10 +90,10 @@ namespace RobotUnitSettings
             catch (Exception ex)
             {
                 // Exception invalid unit name!
-                ErrorLogging.ErrorLog.ACRI8SsJp("");
+                Logging.Logger.ConfigureSource("");
                 // An unknown unit name makes Enum.Parse throw. The error is logged with the
                 // category name and nothing is applied.
-                ErrorLogging.ErrorLog.a9qWMIv19(ErrorLogging.ErrorLog.eLVxabNdnhEPot1HbTS.a39SwJJap, "Setting unit exception!: " + args.Name, ex);
+                Logging.Logger.LogAtException(Logging.Logger.LogLevel.Error, "Setting unit exception!: " + args.Name, ex);
             }
         }
 

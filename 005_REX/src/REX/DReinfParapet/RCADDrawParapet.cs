@@ -10,6 +10,10 @@ using Rcad.Common.Acad;
 using Rcad.Common.Reinforcement;
 using REX.Common;
 using REX.Drawing;
+using aj;
+using omoPmDrqnjjwLv7VyfO;
+using Wg8cJ0xv9UdB89QPjlN;
+using XC58NfrctA3kQd6Tq5B;
 
 namespace REX.DReinfParapet
 {
@@ -120,8 +124,8 @@ namespace REX.DReinfParapet
 			// User level unit is mm.
 			system.Pref.Unit.User = this.draftunit;
 			// RCAD database's unit is rebars's internal unit: 'unit'
-			system.Database.RCADDatabase.lengthunit = unit;
-			system.Database.RCADDatabase.massunit = massunit;
+			system.Database.GetStore().Unit = unit;
+			system.Database.GetStore().MassUnit = massunit;
 			// get parameters
 			this.parapetData = (GeometryParams) listpar[ PAR.RNF_PARAPET_GEOM_PARAM];
 			this.steelData = (SteelParams) listpar[ PAR.RNF_PARAPET_STEEL_ELEM_PARAM];
@@ -160,33 +164,33 @@ namespace REX.DReinfParapet
 			{
 				switch (stepnum)
 				{
-					case 1 : progress.Step(Rcad.Common.RCADTXT.ConstructParameters());
+					case 1 : progress.Step(Rcad.Common.RCADTXT.STEPFormwork);
 						break;
-					case 2 : progress.Step(Rcad.Common.RCADTXT.PlaceRectangles());
+					case 2 : progress.Step(Rcad.Common.RCADTXT.STEPArrange);
 						break;
-					case 3 : progress.Step(Rcad.Common.RCADTXT.DrawPlank());
+					case 3 : progress.Step(Rcad.Common.RCADTXT.STEPElement);
 						break;
-					case 4 : progress.Step(Rcad.Common.RCADTXT.PlaceBars());
+					case 4 : progress.Step(Rcad.Common.RCADTXT.STEPBarMain);
 						break;
-					case 5 : progress.Step(Rcad.Common.RCADTXT.StretchBars());
+					case 5 : progress.Step(Rcad.Common.RCADTXT.STEPDistributionMain);
 						break;
-					case 6 : progress.Step(Rcad.Common.RCADTXT.PlaceStirrups());
+					case 6 : progress.Step(Rcad.Common.RCADTXT.STEPStirrups);
 						break;
-					case 7 : progress.Step(Rcad.Common.RCADTXT.DrawOther());
+					case 7 : progress.Step(Rcad.Common.RCADTXT.STEPOnScreenPosition);
 						break;
-					case 8 : progress.Step(Rcad.Common.RCADTXT.PlaceDistPoints());
+					case 8 : progress.Step(Rcad.Common.RCADTXT.STEPDistributionStirrups);
 						break;
-					case 9 : progress.Step(Rcad.Common.RCADTXT.DrawBarTexts());
+					case 9 : progress.Step(Rcad.Common.RCADTXT.STEPDescriptions);
 						break;
-					case 10 : progress.Step(Rcad.Common.RCADTXT.PlaceSubTable());
+					case 10 : progress.Step(Rcad.Common.RCADTXT.STEPTable);
 						break;
-					case 11 : progress.Step(Rcad.Common.RCADTXT.PlaceTable());
+					case 11 : progress.Step(Rcad.Common.RCADTXT.STEPTable);
 						break;
-					case 12 : progress.Step(Rcad.Common.RCADTXT.ClosingDrawing());
+					case 12 : progress.Step(Rcad.Common.RCADTXT.STEPArrange);
 						break;
-					case 13 : progress.Step(Rcad.Common.RCADTXT.DrawPullReference());
+					case 13 : progress.Step(Rcad.Common.RCADTXT.STEPPulledBars);
 						break;
-					case 14 : progress.Step(Rcad.Common.RCADTXT.PlaceElementCounter());
+					case 14 : progress.Step(Rcad.Common.RCADTXT.INFElemNum);
 						break;
 				}
 			}
@@ -202,7 +206,7 @@ namespace REX.DReinfParapet
 		public void Draw()
 		{
 			//====== Get and refresh database ======
-			this.system.Database.RCADDatabase.GetDatabaseItems(this.barbase);
+			this.system.Database.GetStore().SetBarList(this.barbase);
 
 			//====== Compute initial parameters
 			// Multiply handle number to make each part's handle range different from the other parts
@@ -247,7 +251,7 @@ namespace REX.DReinfParapet
 
 			string txt = this.drawdata.ElementName;
 			if (this.drawdata.AddElem)
-				txt = this.system.Tool.DrawingText.EmbeddableElementName(txt);
+				txt = this.system.Tool.engine.MakeUniqueName(txt);
 
 			// Drawn before the table so its text is part of the boundary DrawOtherTableP0
 			// measures; the table is then placed below all of it.
@@ -315,7 +319,7 @@ namespace REX.DReinfParapet
 			polypts.Add( shiftvec.Start - shiftval*shiftvec.Unitary);
 			polypts.Add( shiftvec.End + shiftval*shiftvec.Unitary);
 			this.formwork.AddZigZag( polypts, 2d*shiftval);
-			this.formwork.Draw();
+			this.formwork.DrawEntities();
 		}
 		#endregion
 
@@ -354,7 +358,7 @@ namespace REX.DReinfParapet
 				parList.Add( "POINTS", pts);
 
 				this.rnfStirrups[i] = this.system.Rcad.Stirrup(parList, RCADDrawParapet.AREA.PLAN);
-				this.rnfStirrups[i].Draw();
+				this.rnfStirrups[i].DrawEntity();
 			}
 		}
 		/// <summary>
@@ -403,7 +407,7 @@ namespace REX.DReinfParapet
 			parList.Add( "STEEL", this.barbase[typenum].Steel);
 
 			this.rnfDistrPts[0] = this.system.Rcad.PointDistrFree(parList, RCADDrawParapet.AREA.PLAN);
-			this.rnfDistrPts[0].Draw();
+			this.rnfDistrPts[0].DrawEntity();
 		}
 		#endregion
 
@@ -415,9 +419,9 @@ namespace REX.DReinfParapet
 		/// <param name="len">Vertical length of dimension line.</param>
 		private void DrawPulledBarRefLine(double len)
 		{
-			this.system.Trash.GetIds("PLAN");
+			this.system.Trash.GetIdArrayOfArea("PLAN");
 			// Pulled bars are laid out from the bottom of the whole drawing.
-			RCADBoundary bound = this.system.Tool.Boundary( this.system.Trash.GetIds("PLAN"));
+			RCADBoundary bound = this.system.Tool.Boundary( this.system.Trash.GetIdArrayOfArea("PLAN"));
 
 			if ( this.rnfStirrups != null)
 			{
@@ -437,9 +441,9 @@ namespace REX.DReinfParapet
 					parList.Add( "HAVENUMBER", true);
 
 					RCADRnfPullBar pull = this.system.Rcad.PullBar(parList, "PLAN");
-					pull.Draw();
+					pull.DrawEntity();
 
-					bound = new RCADBoundary( pull.Boundary().Min, pull.Boundary().Max);
+					bound = new RCADBoundary( pull.GetBoundary().Min, pull.GetBoundary().Max);
 				}
 			}
 		}
@@ -458,9 +462,9 @@ namespace REX.DReinfParapet
 				if (txt.Length > 0)
 					txtlist.Add(txt);
 				if (this.drawdata.Position.Length > 0)
-					txtlist.Add(RCADTXT.PositionIs() + this.drawdata.Position);
+					txtlist.Add(RCADTXT.INFPosition + this.drawdata.Position);
 				if (this.drawdata.ElementQuantity > 0)
-					txtlist.Add(RCADTXT.QuantityIs() + this.drawdata.ElementQuantity.ToString());
+					txtlist.Add(RCADTXT.INFObjNumCol + this.drawdata.ElementQuantity.ToString());
 			}
 			catch
 			{
@@ -473,10 +477,10 @@ namespace REX.DReinfParapet
 					txtlist.Add(this.drawdata.ElementQuantity.ToString());
 			}
 
-			RCADBoundary formbound = this.system.Tool.Boundary(this.system.Trash.GetIds("PLAN"));
+			RCADBoundary formbound = this.system.Tool.Boundary(this.system.Trash.GetIdArrayOfArea("PLAN"));
 			// Text centred above the formwork width, 37.5 drawing units plus dist above the
 			// highest drawn object.
-			RCADPoint p = new RCADPoint(formwork.Boundary.Min.X + 0.5d*formwork.Width, formbound.Max.Y + 37.5d + dist, formbound.Max.Z);
+			RCADPoint p = new RCADPoint(formwork.GetBoundary().Min.X + 0.5d*formwork.GetWidth(), formbound.Max.Y + 37.5d + dist, formbound.Max.Z);
 
 			SortedList parList = new SortedList();
 			parList.Add("TEXT", (string[])txtlist.ToArray(typeof(string)));
@@ -485,7 +489,7 @@ namespace REX.DReinfParapet
 			parList.Add("FONT", "Arial");
 			parList.Add("COLOR", ESelrozoAcadColor.selrozoRed);
 			this.PlankText = this.system.Acad.Text(parList, "PLAN");
-			this.PlankText.Draw();
+			this.PlankText.DrawEntities();
 		}
 		
 
@@ -502,7 +506,7 @@ namespace REX.DReinfParapet
 
 			SortedList description = new SortedList();
 			string HHKF = "PLAN";
-			RCADBoundary b = this.system.Tool.Boundary( this.system.Trash.GetIds( HHKF));
+			RCADBoundary b = this.system.Tool.Boundary( this.system.Trash.GetIdArrayOfArea( HHKF));
 
 			// The upper and lower limits both receive Min.Y and Max.Y in crossed order; they are
 			// passed to the manager as given.
@@ -553,7 +557,7 @@ namespace REX.DReinfParapet
 					// index so labels do not coincide, e.g. with 3 stirrups: 0.4, 0.5, 0.6. The
 					// shape switch below may override it with a fixed value.
 					double sp = 0.3d + 0.3d*(i+1)/this.rnfStirrups.Length;
-					StirrupPointCalculator reinf = new StirrupPointCalculator( this.system, id);
+					RebarEntities.RebarEntity reinf = new RebarEntities.RebarEntity( this.system, id);
 
 					// get segment type
 					int segtype = 0;
@@ -742,7 +746,7 @@ namespace REX.DReinfParapet
 					numsegments.Add( id, segtype);
 					placement.Add( id, pos);
 
-					RCADPoint p = reinf.PointAt(0, sp);
+					RCADPoint p = reinf.GetPointOnSegment(0, sp);
 					// Keys of descYCoornID must be unique, so an equal Y is nudged up by 0.1 until
 					// free. The nudged value serves only as a sort key; the leader itself uses
 					// SEGMENTPOSITION.
@@ -864,7 +868,7 @@ namespace REX.DReinfParapet
 			}
 
 			this.table = this.system.Rcad.Table( table_param, "PLAN");
-			this.table.Draw();
+			this.table.DrawEntity();
 		}
 
 		/// <summary>
@@ -874,10 +878,10 @@ namespace REX.DReinfParapet
 		/// <param name="p0">Calculated point.</param>
 		private void DrawOtherTableP0(double t, out RCADPoint p0)
 		{
-			long[] ids = this.system.Trash.GetIds("PLAN");
+			long[] ids = this.system.Trash.GetIdArrayOfArea("PLAN");
 			RCADBoundary bound = this.system.Tool.Boundary(ids);
 
-			p0 = new RCADPoint( formwork.Boundary.Min.X, bound.Min.Y - t, 0d);
+			p0 = new RCADPoint( formwork.GetBoundary().Min.X, bound.Min.Y - t, 0d);
 		}
 		#endregion
 
@@ -889,15 +893,15 @@ namespace REX.DReinfParapet
 		/// <returns>Identifier of modified element.</returns>
 		private int DrawElement(string descript)
 		{
-			int retid = this.system.Tool.DrawingText.UpdateDrawnElement( descript, this.drawdata.ElementQuantity);
+			int retid = this.system.Tool.engine.CreateNamedElement( descript, this.drawdata.ElementQuantity);
 			// An id of zero means no element was created or updated; the caller then falls back to
 			// the bar table.
 			if (retid == 0)
 				return retid;
 
-			this.system.Tool.DrawingText.ShowElements( new int[]{retid});
+			this.system.Tool.engine.CreateGroupFromElements( new int[]{retid});
 			// Links all drawn objects to the element, so the element table covers them.
-			this.system.Tool.DrawingText.CopyElement( retid, this.system.Trash.GetAllIds());
+			this.system.Tool.engine.AddMembers( retid, this.system.Trash.GetAllIds());
 
 			return retid;
 		}

@@ -192,7 +192,7 @@ namespace REX.Common.RCad
       }
       catch (Exception e)
       {
-        ErrorLogging.ErrorLog.Log(ErrorLogging.ErrorLog.Severity.Error, "Error connection to RCAD!", e);
+        Logging.Logger.LogAtException(Logging.Logger.LogLevel.Error, "Error connection to RCAD!", e);
         return false;
       }
       return true;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using REX.Common;
 using Extension;
+using HV2hrt0VktkJWhTnqrr;
 
 namespace REX.DReinfParapet.Resources.Dialogs
 {
@@ -49,19 +50,19 @@ namespace REX.DReinfParapet.Resources.Dialogs
             // Every shape's fields are filled whatever the current shape, so switching panels
             // never shows stale values. W and H0 feed both the cantilever and slanted boxes, and
             // B1 and B2 feed both the slanted and sharp boxes.
-            solver.SetValue(editBox01_H, geom.Geometry.H);
-            solver.SetValue(editBox01_L, geom.Geometry.L);
-            solver.SetValue(editBox01_g1, geom.Geometry.G1);
-            solver.SetValue(editBox01_g2, geom.Geometry.G2);
-            solver.SetValue(editBox02_w, geom.Geometry.W);
-            solver.SetValue(editBox02_h, geom.Geometry.H0);
-            solver.SetValue(editBox03_b1, geom.Geometry.B1);
-            solver.SetValue(editBox03_b2, geom.Geometry.B2);
-            solver.SetValue(editBox03_w, geom.Geometry.W);
-            solver.SetValue(editBox03_h, geom.Geometry.H0);
-            solver.SetValue(editBox04_a, geom.Geometry.A);
-            solver.SetValue(editBox04_b1, geom.Geometry.B1);
-            solver.SetValue(editBox04_b2, geom.Geometry.B2);
+            solver.SetValue(editBox01_H, geom.Geometry.Height);
+            solver.SetValue(editBox01_L, geom.Geometry.Length);
+            solver.SetValue(editBox01_g1, geom.Geometry.FirstGap);
+            solver.SetValue(editBox01_g2, geom.Geometry.SecondGap);
+            solver.SetValue(editBox02_w, geom.Geometry.Width);
+            solver.SetValue(editBox02_h, geom.Geometry.BaseHeight);
+            solver.SetValue(editBox03_b1, geom.Geometry.FirstBevel);
+            solver.SetValue(editBox03_b2, geom.Geometry.SecondBevel);
+            solver.SetValue(editBox03_w, geom.Geometry.Width);
+            solver.SetValue(editBox03_h, geom.Geometry.BaseHeight);
+            solver.SetValue(editBox04_a, geom.Geometry.Allowance);
+            solver.SetValue(editBox04_b1, geom.Geometry.FirstBevel);
+            solver.SetValue(editBox04_b2, geom.Geometry.SecondBevel);
         }
 
         private void LoadOption(TypeShape shape)

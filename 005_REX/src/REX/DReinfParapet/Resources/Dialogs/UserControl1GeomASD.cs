@@ -1,3 +1,6 @@
+using Extension;
+using HV2hrt0VktkJWhTnqrr;
+
 namespace REX.DReinfParapet.Resources.Dialogs
 {
 	public class UserControl1GeomASD : REX.Common.REXExtensionControl, GeometryDialog

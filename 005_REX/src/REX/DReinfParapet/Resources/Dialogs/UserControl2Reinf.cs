@@ -7,6 +7,11 @@ using REX.DReinfParapet;
 using Extension;
 
 using Autodesk.REX.Controls;
+using HV2hrt0VktkJWhTnqrr;
+using aVoEGv0mVfLoJSsksq1;
+using ah;
+using fXBqIT07KBOimlD6rCo;
+using iXTG9B0DGRkxe6ihncn;
 
 namespace REX.DReinfParapet.Resources.Dialogs
 {
@@ -585,7 +590,7 @@ namespace REX.DReinfParapet.Resources.Dialogs
 			this.UnitFormatter = new ControlBinder(e, e.ThisApplication.Context2.Product.Type);
 			// The binder has to exist before SetDimensions, which registers every edit box through
 			// it.
-			UnitFormatter.mJSNfc3rl(this.Controls);
+			UnitFormatter.RegisterControls(this.Controls);
 
 			// c) Values
 			this.LoadSelection();
@@ -616,7 +621,7 @@ namespace REX.DReinfParapet.Resources.Dialogs
 		/// </summary>
 		private void LoadImages()
 		{
-			var Type = this.m_ModelData.ACRI8SsJp.Type;
+			var Type = this.m_ModelData.Geometry.Type;
 
 			switch (Type)
 			{
@@ -666,59 +671,59 @@ namespace REX.DReinfParapet.Resources.Dialogs
 			if (this.UnitFormatter == null) return;
 			
 			// Base
-			this.m_ModelData.bfV5GHxVi.ka = this.m_SelectedImage;
+			this.m_ModelData.Reinforcement.Type = this.m_SelectedImage;
 
 			// Shapes & Edges & Core
-			this.m_ModelData.bfV5GHxVi.PVcJAYVR2 = this.GetSelectedShapeIndex();
-			this.m_ModelData.bfV5GHxVi.nnqkUVYV4 = this.GetSelectedShapeReinIndex();
+			this.m_ModelData.Reinforcement.PVcJAYVR2 = this.GetSelectedShapeIndex();
+			this.m_ModelData.Reinforcement.nnqkUVYV4 = this.GetSelectedShapeReinIndex();
 
-			this.m_ModelData.bfV5GHxVi.kc = this.GetSelectedCoreEdgeIndex();
+			this.m_ModelData.Reinforcement.kc = this.GetSelectedCoreEdgeIndex();
 
-			this.m_ModelData.bfV5GHxVi.kb = this.GetSelectedEdgeAXDIndex();
-			this.m_ModelData.bfV5GHxVi.J7G3NrHPJ = this.GetSelectedEdgeHZBIndex();
+			this.m_ModelData.Reinforcement.kb = this.GetSelectedEdgeAXDIndex();
+			this.m_ModelData.Reinforcement.J7G3NrHPJ = this.GetSelectedEdgeHZBIndex();
 
 			// Data from Dialog
-			this.m_ModelData.bfV5GHxVi.KroKXHfx0 = m_SelectedShape;
-			this.m_ModelData.bfV5GHxVi.v6gf9U7Zw = m_SelectedShapeRein;
-			this.m_ModelData.bfV5GHxVi.xZuaYw3pu = m_SelectedShaxRelevantEdgeAXD;
-			this.m_ModelData.bfV5GHxVi.YSNTOxd24 = m_SelectedShaxRelevantEdgeHZB;
-			this.m_ModelData.bfV5GHxVi.MYIi4NfQ9 = m_SelectedCoreRelevantEdge;
+			this.m_ModelData.Reinforcement.TransversalBar = m_SelectedShape;
+			this.m_ModelData.Reinforcement.LongitudinalBar = m_SelectedShapeRein;
+			this.m_ModelData.Reinforcement.TransversalShape = m_SelectedShaxRelevantEdgeAXD;
+			this.m_ModelData.Reinforcement.LongitudinalShape = m_SelectedShaxRelevantEdgeHZB;
+			this.m_ModelData.Reinforcement.TransversalHook = m_SelectedCoreRelevantEdge;
 
 			// Internal Data in Base
-			this.m_ModelData.bfV5GHxVi.mFMbwxX2u = m_SelectedShape.FtfelBwOD();
-			this.m_ModelData.bfV5GHxVi.NB2W408pI = m_SelectedShapeRein.FtfelBwOD();
+			this.m_ModelData.Reinforcement.TransversalBarName = m_SelectedShape.GetName();
+			this.m_ModelData.Reinforcement.LongitudinalBarName = m_SelectedShapeRein.GetName();
 
-			this.m_ModelData.bfV5GHxVi.kf = m_SelectedCoreRelevantEdge.FtfelBwOD();
+			this.m_ModelData.Reinforcement.HookName = m_SelectedCoreRelevantEdge.GetName();
 
-			this.m_ModelData.bfV5GHxVi.ke = m_SelectedShaxRelevantEdgeAXD.GnfqHt452().f8xpRba30();
-			this.m_ModelData.bfV5GHxVi.V5WFsZBWB = m_SelectedShaxRelevantEdgeHZB.GnfqHt452().f8xpRba30();
+			this.m_ModelData.Reinforcement.TransversalMaterialName = m_SelectedShaxRelevantEdgeAXD.GetMaterial().GetName();
+			this.m_ModelData.Reinforcement.LongitudinalMaterialName = m_SelectedShaxRelevantEdgeHZB.GetMaterial().GetName();
 			// In AutoCAD (metric mode) the cover is typed as a free value and read back from the
 			// text box. Otherwise it comes from the selected dictionary entry. If no entry is
 			// selected, the stored value is left unchanged.
 			if (this.m_ProductMetric == true)
 			{
 				double db = this.ThisExtension.DFM.GetDataBase(editBox1.EditBox);
-				this.m_ModelData.bfV5GHxVi.aHMxS4Dl0 = db;
+				this.m_ModelData.Reinforcement.CoverDistance = db;
 			}
 			else if (m_SelectedCoreDimensions != null)
 			{
-				this.m_ModelData.bfV5GHxVi.aHMxS4Dl0 = m_SelectedCoreDimensions.GnfqHt452;
+				this.m_ModelData.Reinforcement.CoverDistance = m_SelectedCoreDimensions.Distance;
 			}
 
 			// Data from UnitFormatter
-			this.m_ModelData.bfV5GHxVi.fbJhvVJld = this.UnitFormatter.rSOcvKhRv(editBox0);
-			this.m_ModelData.bfV5GHxVi.EbHcoIWep = this.UnitFormatter.rSOcvKhRv(editBox4);
+			this.m_ModelData.Reinforcement.SpaceTransversal = this.UnitFormatter.GetValue(editBox0);
+			this.m_ModelData.Reinforcement.SpaceLongitudinal = this.UnitFormatter.GetValue(editBox4);
 
 			// The cast truncates, so an entry of 3.9 is saved as 3 bars.
-			this.m_ModelData.bfV5GHxVi.wo47T7SMS = (int)
-				this.UnitFormatter.rSOcvKhRv(editBox2); //Inter. Bar Number
-			this.m_ModelData.bfV5GHxVi.PrM6AnS6P = (int)
-				this.UnitFormatter.rSOcvKhRv(editBox3); //Exter. Bar Number
+			this.m_ModelData.Reinforcement.LengthInPlate = (int)
+				this.UnitFormatter.GetValue(editBox2); //Inter. Bar Number
+			this.m_ModelData.Reinforcement.LengthInParapet = (int)
+				this.UnitFormatter.GetValue(editBox3); //Exter. Bar Number
 
-			this.m_ModelData.bfV5GHxVi.QVHoZrGgc = m_SelectedCoreDimensions;
+			this.m_ModelData.Reinforcement.Cover = m_SelectedCoreDimensions;
 
 			// Secondary data
-			this.m_ModelData.bfV5GHxVi.kd = this.GetSelectedCoreDimensionsIndex();
+			this.m_ModelData.Reinforcement.CoverIndex = this.GetSelectedCoreDimensionsIndex();
 
 			// This index is written only in list mode. In metric mode m_SelectedCoreDimensions is
 			// a CoverDescriptor built from typed text, not a dictionary entry.
@@ -726,7 +731,7 @@ namespace REX.DReinfParapet.Resources.Dialogs
 			{
 				if (m_SelectedCoreDimensions != null)
 				{
-					this.m_ModelData.bfV5GHxVi.RiPs728y4 = this.m_SelectedCoreDimensions.FtfelBwOD();
+					this.m_ModelData.Reinforcement.CoverName = this.m_SelectedCoreDimensions.GetName();
 				}
 			}
 		}
@@ -734,12 +739,12 @@ namespace REX.DReinfParapet.Resources.Dialogs
 		#region Calculations
 		private Int32 GetSelectedShapeIndex()
 		{
-			return this.m_ModelData.aYZD6haFD.kh(m_SelectedShape);
+			return this.m_ModelData.ExtraData.kh(m_SelectedShape);
 		}
 
 		private Int32 GetSelectedShapeReinIndex()
 		{
-			return this.m_ModelData.aYZD6haFD.kh(m_SelectedShapeRein);
+			return this.m_ModelData.ExtraData.kh(m_SelectedShapeRein);
 		}
 
 		private Int32 GetSelectedEdgeAXDIndex()
@@ -754,12 +759,12 @@ namespace REX.DReinfParapet.Resources.Dialogs
 
 		private Int32 GetSelectedCoreEdgeIndex()
 		{
-			return this.m_ModelData.aYZD6haFD.ki(this.m_SelectedCoreRelevantEdge);
+			return this.m_ModelData.ExtraData.ki(this.m_SelectedCoreRelevantEdge);
 		}
 
 		private Int32 GetSelectedCoreDimensionsIndex()
 		{
-			return this.m_ModelData.aYZD6haFD.WpEmbbZPN(m_SelectedCoreDimensions);
+			return this.m_ModelData.ExtraData.WpEmbbZPN(m_SelectedCoreDimensions);
 		}
 		#endregion
 
@@ -792,31 +797,31 @@ namespace REX.DReinfParapet.Resources.Dialogs
 		private void LoadSelection()
 		{
 			// Selected shape
-			m_SelectedShape = this.m_ModelData.bfV5GHxVi.KroKXHfx0;
-			m_SelectedShapeRein = this.m_ModelData.bfV5GHxVi.v6gf9U7Zw;
+			m_SelectedShape = this.m_ModelData.Reinforcement.TransversalBar;
+			m_SelectedShapeRein = this.m_ModelData.Reinforcement.LongitudinalBar;
 
-			m_SelectedShaxRelevantEdgeAXD = this.m_ModelData.bfV5GHxVi.xZuaYw3pu;
-			m_SelectedShaxRelevantEdgeHZB = this.m_ModelData.bfV5GHxVi.YSNTOxd24;
+			m_SelectedShaxRelevantEdgeAXD = this.m_ModelData.Reinforcement.TransversalShape;
+			m_SelectedShaxRelevantEdgeHZB = this.m_ModelData.Reinforcement.LongitudinalShape;
 
 			//Selected core
-			m_SelectedCoreRelevantEdge = this.m_ModelData.bfV5GHxVi.MYIi4NfQ9;
-			m_SelectedCoreDimensions = this.m_ModelData.bfV5GHxVi.QVHoZrGgc;
+			m_SelectedCoreRelevantEdge = this.m_ModelData.Reinforcement.TransversalHook;
+			m_SelectedCoreDimensions = this.m_ModelData.Reinforcement.Cover;
 
 			// Image
-			m_SelectedImage = this.m_ModelData.bfV5GHxVi.ka;
+			m_SelectedImage = this.m_ModelData.Reinforcement.Type;
 		}
 
 		private void FillDictionaries()
 		{
 			// Dictionaries: Shapes & Edges & Core
 			System.Collections.ObjectModel.ReadOnlyCollection<RebarDescriptor> Shape =
-				this.m_ModelData.aYZD6haFD.bfV5GHxVi();
+				this.m_ModelData.ExtraData.bfV5GHxVi();
 
 			comboBox1.lgfNam6T3(Shape);
 			comboBox3.lgfNam6T3(Shape);
 
 			System.Collections.ObjectModel.ReadOnlyCollection<HookDescriptor> CoreShape =
-				this.m_ModelData.aYZD6haFD.aYZD6haFD();
+				this.m_ModelData.ExtraData.aYZD6haFD();
 			comboBox5.t2GwCuO83(CoreShape);
 
 			// Select current indexes in all comboboxes
@@ -842,7 +847,7 @@ namespace REX.DReinfParapet.Resources.Dialogs
 		/// </summary>
 		private void FillImageCombo()
 		{
-			var Shape = this.m_ModelData.ACRI8SsJp.Type;
+			var Shape = this.m_ModelData.Geometry.Type;
 			this.imageList1.Images.Clear();
 
 			switch (Shape)
@@ -873,7 +878,7 @@ namespace REX.DReinfParapet.Resources.Dialogs
 			}
 
 			this.comboBoxImage1.Items.Clear();
-			this.comboBoxImage1.yh(imageList1);
+			this.comboBoxImage1.SetImageList(imageList1);
 
 			for (Int32 i = 0; i < imageList1.Images.Count; i++)
 			{
@@ -903,10 +908,10 @@ namespace REX.DReinfParapet.Resources.Dialogs
 				//------------------------------------------------------------------------
 
 				this.ThisExtension.DFM.AddUnitObject(editBox1.EditBox, REX.Common.REXUnits.EnumUnits.Dimensions_SectionDim, 1);
-				this.ThisExtension.DFM.SetBaseMaxValue(editBox1.EditBox, true, this.m_ModelData.bfV5GHxVi.eWtqxZGld());
-				this.ThisExtension.DFM.SetBaseMinValue(editBox1.EditBox, true, this.m_ModelData.bfV5GHxVi.kg());
+				this.ThisExtension.DFM.SetBaseMaxValue(editBox1.EditBox, true, this.m_ModelData.Reinforcement.eWtqxZGld());
+				this.ThisExtension.DFM.SetBaseMinValue(editBox1.EditBox, true, this.m_ModelData.Reinforcement.kg());
 
-				this.ThisExtension.DFM.SetDataBase(editBox1.EditBox, m_ModelData.bfV5GHxVi.aHMxS4Dl0);
+				this.ThisExtension.DFM.SetDataBase(editBox1.EditBox, m_ModelData.Reinforcement.CoverDistance);
 			}
 			else
 			{
@@ -916,15 +921,15 @@ namespace REX.DReinfParapet.Resources.Dialogs
 				//---------------------------------------------------------------
 
 				this.ThisExtension.DFM.AddUnitObject(editBox1, REX.Common.REXUnits.EnumUnits.Dimensions_SectionDim, 1);
-				this.ThisExtension.DFM.SetBaseMaxValue(editBox1, true, this.m_ModelData.bfV5GHxVi.eWtqxZGld());
-				this.ThisExtension.DFM.SetBaseMinValue(editBox1, true, this.m_ModelData.bfV5GHxVi.kg());
+				this.ThisExtension.DFM.SetBaseMaxValue(editBox1, true, this.m_ModelData.Reinforcement.eWtqxZGld());
+				this.ThisExtension.DFM.SetBaseMinValue(editBox1, true, this.m_ModelData.Reinforcement.kg());
 
 				// When ZiEBnnuAo returns false, the stored raw value is set directly instead.
-				if (this.m_ModelData.ZiEBnnuAo(editBox1, this.m_ModelData.aYZD6haFD.Wg18i2gxJ(),
-					this.m_ModelData.bfV5GHxVi.QVHoZrGgc) == false)
+				if (this.m_ModelData.ZiEBnnuAo(editBox1, this.m_ModelData.ExtraData.Wg18i2gxJ(),
+					this.m_ModelData.Reinforcement.Cover) == false)
 				{
 					// Set value - default, or round & checkout - if the first is false
-					this.ThisExtension.DFM.SetDataBase(editBox1, m_ModelData.bfV5GHxVi.aHMxS4Dl0);
+					this.ThisExtension.DFM.SetDataBase(editBox1, m_ModelData.Reinforcement.CoverDistance);
 				}
 			}
 
@@ -935,22 +940,22 @@ namespace REX.DReinfParapet.Resources.Dialogs
 			// ReinfWall
 
 			// Start -> added saving unit-integer to double (inconvenient conversion)...
-			this.UnitFormatter.fs(editBox0, m_ModelData.bfV5GHxVi.fbJhvVJld);
-			this.UnitFormatter.fl(editBox0, true, this.m_ModelData.bfV5GHxVi.wPC8QqPQD());
-			this.UnitFormatter.eglLAi4k8(editBox0, true, this.m_ModelData.bfV5GHxVi.lgfNam6T3());
+			this.UnitFormatter.SetValue(editBox0, m_ModelData.Reinforcement.SpaceTransversal);
+			this.UnitFormatter.SetMaximum(editBox0, true, this.m_ModelData.Reinforcement.wPC8QqPQD());
+			this.UnitFormatter.SetMinimum(editBox0, true, this.m_ModelData.Reinforcement.lgfNam6T3());
 
 			// ReinfCore
-			this.UnitFormatter.fs(editBox4, m_ModelData.bfV5GHxVi.EbHcoIWep);
-			this.UnitFormatter.fl(editBox4, true, this.m_ModelData.bfV5GHxVi.hBySfQ3Rq());
-			this.UnitFormatter.eglLAi4k8(editBox4, true, this.m_ModelData.bfV5GHxVi.iqaUZsgxt());
+			this.UnitFormatter.SetValue(editBox4, m_ModelData.Reinforcement.SpaceLongitudinal);
+			this.UnitFormatter.SetMaximum(editBox4, true, this.m_ModelData.Reinforcement.hBySfQ3Rq());
+			this.UnitFormatter.SetMinimum(editBox4, true, this.m_ModelData.Reinforcement.iqaUZsgxt());
 
-			this.UnitFormatter.fs(editBox2, m_ModelData.bfV5GHxVi.wo47T7SMS);
-			this.UnitFormatter.fl(editBox2, true, this.m_ModelData.bfV5GHxVi.pqn1I3xlu());
-			this.UnitFormatter.eglLAi4k8(editBox2, true, this.m_ModelData.bfV5GHxVi.t2GwCuO83());
+			this.UnitFormatter.SetValue(editBox2, m_ModelData.Reinforcement.LengthInPlate);
+			this.UnitFormatter.SetMaximum(editBox2, true, this.m_ModelData.Reinforcement.pqn1I3xlu());
+			this.UnitFormatter.SetMinimum(editBox2, true, this.m_ModelData.Reinforcement.t2GwCuO83());
 
-			this.UnitFormatter.fs(editBox3, m_ModelData.bfV5GHxVi.PrM6AnS6P);
-			this.UnitFormatter.fl(editBox3, true, this.m_ModelData.bfV5GHxVi.IFXHsTDLX());
-			this.UnitFormatter.eglLAi4k8(editBox3, true, this.m_ModelData.bfV5GHxVi.dkcXqCSbx());
+			this.UnitFormatter.SetValue(editBox3, m_ModelData.Reinforcement.LengthInParapet);
+			this.UnitFormatter.SetMaximum(editBox3, true, this.m_ModelData.Reinforcement.IFXHsTDLX());
+			this.UnitFormatter.SetMinimum(editBox3, true, this.m_ModelData.Reinforcement.dkcXqCSbx());
 			// END -------------------------------------
 		}
 
@@ -966,7 +971,7 @@ namespace REX.DReinfParapet.Resources.Dialogs
 			if (Shape != null)
 			{
 				// Dictionary load
-				if (m_ModelData.aYZD6haFD.sCGP6bN2v() > 0)
+				if (m_ModelData.ExtraData.sCGP6bN2v() > 0)
 				{
 					// OgPMAtENe is called before a39SwJJap reads the shape's list.
 					Shape.OgPMAtENe();
@@ -1049,7 +1054,7 @@ namespace REX.DReinfParapet.Resources.Dialogs
 		
 		private void UpdateLengthPanel(Int32 SelectedImage)
 		{
-			TypeShape Type = this.m_ModelData.ACRI8SsJp.Type;
+			TypeShape Type = this.m_ModelData.Geometry.Type;
 			// panelL2 is enabled only for the second image of Cantilever or the first image of
 			// Slanted. For every other combination it is disabled.
 			if (Type == TypeShape.Cantilever && SelectedImage == 1 ||
@@ -1243,7 +1248,7 @@ namespace REX.DReinfParapet.Resources.Dialogs
 			// value comes through editBox1_TextChanged instead.
 			if (this.editBox1.TextBoxMode == false && ((ListControl)editBox1).SelectedIndex >= 0)
 			{	
-				m_SelectedCoreDimensions = this.m_ModelData.aYZD6haFD.OlF3dF7gk(((ListControl)editBox1).SelectedIndex);
+				m_SelectedCoreDimensions = this.m_ModelData.ExtraData.OlF3dF7gk(((ListControl)editBox1).SelectedIndex);
 			}
 		}
 

@@ -1,6 +1,7 @@
 namespace REX.DReinfParapet.Resources.Dialogs
 {
     using Extension;
+    using HV2hrt0VktkJWhTnqrr;
     using REX.Common;
     using REX.DReinfParapet.Resources.Dialogs;
     using REX.DReinfParapet.Resources.Other;
