@@ -7,7 +7,7 @@ using Autodesk.REX.Controls.Common;
 using ImageComboLib;
 using REX.Common;
 using REX.Common.Engine.Controls;
-using REX.Common.REXUnits;
+using static REX.Common.REXUnits;
 using REX.DReinfFootingSpread;
 using REX.DReinfFootingSpread.Resources.Images;
 using SpreadFootingRebar;
@@ -80,7 +80,7 @@ namespace FootingSpreadUi
 		private bool handlersEnabled;
 		private FootingSpreadReinforcement.FootingSpreadExtension extension;
 		private SpreadFootingData data;
-		private REXDFM dfm;
+		private DataFieldManager dfm;
 		private TypeFooting footingType;
 		private TypeColumn columnType;
 		private bool isFormworkContext;
@@ -959,9 +959,9 @@ namespace FootingSpreadUi
 		}
 		public void CommitInputs()
 		{
-			data.Identification.Name = dfm.GetDataText(editElementName);
-			data.Identification.Count = (int)numElementCount.Value;
-			data.Identification.AddElement = chkAddElement.Checked;
+			data.Ident.Name = dfm.GetDataText(editElementName);
+			data.Ident.Count = (int)numElementCount.Value;
+			data.Ident.AddElement = chkAddElement.Checked;
 			// Footing is read before column. ReadFooting takes column widths straight from the
 			// boxes, so it does not depend on ReadColumn's result.
 			ReadFooting();
@@ -974,13 +974,13 @@ namespace FootingSpreadUi
 		private void FillControls()
 		{
 			RegisterUnitObjects();
-			dfm.SetDataText(editElementName, data.Identification.Name);
+			dfm.SetDataText(editElementName, data.Ident.Name);
 			// The count is clamped to 1–1000 before the stored value is assigned. Setting Value
 			// outside this range makes NumericUpDown throw.
 			numElementCount.Minimum = 1m;
 			numElementCount.Maximum = 1000m;
-			numElementCount.Value = data.Identification.Count;
-			chkAddElement.Checked = data.Identification.AddElement;
+			numElementCount.Value = data.Ident.Count;
+			chkAddElement.Checked = data.Ident.AddElement;
 			// Each minimum is set before the value, so the stored value is checked against the new
 			// bound.
 			dfm.SetBaseMinValue(editGeomA, flag: true, minDimension);
@@ -1091,8 +1091,8 @@ namespace FootingSpreadUi
 			// Images are added in the order the selection indexes expect: footing 0 is the T
 			// section and 1 the trapezoid; column 0 is rectangle, 1 round and 2 steel.
 			imglistFootType.Images.Clear();
-			imglistFootType.Images.Add(Images.FootTSection());
-			imglistFootType.Images.Add(Images.FootTrapezoid());
+			imglistFootType.Images.Add(Images.FootTSection);
+			imglistFootType.Images.Add(Images.FootTrapezoid);
 			cboimgFootShape.SetImageList(imglistFootType);
 			cboimgFootShape.Items.Clear();
 			for (int i = 0; i < cboimgFootShape.GetImageList().Images.Count; i++)
@@ -1100,9 +1100,9 @@ namespace FootingSpreadUi
 				cboimgFootShape.Items.Add(new ImageComboItem(i));
 			}
 			imglistColumnType.Images.Clear();
-			imglistColumnType.Images.Add(Images.FootColumnRect());
-			imglistColumnType.Images.Add(Images.FootColumnRound());
-			imglistColumnType.Images.Add(Images.FootColumnSteel());
+			imglistColumnType.Images.Add(Images.FootColumnRect);
+			imglistColumnType.Images.Add(Images.FootColumnRound);
+			imglistColumnType.Images.Add(Images.FootColumnSteel);
 			cboimgColumnShape.SetImageList(imglistColumnType);
 			cboimgColumnShape.Items.Clear();
 			for (int j = 0; j < cboimgColumnShape.GetImageList().Images.Count; j++)
@@ -1146,31 +1146,31 @@ namespace FootingSpreadUi
 			case TypeColumn.CIRCLE:
 				if (footingType == TypeFooting.TRAPEZOID)
 				{
-					picFooting.Image = Images.GeomCirc3Asd();
+					picFooting.Image = Images.GeomCirc3Asd;
 				}
 				else
 				{
-					picFooting.Image = Images.GeomCirc1Asd();
+					picFooting.Image = Images.GeomCirc1Asd;
 				}
 				break;
 			case TypeColumn.OTHER:
 				if (footingType == TypeFooting.TRAPEZOID)
 				{
-					picFooting.Image = Images.GeomSteel3Asd();
+					picFooting.Image = Images.GeomSteel3Asd;
 				}
 				else
 				{
-					picFooting.Image = Images.GeomSteel1Asd();
+					picFooting.Image = Images.GeomSteel1Asd;
 				}
 				break;
 			default:
 				if (footingType == TypeFooting.TRAPEZOID)
 				{
-					picFooting.Image = Images.GeomRect3Asd();
+					picFooting.Image = Images.GeomRect3Asd;
 				}
 				else
 				{
-					picFooting.Image = Images.GeomRect1Asd();
+					picFooting.Image = Images.GeomRect1Asd;
 				}
 				break;
 			}
@@ -1302,11 +1302,11 @@ namespace FootingSpreadUi
 				ReadColumn();
 				if (extension.StirrupsPage() != null)
 				{
-					extension.StirrupsPage().UpdateColumn();
+					extension.StirrupsPage().OnLayoutChanged();
 				}
 				if (extension.TopBarsPage() != null)
 				{
-					extension.TopBarsPage().UpdateColumn();
+					extension.TopBarsPage().OnModelChanged();
 				}
 				if (extension.DowelsPage() != null)
 				{
@@ -1314,7 +1314,7 @@ namespace FootingSpreadUi
 				}
 				if (extension.BottomBarsPage() != null)
 				{
-					extension.BottomBarsPage().UpdateColumn();
+					extension.BottomBarsPage().ResetShape();
 				}
 			}
 		}
@@ -1325,11 +1325,11 @@ namespace FootingSpreadUi
 				ReadFooting();
 				if (extension.StirrupsPage() != null)
 				{
-					extension.StirrupsPage().UpdateFooting();
+					extension.StirrupsPage().OnDimensionsChanged();
 				}
 				if (extension.TopBarsPage() != null)
 				{
-					extension.TopBarsPage().UpdateFooting();
+					extension.TopBarsPage().OnDataChanged();
 				}
 				if (extension.DowelsPage() != null)
 				{
@@ -1337,7 +1337,7 @@ namespace FootingSpreadUi
 				}
 				if (extension.BottomBarsPage() != null)
 				{
-					extension.BottomBarsPage().UpdateFooting();
+					extension.BottomBarsPage().RequestPreviewUpdate();
 				}
 			}
 		}

@@ -285,7 +285,7 @@ namespace Autodesk.Revit
                 else { type.SetStored(0, "b", StorageType.Double, bw, false); type.SetStored(0, "h", StorageType.Double, h, false); }
                 FamilyInstance c = Keep(x, new FamilyInstance { Name = type.Name, Symbol = type, StructuralType = StructuralType.Column, Material = MaterialOf(x) });
                 c.Category = doc.Settings.Categories.get_Item(BuiltInCategory.OST_StructuralColumns);
-                c.Location = new LocationPoint(b);
+                c.Location = new LocationPoint(b, Deg(x, "angle"));
                 c.Shape = Shape.Member(b, height, Deg(x, "angle"), bw, h, d);
                 Level lv = LevelOf(x, b.Z);
                 LevelParams(c, lv, b.Z, BuiltInParameter.FAMILY_BASE_LEVEL_PARAM, BuiltInParameter.FAMILY_BASE_LEVEL_OFFSET_PARAM);
@@ -352,7 +352,7 @@ namespace Autodesk.Revit
                 if (cap != null)
                 {
                     p.SuperComponent = cap;
-                    cap.SubComponents.Insert(p);
+                    cap.SubComponentSet.Insert(p);
                     cap.Symbol.Family.NestedInstances.Add(p);
                 }
                 return p;
@@ -702,7 +702,7 @@ namespace Autodesk.Revit
         {
             { BuiltInParameter.REBAR_ELEM_LAYOUT_RULE, "layout rule" }, { BuiltInParameter.REBAR_ELEM_QUANTITY_OF_BARS, "number of bars" },
             { BuiltInParameter.REBAR_ELEM_BAR_SPACING, "bar spacing" }, { BuiltInParameter.REBAR_ELEM_LENGTH, "bar length" },
-            { BuiltInParameter.HOST_ID_PARAM, "host" }, { BuiltInParameter.REBAR_HOOK_FACTOR, "hook angle" },
+            { BuiltInParameter.REBAR_SYSTEM_ARRAY_HOST_ID, "host" }, { BuiltInParameter.REBAR_HOOK_FACTOR, "hook angle" },
             { BuiltInParameter.REBAR_HOOK_ORIENTATION, "hook extension (bar diameters)" }, { BuiltInParameter.REBAR_HOOK_ORIENTATION_VARIABLE, "hook style" },
             { BuiltInParameter.REBAR_SHAPE, "bar style" }, { BuiltInParameter.REBAR_BAR_STIRRUP_DIAMETER, "bend diameter" },
             { BuiltInParameter.REBAR_BAR_TIE_DIAMETER, "hook bend diameter" },

@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 
 using REX.Common;
-using REX.Common.UI;
-using REX.Common.Revit.Element;
 
-using Robot;
 using Autodesk.REX.Common;
 using Autodesk.Revit;
-using Autodesk.Revit.Element;
 using System.Windows.Forms;
 
 namespace App.RevitUnits
@@ -84,8 +80,8 @@ namespace App.RevitUnits
             }
             catch (Exception ex)
             {
-                v8s1TgTYnH74RIkyOlk.ErrorReporter.Warning("");
-                v8s1TgTYnH74RIkyOlk.ErrorReporter.WriteExceptionLine(v8s1TgTYnH74RIkyOlk.ErrorReporter.LanguageItemExc.Error, "Setting unit exception!: " + args.Name, ex);
+                Logging.ErrorReporter.Warning("");
+                Logging.ErrorReporter.WriteExceptionLine(Logging.ErrorReporter.LanguageItemExc.Error, "Setting unit exception!: " + args.Name, ex);
                 return;
             }
         }
