@@ -137,11 +137,11 @@ namespace u3ZrVUrWOFbLxmNgREw
             return slabs[index];
         }
 
-        /// <summary>Length of the first element (metres).</summary>
+        /// <summary>Length of the first element along its axis (metres).</summary>
         public double Vt4EfSPNS()
         {
             REXElement geometry = Hf2MafemC();
-            return geometry != null ? Math.Abs(geometry.rvtBox[1].X - geometry.rvtBox[0].X) : 0.0;
+            return geometry != null ? geometry.Length : 0.0;
         }
 
         /// <summary>Family name of the first element.</summary>
