@@ -172,6 +172,9 @@ namespace Detailing.Stub
 
         public object GetPoint3dValue(string name, short idx = -1)
         {
+            // Bars are kept in world coordinates, so a bar's local system (its matrix) is the identity.
+            if (name == "RBCR_PAR_MATRIX" && Get(name, idx) == null)
+                return new double[,] { { 1, 0, 0, 0 }, { 0, 1, 0, 0 }, { 0, 0, 1, 0 }, { 0, 0, 0, 1 } };
             double[] p = Get(name, idx) as double[];
             return p == null ? new double[3] : Drawing.ToPoint(p);
         }
