@@ -44,7 +44,7 @@ namespace NNsZ8ZUPRdbsxtYqB5n
             }
             catch (Exception e)
             {
-                ThisExtension.System.SystemBase.Errors.AddError("MyError", Rcad.Common.RCADTXT.ERR + e.Message, null, REXErrorLevel.Error); System.Console.WriteLine(e);
+                ThisExtension.System.SystemBase.Errors.AddError("MyError", Rcad.Common.RCADTXT.ERR + e.Message, null, REXErrorLevel.Error);
             }
         }
     }
