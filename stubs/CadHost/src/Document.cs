@@ -87,6 +87,9 @@ namespace Autodesk.Revit
 
         // --- the document's store, used by the reader, the creation methods and the report ---
 
+        /// <summary>Ids up to this one are taken (by a model file being read): new elements get later ids.</summary>
+        internal void Reserve(int id) { if (id > nextId) nextId = id; }
+
         internal T Add<T>(T element) where T : Element
         {
             if (element.Id.Value == 0) element.Id = new ElementId(++nextId);

@@ -49,6 +49,13 @@ namespace Autodesk.Revit
             XElement root = XDocument.Load(path).Root;
             Document doc = new Document { PathName = Path.GetFullPath(path), Title = Att(root, "title") ?? Path.GetFileNameWithoutExtension(path) };
             doc.DisplayUnitSystem = Enums.DisplayUnit.METRIC;
+            // Elements the reader makes itself (default types, rebar shapes) must not take an id the file gives another element.
+            foreach (XElement x in root.Descendants())
+            {
+                int id;
+                if (x.Attribute("id") != null && int.TryParse(x.Attribute("id").Value, NumberStyles.Integer, Inv, out id))
+                    doc.Reserve(id);
+            }
             Reader r = new Reader(doc);
             r.ReadTypes(root);
             foreach (XElement x in root.Elements()) r.ReadElement(x, null);
