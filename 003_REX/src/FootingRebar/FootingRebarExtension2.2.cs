@@ -2,7 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using Autodesk.REX.Common;
 using REX.Common;
-using REX.Common.REXParameter;
+using static REX.Common.REXParameter;
 using REX.DReinfFootingCont;
 using FootingReinforcement;
 using Resources = REX.DReinfFootingCont.Resources;
@@ -295,7 +295,7 @@ namespace FootingRebar
             DataGeometry geometry = new DataGeometry();
 
             REX.Common.Revit.Geometry.REXElement sectFoot = footingData.GetFootingElement();
-            FootingGeometry footing = footingData.GetFootingGeometry();
+            ElementSectionInfo footing = footingData.GetFootingGeometry();
 
             // Contour widths of footing
             REX.Common.Revit.Geometry.ParamSection paramWidth = sectFoot.sectionWidth;
@@ -370,20 +370,20 @@ namespace FootingRebar
 
             if (baseCoord != null && baseCoord.Size != 0)
             {
-                baseCoord = TagResolver.RotateCoordinates(baseCoord, ang);
-                BotCoord = TagResolver.GetBoundingBox(TagResolver.ToArray(baseCoord));
+                baseCoord = App.Geometry.GeometryMath.RotateZPointsReverse(baseCoord, ang);
+                BotCoord = App.Geometry.GeometryMath.BoundingBox(App.Geometry.GeometryMath.ToDoubleArray(baseCoord));
             }
 
             if (topCoord != null && topCoord.Size != 0)
             {
-                topCoord = TagResolver.RotateCoordinates(topCoord, ang);
-                TopCoord = TagResolver.GetBoundingBox(TagResolver.ToArray(topCoord));
+                topCoord = App.Geometry.GeometryMath.RotateZPointsReverse(topCoord, ang);
+                TopCoord = App.Geometry.GeometryMath.BoundingBox(App.Geometry.GeometryMath.ToDoubleArray(topCoord));
             }
 
             if (wallCoord != null && wallCoord.Size != 0)
             {
-                wallCoord = TagResolver.RotateCoordinates(wallCoord, ang);
-                EdgCoord = TagResolver.GetBoundingBox(TagResolver.ToArray(wallCoord));
+                wallCoord = App.Geometry.GeometryMath.RotateZPointsReverse(wallCoord, ang);
+                EdgCoord = App.Geometry.GeometryMath.BoundingBox(App.Geometry.GeometryMath.ToDoubleArray(wallCoord));
             }
 
             // The wall offset is taken from the wall box when a wall exists, and otherwise from
@@ -427,12 +427,12 @@ namespace FootingRebar
 
             for (int i = 0; i < barType.Count; i++)
             {
-                SteelGrade steel = rebarCalculator.GetSteel(barType[i]);
+                SteelMaterial steel = rebarCalculator.GetSteel(barType[i]);
                 // A bar type without a steel grade gets a placeholder name. FindOrAddBar
                 // recognises this placeholder later and looks up the real steel name.
                 if (steel == null || steel.GetName() == "")
                 {
-                    steel = new SteelGrade();
+                    steel = new SteelMaterial();
                     steel.SetName(Resources.Strings.Texts.FormTypeMaterialNull());
                 }
                 // The same bend diameter fills all three bend slots of the spacing item.

@@ -1,6 +1,4 @@
 using System;
-using REX.Common.ActionEdit;
-using REX.Common.Attributes;
 
 namespace SectionDimensionsPanel
 {
@@ -37,7 +35,7 @@ namespace SectionDimensionsPanel
         /// </summary>
         bool isRevitMode = false;
 
-        BAfrqxLlBnshxu6Kywm.ReinforcementSettingsData wallData;
+        WallReinforcement.ReinforcementSettingsData wallData;
         UnitBinding.UnitBinder unitBinder;
 
         /// <summary>
@@ -48,80 +46,80 @@ namespace SectionDimensionsPanel
         {
             if (wallData != null && unitBinder != null)
             {
-                wallData.hFawa2lmN.lcrcoOTUI = arrangementIndex;
-                wallData.hFawa2lmN.GradeIndex = horizontalEndIndex;
-                wallData.hFawa2lmN.LayerCount = verticalEndIndex;
-                wallData.hFawa2lmN.TopBarCategoryIndex = GetTopCategoryIndex();
-                wallData.hFawa2lmN.TopBarOptionIndex = GetTopBarOptionIndex();
-                wallData.hFawa2lmN.RT7mEIEAP = GetTopHookIndex();
-                wallData.hFawa2lmN.BottomBarOptionIndex = GetBottomCategoryIndex();
-                wallData.hFawa2lmN.UqvEvA6Ra = GetBottomBarOptionIndex();
-                wallData.hFawa2lmN.nGqaBNkwh = GetBottomHookIndex();
-                wallData.hFawa2lmN.E1ldra4KL = GetTopCoverIndex();
-                wallData.hFawa2lmN.hh = GetBottomCoverIndex();
-                wallData.hFawa2lmN.Z8do6UQld = GetSideCoverIndex();
+                wallData.Section.TypeIndex = arrangementIndex;
+                wallData.Section.GradeIndex = horizontalEndIndex;
+                wallData.Section.LayerCount = verticalEndIndex;
+                wallData.Section.TopBarCategoryIndex = GetTopCategoryIndex();
+                wallData.Section.TopBarOptionIndex = GetTopBarOptionIndex();
+                wallData.Section.TopDefinitionIndex = GetTopHookIndex();
+                wallData.Section.BottomBarOptionIndex = GetBottomCategoryIndex();
+                wallData.Section.BottomSelectionIndex = GetBottomBarOptionIndex();
+                wallData.Section.BottomDefinitionIndex = GetBottomHookIndex();
+                wallData.Section.CoverOption1Index = GetTopCoverIndex();
+                wallData.Section.CoverOption2Index = GetBottomCoverIndex();
+                wallData.Section.CoverOption3Index = GetSideCoverIndex();
 
                 // In Revit mode the distances are read from the edit boxes themselves. Otherwise
                 // the stored cover objects supply them, and a null cover leaves the previous value
                 // in place.
                 if (isRevitMode)
                 {
-                    wallData.hFawa2lmN.SideCover = ThisExtension.DFM.GetDataBase(sideCoverCombo.EditBox);
-                    wallData.hFawa2lmN.BottomCover = ThisExtension.DFM.GetDataBase(bottomCoverCombo.EditBox);
-                    wallData.hFawa2lmN.TopCover = ThisExtension.DFM.GetDataBase(topCoverCombo.EditBox);
+                    wallData.Section.SideCover = ThisExtension.DFM.GetDataBase(sideCoverCombo.EditBox);
+                    wallData.Section.BottomCover = ThisExtension.DFM.GetDataBase(bottomCoverCombo.EditBox);
+                    wallData.Section.TopCover = ThisExtension.DFM.GetDataBase(topCoverCombo.EditBox);
                 }
                 else
                 {
                     if (sideCover != null)
-                        wallData.hFawa2lmN.SideCover = sideCover.Distance;
+                        wallData.Section.SideCover = sideCover.Distance;
 
                     if(bottomCover != null)
-                        wallData.hFawa2lmN.BottomCover = bottomCover.Distance;
+                        wallData.Section.BottomCover = bottomCover.Distance;
 
                     if(topCover != null)
-                        wallData.hFawa2lmN.TopCover = topCover.Distance;
+                        wallData.Section.TopCover = topCover.Distance;
                 }
 
                 // Unit binder slots 3 to 9 are editBox4, editBox5, editBox6, editBox7, editBox9,
                 // editBox8 and editBox10, in the order bound in InitializeFromExtension. Slots 7
                 // and 8 swap box numbers.
-                wallData.hFawa2lmN.HV2OHq6Qs0 = unitBinder.vR2oIxyns(3);
-                wallData.hFawa2lmN.Vj3OfOFdai = unitBinder.vR2oIxyns(4);
-                wallData.hFawa2lmN.VbBOA9g7R9 = unitBinder.vR2oIxyns(5);
-                wallData.hFawa2lmN.qfVOZeIo7S = unitBinder.vR2oIxyns(6);
-                wallData.hFawa2lmN.JZlOwZcjYT = unitBinder.vR2oIxyns(7);
-                wallData.hFawa2lmN.Mf2ODMkj2L = unitBinder.vR2oIxyns(8);
-                wallData.hFawa2lmN.cXFOkberVj = unitBinder.vR2oIxyns(9);
+                wallData.Section.BottomExtension = unitBinder.GetBaseValueByIndex(3);
+                wallData.Section.TopExtension = unitBinder.GetBaseValueByIndex(4);
+                wallData.Section.VerticalSpacing = unitBinder.GetBaseValueByIndex(5);
+                wallData.Section.EdgeSpacing = unitBinder.GetBaseValueByIndex(6);
+                wallData.Section.StartExtension = unitBinder.GetBaseValueByIndex(7);
+                wallData.Section.EndExtension = unitBinder.GetBaseValueByIndex(8);
+                wallData.Section.HorizontalSpacing = unitBinder.GetBaseValueByIndex(9);
 
-                wallData.hFawa2lmN.LocationMode = GetArrangementFlag();
-                wallData.hFawa2lmN.TopAnchor = GetHorizontalEndState();
-                wallData.hFawa2lmN.BottomAnchor = GetVerticalEndState();
-                wallData.hFawa2lmN.TopCategory = topSpec;
-                wallData.hFawa2lmN.BottomCategory = bottomSpec;
-                wallData.hFawa2lmN.TopDefinition = topHook;
-                wallData.hFawa2lmN.BottomDefinition = bottomHook;
-                wallData.hFawa2lmN.TopSelection = topBar;
-                wallData.hFawa2lmN.BottomSelection = bottomBar;
-                wallData.hFawa2lmN.ogcOrKQaa8 = topCover;
-                wallData.hFawa2lmN.j6BOP948IN = bottomCover;
-                wallData.hFawa2lmN.sP8O6Cdil2 = sideCover;
+                wallData.Section.LocationMode = GetArrangementFlag();
+                wallData.Section.TopAnchor = GetHorizontalEndState();
+                wallData.Section.BottomAnchor = GetVerticalEndState();
+                wallData.Section.TopCategory = topSpec;
+                wallData.Section.BottomCategory = bottomSpec;
+                wallData.Section.TopDefinition = topHook;
+                wallData.Section.BottomDefinition = bottomHook;
+                wallData.Section.TopSelection = topBar;
+                wallData.Section.BottomSelection = bottomBar;
+                wallData.Section.CoverOption1 = topCover;
+                wallData.Section.CoverOption2 = bottomCover;
+                wallData.Section.CoverOption3 = sideCover;
 
                 // The name calls below dereference topSpec, topBar, topHook, bottomSpec, bottomBar
                 // and bottomHook without a null check, so all six must be set before saving.
-                wallData.hFawa2lmN.TopBarCategoryName = topSpec.fTj0BSuT7();
-                wallData.hFawa2lmN.TopBarOptionName = topBar.Material.lH3P8cm6e();
-                wallData.hFawa2lmN.BottomBarCategoryName = topHook.fTj0BSuT7();
-                wallData.hFawa2lmN.BottomBarOptionName = bottomSpec.fTj0BSuT7();
-                wallData.hFawa2lmN.WOunALv3T = bottomBar.Material.lH3P8cm6e();
-                wallData.hFawa2lmN.nSiUmDOYb = bottomHook.fTj0BSuT7();
+                wallData.Section.TopBarCategoryName = topSpec.GetFamilyName();
+                wallData.Section.TopBarOptionName = topBar.Material.Name();
+                wallData.Section.BottomBarCategoryName = topHook.GetFamilyName();
+                wallData.Section.BottomBarOptionName = bottomSpec.GetFamilyName();
+                wallData.Section.BottomSelectionName = bottomBar.Material.Name();
+                wallData.Section.BottomDefinitionName = bottomHook.GetFamilyName();
                 // Cover names are stored only outside Revit mode, where a cover can come from the
                 // list.
                 if(!isRevitMode && topCover != null)
-                    wallData.hFawa2lmN.MOjFNGCA8 = topCover.fTj0BSuT7();
+                    wallData.Section.CoverOption1Name = topCover.GetFamilyName();
                 if(!isRevitMode && bottomCover != null)
-                    wallData.hFawa2lmN.wZAuHITyb = bottomCover.fTj0BSuT7();
+                    wallData.Section.CoverOption2Name = bottomCover.GetFamilyName();
                 if(!isRevitMode && sideCover != null)
-                    wallData.hFawa2lmN.pDElGiX68 = sideCover.fTj0BSuT7();
+                    wallData.Section.CoverOption3Name = sideCover.GetFamilyName();
             }
         }
     
@@ -132,7 +130,7 @@ namespace SectionDimensionsPanel
         private StatusFlags.StatusFlag GetArrangementFlag() 
         {
             if (arrangementIndex == 0)
-                return StatusFlags.StatusFlag.FfErrm6Ks;
+                return StatusFlags.StatusFlag.Inactive;
             else if(arrangementIndex == 1)
                 return StatusFlags.StatusFlag.Active;
 
@@ -147,7 +145,7 @@ namespace SectionDimensionsPanel
             if (horizontalEndIndex == 0)
                 return Selection.SelectionState.Selected;
             else if(horizontalEndIndex == 1)
-                return Selection.SelectionState.FfErrm6Ks;
+                return Selection.SelectionState.Partial;
 
             return default(Selection.SelectionState);
         }
@@ -159,7 +157,7 @@ namespace SectionDimensionsPanel
             if (verticalEndIndex == 0)
                 return Selection.SelectionState.Selected;
             else if (verticalEndIndex == 1)
-                return Selection.SelectionState.FfErrm6Ks;
+                return Selection.SelectionState.Partial;
 
             return default(Selection.SelectionState);
         }
@@ -169,39 +167,39 @@ namespace SectionDimensionsPanel
         /// </summary>
         private int GetTopHookIndex()
         {
-            return wallData.Units.gFuZG64om(topHook);
+            return wallData.Units.IndexOfDefinition(topHook);
         }
         private int GetBottomHookIndex()
         {
-            return wallData.Units.gFuZG64om(bottomHook);
+            return wallData.Units.IndexOfDefinition(bottomHook);
         }
         private int GetTopBarOptionIndex()
         {
-            return topSpec.aPdry9Nqp(topBar);
+            return topSpec.IndexOf(topBar);
         }
         private int GetBottomBarOptionIndex()
         {
-            return bottomSpec.aPdry9Nqp(bottomBar);
+            return bottomSpec.IndexOf(bottomBar);
         }
         private int GetTopCategoryIndex()
         {
-            return wallData.Units.YH8H9S5Xk(topSpec);
+            return wallData.Units.IndexOfCategory(topSpec);
         }
         private int GetBottomCategoryIndex()
         {
-            return wallData.Units.YH8H9S5Xk(bottomSpec);
+            return wallData.Units.IndexOfCategory(bottomSpec);
         }
         private int GetTopCoverIndex()
         {
-            return wallData.Units.iq(topCover);
+            return wallData.Units.IndexOfOption(topCover);
         }
         private int GetBottomCoverIndex()
         {
-            return wallData.Units.iq(bottomCover);
+            return wallData.Units.IndexOfOption(bottomCover);
         }
         private int GetSideCoverIndex()
         {
-            return wallData.Units.iq(sideCover);
+            return wallData.Units.IndexOfOption(sideCover);
         }
 
         /// <summary>
@@ -228,7 +226,7 @@ namespace SectionDimensionsPanel
         public double GetOffsetValue()
         {
             if (unitBinder != null)
-                return unitBinder.vR2oIxyns(5);
+                return unitBinder.GetBaseValueByIndex(5);
 
             return 0;
         }
@@ -239,7 +237,7 @@ namespace SectionDimensionsPanel
         public double GetPitchDiameterValue()
         {
             if (unitBinder != null)
-                return unitBinder.vR2oIxyns(9);
+                return unitBinder.GetBaseValueByIndex(9);
 
             return 0;
         }
@@ -251,47 +249,47 @@ namespace SectionDimensionsPanel
         /// </summary>
         private void LoadValues()
         {
-            BAfrqxLlBnshxu6Kywm.ReinforcementSettingsData.SectionParameters d = wallData.hFawa2lmN;
+            WallReinforcement.ReinforcementSettingsData.SectionParameters d = wallData.Section;
 
             // In Revit mode the limits go to the inner edit boxes, because DFM registered those
             // rather than the combos.
             if (isRevitMode)
             {
-                ThisExtension.DFM.SetBaseMaxValue(sideCoverCombo.EditBox, true, d.uCBOFOvLC());
-                ThisExtension.DFM.SetBaseMaxValue(bottomCoverCombo.EditBox, true, d.uCBOFOvLC());
-                ThisExtension.DFM.SetBaseMaxValue(topCoverCombo.EditBox, true, d.aPdry9Nqp());
+                ThisExtension.DFM.SetBaseMaxValue(sideCoverCombo.EditBox, true, d.MaxSideCover());
+                ThisExtension.DFM.SetBaseMaxValue(bottomCoverCombo.EditBox, true, d.MaxSideCover());
+                ThisExtension.DFM.SetBaseMaxValue(topCoverCombo.EditBox, true, d.MaxTopCover());
 
-                ThisExtension.DFM.SetBaseMinValue(sideCoverCombo.EditBox, true, d.kKRWWSHaj());
-                ThisExtension.DFM.SetBaseMinValue(bottomCoverCombo.EditBox, true, d.kKRWWSHaj());
-                ThisExtension.DFM.SetBaseMinValue(topCoverCombo.EditBox, true, d.Qh2Y10Ia0());
+                ThisExtension.DFM.SetBaseMinValue(sideCoverCombo.EditBox, true, d.MinSideCover());
+                ThisExtension.DFM.SetBaseMinValue(bottomCoverCombo.EditBox, true, d.MinSideCover());
+                ThisExtension.DFM.SetBaseMinValue(topCoverCombo.EditBox, true, d.MinTopCover());
             }
             else
             {
-                ThisExtension.DFM.SetBaseMaxValue(sideCoverCombo, true, d.uCBOFOvLC());
-                ThisExtension.DFM.SetBaseMaxValue(bottomCoverCombo, true, d.uCBOFOvLC());
+                ThisExtension.DFM.SetBaseMaxValue(sideCoverCombo, true, d.MaxSideCover());
+                ThisExtension.DFM.SetBaseMaxValue(bottomCoverCombo, true, d.MaxSideCover());
                 ThisExtension.DFM.SetBaseMaxValue(topCoverCombo, true, 0.02);
 
-                ThisExtension.DFM.SetBaseMinValue(sideCoverCombo, true, d.kKRWWSHaj());
-                ThisExtension.DFM.SetBaseMinValue(bottomCoverCombo, true, d.kKRWWSHaj());
-                ThisExtension.DFM.SetBaseMinValue(topCoverCombo, true, d.Qh2Y10Ia0());
+                ThisExtension.DFM.SetBaseMinValue(sideCoverCombo, true, d.MinSideCover());
+                ThisExtension.DFM.SetBaseMinValue(bottomCoverCombo, true, d.MinSideCover());
+                ThisExtension.DFM.SetBaseMinValue(topCoverCombo, true, d.MinTopCover());
             }
 
             // Display ranges for slots 3 to 9: maximums first, then minimums.
-            unitBinder.SetMaxDisplayRangeByIndex(3, true, d.hp());
-            unitBinder.SetMaxDisplayRangeByIndex(4, true, d.YUvGZ4qNG());
-            unitBinder.SetMaxDisplayRangeByIndex(5, true, d.fRBNXrFt2());
-            unitBinder.SetMaxDisplayRangeByIndex(6, true, d.cyusDGVTh());
-            unitBinder.SetMaxDisplayRangeByIndex(7, true, d.YH8H9S5Xk());
-            unitBinder.SetMaxDisplayRangeByIndex(8, true, d.gFuZG64om());
-            unitBinder.SetMaxDisplayRangeByIndex(9, true, d.hq());
+            unitBinder.SetMaxDisplayRangeByIndex(3, true, d.MaxBottomExtension());
+            unitBinder.SetMaxDisplayRangeByIndex(4, true, d.MaxTopExtension());
+            unitBinder.SetMaxDisplayRangeByIndex(5, true, d.MaxVerticalSpacing());
+            unitBinder.SetMaxDisplayRangeByIndex(6, true, d.MaxEdgeSpacing());
+            unitBinder.SetMaxDisplayRangeByIndex(7, true, d.MaxStartExtension());
+            unitBinder.SetMaxDisplayRangeByIndex(8, true, d.MaxEndExtension());
+            unitBinder.SetMaxDisplayRangeByIndex(9, true, d.MaxHorizontalSpacing());
 
-            unitBinder.SetMinDisplayRangeByIndex(3, true, d.jKTCDS5ue());
-            unitBinder.SetMinDisplayRangeByIndex(4, true, d.hr());
-            unitBinder.SetMinDisplayRangeByIndex(5, true, d.Sed11rFYi());
-            unitBinder.SetMinDisplayRangeByIndex(6, true, d.UCcJQyviX());
-            unitBinder.SetMinDisplayRangeByIndex(7, true, d.rsI9DaaTl());
-            unitBinder.SetMinDisplayRangeByIndex(8, true, d.XmM4tGhP8());
-            unitBinder.SetMinDisplayRangeByIndex(9, true, d.hs());
+            unitBinder.SetMinDisplayRangeByIndex(3, true, d.MinBottomExtension());
+            unitBinder.SetMinDisplayRangeByIndex(4, true, d.MinTopExtension());
+            unitBinder.SetMinDisplayRangeByIndex(5, true, d.MinVerticalSpacing());
+            unitBinder.SetMinDisplayRangeByIndex(6, true, d.MinEdgeSpacing());
+            unitBinder.SetMinDisplayRangeByIndex(7, true, d.MinStartExtension());
+            unitBinder.SetMinDisplayRangeByIndex(8, true, d.MinEndExtension());
+            unitBinder.SetMinDisplayRangeByIndex(9, true, d.MinHorizontalSpacing());
 
             if (isRevitMode)
             {
@@ -303,28 +301,28 @@ namespace SectionDimensionsPanel
             {
                 // Side and bottom covers are filled only when lcrcoOTUI is 0, the arrangement that
                 // enables their panels. The top cover is always filled.
-                if (d.lcrcoOTUI == 0)
+                if (d.TypeIndex == 0)
                 {
                     // When PopulateOptionCombo returns false, the stored distance is written as a
                     // plain value instead.
-                    if (!wallData.PopulateOptionCombo(sideCoverCombo, wallData.Units.ip(), d.sP8O6Cdil2))
+                    if (!wallData.PopulateOptionCombo(sideCoverCombo, wallData.Units.GetOptions(), d.CoverOption3))
                         ThisExtension.DFM.SetDataBase(sideCoverCombo, d.SideCover);
 
-                    if (!wallData.PopulateOptionCombo(bottomCoverCombo, wallData.Units.ip(), d.j6BOP948IN))
+                    if (!wallData.PopulateOptionCombo(bottomCoverCombo, wallData.Units.GetOptions(), d.CoverOption2))
                         ThisExtension.DFM.SetDataBase(bottomCoverCombo, d.BottomCover);
                 }
 
-                if (!wallData.PopulateOptionCombo(topCoverCombo, wallData.Units.ip(), d.ogcOrKQaa8))
+                if (!wallData.PopulateOptionCombo(topCoverCombo, wallData.Units.GetOptions(), d.CoverOption1))
                     ThisExtension.DFM.SetDataBase(topCoverCombo, d.TopCover);
             }
 
-            unitBinder.SetDisplayValueByIndex(3, d.HV2OHq6Qs0);
-            unitBinder.SetDisplayValueByIndex(4, d.Vj3OfOFdai);
-            unitBinder.SetDisplayValueByIndex(5, d.VbBOA9g7R9);
-            unitBinder.SetDisplayValueByIndex(6, d.qfVOZeIo7S);
-            unitBinder.SetDisplayValueByIndex(7, d.JZlOwZcjYT);
-            unitBinder.SetDisplayValueByIndex(8, d.Mf2ODMkj2L);
-            unitBinder.SetDisplayValueByIndex(9, d.cXFOkberVj);
+            unitBinder.SetDisplayValueByIndex(3, d.BottomExtension);
+            unitBinder.SetDisplayValueByIndex(4, d.TopExtension);
+            unitBinder.SetDisplayValueByIndex(5, d.VerticalSpacing);
+            unitBinder.SetDisplayValueByIndex(6, d.EdgeSpacing);
+            unitBinder.SetDisplayValueByIndex(7, d.StartExtension);
+            unitBinder.SetDisplayValueByIndex(8, d.EndExtension);
+            unitBinder.SetDisplayValueByIndex(9, d.HorizontalSpacing);
         }
 
 
@@ -338,8 +336,8 @@ namespace SectionDimensionsPanel
             arrangementImages.Images.Clear();
             verticalEndImages.Images.Clear();
 
-            arrangementImages.Images.Add( REX.DReinfWall.Resources.Images.Images.vipOfs0p7A());
-            arrangementImages.Images.Add( REX.DReinfWall.Resources.Images.Images.Po5OonnDYL());
+            arrangementImages.Images.Add( REX.DReinfWall.Resources.Images.Images.ComboReinfType1Bitmap());
+            arrangementImages.Images.Add( REX.DReinfWall.Resources.Images.Images.ComboReinfType2Bitmap());
 
             horizontalEndImages.Images.Add( REX.DReinfWall.Resources.Images.Images.ComboEndHType1Bitmap());
             horizontalEndImages.Images.Add( REX.DReinfWall.Resources.Images.Images.ComboEndHType2Bitmap());
@@ -379,15 +377,15 @@ namespace SectionDimensionsPanel
             topBarCombo.BackColor = System.Drawing.SystemColors.Window;
             bottomBarCombo.BackColor = System.Drawing.SystemColors.Window;
 
-            System.Collections.ObjectModel.ReadOnlyCollection<RebarSpecs.RebarSpec> specs = wallData.Units.kKRWWSHaj();
+            System.Collections.ObjectModel.ReadOnlyCollection<RebarSpecs.RebarSpec> specs = wallData.Units.GetCategories();
 
             // Top and bottom share the same spec and hook collections.
-            topSpecCombo.FfErrm6Ks(specs);
-            bottomSpecCombo.FfErrm6Ks(specs);
+            topSpecCombo.AddRebarSpecs(specs);
+            bottomSpecCombo.AddRebarSpecs(specs);
 
-			System.Collections.ObjectModel.ReadOnlyCollection<RebarHooks.RebarHook> hooks = wallData.Units.Qh2Y10Ia0();
-            topHookCombo.kt(hooks);
-            bottomHookCombo.kt(hooks);
+			System.Collections.ObjectModel.ReadOnlyCollection<RebarHooks.RebarHook> hooks = wallData.Units.GetDefinitions();
+            topHookCombo.AddHooks(hooks);
+            bottomHookCombo.AddHooks(hooks);
         }
 
         /// <summary>
@@ -396,19 +394,19 @@ namespace SectionDimensionsPanel
         /// the list stays empty and the diameter shown is 0. A null spec leaves the list empty and
         /// the diameter unchanged.
         /// </summary>
-        private void FillBarCombo(DcbRQb6uQ6sxfUTj7kU.ItemComboBox specCombo, DcbRQb6uQ6sxfUTj7kU.ItemComboBox barCombo, RebarData2.BarParameters selection, int boxIndex)
+        private void FillBarCombo(ItemComboBoxes.ItemComboBox specCombo, ItemComboBoxes.ItemComboBox barCombo, RebarData2.BarParameters selection, int boxIndex)
         {
-            RebarSpecs.RebarSpec spec = specCombo.ZTwwJNmFT() as RebarSpecs.RebarSpec;
+            RebarSpecs.RebarSpec spec = specCombo.GetSelectedItem() as RebarSpecs.RebarSpec;
             barCombo.Items.Clear();
 
             if (spec != null)
             {
                 double diameter = 0;
 
-                if (wallData.Units.Sed11rFYi() > 0)
+                if (wallData.Units.CategoryCount() > 0)
                 {
                     diameter = spec.GetDiameter();
-                    barCombo.ks(spec.GetItems());
+                    barCombo.AddBars(spec.GetItems());
                 }
 
                 unitBinder.SetDisplayValueByIndex(boxIndex, diameter);
@@ -416,9 +414,9 @@ namespace SectionDimensionsPanel
                 // Restores the previous bar where possible. If nothing ends up selected, the first
                 // item is taken, so a non-empty list always has a selection.
                 if (selection != null && barCombo.Items.Count > 0)
-                    barCombo.MIZUKOV4X(selection);
+                    barCombo.SelectItem(selection);
 
-                if (barCombo.ZTwwJNmFT() == null && barCombo.Items.Count > 0)
+                if (barCombo.GetSelectedItem() == null && barCombo.Items.Count > 0)
                     barCombo.SelectedIndex = 0;
             }
         }
@@ -433,7 +431,7 @@ namespace SectionDimensionsPanel
             horizontalEndCombo.Items.Clear();
             horizontalEndCombo.SetImageList(horizontalEndImages);
 
-            if(GetArrangementFlag() == StatusFlags.StatusFlag.FfErrm6Ks)
+            if(GetArrangementFlag() == StatusFlags.StatusFlag.Inactive)
             {
                 horizontalEndCombo.Items.Add(new REX.Common.Engine.Controls.ImageComboItem(0));
                 horizontalEndCombo.Items.Add(new REX.Common.Engine.Controls.ImageComboItem(1));
@@ -457,13 +455,13 @@ namespace SectionDimensionsPanel
             WallStudControls.StudPanelControl pinsPage = extension.GetPinsPage();
             bool enabled = false;
 
-            if (GetArrangementFlag() == StatusFlags.StatusFlag.FfErrm6Ks)
+            if (GetArrangementFlag() == StatusFlags.StatusFlag.Inactive)
                 enabled = true;
 
             pinsPage.SetIncludeEnabled(enabled);
 
-            App.FormControls.FormControls2.SCMiLVAGY(panel10.Controls, enabled);
-            App.FormControls.FormControls2.SCMiLVAGY(panel12.Controls, enabled);
+            App.FormControls.FormControls2.SetControlsEnabled(panel10.Controls, enabled);
+            App.FormControls.FormControls2.SetControlsEnabled(panel12.Controls, enabled);
         }
         
         /// <summary>
@@ -474,10 +472,10 @@ namespace SectionDimensionsPanel
         {
             bool enabled = false;
 
-            if (GetHorizontalEndState() == Selection.SelectionState.FfErrm6Ks)
+            if (GetHorizontalEndState() == Selection.SelectionState.Partial)
                 enabled = true;
 
-            App.FormControls.FormControls2.SCMiLVAGY(panel9.Controls, enabled);
+            App.FormControls.FormControls2.SetControlsEnabled(panel9.Controls, enabled);
         }
 
         private void UpdateVerticalEnd()
@@ -493,14 +491,14 @@ namespace SectionDimensionsPanel
         {
             if (wallData.WallGeometry.NumberOpening == 0)
             {
-                if (GetHorizontalEndState() == Selection.SelectionState.FfErrm6Ks)
+                if (GetHorizontalEndState() == Selection.SelectionState.Partial)
                     sectionPicture.BackgroundImage = REX.DReinfWall.Resources.Images.Images.BarsH21Bitmap();
                 else
                     sectionPicture.BackgroundImage = REX.DReinfWall.Resources.Images.Images.BarsH11Bitmap();
             }
             else
             {
-                if (GetHorizontalEndState() == Selection.SelectionState.FfErrm6Ks)
+                if (GetHorizontalEndState() == Selection.SelectionState.Partial)
                     sectionPicture.BackgroundImage = REX.DReinfWall.Resources.Images.Images.BarsH22Bitmap();
                 else
                     sectionPicture.BackgroundImage = REX.DReinfWall.Resources.Images.Images.BarsH12Bitmap();
@@ -514,7 +512,7 @@ namespace SectionDimensionsPanel
         /// </summary>
         private void ResetCoverValues()
         {
-            if (GetArrangementFlag() == StatusFlags.StatusFlag.FfErrm6Ks)
+            if (GetArrangementFlag() == StatusFlags.StatusFlag.Inactive)
             {
                 if (isRevitMode)
                 {
@@ -524,28 +522,28 @@ namespace SectionDimensionsPanel
                 }
                 else
                 {
-                    if (!wallData.PopulateOptionCombo(sideCoverCombo, wallData.Units.ip(), sideCover))
+                    if (!wallData.PopulateOptionCombo(sideCoverCombo, wallData.Units.GetOptions(), sideCover))
                     {
                         if(sideCover != null)
                             ThisExtension.DFM.SetDataBase(sideCoverCombo, sideCover.Distance);
                         else
-                            ThisExtension.DFM.SetDataBase(sideCoverCombo, ((WallReinforcement.Extension.WallReinforcementExtension)ThisExtension).WallData().hFawa2lmN.SideCover);
+                            ThisExtension.DFM.SetDataBase(sideCoverCombo, ((WallReinforcement.Extension.WallReinforcementExtension)ThisExtension).WallData().Section.SideCover);
                     }
                     
-                    if (!wallData.PopulateOptionCombo(bottomCoverCombo, wallData.Units.ip(), bottomCover))
+                    if (!wallData.PopulateOptionCombo(bottomCoverCombo, wallData.Units.GetOptions(), bottomCover))
                     {
                         if (bottomCover != null)
                             ThisExtension.DFM.SetDataBase(bottomCoverCombo, bottomCover.Distance);
                         else
-                            ThisExtension.DFM.SetDataBase(bottomCoverCombo, ((WallReinforcement.Extension.WallReinforcementExtension)ThisExtension).WallData().hFawa2lmN.BottomCover);
+                            ThisExtension.DFM.SetDataBase(bottomCoverCombo, ((WallReinforcement.Extension.WallReinforcementExtension)ThisExtension).WallData().Section.BottomCover);
                     }                        
 
-                    if (!wallData.PopulateOptionCombo(topCoverCombo, wallData.Units.ip(), topCover))
+                    if (!wallData.PopulateOptionCombo(topCoverCombo, wallData.Units.GetOptions(), topCover))
                     {
                         if (topCover != null)
                             ThisExtension.DFM.SetDataBase(topCoverCombo, topCover.Distance);
                         else
-                            ThisExtension.DFM.SetDataBase(topCoverCombo, ((WallReinforcement.Extension.WallReinforcementExtension)ThisExtension).WallData().hFawa2lmN.TopCover);
+                            ThisExtension.DFM.SetDataBase(topCoverCombo, ((WallReinforcement.Extension.WallReinforcementExtension)ThisExtension).WallData().Section.TopCover);
                     }
                 }
             }
@@ -612,7 +610,7 @@ namespace SectionDimensionsPanel
         private void OnTopSpecChanged(object sender, System.EventArgs e)
         {
             if (topSpecCombo.SelectedIndex >= 0)
-                topSpec = topSpecCombo.ZTwwJNmFT() as RebarSpecs.RebarSpec;
+                topSpec = topSpecCombo.GetSelectedItem() as RebarSpecs.RebarSpec;
 
             FillBarCombo(topSpecCombo, topBarCombo, topBar, 10);
         }
@@ -620,19 +618,19 @@ namespace SectionDimensionsPanel
         private void OnTopBarChanged(object sender, System.EventArgs e)
         {
             if (topBarCombo.SelectedIndex >= 0)
-                topBar = topBarCombo.ZTwwJNmFT() as RebarData2.BarParameters;
+                topBar = topBarCombo.GetSelectedItem() as RebarData2.BarParameters;
         }
 
         private void OnBottomBarChanged(object sender, System.EventArgs e)
         {
             if (bottomBarCombo.SelectedIndex >= 0)
-                bottomBar = bottomBarCombo.ZTwwJNmFT() as RebarData2.BarParameters;
+                bottomBar = bottomBarCombo.GetSelectedItem() as RebarData2.BarParameters;
         }
 
         private void OnTopHookChanged(object sender, System.EventArgs e)
         {
             if (topHookCombo.SelectedIndex >= 0)
-                topHook = topHookCombo.ZTwwJNmFT() as RebarHooks.RebarHook;
+                topHook = topHookCombo.GetSelectedItem() as RebarHooks.RebarHook;
         }
 
         /// <summary>
@@ -641,7 +639,7 @@ namespace SectionDimensionsPanel
         private void OnBottomSpecChanged(object sender, System.EventArgs e)
         {
             if (bottomSpecCombo.SelectedIndex >= 0)
-                bottomSpec = bottomSpecCombo.ZTwwJNmFT() as RebarSpecs.RebarSpec;
+                bottomSpec = bottomSpecCombo.GetSelectedItem() as RebarSpecs.RebarSpec;
 
             FillBarCombo(bottomSpecCombo, bottomBarCombo, bottomBar, 11);
         }
@@ -649,7 +647,7 @@ namespace SectionDimensionsPanel
         private void OnBottomHookChanged(object sender, System.EventArgs e)
         {
             if (bottomHookCombo.SelectedIndex >= 0)
-                bottomHook = bottomHookCombo.ZTwwJNmFT() as RebarHooks.RebarHook;
+                bottomHook = bottomHookCombo.GetSelectedItem() as RebarHooks.RebarHook;
         }
 
         /// <summary>
@@ -661,7 +659,7 @@ namespace SectionDimensionsPanel
             if (!sideCoverCombo.TextBoxMode)
             {
                 if (sideCoverCombo.SelectedIndex >= 0)
-                    sideCover = wallData.Units.hFawa2lmN(sideCoverCombo.SelectedIndex);
+                    sideCover = wallData.Units.GetOption(sideCoverCombo.SelectedIndex);
             }
         }
 
@@ -690,7 +688,7 @@ namespace SectionDimensionsPanel
             if (!bottomCoverCombo.TextBoxMode)
             {
                 if (bottomCoverCombo.SelectedIndex >= 0)
-                    bottomCover = wallData.Units.hFawa2lmN(bottomCoverCombo.SelectedIndex);
+                    bottomCover = wallData.Units.GetOption(bottomCoverCombo.SelectedIndex);
             }
         }
 
@@ -715,7 +713,7 @@ namespace SectionDimensionsPanel
             if (!topCoverCombo.TextBoxMode)
             {
                 if (topCoverCombo.SelectedIndex >= 0)
-                    topCover = wallData.Units.hFawa2lmN(topCoverCombo.SelectedIndex);
+                    topCover = wallData.Units.GetOption(topCoverCombo.SelectedIndex);
             }
         }
 
