@@ -13,6 +13,7 @@
 //     <pileCap id family type top="x y z" width length thickness [angle]> <pile id family type x y length d/> </pileCap>
 //     <pile id family type top="x y z" length (d | b)/>
 //     <wall id family type start="x y z" end="x y z" height width [level]> <opening id along sill width height/> </wall>
+//       (or, for a wall of another section: <profile>across up, across up, ...</profile>, across to the left of the line)
 //     <floor id family type top thickness [level]> <outline>x y, x y, ...</outline> <opening id><outline>...</outline></opening> </floor>
 //     <contFooting id family type wall="wall id" width thickness/>
 //     <group id name members="id id ..."/>   <material id name kind="Concrete|Steel"/>   <projectInfo>params</projectInfo>
@@ -388,7 +389,8 @@ namespace Autodesk.Revit
                 List<double[]> openings = new List<double[]>();
                 List<XElement> ox = x.Elements("opening").ToList();
                 foreach (XElement o in ox) openings.Add(new[] { Len(o, "along", 0), Len(o, "sill", 0), Len(o, "width", 1), Len(o, "height", 1) });
-                wall.Shape = Shape.Wall(s, e, h, w, openings);
+                XElement profile = x.Element("profile");
+                wall.Shape = profile != null ? Shape.ProfiledWall(s, e, Outline(profile)) : Shape.Wall(s, e, h, w, openings);
                 Level lv = LevelOf(x, s.Z);
                 LevelParams(wall, lv, s.Z, BuiltInParameter.WALL_BASE_CONSTRAINT, BuiltInParameter.WALL_BASE_OFFSET);
                 Level top = doc.OfType<Level>().Find(l => Math.Abs(l.Elevation - (s.Z + h)) < 1e-6);

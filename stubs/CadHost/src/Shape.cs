@@ -249,6 +249,22 @@ namespace Autodesk.Revit
             return s;
         }
 
+        /// <summary>A wall of a given cross-section along its base line start→end: the profile points are
+        /// across the line (to its left) and up from its base.</summary>
+        internal static Shape ProfiledWall(XYZ start, XYZ end, List<XYZ> profile)
+        {
+            XYZ dir = XYZ.Sub(end, start).Unit();
+            XYZ normal = new XYZ(-dir.Y, dir.X, 0);
+            // frame: X across, Y up, Z along the wall (extrusion)
+            Shape s = new Shape
+            {
+                Frame = new Transform(start, normal, new XYZ(0, 0, 1), dir),
+                Depth = start.Distance(end), Analytic = AnalyticalKind.Wall, Axis = new Line(start, end)
+            };
+            s.Loops.Add(profile);
+            return s;
+        }
+
         /// <summary>A floor: plan outline and holes at the bottom elevation, up by thickness.</summary>
         internal static Shape Slab(List<List<XYZ>> loops, double bottom, double thickness)
         {
