@@ -32,9 +32,9 @@ namespace Scientific.Tests.Parapet
             return Path.Combine(dir, "stubs", "Host", "models", name);
         }
 
-        private static ExternalCommandData Open(out Document document)
+        private static ExternalCommandData Open(out Document document, string model = "parapet.xml")
         {
-            document = Document.Open(Model("parapet.xml"));
+            document = Document.Open(Model(model));
             return new ExternalCommandData(new Autodesk.Revit.Application(document));
         }
 
@@ -113,6 +113,28 @@ namespace Scientific.Tests.Parapet
             Assert.Equal(0.2, geometry.Width, 3);
             Assert.NotNull(Data(application).Reinforcement.TransversalBar);
             Assert.NotNull(application.GetExtension().GetForm());
+        }
+
+        [Theory]
+        [InlineData("parapet_cantilever.xml", TypeShape.Cantilever, 1.3, 0.2, 0.4, 0.2, 0.0, 0.0, 0.0)]
+        [InlineData("parapet_slanted.xml", TypeShape.Slanted, 1.3, 0.2, 0.4, 0.2, 0.1, 0.05, 0.0)]
+        [InlineData("parapet_sharp.xml", TypeShape.Sharp, 1.3, 0.2, 0.0, 0.0, 0.1, 0.05, 0.05)]
+        public void OpenDialog_RecognisesTheOtherSections(string model, TypeShape shape, double height, double gap, double width, double baseHeight, double firstBevel, double secondBevel, double allowance)
+        {
+            Document document;
+            ExternalCommandData data = Open(out document, model);
+            REX.DReinfParapet.Application application = Create(data, document, null);
+            application.GetExtension().Setup();
+            DataGeometry geometry = Data(application).Geometry;
+            Assert.Equal(shape, geometry.Type);
+            Assert.Equal(height, geometry.Height, 3);
+            Assert.Equal(gap, geometry.FirstGap, 3);
+            Assert.Equal(0.2, geometry.SecondGap, 3);
+            Assert.Equal(width, geometry.Width, 3);
+            Assert.Equal(baseHeight, geometry.BaseHeight, 3);
+            Assert.Equal(firstBevel, geometry.FirstBevel, 3);
+            Assert.Equal(secondBevel, geometry.SecondBevel, 3);
+            Assert.Equal(allowance, geometry.Allowance, 3);
         }
 
         [Fact]
