@@ -14,6 +14,8 @@
 //     <pile id family type top="x y z" length (d | b)/>
 //     <wall id family type start="x y z" end="x y z" height width [level]> <opening id along sill width height/> </wall>
 //       (or, for a wall of another section: <profile>across up, across up, ...</profile>, across to the left of the line)
+//     <wallInstance id family type start="x y z" end="x y z" height width [level]> [<profile>..</profile>] </wallInstance>
+//       (a wall made as a family instance of the walls category)
 //     <floor id family type top thickness [level]> <outline>x y, x y, ...</outline> <opening id><outline>...</outline></opening> </floor>
 //     <contFooting id family type wall="wall id" width thickness/>
 //     <group id name members="id id ..."/>   <material id name kind="Concrete|Steel"/>   <projectInfo>params</projectInfo>
@@ -139,6 +141,7 @@ namespace Autodesk.Revit
                     case "pileCap": e = PileCap(x); break;
                     case "pile": e = Pile(x, parent); break;
                     case "wall": e = WallOf(x); break;
+                    case "wallInstance": e = WallInstance(x); break;
                     case "floor": e = FloorOf(x); break;
                     case "contFooting": case "group": case "rebar": case "areaReinforcement":
                         later.Add(new KeyValuePair<XElement, Element>(x, null)); return;
@@ -372,6 +375,23 @@ namespace Autodesk.Revit
                     cap.Symbol.Family.NestedInstances.Add(p);
                 }
                 return p;
+            }
+
+            /// <summary>A wall made as a family instance of the walls category (a precast element): the same shape as a wall.</summary>
+            private FamilyInstance WallInstance(XElement x)
+            {
+                XYZ s = Pt(x, "start"), e = Pt(x, "end");
+                double h = Len(x, "height", 1), w = Len(x, "width", 0.2);
+                FamilySymbol type = TypeOf(x, "Precast-Wall", () => new FamilySymbol());
+                FamilyInstance f = Keep(x, new FamilyInstance { Name = type.Name, Symbol = type, Material = MaterialOf(x) });
+                f.Category = doc.Settings.Categories.get_Item(BuiltInCategory.OST_Walls);
+                f.Location = new LocationCurve(new Line(s, e));
+                XElement profile = x.Element("profile");
+                f.Shape = profile != null ? Shape.ProfiledWall(s, e, Outline(profile)) : Shape.Wall(s, e, h, w, new List<double[]>());
+                Level lv = LevelOf(x, s.Z);
+                LevelParams(f, lv, s.Z, BuiltInParameter.INSTANCE_REFERENCE_LEVEL_PARAM, BuiltInParameter.INSTANCE_ELEVATION_PARAM);
+                f.SetStored(BuiltInParameter.FAMILY_LEVEL_PARAM, null, StorageType.ElementId, lv.Id, false);
+                return f;
             }
 
             private Wall WallOf(XElement x)
