@@ -2656,7 +2656,9 @@ namespace ParapetRebar
         int limit = a.Contour.Size + b.Contour.Size;
         while (walker.MoveNext())
         {
-          result.Append(walker.Current());
+          // A crossing on a corner gives that point twice in a row; it is kept once.
+          if (result.Size == 0 || !App.Geometry.GeometryMath.PointsEqual(result[result.Size - 1], walker.Current()))
+            result.Append(walker.Current());
           if (walker.TrySwitch())
           {
             XYZ point = walker.Current();
