@@ -229,20 +229,27 @@ namespace Scientific.Tests.Parapet
         }
 
         [Fact]
-        public void Automation_RunsATemplateOnTheParapetAndDescribesItsDefinition()
+        public void Automation_DescribesThePrecastParapetAndRunsATemplateOnIt()
         {
             Document document;
-            ExternalCommandData data = Open(out document);
-            List<object> parapet = new List<object> { Get(document, Wall) };
-            REX.DReinfParapet.Application application = Create(data, document, "API", parapet);
+            ExternalCommandData data = Open(out document, "parapet_precast.xml");
+            Element parapet = Get(document, 702);
+            REX.DReinfParapet.Application application = Create(data, document, "API", new List<object> { parapet });
             REX.API.IExtensionAPI api = (REX.API.IExtensionAPI)application.GetExtension().GetAPI();
             IReinforcementParapet definition = (IReinforcementParapet)api.Reinforcement.Definition;
             Assert.Equal(REX.API.Reinforcement.Parapet.SectionType.SectionTypeBasic, definition.Geometry.Type);
             Assert.Equal(1.3, definition.Geometry.Height, 3);
             Assert.Equal(0.2, definition.Geometry.SlabThickness, 3);
+            Assert.NotNull(definition.Reinforcement.BarTransversal);
 
-            Assert.Empty(api.Automation.Execute(parapet, "", false));
+            REX.API.REXElementData element = api.Automation.GetElementData(parapet);
+            Assert.Contains("g2 = ", element.GetShortDescription());
+            string file = Path.Combine(Path.GetTempPath(), "parapet-" + System.Guid.NewGuid().ToString("N") + ".rtd");
+            Assert.True(application.GetExtension().System.SaveToFile(file));
+            Assert.True(api.Automation.IsValidTemplate(element, file));
+            Assert.Empty(api.Automation.Execute(parapet, file));
             Assert.Equal(18, Rebars(document).Count);
+            File.Delete(file);
         }
 
         [Fact]
