@@ -8,7 +8,7 @@ using Autodesk.Revit.Structural.Enums;
 using REX.Common;
 using REX.Common.Geometry;
 using REX.Common.Revit.Geometry;
-using CoordinateConverter = GeometryTools.CoordinateConverter;
+using CoordinateConverter = App.Geometry.GeometryMath;
 using MemberKind = StructuralMembers.MemberKind;
 
 namespace FrameSectionExtraction
@@ -122,7 +122,7 @@ namespace FrameSectionExtraction
                     {
                         // Note that message is first set to failureMessage inside AnalyseGeometry,
                         // then this prefix and element name are appended to it.
-                        message = CoordinateConverter.Concat(message, prefix, FIns.Name);
+                        message = CoordinateConverter.ConcatAll(message, prefix, FIns.Name);
                         bRetVal =true;
                     }
                 }
@@ -177,7 +177,7 @@ namespace FrameSectionExtraction
         {
             // An invalid index yields just the separator, since both name parts return empty
             // strings.
-            return CoordinateConverter.Concat(GetFamilyName(index)," : ",GetElementName(index));
+            return CoordinateConverter.ConcatAll(GetFamilyName(index)," : ",GetElementName(index));
         }
 
         /// <summary>Тип Элемента.</summary>
@@ -504,7 +504,7 @@ namespace FrameSectionExtraction
             // Searching from the end finds a duplicate of the last appended point quickly, since
             // consecutive curves usually share an endpoint.
             for (int i = points.Size - 1; i >= 0; i--)
-                if (true == CoordinateConverter.IsEqual(points[i], point)) 
+                if (true == CoordinateConverter.PointsEqual(points[i], point)) 
                     return;
             points.Append(point);
         }
@@ -533,7 +533,7 @@ namespace FrameSectionExtraction
             //**********************************************
             if (kind == MemberKind.Beam)
             {
-                XYZ pp_01 = CoordinateConverter.ToLocal(pp_0, transform); XYZ pp_11 = CoordinateConverter.ToLocal(pp_1, transform);
+                XYZ pp_01 = CoordinateConverter.InverseTransformPoint(pp_0, transform); XYZ pp_11 = CoordinateConverter.InverseTransformPoint(pp_1, transform);
                 // The names are crossed: h holds half of dimens.b and w half of dimens.h; both are
                 // compared with the local Z of the line ends.
                 double h = dimens.b / 2.0; double w = dimens.h / 2.0;
@@ -551,11 +551,11 @@ namespace FrameSectionExtraction
                 Autodesk.Revit.Geometry.XYZ pp_12 = pp_11; pp_12.Y = pp_12.Y - 1.0;
                 Autodesk.Revit.Geometry.XYZ oHelperZ_01 = pp_01, oHelperZ_11 = pp_11;
 
-                CoordinateConverter.Intersect(pp_01, pp_11, pp_02, oHelperZ_01, false, out pp_01);
-                CoordinateConverter.Intersect(pp_01, pp_11, pp_12, oHelperZ_11, false, out pp_11);
+                CoordinateConverter.IntersectLines(pp_01, pp_11, pp_02, oHelperZ_01, false, out pp_01);
+                CoordinateConverter.IntersectLines(pp_01, pp_11, pp_12, oHelperZ_11, false, out pp_11);
 
-                pp_01 = CoordinateConverter.ToGlobal(pp_01, transform);
-                pp_11 = CoordinateConverter.ToGlobal(pp_11, transform);				
+                pp_01 = CoordinateConverter.TransformPoint(pp_01, transform);
+                pp_11 = CoordinateConverter.TransformPoint(pp_11, transform);				
 
                 TransformRvt revTransform = new TransformRvt();
 
@@ -563,7 +563,7 @@ namespace FrameSectionExtraction
                 // original line heights, so BasisY is the horizontal perpendicular.
                 XYZ xyz_Z_0 = pp_01; xyz_Z_0.Z = line.get_EndPoint(0).Z;
                 XYZ xyz_Z_1 = pp_11; xyz_Z_1.Z = line.get_EndPoint(1).Z;
-                revTransform.BasisX = CoordinateConverter.GetDirection(xyz_Z_1, xyz_Z_0);
+                revTransform.BasisX = CoordinateConverter.Subtract(xyz_Z_1, xyz_Z_0);
                 // Rotating BasisX by 90 degrees in plan gives a horizontal BasisY; e.g. BasisX
                 // (1,0,0) gives BasisY (0,1,0), and the cross product then gives BasisZ (0,0,1).
                 revTransform.BasisY = new XYZ(-revTransform.BasisX.Y, revTransform.BasisX.X, 0);
@@ -575,21 +575,21 @@ namespace FrameSectionExtraction
                 XYZ xyzOriginNull = new XYZ(0, 0, 0);
                 revTransform.Origin = xyzOriginNull;
 
-                pp_01 = CoordinateConverter.ToLocal(pp_01, revTransform);
-                pp_11 = CoordinateConverter.ToLocal(pp_11, revTransform);
-                oHelperZ_01 = CoordinateConverter.ToLocal(line.get_EndPoint(0), revTransform);
-                oHelperZ_11 = CoordinateConverter.ToLocal(line.get_EndPoint(1), revTransform);
+                pp_01 = CoordinateConverter.InverseTransformPoint(pp_01, revTransform);
+                pp_11 = CoordinateConverter.InverseTransformPoint(pp_11, revTransform);
+                oHelperZ_01 = CoordinateConverter.InverseTransformPoint(line.get_EndPoint(0), revTransform);
+                oHelperZ_11 = CoordinateConverter.InverseTransformPoint(line.get_EndPoint(1), revTransform);
                 xyz_Z_0 = oHelperZ_01; xyz_Z_1 = oHelperZ_11;
                 // Moving one unit down in local Z defines a vertical helper line through each
                 // original end point, so the intersections place the ends back at the original
                 // line positions along the new axis.
                 xyz_Z_0.Z = xyz_Z_0.Z - 1.0f; xyz_Z_1.Z = xyz_Z_1.Z - 1.0f;
 
-                CoordinateConverter.Intersect(pp_01, pp_11, xyz_Z_0, oHelperZ_01, false, out pp_0);
-                CoordinateConverter.Intersect(pp_01, pp_11, xyz_Z_1, oHelperZ_11, false, out pp_1);
+                CoordinateConverter.IntersectLines(pp_01, pp_11, xyz_Z_0, oHelperZ_01, false, out pp_0);
+                CoordinateConverter.IntersectLines(pp_01, pp_11, xyz_Z_1, oHelperZ_11, false, out pp_1);
 
-                pp_0 = CoordinateConverter.ToGlobal(pp_0, revTransform);
-                pp_1 = CoordinateConverter.ToGlobal(pp_1, revTransform);
+                pp_0 = CoordinateConverter.TransformPoint(pp_0, revTransform);
+                pp_1 = CoordinateConverter.TransformPoint(pp_1, revTransform);
             }
 			
 			XYZArray arrXYZ = new XYZArray();
@@ -663,13 +663,13 @@ namespace FrameSectionExtraction
 
 			XYZ xyzOrigin = transform.Origin;
 			
-			newXYZ_1 = CoordinateConverter.ToLocal(newXYZ_1, transform);			
-			newXYZ_2 = CoordinateConverter.ToLocal(newXYZ_2, transform);
+			newXYZ_1 = CoordinateConverter.InverseTransformPoint(newXYZ_1, transform);			
+			newXYZ_2 = CoordinateConverter.InverseTransformPoint(newXYZ_2, transform);
 
             // A main axis of 2 is treated as vertical: the origin keeps X and Y and only takes the
             // start Z; otherwise the start point is dropped to local Z of zero and used as the
             // origin.
-            int re = CoordinateConverter.GetMainAxis(newXYZ_1, newXYZ_2); 
+            int re = CoordinateConverter.DominantAxis(newXYZ_1, newXYZ_2); 
             if (re == 2)
 			{				
 				newXYZ_1 = points[0];
@@ -678,7 +678,7 @@ namespace FrameSectionExtraction
             else
 			{
 				newXYZ_1.Z = 0;
-				newXYZ_1 = CoordinateConverter.ToGlobal(newXYZ_1, transform);
+				newXYZ_1 = CoordinateConverter.TransformPoint(newXYZ_1, transform);
 				
 				xyzOrigin.X = newXYZ_1.X;
 				xyzOrigin.Y = newXYZ_1.Y;
@@ -756,7 +756,7 @@ namespace FrameSectionExtraction
         public static Autodesk.Revit.Geometry.XYZ Normalize(Autodesk.Revit.Geometry.XYZ vector)
         {
             //скоординированное к абсолюту.            
-            double fHelHLen = CoordinateConverter.GetLength(vector); //Модуль.
+            double fHelHLen = CoordinateConverter.Length(vector); //Модуль.
             
             // A zero-length vector returns the zero vector instead of dividing by zero.
             if (0!=fHelHLen)
