@@ -320,7 +320,7 @@ namespace N53VK0rbublqw8KISu3
 
         private static RebarHookOrientation Orientation(o.RebarHookState state)
         {
-            return state == o.RebarHookState.Right ? RebarHookOrientation.Right : RebarHookOrientation.Left;
+            return state == o.RebarHookState.GnfqHt452 || state == o.RebarHookState.f8xpRba30 ? RebarHookOrientation.Left : RebarHookOrientation.Right;
         }
 
         private Element Material(RebarBarType barType)

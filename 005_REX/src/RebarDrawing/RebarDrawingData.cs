@@ -1,6 +1,7 @@
 using Autodesk.Revit.Geometry;
 using Autodesk.Revit.Structural.Enums;
 using Autodesk.Revit.Symbols;
+using o;
 
 namespace RebarDrawing
 {
