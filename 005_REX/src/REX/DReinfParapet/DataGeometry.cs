@@ -12,12 +12,11 @@ using Autodesk.REX.Storage;
 using System.Windows;
 using System.Security;
 
-
-
+using Autodesk.AutoCAD.Interop;
+using Robot = Autodesk.AutoCAD.Interop;
 using Autodesk.REX.Controls;
-
+using REX.Common.Library;
 using System.IO;
-using HV2hrt0VktkJWhTnqrr;
 
 
 #endregion
