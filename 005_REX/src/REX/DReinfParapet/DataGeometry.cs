@@ -17,6 +17,7 @@ using Robot = Autodesk.AutoCAD.Interop;
 using Autodesk.REX.Controls;
 using REX.Common.Library;
 using System.IO;
+using HV2hrt0VktkJWhTnqrr;
 
 
 #endregion
