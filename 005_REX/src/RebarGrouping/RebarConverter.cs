@@ -6,7 +6,7 @@ namespace RebarGrouping
     {
     }
 
-    public RebarModel.RebarGroup CreateGroup(RebarApi.RCReinforcingBar bar)
+    public RebarModel.RebarGroup CreateGroup(butl.RCReinforcingBar bar)
     {
       if (bar == null)
         return (RebarModel.RebarGroup) null;
@@ -15,20 +15,20 @@ namespace RebarGrouping
       return group;
     }
 
-    public System.Collections.Generic.List<RebarModel.RebarGroup> CreateEqualGroups(RebarApi.RCReinforcingBars bars)
+    public System.Collections.Generic.List<RebarModel.RebarGroup> CreateEqualGroups(butl.RCReinforcingBars bars)
     {
       if (bars == null)
         return (System.Collections.Generic.List<RebarModel.RebarGroup>) null;
       // An empty collection returns null rather than an empty list, so callers must handle both
       // null and non-empty results.
-      if (((RebarApi.IRCReinforcingBars) bars).Count > 0)
+      if (((butl.IRCReinforcingBars) bars).Count > 0)
       {
         System.Collections.Generic.List<RebarModel.RebarGroup> list = new System.Collections.Generic.List<RebarModel.RebarGroup>();
         // The engine collection is 1-based, so the index runs from 1 to Count inclusive.
-        for (int index = 1; index <= ((RebarApi.IRCReinforcingBars) bars).Count; ++index)
+        for (int index = 1; index <= ((butl.IRCReinforcingBars) bars).Count; ++index)
         {
           RebarModel.RebarGroup group = new RebarModel.RebarGroup();
-          group.Load(((RebarApi.IRCReinforcingBars) bars)[index]);
+          group.Load(((butl.IRCReinforcingBars) bars)[index]);
           list.Add(group);
         }
         if (list.Count > 0)
@@ -38,23 +38,23 @@ namespace RebarGrouping
       return (System.Collections.Generic.List<RebarModel.RebarGroup>) null;
     }
 
-    public System.Collections.Generic.List<RebarModel.RebarGroup> CreateEqualGroupsWithProgress(RebarApi.RCReinforcingBars bars, Autodesk.REX.Common.IREXProgress progress)
+    public System.Collections.Generic.List<RebarModel.RebarGroup> CreateEqualGroupsWithProgress(butl.RCReinforcingBars bars, Autodesk.REX.Common.IREXProgress progress)
     {
       if (bars == null)
         return (System.Collections.Generic.List<RebarModel.RebarGroup>) null;
-      if (((RebarApi.IRCReinforcingBars) bars).Count > 0)
+      if (((butl.IRCReinforcingBars) bars).Count > 0)
       {
         System.Collections.Generic.List<RebarModel.RebarGroup> list = new System.Collections.Generic.List<RebarModel.RebarGroup>();
         bool flag = true;
         // A bar whose Load throws is skipped silently, but progress still steps once per source
         // bar, so the step count always equals Count.
-        for (int index = 1; index <= ((RebarApi.IRCReinforcingBars) bars).Count; ++index)
+        for (int index = 1; index <= ((butl.IRCReinforcingBars) bars).Count; ++index)
         {
           RebarModel.RebarGroup group = new RebarModel.RebarGroup();
           flag = true;
           try
           {
-            group.Load(((RebarApi.IRCReinforcingBars) bars)[index]);
+            group.Load(((butl.IRCReinforcingBars) bars)[index]);
           }
           catch (System.Exception)
           {
@@ -124,21 +124,21 @@ namespace RebarGrouping
       return false;
     }
 
-    public System.Collections.Generic.List<RebarModel.RebarGroup> CreateMergedGroupsWithProgress(RebarApi.RCReinforcingBars bars, Autodesk.REX.Common.IREXProgress progress)
+    public System.Collections.Generic.List<RebarModel.RebarGroup> CreateMergedGroupsWithProgress(butl.RCReinforcingBars bars, Autodesk.REX.Common.IREXProgress progress)
     {
       if (bars == null)
         return (System.Collections.Generic.List<RebarModel.RebarGroup>) null;
-      if (((RebarApi.IRCReinforcingBars) bars).Count > 0)
+      if (((butl.IRCReinforcingBars) bars).Count > 0)
       {
         System.Collections.Generic.List<RebarModel.RebarGroup> list = new System.Collections.Generic.List<RebarModel.RebarGroup>();
         bool flag = true;
-        for (int index = 1; index <= ((RebarApi.IRCReinforcingBars) bars).Count; ++index)
+        for (int index = 1; index <= ((butl.IRCReinforcingBars) bars).Count; ++index)
         {
           RebarModel.RebarGroup group = new RebarModel.RebarGroup();
           flag = true;
           try
           {
-            group.Load(((RebarApi.IRCReinforcingBars) bars)[index]);
+            group.Load(((butl.IRCReinforcingBars) bars)[index]);
           }
           catch (System.Exception)
           {
