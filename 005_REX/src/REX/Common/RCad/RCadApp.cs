@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using REXSystem;
 
 // AutoCAD.
 using Autodesk.AutoCAD.Interop;
@@ -192,7 +191,7 @@ namespace REX.Common.RCad
       }
       catch (Exception e)
       {
-        ErrorLogging.ErrorLog.Log(ErrorLogging.ErrorLog.Severity.Error, "Error connection to RCAD!", e);
+        Logging.Logger.LogAtException(Logging.Logger.LogLevel.Error, "Error connection to RCAD!", e);
         return false;
       }
       return true;
