@@ -19,7 +19,7 @@ namespace Scientific.Tests.FootingCont
             REXContext context;
             REX.DReinfFootingCont.Application app = FootingContRun.Create(doc, null, out context);
             Assert.NotNull(app);
-            ExtensionHost host = FootingContRun.Host(app);
+            var host = FootingContRun.Host(app);
             host.Setup();
             REX.DReinfFootingCont.DataGeometry g = host.GetData().FootingGeometry;
             Assert.Equal(0.9, g.SectBBottom, 3);
@@ -68,7 +68,7 @@ namespace Scientific.Tests.FootingCont
         {
             Document doc = FootingContRun.OpenModel();
             REXContext context;
-            ExtensionHost host = FootingContRun.Host(FootingContRun.Create(doc, null, out context));
+            var host = FootingContRun.Host(FootingContRun.Create(doc, null, out context));
             host.Setup();
             string path = Path.Combine(Path.GetTempPath(), "footing_cont_template.dat");
             host.GetData().BottomRebarPart.MinDepth = 0.25;
@@ -107,7 +107,7 @@ namespace Scientific.Tests.FootingCont
             Element footing = FootingContRun.Footing(doc);
             REXContext context;
             REX.DReinfFootingCont.Application app = FootingContRun.Create(doc, REXInterfaceType.Revit.ToString(), out context);
-            ExtensionHost host = FootingContRun.Host(app);
+            var host = FootingContRun.Host(app);
             Assert.True(host.ExtensionContext.Control.APIContext);
             IExtensionAPI api = (IExtensionAPI)host.GetAPI();
 

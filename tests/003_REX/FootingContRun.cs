@@ -60,9 +60,9 @@ namespace Scientific.Tests.FootingCont
             return application;
         }
 
-        public static ExtensionHost Host(REX.DReinfFootingCont.Application application)
+        public static FootingReinforcement.ExtensionHost Host(REX.DReinfFootingCont.Application application)
         {
-            return (ExtensionHost)application.GetExtension();
+            return (FootingReinforcement.ExtensionHost)application.GetExtension();
         }
 
         public static int RebarsOn(Document document, Element host)

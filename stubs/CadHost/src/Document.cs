@@ -100,9 +100,6 @@ namespace Autodesk.Revit
             return element;
         }
 
-        /// <summary>Ids up to this one are taken by elements still to be read: new elements get higher ones.</summary>
-        internal void Reserve(int id) { if (id > nextId) nextId = id; }
-
         internal List<T> OfType<T>() where T : Element
         {
             List<T> list = new List<T>();
