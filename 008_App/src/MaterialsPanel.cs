@@ -592,7 +592,7 @@ internal class MaterialsPanel : REX.Common.REXExtensionControl
 
         // Slot 0 is given a throwaway edit box that is never shown. The visible boxes take slots 1
         // to 6.
-        binding.hy(0, tmp1);
+        binding.Register(0, tmp1);
 
         // in text box mode the edit box of the combo box is used
         if (extension.ThisApplication.Context2.Product.Type == Autodesk.REX.Common.REXInterfaceType.RFEM)
@@ -619,37 +619,37 @@ internal class MaterialsPanel : REX.Common.REXExtensionControl
         }
 
         // Connect the panel's edit boxes to the binding
-        binding.hy(1, editRnfFabricLeftL1);
+        binding.Register(1, editRnfFabricLeftL1);
         // Each slot number pairs with one edit box. X1lJYDPqh and seAa2Fq7A look boxes up by
         // control, so the slot order must stay stable.
-        binding.hy(2, editRnfFabricLeftL2);
-        binding.hy(3, editRnfFabricLeftLapSplice);
-        binding.hy(4, editRnfFabricRightL1);
-        binding.hy(5, editRnfFabricRightL2);
-        binding.hy(6, editRnfFabricRightLapSplice);
+        binding.Register(2, editRnfFabricLeftL2);
+        binding.Register(3, editRnfFabricLeftLapSplice);
+        binding.Register(4, editRnfFabricRightL1);
+        binding.Register(5, editRnfFabricRightL2);
+        binding.Register(6, editRnfFabricRightLapSplice);
 
         // The cover must be set through the same object that was registered above, so the branch
         // follows the mode.
         if (isTextBoxMode)
         {
-            ThisExtension.DFM.SetDataBase(editRnfFabricCover.EditBox, data.sr.BYvCZposx);
+            ThisExtension.DFM.SetDataBase(editRnfFabricCover.EditBox, data.StarterBars.Cover);
         }
         else
         {
             // When the stored cover cannot be selected from the list, the stored distance is
             // written as free text instead, so the combo box never shows a blank cover.
-            if (!data.RcbeOF4cI(editRnfFabricCover, data.kMAtMhZO3.td(), data.sr.ohTcu5Z87))
+            if (!data.FillCoverCombo(editRnfFabricCover, data.Catalog.GetCovers(), data.StarterBars.SelectedCover))
             {
-                ThisExtension.DFM.SetDataBase(editRnfFabricCover, data.sr.BYvCZposx);
+                ThisExtension.DFM.SetDataBase(editRnfFabricCover, data.StarterBars.Cover);
             }
         }
 
-        binding.X1lJYDPqh(editRnfFabricLeftL1, data.sr.ouoDxdABR);
-        binding.X1lJYDPqh(editRnfFabricLeftL2, data.sr.wjPWQiKxr);
-        binding.X1lJYDPqh(editRnfFabricLeftLapSplice, data.sr.K6HftKVad);
-        binding.X1lJYDPqh(editRnfFabricRightL1, data.sr.ZDhOj9GEU);
-        binding.X1lJYDPqh(editRnfFabricRightL2, data.sr.HrBGYmMGv);
-        binding.X1lJYDPqh(editRnfFabricRightLapSplice, data.sr.bIX5pKdaV);
+        binding.SetValue(editRnfFabricLeftL1, data.StarterBars.Length);
+        binding.SetValue(editRnfFabricLeftL2, data.StarterBars.Spacing);
+        binding.SetValue(editRnfFabricLeftLapSplice, data.StarterBars.Offset);
+        binding.SetValue(editRnfFabricRightL1, data.StarterBars.SecondLength);
+        binding.SetValue(editRnfFabricRightL2, data.StarterBars.SecondSpacing);
+        binding.SetValue(editRnfFabricRightLapSplice, data.StarterBars.SecondOffset);
 
         // Dimensions should be updated according checkbox fabric
         RefreshDimensions();
@@ -657,22 +657,22 @@ internal class MaterialsPanel : REX.Common.REXExtensionControl
         // Disable panels holding a zero value
         DisableZeroPanels(this.Controls);
 
-        chkRnfFabricLeft.Checked = data.sr.uW2lIfgoS;
+        chkRnfFabricLeft.Checked = data.StarterBars.IsEnabled;
 
         // Both faces read the same layout flag. L1 and L2 are always opposite values here, so
         // exactly one radio button in each group is checked.
-        rdoRnfFabricLeftL1.Checked = data.sr.MvRMmyEeH;
-        rdoRnfFabricLeftL2.Checked = !data.sr.MvRMmyEeH;
+        rdoRnfFabricLeftL1.Checked = data.StarterBars.IsHooked;
+        rdoRnfFabricLeftL2.Checked = !data.StarterBars.IsHooked;
         // NumericUpDown.Value throws ArgumentOutOfRangeException outside Minimum..Maximum, which
         // is 1..50 here. The stored count must therefore lie in that range.
-        updnRnfFabricLeftCount.Value = data.sr.tm;
+        updnRnfFabricLeftCount.Value = data.StarterBars.Count;
 
-        chkRnfFabricRight.Checked = data.sr.sftV5cShX;
+        chkRnfFabricRight.Checked = data.StarterBars.SecondEnabled;
 
-        rdoRnfFabricRightL1.Checked = data.sr.MvRMmyEeH;
-        rdoRnfFabricRightL2.Checked = !data.sr.MvRMmyEeH;
+        rdoRnfFabricRightL1.Checked = data.StarterBars.IsHooked;
+        rdoRnfFabricRightL2.Checked = !data.StarterBars.IsHooked;
 
-        updnRnfFabricRightCount.Value = data.sr.xkqdGp1o5;
+        updnRnfFabricRightCount.Value = data.StarterBars.SecondCount;
 
         // additional, non-template-created controls setting
         switch (extension.ThisApplication.Context2.Product.Type)
@@ -695,7 +695,7 @@ internal class MaterialsPanel : REX.Common.REXExtensionControl
 
         // This takes the cover from the record only after the controls are filled, so a
         // SelectedIndexChanged raised during the fill cannot replace it.
-        activeCover = data.sr.ohTcu5Z87;
+        activeCover = data.StarterBars.SelectedCover;
 
         isRefreshing = false;
     }
@@ -710,23 +710,23 @@ internal class MaterialsPanel : REX.Common.REXExtensionControl
         if (data != null && binding != null)
         {
             // get data from controls and write them to project db records
-            data.sr.uW2lIfgoS = chkRnfFabricLeft.Checked;
+            data.StarterBars.IsEnabled = chkRnfFabricLeft.Checked;
 
-            data.sr.MvRMmyEeH = rdoRnfFabricLeftL1.Checked;
+            data.StarterBars.IsHooked = rdoRnfFabricLeftL1.Checked;
             // The up-down control has no decimal places, so the cast to int loses nothing. For
             // example, a value of 3 is stored as 3.
-            data.sr.tm = (int)updnRnfFabricLeftCount.Value;
+            data.StarterBars.Count = (int)updnRnfFabricLeftCount.Value;
 
-            data.sr.sftV5cShX = chkRnfFabricRight.Checked;
+            data.StarterBars.SecondEnabled = chkRnfFabricRight.Checked;
 
             // This overwrites the flag just taken from the left face. The right face's radio
             // choice is the one that is stored.
-            data.sr.MvRMmyEeH = rdoRnfFabricRightL1.Checked;
-            data.sr.xkqdGp1o5 = (int)updnRnfFabricRightCount.Value;
+            data.StarterBars.IsHooked = rdoRnfFabricRightL1.Checked;
+            data.StarterBars.SecondCount = (int)updnRnfFabricRightCount.Value;
 
             if (isTextBoxMode)
             {
-                data.sr.BYvCZposx = ThisExtension.DFM.GetDataBase(editRnfFabricCover.EditBox);
+                data.StarterBars.Cover = ThisExtension.DFM.GetDataBase(editRnfFabricCover.EditBox);
             }
             else
             {
@@ -734,21 +734,21 @@ internal class MaterialsPanel : REX.Common.REXExtensionControl
                 // cleared.
                 if (activeCover != null)
                 {
-                    data.sr.BYvCZposx = activeCover.Distance;
+                    data.StarterBars.Cover = activeCover.Distance;
                 }
             }
 
-            data.sr.ouoDxdABR = binding.seAa2Fq7A(editRnfFabricLeftL1);
-            data.sr.wjPWQiKxr = binding.seAa2Fq7A(editRnfFabricLeftL2);
-            data.sr.K6HftKVad = binding.seAa2Fq7A(editRnfFabricLeftLapSplice);
-            data.sr.ZDhOj9GEU = binding.seAa2Fq7A(editRnfFabricRightL1);
-            data.sr.HrBGYmMGv = binding.seAa2Fq7A(editRnfFabricRightL2);
-            data.sr.bIX5pKdaV = binding.seAa2Fq7A(editRnfFabricRightLapSplice);
+            data.StarterBars.Length = binding.GetValue(editRnfFabricLeftL1);
+            data.StarterBars.Spacing = binding.GetValue(editRnfFabricLeftL2);
+            data.StarterBars.Offset = binding.GetValue(editRnfFabricLeftLapSplice);
+            data.StarterBars.SecondLength = binding.GetValue(editRnfFabricRightL1);
+            data.StarterBars.SecondSpacing = binding.GetValue(editRnfFabricRightL2);
+            data.StarterBars.SecondOffset = binding.GetValue(editRnfFabricRightLapSplice);
 
             // This is written before GetCoverIndex is called, and GetCoverIndex reads activeCover,
             // not the record.
-            data.sr.ohTcu5Z87 = activeCover;
-            data.sr.tk = GetCoverIndex();
+            data.StarterBars.SelectedCover = activeCover;
+            data.StarterBars.CoverIndex = GetCoverIndex();
        
             if (isTextBoxMode == false)
             {
@@ -756,7 +756,7 @@ internal class MaterialsPanel : REX.Common.REXExtensionControl
                 // list mode.
                 if (activeCover != null)
                 {
-                    data.sr.DBiZC6uba = activeCover.rVF4qvHZc();
+                    data.StarterBars.CoverName = activeCover.Value();
                 }
             }
         }
@@ -782,17 +782,17 @@ internal class MaterialsPanel : REX.Common.REXExtensionControl
         cboRnfFabricRightMat.BackColor = System.Drawing.SystemColors.Window;
 
         //Fill left comboBox with types 
-        if (data.kMAtMhZO3 != null)
+        if (data.Catalog != null)
         {
             // The bound is inclusive, so te() itself is also read. For example, when te() returns
             // 2, items 0, 1 and 2 are added.
-            for (int i = 0; i <= (data.kMAtMhZO3.te()); i++)
+            for (int i = 0; i <= (data.Catalog.BarGroupCount()); i++)
             {
-                BarGroup oneType = data.kMAtMhZO3.RcbeOF4cI(i);
+                BarGroup oneType = data.Catalog.GetBarGroup(i);
                 // Both faces list the same types in the same order, so one index means the same
                 // type on either side.
-                cboRnfFabricLeft.Items.Add(oneType.rVF4qvHZc());
-                cboRnfFabricRight.Items.Add(oneType.rVF4qvHZc());
+                cboRnfFabricLeft.Items.Add(oneType.GetName());
+                cboRnfFabricRight.Items.Add(oneType.GetName());
             }
         }
     }
@@ -923,7 +923,7 @@ internal class MaterialsPanel : REX.Common.REXExtensionControl
     {
         // The result depends on activeCover. For a typed cover the result comes from wjPWQiKxr's
         // own matching.
-        return data.kMAtMhZO3.wjPWQiKxr(activeCover);
+        return data.Catalog.IndexOfCover(activeCover);
     }
 
 
@@ -1163,7 +1163,7 @@ internal class MaterialsPanel : REX.Common.REXExtensionControl
         {
             // The selected index maps straight into the cover list. This relies on the combo items
             // being in list order.
-            activeCover = data.kMAtMhZO3.ouoDxdABR(editRnfFabricCover.SelectedIndex);
+            activeCover = data.Catalog.GetCover(editRnfFabricCover.SelectedIndex);
         }
 
     }

@@ -106,7 +106,7 @@ internal sealed class RetainingWallExtension : REXExtension
 		{
 			base.Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.Layout, "L4", "", Texts.ListType4(), 2L, this.materialsPanel, null, 3));
 		}
-		base.Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.Layout, "L5", "", Texts.ctvotEuk9A(), 2L, this.distributionControl, null, 4));
+		base.Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.Layout, "L5", "", Texts.ListType5(), 2L, this.distributionControl, null, 4));
 		base.Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.Layout, "L6", "", Texts.ListType6(), 2L, this.shelfKeyControl, null, 5));
 		if (this.HasArbitrary())
 		{
@@ -159,7 +159,7 @@ internal sealed class RetainingWallExtension : REXExtension
 		}
 		if (this.materialsPanel != null)
 		{
-			this.materialsPanel.jy();
+			this.materialsPanel.UpdateDatabase();
 		}
 		if (this.distributionControl != null)
 		{
@@ -248,7 +248,7 @@ internal sealed class RetainingWallExtension : REXExtension
 	{
 		if (key == "REX_ModuleDescription")
 		{
-			return Texts.Advo6AnbB8();
+			return Texts.ModuleDescription();
 		}
 		if (key == "REX_VersionInfo")
 		{
@@ -315,7 +315,7 @@ internal sealed class RetainingWallExtension : REXExtension
 		}
 		this.shelvesControl.LoadShelfData();
 		this.rebarSettingsControl.LoadSettings();
-		this.materialsPanel.BYvCZposx();
+		this.materialsPanel.UpdateGui();
 		this.distributionControl.LoadFromDocument();
 		this.shelfKeyControl.LoadSettings();
 		if (this.HasArbitrary())
@@ -323,14 +323,14 @@ internal sealed class RetainingWallExtension : REXExtension
 			this.arbitraryControl.SetDialog();
 		}
 		// An empty stored page name falls back to the first page.
-		if (this.Data().xkqdGp1o5 == "")
+		if (this.Data().Comment == "")
 		{
-			this.Data().xkqdGp1o5 = "L1";
+			this.Data().Comment = "L1";
 		}
-		base.Layout.SelectLayout(this.Data().xkqdGp1o5);
+		base.Layout.SelectLayout(this.Data().Comment);
 		// The activation handler is called directly after selecting the page, so page-specific
 		// refreshes also run on reload.
-		this.OnActivateLayout(base.Layout.GetItem(this.Data().xkqdGp1o5), true);
+		this.OnActivateLayout(base.Layout.GetItem(this.Data().Comment), true);
 	}
 	public override bool Create()
 	{
@@ -413,7 +413,7 @@ internal sealed class RetainingWallExtension : REXExtension
 				case PhaseKind.Completed:
 				case PhaseKind.Failed:
 					base.System.SystemBase.Errors.AddError("MyError", Texts.ErrorTypeReinfHook(), null, REXErrorLevel.Fatal);
-					global::System.Windows.Forms.MessageBox.Show(ThisApplication.GetExtension().GetWindowForParent(), Texts.ErrorTypeReinfShape(), Texts.Advo6AnbB8(), global::System.Windows.Forms.MessageBoxButtons.OK);
+					global::System.Windows.Forms.MessageBox.Show(ThisApplication.GetExtension().GetWindowForParent(), Texts.ErrorTypeReinfShape(), Texts.ModuleDescription(), global::System.Windows.Forms.MessageBoxButtons.OK);
 					ExtensionContext.Control.ShowErrorsDialog = false;
 					return;
 				case PhaseKind.Running:
@@ -421,7 +421,7 @@ internal sealed class RetainingWallExtension : REXExtension
 					break;
 				case PhaseKind.Invalid:
 					base.System.SystemBase.Errors.AddError("MyError", Texts.ErrorTypeReinfShape(), null, REXErrorLevel.Fatal);
-					global::System.Windows.Forms.MessageBox.Show(ThisApplication.GetExtension().GetWindowForParent(), Texts.ErrorTypeReinfShape(), Texts.Advo6AnbB8(), global::System.Windows.Forms.MessageBoxButtons.OK);
+					global::System.Windows.Forms.MessageBox.Show(ThisApplication.GetExtension().GetWindowForParent(), Texts.ErrorTypeReinfShape(), Texts.ModuleDescription(), global::System.Windows.Forms.MessageBoxButtons.OK);
 					ExtensionContext.Control.ShowErrorsDialog = false;
 					return;
 				}
@@ -437,7 +437,7 @@ internal sealed class RetainingWallExtension : REXExtension
 		base.System.SystemBase.Errors.AddError("MyError", message, null, level);
 		if (level == REXErrorLevel.Fatal)
 		{
-			global::System.Windows.Forms.MessageBox.Show(ThisApplication.GetExtension().GetWindowForParent(), message, Texts.Advo6AnbB8(), global::System.Windows.Forms.MessageBoxButtons.OK);
+			global::System.Windows.Forms.MessageBox.Show(ThisApplication.GetExtension().GetWindowForParent(), message, Texts.ModuleDescription(), global::System.Windows.Forms.MessageBoxButtons.OK);
 			ExtensionContext.Control.ShowErrorsDialog = false;
 			return;
 		}
@@ -453,8 +453,8 @@ internal sealed class RetainingWallExtension : REXExtension
 	public bool ConfirmDiscardNewerData()
 	{
 		string message = base.System.SystemMessage(REXSystem.SystemMesageType.NewerExtensionData);
-		this.Data().HrBGYmMGv = false;
-		if (global::System.Windows.Forms.MessageBox.Show(ThisApplication.GetExtension().GetWindowForParent(), message, Texts.Advo6AnbB8(), global::System.Windows.Forms.MessageBoxButtons.OKCancel) == global::System.Windows.Forms.DialogResult.Cancel)
+		this.Data().IsUpdated = false;
+		if (global::System.Windows.Forms.MessageBox.Show(ThisApplication.GetExtension().GetWindowForParent(), message, Texts.ModuleDescription(), global::System.Windows.Forms.MessageBoxButtons.OKCancel) == global::System.Windows.Forms.DialogResult.Cancel)
 		{
 			base.System.SystemBase.Errors.AddError("MyErrorSerializable", message, null, REXErrorLevel.Information);
 			ExtensionContext.Control.ShowErrorsDialog = false;

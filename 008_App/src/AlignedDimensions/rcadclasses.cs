@@ -33,7 +33,7 @@ namespace AlignedDimensions
 			set { textMovement = value; }
 		}
 
-		internal override long[] DrawDimensions()
+		internal override long[] DrawEntities()
 		{
 			try
 			{
@@ -57,7 +57,7 @@ namespace AlignedDimensions
 					objID.Add((long)dim.ObjectID);
 					// Each dimension is registered with the trash under this area so it can be
 					// cleaned up together with the area.
-					rcSys.Trash.RegisterObject(sAreaName, dim.ObjectID, Rcad.Common.Acad.EAcadObjectType.DIMALIGNED);
+					rcSys.Trash.AddAcadObject(sAreaName, dim.ObjectID, Rcad.Common.Acad.EAcadObjectType.DIMALIGNED);
 				}
 				// Runs only after every segment has been added; a failure part way through skips
 				// it.

@@ -96,6 +96,14 @@ namespace Parameters
         }
 
         /// <summary>
+        /// A section has a stem when its stem base has a width.
+        /// </summary>
+        public bool HasStem
+        {
+            get { return BottomOffset > 0.0; }
+        }
+
+        /// <summary>
         /// This is a fixed positional layout with no version marker. Load must read the same fields
         /// in the same order and types. Friction, Cohesion, Density and UnitWeight are not part of
         /// it.

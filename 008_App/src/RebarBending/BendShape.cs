@@ -36,7 +36,7 @@ namespace RebarBending
             shapeData.Knots = new double[_dHookDirEnd.Length];
             _dHookDirEnd.CopyTo(shapeData.Knots, 0);
 
-            shapeData.UBaltatDT = _hookStart;
+            shapeData.Order = _hookStart;
             shapeData.Steps = _hookEnd;
 
             // Otros atributos

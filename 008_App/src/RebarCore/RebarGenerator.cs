@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using App.Geometry;
 using Autodesk.Revit;
 using Autodesk.Revit.Elements;
 using Autodesk.Revit.Geometry;
@@ -12,13 +13,14 @@ using REX.Common.Geometry;
 using REX.ContentGenerator.Converters;
 using REX.ContentGenerator.Families;
 using Workflow.Phases;
+using S1iX3LChVfcKalospjC;
 
 namespace RebarCore
 {
     /// <summary>
     /// Создание арматурных стержней и армирования по площади
     /// </summary>
-    internal class RebarGenerator : BarLengthSource
+    internal partial class RebarGenerator : BarLengthSource
     {
         #region Fields
         private const bool IsTest = true;
@@ -320,11 +322,11 @@ namespace RebarCore
                 };
 
             // Only the first point of the converted axis array is used as the normal.
-            XYZArray _axisArr = GeometryHelper.ToXyzArray(axis);
+            XYZArray _axisArr = GeometryMath.ToXYZArray(axis);
             RebarHooks2.RebarHookSet _item = new RebarHooks2.RebarHookSet();
             _item.HookOrientation = HookOrientationKind.Straight;
             _item.Normal = _axisArr[0];
-            _item.Points = GeometryHelper.ToXyzArray(ctLine);
+            _item.Points = GeometryMath.ToXYZArray(ctLine);
             _item.BarInfos = _hook;
             _item.HookTypes2 = _isStart;
             _item.Segments = _rebarType;
@@ -417,13 +419,13 @@ namespace RebarCore
                     databaseSteel,
                 };
 
-            XYZArray _normalArr = GeometryHelper.ToXyzArray(normal);
+            XYZArray _normalArr = GeometryMath.ToXYZArray(normal);
             RebarHooks2.RebarHookSet _item = new RebarHooks2.RebarHookSet();
             // The Arc kind sends PlaceRebarSet and PlaceRebar to their two-arc branch rather than
             // the polyline branch.
             _item.HookOrientation = HookOrientationKind.Arc;
             _item.Normal = _normalArr[0];
-            _item.Points = GeometryHelper.ToXyzArray(center);
+            _item.Points = GeometryMath.ToXYZArray(center);
             _item.StartOffset = startAngle;
             _item.EndOffset = endAngle;
             _item.Inclination = radius;
@@ -519,11 +521,11 @@ namespace RebarCore
                     databaseSteel,
                 };
 
-            XYZArray _axisArr = GeometryHelper.ToXyzArray(axis);
+            XYZArray _axisArr = GeometryMath.ToXYZArray(axis);
             RebarHooks2.RebarHookSet _item = new RebarHooks2.RebarHookSet();
             _item.HookOrientation = HookOrientationKind.Straight;
             _item.Normal = _axisArr[0];
-            _item.Points = GeometryHelper.ToXyzArray(ctLine);
+            _item.Points = GeometryMath.ToXYZArray(ctLine);
             _item.BarInfos = _hook;
             _item.HookTypes2 = _isStart;
             _item.Segments = _rebarType;
@@ -618,7 +620,7 @@ namespace RebarCore
         {
             if (count > 0 && index < m_BarPaths.Count)
             {
-                XYZArray _originArr = GeometryHelper.ToXyzArray(origin);
+                XYZArray _originArr = GeometryMath.ToXYZArray(origin);
                 RebarPathParams info = default(RebarPathParams);
                 info.Offset = offset;
                 info.Spacing = spacing;
@@ -693,7 +695,7 @@ namespace RebarCore
         {
             if (count > 0 && index < m_StraightPaths.Count)
             {
-                XYZArray _originArr = GeometryHelper.ToXyzArray(origin);
+                XYZArray _originArr = GeometryMath.ToXYZArray(origin);
                 RebarPathParams info = default(RebarPathParams);
                 info.Offset = offset;
                 info.Spacing = spacing;
@@ -764,11 +766,11 @@ namespace RebarCore
                 {
                     databaseSteel,
                 };
-            XYZArray _normalArr = GeometryHelper.ToXyzArray(normal);
+            XYZArray _normalArr = GeometryMath.ToXYZArray(normal);
 
             RebarHooks2.RebarHookSet _item = new RebarHooks2.RebarHookSet();
             _item.HookOrientation = HookOrientationKind.Straight;
-            _item.Points = GeometryHelper.ToXyzArray(points);
+            _item.Points = GeometryMath.ToXYZArray(points);
             _item.Normal = _normalArr[0];
             _item.BarInfos = _hook;
             _item.HookTypes2 = _isStart;
@@ -851,11 +853,11 @@ namespace RebarCore
                 {
                     databaseSteel,
                 };
-            XYZArray _normalArr = GeometryHelper.ToXyzArray(normal);
+            XYZArray _normalArr = GeometryMath.ToXYZArray(normal);
 
             RebarHooks2.RebarHookSet _item = new RebarHooks2.RebarHookSet();
             _item.HookOrientation = HookOrientationKind.Arc;
-            _item.Points = GeometryHelper.ToXyzArray(center);
+            _item.Points = GeometryMath.ToXYZArray(center);
             _item.Normal = _normalArr[0];
             _item.Inclination = radius;
             _item.BarInfos = _hook;
@@ -943,8 +945,8 @@ namespace RebarCore
                 {
                     databaseSteel,
                 };
-            XYZArray _normalArr = GeometryHelper.ToXyzArray(normal);
-            XYZArray _centerArr = GeometryHelper.ToXyzArray(center);
+            XYZArray _normalArr = GeometryMath.ToXYZArray(normal);
+            XYZArray _centerArr = GeometryMath.ToXYZArray(center);
 
             RebarPathParams _info = default(RebarPathParams);
             _info.Radius = radius;
@@ -963,7 +965,7 @@ namespace RebarCore
             RebarHooks2.RebarHookSet _item = new RebarHooks2.RebarHookSet();
             _item.HookOrientation = HookOrientationKind.Straight;
             _item.Normal = _normalArr[0];
-            _item.Points = GeometryHelper.ToXyzArray(center);
+            _item.Points = GeometryMath.ToXYZArray(center);
             _item.BarInfos = _hook;
             _item.HookTypes2 = _isStart;
             _item.Segments = _rebarType;
@@ -1063,12 +1065,12 @@ namespace RebarCore
                     layer2,
                 };
 
-            XYZArray _axis = GeometryHelper.ToXyzArray(axis_Slope);
+            XYZArray _axis = GeometryMath.ToXYZArray(axis_Slope);
 
             RebarHooks2.RebarHookSet _info = new RebarHooks2.RebarHookSet();
             _info.HookOrientation = HookOrientationKind.Straight;
             _info.Normal = _axis[0];
-            _info.Points = GeometryHelper.ToXyzArray(axis_A);
+            _info.Points = GeometryMath.ToXYZArray(axis_A);
             _info.BarInfos = _hook;
             _info.Segments = _rebarType;
             _info.Groups = _layer;
@@ -1413,8 +1415,8 @@ namespace RebarCore
             // differ, the array length is negated so the set spreads along the normal. A zero
             // length is left as it is.
             Autodesk.Revit.Geometry.Curve curve = rebar.DistributionPath;
-            XYZ normal = GeometryHelper.Subtract(curve.get_EndPoint(1), curve.get_EndPoint(0));
-            normal = GeometryHelper.Normalize(normal);
+            XYZ normal = GeometryMath.Subtract(curve.get_EndPoint(1), curve.get_EndPoint(0));
+            normal = GeometryMath.Normalize(normal);
             if (!GeometryHelper.IsSameDirection(normal, infoSteel.Normal) && rebar.ArrayLength != 0)
             {
                 rebar.ArrayLength = -rebar.ArrayLength;
@@ -1424,10 +1426,10 @@ namespace RebarCore
             // list even if those setters fail.
             m_List_Elements_Rebar.Add(rebar);
             // Spacing and quantity are written only when the layout-rule parameter is accepted.
-            if (GeometryHelper.SetIntParameter(rebar, RebarLayoutRuleParameter, 3))
+            if (GeometryMath.SetParameterValue(rebar, RebarLayoutRuleParameter, 3))
             {
-                GeometryHelper.SetDoubleParameter(rebar, RebarSpacingParameter, info.Spacing);
-                GeometryHelper.SetIntParameter(rebar, RebarQuantityParameter, info.Count);
+                GeometryMath.SetParameterValue(rebar, RebarSpacingParameter, info.Spacing);
+                GeometryMath.SetParameterValue(rebar, RebarQuantityParameter, info.Count);
             }
             return true;
         }
@@ -1463,7 +1465,7 @@ namespace RebarCore
 
             for (int x = 0; x < info.Count; x++)
             {
-                GeometryHelper.Rotate(infoSteel.Normal, direction * angle);
+                GeometryMath.RotateZ(infoSteel.Normal, direction * angle);
                 curveArray.Clear();
                 REXCurvePoints.Clear();
 
@@ -1485,8 +1487,8 @@ namespace RebarCore
                     point2.Y -= origin.Y;
                     point2.Z -= origin.Z;
 
-                    point1 = GeometryHelper.Rotate(point1, direction * angle);
-                    point2 = GeometryHelper.Rotate(point2, direction * angle);
+                    point1 = GeometryMath.RotateZ(point1, direction * angle);
+                    point2 = GeometryMath.RotateZ(point2, direction * angle);
 
                     point1.X += origin.X;
                     point1.Y += origin.Y;
@@ -1596,7 +1598,7 @@ namespace RebarCore
                 if (rebar == null)
                     return false;
                 m_List_Elements_Rebar.Add(rebar);
-                GeometryHelper.SetIntParameter(rebar, RebarLayoutRuleParameter, 0);
+                GeometryMath.SetParameterValue(rebar, RebarLayoutRuleParameter, 0);
 
                 // The angle grows by one step after each bar is placed, so the first bar sits at
                 // the offset angle itself.
@@ -1784,7 +1786,7 @@ namespace RebarCore
                 return false;
             m_List_Elements_Rebar.Add(rebar);
             //add layout rule = number of bar
-            GeometryHelper.SetIntParameter(rebar, RebarLayoutRuleParameter, 0);
+            GeometryMath.SetParameterValue(rebar, RebarLayoutRuleParameter, 0);
 
             return true;
         }
@@ -1831,7 +1833,7 @@ namespace RebarCore
                 return false;
             m_List_Elements_Rebar.Add(rebar);
             //add layout rule = number of bar
-            GeometryHelper.SetIntParameter(rebar, RebarLayoutRuleParameter, 0);
+            GeometryMath.SetParameterValue(rebar, RebarLayoutRuleParameter, 0);
             return true;
         }
 
@@ -1860,7 +1862,7 @@ namespace RebarCore
             }
 
             XYZ Normal = new XYZ(0.9999, 0.0111, 0.0);
-            Normal = GeometryHelper.Normalize(Normal);
+            Normal = GeometryMath.Normalize(Normal);
 
             AreaReinforcement rebar = DocumentCreation.NewAreaReinforcement(infoSteel.HostElement, curveArray, Normal);
             m_List_Elements_AreaReinforcement.Add(rebar);
@@ -1885,13 +1887,13 @@ namespace RebarCore
                     elemId2 = infoSteel.BarTypes[0].Id;
                 }
 
-                GeometryHelper.SetDoubleParameter(rebar, AreaLayer1SpacingParameter, offsetA);
-                GeometryHelper.SetElementIdParameter(rebar, AreaLayer1BarTypeParameter, elemId2);
-                GeometryHelper.SetElementIdParameter(rebar, AreaLayer1HookTypeParameter, elemId1);
+                GeometryMath.SetParameterValue(rebar, AreaLayer1SpacingParameter, offsetA);
+                GeometryMath.SetParameterValue(rebar, AreaLayer1BarTypeParameter, elemId2);
+                GeometryMath.SetParameterValue(rebar, AreaLayer1HookTypeParameter, elemId1);
             }
             else
             {
-                GeometryHelper.SetIntParameter(rebar, AreaLayer1ActiveParameter, 0);
+                GeometryMath.SetParameterValue(rebar, AreaLayer1ActiveParameter, 0);
             }
 
             if (infoSteel.BarTypes[1] != null)
@@ -1909,13 +1911,13 @@ namespace RebarCore
                     elemId2 = infoSteel.BarTypes[1].Id;
                 }
 
-                GeometryHelper.SetDoubleParameter(rebar, AreaLayer2SpacingParameter, offsetB);
-                GeometryHelper.SetElementIdParameter(rebar, AreaLayer2BarTypeParameter, elemId2);
-                GeometryHelper.SetElementIdParameter(rebar, AreaLayer2HookTypeParameter, elemId1);
+                GeometryMath.SetParameterValue(rebar, AreaLayer2SpacingParameter, offsetB);
+                GeometryMath.SetParameterValue(rebar, AreaLayer2BarTypeParameter, elemId2);
+                GeometryMath.SetParameterValue(rebar, AreaLayer2HookTypeParameter, elemId1);
             }
             else
             {
-                GeometryHelper.SetIntParameter(rebar, AreaLayer2ActiveParameter, 0);
+                GeometryMath.SetParameterValue(rebar, AreaLayer2ActiveParameter, 0);
             }
 
             // Only countBars equal to 2 fills layers 3 and 4, copying layers 1 and 2. Any other
@@ -1937,13 +1939,13 @@ namespace RebarCore
                         elemId2 = infoSteel.BarTypes[0].Id;
                     }
 
-                    GeometryHelper.SetDoubleParameter(rebar, AreaLayer3SpacingParameter, offsetA);
-                    GeometryHelper.SetElementIdParameter(rebar, AreaLayer3BarTypeParameter, elemId2);
-                    GeometryHelper.SetElementIdParameter(rebar, AreaLayer3HookTypeParameter, elemId1);
+                    GeometryMath.SetParameterValue(rebar, AreaLayer3SpacingParameter, offsetA);
+                    GeometryMath.SetParameterValue(rebar, AreaLayer3BarTypeParameter, elemId2);
+                    GeometryMath.SetParameterValue(rebar, AreaLayer3HookTypeParameter, elemId1);
                 }
                 else
                 {
-                    GeometryHelper.SetIntParameter(rebar, AreaLayer3ActiveParameter, 0);
+                    GeometryMath.SetParameterValue(rebar, AreaLayer3ActiveParameter, 0);
                 }
 
                 if (infoSteel.BarTypes[1] != null)
@@ -1961,19 +1963,19 @@ namespace RebarCore
                         elemId2 = infoSteel.BarTypes[1].Id;
                     }
 
-                    GeometryHelper.SetDoubleParameter(rebar, AreaLayer4SpacingParameter, offsetB);
-                    GeometryHelper.SetElementIdParameter(rebar, AreaLayer4BarTypeParameter, elemId2);
-                    GeometryHelper.SetElementIdParameter(rebar, AreaLayer4HookTypeParameter, elemId1);
+                    GeometryMath.SetParameterValue(rebar, AreaLayer4SpacingParameter, offsetB);
+                    GeometryMath.SetParameterValue(rebar, AreaLayer4BarTypeParameter, elemId2);
+                    GeometryMath.SetParameterValue(rebar, AreaLayer4HookTypeParameter, elemId1);
                 }
                 else
                 {
-                    GeometryHelper.SetIntParameter(rebar, AreaLayer4ActiveParameter, 0);
+                    GeometryMath.SetParameterValue(rebar, AreaLayer4ActiveParameter, 0);
                 }
             }
             else
             {
-                GeometryHelper.SetIntParameter(rebar, AreaLayer3ActiveParameter, 0);
-                GeometryHelper.SetIntParameter(rebar, AreaLayer4ActiveParameter, 0);
+                GeometryMath.SetParameterValue(rebar, AreaLayer3ActiveParameter, 0);
+                GeometryMath.SetParameterValue(rebar, AreaLayer4ActiveParameter, 0);
             }
 
             return true;
@@ -2098,9 +2100,9 @@ namespace RebarCore
         /// </summary>
         protected XYZ GetBias(XYZ point1, XYZ point2, HookAngleOption rebarType, double Cover)
         {
-            XYZ line = GeometryHelper.Subtract(point2, point1);
-            line = GeometryHelper.Normalize(line);
-            line = GeometryHelper.Multiply(line, Cover / 2);
+            XYZ line = GeometryMath.Subtract(point2, point1);
+            line = GeometryMath.Normalize(line);
+            line = GeometryMath.Scale(line, Cover / 2);
             XYZ point = new XYZ(point1);
             if (null != rebarType)
             {

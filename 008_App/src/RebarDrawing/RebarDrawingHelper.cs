@@ -69,7 +69,7 @@ namespace RebarDrawing
 		/// </summary>
 		internal static bool ShowLimitWarning(REX.Common.REXExtension rex, Rcad.Common.RCADSystem rcSys, bool attach, string errorMessage, string errorMessage1, string errorMessage2)
 		{
-			if (attach && rcSys.Tool.Elements.ExistsElementType(errorMessage)) 
+			if (attach && rcSys.Tool.engine.ElementNameExists(errorMessage)) 
 			{
 				MessageBox.Show(errorMessage1, errorMessage2, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				rex.SetCanClose(false);

@@ -20,7 +20,7 @@ namespace RebarHooks
 
 		public double Inclination;
 
-		public XYZ Origin;
+		public XYZ Normal;
 
 		public XYZArray Points;
 
@@ -34,7 +34,7 @@ namespace RebarHooks
 		{
 			Inclination = 0.0;
 			HookOrientation = HookOrientationKind.Default;
-			Origin = new XYZ();
+			Normal = new XYZ();
 			Points = new XYZArray();
 			BarTypes = null;
 			HookTypes = null;

@@ -3,12 +3,14 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using REX.Common.Revit.Geometry;
 using REX.Common;
+using App.Geometry;
 using Autodesk.Revit.Elements;
 using Autodesk.Revit.Geometry;
 using Autodesk.Revit.Symbols;
 using REX.Common.Revit;
 using Autodesk.Revit;
 using Autodesk.REX.Common;
+using Element = Autodesk.Revit.Element;
 
 namespace RebarLengths
 {
@@ -145,8 +147,8 @@ namespace RebarLengths
       double[] begCoords = new double[3];
       double[] endCoords = new double[3];
       double[] centerCoords = new double[3];
-      double barDiameter = blbnGCxOG(barType);
-      double bendDiameter = cdQEH3rfy(barType);
+      double barDiameter = GetBarDiameter(barType);
+      double bendDiameter = GetBendDiameter(barType);
 
       int index;
       // для прямых участков
@@ -160,7 +162,7 @@ namespace RebarLengths
         endCoords[0] = xyz[index + 1];
         endCoords[1] = xyz[index + 2];
         endCoords[2] = xyz[index + 3];
-        length += GeometryHelper.ZiL06eZQj(begCoords, endCoords);
+        length += GeometryMath.Distance(begCoords, endCoords);
       }
       // для участков с перегибом
       for (int arcIndex = 0; arcIndex < xyz.Length - 6; ++arcIndex)
@@ -184,13 +186,13 @@ namespace RebarLengths
         endCoords[2] = xyz[arcIndex + 3];
         // The vectors run from the bend point toward each of its neighbours. Their normalised sum
         // bisects the corner, so angle is half of the corner's interior angle.
-        double[] startVector = GeometryHelper.mr1jrimxm(GeometryHelper.ahu(begCoords, centerCoords));
-        double[] endVector = GeometryHelper.mr1jrimxm(GeometryHelper.ahu(endCoords, centerCoords));
-        double[] middleVector = GeometryHelper.mr1jrimxm(GeometryHelper.ahv(startVector, endVector));
-        double middleLength = GeometryHelper.VFvNL3fS1(middleVector);
-        double startLength = GeometryHelper.VFvNL3fS1(startVector);
+        double[] startVector = GeometryMath.Normalize(GeometryMath.Subtract(begCoords, centerCoords));
+        double[] endVector = GeometryMath.Normalize(GeometryMath.Subtract(endCoords, centerCoords));
+        double[] middleVector = GeometryMath.Normalize(GeometryMath.Add(startVector, endVector));
+        double middleLength = GeometryMath.Length(middleVector);
+        double startLength = GeometryMath.Length(startVector);
         // вычисляем угол
-        double angle = System.Math.Acos(GeometryHelper.MdX8JSQGt(middleVector, startVector) / (middleLength * startLength));
+        double angle = System.Math.Acos(GeometryMath.DotProduct(middleVector, startVector) / (middleLength * startLength));
         // The tangent cut uses the radius measured to the bar axis, which is half the bend
         // diameter plus half the bar diameter. Example: bend diameter 0.2 and bar diameter 0.02
         // give a radius of 0.11.
@@ -201,8 +203,8 @@ namespace RebarLengths
         // makes the cut grow without bound.
         double cut = radius / System.Math.Tan(angle);
         // вычитаем срезаемые перегибом участки
-        length -= GeometryHelper.VFvNL3fS1(GeometryHelper.cSB1Ea5Ud(startVector, cut));
-        length -= GeometryHelper.VFvNL3fS1(GeometryHelper.cSB1Ea5Ud(endVector, cut));
+        length -= GeometryMath.Length(GeometryMath.Scale(startVector, cut));
+        length -= GeometryMath.Length(GeometryMath.Scale(endVector, cut));
         // One bar diameter is also subtracted at each bend, on top of the two tangent cuts.
         length -= barDiameter;
         // дополняем длиной дуги перегиба
@@ -214,7 +216,7 @@ namespace RebarLengths
         length += 6.283185307179586 * radius * (2.0 * angle) / 6.283185307179586;
       }
       // объект траектория арматурного стержня может являться дугой окружности
-      REX.Common.Revit.Geometry.REXElement element = elementList.om();
+      REX.Common.Revit.Geometry.REXElement element = elementList.FirstElement();
       if (element != null)
       {
         if (element.typeCurveObj == REX.Common.Revit.Geometry.REXCurveType.IS_ARC)
@@ -228,17 +230,17 @@ namespace RebarLengths
           double startX = arcStart.X;
           // The end chord is shortened by op() of the element list, while the start chord uses the
           // raw X value. Both are then turned into angles by GetChordAngle.
-          double endX = arcEnd.X - elementList.op();
+          double endX = arcEnd.X - elementList.GetLength();
 
           // центральная точка
           Autodesk.Revit.Geometry.XYZ rvtCenterPoint = arc.rvtCenterPoint;
           // The start point is moved by the element transform before the radius is measured, and
           // the centre is placed at the same height. This keeps the radius as a horizontal
           // distance.
-          arcStart = GeometryHelper.yx4eZUN5j(arcStart, element.rvtTransform);
+          arcStart = GeometryMath.TransformPoint(arcStart, element.rvtTransform);
           rvtCenterPoint.Z = arcStart.Z;
           // определяем радиус дуги через координаты
-          double arcRadius = GeometryHelper.uPlGqEG5b(arcStart, rvtCenterPoint);
+          double arcRadius = GeometryMath.Distance(arcStart, rvtCenterPoint);
           double startAngle = GetArcStartAngle(element);
           double endAngle = GetArcEndAngle(element);
           startAngle += GetChordAngle(startX, arcRadius);
@@ -274,23 +276,23 @@ namespace RebarLengths
       // and stores the resulting ids as one array. The returned index into barPathIds (or into
       // straightPathIds for the straight group) is what the IsPathClear* methods expect as
       // pathIndex later.
-      int[] ids = new int[elementList.wHboUoMqFu()];
+      int[] ids = new int[elementList.Count()];
       // будем двигаться по каждому элементу
-      for (int index = 0; index < elementList.wHboUoMqFu(); ++index)
+      for (int index = 0; index < elementList.Count(); ++index)
       {
         // The flat arrays are rebuilt on every pass. Because curve is reassigned inside the
         // structural branch, each element must start again from the untransformed global input.
-        XYZArray curve = GeometryHelper.Qir4EgyfZy(xyz);
-        XYZArray vectors = GeometryHelper.Qir4EgyfZy(vector);
+        XYZArray curve = GeometryMath.ToXYZArray(xyz);
+        XYZArray vectors = GeometryMath.ToXYZArray(vector);
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(index);
         TransformRvt rvtTransform = restElement.rvtTransform;
         // вектор с разворотом
-        XYZ localVector = GeometryHelper.ltAxnrQ4H(vectors[0], rvtTransform);
+        XYZ localVector = GeometryMath.TransformVector(vectors[0], rvtTransform);
         // линия траектории не является структурной
         if (!IsStructuralCurve(curve))
         {
           // трансформируем из глобальной в локальную систему
-          XYZArray localCurve = GeometryHelper.vQNgM5XxX(curve, rvtTransform);
+          XYZArray localCurve = GeometryMath.TransformPoints(curve, rvtTransform);
           ids[index] = base.AddBarPathsFromArray(localCurve, localVector, barType, hookTypeBeg, hookTypeEnd, hookEndBeg, hookEndEnd);
         }
         // линия траектории является структурной
@@ -300,13 +302,13 @@ namespace RebarLengths
           XYZArray points = GeometryHelper.rgVoCbdCmf(curve);
           // центральная точка
           XYZ center = new XYZ(points[0].X + (points[1].X - points[0].X) / 2.0, points[0].Y + (points[1].Y - points[0].Y) / 2.0, points[0].Z + (points[1].Z - points[0].Z) / 2.0);
-          curve = GeometryHelper.vQNgM5XxX(curve, rvtTransform);
-          center = GeometryHelper.Zlgw3J0uv(center, rvtTransform);
+          curve = GeometryMath.TransformPoints(curve, rvtTransform);
+          center = GeometryMath.TransformPoint(center, rvtTransform);
           // beg and end are the directional values from the transformed midpoint to the first and
           // last curve points, and they are passed to the base class together with the length
           // measured before the transform.
-          double beg = GeometryHelper.wgEo4rwfHQ(center, curve[0]);
-          double end = GeometryHelper.wgEo4rwfHQ(center, curve[curve.Size - 1]);
+          double beg = GeometryMath.AngleOfDirection(center, curve[0]);
+          double end = GeometryMath.AngleOfDirection(center, curve[curve.Size - 1]);
           ids[index] = base.cSqcW4SQOT(center, beg, end, length, localVector, barType, hookTypeBeg, hookTypeEnd, hookEndBeg, hookEndEnd);
         }
       }
@@ -321,21 +323,21 @@ namespace RebarLengths
     /// </summary>
     public override int AddBarPathsFiltered(double[] xyz, double[] vector, BarGroup barGroup, HookAngleOption hookOptionBeg, HookAngleOption hookOptionEnd, HookEnd hookEndBeg, HookEnd hookEndEnd, BarEnd barEnd)
     {
-      int[] ids = new int[elementList.wHboUoMqFu()];
+      int[] ids = new int[elementList.Count()];
       // будем двигаться по каждому элементу
-      for (int index = 0; index < elementList.wHboUoMqFu(); ++index)
+      for (int index = 0; index < elementList.Count(); ++index)
       {
-        XYZArray curve = GeometryHelper.Qir4EgyfZy(xyz);
-        XYZArray vectors = GeometryHelper.Qir4EgyfZy(vector);
+        XYZArray curve = GeometryMath.ToXYZArray(xyz);
+        XYZArray vectors = GeometryMath.ToXYZArray(vector);
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(index);
         TransformRvt rvtTransform = restElement.rvtTransform;
         // вектор с разворотом
-        XYZ localVector = GeometryHelper.ltAxnrQ4H(vectors[0], rvtTransform);
+        XYZ localVector = GeometryMath.TransformVector(vectors[0], rvtTransform);
         // линия траектории не является структурной
         if (!IsStructuralCurve(curve))
         {
           // трансформируем из глобальной в локальную систему
-          XYZArray localCurve = GeometryHelper.vQNgM5XxX(curve, rvtTransform);
+          XYZArray localCurve = GeometryMath.TransformPoints(curve, rvtTransform);
           ids[index] = base.AddBarPathsFromArrayFiltered(localCurve, localVector, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd);
         }
         // линия траектории является структурной
@@ -345,11 +347,11 @@ namespace RebarLengths
           XYZArray points = GeometryHelper.rgVoCbdCmf(curve);
           // центральная точка
           XYZ center = new XYZ(points[0].X + (points[1].X - points[0].X) / 2.0, points[0].Y + (points[1].Y - points[0].Y) / 2.0, points[0].Z + (points[1].Z - points[0].Z) / 2.0);
-          curve = GeometryHelper.vQNgM5XxX(curve, rvtTransform);
-          center = GeometryHelper.Zlgw3J0uv(center, rvtTransform);
-          double beg = GeometryHelper.wgEo4rwfHQ(center, curve[0]);
-          double end = GeometryHelper.wgEo4rwfHQ(center, curve[curve.Size - 1]);
-          ids[index] = base.__n6ab6017d2a2fb44ba24b46b1(center, beg, end, length, localVector, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd);
+          curve = GeometryMath.TransformPoints(curve, rvtTransform);
+          center = GeometryMath.TransformPoint(center, rvtTransform);
+          double beg = GeometryMath.AngleOfDirection(center, curve[0]);
+          double end = GeometryMath.AngleOfDirection(center, curve[curve.Size - 1]);
+          ids[index] = base.AddArcBarPathsFromPoint(center, beg, end, length, localVector, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd);
         }
       }
       barPathIds.Add(ids);
@@ -361,9 +363,9 @@ namespace RebarLengths
     /// </summary>
     public override int AddBarPathsFromArray(XYZArray xyz, XYZ vector, RebarBarType barType, RebarHookType hookTypeBeg, RebarHookType hookTypeEnd, HookEnd hookEndBeg, HookEnd hookEndEnd)
     {
-      int[] ids = new int[elementList.wHboUoMqFu()];
+      int[] ids = new int[elementList.Count()];
       // будем двигаться по каждому элементу
-      for (int index = 0; index < elementList.wHboUoMqFu(); ++index)
+      for (int index = 0; index < elementList.Count(); ++index)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(index);
         TransformRvt rvtTransform = restElement.rvtTransform;
@@ -371,12 +373,12 @@ namespace RebarLengths
         // separate result, so xyz is only read.
         XYZArray curve = xyz;
         // вектор с разворотом
-        XYZ localVector = GeometryHelper.ltAxnrQ4H(vector, rvtTransform);
+        XYZ localVector = GeometryMath.TransformVector(vector, rvtTransform);
         // линия траектории не является структурной
         if (!IsStructuralCurve(curve))
         {
           // трансформируем из глобальной в локальную систему
-          XYZArray localCurve = GeometryHelper.vQNgM5XxX(curve, rvtTransform);
+          XYZArray localCurve = GeometryMath.TransformPoints(curve, rvtTransform);
           ids[index] = base.AddBarPathsFromArray(localCurve, localVector, barType, hookTypeBeg, hookTypeEnd, hookEndBeg, hookEndEnd);
         }
         // линия траектории является структурной
@@ -386,12 +388,12 @@ namespace RebarLengths
           XYZArray points = GeometryHelper.rgVoCbdCmf(curve);
           // центральная точка
           XYZ center = new XYZ(points[0].X + (points[1].X - points[0].X) / 2.0, points[0].Y + (points[1].Y - points[0].Y) / 2.0, points[0].Z + (points[1].Z - points[0].Z) / 2.0);
-          curve = GeometryHelper.vQNgM5XxX(curve, rvtTransform);
-          center = GeometryHelper.Zlgw3J0uv(center, rvtTransform);
-          double beg = GeometryHelper.wgEo4rwfHQ(center, curve[0]);
+          curve = GeometryMath.TransformPoints(curve, rvtTransform);
+          center = GeometryMath.TransformPoint(center, rvtTransform);
+          double beg = GeometryMath.AngleOfDirection(center, curve[0]);
           // The last index comes from the original xyz size, which matches the transformed curve
           // as long as the transform keeps the point count.
-          double end = GeometryHelper.wgEo4rwfHQ(center, curve[xyz.Size - 1]);
+          double end = GeometryMath.AngleOfDirection(center, curve[xyz.Size - 1]);
           ids[index] = base.cSqcW4SQOT(center, beg, end, length, localVector, barType, hookTypeBeg, hookTypeEnd, hookEndBeg, hookEndEnd);
         }
       }
@@ -404,20 +406,20 @@ namespace RebarLengths
     /// </summary>
     public override int AddBarPathsFromArrayFiltered(XYZArray xyz, XYZ vector, BarGroup barGroup, HookAngleOption hookOptionBeg, HookAngleOption hookOptionEnd, HookEnd hookEndBeg, HookEnd hookEndEnd, BarEnd barEnd)
     {
-      int[] ids = new int[elementList.wHboUoMqFu()];
+      int[] ids = new int[elementList.Count()];
       // будем двигаться по каждому элементу
-      for (int index = 0; index < elementList.wHboUoMqFu(); ++index)
+      for (int index = 0; index < elementList.Count(); ++index)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(index);
         TransformRvt rvtTransform = restElement.rvtTransform;
         XYZArray curve = xyz;
         // вектор с разворотом
-        XYZ localVector = GeometryHelper.ltAxnrQ4H(vector, rvtTransform);
+        XYZ localVector = GeometryMath.TransformVector(vector, rvtTransform);
         // линия траектории не является структурной
         if (!IsStructuralCurve(curve))
         {
           // трансформируем из глобальной в локальную систему
-          XYZArray localCurve = GeometryHelper.vQNgM5XxX(curve, rvtTransform);
+          XYZArray localCurve = GeometryMath.TransformPoints(curve, rvtTransform);
           ids[index] = base.AddBarPathsFromArrayFiltered(localCurve, localVector, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd);
         }
         // линия траектории является структурной
@@ -427,11 +429,11 @@ namespace RebarLengths
           XYZArray points = GeometryHelper.rgVoCbdCmf(curve);
           // центральная точка
           XYZ center = new XYZ(points[0].X + (points[1].X - points[0].X) / 2.0, points[0].Y + (points[1].Y - points[0].Y) / 2.0, points[0].Z + (points[1].Z - points[0].Z) / 2.0);
-          curve = GeometryHelper.vQNgM5XxX(curve, rvtTransform);
-          center = GeometryHelper.Zlgw3J0uv(center, rvtTransform);
-          double beg = GeometryHelper.wgEo4rwfHQ(center, curve[0]);
-          double end = GeometryHelper.wgEo4rwfHQ(center, curve[xyz.Size - 1]);
-          ids[index] = base.__n6ab6017d2a2fb44ba24b46b1(center, beg, end, length, localVector, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd);
+          curve = GeometryMath.TransformPoints(curve, rvtTransform);
+          center = GeometryMath.TransformPoint(center, rvtTransform);
+          double beg = GeometryMath.AngleOfDirection(center, curve[0]);
+          double end = GeometryMath.AngleOfDirection(center, curve[xyz.Size - 1]);
+          ids[index] = base.AddArcBarPathsFromPoint(center, beg, end, length, localVector, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd);
         }
       }
       barPathIds.Add(ids);
@@ -445,21 +447,21 @@ namespace RebarLengths
     /// </summary>
     public override int AddStraightPaths(double[] xyz, double[] vector, RebarBarType barType, RebarHookType hookTypeBeg, RebarHookType hookTypeEnd, HookEnd hookEndBeg, HookEnd hookEndEnd)
     {
-      int[] ids = new int[elementList.wHboUoMqFu()];
+      int[] ids = new int[elementList.Count()];
       // будем двигаться по каждому элементу
-      for (int index = 0; index < elementList.wHboUoMqFu(); ++index)
+      for (int index = 0; index < elementList.Count(); ++index)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(index);
         TransformRvt rvtTransform = restElement.rvtTransform;
         // Straight paths are always transformed into the element's coordinate system, with no
         // structural-curve check, and their ids go into a list separate from the one used by
         // AddBarPaths*.
-        XYZArray curve = GeometryHelper.Qir4EgyfZy(xyz);
-        XYZArray vectors = GeometryHelper.Qir4EgyfZy(vector);
+        XYZArray curve = GeometryMath.ToXYZArray(xyz);
+        XYZArray vectors = GeometryMath.ToXYZArray(vector);
         // трансформируем из глобальной в локальную систему
-        curve = GeometryHelper.vQNgM5XxX(curve, rvtTransform);
+        curve = GeometryMath.TransformPoints(curve, rvtTransform);
         // вектор с разворотом
-        XYZ localVector = GeometryHelper.ltAxnrQ4H(vectors[0], rvtTransform);
+        XYZ localVector = GeometryMath.TransformVector(vectors[0], rvtTransform);
         ids[index] = base.AddStraightPathsFromArray(curve, localVector, barType, hookTypeBeg, hookTypeEnd, hookEndBeg, hookEndEnd);
       }
       straightPathIds.Add(ids);
@@ -471,17 +473,17 @@ namespace RebarLengths
     /// </summary>
     public override int AddStraightPathsFiltered(double[] xyz, double[] vector, BarGroup barGroup, HookAngleOption hookOptionBeg, HookAngleOption hookOptionEnd, HookEnd hookEndBeg, HookEnd hookEndEnd, BarEnd barEnd)
     {
-      int[] ids = new int[elementList.wHboUoMqFu()];
+      int[] ids = new int[elementList.Count()];
       // будем двигаться по каждому элементу
-      for (int index = 0; index < elementList.wHboUoMqFu(); ++index)
+      for (int index = 0; index < elementList.Count(); ++index)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(index);
         TransformRvt rvtTransform = restElement.rvtTransform;
         // трансформируем из глобальной в локальную систему
-        XYZArray curve = GeometryHelper.Qir4EgyfZy(xyz);
-        XYZArray vectors = GeometryHelper.Qir4EgyfZy(vector);
-        curve = GeometryHelper.vQNgM5XxX(curve, rvtTransform);
-        XYZ localVector = GeometryHelper.ltAxnrQ4H(vectors[0], rvtTransform);
+        XYZArray curve = GeometryMath.ToXYZArray(xyz);
+        XYZArray vectors = GeometryMath.ToXYZArray(vector);
+        curve = GeometryMath.TransformPoints(curve, rvtTransform);
+        XYZ localVector = GeometryMath.TransformVector(vectors[0], rvtTransform);
         ids[index] = base.AddStraightPathsFromArrayFiltered(curve, localVector, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd);
       }
       straightPathIds.Add(ids);
@@ -493,16 +495,16 @@ namespace RebarLengths
     /// </summary>
     public override int AddStraightPathsFromArray(XYZArray xyz, XYZ vector, RebarBarType barType, RebarHookType hookTypeBeg, RebarHookType hookTypeEnd, HookEnd hookEndBeg, HookEnd hookEndEnd)
     {
-      int[] ids = new int[elementList.wHboUoMqFu()];
+      int[] ids = new int[elementList.Count()];
       // будем двигаться по каждому элементу
-      for (int index = 0; index < elementList.wHboUoMqFu(); ++index)
+      for (int index = 0; index < elementList.Count(); ++index)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(index);
         TransformRvt rvtTransform = restElement.rvtTransform;
         // трансформируем из глобальной в локальную систему
-        XYZArray localCurve = GeometryHelper.vQNgM5XxX(xyz, rvtTransform);
+        XYZArray localCurve = GeometryMath.TransformPoints(xyz, rvtTransform);
         // вектор с разворотом
-        XYZ localVector = GeometryHelper.ltAxnrQ4H(vector, rvtTransform);
+        XYZ localVector = GeometryMath.TransformVector(vector, rvtTransform);
         ids[index] = base.AddStraightPathsFromArray(localCurve, localVector, barType, hookTypeBeg, hookTypeEnd, hookEndBeg, hookEndEnd);
       }
       straightPathIds.Add(ids);
@@ -514,16 +516,16 @@ namespace RebarLengths
     /// </summary>
     public override int AddStraightPathsFromArrayFiltered(XYZArray xyz, XYZ vector, BarGroup barGroup, HookAngleOption hookOptionBeg, HookAngleOption hookOptionEnd, HookEnd hookEndBeg, HookEnd hookEndEnd, BarEnd barEnd)
     {
-      int[] ids = new int[elementList.wHboUoMqFu()];
+      int[] ids = new int[elementList.Count()];
       // будем двигаться по каждому элементу
-      for (int index = 0; index < elementList.wHboUoMqFu(); ++index)
+      for (int index = 0; index < elementList.Count(); ++index)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(index);
         TransformRvt rvtTransform = restElement.rvtTransform;
         // трансформируем из глобальной в локальную систему
-        XYZArray localCurve = GeometryHelper.vQNgM5XxX(xyz, rvtTransform);
+        XYZArray localCurve = GeometryMath.TransformPoints(xyz, rvtTransform);
         // вектор с разворотом
-        XYZ localVector = GeometryHelper.ltAxnrQ4H(vector, rvtTransform);
+        XYZ localVector = GeometryMath.TransformVector(vector, rvtTransform);
         ids[index] = base.AddStraightPathsFromArrayFiltered(localCurve, localVector, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd);
       }
       straightPathIds.Add(ids);
@@ -543,7 +545,7 @@ namespace RebarLengths
       // Clear. The ids array is indexed by element position, so the element list must not have
       // grown since then.
       int[] ids = barPathIds[pathIndex];
-      for (int index = 0; index < elementList.wHboUoMqFu(); index++)
+      for (int index = 0; index < elementList.Count(); index++)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(index);
         TransformRvt rvtTransform = restElement.rvtTransform;
@@ -561,14 +563,14 @@ namespace RebarLengths
         {
           REX.Common.Revit.Geometry.REXElementArc arc = restElement as REX.Common.Revit.Geometry.REXElementArc;
           double radius = arc.radius;
-          XYZ center = GeometryHelper.Zlgw3J0uv(arc.rvtCenterPoint, rvtTransform);
+          XYZ center = GeometryMath.TransformPoint(arc.rvtCenterPoint, rvtTransform);
           ArcOrientation orientation = arc.sideOrient ? ArcOrientation.Left : ArcOrientation.Right;
           // The first failure ends the whole loop. Bars already placed on earlier elements stay,
           // and the event has been raised only for those elements.
-          if (!base.MvRcVmyEeH(ids[index], objectCreation, center, radius, start, finish, count, orientation))
+          if (!base.CreateBarPathRebarSet(ids[index], objectCreation, center, radius, start, finish, count, orientation))
             return false;
         }
-        else if (!base.RcbcJOF4cI(ids[index], objectCreation, start, finish, count))
+        else if (!base.CreateBarPathRebar(ids[index], objectCreation, start, finish, count))
           return false;
         // Raised once per element after a successful placement, reporting only the newest rebar in
         // the collection.
@@ -582,7 +584,7 @@ namespace RebarLengths
     public bool IsPathClearReversed(int pathIndex, double start, double finish, int count)
     {
       int[] ids = barPathIds[pathIndex];
-      for (int index = 0; index < elementList.wHboUoMqFu(); index++)
+      for (int index = 0; index < elementList.Count(); index++)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(index);
         TransformRvt rvtTransform = restElement.rvtTransform;
@@ -595,7 +597,7 @@ namespace RebarLengths
         {
           REX.Common.Revit.Geometry.REXElementArc arc = restElement as REX.Common.Revit.Geometry.REXElementArc;
           double radius = arc.radius;
-          XYZ center = GeometryHelper.Zlgw3J0uv(arc.rvtCenterPoint, rvtTransform);
+          XYZ center = GeometryMath.TransformPoint(arc.rvtCenterPoint, rvtTransform);
           ArcOrientation orientation = arc.sideOrient ? ArcOrientation.Left : ArcOrientation.Right;
           if (!base.kMAcUMhZO3(ids[index], objectCreation, center, radius, start, finish, count, orientation))
             return false;
@@ -612,7 +614,7 @@ namespace RebarLengths
     public bool IsPathClearWithElements(int pathIndex, double start, double finish, int count, List<Element> elements)
     {
       int[] ids = barPathIds[pathIndex];
-      for (int index = 0; index < elementList.wHboUoMqFu(); index++)
+      for (int index = 0; index < elementList.Count(); index++)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(index);
         TransformRvt rvtTransform = restElement.rvtTransform;
@@ -629,12 +631,12 @@ namespace RebarLengths
         {
           REX.Common.Revit.Geometry.REXElementArc arc = restElement as REX.Common.Revit.Geometry.REXElementArc;
           double radius = arc.radius;
-          XYZ center = GeometryHelper.Zlgw3J0uv(arc.rvtCenterPoint, rvtTransform);
+          XYZ center = GeometryMath.TransformPoint(arc.rvtCenterPoint, rvtTransform);
           ArcOrientation orientation = arc.sideOrient ? ArcOrientation.Left : ArcOrientation.Right;
-          if (!base.MvRcVmyEeH(ids[index], objectCreation, center, radius, start, finish, count, orientation))
+          if (!base.CreateBarPathRebarSet(ids[index], objectCreation, center, radius, start, finish, count, orientation))
             return false;
         }
-        else if (!base.RcbcJOF4cI(ids[index], objectCreation, start, finish, count))
+        else if (!base.CreateBarPathRebar(ids[index], objectCreation, start, finish, count))
           return false;
         RaiseRebarAdded();
       }
@@ -646,7 +648,7 @@ namespace RebarLengths
     public bool IsPathClearWithElementsReversed(int pathIndex, double start, double finish, int count, List<Element> elements)
     {
       int[] ids = barPathIds[pathIndex];
-      for (int index = 0; index < elementList.wHboUoMqFu(); index++)
+      for (int index = 0; index < elementList.Count(); index++)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(index);
         TransformRvt rvtTransform = restElement.rvtTransform;
@@ -661,7 +663,7 @@ namespace RebarLengths
         {
           REX.Common.Revit.Geometry.REXElementArc arc = restElement as REX.Common.Revit.Geometry.REXElementArc;
           double radius = arc.radius;
-          XYZ center = GeometryHelper.Zlgw3J0uv(arc.rvtCenterPoint, rvtTransform);
+          XYZ center = GeometryMath.TransformPoint(arc.rvtCenterPoint, rvtTransform);
           ArcOrientation orientation = arc.sideOrient ? ArcOrientation.Left : ArcOrientation.Right;
           if (!base.kMAcUMhZO3(ids[index], objectCreation, center, radius, start, finish, count, orientation))
             return false;
@@ -680,7 +682,7 @@ namespace RebarLengths
       // pathIndex must come from the AddStraightPaths* methods, because these ids are kept apart
       // from barPathIds.
       int[] ids = straightPathIds[pathIndex];
-      for (int index = 0; index < elementList.wHboUoMqFu(); index++)
+      for (int index = 0; index < elementList.Count(); index++)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(index);
         TransformRvt rvtTransform = restElement.rvtTransform;
@@ -693,12 +695,12 @@ namespace RebarLengths
         {
           REX.Common.Revit.Geometry.REXElementArc arc = restElement as REX.Common.Revit.Geometry.REXElementArc;
           double radius = arc.radius;
-          XYZ center = GeometryHelper.Zlgw3J0uv(arc.rvtCenterPoint, rvtTransform);
+          XYZ center = GeometryMath.TransformPoint(arc.rvtCenterPoint, rvtTransform);
           ArcOrientation orientation = arc.sideOrient ? ArcOrientation.Left : ArcOrientation.Right;
-          if (!base.wjPcXQiKxr(ids[index], objectCreation, center, radius, start, finish, count, orientation))
+          if (!base.CreateStraightRebarSet(ids[index], objectCreation, center, radius, start, finish, count, orientation))
             return false;
         }
-        else if (!base.ouoc0xdABR(ids[index], objectCreation, start, finish, count))
+        else if (!base.CreateStraightRebar(ids[index], objectCreation, start, finish, count))
           return false;
         RaiseRebarAdded();
       }
@@ -710,7 +712,7 @@ namespace RebarLengths
     public bool IsStraightPathClearReversed(int pathIndex, double start, double finish, int count)
     {
       int[] ids = straightPathIds[pathIndex];
-      for (int index = 0; index < elementList.wHboUoMqFu(); index++)
+      for (int index = 0; index < elementList.Count(); index++)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(index);
         TransformRvt rvtTransform = restElement.rvtTransform;
@@ -723,7 +725,7 @@ namespace RebarLengths
         {
           REX.Common.Revit.Geometry.REXElementArc arc = restElement as REX.Common.Revit.Geometry.REXElementArc;
           double radius = arc.radius;
-          XYZ center = GeometryHelper.Zlgw3J0uv(arc.rvtCenterPoint, rvtTransform);
+          XYZ center = GeometryMath.TransformPoint(arc.rvtCenterPoint, rvtTransform);
           ArcOrientation orientation = arc.sideOrient ? ArcOrientation.Left : ArcOrientation.Right;
           if (!base.HrBcHYmMGv(ids[index], objectCreation, center, radius, start, finish, count, orientation))
             return false;
@@ -740,7 +742,7 @@ namespace RebarLengths
     public bool IsStraightPathClearWithElements(int pathIndex, double start, double finish, int count, List<Element> elements)
     {
       int[] ids = straightPathIds[pathIndex];
-      for (int index = 0; index < elementList.wHboUoMqFu(); index++)
+      for (int index = 0; index < elementList.Count(); index++)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(index);
         TransformRvt rvtTransform = restElement.rvtTransform;
@@ -755,12 +757,12 @@ namespace RebarLengths
         {
           REX.Common.Revit.Geometry.REXElementArc arc = restElement as REX.Common.Revit.Geometry.REXElementArc;
           double radius = arc.radius;
-          XYZ center = GeometryHelper.Zlgw3J0uv(arc.rvtCenterPoint, rvtTransform);
+          XYZ center = GeometryMath.TransformPoint(arc.rvtCenterPoint, rvtTransform);
           ArcOrientation orientation = arc.sideOrient ? ArcOrientation.Left : ArcOrientation.Right;
-          if (!base.wjPcXQiKxr(ids[index], objectCreation, center, radius, start, finish, count, orientation))
+          if (!base.CreateStraightRebarSet(ids[index], objectCreation, center, radius, start, finish, count, orientation))
             return false;
         }
-        else if (!base.ouoc0xdABR(ids[index], objectCreation, start, finish, count))
+        else if (!base.CreateStraightRebar(ids[index], objectCreation, start, finish, count))
           return false;
         RaiseRebarAdded();
       }
@@ -772,7 +774,7 @@ namespace RebarLengths
     public bool IsStraightPathClearWithElementsReversed(int pathIndex, double start, double finish, int count, List<Element> elements)
     {
       int[] ids = straightPathIds[pathIndex];
-      for (int index = 0; index < elementList.wHboUoMqFu(); index++)
+      for (int index = 0; index < elementList.Count(); index++)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(index);
         TransformRvt rvtTransform = restElement.rvtTransform;
@@ -787,7 +789,7 @@ namespace RebarLengths
         {
           REX.Common.Revit.Geometry.REXElementArc arc = restElement as REX.Common.Revit.Geometry.REXElementArc;
           double radius = arc.radius;
-          XYZ center = GeometryHelper.Zlgw3J0uv(arc.rvtCenterPoint, rvtTransform);
+          XYZ center = GeometryMath.TransformPoint(arc.rvtCenterPoint, rvtTransform);
           ArcOrientation orientation = arc.sideOrient ? ArcOrientation.Left : ArcOrientation.Right;
           if (!base.HrBcHYmMGv(ids[index], objectCreation, center, radius, start, finish, count, orientation))
             return false;
@@ -809,7 +811,7 @@ namespace RebarLengths
     {
       // Only the last rebar of the collection is passed on. The event does not fire when there are
       // no rebars or no subscribers.
-      ReadOnlyCollection<Autodesk.Revit.Elements.Rebar> rebars = it();
+      ReadOnlyCollection<Autodesk.Revit.Elements.Rebar> rebars = GetCreatedRebars();
       if (rebars.Count > 0 && rebarAdded != null)
         rebarAdded(rebars[rebars.Count - 1]);
     }
@@ -819,10 +821,10 @@ namespace RebarLengths
     private XYZ ShiftByHook(XYZ point, XYZ otherPoint, RebarHookType hookType, double barDiameter)
     {
       // определение вектора в сторону крюка
-      XYZ shift = GeometryHelper.yG59HiqY4(otherPoint, point);
-      shift = GeometryHelper.hxrr7muSi(shift);
+      XYZ shift = GeometryMath.Subtract(otherPoint, point);
+      shift = GeometryMath.Normalize(shift);
       // изменение длины отрезка до радиуса стержня
-      shift = GeometryHelper.WNxyM8yXV(shift, barDiameter / 2.0);
+      shift = GeometryMath.Scale(shift, barDiameter / 2.0);
       // Without a hook the original point object is returned as is; with a hook a new point is
       // returned.
       if ((object)hookType != null)
@@ -859,14 +861,14 @@ namespace RebarLengths
       {
         // The hook angle is used in radians. The 2*pi factors cancel, so the middle term is angle
         // * bendDiameter/2.
-        double angle = ((BarLengthSource)this).x8057ad4T(hookType);
+        double angle = ((BarLengthSource)this).GetHookAngle(hookType);
         length -= bendDiameter / 2.0;
         length += angle * 2.0 * 3.141592653589793 * (bendDiameter / 2.0) / 6.283185307179586;
         // The hook length is the arc at half the bend diameter, plus iv(hookType) bar diameters of
         // straight extension, minus half the bend diameter, plus half the bar diameter. Example:
         // angle pi/2, bend diameter 0.2, bar diameter 0.02 and a multiplier of 10 give -0.1 +
         // 0.157 + 0.2 + 0.01 = 0.267.
-        length += iv(hookType) * barDiameter;
+        length += GetHookExtension(hookType) * barDiameter;
         length += barDiameter / 2.0;
       }
       return length;
@@ -892,12 +894,12 @@ namespace RebarLengths
       if (rexElementArc != null)
       {
         // трансформируем координаты точек начала и конца и центра дуги
-        XYZ startPoint = GeometryHelper.Zlgw3J0uv(rexElementArc.rvtStartPoint, rexElementArc.rvtTransform);
-        XYZ endPoint = GeometryHelper.Zlgw3J0uv(rexElementArc.rvtEndPoint, rexElementArc.rvtTransform);
-        XYZ centerPoint = GeometryHelper.Zlgw3J0uv(rexElementArc.rvtCenterPoint, rexElementArc.rvtTransform);
+        XYZ startPoint = GeometryMath.TransformPoint(rexElementArc.rvtStartPoint, rexElementArc.rvtTransform);
+        XYZ endPoint = GeometryMath.TransformPoint(rexElementArc.rvtEndPoint, rexElementArc.rvtTransform);
+        XYZ centerPoint = GeometryMath.TransformPoint(rexElementArc.rvtCenterPoint, rexElementArc.rvtTransform);
 
-        double startAngle = GeometryHelper.wgEo4rwfHQ(centerPoint, startPoint);
-        double endAngle = GeometryHelper.wgEo4rwfHQ(centerPoint, endPoint);
+        double startAngle = GeometryMath.AngleOfDirection(centerPoint, startPoint);
+        double endAngle = GeometryMath.AngleOfDirection(centerPoint, endPoint);
         // начало выбирается по ориентации дуги
         if (rexElementArc.sideOrient)
           return endAngle;
@@ -915,12 +917,12 @@ namespace RebarLengths
       if (rexElementArc != null)
       {
         // трансформируем координаты точек начала и конца и центра дуги
-        XYZ startPoint = GeometryHelper.Zlgw3J0uv(rexElementArc.rvtStartPoint, rexElementArc.rvtTransform);
-        XYZ endPoint = GeometryHelper.Zlgw3J0uv(rexElementArc.rvtEndPoint, rexElementArc.rvtTransform);
-        XYZ centerPoint = GeometryHelper.Zlgw3J0uv(rexElementArc.rvtCenterPoint, rexElementArc.rvtTransform);
+        XYZ startPoint = GeometryMath.TransformPoint(rexElementArc.rvtStartPoint, rexElementArc.rvtTransform);
+        XYZ endPoint = GeometryMath.TransformPoint(rexElementArc.rvtEndPoint, rexElementArc.rvtTransform);
+        XYZ centerPoint = GeometryMath.TransformPoint(rexElementArc.rvtCenterPoint, rexElementArc.rvtTransform);
 
-        double startAngle = GeometryHelper.wgEo4rwfHQ(centerPoint, startPoint);
-        double endAngle = GeometryHelper.wgEo4rwfHQ(centerPoint, endPoint);
+        double startAngle = GeometryMath.AngleOfDirection(centerPoint, startPoint);
+        double endAngle = GeometryMath.AngleOfDirection(centerPoint, endPoint);
 
         // конец выбирается по ориентации дуги
         if (rexElementArc.sideOrient)
@@ -938,8 +940,8 @@ namespace RebarLengths
     /// </summary>
     public bool CheckArcBarPath(double[] xyz, double[] vector, double step, RebarBarType barType, RebarHookType hookTypeBeg, RebarHookType hookTypeEnd, HookEnd hookEndBeg, HookEnd hookEndEnd)
     {
-      XYZArray curve = GeometryHelper.Qir4EgyfZy(xyz);
-      XYZArray vectors = GeometryHelper.Qir4EgyfZy(vector);
+      XYZArray curve = GeometryMath.ToXYZArray(xyz);
+      XYZArray vectors = GeometryMath.ToXYZArray(vector);
       return CheckBarPathSegments(curve, vectors[0], step, barType, hookTypeBeg, hookTypeEnd, hookEndBeg, hookEndEnd);
     }
     /// <summary>
@@ -947,8 +949,8 @@ namespace RebarLengths
     /// </summary>
     public bool CheckArcBarPathFiltered(double[] xyz, double[] vector, double step, BarGroup barGroup, HookAngleOption hookOptionBeg, HookAngleOption hookOptionEnd, HookEnd hookEndBeg, HookEnd hookEndEnd, BarEnd barEnd)
     {
-      XYZArray curve = GeometryHelper.Qir4EgyfZy(xyz);
-      XYZArray vectors = GeometryHelper.Qir4EgyfZy(vector);
+      XYZArray curve = GeometryMath.ToXYZArray(xyz);
+      XYZArray vectors = GeometryMath.ToXYZArray(vector);
       return CheckBarPathSegmentsFiltered(curve, vectors[0], step, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd);
     }
     /// <summary>
@@ -956,8 +958,8 @@ namespace RebarLengths
     /// </summary>
     public bool CheckArcBarPathWithElements(double[] xyz, double[] vector, double step, RebarBarType barType, RebarHookType hookTypeBeg, RebarHookType hookTypeEnd, HookEnd hookEndBeg, HookEnd hookEndEnd, List<Element> elements)
     {
-      XYZArray curve = GeometryHelper.Qir4EgyfZy(xyz);
-      XYZArray vectors = GeometryHelper.Qir4EgyfZy(vector);
+      XYZArray curve = GeometryMath.ToXYZArray(xyz);
+      XYZArray vectors = GeometryMath.ToXYZArray(vector);
       return CheckBarPathSegmentsWithElements(curve, vectors[0], step, barType, hookTypeBeg, hookTypeEnd, hookEndBeg, hookEndEnd, elements);
     }
     /// <summary>
@@ -965,8 +967,8 @@ namespace RebarLengths
     /// </summary>
     public bool CheckArcBarPathWithElementsFiltered(double[] xyz, double[] vector, double step, BarGroup barGroup, HookAngleOption hookOptionBeg, HookAngleOption hookOptionEnd, HookEnd hookEndBeg, HookEnd hookEndEnd, List<Element> elements, BarEnd barEnd)
     {
-      XYZArray curve = GeometryHelper.Qir4EgyfZy(xyz);
-      XYZArray vectors = GeometryHelper.Qir4EgyfZy(vector);
+      XYZArray curve = GeometryMath.ToXYZArray(xyz);
+      XYZArray vectors = GeometryMath.ToXYZArray(vector);
       return CheckBarPathSegmentsWithElementsFiltered(curve, vectors[0], step, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, elements, barEnd);
     }
     /// <summary>
@@ -979,16 +981,16 @@ namespace RebarLengths
       // траектория должна иметь хотя бы одну линию
       if (curvXYZs.Size < 2)
         return false;
-      for(int n=0; n<elementList.wHboUoMqFu(); n++)
+      for(int n=0; n<elementList.Count(); n++)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(n);
         TransformRvt rvtTransform = restElement.rvtTransform;
         // объект создания
         Element objectCreation = restElement.familyInst;
         // Внутренняя траектория с учетом разворотов
-        XYZArray localCurve = GeometryHelper.vQNgM5XxX(curvXYZs, rvtTransform);
+        XYZArray localCurve = GeometryMath.TransformPoints(curvXYZs, rvtTransform);
         // вектор с учетом разворота
-        XYZ vector = GeometryHelper.ltAxnrQ4H(startPoint, rvtTransform);
+        XYZ vector = GeometryMath.TransformVector(startPoint, rvtTransform);
         // если включен показ прогресса
         if (reportProgress)
         {
@@ -1000,9 +1002,9 @@ namespace RebarLengths
         {
           REX.Common.Revit.Geometry.REXElementArc arc = restElement as REX.Common.Revit.Geometry.REXElementArc;
           // точка центра дуги после трансформации
-          XYZ center = GeometryHelper.Zlgw3J0uv(arc.rvtCenterPoint, rvtTransform);
+          XYZ center = GeometryMath.TransformPoint(arc.rvtCenterPoint, rvtTransform);
           ArcOrientation orientation = arc.sideOrient ? ArcOrientation.Left : ArcOrientation.Right;
-          double barDiameter = blbnGCxOG(barType);
+          double barDiameter = GetBarDiameter(barType);
           // The hook shifts use the untransformed global points. The end point is shifted away
           // from the begin point after that point has already been moved, which is why the order
           // of these two calls matters.
@@ -1015,11 +1017,11 @@ namespace RebarLengths
           // end angles through GetChordAngle.
           double begOffset = begPoint.X - step;
           double endOffset = endPoint.X - (step + elementList.oq(n));
-          begPoint = GeometryHelper.Zlgw3J0uv(begPoint, rvtTransform);
+          begPoint = GeometryMath.TransformPoint(begPoint, rvtTransform);
           // The centre is brought to the height of the transformed start point so that the radius
           // is measured in the horizontal plane.
           center.Z = begPoint.Z;
-          double radius = GeometryHelper.uPlGqEG5b(begPoint, center);
+          double radius = GeometryMath.Distance(begPoint, center);
           double begAngle = GetArcStartAngle(restElement);
           double endAngle = GetArcEndAngle(restElement);
           begAngle += GetChordAngle(begOffset, radius);
@@ -1060,16 +1062,16 @@ namespace RebarLengths
       // траектория должна иметь хотя бы одну линию
       if (curvXYZs.Size < 2)
         return false;
-      for (int p = 0; p < elementList.wHboUoMqFu(); p++)
+      for (int p = 0; p < elementList.Count(); p++)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(p);
         TransformRvt rvtTransform = restElement.rvtTransform;
         // объект создания
         Element objectCreation = restElement.familyInst;
         // Внутренняя траектория с учетом разворотов
-        XYZArray localCurve = GeometryHelper.vQNgM5XxX(curvXYZs, rvtTransform);
+        XYZArray localCurve = GeometryMath.TransformPoints(curvXYZs, rvtTransform);
         // вектор с учетом разворота
-        XYZ vector = GeometryHelper.ltAxnrQ4H(startPoint, rvtTransform);
+        XYZ vector = GeometryMath.TransformVector(startPoint, rvtTransform);
         // если включен показ прогресса
         if (reportProgress)
         {
@@ -1081,32 +1083,32 @@ namespace RebarLengths
         {
           REX.Common.Revit.Geometry.REXElementArc arc = restElement as REX.Common.Revit.Geometry.REXElementArc;
           // точка центра дуги после трансформации
-          XYZ center = GeometryHelper.Zlgw3J0uv(arc.rvtCenterPoint, rvtTransform);
+          XYZ center = GeometryMath.TransformPoint(arc.rvtCenterPoint, rvtTransform);
           ArcOrientation orientation = arc.sideOrient ? ArcOrientation.Left : ArcOrientation.Right;
           // Unlike the typed variant, the bar diameter comes from the bar group, and the end shift
           // is done by rd using the hook angle option.
-          double barDiameter = barGroup.cSqs4SQOT();
+          double barDiameter = barGroup.GetDiameter();
           XYZ begPoint = new XYZ(curvXYZs[0]);
           XYZ endPoint = new XYZ(curvXYZs[curvXYZs.Size - 1]);
-          begPoint = rd(begPoint, endPoint, hookOptionBeg, barDiameter);
-          endPoint = rd(endPoint, begPoint, hookOptionEnd, barDiameter);
+          begPoint = GetBias(begPoint, endPoint, hookOptionBeg, barDiameter);
+          endPoint = GetBias(endPoint, begPoint, hookOptionEnd, barDiameter);
           double begOffset = begPoint.X - step;
           double endOffset = endPoint.X - (step + elementList.oq(p));
-          begPoint = GeometryHelper.Zlgw3J0uv(begPoint, rvtTransform);
+          begPoint = GeometryMath.TransformPoint(begPoint, rvtTransform);
           center.Z = begPoint.Z;
-          double radius = GeometryHelper.uPlGqEG5b(begPoint, center);
+          double radius = GeometryMath.Distance(begPoint, center);
           double begAngle = GetArcStartAngle(restElement);
           double endAngle = GetArcEndAngle(restElement);
           begAngle += GetChordAngle(begOffset, radius);
           endAngle += GetChordAngle(endOffset, radius);
           // создание арматурных стержней вдоль дуги окружности с определенным центром и радиусом
-          if (!base.xkqcwGp1o5(objectCreation, center, vector, radius, begAngle, endAngle, orientation, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd))
+          if (!base.CreateArcRebar(objectCreation, center, vector, radius, begAngle, endAngle, orientation, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd))
             return false;
         }
         // траектория не является структурной
         else if (!IsStructuralCurve(localCurve))
         {
-          if (!base.bIXc8pKdaV(objectCreation, localCurve, vector, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd))
+          if (!base.CreateFreeRebar(objectCreation, localCurve, vector, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd))
             return false;
         }
         // траектория является структурной
@@ -1118,7 +1120,7 @@ namespace RebarLengths
           XYZArray points = GeometryHelper.rgVoCbdCmf(localCurve);
           // берем центральную точку
           XYZ center = new XYZ(points[0].X + (points[1].X - points[0].X) / 2.0, points[0].Y + (points[1].Y - points[0].Y) / 2.0, points[0].Z + (points[1].Z - points[0].Z) / 2.0);
-          if (!base.bIXc8pKdaV(objectCreation, center, length, vector, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd))
+          if (!base.CreateFreeRebar(objectCreation, center, length, vector, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd))
             return false;
         }
         RaiseRebarAdded();
@@ -1136,7 +1138,7 @@ namespace RebarLengths
       // траектория имеет меньше двух точек
       if (curvXYZs.Size < 2)
         return false;
-      for (int p = 0; p < elementList.wHboUoMqFu(); p++)
+      for (int p = 0; p < elementList.Count(); p++)
       {
         // получаем объект
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(p);
@@ -1147,9 +1149,9 @@ namespace RebarLengths
         if (elements.Count > p)
           objectCreation = elements[p];
         // Внутренняя траектория с учетом разворотов
-        XYZArray localCurve = GeometryHelper.vQNgM5XxX(curvXYZs, rvtTransform);
+        XYZArray localCurve = GeometryMath.TransformPoints(curvXYZs, rvtTransform);
         // вектор с учетом разворота
-        XYZ vector = GeometryHelper.ltAxnrQ4H(startPoint, rvtTransform);
+        XYZ vector = GeometryMath.TransformVector(startPoint, rvtTransform);
         // если включен показ прогресса
         if (reportProgress)
         {
@@ -1161,18 +1163,18 @@ namespace RebarLengths
         {
           REX.Common.Revit.Geometry.REXElementArc arc = restElement as REX.Common.Revit.Geometry.REXElementArc;
           // точка центра дуги после трансформации
-          XYZ center = GeometryHelper.Zlgw3J0uv(arc.rvtCenterPoint, rvtTransform);
+          XYZ center = GeometryMath.TransformPoint(arc.rvtCenterPoint, rvtTransform);
           ArcOrientation orientation = arc.sideOrient ? ArcOrientation.Left : ArcOrientation.Right;
-          double barDiameter = blbnGCxOG(barType);
+          double barDiameter = GetBarDiameter(barType);
           XYZ begPoint = new XYZ(curvXYZs[0]);
           XYZ endPoint = new XYZ(curvXYZs[curvXYZs.Size - 1]);
           begPoint = ShiftByHook(begPoint, endPoint, hookTypeBeg, barDiameter);
           endPoint = ShiftByHook(endPoint, begPoint, hookTypeEnd, barDiameter);
           double begOffset = begPoint.X - step;
           double endOffset = endPoint.X - (step + elementList.oq(p));
-          begPoint = GeometryHelper.Zlgw3J0uv(begPoint, rvtTransform);
+          begPoint = GeometryMath.TransformPoint(begPoint, rvtTransform);
           center.Z = begPoint.Z;
-          double radius = GeometryHelper.uPlGqEG5b(begPoint, center);
+          double radius = GeometryMath.Distance(begPoint, center);
           double begAngle = GetArcStartAngle(restElement);
           double endAngle = GetArcEndAngle(restElement);
           begAngle += GetChordAngle(begOffset, radius);
@@ -1214,7 +1216,7 @@ namespace RebarLengths
       // траектория имеет меньше двух точек
       if (curvXYZs.Size < 2)
         return false;
-      for (int r = 0; r < elementList.wHboUoMqFu(); r++)
+      for (int r = 0; r < elementList.Count(); r++)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(r);
         TransformRvt rvtTransform = restElement.rvtTransform;
@@ -1224,9 +1226,9 @@ namespace RebarLengths
         if (elements.Count > r)
           objectCreation = elements[r];
         // Внутренняя траектория с учетом разворотов
-        XYZArray localCurve = GeometryHelper.vQNgM5XxX(curvXYZs, rvtTransform);
+        XYZArray localCurve = GeometryMath.TransformPoints(curvXYZs, rvtTransform);
         // вектор с учетом разворота
-        XYZ vector = GeometryHelper.ltAxnrQ4H(startPoint, rvtTransform);
+        XYZ vector = GeometryMath.TransformVector(startPoint, rvtTransform);
         // если включен показ прогресса
         if (reportProgress)
         {
@@ -1238,30 +1240,30 @@ namespace RebarLengths
         {
           REX.Common.Revit.Geometry.REXElementArc arc = restElement as REX.Common.Revit.Geometry.REXElementArc;
           // точка центра дуги после трансформации
-          XYZ center = GeometryHelper.Zlgw3J0uv(arc.rvtCenterPoint, rvtTransform);
+          XYZ center = GeometryMath.TransformPoint(arc.rvtCenterPoint, rvtTransform);
           ArcOrientation orientation = arc.sideOrient ? ArcOrientation.Left : ArcOrientation.Right;
-          double barDiameter = barGroup.cSqs4SQOT();
+          double barDiameter = barGroup.GetDiameter();
           XYZ begPoint = new XYZ(curvXYZs[0]);
           XYZ endPoint = new XYZ(curvXYZs[curvXYZs.Size - 1]);
-          begPoint = rd(begPoint, endPoint, hookOptionBeg, barDiameter);
-          endPoint = rd(endPoint, begPoint, hookOptionEnd, barDiameter);
+          begPoint = GetBias(begPoint, endPoint, hookOptionBeg, barDiameter);
+          endPoint = GetBias(endPoint, begPoint, hookOptionEnd, barDiameter);
           double begOffset = begPoint.X - step;
           double endOffset = endPoint.X - (step + elementList.oq(r));
-          begPoint = GeometryHelper.Zlgw3J0uv(begPoint, rvtTransform);
+          begPoint = GeometryMath.TransformPoint(begPoint, rvtTransform);
           center.Z = begPoint.Z;
-          double radius = GeometryHelper.uPlGqEG5b(begPoint, center);
+          double radius = GeometryMath.Distance(begPoint, center);
           double begAngle = GetArcStartAngle(restElement);
           double endAngle = GetArcEndAngle(restElement);
           begAngle += GetChordAngle(begOffset, radius);
           endAngle += GetChordAngle(endOffset, radius);
           // создание арматурных стержней вдоль дуги окружности с определенным центром и радиусом
-          if (!base.xkqcwGp1o5(objectCreation, center, vector, radius, begAngle, endAngle, orientation, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd))
+          if (!base.CreateArcRebar(objectCreation, center, vector, radius, begAngle, endAngle, orientation, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd))
             return false;
         }
         // траектория не является структурной
         else if (!IsStructuralCurve(localCurve))
         {
-          if (!base.bIXc8pKdaV(objectCreation, localCurve, vector, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd))
+          if (!base.CreateFreeRebar(objectCreation, localCurve, vector, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd))
             return false;
         }
         // траектория является структурной
@@ -1273,7 +1275,7 @@ namespace RebarLengths
           XYZArray points = GeometryHelper.rgVoCbdCmf(localCurve);
           // берем центральную точку
           XYZ center = new XYZ(points[0].X + (points[1].X - points[0].X) / 2.0, points[0].Y + (points[1].Y - points[0].Y) / 2.0, points[0].Z + (points[1].Z - points[0].Z) / 2.0);
-          if (!base.bIXc8pKdaV(objectCreation, center, length, vector, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd))
+          if (!base.CreateFreeRebar(objectCreation, center, length, vector, barGroup, hookOptionBeg, hookOptionEnd, hookEndBeg, hookEndEnd, barEnd))
             return false;
         }
         RaiseRebarAdded();
@@ -1292,8 +1294,8 @@ namespace RebarLengths
     public bool CheckLinearBarPath(double[] xyz, double[] vector, double offsetBeg, double offsetEnd, RebarBarType barTypeBeg, RebarBarType barTypeEnd, RebarHookType hookTypeBeg, RebarHookType hookTypeEnd, int barCount)
     {
       // Only the first vector of the vector array is used. An empty array raises an index error.
-      XYZArray curve = GeometryHelper.Qir4EgyfZy(xyz);
-      XYZArray vectors = GeometryHelper.Qir4EgyfZy(vector);
+      XYZArray curve = GeometryMath.ToXYZArray(xyz);
+      XYZArray vectors = GeometryMath.ToXYZArray(vector);
       return CheckLinearPathSegments(curve, vectors[0], offsetBeg, offsetEnd, barTypeBeg, barTypeEnd, hookTypeBeg, hookTypeEnd, barCount);
     }
     /// <summary>
@@ -1301,8 +1303,8 @@ namespace RebarLengths
     /// </summary>
     public bool CheckLinearBarPathWithElements(double[] xyz, double[] vector, double offsetBeg, double offsetEnd, RebarBarType barTypeBeg, RebarBarType barTypeEnd, RebarHookType hookTypeBeg, RebarHookType hookTypeEnd, int barCount, System.Collections.Generic.List<Element> elements)
     {
-      XYZArray curve = GeometryHelper.Qir4EgyfZy(xyz);
-      XYZArray vectors = GeometryHelper.Qir4EgyfZy(vector);
+      XYZArray curve = GeometryMath.ToXYZArray(xyz);
+      XYZArray vectors = GeometryMath.ToXYZArray(vector);
       return CheckLinearPathSegmentsWithElements(curve, vectors[0], offsetBeg, offsetEnd, barTypeBeg, barTypeEnd, hookTypeBeg, hookTypeEnd, barCount, elements);
     }
     /// <summary>
@@ -1313,16 +1315,16 @@ namespace RebarLengths
       // траектория не имеет элементов вдоль которых создавать арматурные стержни
       if (curvXYZs.Size < 2)
         return false;
-      for (int p = 0; p < elementList.wHboUoMqFu(); p++)
+      for (int p = 0; p < elementList.Count(); p++)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(p);
         TransformRvt rvtTransform = restElement.rvtTransform;
         // объект создания
         Element objectCreation = restElement.familyInst;
         // Внутренняя траектория с учетом разворотов
-        XYZArray localCurve = GeometryHelper.vQNgM5XxX(curvXYZs, rvtTransform);
+        XYZArray localCurve = GeometryMath.TransformPoints(curvXYZs, rvtTransform);
         // вектор с учетом разворота
-        XYZ vector = GeometryHelper.ltAxnrQ4H(startPoint, rvtTransform);
+        XYZ vector = GeometryMath.TransformVector(startPoint, rvtTransform);
         // если включен показ прогресса
         if (reportProgress)
         {
@@ -1345,7 +1347,7 @@ namespace RebarLengths
       // траектория не имеет элементов вдоль которых создавать арматурные стержни
       if (curvXYZs.Size < 2)
         return false;
-      for (int r = 0; r < elementList.wHboUoMqFu(); r++)
+      for (int r = 0; r < elementList.Count(); r++)
       {
         REX.Common.Revit.Geometry.REXElement restElement = elementList.ZiL06eZQj(r);
         TransformRvt rvtTransform = restElement.rvtTransform;
@@ -1354,9 +1356,9 @@ namespace RebarLengths
         if (elements.Count > r)
           objectCreation = elements[r];
         // Внутренняя траектория с учетом разворотов
-        XYZArray localCurve = GeometryHelper.vQNgM5XxX(curvXYZs, rvtTransform);
+        XYZArray localCurve = GeometryMath.TransformPoints(curvXYZs, rvtTransform);
         // вектор с учетом разворота
-        XYZ vector = GeometryHelper.ltAxnrQ4H(startPoint, rvtTransform);
+        XYZ vector = GeometryMath.TransformVector(startPoint, rvtTransform);
         // если включен показ прогресса
         if (reportProgress)
         {

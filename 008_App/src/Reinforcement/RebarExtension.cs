@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows.Forms;
+using App.Geometry;
 using App.Geometry.Fillets;
 using Arrays;
 using Autodesk.REX.Common;
@@ -25,6 +26,7 @@ using REX.Common.Geometry;
 using REX.Common.Revit.Geometry;
 using REX.Common.Revit.Parameters;
 using REX.DReinfRetainingWall.Resources;
+using Strings = REX.DReinfRetainingWall.Resources.Strings;
 using Vectors;
 using Workflow.Stages;
 
@@ -147,11 +149,11 @@ namespace Reinforcement
 			{
 				// The refresh order is General, Parameters, Footing, Stem, Flange. Each later
 				// block receives the whole data object and may read what the earlier ones set.
-				extension.Data().General.Refresh();
-				extension.Data().Parameters.Refresh(extension.Data());
-				extension.Data().Footing.Refresh(extension.Data());
-				extension.Data().Stem.Refresh(extension.Data());
-				extension.Data().Flange.Refresh(extension.Data());
+				extension.Data().Identity.SetDefaults();
+				extension.Data().MainBars.Validate(extension.Data());
+				extension.Data().StarterBars.Validate(extension.Data());
+				extension.Data().DistributionBars.Validate(extension.Data());
+				extension.Data().Flange.Validate(extension.Data());
 				return true;
 			}
 			extension.AddErrorMessage(Strings.Texts.ErrorLoadFilesData(), REXErrorLevel.REXErrorLevelError);
@@ -218,7 +220,7 @@ namespace Reinforcement
 				extension.System.SystemBase.Tools.Prograss.Hide();
 				return;
 			}
-			if (!extension.Data().SkipRebar)
+			if (!extension.Data().SaveDataOnly)
 			{
 				this.CheckRebarPaths(output, counts, layers, barDatabase, extension);
 			}
@@ -258,7 +260,7 @@ namespace Reinforcement
 				}
 			}
 			// Read after the loop, so it reflects the data last loaded from a host.
-			bool flag = extension.Data().SkipRebar;
+			bool flag = extension.Data().SaveDataOnly;
 			int num = this.CollectedRebarCount();
 			if (num != 0)
 			{
@@ -280,12 +282,12 @@ namespace Reinforcement
 		public virtual void RefreshRebarSettings()
 		{
 			RetainingWallExtension extension = (RetainingWallExtension)base.ThisExtension;
-			extension.Data().General.Refresh();
-			extension.Data().Parameters.Refresh(extension.Data());
-			extension.Data().Footing.Refresh(extension.Data());
-			extension.Data().Stem.Refresh(extension.Data());
-			extension.Data().Flange.Refresh(extension.Data());
-			this.AnalyzeSection(extension.Data().Connector);
+			extension.Data().Identity.SetDefaults();
+			extension.Data().MainBars.Validate(extension.Data());
+			extension.Data().StarterBars.Validate(extension.Data());
+			extension.Data().DistributionBars.Validate(extension.Data());
+			extension.Data().Flange.Validate(extension.Data());
+			this.AnalyzeSection(extension.Data().WallGeometry);
 		}
 
 		public RebarLengthCalculator RebarService()
@@ -307,7 +309,7 @@ namespace Reinforcement
 			int num = this.CountBarSets(output);
 			extension.System.SystemBase.Tools.Prograss.Show(num);
 			extension.System.SystemBase.Tools.Prograss.Header = Strings.Texts.ProgressHeader();
-			extension.System.SystemBase.Tools.Prograss.Text = Strings.Texts.ProgressCreate();
+			extension.System.SystemBase.Tools.Prograss.Text = Strings.Texts.ProgressGenerated();
 			extension.System.SystemBase.Tools.Prograss.Steps = num;
 			this.rebarCalculator.SetElementList(this.elements);
 			// Coordinates are converted through the section the contour was taken from. Using the
@@ -401,7 +403,7 @@ namespace Reinforcement
 			// the shelf and key warnings that follow.
 			if (!flag)
 			{
-				extension.AddErrorMessage(Strings.Texts.ErrorReinfMain(), REXErrorLevel.REXErrorLevelWarn);
+				extension.AddErrorMessage(Strings.Texts.ErrorReinfVerBar(), REXErrorLevel.REXErrorLevelWarn);
 			}
 			if (output.ShelfBars != null)
 			{
@@ -602,15 +604,15 @@ namespace Reinforcement
 			// Default cover comes from the current bar diameter. It is replaced by the stored
 			// cover whenever one exists.
 			CoverSpec cover = new CoverSpec(this.GetCoverName(settings.CurrentBarDiameter()), settings.CurrentBarDiameter());
-			if (wallData.Parameters.Cover != null)
+			if (wallData.MainBars.SelectedCover != null)
 			{
 				// A stored cover with an empty name is given a generated name from its distance,
 				// so later name lookups can match it.
-				if (wallData.Parameters.Cover.Name() == "")
+				if (wallData.MainBars.SelectedCover.Value() == "")
 				{
-					wallData.Parameters.Cover.SetName(this.GetCoverName(wallData.Parameters.Cover.Distance));
+					wallData.MainBars.SelectedCover.SetValue(this.GetCoverName(wallData.MainBars.SelectedCover.Distance));
 				}
-				cover = wallData.Parameters.Cover;
+				cover = wallData.MainBars.SelectedCover;
 			}
 			this.elements.SetCovers(cover, cover, cover, null, null);
 			REXElement rexelement = null;
@@ -619,9 +621,9 @@ namespace Reinforcement
 				rexelement = this.attachedElements.GetElement(1);
 				if (rexelement != null)
 				{
-					ElementId elementId = GeometryHelper.GetParameterElementId(rexelement.familyInst, (BuiltInParameter)(-1013435));
-					ElementId elementId2 = GeometryHelper.GetParameterElementId(rexelement.familyInst, (BuiltInParameter)(-1013436));
-					ElementId elementId3 = GeometryHelper.GetParameterElementId(rexelement.familyInst, (BuiltInParameter)(-1013437));
+					ElementId elementId = GeometryMath.GetParameterElementId(rexelement.familyInst, (BuiltInParameter)(-1013435));
+					ElementId elementId2 = GeometryMath.GetParameterElementId(rexelement.familyInst, (BuiltInParameter)(-1013436));
+					ElementId elementId3 = GeometryMath.GetParameterElementId(rexelement.familyInst, (BuiltInParameter)(-1013437));
 					RebarCoverType rebarCoverType = this.commandData.Application.ActiveDocument.get_Element(ref elementId) as RebarCoverType;
 					RebarCoverType rebarCoverType2 = this.commandData.Application.ActiveDocument.get_Element(ref elementId2) as RebarCoverType;
 					RebarCoverType rebarCoverType3 = this.commandData.Application.ActiveDocument.get_Element(ref elementId3) as RebarCoverType;
@@ -648,19 +650,19 @@ namespace Reinforcement
 		private void AssignWallBars(ref ElementCounts counts, ref LayerList layers, ref RCAD_DB_Bar[] barDatabase, RetainingWallExtension extension)
 		{
 			WallData wallData = extension.Data();
-			WallData.WallParameters parameters = wallData.Parameters;
-			RebarBarType rebarBarType = this.rebarCalculator.GetBarType(parameters.MainBarId);
+			WallData.WallParameters parameters = wallData.MainBars;
+			RebarBarType rebarBarType = this.rebarCalculator.GetBarType(parameters.FrontBarName);
 			RebarHookType rebarHookType = null;
 			RebarHookType rebarHookType2 = null;
 			// Style is derived from a null hook, so these layers use the calculator's no-hook
 			// style.
 			RebarStyle rebarStyle = this.rebarCalculator.GetRebarStyle(rebarHookType);
-			string steel = parameters.MainSteel;
+			string steel = parameters.FrontBarLabel;
 			counts.TypeCode = this.FindOrAddBar(ref layers, ref barDatabase, steel, rebarStyle, rebarBarType, rebarHookType, rebarHookType2);
-			rebarBarType = this.rebarCalculator.GetBarType(parameters.DistBarId);
-			steel = parameters.DistSteel;
+			rebarBarType = this.rebarCalculator.GetBarType(parameters.BackBarName);
+			steel = parameters.BackBarLabel;
 			counts.FlagsValue = this.FindOrAddBar(ref layers, ref barDatabase, steel, rebarStyle, rebarBarType, rebarHookType, rebarHookType2);
-			rebarBarType = this.rebarCalculator.GetBarType(parameters.DistBarId);
+			rebarBarType = this.rebarCalculator.GetBarType(parameters.BackBarName);
 			// The hooked distribution layer uses the same bar type and steel as the plain one. It
 			// differs only in hooks and style, so it gets its own layer index.
 			HookAngleOption hookOption = new HookAngleOption("Hook135", 135, 6.0);
@@ -672,8 +674,8 @@ namespace Reinforcement
 			rebarHookType = null;
 			rebarHookType2 = null;
 			rebarStyle = this.rebarCalculator.GetRebarStyle(rebarHookType);
-			rebarBarType = this.rebarCalculator.GetBarType(parameters.TopBarId);
-			steel = parameters.TopSteel;
+			rebarBarType = this.rebarCalculator.GetBarType(parameters.HeelBarName);
+			steel = parameters.HeelBarLabel;
 			counts.Ordinal = this.FindOrAddBar(ref layers, ref barDatabase, steel, rebarStyle, rebarBarType, rebarHookType, rebarHookType2);
 		}
 
@@ -684,42 +686,42 @@ namespace Reinforcement
 		private void AssignStemBars(ref ElementCounts counts, ref LayerList layers, ref RCAD_DB_Bar[] barDatabase, RetainingWallExtension extension)
 		{
 			WallData wallData = extension.Data();
-			WallData.StemBars stem = wallData.Stem;
-			RebarBarType rebarBarType = this.rebarCalculator.GetBarType(stem.Bar1Id);
+			WallData.DistributionBarSet stem = wallData.DistributionBars;
+			RebarBarType rebarBarType = this.rebarCalculator.GetBarType(stem.BarName1);
 			RebarHookType rebarHookType = null;
 			RebarHookType rebarHookType2 = null;
 			RebarStyle rebarStyle = this.rebarCalculator.GetRebarStyle(rebarHookType);
-			string steel = stem.Bar1Steel;
+			string steel = stem.BarLabel1;
 			counts.End = this.FindOrAddBar(ref layers, ref barDatabase, steel, rebarStyle, rebarBarType, rebarHookType, rebarHookType2);
-			rebarBarType = this.rebarCalculator.GetBarType(stem.Bar2Id);
+			rebarBarType = this.rebarCalculator.GetBarType(stem.BarName2);
 			rebarHookType = null;
 			rebarHookType2 = null;
 			rebarStyle = this.rebarCalculator.GetRebarStyle(rebarHookType);
-			steel = stem.Bar2Steel;
+			steel = stem.BarLabel2;
 			counts.Step = this.FindOrAddBar(ref layers, ref barDatabase, steel, rebarStyle, rebarBarType, rebarHookType, rebarHookType2);
-			rebarBarType = this.rebarCalculator.GetBarType(stem.Bar3Id);
+			rebarBarType = this.rebarCalculator.GetBarType(stem.BarName3);
 			rebarHookType = null;
 			rebarHookType2 = null;
 			rebarStyle = this.rebarCalculator.GetRebarStyle(rebarHookType);
-			steel = stem.Bar3Steel;
+			steel = stem.BarLabel3;
 			counts.Repeat = this.FindOrAddBar(ref layers, ref barDatabase, steel, rebarStyle, rebarBarType, rebarHookType, rebarHookType2);
-			rebarBarType = this.rebarCalculator.GetBarType(stem.Bar4Id);
+			rebarBarType = this.rebarCalculator.GetBarType(stem.BarName4);
 			rebarHookType = null;
 			rebarHookType2 = null;
 			rebarStyle = this.rebarCalculator.GetRebarStyle(rebarHookType);
-			steel = stem.Bar4Steel;
-			counts.Level = this.FindOrAddBar(ref layers, ref barDatabase, steel, rebarStyle, rebarBarType, rebarHookType, rebarHookType2);
-			rebarBarType = this.rebarCalculator.GetBarType(stem.Bar5Id);
+			steel = stem.BarLabel4;
+			counts.Total = this.FindOrAddBar(ref layers, ref barDatabase, steel, rebarStyle, rebarBarType, rebarHookType, rebarHookType2);
+			rebarBarType = this.rebarCalculator.GetBarType(stem.BarName5);
 			rebarHookType = null;
 			rebarHookType2 = null;
 			rebarStyle = this.rebarCalculator.GetRebarStyle(rebarHookType);
-			steel = stem.Bar5Steel;
+			steel = stem.BarLabel5;
 			counts.Weight = this.FindOrAddBar(ref layers, ref barDatabase, steel, rebarStyle, rebarBarType, rebarHookType, rebarHookType2);
-			rebarBarType = this.rebarCalculator.GetBarType(stem.Bar6Id);
+			rebarBarType = this.rebarCalculator.GetBarType(stem.BarName6);
 			rebarHookType = null;
 			rebarHookType2 = null;
 			rebarStyle = this.rebarCalculator.GetRebarStyle(rebarHookType);
-			steel = stem.Bar6Steel;
+			steel = stem.BarLabel6;
 			counts.Priority = this.FindOrAddBar(ref layers, ref barDatabase, steel, rebarStyle, rebarBarType, rebarHookType, rebarHookType2);
 		}
 
@@ -731,13 +733,13 @@ namespace Reinforcement
 		{
 			WallData wallData = extension.Data();
 			WallData.FlangeSection flange = wallData.Flange;
-			RebarBarType rebarBarType = this.rebarCalculator.GetBarType(flange.Bar1Id);
+			RebarBarType rebarBarType = this.rebarCalculator.GetBarType(flange.FirstBarName);
 			RebarHookType rebarHookType = null;
 			RebarHookType rebarHookType2 = null;
 			RebarStyle rebarStyle = this.rebarCalculator.GetRebarStyle(rebarHookType);
-			string steel = flange.Steel;
+			string steel = flange.FirstBarLabel;
 			counts.Length = this.FindOrAddBar(ref layers, ref barDatabase, steel, rebarStyle, rebarBarType, rebarHookType, rebarHookType2);
-			rebarBarType = this.rebarCalculator.GetBarType(flange.Bar2Id);
+			rebarBarType = this.rebarCalculator.GetBarType(flange.SecondBarName);
 			HookAngleOption hookOption = new HookAngleOption("Hook90", 90, 6.0);
 			rebarHookType = this.rebarCalculator.GetHookType(hookOption, RebarStyle.Standard);
 			rebarHookType2 = this.rebarCalculator.GetHookType(hookOption, RebarStyle.Standard);
@@ -759,7 +761,7 @@ namespace Reinforcement
 			}
 			if (steel == "")
 			{
-				steel = Strings.Texts.DefaultSteel();
+				steel = Strings.Texts.EmptyMaterial();
 			}
 			double num = this.rebarCalculator.GetBarDiameter(rebarBarType);
 			double num2 = this.rebarCalculator.GetBendDiameter(rebarBarType, rebarStyle);
@@ -1069,7 +1071,7 @@ namespace Reinforcement
 		{
 			double[] array = new double[points.Length];
 			ParamSection paramSection = this.elements.GetSection(REXSectionTypeCut.BASE);
-			double[] minimum = GeometryHelper.GetMinimum(paramSection.dblContour);
+			double[] minimum = GeometryMath.BoundingBox(paramSection.dblContour);
 			// Steps through the array three at a time: the two increments inside the body plus the
 			// loop's own. The length must be a multiple of three.
 			for (int i = points.GetLowerBound(0); i <= points.GetUpperBound(0); i++)
@@ -1124,7 +1126,7 @@ namespace Reinforcement
 		/// </summary>
 		private void LoadFootingData(WallData wallData)
 		{
-			if (!this.IsSectionUnchanged(wallData) || !wallData.IsInitialized)
+			if (!this.IsSectionUnchanged(wallData) || !wallData.DefaultsSet)
 			{
 				wallData.Reset();
 			}
@@ -1133,26 +1135,26 @@ namespace Reinforcement
 			// The new item starts as a copy of the old catalog, so its type lists and rebar ids
 			// carry over and only the element fields are replaced.
 			item.CopyFrom(wallData.Catalog);
-			item.ElementCount = this.elements.Count();
-			item.FamilyName = this.elements.GetFamilyName();
+			item.Index = this.elements.Count();
+			item.Name = this.elements.GetFamilyName();
 			// An empty family name is shown as the generic retaining-wall name.
-			if (item.FamilyName == "")
+			if (item.Name == "")
 			{
-				item.FamilyName = Strings.Texts.FamilyNameRetainingWall();
+				item.Name = Strings.Texts.FamilyNameRetainingWall();
 			}
-			item.TypeName = this.elements.GetTypeName();
+			item.Label = this.elements.GetTypeName();
 			item.Length = this.elements.GetLength();
-			item.Width = this.elements.GetWidth();
+			item.Diameter = this.elements.GetWidth();
 			item.Height = this.elements.GetHeight();
-			item.Category = this.elements.GetCategory();
+			item.Grade = this.elements.GetCategory();
 			item.Material = this.elements.GetMaterialName();
 			item.ElementIds = this.elements.GetElementIds();
 			wallData.Catalog = item;
-			wallData.General.Refresh();
-			wallData.Parameters.Refresh(wallData);
-			wallData.Footing.Refresh(wallData);
-			wallData.Stem.Refresh(wallData);
-			wallData.Flange.Refresh(wallData);
+			wallData.Identity.SetDefaults();
+			wallData.MainBars.Validate(wallData);
+			wallData.StarterBars.Validate(wallData);
+			wallData.DistributionBars.Validate(wallData);
+			wallData.Flange.Validate(wallData);
 		}
 
 		/// <summary>
@@ -1168,10 +1170,10 @@ namespace Reinforcement
 			extension.Data().Catalog.ClearTypes();
 			for (int i = 0; i < barTypes.Count; i++)
 			{
-				SteelGradeKind steelGrade = ConversionHelper.ToSteelGrade(((BarLengthSource)this.rebarCalculator).GetSteelCode(barTypes[i]));
+				SteelGrade steelGrade = ConversionHelper.ToSteelGrade(((BarLengthSource)this.rebarCalculator).GetSteelCode(barTypes[i]));
 				// A grade without a name gets the no-material placeholder. FindOrAddBar later
 				// swaps that placeholder for the bar type's steel name.
-				if (steelGrade.Name() == "")
+				if (steelGrade.GetName() == "")
 				{
 					steelGrade.SetName(Strings.Texts.FormTypeMaterialNull());
 				}
@@ -1195,13 +1197,13 @@ namespace Reinforcement
 				extension.Data().Catalog.AddCover(cover);
 				// Both wall and footing cover are set to the same matching type. If no name
 				// matches, the previous covers stay.
-				if (cover.Name() == coverName)
+				if (cover.Value() == coverName)
 				{
-					extension.Data().Parameters.Cover = cover;
+					extension.Data().MainBars.SelectedCover = cover;
 				}
-				if (cover.Name() == coverName)
+				if (cover.Value() == coverName)
 				{
-					extension.Data().Footing.Cover = cover;
+					extension.Data().StarterBars.SelectedCover = cover;
 				}
 			}
 		}
@@ -1274,12 +1276,12 @@ namespace Reinforcement
 		{
 			WallData.ConnectorStyle style = new WallData.ConnectorStyle();
 			this.AnalyzeSection(style);
-			if (style == wallData.Connector)
+			if (style == wallData.WallGeometry)
 			{
-				wallData.Connector = style;
+				wallData.WallGeometry = style;
 				return true;
 			}
-			wallData.Connector = style;
+			wallData.WallGeometry = style;
 			return false;
 		}
 
@@ -1349,13 +1351,13 @@ namespace Reinforcement
 				this.sectionErrorCode = 1;
 				return false;
 			}
-			double tolerance = GeometryHelper.Tolerance;
+			double tolerance = GeometryMath.Tolerance;
 			// The global tolerance is loosened only for the angle and winding tests, then
 			// restored. Other callers see the original value.
-			GeometryHelper.Tolerance = 0.0005;
-			double angle = GeometryHelper.GetPolygonAngle(points.ToArray());
+			GeometryMath.Tolerance = 0.0005;
+			double angle = GeometryMath.FindAxisAlignedAngle(points.ToArray());
 			bool ccw = GeometryHelper.IsCounterClockwise(points.ToArray());
-			GeometryHelper.Tolerance = tolerance;
+			GeometryMath.Tolerance = tolerance;
 			int count = points.Count;
 			bool hasShelf = false;
 			bool hasKeys = false;
@@ -1542,16 +1544,16 @@ namespace Reinforcement
 			// plane.
 			corner.Z = points[topLeft].Z;
 			RCADVector topVector = new RCADVector(points[topLeft], corner);
-			style.Wall.TopWidth = topVector.Length;
-			style.Wall.BaseLength = this.GetDistance(baseVector.Project(points[frontBase]), baseVector.Project(points[backBase]));
-			style.Wall.ToeLength = this.GetDistance(baseVector.Project(points[frontBase]), baseVector.Project(points[frontToe]));
-			if (style.Wall.BaseLength > style.Wall.TopWidth)
+			style.Wall.Angle = topVector.Length;
+			style.Wall.BottomOffset = this.GetDistance(baseVector.Project(points[frontBase]), baseVector.Project(points[backBase]));
+			style.Wall.Spacing = this.GetDistance(baseVector.Project(points[frontBase]), baseVector.Project(points[frontToe]));
+			if (style.Wall.BottomOffset > style.Wall.Angle)
 			{
-				style.Wall.ShapeType = 2;
+				style.Wall.Kind = 2;
 			}
 			else
 			{
-				style.Wall.ShapeType = 1;
+				style.Wall.Kind = 1;
 			}
 			RCADVector toeVector = new RCADVector(points[frontToe], points[frontEdge]);
 			RCADVector heelVector = new RCADVector(points[backToe], points[backEdge]);
@@ -1581,15 +1583,15 @@ namespace Reinforcement
 			// above.
 			if (frontAngle < angle && Math.Abs(backAngle - angle) < 1E-05)
 			{
-				style.Wall.ShapeType = 3;
+				style.Wall.Kind = 3;
 			}
 			else if (Math.Abs(frontAngle - angle) < 1E-05 && backAngle > angle)
 			{
-				style.Wall.ShapeType = 4;
+				style.Wall.Kind = 4;
 			}
 			else
 			{
-				style.Wall.ShapeType = 2;
+				style.Wall.Kind = 2;
 			}
 			bool toeFlat = false;
 			bool heelFlat = false;
@@ -1597,39 +1599,39 @@ namespace Reinforcement
 			// height (within 0.001). The edge height then equals the toe height.
 			if (this.GetDistance(normalVector.Project(points[frontEdge]), normalVector.Project(points[frontBase])) < 0.001)
 			{
-				style.Wall.ToeHeight = this.GetDistance(points, frontToe, frontEdge);
-				style.Wall.ToeEdgeHeight = style.Wall.ToeHeight;
+				style.Wall.LoadX = this.GetDistance(points, frontToe, frontEdge);
+				style.Wall.LoadY = style.Wall.LoadX;
 				toeFlat = true;
 			}
 			else
 			{
-				style.Wall.ToeHeight = this.GetDistance(points, frontToe, frontEdge);
-				style.Wall.ToeEdgeHeight = this.GetDistance(normalVector.Project(points[frontToe]), normalVector.Project(points[frontBase]));
+				style.Wall.LoadX = this.GetDistance(points, frontToe, frontEdge);
+				style.Wall.LoadY = this.GetDistance(normalVector.Project(points[frontToe]), normalVector.Project(points[frontBase]));
 			}
 			if (this.GetDistance(normalVector.Project(points[backEdge]), normalVector.Project(points[backBase])) < 0.001)
 			{
-				style.Wall.HeelHeight = this.GetDistance(points, backToe, backEdge);
-				style.Wall.HeelEdgeHeight = style.Wall.HeelHeight;
+				style.Wall.LoadZ = this.GetDistance(points, backToe, backEdge);
+				style.Wall.MomentX = style.Wall.LoadZ;
 				heelFlat = true;
 			}
 			else
 			{
-				style.Wall.HeelHeight = this.GetDistance(points, backToe, backEdge);
-				style.Wall.HeelEdgeHeight = this.GetDistance(normalVector.Project(points[backToe]), normalVector.Project(points[backBase]));
+				style.Wall.LoadZ = this.GetDistance(points, backToe, backEdge);
+				style.Wall.MomentX = this.GetDistance(normalVector.Project(points[backToe]), normalVector.Project(points[backBase]));
 			}
 			if (toeFlat && heelFlat)
 			{
-				style.Wall.EdgeType = 1;
+				style.Wall.Count = 1;
 			}
 			else
 			{
-				style.Wall.EdgeType = 2;
+				style.Wall.Count = 2;
 			}
 			int shelf4 = -1;
 			int shelf3 = -1;
 			int shelf2 = -1;
 			int shelf1 = -1;
-			style.Wall.HasShelf = hasShelf;
+			style.Wall.HasDrainage = hasShelf;
 			if (hasShelf)
 			{
 				// Shelf corners are the four points after the heel in winding order. Two must be
@@ -1657,18 +1659,18 @@ namespace Reinforcement
 					this.sectionErrorCode = 7;
 					return false;
 				}
-				style.Wall.ShelfHeight = this.GetDistance(points[shelf1], points[shelf4]);
-				style.Wall.ShelfWidth = this.GetDistance(points[shelf1], points[shelf2]);
-				style.Wall.ShelfOffset = this.GetDistance(points[shelf1], points[backToe]);
+				style.Wall.MomentY = this.GetDistance(points[shelf1], points[shelf4]);
+				style.Wall.MomentZ = this.GetDistance(points[shelf1], points[shelf2]);
+				style.Wall.SurchargeLoad = this.GetDistance(points[shelf1], points[backToe]);
 			}
 			else
 			{
-				style.Wall.ShelfHeight = 0.0;
-				style.Wall.ShelfWidth = 0.0;
-				style.Wall.ShelfOffset = 0.0;
+				style.Wall.MomentY = 0.0;
+				style.Wall.MomentZ = 0.0;
+				style.Wall.SurchargeLoad = 0.0;
 			}
 			int[][] keyIndices = new int[3][];
-			style.Keys.Count = keyCount;
+			style.Options.Mode = keyCount;
 			if (hasKeys)
 			{
 				// Keys run from the top corner in winding direction, reversed when the keys sit on
@@ -1687,10 +1689,10 @@ namespace Reinforcement
 					this.sectionErrorCode = 8;
 					return false;
 				}
-				style.Keys.Width1 = this.GetDistance(points[keyIndices[0][2]], points[keyIndices[0][3]]);
-				style.Keys.Depth1 = this.GetDistance(points[keyIndices[0][1]], points[keyIndices[0][2]]);
+				style.Options.Gain = this.GetDistance(points[keyIndices[0][2]], points[keyIndices[0][3]]);
+				style.Options.Offset = this.GetDistance(points[keyIndices[0][1]], points[keyIndices[0][2]]);
 				// Offsets are measured down from the top corner on the right, in Y.
-				style.Keys.Offset1 = points[topRight].Y - points[keyIndices[0][1]].Y;
+				style.Options.Threshold = points[topRight].Y - points[keyIndices[0][1]].Y;
 				if (keyCount > 1)
 				{
 					keyIndices[1] = new int[4];
@@ -1703,15 +1705,15 @@ namespace Reinforcement
 						this.sectionErrorCode = 8;
 						return false;
 					}
-					style.Keys.Width2 = this.GetDistance(points[keyIndices[1][2]], points[keyIndices[1][3]]);
-					style.Keys.Depth2 = this.GetDistance(points[keyIndices[1][1]], points[keyIndices[1][2]]);
-					style.Keys.Offset2 = points[topRight].Y - points[keyIndices[1][1]].Y;
+					style.Options.Ratio = this.GetDistance(points[keyIndices[1][2]], points[keyIndices[1][3]]);
+					style.Options.Attack = this.GetDistance(points[keyIndices[1][1]], points[keyIndices[1][2]]);
+					style.Options.Release = points[topRight].Y - points[keyIndices[1][1]].Y;
 				}
 				else
 				{
-					style.Keys.Width2 = 0.0;
-					style.Keys.Depth2 = 0.0;
-					style.Keys.Offset2 = 0.0;
+					style.Options.Ratio = 0.0;
+					style.Options.Attack = 0.0;
+					style.Options.Release = 0.0;
 				}
 				if (keyCount > 2)
 				{
@@ -1725,55 +1727,55 @@ namespace Reinforcement
 						this.sectionErrorCode = 8;
 						return false;
 					}
-					style.Keys.Width3 = this.GetDistance(points[keyIndices[2][2]], points[keyIndices[2][3]]);
-					style.Keys.Depth3 = this.GetDistance(points[keyIndices[2][1]], points[keyIndices[2][2]]);
-					style.Keys.Offset3 = points[topRight].Y - points[keyIndices[2][1]].Y;
+					style.Options.Cutoff = this.GetDistance(points[keyIndices[2][2]], points[keyIndices[2][3]]);
+					style.Options.Resonance = this.GetDistance(points[keyIndices[2][1]], points[keyIndices[2][2]]);
+					style.Options.Level = points[topRight].Y - points[keyIndices[2][1]].Y;
 				}
 				else
 				{
-					style.Keys.Width3 = 0.0;
-					style.Keys.Depth3 = 0.0;
-					style.Keys.Offset3 = 0.0;
+					style.Options.Cutoff = 0.0;
+					style.Options.Resonance = 0.0;
+					style.Options.Level = 0.0;
 				}
 			}
 			else
 			{
-				style.Keys.Width1 = 0.0;
-				style.Keys.Depth1 = 0.0;
-				style.Keys.Offset1 = 0.0;
-				style.Keys.Width2 = 0.0;
-				style.Keys.Depth2 = 0.0;
-				style.Keys.Offset2 = 0.0;
-				style.Keys.Width3 = 0.0;
-				style.Keys.Depth3 = 0.0;
-				style.Keys.Offset3 = 0.0;
+				style.Options.Gain = 0.0;
+				style.Options.Offset = 0.0;
+				style.Options.Threshold = 0.0;
+				style.Options.Ratio = 0.0;
+				style.Options.Attack = 0.0;
+				style.Options.Release = 0.0;
+				style.Options.Cutoff = 0.0;
+				style.Options.Resonance = 0.0;
+				style.Options.Level = 0.0;
 			}
-			style.Wall.FootingWidth = this.GetDistance(points, frontToe, backToe);
+			style.Wall.Width = this.GetDistance(points, frontToe, backToe);
 			if (this.usesAlongSection)
 			{
 				// The wall length comes from the dimension of the top section that matches the
 				// chosen cut.
-				style.Wall.Length = topSection.Dimens.h;
+				style.Wall.TopOffset = topSection.Dimens.h;
 			}
 			else
 			{
-				style.Wall.Length = topSection.Dimens.b;
+				style.Wall.TopOffset = topSection.Dimens.b;
 			}
 			style.Wall.Height = points[topLeft].Y - points[frontToe].Y;
 			// Slopes are stored with the sign flipped unless the outline was mirrored, so both
 			// orientations report the same direction.
-			style.Wall.FrontSlope = (mirrored ? 1 : -1) * angle;
-			style.Wall.HasFrontSlope = !(Math.Abs(angle) < 1E-05);
-			style.Wall.BackSlope = (mirrored ? 1 : -1) * backSlope;
-			style.Wall.HasBackSlope = !(Math.Abs(backSlope) < 1E-05);
-			style.Wall.FrontHeight = this.GetDistance(normalVector.Project(points[topLeft]), normalVector.Project(points[frontBase]));
-			style.Wall.BackHeight = this.GetDistance(normalVector.Project(points[topRight]), normalVector.Project(points[backBase]));
+			style.Wall.Thickness = (mirrored ? 1 : -1) * angle;
+			style.Wall.IsReversed = !(Math.Abs(angle) < 1E-05);
+			style.Wall.BaseLength = (mirrored ? 1 : -1) * backSlope;
+			style.Wall.IsClosed = !(Math.Abs(backSlope) < 1E-05);
+			style.Wall.Density = this.GetDistance(normalVector.Project(points[topLeft]), normalVector.Project(points[frontBase]));
+			style.Wall.UnitWeight = this.GetDistance(normalVector.Project(points[topRight]), normalVector.Project(points[backBase]));
 			RCADVector frontVector = new RCADVector(points[frontBase], points[topLeft]);
 			RCADLine frontLine = frontVector.ToLine();
 			RCADPoint frontCross = RCADGeom.Intersection(frontLine, baseLine);
-			style.Wall.HeelWidth = this.GetDistance(frontCross, points[backToe]);
+			style.Wall.Cohesion = this.GetDistance(frontCross, points[backToe]);
 			RCADPoint backCross = RCADGeom.Intersection(backLine, baseLine);
-			style.Wall.ToeWidth = this.GetDistance(backCross, points[frontToe]);
+			style.Wall.Friction = this.GetDistance(backCross, points[frontToe]);
 			// All indices stored here point into the same point array, which the router reads
 			// directly.
 			this.geometry.Points = points;
@@ -2144,13 +2146,13 @@ namespace Reinforcement
 			{
 				attached.RemoveAt(attached.Count - 1);
 			}
-			double tolerance = GeometryHelper.Tolerance;
-			GeometryHelper.Tolerance = 0.0005;
-			double angle = GeometryHelper.GetPolygonAngle(contour);
-			double wallAngle = GeometryHelper.GetPolygonAngle(attachedContour);
+			double tolerance = GeometryMath.Tolerance;
+			GeometryMath.Tolerance = 0.0005;
+			double angle = GeometryMath.FindAxisAlignedAngle(contour);
+			double wallAngle = GeometryMath.FindAxisAlignedAngle(attachedContour);
 			bool ccw = GeometryHelper.IsCounterClockwise(contour);
 			bool attachedCcw = GeometryHelper.IsCounterClockwise(attachedContour);
-			GeometryHelper.Tolerance = tolerance;
+			GeometryMath.Tolerance = tolerance;
 			int attachedCount = attached.Count;
 			int count = points.Count;
 			bool hasShelf = false;
@@ -2431,16 +2433,16 @@ namespace Reinforcement
 			RCADPoint corner = RCADGeom.Intersection(topLine, backLine);
 			corner.Z = attached[wallTopLeft].Z;
 			RCADVector topVector = new RCADVector(attached[wallTopLeft], corner);
-			style.Wall.TopWidth = topVector.Length;
-			style.Wall.BaseLength = this.GetDistance(baseVector.Project(attached[wallBottomLeft]), baseVector.Project(attached[wallBottomRight]));
-			style.Wall.ToeLength = this.GetDistance(baseVector.Project(attached[wallBottomLeft]), baseVector.Project(points[footingFront]));
-			if (style.Wall.BaseLength > style.Wall.TopWidth)
+			style.Wall.Angle = topVector.Length;
+			style.Wall.BottomOffset = this.GetDistance(baseVector.Project(attached[wallBottomLeft]), baseVector.Project(attached[wallBottomRight]));
+			style.Wall.Spacing = this.GetDistance(baseVector.Project(attached[wallBottomLeft]), baseVector.Project(points[footingFront]));
+			if (style.Wall.BottomOffset > style.Wall.Angle)
 			{
-				style.Wall.ShapeType = 2;
+				style.Wall.Kind = 2;
 			}
 			else
 			{
-				style.Wall.ShapeType = 1;
+				style.Wall.Kind = 1;
 			}
 			RCADVector toeVector = new RCADVector(points[footingFront], (footingFrontTop == -1) ? points[footingFrontEdge] : points[footingFrontTop]);
 			RCADVector heelVector = new RCADVector(points[footingBack], (footingBackTop == -1) ? points[footingBackEdge] : points[footingBackTop]);
@@ -2465,39 +2467,39 @@ namespace Reinforcement
 			bool heelFlat = false;
 			if (widthSection.type == REXSectionType.RectReinf || (footingFrontEdge != -1 && this.GetDistance(normalVector.Project(points[footingFrontEdge]), normalVector.Project(attached[wallBottomLeft])) < 1E-05))
 			{
-				style.Wall.ToeHeight = this.GetDistance(points, footingFront, (footingFrontTop == -1) ? footingFrontEdge : footingFrontTop);
-				style.Wall.ToeEdgeHeight = style.Wall.ToeHeight;
+				style.Wall.LoadX = this.GetDistance(points, footingFront, (footingFrontTop == -1) ? footingFrontEdge : footingFrontTop);
+				style.Wall.LoadY = style.Wall.LoadX;
 				toeFlat = true;
 			}
 			else
 			{
-				style.Wall.ToeHeight = this.GetDistance(points, footingFront, footingFrontEdge);
-				style.Wall.ToeEdgeHeight = this.GetDistance(normalVector.Project(points[footingFront]), normalVector.Project(points[footingFrontTop]));
+				style.Wall.LoadX = this.GetDistance(points, footingFront, footingFrontEdge);
+				style.Wall.LoadY = this.GetDistance(normalVector.Project(points[footingFront]), normalVector.Project(points[footingFrontTop]));
 			}
 			if (widthSection.type == REXSectionType.RectReinf || (footingBackEdge != -1 && this.GetDistance(normalVector.Project(points[footingBackEdge]), normalVector.Project(attached[wallBottomRight])) < 1E-05))
 			{
-				style.Wall.HeelHeight = this.GetDistance(points, footingBack, (footingBackTop == -1) ? footingBackEdge : footingBackTop);
-				style.Wall.HeelEdgeHeight = style.Wall.HeelHeight;
+				style.Wall.LoadZ = this.GetDistance(points, footingBack, (footingBackTop == -1) ? footingBackEdge : footingBackTop);
+				style.Wall.MomentX = style.Wall.LoadZ;
 				heelFlat = true;
 			}
 			else
 			{
-				style.Wall.HeelHeight = this.GetDistance(points, footingBack, footingBackEdge);
-				style.Wall.HeelEdgeHeight = this.GetDistance(normalVector.Project(points[footingBack]), normalVector.Project(points[footingBackTop]));
+				style.Wall.LoadZ = this.GetDistance(points, footingBack, footingBackEdge);
+				style.Wall.MomentX = this.GetDistance(normalVector.Project(points[footingBack]), normalVector.Project(points[footingBackTop]));
 			}
 			if (toeFlat && heelFlat)
 			{
-				style.Wall.EdgeType = 1;
+				style.Wall.Count = 1;
 			}
 			else
 			{
-				style.Wall.EdgeType = 2;
+				style.Wall.Count = 2;
 			}
 			int shelf4 = -1;
 			int shelf3 = -1;
 			int shelf2 = -1;
 			int shelf1 = -1;
-			style.Wall.HasShelf = hasShelf;
+			style.Wall.HasDrainage = hasShelf;
 			if (hasShelf)
 			{
 				int shelfDirection = ccw ? 1 : -1;
@@ -2523,18 +2525,18 @@ namespace Reinforcement
 					this.sectionErrorCode = 7;
 					return false;
 				}
-				style.Wall.ShelfHeight = this.GetDistance(points[shelf1], points[shelf4]);
-				style.Wall.ShelfWidth = this.GetDistance(points[shelf1], points[shelf2]);
-				style.Wall.ShelfOffset = this.GetDistance(points[shelf1], points[footingBack]);
+				style.Wall.MomentY = this.GetDistance(points[shelf1], points[shelf4]);
+				style.Wall.MomentZ = this.GetDistance(points[shelf1], points[shelf2]);
+				style.Wall.SurchargeLoad = this.GetDistance(points[shelf1], points[footingBack]);
 			}
 			else
 			{
-				style.Wall.ShelfHeight = 0.0;
-				style.Wall.ShelfWidth = 0.0;
-				style.Wall.ShelfOffset = 0.0;
+				style.Wall.MomentY = 0.0;
+				style.Wall.MomentZ = 0.0;
+				style.Wall.SurchargeLoad = 0.0;
 			}
 			int[][] keyIndices = new int[3][];
-			style.Keys.Count = keyCount;
+			style.Options.Mode = keyCount;
 			if (hasKeys)
 			{
 				int keyDirection = (attachedCcw != reversedKeys) ? 1 : -1;
@@ -2550,9 +2552,9 @@ namespace Reinforcement
 					// the code left from before.
 					return false;
 				}
-				style.Keys.Width1 = this.GetDistance(attached[keyIndices[0][2]], attached[keyIndices[0][3]]);
-				style.Keys.Depth1 = this.GetDistance(attached[keyIndices[0][1]], attached[keyIndices[0][2]]);
-				style.Keys.Offset1 = attached[wallTopRight].Y - attached[keyIndices[0][1]].Y;
+				style.Options.Gain = this.GetDistance(attached[keyIndices[0][2]], attached[keyIndices[0][3]]);
+				style.Options.Offset = this.GetDistance(attached[keyIndices[0][1]], attached[keyIndices[0][2]]);
+				style.Options.Threshold = attached[wallTopRight].Y - attached[keyIndices[0][1]].Y;
 				if (keyCount > 1)
 				{
 					keyIndices[1] = new int[4];
@@ -2565,15 +2567,15 @@ namespace Reinforcement
 						this.sectionErrorCode = 8;
 						return false;
 					}
-					style.Keys.Width2 = this.GetDistance(attached[keyIndices[1][2]], attached[keyIndices[1][3]]);
-					style.Keys.Depth2 = this.GetDistance(attached[keyIndices[1][1]], attached[keyIndices[1][2]]);
-					style.Keys.Offset2 = attached[wallTopRight].Y - attached[keyIndices[1][1]].Y;
+					style.Options.Ratio = this.GetDistance(attached[keyIndices[1][2]], attached[keyIndices[1][3]]);
+					style.Options.Attack = this.GetDistance(attached[keyIndices[1][1]], attached[keyIndices[1][2]]);
+					style.Options.Release = attached[wallTopRight].Y - attached[keyIndices[1][1]].Y;
 				}
 				else
 				{
-					style.Keys.Width2 = 0.0;
-					style.Keys.Depth2 = 0.0;
-					style.Keys.Offset2 = 0.0;
+					style.Options.Ratio = 0.0;
+					style.Options.Attack = 0.0;
+					style.Options.Release = 0.0;
 				}
 				if (keyCount > 2)
 				{
@@ -2587,45 +2589,45 @@ namespace Reinforcement
 						this.sectionErrorCode = 8;
 						return false;
 					}
-					style.Keys.Width3 = this.GetDistance(attached[keyIndices[2][2]], attached[keyIndices[2][3]]);
-					style.Keys.Depth3 = this.GetDistance(attached[keyIndices[2][1]], attached[keyIndices[2][2]]);
-					style.Keys.Offset3 = attached[wallTopRight].Y - attached[keyIndices[2][1]].Y;
+					style.Options.Cutoff = this.GetDistance(attached[keyIndices[2][2]], attached[keyIndices[2][3]]);
+					style.Options.Resonance = this.GetDistance(attached[keyIndices[2][1]], attached[keyIndices[2][2]]);
+					style.Options.Level = attached[wallTopRight].Y - attached[keyIndices[2][1]].Y;
 				}
 				else
 				{
-					style.Keys.Width3 = 0.0;
-					style.Keys.Depth3 = 0.0;
-					style.Keys.Offset3 = 0.0;
+					style.Options.Cutoff = 0.0;
+					style.Options.Resonance = 0.0;
+					style.Options.Level = 0.0;
 				}
 			}
 			else
 			{
-				style.Keys.Width1 = 0.0;
-				style.Keys.Depth1 = 0.0;
-				style.Keys.Offset1 = 0.0;
-				style.Keys.Width2 = 0.0;
-				style.Keys.Depth2 = 0.0;
-				style.Keys.Offset2 = 0.0;
-				style.Keys.Width3 = 0.0;
-				style.Keys.Depth3 = 0.0;
-				style.Keys.Offset3 = 0.0;
+				style.Options.Gain = 0.0;
+				style.Options.Offset = 0.0;
+				style.Options.Threshold = 0.0;
+				style.Options.Ratio = 0.0;
+				style.Options.Attack = 0.0;
+				style.Options.Release = 0.0;
+				style.Options.Cutoff = 0.0;
+				style.Options.Resonance = 0.0;
+				style.Options.Level = 0.0;
 			}
-			style.Wall.FootingWidth = this.GetDistance(points, footingFront, footingBack);
+			style.Wall.Width = this.GetDistance(points, footingFront, footingBack);
 			// The length comes from the base section width.
-			style.Wall.Length = baseSection.Dimens.b;
+			style.Wall.TopOffset = baseSection.Dimens.b;
 			style.Wall.Height = attached[wallTopLeft].Y - points[footingFront].Y;
-			style.Wall.FrontSlope = (mirrored ? 1 : -1) * angle;
-			style.Wall.HasFrontSlope = !(Math.Abs(angle) < 1E-05);
-			style.Wall.BackSlope = (mirrored ? 1 : -1) * wallAngle;
-			style.Wall.HasBackSlope = !(Math.Abs(wallAngle) < 1E-05);
-			style.Wall.FrontHeight = this.GetDistance(normalVector.Project(attached[wallTopLeft]), normalVector.Project(frontJoint));
-			style.Wall.BackHeight = this.GetDistance(normalVector.Project(attached[wallTopRight]), normalVector.Project(backJoint));
+			style.Wall.Thickness = (mirrored ? 1 : -1) * angle;
+			style.Wall.IsReversed = !(Math.Abs(angle) < 1E-05);
+			style.Wall.BaseLength = (mirrored ? 1 : -1) * wallAngle;
+			style.Wall.IsClosed = !(Math.Abs(wallAngle) < 1E-05);
+			style.Wall.Density = this.GetDistance(normalVector.Project(attached[wallTopLeft]), normalVector.Project(frontJoint));
+			style.Wall.UnitWeight = this.GetDistance(normalVector.Project(attached[wallTopRight]), normalVector.Project(backJoint));
 			RCADVector frontVector = new RCADVector(frontJoint, attached[wallTopLeft]);
 			RCADLine frontLine = frontVector.ToLine();
 			RCADPoint frontCross = RCADGeom.Intersection(frontLine, baseLine);
-			style.Wall.HeelWidth = this.GetDistance(frontCross, points[footingBack]);
+			style.Wall.Cohesion = this.GetDistance(frontCross, points[footingBack]);
 			RCADPoint backCross = RCADGeom.Intersection(backLine, baseLine);
-			style.Wall.ToeWidth = this.GetDistance(backCross, points[footingFront]);
+			style.Wall.Friction = this.GetDistance(backCross, points[footingFront]);
 			int index = 0;
 			// The outline order is toe, toe edge, front joint, wall top left, wall top right,
 			// keys, back joint, heel edge, heel, then the shelf. The indices below are positions
@@ -2794,15 +2796,15 @@ namespace Reinforcement
 		/// </summary>
 		private void SaveRebarData(RetainingWallExtension extension)
 		{
-			WallData.RebarCatalog catalog = extension.Data().Catalog;
+			WallData.BarCatalog catalog = extension.Data().Catalog;
 			ReadOnlyCollection<Rebar> createdRebars = this.rebarCalculator.GetCreatedRebars();
 			for (int i = 0; i < this.elements.Count(); i++)
 			{
 				Element element = this.elements.GetElement(i);
-				catalog.ClearRebarIds();
+				catalog.ClearNumbers();
 				foreach (Rebar rebar in createdRebars)
 				{
-					catalog.AddRebarId(rebar.Id.Value);
+					catalog.AddNumber(rebar.Id.Value);
 					extension.Revit.Parameters.SaveToHost(rebar, REXSystem.DataOperationType.Data, false);
 				}
 				extension.Revit.Parameters.SaveToHost(element);
@@ -2937,7 +2939,7 @@ namespace Reinforcement
 					AreaReinforcement areaReinforcement = obj as AreaReinforcement;
 					if (areaReinforcement != null)
 					{
-						ElementId id2 = GeometryHelper.GetParameterElementId(areaReinforcement, (BuiltInParameter)(-1002108));
+						ElementId id2 = GeometryMath.GetParameterElementId(areaReinforcement, (BuiltInParameter)(-1002108));
 						ContFooting contFooting3 = this.document.get_Element(ref id2) as ContFooting;
 						if (contFooting3 != null)
 						{
@@ -2994,15 +2996,15 @@ namespace Reinforcement
 		protected void CollectExistingRebar()
 		{
 			RetainingWallExtension extension = (RetainingWallExtension)base.ThisExtension;
-			WallData.RebarCatalog catalog = extension.Data().Catalog;
+			WallData.BarCatalog catalog = extension.Data().Catalog;
 			if (catalog == null)
 			{
 				return;
 			}
-			for (int i = 0; i < catalog.RebarIdCount(); i++)
+			for (int i = 0; i < catalog.NumberCount(); i++)
 			{
 				ElementId id = default(ElementId);
-				id.Value = catalog.GetRebarId(i);
+				id.Value = catalog.GetNumber(i);
 				Rebar rebar = this.commandData.Application.ActiveDocument.get_Element(ref id) as Rebar;
 				if (rebar != null)
 				{
@@ -3079,12 +3081,12 @@ namespace Reinforcement
 		/// </summary>
 		protected void RemoveStaleRebar(WallData wallData, Element element)
 		{
-			WallData.RebarCatalog catalog = wallData.Catalog;
+			WallData.BarCatalog catalog = wallData.Catalog;
 			bool flag = false;
-			for (int i = 0; i < catalog.RebarIdCount(); i++)
+			for (int i = 0; i < catalog.NumberCount(); i++)
 			{
 				ElementId id = default(ElementId);
-				id.Value = catalog.GetRebarId(i);
+				id.Value = catalog.GetNumber(i);
 				Rebar rebar = this.commandData.Application.ActiveDocument.get_Element(ref id) as Rebar;
 				if (rebar != null)
 				{
@@ -3103,11 +3105,11 @@ namespace Reinforcement
 
 		protected void CollectRebarForDelete(Element element, RetainingWallExtension extension)
 		{
-			WallData.RebarCatalog catalog = extension.Data().Catalog;
-			for (int i = 0; i < catalog.RebarIdCount(); i++)
+			WallData.BarCatalog catalog = extension.Data().Catalog;
+			for (int i = 0; i < catalog.NumberCount(); i++)
 			{
 				ElementId id = default(ElementId);
-				id.Value = catalog.GetRebarId(i);
+				id.Value = catalog.GetNumber(i);
 				Rebar rebar = this.commandData.Application.ActiveDocument.get_Element(ref id) as Rebar;
 				if (rebar != null)
 				{
@@ -3134,7 +3136,7 @@ namespace Reinforcement
 			}
 			if (this.foreignRebars.Count != 0 && parameterState == REXParameter.ParameterState.Missing)
 			{
-				dialogResult = MessageBox.Show(base.ThisExtension.ThisApplication.Context2.Control.Parent, Strings.Texts.ErrorReinforcementInfo(), Strings.Texts.MessageBoxCaption(), MessageBoxButtons.YesNo);
+				dialogResult = MessageBox.Show(base.ThisExtension.ThisApplication.Context2.Control.Parent, Strings.Texts.ErrorReinforcementInfo(), Strings.Texts.ModuleDescription(), MessageBoxButtons.YesNo);
 			}
 			if (dialogResult == DialogResult.No)
 			{

@@ -779,12 +779,12 @@ namespace ReinforcementDistribution
 			myDataExchange.Register(4, editRnfDistDistanceBarSpacing);
 			myDataExchange.Register(5, editRnfDistShelfSpacing);
 
-			myDataExchange.SetValue(editRnfDistWallLeftSpacing, myRnfWData.Distribution.LeftWallSpacing);
-			myDataExchange.SetValue(editRnfDistWallRightSpacing, myRnfWData.Distribution.RightWallSpacing);
-			myDataExchange.SetValue(editRnfDistFootSpacing, myRnfWData.Distribution.FootSpacing);
-			myDataExchange.SetValue(editRnfDistKeySpacing, myRnfWData.Distribution.KeySpacing);
-			myDataExchange.SetValue(editRnfDistDistanceBarSpacing, myRnfWData.Distribution.DistanceBarSpacing);
-			myDataExchange.SetValue(editRnfDistShelfSpacing, myRnfWData.Distribution.ShelfSpacing);
+			myDataExchange.SetValue(editRnfDistWallLeftSpacing, myRnfWData.DistributionBars.Spacing1);
+			myDataExchange.SetValue(editRnfDistWallRightSpacing, myRnfWData.DistributionBars.Spacing2);
+			myDataExchange.SetValue(editRnfDistFootSpacing, myRnfWData.DistributionBars.Spacing3);
+			myDataExchange.SetValue(editRnfDistKeySpacing, myRnfWData.DistributionBars.Spacing4);
+			myDataExchange.SetValue(editRnfDistDistanceBarSpacing, myRnfWData.DistributionBars.Spacing5);
+			myDataExchange.SetValue(editRnfDistShelfSpacing, myRnfWData.DistributionBars.Spacing6);
 			
 			
 			// The combos must be filled before any SelectedIndex is set below, because
@@ -794,21 +794,21 @@ namespace ReinforcementDistribution
 			
 			// FindBarIndex matches by the saved bar group name first, so a saved choice follows
 			// its group even if the list order has changed since it was saved.
-			MyWallLeftIndex = myRnfWData.FindBarIndex(myRnfWData.Distribution.LeftWallBarName, cboRnfDistWallLeft);
-			MyWallRightIndex = myRnfWData.FindBarIndex(myRnfWData.Distribution.RightWallBarName, cboRnfDistWallRight);
-			MyFootWallIndex = myRnfWData.FindBarIndex(myRnfWData.Distribution.FootBarName, cboRnfDistFoot);
-			MyKeyWallIndex = myRnfWData.FindBarIndex(myRnfWData.Distribution.KeyBarName, cboRnfDistKey);
-			MyDistanceBarWallIndex = myRnfWData.FindBarIndex(myRnfWData.Distribution.DistanceBarName, cboRnfDistDistanceBar);
-			MyShelfWallIndex = myRnfWData.FindBarIndex(myRnfWData.Distribution.ShelfBarName, cboRnfDistShelf);
+			MyWallLeftIndex = myRnfWData.FindComboIndex(myRnfWData.DistributionBars.BarName1, cboRnfDistWallLeft);
+			MyWallRightIndex = myRnfWData.FindComboIndex(myRnfWData.DistributionBars.BarName2, cboRnfDistWallRight);
+			MyFootWallIndex = myRnfWData.FindComboIndex(myRnfWData.DistributionBars.BarName3, cboRnfDistFoot);
+			MyKeyWallIndex = myRnfWData.FindComboIndex(myRnfWData.DistributionBars.BarName4, cboRnfDistKey);
+			MyDistanceBarWallIndex = myRnfWData.FindComboIndex(myRnfWData.DistributionBars.BarName5, cboRnfDistDistanceBar);
+			MyShelfWallIndex = myRnfWData.FindComboIndex(myRnfWData.DistributionBars.BarName6, cboRnfDistShelf);
 
 			// A result of -1 means the name was not found, and the saved index is used instead.
 			// That index is not range-checked here before it goes into SelectedIndex.
-			MyWallLeftIndex = (MyWallLeftIndex == -1) ? myRnfWData.Distribution.LeftWallBarIndex : MyWallLeftIndex;
-			MyWallRightIndex = (MyWallRightIndex == -1) ? myRnfWData.Distribution.RightWallBarIndex : MyWallRightIndex;
-			MyFootWallIndex = (MyFootWallIndex == -1) ? myRnfWData.Distribution.FootBarIndex : MyFootWallIndex;
-			MyKeyWallIndex = (MyKeyWallIndex == -1) ? myRnfWData.Distribution.KeyBarIndex : MyKeyWallIndex;
-			MyDistanceBarWallIndex = (MyDistanceBarWallIndex == -1) ? myRnfWData.Distribution.DistanceBarIndex : MyDistanceBarWallIndex;
-			MyShelfWallIndex = (MyShelfWallIndex == -1) ? myRnfWData.Distribution.ShelfBarIndex : MyShelfWallIndex;
+			MyWallLeftIndex = (MyWallLeftIndex == -1) ? myRnfWData.DistributionBars.BarIndex1 : MyWallLeftIndex;
+			MyWallRightIndex = (MyWallRightIndex == -1) ? myRnfWData.DistributionBars.BarIndex2 : MyWallRightIndex;
+			MyFootWallIndex = (MyFootWallIndex == -1) ? myRnfWData.DistributionBars.BarIndex3 : MyFootWallIndex;
+			MyKeyWallIndex = (MyKeyWallIndex == -1) ? myRnfWData.DistributionBars.BarIndex4 : MyKeyWallIndex;
+			MyDistanceBarWallIndex = (MyDistanceBarWallIndex == -1) ? myRnfWData.DistributionBars.BarIndex5 : MyDistanceBarWallIndex;
+			MyShelfWallIndex = (MyShelfWallIndex == -1) ? myRnfWData.DistributionBars.BarIndex6 : MyShelfWallIndex;
 
 			cboRnfDistWallLeft.SelectedIndex = MyWallLeftIndex;
 			cboRnfDistWallRight.SelectedIndex = MyWallRightIndex;
@@ -854,32 +854,32 @@ namespace ReinforcementDistribution
 			{
 				// Both the index and the visible name are stored so that a later load can match by
 				// name and fall back to the index.
-				myRnfWData.Distribution.LeftWallBarIndex = MyWallLeftIndex;
-				myRnfWData.Distribution.RightWallBarIndex = MyWallRightIndex;
-				myRnfWData.Distribution.FootBarIndex = MyFootWallIndex;
-				myRnfWData.Distribution.KeyBarIndex = MyKeyWallIndex;
-				myRnfWData.Distribution.DistanceBarIndex = MyDistanceBarWallIndex;
-				myRnfWData.Distribution.ShelfBarIndex = MyShelfWallIndex;
+				myRnfWData.DistributionBars.BarIndex1 = MyWallLeftIndex;
+				myRnfWData.DistributionBars.BarIndex2 = MyWallRightIndex;
+				myRnfWData.DistributionBars.BarIndex3 = MyFootWallIndex;
+				myRnfWData.DistributionBars.BarIndex4 = MyKeyWallIndex;
+				myRnfWData.DistributionBars.BarIndex5 = MyDistanceBarWallIndex;
+				myRnfWData.DistributionBars.BarIndex6 = MyShelfWallIndex;
 				
-				myRnfWData.Distribution.LeftWallBarName = cboRnfDistWallLeft.Text;
-				myRnfWData.Distribution.RightWallBarName = cboRnfDistWallRight.Text;
-				myRnfWData.Distribution.FootBarName = cboRnfDistFoot.Text;
-				myRnfWData.Distribution.KeyBarName = cboRnfDistKey.Text;
-				myRnfWData.Distribution.DistanceBarName = cboRnfDistDistanceBar.Text;
-				myRnfWData.Distribution.ShelfBarName = cboRnfDistShelf.Text;
-				myRnfWData.Distribution.LeftWallMaterial = cboRnfDistWallLeftMat.Text;
-				myRnfWData.Distribution.RightWallMaterial = cboRnfDistWallRightMat.Text;
-				myRnfWData.Distribution.FootMaterial = cboRnfDistFootMat.Text;
-				myRnfWData.Distribution.KeyMaterial = cboRnfDistKeyMat.Text;
-				myRnfWData.Distribution.DistanceBarMaterial = cboRnfDistDistanceBarMat.Text;
-				myRnfWData.Distribution.ShelfMaterial = cboRnfDistShelfMat.Text;
+				myRnfWData.DistributionBars.BarName1 = cboRnfDistWallLeft.Text;
+				myRnfWData.DistributionBars.BarName2 = cboRnfDistWallRight.Text;
+				myRnfWData.DistributionBars.BarName3 = cboRnfDistFoot.Text;
+				myRnfWData.DistributionBars.BarName4 = cboRnfDistKey.Text;
+				myRnfWData.DistributionBars.BarName5 = cboRnfDistDistanceBar.Text;
+				myRnfWData.DistributionBars.BarName6 = cboRnfDistShelf.Text;
+				myRnfWData.DistributionBars.BarLabel1 = cboRnfDistWallLeftMat.Text;
+				myRnfWData.DistributionBars.BarLabel2 = cboRnfDistWallRightMat.Text;
+				myRnfWData.DistributionBars.BarLabel3 = cboRnfDistFootMat.Text;
+				myRnfWData.DistributionBars.BarLabel4 = cboRnfDistKeyMat.Text;
+				myRnfWData.DistributionBars.BarLabel5 = cboRnfDistDistanceBarMat.Text;
+				myRnfWData.DistributionBars.BarLabel6 = cboRnfDistShelfMat.Text;
 
-				myRnfWData.Distribution.LeftWallSpacing = myDataExchange.GetValue(editRnfDistWallLeftSpacing);
-				myRnfWData.Distribution.RightWallSpacing = myDataExchange.GetValue(editRnfDistWallRightSpacing);
-				myRnfWData.Distribution.FootSpacing = myDataExchange.GetValue(editRnfDistFootSpacing);
-				myRnfWData.Distribution.KeySpacing = myDataExchange.GetValue(editRnfDistKeySpacing);
-				myRnfWData.Distribution.DistanceBarSpacing = myDataExchange.GetValue(editRnfDistDistanceBarSpacing);
-				myRnfWData.Distribution.ShelfSpacing = myDataExchange.GetValue(editRnfDistShelfSpacing);
+				myRnfWData.DistributionBars.Spacing1 = myDataExchange.GetValue(editRnfDistWallLeftSpacing);
+				myRnfWData.DistributionBars.Spacing2 = myDataExchange.GetValue(editRnfDistWallRightSpacing);
+				myRnfWData.DistributionBars.Spacing3 = myDataExchange.GetValue(editRnfDistFootSpacing);
+				myRnfWData.DistributionBars.Spacing4 = myDataExchange.GetValue(editRnfDistKeySpacing);
+				myRnfWData.DistributionBars.Spacing5 = myDataExchange.GetValue(editRnfDistDistanceBarSpacing);
+				myRnfWData.DistributionBars.Spacing6 = myDataExchange.GetValue(editRnfDistShelfSpacing);
 			}
 		}
 
@@ -892,7 +892,7 @@ namespace ReinforcementDistribution
 		/// </summary>
 		[System.Runtime.CompilerServices.SpecialName] public int LeftWallMaterialIndex()
 		{
-			return (((myRnfWData != null) && (myRnfWData.BarGroups != null)) && (MyWallLeftIndex >= 0) && (MyWallLeftIndex < myRnfWData.BarGroups.Count())) ? MyWallLeftIndex : 0;
+			return (((myRnfWData != null) && (myRnfWData.Catalog != null)) && (MyWallLeftIndex >= 0) && (MyWallLeftIndex < myRnfWData.Catalog.BarGroupCount())) ? MyWallLeftIndex : 0;
 		}
 
 		/// <summary>
@@ -905,7 +905,7 @@ namespace ReinforcementDistribution
 
 		[System.Runtime.CompilerServices.SpecialName] public int RightWallMaterialIndex()
 		{
-			return (((myRnfWData != null) && (myRnfWData.BarGroups != null)) && (MyWallRightIndex >= 0) && (MyWallRightIndex < myRnfWData.BarGroups.Count())) ? MyWallRightIndex : 0;
+			return (((myRnfWData != null) && (myRnfWData.Catalog != null)) && (MyWallRightIndex >= 0) && (MyWallRightIndex < myRnfWData.Catalog.BarGroupCount())) ? MyWallRightIndex : 0;
 		}
 
 		[System.Runtime.CompilerServices.SpecialName] public double RightWallSpacing()
@@ -915,7 +915,7 @@ namespace ReinforcementDistribution
 
 		[System.Runtime.CompilerServices.SpecialName] public int FootMaterialIndex()
 		{
-			return (((myRnfWData != null) && (myRnfWData.BarGroups != null)) && (MyFootWallIndex >= 0) && (MyFootWallIndex < myRnfWData.BarGroups.Count())) ? MyFootWallIndex : 0;
+			return (((myRnfWData != null) && (myRnfWData.Catalog != null)) && (MyFootWallIndex >= 0) && (MyFootWallIndex < myRnfWData.Catalog.BarGroupCount())) ? MyFootWallIndex : 0;
 		}
 		[System.Runtime.CompilerServices.SpecialName] public double FootSpacing()
 		{
@@ -924,7 +924,7 @@ namespace ReinforcementDistribution
 
 		[System.Runtime.CompilerServices.SpecialName] public int KeyMaterialIndex()
 		{
-			return (((myRnfWData != null) && (myRnfWData.BarGroups != null)) && (MyKeyWallIndex >= 0) && (MyKeyWallIndex < myRnfWData.BarGroups.Count())) ? MyKeyWallIndex : 0;
+			return (((myRnfWData != null) && (myRnfWData.Catalog != null)) && (MyKeyWallIndex >= 0) && (MyKeyWallIndex < myRnfWData.Catalog.BarGroupCount())) ? MyKeyWallIndex : 0;
 		}
 
 		[System.Runtime.CompilerServices.SpecialName] public double KeySpacing()
@@ -934,7 +934,7 @@ namespace ReinforcementDistribution
 
 		[System.Runtime.CompilerServices.SpecialName] public int DistanceBarMaterialIndex()
 		{
-			return (((myRnfWData != null) && (myRnfWData.BarGroups != null)) && (MyDistanceBarWallIndex >= 0) && (MyDistanceBarWallIndex < myRnfWData.BarGroups.Count())) ? MyDistanceBarWallIndex : 0;
+			return (((myRnfWData != null) && (myRnfWData.Catalog != null)) && (MyDistanceBarWallIndex >= 0) && (MyDistanceBarWallIndex < myRnfWData.Catalog.BarGroupCount())) ? MyDistanceBarWallIndex : 0;
 		}
 
 		[System.Runtime.CompilerServices.SpecialName] public double DistanceBarSpacing()
@@ -947,7 +947,7 @@ namespace ReinforcementDistribution
 		/// </summary>
 		[System.Runtime.CompilerServices.SpecialName] public int ShelfIndex()
 		{
-			return (((myRnfWData != null) && (myRnfWData.BarGroups != null)) && (MyShelfWallIndex >= 0) && (MyShelfWallIndex < myRnfWData.BarGroups.Count())) ? MyShelfWallIndex : 0;
+			return (((myRnfWData != null) && (myRnfWData.Catalog != null)) && (MyShelfWallIndex >= 0) && (MyShelfWallIndex < myRnfWData.Catalog.BarGroupCount())) ? MyShelfWallIndex : 0;
 		}
 
 		[System.Runtime.CompilerServices.SpecialName] public double ShelfSpacing()
@@ -994,11 +994,11 @@ namespace ReinforcementDistribution
 			cboRnfDistShelfMat.BackColor = SystemColors.Window;
 
 			// With no bar groups, all the combos stay empty.
-			if (myRnfWData.BarGroups != null)
+			if (myRnfWData.Catalog != null)
 			{
-				for (int i = 0; i < myRnfWData.BarGroups.Count(); i++)
+				for (int i = 0; i < myRnfWData.Catalog.BarGroupCount(); i++)
 				{
-					string sText = myRnfWData.BarGroups.GetItem(i).GetName();
+					string sText = myRnfWData.Catalog.GetBarGroup(i).GetName();
 					cboRnfDistWallLeft.Items.Add(sText);
 					cboRnfDistWallRight.Items.Add(sText);
 					cboRnfDistFoot.Items.Add(sText);
@@ -1014,12 +1014,12 @@ namespace ReinforcementDistribution
 			// Each part group is enabled only when that part exists: the key if the section has
 			// one, the shelf if at least one is counted, and the distance bar if the loads panel
 			// reports one.
-			UpdateControlsInGroupBox(this.grpRnfDistKey.Controls, myRnfWData.Geometry.Section.HasKey); 
+			UpdateControlsInGroupBox(this.grpRnfDistKey.Controls, myRnfWData.WallGeometry.Wall.HasDrainage); 
 			UpdateControlsInGroupBox(this.grpRnfDistShelf.Controls, (MyExtension.SummaryPanel().ShelfCount() > 0)); 
-			UpdateControlsInGroupBox(grpRnfDistDistanceBar.Controls, MyExtension.LoadsPanel().HasDistanceBar());
+			UpdateControlsInGroupBox(grpRnfDistDistanceBar.Controls, MyExtension.LoadsPanel().DistBarEnabled());
 			UpdateControlsInGroupBox(grpRnfDistWallLeft.Controls, true);
 			// A one-sided wall keeps the right-wall group visible but disabled.
-			if (!MyExtension.LoadsPanel().IsOneSided())
+			if (!MyExtension.LoadsPanel().BarAndFabricChecked())
 			{
 				UpdateControlsInGroupBox(this.grpRnfDistWallRight.Controls, true);
 			}else
@@ -1047,35 +1047,35 @@ namespace ReinforcementDistribution
 		{
 			// The second argument is the index saved in the data, not the My*Index field. It is
 			// used only when the combo shows no text.
-			double leftDiameter = get_dim(cboRnfDistWallLeft, myRnfWData.Distribution.LeftWallBarIndex);
+			double leftDiameter = get_dim(cboRnfDistWallLeft, myRnfWData.DistributionBars.BarIndex1);
 			myDataExchange.SetMinimum(editRnfDistWallLeftSpacing, true, 2 * leftDiameter);
-			myDataExchange.SetMaximum(editRnfDistWallLeftSpacing, true, myRnfWData.Geometry.Section.LeftWallHeight);
+			myDataExchange.SetMaximum(editRnfDistWallLeftSpacing, true, myRnfWData.WallGeometry.Wall.Density);
 
-			double rightDiameter = get_dim(cboRnfDistWallRight, myRnfWData.Distribution.RightWallBarIndex);
+			double rightDiameter = get_dim(cboRnfDistWallRight, myRnfWData.DistributionBars.BarIndex2);
 			myDataExchange.SetMinimum(editRnfDistWallRightSpacing, true, 2 * rightDiameter);
-			myDataExchange.SetMaximum(editRnfDistWallRightSpacing, true, myRnfWData.Geometry.Section.RightWallHeight);
+			myDataExchange.SetMaximum(editRnfDistWallRightSpacing, true, myRnfWData.WallGeometry.Wall.UnitWeight);
 			
-			double distanceBarDiameter = get_dim(cboRnfDistDistanceBar, myRnfWData.Distribution.DistanceBarIndex);
+			double distanceBarDiameter = get_dim(cboRnfDistDistanceBar, myRnfWData.DistributionBars.BarIndex5);
 			myDataExchange.SetMinimum(editRnfDistDistanceBarSpacing, true, 2 * distanceBarDiameter);
-			myDataExchange.SetMaximum(editRnfDistDistanceBarSpacing, true, myRnfWData.Geometry.Section.WallLength);
+			myDataExchange.SetMaximum(editRnfDistDistanceBarSpacing, true, myRnfWData.WallGeometry.Wall.Angle);
 
-			double shelfDiameter = get_dim(cboRnfDistShelf, myRnfWData.Distribution.ShelfBarIndex);
+			double shelfDiameter = get_dim(cboRnfDistShelf, myRnfWData.DistributionBars.BarIndex6);
 			myDataExchange.SetMinimum(editRnfDistShelfSpacing, true, 2 * shelfDiameter);
 			// The shelf maximum is never below the minimum. With a shelf length of 0 and a 12 mm
 			// bar, both limits are 24.
-			myDataExchange.SetMaximum(editRnfDistShelfSpacing, true, System.Math.Max(myRnfWData.Geometry.Shelf.Length, 2*shelfDiameter));
+			myDataExchange.SetMaximum(editRnfDistShelfSpacing, true, System.Math.Max(myRnfWData.WallGeometry.Options.Offset, 2*shelfDiameter));
 
-			double footDiameter = get_dim(cboRnfDistFoot, myRnfWData.Distribution.FootBarIndex);
+			double footDiameter = get_dim(cboRnfDistFoot, myRnfWData.DistributionBars.BarIndex3);
 			myDataExchange.SetMinimum(editRnfDistFootSpacing, true, 2 * footDiameter);
-			myDataExchange.SetMaximum(editRnfDistFootSpacing, true, myRnfWData.Geometry.Section.FootWidth);
+			myDataExchange.SetMaximum(editRnfDistFootSpacing, true, myRnfWData.WallGeometry.Wall.Width);
 
-			double keyDiameter = get_dim(cboRnfDistKey, myRnfWData.Distribution.KeyBarIndex);
+			double keyDiameter = get_dim(cboRnfDistKey, myRnfWData.DistributionBars.BarIndex4);
 			myDataExchange.SetMinimum(editRnfDistKeySpacing, true, 2 * keyDiameter);
 			// The key maximum is the largest of the top width, bottom width, height and offset of
 			// the key.
 			myDataExchange.SetMaximum(editRnfDistKeySpacing, true, System.Math.Max(
-				System.Math.Max(myRnfWData.Geometry.Section.KeyTopWidth, myRnfWData.Geometry.Section.KeyBottomWidth),
-				System.Math.Max(myRnfWData.Geometry.Section.KeyHeight, myRnfWData.Geometry.Section.KeyOffset)));
+				System.Math.Max(myRnfWData.WallGeometry.Wall.LoadX, myRnfWData.WallGeometry.Wall.LoadY),
+				System.Math.Max(myRnfWData.WallGeometry.Wall.LoadZ, myRnfWData.WallGeometry.Wall.MomentX)));
 		}
 
 		/// <summary>
@@ -1088,12 +1088,12 @@ namespace ReinforcementDistribution
 			if (cboIndex.Text != "")
 			{
 				// A non-empty Text is taken to mean SelectedIndex is valid for the bar group list.
-				return MyExtension.Data().BarGroups.GetItem(cboIndex.SelectedIndex).GetDiameter();
+				return MyExtension.Data().Catalog.GetBarGroup(cboIndex.SelectedIndex).GetDiameter();
 			}
 
-			if ((WallIndex > -1) && (WallIndex < MyExtension.Data().BarGroups.Count()))
+			if ((WallIndex > -1) && (WallIndex < MyExtension.Data().Catalog.BarGroupCount()))
 			{
-				return MyExtension.Data().BarGroups.GetItem(WallIndex).GetDiameter();
+				return MyExtension.Data().Catalog.GetBarGroup(WallIndex).GetDiameter();
 			}
 
 			return 0;
@@ -1264,11 +1264,11 @@ namespace ReinforcementDistribution
 			if (MatWallIndexLeft >= 0)
 			{
 				String mat = "";
-				if(myRnfWData.BarGroups.Count() > 0)
+				if(myRnfWData.Catalog.BarGroupCount() > 0)
 				{
-					BarGroup wall = myRnfWData.BarGroups.GetItem(MatWallIndexLeft);
+					BarGroup wall = myRnfWData.Catalog.GetBarGroup(MatWallIndexLeft);
 					wall.GetDiameter();
-					mat = wall.GetBar(0).GetMaterial().GetName();
+					mat = wall.GetEnd(0).GetSteel().GetName();
 				}
 				ChildCombo.Items.Add(mat);
 				ChildCombo.SelectedIndex = 0;

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using Autodesk.REX.Controls.CREXEditbox;
 using Drawing.Styles;
+using ImageComboBoxes;
 
 namespace RetainingWallEditor
 {
@@ -76,22 +77,22 @@ namespace RetainingWallEditor
             bindingHelper = new BindingHelper(extension, 2, extension.ThisApplication.Context2.Product.Type);
             bindingHelper.Register(0, editRnfShelfSpacing);
             bindingHelper.Register(1, editRnfKeySpacing);
-            bindingHelper.SetValue(editRnfShelfSpacing, data.ShelfKey.ShelfSpacing);
-            bindingHelper.SetValue(editRnfKeySpacing, data.ShelfKey.KeySpacing);
+            bindingHelper.SetValue(editRnfShelfSpacing, data.Flange.FirstSpacing);
+            bindingHelper.SetValue(editRnfKeySpacing, data.Flange.SecondSpacing);
 
             LoadImages();
 			FillComboBoxes();
 			UpdateGroupStates();
-			SetBarTypes(data.ShelfKey.ShelfBarType, data.ShelfKey.KeyBarType);
+			SetBarTypes(data.Flange.FirstCount, data.Flange.SecondCount);
 
 			// The saved bar name is looked up first, so a name that still exists survives a
 			// reordered bar list. Only when the name is not found (-1) is the saved index used.
-			shelfIndex = data.FindIndex(data.ShelfKey.ShelfBarName, cboRnfShelf);
-			keyIndex = data.FindIndex(data.ShelfKey.KeyBarName, cboRnfKey);
+			shelfIndex = data.FindComboIndex(data.Flange.FirstBarName, cboRnfShelf);
+			keyIndex = data.FindComboIndex(data.Flange.SecondBarName, cboRnfKey);
 
 			//if indexes are incorrect
-			shelfIndex = -1 == shelfIndex ? data.ShelfKey.ShelfBarIndex : shelfIndex;
-			keyIndex = -1 == keyIndex ? data.ShelfKey.KeyBarIndex : keyIndex;
+			shelfIndex = -1 == shelfIndex ? data.Flange.FirstBarIndex : shelfIndex;
+			keyIndex = -1 == keyIndex ? data.Flange.SecondBarIndex : keyIndex;
 
 			cboRnfShelf.SelectedIndex = shelfIndex;
 			cboRnfKey.SelectedIndex = keyIndex;
@@ -117,18 +118,18 @@ namespace RetainingWallEditor
 		{
 			if ((data != null) && (bindingHelper != null))
 			{
-				data.ShelfKey.ShelfBarIndex = shelfIndex;
-				data.ShelfKey.KeyBarIndex = keyIndex;
-				data.ShelfKey.ShelfBarName = cboRnfShelf.Text;
-				data.ShelfKey.KeyBarName = cboRnfKey.Text;
-				data.ShelfKey.ShelfMaterial = cboRnfShelfMat.Text;
-				data.ShelfKey.KeyMaterial = cboRnfKeyMat.Text;
+				data.Flange.FirstBarIndex = shelfIndex;
+				data.Flange.SecondBarIndex = keyIndex;
+				data.Flange.FirstBarName = cboRnfShelf.Text;
+				data.Flange.SecondBarName = cboRnfKey.Text;
+				data.Flange.FirstBarLabel = cboRnfShelfMat.Text;
+				data.Flange.SecondBarLabel = cboRnfKeyMat.Text;
 				// Bar types are stored counting from 1, while combo indices count from 0. For
 				// example, the second shelf image (index 1) is saved as type 2.
-				data.ShelfKey.ShelfBarType = cboimgRnfShelfType.SelectedIndex + 1;
-				data.ShelfKey.KeyBarType = cboimgRnfKeyType.SelectedIndex + 1;
-                data.ShelfKey.ShelfSpacing = bindingHelper.GetValue(editRnfShelfSpacing);
-                data.ShelfKey.KeySpacing = bindingHelper.GetValue(editRnfKeySpacing);
+				data.Flange.FirstCount = cboimgRnfShelfType.SelectedIndex + 1;
+				data.Flange.SecondCount = cboimgRnfKeyType.SelectedIndex + 1;
+                data.Flange.FirstSpacing = bindingHelper.GetValue(editRnfShelfSpacing);
+                data.Flange.SecondSpacing = bindingHelper.GetValue(editRnfKeySpacing);
 			}
 		}
 
@@ -139,7 +140,7 @@ namespace RetainingWallEditor
 		public int GetShelfIndex()
 		{
 			//number of shelf bar
-			if ((data != null) && (data.BarGroups != null) && ((shelfIndex >= 0) && (shelfIndex < data.BarGroups.GetCount())))
+			if ((data != null) && (data.Catalog != null) && ((shelfIndex >= 0) && (shelfIndex < data.Catalog.BarGroupCount())))
 			{
 				return shelfIndex;
 			}
@@ -165,7 +166,7 @@ namespace RetainingWallEditor
 		public int GetKeyIndex()
 		{
 			//number of key bar
-			if ((data != null) && (data.BarGroups != null) && ((keyIndex >= 0) && (keyIndex < data.BarGroups.GetCount())))
+			if ((data != null) && (data.Catalog != null) && ((keyIndex >= 0) && (keyIndex < data.Catalog.BarGroupCount())))
 			{
 				return keyIndex;
 			}
@@ -209,13 +210,13 @@ namespace RetainingWallEditor
 			cboRnfShelfMat.BackColor = SystemColors.Window;
 			cboRnfKeyMat.BackColor = SystemColors.Window;
 
-			if (data.BarGroups != null)
+			if (data.Catalog != null)
 			{
 				// Shelf and key list the same bar groups in the same order. Because of this, a
 				// combo index doubles as an index into data.BarGroups.
-				for (int i = 0; i < data.BarGroups.GetCount(); i++)
+				for (int i = 0; i < data.Catalog.BarGroupCount(); i++)
 				{
-					string name = data.BarGroups.GetGroup(i).GetName();
+					string name = data.Catalog.GetBarGroup(i).GetName();
 					cboRnfShelf.Items.Add(name);
 					cboRnfKey.Items.Add(name);
 				}
@@ -238,8 +239,8 @@ namespace RetainingWallEditor
 		{
 			// The key group is usable only when the key exists, and the shelf group only when
 			// there is at least one shelf.
-			ControlStateHelper.ControlHelper.SetControlsEnabled(grpRnfKey.Controls, data.Geometry.Key.Exists);
-			ControlStateHelper.ControlHelper.SetControlsEnabled(grpRnfShelf.Controls, (data.Geometry.Shelf.Count > 0));
+			ControlStateHelper.ControlHelper.SetControlsEnabled(grpRnfKey.Controls, data.WallGeometry.Wall.HasDrainage);
+			ControlStateHelper.ControlHelper.SetControlsEnabled(grpRnfShelf.Controls, (data.WallGeometry.Options.Mode > 0));
 
 			// The material combos are disabled again afterwards, so the group-wide enable does not
 			// unlock them in this product.
@@ -291,37 +292,37 @@ namespace RetainingWallEditor
         private void UpdateSpacingRanges()
         {
             double[] diameters = new double[3];
-            diameters[0] = GetBarDiameter(null, extension.LoadsPanel().GetFirstBarIndex());
-            diameters[1] = GetBarDiameter(null, extension.LoadsPanel().GetSecondBarIndex());
-            diameters[2] = GetBarDiameter(null, extension.LoadsPanel().GetThirdBarIndex());
+            diameters[0] = GetBarDiameter(null, extension.LoadsPanel().SelectedBar1Index());
+            diameters[1] = GetBarDiameter(null, extension.LoadsPanel().SelectedBar2Index());
+            diameters[2] = GetBarDiameter(null, extension.LoadsPanel().SelectedBar3Index());
 
             double keyDiameter = 0;
             // Key and shelf diameters count as 0 when there is no key or no shelf, so only the
             // main bars set the width of that layer.
-            if (data.Geometry.Key.Exists)
+            if (data.WallGeometry.Wall.HasDrainage)
             {
                 // This passes the stored index, not keyIndex, so GetBarDiameter falls back to it
                 // only when the combo text is empty.
-                keyDiameter = GetBarDiameter(cboRnfKey, data.ShelfKey.KeyBarIndex);
+                keyDiameter = GetBarDiameter(cboRnfKey, data.Flange.SecondBarIndex);
             }
 
             double shelfDiameter = 0;
-            if (extension.SummaryPanel().GetShelfCount() > 0)
+            if (extension.SummaryPanel().ShelfCount() > 0)
             {
-                shelfDiameter = GetBarDiameter(cboRnfShelf, data.ShelfKey.ShelfBarIndex); 
+                shelfDiameter = GetBarDiameter(cboRnfShelf, data.Flange.FirstBarIndex); 
             }
 
 
             double minSpacing = 0;
             double maxSpacing = 0;
-            double cover = extension.LoadsPanel().GetCover();
-            double width = data.Geometry.Key.Width;
+            double cover = extension.LoadsPanel().CurrentBarDiameter();
+            double width = data.WallGeometry.Wall.Width;
 
             // Which layers share a width depends on the layout and on the wall position. A
             // position other than 1, 2 or 3 leaves both limits at 0.
-            if (!extension.LoadsPanel().IsAlternateLayout())
+            if (!extension.LoadsPanel().BarAndFabricChecked())
             {
-                int position = extension.LoadsPanel().GetWallPosition();
+                int position = extension.LoadsPanel().BarTypeNumber();
 				switch(position)
 				{
 					case 1:
@@ -354,7 +355,7 @@ namespace RetainingWallEditor
             }
             else
             {
-				switch(extension.LoadsPanel().GetWallPosition())
+				switch(extension.LoadsPanel().BarTypeNumber())
 				{
 					case 1 :
                         double[] widths4 = new double[3];
@@ -538,13 +539,13 @@ namespace RetainingWallEditor
 			// including -1, give a diameter of 0.
 			if ((combo != null) && (combo.Text != ""))
 			{
-				return extension.Data().BarGroups.GetGroup(combo.SelectedIndex).GetDiameter();
+				return extension.Data().Catalog.GetBarGroup(combo.SelectedIndex).GetDiameter();
 			}
 			else
 			{
-				if ((index > -1) && (index < extension.Data().BarGroups.GetCount()))
+				if ((index > -1) && (index < extension.Data().Catalog.BarGroupCount()))
 				{
-					return extension.Data().BarGroups.GetGroup(index).GetDiameter();
+					return extension.Data().Catalog.GetBarGroup(index).GetDiameter();
 				}
 			}
 			return 0;
@@ -559,13 +560,13 @@ namespace RetainingWallEditor
 			if (i >= 0)
 			{
                 string material = "";
-				if (data.BarGroups.GetCount() > 0)
+				if (data.Catalog.BarGroupCount() > 0)
 				{
-                    BarGroup barGroup = data.BarGroups.GetGroup(i);
+                    BarGroup barGroup = data.Catalog.GetBarGroup(i);
                     barGroup.GetDiameter();
                     // The material shown is that of the group's first bar. When there are no
                     // groups it is an empty entry.
-                    material = barGroup.GetBar(0).GetMaterial().GetName();
+                    material = barGroup.GetEnd(0).GetSteel().GetName();
 				}
 				// The material combo always ends up with exactly one entry, selected, or with none
 				// if no bar is chosen.

@@ -9,6 +9,8 @@ namespace RetainingWallRebar
 	using REX.Common;
 	using CoverSpecs;
 	using Drawing.Styles;
+	using ImageComboBoxes;
+	using ControlStateHelper;
 
 	internal class RebarSettingsControl : REXExtensionControl
 	{
@@ -59,7 +61,7 @@ namespace RetainingWallRebar
 			tempEditBox.Name = "tmp1";
 			// Slot 0 gets a throwaway edit box so the real edit boxes take the fixed slots 1 to 10
 			// that the helper was sized for (11).
-			m_Helper.hy(0, tempEditBox);
+			m_Helper.Register(0, tempEditBox);
 
 			// Inizializzazione controlli
 			// RnfVerCover
@@ -81,69 +83,69 @@ namespace RetainingWallRebar
 				ThisExtension.DFM.AddUnitObject(m_cboRnfVer, REX.Common.REXUnits.EnumUnits.Dimensions_SectionDim, 1);
 			}
 
-			m_Helper.hy(1, editRnfVerBar1Spacing);
-			m_Helper.hy(2, editRnfVerBar1Dim);
-			m_Helper.hy(3, editRnfVerBar1Anchorage);
-			m_Helper.hy(4, editRnfVerDistBarAnchorage);
-			m_Helper.hy(5, editRnfVerBar2Spacing);
-			m_Helper.hy(6, editRnfVerBar2Anchorage);
-			m_Helper.hy(7, editRnfVerBar2Dim);
-			m_Helper.hy(8, editRnfVerBar3Spacing);
-			m_Helper.hy(9, editRnfVerBar3Anchorage);
-			m_Helper.hy(10, editRnfVerBar3Dim);
+			m_Helper.Register(1, editRnfVerBar1Spacing);
+			m_Helper.Register(2, editRnfVerBar1Dim);
+			m_Helper.Register(3, editRnfVerBar1Anchorage);
+			m_Helper.Register(4, editRnfVerDistBarAnchorage);
+			m_Helper.Register(5, editRnfVerBar2Spacing);
+			m_Helper.Register(6, editRnfVerBar2Anchorage);
+			m_Helper.Register(7, editRnfVerBar2Dim);
+			m_Helper.Register(8, editRnfVerBar3Spacing);
+			m_Helper.Register(9, editRnfVerBar3Anchorage);
+			m_Helper.Register(10, editRnfVerBar3Dim);
 
 			// A typed cover is restored straight from the stored value. A list cover is restored
 			// from the stored spec first, and the stored number is used only when the call at line
 			// 93 returns false.
 			if (m_isCoverControlToFill)
 			{
-				ThisExtension.DFM.SetDataBase(m_cboRnfVer.EditBox, m_Data.sftV5cShX.sw);
+				ThisExtension.DFM.SetDataBase(m_cboRnfVer.EditBox, m_Data.MainBars.Cover);
 			}
-			else if (!m_Data.RcbeOF4cI(m_cboRnfVer, 
-				m_Data.kMAtMhZO3.td(), m_Data.sftV5cShX.ouoDxdABR))
+			else if (!m_Data.FillCoverCombo(m_cboRnfVer, 
+				m_Data.Catalog.GetCovers(), m_Data.MainBars.SelectedCover))
 			{
 				ThisExtension.DFM.SetDataBase(m_cboRnfVer, 
-					m_Data.sftV5cShX.sw);
+					m_Data.MainBars.Cover);
 			}
 
-			m_Helper.X1lJYDPqh(editRnfVerBar1Spacing, m_Data.sftV5cShX.sftV5cShX);
-			m_Helper.X1lJYDPqh(editRnfVerBar1Anchorage, m_Data.sftV5cShX.sy);
-			m_Helper.X1lJYDPqh(editRnfVerBar1Dim, m_Data.sftV5cShX.b8DXWjXJc);
-			m_Helper.X1lJYDPqh(editRnfVerDistBarAnchorage, m_Data.sftV5cShX.kMAtMhZO3);
-			m_Helper.X1lJYDPqh(editRnfVerBar2Spacing, m_Data.sftV5cShX.xkqdGp1o5);
-			m_Helper.X1lJYDPqh(editRnfVerBar2Anchorage, m_Data.sftV5cShX.JqeUuvCJd);
-			m_Helper.X1lJYDPqh(editRnfVerBar2Dim, m_Data.sftV5cShX.fU6kLniIg);
-			m_Helper.X1lJYDPqh(editRnfVerBar3Spacing, m_Data.sftV5cShX.GcOBUvRxt);
-			m_Helper.X1lJYDPqh(editRnfVerBar3Anchorage, m_Data.sftV5cShX.YJ7KIdW8s);
-			m_Helper.X1lJYDPqh(editRnfVerBar3Dim, m_Data.sftV5cShX.tFy9lySio);
+			m_Helper.SetValue(editRnfVerBar1Spacing, m_Data.MainBars.FrontSpacing);
+			m_Helper.SetValue(editRnfVerBar1Anchorage, m_Data.MainBars.FrontLength);
+			m_Helper.SetValue(editRnfVerBar1Dim, m_Data.MainBars.FrontAnchorage);
+			m_Helper.SetValue(editRnfVerDistBarAnchorage, m_Data.MainBars.FrontHookLength);
+			m_Helper.SetValue(editRnfVerBar2Spacing, m_Data.MainBars.BackSpacing);
+			m_Helper.SetValue(editRnfVerBar2Anchorage, m_Data.MainBars.BackLength);
+			m_Helper.SetValue(editRnfVerBar2Dim, m_Data.MainBars.BackAnchorage);
+			m_Helper.SetValue(editRnfVerBar3Spacing, m_Data.MainBars.HeelSpacing);
+			m_Helper.SetValue(editRnfVerBar3Anchorage, m_Data.MainBars.HeelLength);
+			m_Helper.SetValue(editRnfVerBar3Dim, m_Data.MainBars.HeelAnchorage);
 			// The stored flag means "bar and mesh", so the bar-only radio gets its negation.
-			rdoBar.Checked = !m_Data.sftV5cShX.uW2lIfgoS;
-			chkRnfVerDistBar.Checked = m_Data.sftV5cShX.gvk3It1sN;
+			rdoBar.Checked = !m_Data.MainBars.UseAlternateLayout;
+			chkRnfVerDistBar.Checked = m_Data.MainBars.FrontHooked;
 			DisableEmptyPanels(this.Controls);
 			LoadImageLists();
 			FillCombos();
 			// Layout is rebuilt from stored values before the type combo is set. FillCombos has
 			// just reset that combo to index 0, and its change handler is muted here, so the
 			// control cannot supply the type yet.
-			UpdateControls(m_Data.sftV5cShX.uW2lIfgoS, m_Data.sftV5cShX.cSqs4SQOT, m_Data.sftV5cShX.gvk3It1sN);
+			UpdateControls(m_Data.MainBars.UseAlternateLayout, m_Data.MainBars.LayoutType, m_Data.MainBars.FrontHooked);
 			// The stored type number is 1-based and the combo index is 0-based, so stored type 2
 			// selects index 1.
-			m_cboimgRnfVerType.SelectedIndex = m_Data.sftV5cShX.cSqs4SQOT - 1;
+			m_cboimgRnfVerType.SelectedIndex = m_Data.MainBars.LayoutType - 1;
 
 			// Indici Bar1
-			m_iIndBar1 = m_Data.rVF4qvHZc(m_Data.sftV5cShX.K6HftKVad, m_cboRnfVerBar1);
+			m_iIndBar1 = m_Data.FindComboIndex(m_Data.MainBars.FrontBarName, m_cboRnfVerBar1);
 			// Indici Bar2
-			m_iIndBar2 = m_Data.rVF4qvHZc(m_Data.sftV5cShX.HrBGYmMGv, m_cboRnfVerBar2);
+			m_iIndBar2 = m_Data.FindComboIndex(m_Data.MainBars.BackBarName, m_cboRnfVerBar2);
 			// Indici Bar3
-			m_iIndBar3 = m_Data.rVF4qvHZc(m_Data.sftV5cShX.WUc8RQdKX, m_cboRnfVerBar3);
+			m_iIndBar3 = m_Data.FindComboIndex(m_Data.MainBars.HeelBarName, m_cboRnfVerBar3);
 
 			// -1 means the stored bar name was not found in the current bar list. In that case the
 			// stored index is used, so a renamed or missing bar still selects a position.
-			m_iIndBar1 = -1 == m_iIndBar1 ? m_Data.sftV5cShX.wjPWQiKxr :
+			m_iIndBar1 = -1 == m_iIndBar1 ? m_Data.MainBars.FrontBarIndex :
 				m_iIndBar1;
-			m_iIndBar2 = -1 == m_iIndBar2 ? m_Data.sftV5cShX.ZDhOj9GEU :
+			m_iIndBar2 = -1 == m_iIndBar2 ? m_Data.MainBars.BackBarIndex :
 				m_iIndBar2;
-			m_iIndBar3 = -1 == m_iIndBar3 ? m_Data.sftV5cShX.XDGHjSugc :
+			m_iIndBar3 = -1 == m_iIndBar3 ? m_Data.MainBars.HeelBarIndex :
 				m_iIndBar3;
 
 			m_cboRnfVerBar1.SelectedIndex = m_iIndBar1;
@@ -166,7 +168,7 @@ namespace RetainingWallRebar
 
 			// The current cover spec is seeded from project data. Later cover edits replace this
 			// reference, and StoreSettings writes it back.
-			m_currMaterial = m_Data.sftV5cShX.ouoDxdABR;
+			m_currMaterial = m_Data.MainBars.SelectedCover;
 
 			// Cleared only at the end, so every SelectedIndexChanged and CheckedChanged raised
 			// during loading is ignored.
@@ -182,53 +184,53 @@ namespace RetainingWallRebar
 			if (m_Data != null && m_Helper != null)
 			{
 				// Stored as the inverse of the bar-only radio, matching the read at line 110.
-				m_Data.sftV5cShX.uW2lIfgoS = !rdoBar.Checked;
-				m_Data.sftV5cShX.gvk3It1sN = chkRnfVerDistBar.Checked;
+				m_Data.MainBars.UseAlternateLayout = !rdoBar.Checked;
+				m_Data.MainBars.FrontHooked = chkRnfVerDistBar.Checked;
 				// Both the index and the display text of each bar are stored. The text is matched
 				// first on load, and the index is used as the fallback.
-				m_Data.sftV5cShX.wjPWQiKxr = m_iIndBar1;
-				m_Data.sftV5cShX.ZDhOj9GEU = m_iIndBar2;
-				m_Data.sftV5cShX.XDGHjSugc = m_iIndBar3;
-				m_Data.sftV5cShX.K6HftKVad = m_cboRnfVerBar1.Text;
-				m_Data.sftV5cShX.HrBGYmMGv = m_cboRnfVerBar2.Text;
-				m_Data.sftV5cShX.WUc8RQdKX = m_cboRnfVerBar3.Text;
-				m_Data.sftV5cShX.sx = m_cboDiamRnfVerBar1Mat.Text;
-				m_Data.sftV5cShX.bIX5pKdaV = m_cboDiamRnfVerBar2Mat.Text;
-				m_Data.sftV5cShX.ZyhwmLJpD = m_cboDiamRnfVerBar3Mat.Text;
+				m_Data.MainBars.FrontBarIndex = m_iIndBar1;
+				m_Data.MainBars.BackBarIndex = m_iIndBar2;
+				m_Data.MainBars.HeelBarIndex = m_iIndBar3;
+				m_Data.MainBars.FrontBarName = m_cboRnfVerBar1.Text;
+				m_Data.MainBars.BackBarName = m_cboRnfVerBar2.Text;
+				m_Data.MainBars.HeelBarName = m_cboRnfVerBar3.Text;
+				m_Data.MainBars.FrontBarLabel = m_cboDiamRnfVerBar1Mat.Text;
+				m_Data.MainBars.BackBarLabel = m_cboDiamRnfVerBar2Mat.Text;
+				m_Data.MainBars.HeelBarLabel = m_cboDiamRnfVerBar3Mat.Text;
 				// Stored 1-based: combo index 0 is saved as type 1.
-				m_Data.sftV5cShX.cSqs4SQOT =
+				m_Data.MainBars.LayoutType =
 					m_cboimgRnfVerType.SelectedIndex + 1;
 				// A typed cover is read from the text box. A list cover is taken from the current
 				// spec. If there is no spec, the previously stored value is kept.
 				if (m_isCoverControlToFill)
 				{
-					m_Data.sftV5cShX.sw = 
+					m_Data.MainBars.Cover = 
 						ThisExtension.DFM.GetDataBase(m_cboRnfVer.EditBox);
 				}
 				else if (m_currMaterial != null)
 				{
-					m_Data.sftV5cShX.sw = m_currMaterial.Distance;
+					m_Data.MainBars.Cover = m_currMaterial.Distance;
 				}
 
-				m_Data.sftV5cShX.sftV5cShX = m_Helper.seAa2Fq7A(editRnfVerBar1Spacing);
-				m_Data.sftV5cShX.b8DXWjXJc = m_Helper.seAa2Fq7A(editRnfVerBar1Dim);
-				m_Data.sftV5cShX.sy = m_Helper.seAa2Fq7A(editRnfVerBar1Anchorage);
-				m_Data.sftV5cShX.kMAtMhZO3 = m_Helper.seAa2Fq7A(editRnfVerDistBarAnchorage);
-				m_Data.sftV5cShX.xkqdGp1o5 = m_Helper.seAa2Fq7A(editRnfVerBar2Spacing);
-				m_Data.sftV5cShX.JqeUuvCJd = m_Helper.seAa2Fq7A(editRnfVerBar2Anchorage);
-				m_Data.sftV5cShX.fU6kLniIg = m_Helper.seAa2Fq7A(editRnfVerBar2Dim);
-				m_Data.sftV5cShX.GcOBUvRxt = m_Helper.seAa2Fq7A(editRnfVerBar3Spacing);
-				m_Data.sftV5cShX.YJ7KIdW8s = m_Helper.seAa2Fq7A(editRnfVerBar3Anchorage);
-				m_Data.sftV5cShX.tFy9lySio = m_Helper.seAa2Fq7A(editRnfVerBar3Dim);
+				m_Data.MainBars.FrontSpacing = m_Helper.GetValue(editRnfVerBar1Spacing);
+				m_Data.MainBars.FrontAnchorage = m_Helper.GetValue(editRnfVerBar1Dim);
+				m_Data.MainBars.FrontLength = m_Helper.GetValue(editRnfVerBar1Anchorage);
+				m_Data.MainBars.FrontHookLength = m_Helper.GetValue(editRnfVerDistBarAnchorage);
+				m_Data.MainBars.BackSpacing = m_Helper.GetValue(editRnfVerBar2Spacing);
+				m_Data.MainBars.BackLength = m_Helper.GetValue(editRnfVerBar2Anchorage);
+				m_Data.MainBars.BackAnchorage = m_Helper.GetValue(editRnfVerBar2Dim);
+				m_Data.MainBars.HeelSpacing = m_Helper.GetValue(editRnfVerBar3Spacing);
+				m_Data.MainBars.HeelLength = m_Helper.GetValue(editRnfVerBar3Anchorage);
+				m_Data.MainBars.HeelAnchorage = m_Helper.GetValue(editRnfVerBar3Dim);
 
-				m_Data.sftV5cShX.ouoDxdABR = m_currMaterial;
-				m_Data.sftV5cShX.RcbeOF4cI = GetCoverKey();
+				m_Data.MainBars.SelectedCover = m_currMaterial;
+				m_Data.MainBars.CoverIndex = GetCoverKey();
 
 				// The spec's key is stored only in list mode, because typed covers are built with
 				// an empty name at line 1264.
 				if (!m_isCoverControlToFill && null != m_currMaterial)
 				{
-					m_Data.sftV5cShX.MvRMmyEeH = m_currMaterial.rVF4qvHZc();
+					m_Data.MainBars.CoverName = m_currMaterial.Value();
 				}
 			}
 		}
@@ -237,6 +239,14 @@ namespace RetainingWallRebar
 		public bool BarAndFabricChecked()
 		{
 			return rdoBarAndFabric.Checked;
+		}
+
+		/// <summary>
+		/// True when the wall is reinforced with bars alone, so the fabric inputs have no use.
+		/// </summary>
+		public bool ZyhwmLJpD()
+		{
+			return !rdoBarAndFabric.Checked;
 		}
 
 		[System.Runtime.CompilerServices.SpecialName]
@@ -262,8 +272,8 @@ namespace RetainingWallRebar
 		{
 			// Returns 0, not -1, when there is no data or the stored index falls outside the bar
 			// list, so callers always get a usable list position.
-			if (m_Data != null && m_Data.kMAtMhZO3 != null &&
-				m_iIndBar1 >= 0 && m_iIndBar1 < m_Data.kMAtMhZO3.te())
+			if (m_Data != null && m_Data.Catalog != null &&
+				m_iIndBar1 >= 0 && m_iIndBar1 < m_Data.Catalog.BarGroupCount())
 			{
 				return m_iIndBar1;
 			}
@@ -276,7 +286,7 @@ namespace RetainingWallRebar
 		{
 			if (m_Helper != null)
 			{
-				return m_Helper.seAa2Fq7A(editRnfVerBar1Spacing);
+				return m_Helper.GetValue(editRnfVerBar1Spacing);
 			}
 
 			return default(double);
@@ -287,7 +297,7 @@ namespace RetainingWallRebar
 		{
 			if (m_Helper != null)
 			{
-				return m_Helper.seAa2Fq7A(editRnfVerBar1Anchorage);
+				return m_Helper.GetValue(editRnfVerBar1Anchorage);
 			}
 
 			return default(double);
@@ -298,7 +308,7 @@ namespace RetainingWallRebar
 		{
 			if (m_Helper != null)
 			{
-				return m_Helper.seAa2Fq7A(editRnfVerBar1Dim);
+				return m_Helper.GetValue(editRnfVerBar1Dim);
 			}
 
 			return default(double);
@@ -317,7 +327,7 @@ namespace RetainingWallRebar
 		{
 			if (m_Helper != null)
 			{
-				return m_Helper.seAa2Fq7A(editRnfVerDistBarAnchorage);
+				return m_Helper.GetValue(editRnfVerDistBarAnchorage);
 			}
 
 			return default(double);
@@ -326,8 +336,8 @@ namespace RetainingWallRebar
 		[System.Runtime.CompilerServices.SpecialName]
 		public int SelectedBar2Index()
 		{
-			if (m_Data != null && m_Data.kMAtMhZO3 != null &&
-				m_iIndBar2 >= 0 && m_iIndBar2 < m_Data.kMAtMhZO3.te())
+			if (m_Data != null && m_Data.Catalog != null &&
+				m_iIndBar2 >= 0 && m_iIndBar2 < m_Data.Catalog.BarGroupCount())
 			{
 				return m_iIndBar2;
 			}
@@ -340,7 +350,7 @@ namespace RetainingWallRebar
 		{
 			if (m_Helper != null)
 			{
-				return m_Helper.seAa2Fq7A(editRnfVerBar2Spacing);
+				return m_Helper.GetValue(editRnfVerBar2Spacing);
 			}
 
 			return default(double);
@@ -351,7 +361,7 @@ namespace RetainingWallRebar
 		{
 			if (m_Helper != null)
 			{
-				return m_Helper.seAa2Fq7A(editRnfVerBar2Anchorage);
+				return m_Helper.GetValue(editRnfVerBar2Anchorage);
 			}
 
 			return default(double);
@@ -362,7 +372,7 @@ namespace RetainingWallRebar
 		{
 			if (m_Helper != null)
 			{
-				return m_Helper.seAa2Fq7A(editRnfVerBar2Dim);
+				return m_Helper.GetValue(editRnfVerBar2Dim);
 			}
 
 			return default(double);
@@ -371,8 +381,8 @@ namespace RetainingWallRebar
 		[System.Runtime.CompilerServices.SpecialName]
 		public int SelectedBar3Index()
 		{
-			if (m_Data != null && m_Data.kMAtMhZO3 != null &&
-				m_iIndBar3 >= 0 && m_iIndBar3 < m_Data.kMAtMhZO3.te())
+			if (m_Data != null && m_Data.Catalog != null &&
+				m_iIndBar3 >= 0 && m_iIndBar3 < m_Data.Catalog.BarGroupCount())
 			{
 				return m_iIndBar3;
 			}
@@ -385,7 +395,7 @@ namespace RetainingWallRebar
 		{
 			if (m_Helper != null)
 			{
-				return m_Helper.seAa2Fq7A(editRnfVerBar3Spacing);
+				return m_Helper.GetValue(editRnfVerBar3Spacing);
 			}
 
 			return default(double);
@@ -396,7 +406,7 @@ namespace RetainingWallRebar
 		{
 			if (m_Helper != null)
 			{
-				return m_Helper.seAa2Fq7A(editRnfVerBar3Anchorage);
+				return m_Helper.GetValue(editRnfVerBar3Anchorage);
 			}
 
 			return default(double);
@@ -407,7 +417,7 @@ namespace RetainingWallRebar
 		{
 			if (m_Helper != null)
 			{
-				return m_Helper.seAa2Fq7A(editRnfVerBar3Dim);
+				return m_Helper.GetValue(editRnfVerBar3Dim);
 			}
 
 			return default(double);
@@ -427,7 +437,7 @@ namespace RetainingWallRebar
 		[System.Runtime.CompilerServices.SpecialName]
 		private int GetCoverKey()
 		{
-			return m_Data.kMAtMhZO3.wjPWQiKxr(m_currMaterial);
+			return m_Data.Catalog.IndexOfCover(m_currMaterial);
 		}
 
 		/// <summary>
@@ -441,7 +451,7 @@ namespace RetainingWallRebar
 			m_cboimgRnfVerType.Items.Clear();
 
 			//modifico la combobox del tipo di armatura
-			ChangeComboBoxImageListOfbBarAndFabric(m_Data.sftV5cShX.uW2lIfgoS);
+			ChangeComboBoxImageListOfbBarAndFabric(m_Data.MainBars.UseAlternateLayout);
 
 			m_cboRnfVerBar1.Items.Clear();
 			m_cboRnfVerBar2.Items.Clear();
@@ -460,11 +470,11 @@ namespace RetainingWallRebar
 			m_cboDiamRnfVerBar2Mat.BackColor = SystemColors.Window;
 			m_cboDiamRnfVerBar3Mat.BackColor = SystemColors.Window;
 
-			if (null != m_Data.kMAtMhZO3)
+			if (null != m_Data.Catalog)
 			{
-				for (int i = 0; i < m_Data.kMAtMhZO3.te(); i++)
+				for (int i = 0; i < m_Data.Catalog.BarGroupCount(); i++)
 				{
-					string name = m_Data.kMAtMhZO3.RcbeOF4cI(i).rVF4qvHZc();
+					string name = m_Data.Catalog.GetBarGroup(i).GetName();
 					m_cboRnfVerBar1.Items.Add(name);
 					m_cboRnfVerBar2.Items.Add(name);
 					m_cboRnfVerBar3.Items.Add(name);
@@ -480,13 +490,13 @@ namespace RetainingWallRebar
 		{
 			ilstBarType.Images.Clear();
 			ilstBarType.Images.Add(global::REX.DReinfRetainingWall.Resources.Images.Images.RwReinf01());
-			ilstBarType.Images.Add(global::REX.DReinfRetainingWall.Resources.Images.Images.RXaSKMypl());
+			ilstBarType.Images.Add(global::REX.DReinfRetainingWall.Resources.Images.Images.RwReinf02());
 			ilstBarType.Images.Add(global::REX.DReinfRetainingWall.Resources.Images.Images.RwReinf03());
 
 			ilstBarAndFabricType.Images.Clear();
 			ilstBarAndFabricType.Images.Add(global::REX.DReinfRetainingWall.Resources.Images.Images.RwReinfFabric01());
 			ilstBarAndFabricType.Images.Add(global::REX.DReinfRetainingWall.Resources.Images.Images.RwReinfFabric02());
-			ilstBarAndFabricType.Images.Add(global::REX.DReinfRetainingWall.Resources.Images.Images.ctvotEuk9A());
+			ilstBarAndFabricType.Images.Add(global::REX.DReinfRetainingWall.Resources.Images.Images.RwReinfFabric03());
 		}
 
 		/// <summary>
@@ -700,7 +710,7 @@ namespace RetainingWallRebar
 		{
 			if (!barAndFabric)
 			{
-				m_cboimgRnfVerType.amy(ilstBarType);
+				m_cboimgRnfVerType.SetImageList(ilstBarType);
 				for (int i = 0; i < ilstBarType.Images.Count; i++)
 				{
 					m_cboimgRnfVerType.Items.Add(new REX.Common.Engine.Controls.ImageComboItem(i));
@@ -708,7 +718,7 @@ namespace RetainingWallRebar
 			}
 			else
 			{
-				m_cboimgRnfVerType.amy(ilstBarAndFabricType);
+				m_cboimgRnfVerType.SetImageList(ilstBarAndFabricType);
 				for (int i = 0; i < ilstBarAndFabricType.Images.Count; i++)
 				{
 					m_cboimgRnfVerType.Items.Add(new REX.Common.Engine.Controls.ImageComboItem(i));
@@ -756,40 +766,40 @@ namespace RetainingWallRebar
 			double[] diameters = new double[3];
 			// Diameters come from the combo selection, or from the stored index when nothing is
 			// selected yet. An unresolved bar gives 0.
-			diameters[0] = GetBarDiameter(m_cboRnfVerBar1, m_Data.sftV5cShX.wjPWQiKxr);
-			diameters[1] = GetBarDiameter(m_cboRnfVerBar2, m_Data.sftV5cShX.ZDhOj9GEU);
-			diameters[2] = GetBarDiameter(m_cboRnfVerBar3, m_Data.sftV5cShX.XDGHjSugc);
+			diameters[0] = GetBarDiameter(m_cboRnfVerBar1, m_Data.MainBars.FrontBarIndex);
+			diameters[1] = GetBarDiameter(m_cboRnfVerBar2, m_Data.MainBars.BackBarIndex);
+			diameters[2] = GetBarDiameter(m_cboRnfVerBar3, m_Data.MainBars.HeelBarIndex);
 
 			if (m_isCoverControlToFill)
 			{
 				ThisExtension.DFM.SetBaseMaxValue(m_cboRnfVer.EditBox, 
-					true, m_REXExtension.Data().sftV5cShX.sz());
+					true, m_REXExtension.Data().MainBars.GetMaxCover());
 				ThisExtension.DFM.SetBaseMinValue(m_cboRnfVer.EditBox,
-					true, m_REXExtension.Data().sftV5cShX.rVF4qvHZc());
+					true, m_REXExtension.Data().MainBars.GetMinCover());
 			}
 			else
 			{
 				ThisExtension.DFM.SetBaseMaxValue(m_cboRnfVer,
-					true, m_REXExtension.Data().sftV5cShX.sz());
+					true, m_REXExtension.Data().MainBars.GetMaxCover());
 				ThisExtension.DFM.SetBaseMinValue(m_cboRnfVer,
-					true, m_REXExtension.Data().sftV5cShX.rVF4qvHZc());
+					true, m_REXExtension.Data().MainBars.GetMinCover());
 			}
 
 			double[] count;
 			double extraDiam1 = 0.0;
 			// extraDiam1 and extraDiam2 stay 0 unless the related options elsewhere are active. In
 			// that case they add the diameter of the bar those panels selected.
-			if (m_Data.K6HftKVad.BYvCZposx.b8DXWjXJc)
+			if (m_Data.WallGeometry.Wall.HasDrainage)
 			{
-				extraDiam1 = m_REXExtension.Data().kMAtMhZO3.RcbeOF4cI(
-					m_REXExtension.ReportPanel().bIX5pKdaV()).cSqs4SQOT();
+				extraDiam1 = m_REXExtension.Data().Catalog.GetBarGroup(
+					m_REXExtension.ReportPanel().GetKeyIndex()).GetDiameter();
 			}
 
 			double extraDiam2 = 0.0;
-			if (m_REXExtension.SummaryPanel().MvRMmyEeH() > 0)
+			if (m_REXExtension.SummaryPanel().ShelfCount() > 0)
 			{
-				extraDiam2 = m_REXExtension.Data().kMAtMhZO3.RcbeOF4cI(
-					m_REXExtension.ReportPanel().gvk3It1sN()).cSqs4SQOT();
+				extraDiam2 = m_REXExtension.Data().Catalog.GetBarGroup(
+					m_REXExtension.ReportPanel().GetShelfIndex()).GetDiameter();
 			}
 
 			double totalDiam = 0.0;
@@ -797,7 +807,7 @@ namespace RetainingWallRebar
 			// The cover is taken once and used for both faces. For example, height 300, cover 30
 			// and diameters 12, 16, 12 give total 40 and free length 300 - 60 - 40 = 200.
 			double cover = CurrentBarDiameter();
-			double heightBnd = m_Data.K6HftKVad.BYvCZposx.wjPWQiKxr;
+			double heightBnd = m_Data.WallGeometry.Wall.TopOffset;
 
 			if (!bBarfew)
 			{
@@ -815,43 +825,43 @@ namespace RetainingWallRebar
 
 					// Spacing may range from the sum of reserved diameters up to the free length.
 					// With the example above, that is 40 to 200.
-					m_Helper.WNxyM8yXV(editRnfVerBar1Spacing, true, totalDiam);
-					m_Helper.blbnGCxOG(editRnfVerBar1Spacing, true, freeLength);
+					m_Helper.SetMinimum(editRnfVerBar1Spacing, true, totalDiam);
+					m_Helper.SetMaximum(editRnfVerBar1Spacing, true, freeLength);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar1Anchorage, true, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar1Anchorage, true,
-						m_Data.K6HftKVad.BYvCZposx.fU6kLniIg - 2 * cover);
+					m_Helper.SetMinimum(editRnfVerBar1Anchorage, true, 0);
+					m_Helper.SetMaximum(editRnfVerBar1Anchorage, true,
+						m_Data.WallGeometry.Wall.Friction - 2 * cover);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar1Dim, false, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar1Dim, false, 0);
+					m_Helper.SetMinimum(editRnfVerBar1Dim, false, 0);
+					m_Helper.SetMaximum(editRnfVerBar1Dim, false, 0);
 
-					m_Helper.WNxyM8yXV(editRnfVerDistBarAnchorage, true, 0);
+					m_Helper.SetMinimum(editRnfVerDistBarAnchorage, true, 0);
 					// The distribution anchorage is a count of bar 1 diameters, truncated to a
 					// whole number. For example, min(400 - 30, 350 - 30) / 16 = 20. Only this case
 					// (type 1, bars only) uses a single cover; bar and mesh type 1 subtracts twice
 					// the cover.
-					m_Helper.blbnGCxOG(editRnfVerDistBarAnchorage, true,
-						(int)(Math.Min(m_Data.K6HftKVad.BYvCZposx.WUc8RQdKX - cover,
-						m_Data.K6HftKVad.BYvCZposx.ZyhwmLJpD - cover) / diameters[0]));
+					m_Helper.SetMaximum(editRnfVerDistBarAnchorage, true,
+						(int)(Math.Min(m_Data.WallGeometry.Wall.Density - cover,
+						m_Data.WallGeometry.Wall.UnitWeight - cover) / diameters[0]));
 
-					m_Helper.WNxyM8yXV(editRnfVerBar2Spacing, true, totalDiam);
-					m_Helper.blbnGCxOG(editRnfVerBar2Spacing, true, freeLength);
+					m_Helper.SetMinimum(editRnfVerBar2Spacing, true, totalDiam);
+					m_Helper.SetMaximum(editRnfVerBar2Spacing, true, freeLength);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar2Anchorage, false, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar2Anchorage, false, 0);
+					m_Helper.SetMinimum(editRnfVerBar2Anchorage, false, 0);
+					m_Helper.SetMaximum(editRnfVerBar2Anchorage, false, 0);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar2Dim, false, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar2Dim, false, 0);
+					m_Helper.SetMinimum(editRnfVerBar2Dim, false, 0);
+					m_Helper.SetMaximum(editRnfVerBar2Dim, false, 0);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar3Spacing, true, totalDiam);
-					m_Helper.blbnGCxOG(editRnfVerBar3Spacing, true, freeLength);
+					m_Helper.SetMinimum(editRnfVerBar3Spacing, true, totalDiam);
+					m_Helper.SetMaximum(editRnfVerBar3Spacing, true, freeLength);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar3Anchorage, true, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar3Anchorage, true,
-						m_Data.K6HftKVad.BYvCZposx.XDGHjSugc - 2 * cover);
+					m_Helper.SetMinimum(editRnfVerBar3Anchorage, true, 0);
+					m_Helper.SetMaximum(editRnfVerBar3Anchorage, true,
+						m_Data.WallGeometry.Wall.Cohesion - 2 * cover);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar3Dim, false, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar3Dim, false, 0);
+					m_Helper.SetMinimum(editRnfVerBar3Dim, false, 0);
+					m_Helper.SetMaximum(editRnfVerBar3Dim, false, 0);
 					break;
 				case 2:
 					count = new double[2];
@@ -860,26 +870,26 @@ namespace RetainingWallRebar
 					totalDiam = count[0] + count[1];
 					freeLength = heightBnd - 2 * cover - totalDiam;
 
-					m_Helper.WNxyM8yXV(editRnfVerBar2Spacing, true, totalDiam);
-					m_Helper.blbnGCxOG(editRnfVerBar2Spacing, true, freeLength);
+					m_Helper.SetMinimum(editRnfVerBar2Spacing, true, totalDiam);
+					m_Helper.SetMaximum(editRnfVerBar2Spacing, true, freeLength);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar2Anchorage, true, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar2Anchorage, true,
-						m_Data.K6HftKVad.BYvCZposx.RcbeOF4cI - 2 * cover);
+					m_Helper.SetMinimum(editRnfVerBar2Anchorage, true, 0);
+					m_Helper.SetMaximum(editRnfVerBar2Anchorage, true,
+						m_Data.WallGeometry.Wall.Width - 2 * cover);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar2Dim, false, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar2Dim, false, 0);
+					m_Helper.SetMinimum(editRnfVerBar2Dim, false, 0);
+					m_Helper.SetMaximum(editRnfVerBar2Dim, false, 0);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar3Spacing, true, totalDiam);
-					m_Helper.blbnGCxOG(editRnfVerBar3Spacing, true, freeLength);
+					m_Helper.SetMinimum(editRnfVerBar3Spacing, true, totalDiam);
+					m_Helper.SetMaximum(editRnfVerBar3Spacing, true, freeLength);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar3Anchorage, true, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar3Anchorage, true,
-						m_Data.K6HftKVad.BYvCZposx.XDGHjSugc - 2 * cover);
+					m_Helper.SetMinimum(editRnfVerBar3Anchorage, true, 0);
+					m_Helper.SetMaximum(editRnfVerBar3Anchorage, true,
+						m_Data.WallGeometry.Wall.Cohesion - 2 * cover);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar3Dim, true, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar3Dim, true,
-						m_Data.K6HftKVad.BYvCZposx.WUc8RQdKX - cover);
+					m_Helper.SetMinimum(editRnfVerBar3Dim, true, 0);
+					m_Helper.SetMaximum(editRnfVerBar3Dim, true,
+						m_Data.WallGeometry.Wall.Density - cover);
 					break;
 				case 3:
 					count = new double[3];
@@ -891,24 +901,24 @@ namespace RetainingWallRebar
 					totalDiam = count[0] + count[1] + count[2];
 					freeLength = heightBnd - 2 * cover - totalDiam;
 
-					m_Helper.WNxyM8yXV(editRnfVerBar2Spacing, true, totalDiam);
-					m_Helper.blbnGCxOG(editRnfVerBar2Spacing, true, freeLength);
+					m_Helper.SetMinimum(editRnfVerBar2Spacing, true, totalDiam);
+					m_Helper.SetMaximum(editRnfVerBar2Spacing, true, freeLength);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar2Anchorage, false, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar2Anchorage, false, 0);
+					m_Helper.SetMinimum(editRnfVerBar2Anchorage, false, 0);
+					m_Helper.SetMaximum(editRnfVerBar2Anchorage, false, 0);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar2Dim, true, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar2Dim, true,
-						m_Data.K6HftKVad.BYvCZposx.ZyhwmLJpD - cover);
+					m_Helper.SetMinimum(editRnfVerBar2Dim, true, 0);
+					m_Helper.SetMaximum(editRnfVerBar2Dim, true,
+						m_Data.WallGeometry.Wall.UnitWeight - cover);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar3Spacing, true, totalDiam);
-					m_Helper.blbnGCxOG(editRnfVerBar3Spacing, true, freeLength);
+					m_Helper.SetMinimum(editRnfVerBar3Spacing, true, totalDiam);
+					m_Helper.SetMaximum(editRnfVerBar3Spacing, true, freeLength);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar3Anchorage, false, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar3Anchorage, false, 0);
+					m_Helper.SetMinimum(editRnfVerBar3Anchorage, false, 0);
+					m_Helper.SetMaximum(editRnfVerBar3Anchorage, false, 0);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar3Dim, false, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar3Dim, false, 0);
+					m_Helper.SetMinimum(editRnfVerBar3Dim, false, 0);
+					m_Helper.SetMaximum(editRnfVerBar3Dim, false, 0);
 					break;
 				}
 			}
@@ -924,39 +934,39 @@ namespace RetainingWallRebar
 					totalDiam = count[0] + count[1] + count[2];
 					freeLength = heightBnd - 2 * cover - totalDiam;
 
-					m_Helper.WNxyM8yXV(editRnfVerBar1Spacing, true, totalDiam);
-					m_Helper.blbnGCxOG(editRnfVerBar1Spacing, true, freeLength);
+					m_Helper.SetMinimum(editRnfVerBar1Spacing, true, totalDiam);
+					m_Helper.SetMaximum(editRnfVerBar1Spacing, true, freeLength);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar1Anchorage, false, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar1Anchorage, false, 0);
+					m_Helper.SetMinimum(editRnfVerBar1Anchorage, false, 0);
+					m_Helper.SetMaximum(editRnfVerBar1Anchorage, false, 0);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar1Dim, true, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar1Dim, true,
-						m_Data.K6HftKVad.BYvCZposx.WUc8RQdKX - cover);
+					m_Helper.SetMinimum(editRnfVerBar1Dim, true, 0);
+					m_Helper.SetMaximum(editRnfVerBar1Dim, true,
+						m_Data.WallGeometry.Wall.Density - cover);
 
-					m_Helper.WNxyM8yXV(editRnfVerDistBarAnchorage, true, 0);
-					m_Helper.blbnGCxOG(editRnfVerDistBarAnchorage, true,
-						(int)(Math.Min(m_Data.K6HftKVad.BYvCZposx.WUc8RQdKX - 2 * cover,
-						m_Data.K6HftKVad.BYvCZposx.ZyhwmLJpD - 2 * cover) / diameters[0]));
+					m_Helper.SetMinimum(editRnfVerDistBarAnchorage, true, 0);
+					m_Helper.SetMaximum(editRnfVerDistBarAnchorage, true,
+						(int)(Math.Min(m_Data.WallGeometry.Wall.Density - 2 * cover,
+						m_Data.WallGeometry.Wall.UnitWeight - 2 * cover) / diameters[0]));
 
-					m_Helper.WNxyM8yXV(editRnfVerBar2Spacing, true, totalDiam);
-					m_Helper.blbnGCxOG(editRnfVerBar2Spacing, true, freeLength);
+					m_Helper.SetMinimum(editRnfVerBar2Spacing, true, totalDiam);
+					m_Helper.SetMaximum(editRnfVerBar2Spacing, true, freeLength);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar2Anchorage, false, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar2Anchorage, false, 0);
+					m_Helper.SetMinimum(editRnfVerBar2Anchorage, false, 0);
+					m_Helper.SetMaximum(editRnfVerBar2Anchorage, false, 0);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar2Dim, false, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar2Dim, false, 0);
+					m_Helper.SetMinimum(editRnfVerBar2Dim, false, 0);
+					m_Helper.SetMaximum(editRnfVerBar2Dim, false, 0);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar3Spacing, true, totalDiam);
-					m_Helper.blbnGCxOG(editRnfVerBar3Spacing, true, freeLength);
+					m_Helper.SetMinimum(editRnfVerBar3Spacing, true, totalDiam);
+					m_Helper.SetMaximum(editRnfVerBar3Spacing, true, freeLength);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar3Anchorage, false, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar3Anchorage, false, 0);
+					m_Helper.SetMinimum(editRnfVerBar3Anchorage, false, 0);
+					m_Helper.SetMaximum(editRnfVerBar3Anchorage, false, 0);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar3Dim, true, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar3Dim, true,
-						m_Data.K6HftKVad.BYvCZposx.ZyhwmLJpD - cover);
+					m_Helper.SetMinimum(editRnfVerBar3Dim, true, 0);
+					m_Helper.SetMaximum(editRnfVerBar3Dim, true,
+						m_Data.WallGeometry.Wall.UnitWeight - cover);
 					break;
 				case 2:
 					count = new double[3];
@@ -968,30 +978,30 @@ namespace RetainingWallRebar
 					totalDiam = count[0] + count[1] + count[2];
 					freeLength = heightBnd - 2 * cover - totalDiam;
 
-					m_Helper.WNxyM8yXV(editRnfVerBar1Spacing, true, totalDiam);
-					m_Helper.blbnGCxOG(editRnfVerBar1Spacing, true, freeLength);
+					m_Helper.SetMinimum(editRnfVerBar1Spacing, true, totalDiam);
+					m_Helper.SetMaximum(editRnfVerBar1Spacing, true, freeLength);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar1Anchorage, false, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar1Anchorage, false, 0);
+					m_Helper.SetMinimum(editRnfVerBar1Anchorage, false, 0);
+					m_Helper.SetMaximum(editRnfVerBar1Anchorage, false, 0);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar1Dim, true, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar1Dim, true,
-						m_Data.K6HftKVad.BYvCZposx.WUc8RQdKX - cover);
+					m_Helper.SetMinimum(editRnfVerBar1Dim, true, 0);
+					m_Helper.SetMaximum(editRnfVerBar1Dim, true,
+						m_Data.WallGeometry.Wall.Density - cover);
 
-					m_Helper.WNxyM8yXV(editRnfVerDistBarAnchorage, true, 0);
-					m_Helper.blbnGCxOG(editRnfVerDistBarAnchorage, true,
-						(int)(Math.Min(m_Data.K6HftKVad.BYvCZposx.WUc8RQdKX - cover,
-						m_Data.K6HftKVad.BYvCZposx.ZyhwmLJpD - cover) / diameters[0]));
+					m_Helper.SetMinimum(editRnfVerDistBarAnchorage, true, 0);
+					m_Helper.SetMaximum(editRnfVerDistBarAnchorage, true,
+						(int)(Math.Min(m_Data.WallGeometry.Wall.Density - cover,
+						m_Data.WallGeometry.Wall.UnitWeight - cover) / diameters[0]));
 
-					m_Helper.WNxyM8yXV(editRnfVerBar2Spacing, true, totalDiam);
-					m_Helper.blbnGCxOG(editRnfVerBar2Spacing, true, freeLength);
+					m_Helper.SetMinimum(editRnfVerBar2Spacing, true, totalDiam);
+					m_Helper.SetMaximum(editRnfVerBar2Spacing, true, freeLength);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar2Anchorage, false, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar2Anchorage, false, 0);
+					m_Helper.SetMinimum(editRnfVerBar2Anchorage, false, 0);
+					m_Helper.SetMaximum(editRnfVerBar2Anchorage, false, 0);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar2Dim, true, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar2Dim, true,
-						m_Data.K6HftKVad.BYvCZposx.ZyhwmLJpD - cover);
+					m_Helper.SetMinimum(editRnfVerBar2Dim, true, 0);
+					m_Helper.SetMaximum(editRnfVerBar2Dim, true,
+						m_Data.WallGeometry.Wall.UnitWeight - cover);
 					break;
 				case 3:
 					count = new double[3];
@@ -1001,41 +1011,41 @@ namespace RetainingWallRebar
 					totalDiam = count[0] + count[1] + count[2];
 					freeLength = heightBnd - 2 * cover - totalDiam;
 
-					m_Helper.WNxyM8yXV(editRnfVerBar1Spacing, true, totalDiam);
-					m_Helper.blbnGCxOG(editRnfVerBar1Spacing, true, freeLength);
+					m_Helper.SetMinimum(editRnfVerBar1Spacing, true, totalDiam);
+					m_Helper.SetMaximum(editRnfVerBar1Spacing, true, freeLength);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar1Anchorage, true, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar1Anchorage, true,
-						m_Data.K6HftKVad.BYvCZposx.fU6kLniIg - 2 * cover);
+					m_Helper.SetMinimum(editRnfVerBar1Anchorage, true, 0);
+					m_Helper.SetMaximum(editRnfVerBar1Anchorage, true,
+						m_Data.WallGeometry.Wall.Friction - 2 * cover);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar1Dim, true, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar1Dim, true,
-						m_Data.K6HftKVad.BYvCZposx.WUc8RQdKX - cover);
+					m_Helper.SetMinimum(editRnfVerBar1Dim, true, 0);
+					m_Helper.SetMaximum(editRnfVerBar1Dim, true,
+						m_Data.WallGeometry.Wall.Density - cover);
 
-					m_Helper.WNxyM8yXV(editRnfVerDistBarAnchorage, true, 0);
-					m_Helper.blbnGCxOG(editRnfVerDistBarAnchorage, true,
-						(int)(Math.Min(m_Data.K6HftKVad.BYvCZposx.WUc8RQdKX - cover,
-						m_Data.K6HftKVad.BYvCZposx.ZyhwmLJpD - cover) / diameters[0]));
+					m_Helper.SetMinimum(editRnfVerDistBarAnchorage, true, 0);
+					m_Helper.SetMaximum(editRnfVerDistBarAnchorage, true,
+						(int)(Math.Min(m_Data.WallGeometry.Wall.Density - cover,
+						m_Data.WallGeometry.Wall.UnitWeight - cover) / diameters[0]));
 
-					m_Helper.WNxyM8yXV(editRnfVerBar2Spacing, true, totalDiam);
-					m_Helper.blbnGCxOG(editRnfVerBar2Spacing, true, freeLength);
+					m_Helper.SetMinimum(editRnfVerBar2Spacing, true, totalDiam);
+					m_Helper.SetMaximum(editRnfVerBar2Spacing, true, freeLength);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar2Anchorage, false, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar2Anchorage, false, 0);
+					m_Helper.SetMinimum(editRnfVerBar2Anchorage, false, 0);
+					m_Helper.SetMaximum(editRnfVerBar2Anchorage, false, 0);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar2Dim, false, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar2Dim, false, 0);
+					m_Helper.SetMinimum(editRnfVerBar2Dim, false, 0);
+					m_Helper.SetMaximum(editRnfVerBar2Dim, false, 0);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar3Spacing, true, totalDiam);
-					m_Helper.blbnGCxOG(editRnfVerBar3Spacing, true, freeLength);
+					m_Helper.SetMinimum(editRnfVerBar3Spacing, true, totalDiam);
+					m_Helper.SetMaximum(editRnfVerBar3Spacing, true, freeLength);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar3Anchorage, true, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar3Anchorage, true,
-						m_Data.K6HftKVad.BYvCZposx.XDGHjSugc - 2 * cover);
+					m_Helper.SetMinimum(editRnfVerBar3Anchorage, true, 0);
+					m_Helper.SetMaximum(editRnfVerBar3Anchorage, true,
+						m_Data.WallGeometry.Wall.Cohesion - 2 * cover);
 
-					m_Helper.WNxyM8yXV(editRnfVerBar3Dim, true, 0);
-					m_Helper.blbnGCxOG(editRnfVerBar3Dim, true,
-						m_Data.K6HftKVad.BYvCZposx.ZyhwmLJpD - cover);
+					m_Helper.SetMinimum(editRnfVerBar3Dim, true, 0);
+					m_Helper.SetMaximum(editRnfVerBar3Dim, true,
+						m_Data.WallGeometry.Wall.UnitWeight - cover);
 					break;
 				}
 			}
@@ -1148,11 +1158,11 @@ namespace RetainingWallRebar
 					ThisExtension.DFM.SetDataBase(m_cboRnfVer.EditBox,
 						m_currMaterial.Distance);
 				}
-				else if (!m_Data.RcbeOF4cI(
-					m_cboRnfVer, m_Data.kMAtMhZO3.td(), m_currMaterial))
+				else if (!m_Data.FillCoverCombo(
+					m_cboRnfVer, m_Data.Catalog.GetCovers(), m_currMaterial))
 				{
 					ThisExtension.DFM.SetDataBase(m_cboRnfVer,
-						m_Data.sftV5cShX.sw);
+						m_Data.MainBars.Cover);
 				}
 			}
 		}
@@ -1314,12 +1324,12 @@ namespace RetainingWallRebar
 			if (combo.Text != "" && combo.SelectedIndex != -1)
 			{
 				value = m_REXExtension.Data().
-					kMAtMhZO3.RcbeOF4cI(combo.SelectedIndex).cSqs4SQOT();
+					Catalog.GetBarGroup(combo.SelectedIndex).GetDiameter();
 			}else
 			{
-				if (i > -1 && i < m_REXExtension.Data().kMAtMhZO3.te())
+				if (i > -1 && i < m_REXExtension.Data().Catalog.BarGroupCount())
 				{
-					value = m_REXExtension.Data().kMAtMhZO3.RcbeOF4cI(i).cSqs4SQOT();
+					value = m_REXExtension.Data().Catalog.GetBarGroup(i).GetDiameter();
 				}
 			}
 			return value;
@@ -1338,11 +1348,11 @@ namespace RetainingWallRebar
 			if (iBarDim >= 0)
 			{
 				string matName = "";
-				if (m_Data.kMAtMhZO3.te() > 0)
+				if (m_Data.Catalog.BarGroupCount() > 0)
 				{
-					BarGroup diam = m_Data.kMAtMhZO3.RcbeOF4cI(iBarDim);
-					diam.cSqs4SQOT();
-					matName = diam.rVF4qvHZc(0).ctPoIEi4v().hr();
+					BarGroup diam = m_Data.Catalog.GetBarGroup(iBarDim);
+					diam.GetDiameter();
+					matName = diam.GetEnd(0).GetSteel().GetName();
 				}
 
 				toModifyCombo.Items.Add(matName);
@@ -1363,7 +1373,7 @@ namespace RetainingWallRebar
 					{
 						// Only a real list pick (index 0 or more) replaces the current cover spec.
 						// Clearing the selection keeps the previous one.
-						m_currMaterial = m_Data.kMAtMhZO3.ouoDxdABR(
+						m_currMaterial = m_Data.Catalog.GetCover(
 							m_cboRnfVer.SelectedIndex);
 					}
 				}
@@ -1580,7 +1590,7 @@ namespace RetainingWallRebar
             this.m_cboimgRnfVerType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.m_cboimgRnfVerType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.m_cboimgRnfVerType.FormattingEnabled = true;
-            this.m_cboimgRnfVerType.amy(this.ilstBarType);
+            this.m_cboimgRnfVerType.SetImageList(this.ilstBarType);
             resources.ApplyResources(this.m_cboimgRnfVerType, "cboimgRnfVerType");
             this.m_cboimgRnfVerType.Name = "cboimgRnfVerType";
             this.m_cboimgRnfVerType.SelectedIndexChanged += new System.EventHandler(this.OnTypeChanged);

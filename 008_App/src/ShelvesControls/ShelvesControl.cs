@@ -4,6 +4,7 @@ namespace ShelvesControls {
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using Autodesk.REX.Controls.CREXEditbox;
+	using WallModel = Drawing.Styles;
 
 	internal class ShelvesControl : REX.Common.REXExtensionControl {
 		private IContainer components;
@@ -849,34 +850,34 @@ namespace ShelvesControls {
 				new BindingHelper(
 				(REX.Common.REXExtension)extension, 9,
 				extension.ThisApplication.Context2.Product.Type);
-			this.binding.RegisterEditBox(0, this.editShelf1Hs1);
-			this.binding.RegisterEditBox(1, this.editShelf1Bs1);
-			this.binding.RegisterEditBox(2, this.editShelf1Gs1);
-			this.binding.RegisterEditBox(3, this.editShelf2Hs2);
-			this.binding.RegisterEditBox(4, this.editShelf2Bs2);
-			this.binding.RegisterEditBox(5, this.editShelf2Gs2);
-			this.binding.RegisterEditBox(6, this.editShelf3Hs3);
-			this.binding.RegisterEditBox(7, this.editShelf3Bs3);
-			this.binding.RegisterEditBox(8, this.editShelf3Gs3);
+			this.binding.Register(0, this.editShelf1Hs1);
+			this.binding.Register(1, this.editShelf1Bs1);
+			this.binding.Register(2, this.editShelf1Gs1);
+			this.binding.Register(3, this.editShelf2Hs2);
+			this.binding.Register(4, this.editShelf2Bs2);
+			this.binding.Register(5, this.editShelf2Gs2);
+			this.binding.Register(6, this.editShelf3Hs3);
+			this.binding.Register(7, this.editShelf3Bs3);
+			this.binding.Register(8, this.editShelf3Gs3);
 			this.binding.SetValue(0,
-				this.wallData.Section.Shelves.Hs1);
+				this.wallData.WallGeometry.Options.Offset);
 			this.binding.SetValue(1,
-				this.wallData.Section.Shelves.Bs1);
+				this.wallData.WallGeometry.Options.Gain);
 			this.binding.SetValue(2,
-				this.wallData.Section.Shelves.Gs1);
+				this.wallData.WallGeometry.Options.Threshold);
 			this.binding.SetValue(3,
-				this.wallData.Section.Shelves.Hs2);
+				this.wallData.WallGeometry.Options.Attack);
 			this.binding.SetValue(4,
-				this.wallData.Section.Shelves.Bs2);
+				this.wallData.WallGeometry.Options.Ratio);
 			this.binding.SetValue(5,
-				this.wallData.Section.Shelves.Gs2);
+				this.wallData.WallGeometry.Options.Release);
 			this.binding.SetValue(6,
-				this.wallData.Section.Shelves.Hs3);
+				this.wallData.WallGeometry.Options.Resonance);
 			this.binding.SetValue(7,
-				this.wallData.Section.Shelves.Bs3);
+				this.wallData.WallGeometry.Options.Cutoff);
 			this.binding.SetValue(8,
-				this.wallData.Section.Shelves.Gs3);
-			this.updnShelfCount.Value = (Decimal)this.wallData.Section.Shelves.Count;
+				this.wallData.WallGeometry.Options.Level);
+			this.updnShelfCount.Value = (Decimal)this.wallData.WallGeometry.Options.Mode;
 			// Runs after the values are set so that any panel whose edit box reads exactly 0 is
 			// disabled; it runs before UpdateShelfControls, which re-enables every leaf control,
 			// so in the Revit case those panels end up enabled again.
@@ -902,25 +903,25 @@ namespace ShelvesControls {
 			// keeps the data it was loaded with.
 			if(ext.ThisApplication.Context2.Product.Type ==
 				Autodesk.REX.Common.REXInterfaceType.Revit) {
-				this.wallData.Section.Shelves.Count = (int)
+				this.wallData.WallGeometry.Options.Mode = (int)
 					this.updnShelfCount.Value;
-				this.wallData.Section.Shelves.Hs1 =
+				this.wallData.WallGeometry.Options.Offset =
 					this.binding.GetValue(this.editShelf1Hs1);
-				this.wallData.Section.Shelves.Bs1 =
+				this.wallData.WallGeometry.Options.Gain =
 					this.binding.GetValue(this.editShelf1Bs1);
-				this.wallData.Section.Shelves.Gs1 =
+				this.wallData.WallGeometry.Options.Threshold =
 					this.binding.GetValue(this.editShelf1Gs1);
-				this.wallData.Section.Shelves.Hs2 =
+				this.wallData.WallGeometry.Options.Attack =
 					this.binding.GetValue(this.editShelf2Hs2);
-				this.wallData.Section.Shelves.Bs2 =
+				this.wallData.WallGeometry.Options.Ratio =
 					this.binding.GetValue(this.editShelf2Bs2);
-				this.wallData.Section.Shelves.Gs2 =
+				this.wallData.WallGeometry.Options.Release =
 					this.binding.GetValue(this.editShelf2Gs2);
-				this.wallData.Section.Shelves.Hs3 =
+				this.wallData.WallGeometry.Options.Resonance =
 					this.binding.GetValue(this.editShelf3Hs3);
-				this.wallData.Section.Shelves.Bs3 =
+				this.wallData.WallGeometry.Options.Cutoff =
 					this.binding.GetValue(this.editShelf3Bs3);
-				this.wallData.Section.Shelves.Gs3 =
+				this.wallData.WallGeometry.Options.Level =
 					this.binding.GetValue(this.editShelf3Gs3);
 			}
 		}
@@ -1020,7 +1021,7 @@ namespace ShelvesControls {
 		private void UpdateShelvesImage() {
 			// Reads the count from the wall model, not from the spin box, so this only reflects
 			// the value loaded into the model. A count outside 0-3 leaves the picture unchanged.
-			switch(this.wallData.Section.Shelves.Count) {
+			switch(this.wallData.WallGeometry.Options.Mode) {
 			case 0:
 				this.picShelves.Image =
 					REX.DReinfRetainingWall.Resources.Images.Images.RwShelves00();

@@ -1132,7 +1132,7 @@ namespace WallGeometry
         {
             DisableControls(Controls);
 
-            var parameters = data.Geometry.Values;
+            var parameters = data.WallGeometry.Wall;
 
             SetShape(parameters.Kind);
             SetFooting(

@@ -30,7 +30,7 @@ namespace WallGeometry
                 extension, 23, extension.ThisApplication.Context2.Product.Type);
             // The cast uses 'as', so if the current item is not a WallDataItem this is null and
             // the item bindings below throw.
-            var item = data.CurrentItem as WallData.WallDataItem;
+            var item = data.Catalog as WallData.WallDataItem;
 
             // Each edit box is registered before it is bound.
             binding.Register(0, editFamilyName);
@@ -54,26 +54,26 @@ namespace WallGeometry
             binding.Register(21, editElementOffset);
             binding.Register(22, editLevel);
 
-            binding.BindText(editFamilyName, item.FamilyName);
-            binding.BindText(editFamilyType, item.FamilyType);
-            binding.BindValue(editShapeH, data.Geometry.Values.Height);
-            binding.BindValue(editShapeB, data.Geometry.Values.BaseWidth);
-            binding.BindValue(editShapeBeta, data.Geometry.Values.Thickness);
-            binding.BindValue(editShapeAlpha, data.Geometry.Values.BaseLength);
-            binding.BindValue(editShapeL, data.Geometry.Values.TopOffset);
-            binding.BindValue(editShapeBw, data.Geometry.Values.BottomOffset);
-            binding.BindValue(editShapeGw1, data.Geometry.Values.Angle);
-            binding.BindValue(editShapeGw2, data.Geometry.Values.Spacing);
-            binding.BindValue(editShapeGf1, data.Geometry.Values.LoadX);
-            binding.BindValue(editShapeGf2, data.Geometry.Values.LoadY);
-            binding.BindValue(editShapeGf3, data.Geometry.Values.LoadZ);
-            binding.BindValue(editShapeGf4, data.Geometry.Values.MomentX);
-            binding.BindValue(editShapeHk, data.Geometry.Values.MomentY);
-            binding.BindValue(editShapeBk, data.Geometry.Values.MomentZ);
-            binding.BindValue(editShapeGk, data.Geometry.Values.SurchargeLoad);
-            binding.BindValue(editCount, item.ElementCount);
-            binding.BindValue(editElementOffset, item.ElementOffset);
-            binding.BindText(editLevel, item.Level);
+            binding.SetText(editFamilyName, item.Name);
+            binding.SetText(editFamilyType, item.Label);
+            binding.SetValue(editShapeH, data.WallGeometry.Wall.Height);
+            binding.SetValue(editShapeB, data.WallGeometry.Wall.Width);
+            binding.SetValue(editShapeBeta, data.WallGeometry.Wall.Thickness);
+            binding.SetValue(editShapeAlpha, data.WallGeometry.Wall.BaseLength);
+            binding.SetValue(editShapeL, data.WallGeometry.Wall.TopOffset);
+            binding.SetValue(editShapeBw, data.WallGeometry.Wall.BottomOffset);
+            binding.SetValue(editShapeGw1, data.WallGeometry.Wall.Angle);
+            binding.SetValue(editShapeGw2, data.WallGeometry.Wall.Spacing);
+            binding.SetValue(editShapeGf1, data.WallGeometry.Wall.LoadX);
+            binding.SetValue(editShapeGf2, data.WallGeometry.Wall.LoadY);
+            binding.SetValue(editShapeGf3, data.WallGeometry.Wall.LoadZ);
+            binding.SetValue(editShapeGf4, data.WallGeometry.Wall.MomentX);
+            binding.SetValue(editShapeHk, data.WallGeometry.Wall.MomentY);
+            binding.SetValue(editShapeBk, data.WallGeometry.Wall.MomentZ);
+            binding.SetValue(editShapeGk, data.WallGeometry.Wall.SurchargeLoad);
+            binding.SetValue(editCount, item.Index);
+            binding.SetValue(editElementOffset, item.ElementOffset);
+            binding.SetText(editLevel, item.Level);
 
             chkSaveDataOnly.Checked = data.SaveDataOnly;
 

@@ -9,6 +9,8 @@ namespace WallGeometry2
     using Drawing.Styles;
     using Autodesk.REX.Common;
     using REX.Common.Engine.Controls;
+    using ImageComboBoxes;
+    using ControlStateHelper;
 
     internal class WallGeometryControl : REX.Common.REXExtensionControl
     {
@@ -1078,63 +1080,63 @@ namespace WallGeometry2
             // SaveData reads the name back through id 2, so renumbering editName breaks saving.
             this.bindingHelper = new BindingHelper(this.extension, 20, this.extension.ThisApplication.Context2.Product.Type);
             // dodat pole ktere nemaji v gui pouziti pro validaci
-            this.bindingHelper.AddEditBox(2, this.editName);
-            this.bindingHelper.AddEditBox(3, this.editPosition);
-            this.bindingHelper.AddEditBox(4, this.editCount);
-            this.bindingHelper.AddEditBox(5, this.editShapeH);
-            this.bindingHelper.AddEditBox(6, this.editShapeB);
-            this.bindingHelper.AddEditBox(7, this.editShapeBeta);
-            this.bindingHelper.AddEditBox(8, this.editShapeAlpha);
-            this.bindingHelper.AddEditBox(9, this.editShapeL);
-            this.bindingHelper.AddEditBox(10, this.editShapeBw);
-            this.bindingHelper.AddEditBox(11, this.editShapeGw1);
-            this.bindingHelper.AddEditBox(12, this.editShapeGw2);
-            this.bindingHelper.AddEditBox(13, this.editShapeGf1);
-            this.bindingHelper.AddEditBox(14, this.editShapeGf2);
-            this.bindingHelper.AddEditBox(15, this.editShapeGf3);
-            this.bindingHelper.AddEditBox(16, this.editShapeGf4);
-            this.bindingHelper.AddEditBox(17, this.editShapeHk);
-            this.bindingHelper.AddEditBox(18, this.editShapeBk);
-            this.bindingHelper.AddEditBox(19, this.editShapeGk);
+            this.bindingHelper.Register(2, this.editName);
+            this.bindingHelper.Register(3, this.editPosition);
+            this.bindingHelper.Register(4, this.editCount);
+            this.bindingHelper.Register(5, this.editShapeH);
+            this.bindingHelper.Register(6, this.editShapeB);
+            this.bindingHelper.Register(7, this.editShapeBeta);
+            this.bindingHelper.Register(8, this.editShapeAlpha);
+            this.bindingHelper.Register(9, this.editShapeL);
+            this.bindingHelper.Register(10, this.editShapeBw);
+            this.bindingHelper.Register(11, this.editShapeGw1);
+            this.bindingHelper.Register(12, this.editShapeGw2);
+            this.bindingHelper.Register(13, this.editShapeGf1);
+            this.bindingHelper.Register(14, this.editShapeGf2);
+            this.bindingHelper.Register(15, this.editShapeGf3);
+            this.bindingHelper.Register(16, this.editShapeGf4);
+            this.bindingHelper.Register(17, this.editShapeHk);
+            this.bindingHelper.Register(18, this.editShapeBk);
+            this.bindingHelper.Register(19, this.editShapeGk);
 
             // -------------- ICUmain --------------
             // data z modelu
-            this.bindingHelper.SetText(this.editName, this.wallData.Identification.Parameters.Name);
-            this.bindingHelper.SetText(this.editPosition, this.wallData.Identification.Parameters.Position);
+            this.bindingHelper.SetText(this.editName, this.wallData.Identity.Info.Name);
+            this.bindingHelper.SetText(this.editPosition, this.wallData.Identity.Info.Number);
 
             // data z rozhrani
-            this.bindingHelper.SetValue(this.editCount, this.wallData.Identification.Parameters.ElementCount);
+            this.bindingHelper.SetValue(this.editCount, this.wallData.Identity.Info.Quantity);
 
             // data z modelu
-            this.chkAddElement.Checked = this.wallData.Identification.Parameters.AddElement;
+            this.chkAddElement.Checked = this.wallData.Identity.Info.IsGrouped;
 
             // -------------- ICUshape --------------
             // data z rozhrani
-            this.bindingHelper.SetValue(this.editShapeH, this.wallData.Geometry.Parameters.Height);
-            this.bindingHelper.SetValue(this.editShapeB, this.wallData.Geometry.Parameters.Width);
-            this.bindingHelper.SetValue(this.editShapeBeta, this.wallData.Geometry.Parameters.Thickness);
-            this.bindingHelper.SetValue(this.editShapeAlpha, this.wallData.Geometry.Parameters.BaseLength);
-            this.bindingHelper.SetValue(this.editShapeL, this.wallData.Geometry.Parameters.TopOffset);
-            this.bindingHelper.SetValue(this.editShapeBw, this.wallData.Geometry.Parameters.BottomOffset);
-            this.bindingHelper.SetValue(this.editShapeGw1, this.wallData.Geometry.Parameters.Angle);
-            this.bindingHelper.SetValue(this.editShapeGw2, this.wallData.Geometry.Parameters.Spacing);
+            this.bindingHelper.SetValue(this.editShapeH, this.wallData.WallGeometry.Wall.Height);
+            this.bindingHelper.SetValue(this.editShapeB, this.wallData.WallGeometry.Wall.Width);
+            this.bindingHelper.SetValue(this.editShapeBeta, this.wallData.WallGeometry.Wall.Thickness);
+            this.bindingHelper.SetValue(this.editShapeAlpha, this.wallData.WallGeometry.Wall.BaseLength);
+            this.bindingHelper.SetValue(this.editShapeL, this.wallData.WallGeometry.Wall.TopOffset);
+            this.bindingHelper.SetValue(this.editShapeBw, this.wallData.WallGeometry.Wall.BottomOffset);
+            this.bindingHelper.SetValue(this.editShapeGw1, this.wallData.WallGeometry.Wall.Angle);
+            this.bindingHelper.SetValue(this.editShapeGw2, this.wallData.WallGeometry.Wall.Spacing);
 
             // data z modelu
-            this.chkWallBend.Checked = this.wallData.Geometry.Parameters.IsReversed;
-            this.chkFootBend.Checked = this.wallData.Geometry.Parameters.IsClosed;
+            this.chkWallBend.Checked = this.wallData.WallGeometry.Wall.IsReversed;
+            this.chkFootBend.Checked = this.wallData.WallGeometry.Wall.IsClosed;
 
             // -------------- ICUfoot --------------
             // data z rozhrani
-            this.bindingHelper.SetValue(this.editShapeGf1, this.wallData.Geometry.Parameters.LoadX);
-            this.bindingHelper.SetValue(this.editShapeGf2, this.wallData.Geometry.Parameters.LoadY);
-            this.bindingHelper.SetValue(this.editShapeGf3, this.wallData.Geometry.Parameters.LoadZ);
-            this.bindingHelper.SetValue(this.editShapeGf4, this.wallData.Geometry.Parameters.MomentX);
-            this.bindingHelper.SetValue(this.editShapeHk, this.wallData.Geometry.Parameters.MomentY);
-            this.bindingHelper.SetValue(this.editShapeBk, this.wallData.Geometry.Parameters.MomentZ);
-            this.bindingHelper.SetValue(this.editShapeGk, this.wallData.Geometry.Parameters.SurchargeLoad);
+            this.bindingHelper.SetValue(this.editShapeGf1, this.wallData.WallGeometry.Wall.LoadX);
+            this.bindingHelper.SetValue(this.editShapeGf2, this.wallData.WallGeometry.Wall.LoadY);
+            this.bindingHelper.SetValue(this.editShapeGf3, this.wallData.WallGeometry.Wall.LoadZ);
+            this.bindingHelper.SetValue(this.editShapeGf4, this.wallData.WallGeometry.Wall.MomentX);
+            this.bindingHelper.SetValue(this.editShapeHk, this.wallData.WallGeometry.Wall.MomentY);
+            this.bindingHelper.SetValue(this.editShapeBk, this.wallData.WallGeometry.Wall.MomentZ);
+            this.bindingHelper.SetValue(this.editShapeGk, this.wallData.WallGeometry.Wall.SurchargeLoad);
 
             // data z modelu
-            this.chkKey.Checked = this.wallData.Geometry.Parameters.HasDrainage;
+            this.chkKey.Checked = this.wallData.WallGeometry.Wall.HasDrainage;
 
             // Replaces the images loaded by the designer. The order they are added in sets the
             // item indexes used by the combo boxes below.
@@ -1150,10 +1152,10 @@ namespace WallGeometry2
             this.DisablePanelsWithZeroValue(this.Controls);
 
             // shape
-            this.cboimgWallShape.SelectedIndex = (int)this.wallData.Geometry.Parameters.Kind - 1;
+            this.cboimgWallShape.SelectedIndex = (int)this.wallData.WallGeometry.Wall.Kind - 1;
 
             // foot
-            this.cboimgFootShape.SelectedIndex = (int)this.wallData.Geometry.Parameters.Count - 1;
+            this.cboimgFootShape.SelectedIndex = (int)this.wallData.WallGeometry.Wall.Count - 1;
         }
 
         /// <summary>
@@ -1165,7 +1167,7 @@ namespace WallGeometry2
             if (this.wallData != null && this.bindingHelper != null && this.extension.ThisApplication.Context2.Product.Type == Autodesk.REX.Common.REXInterfaceType.REXInstance)
             {
                 // Id 2 is the key editName was registered under in LoadData.
-                this.wallData.Identification.Parameters.Name = this.bindingHelper.GetTextById(2);
+                this.wallData.Identity.Info.Name = this.bindingHelper.GetTextById(2);
             }
         }
 
@@ -1395,7 +1397,7 @@ namespace WallGeometry2
         /// </summary>
         private void UpdatePictures()
         {
-            WallParameters parameters = this.wallData.Geometry.Parameters;
+            WallParameters parameters = this.wallData.WallGeometry.Wall;
             // Kind and Count use the same one-based numbering as the combo selections set in
             // LoadData.
             this.SetWallShapeImage(parameters.Kind);

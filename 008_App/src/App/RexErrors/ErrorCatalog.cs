@@ -1,3 +1,5 @@
+using S1iX3LChVfcKalospjC;
+
 namespace App.RexErrors
 {
   /// <summary>

@@ -5,15 +5,12 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Windows.Forms;
 using Autodesk.REX.Controls;
-using PBbPtvghTWCDVmwgKFd;
 using Dsp;
 using CoverSpecs;
-using Z6XVUUgrJWeRotFBS4I;
-using vJ2Rv2YcWlRQpE42W6F;
 
 namespace Drawing.Styles
 {
-    internal class WallData : REXData
+    internal partial class WallData : REXData
     {
         /// <summary>
         /// Every section is cleared, saved and loaded through these calls. Save and Load must
@@ -162,7 +159,7 @@ namespace Drawing.Styles
         public double MinimumCover = 0;
         public double DefaultSpacing = 0;
 
-        public class ConnectorStyle : REX.API.REXElementData, IDataSection
+        public partial class ConnectorStyle : REX.API.REXElementData, IDataSection
         {
             private const double Epsilon = 1E-05;
             public global::Parameters.WallParameters Wall;
@@ -215,7 +212,7 @@ namespace Drawing.Styles
             }
         }
 
-        public class BarCatalog : IDataSection
+        public partial class BarCatalog : IDataSection
         {
             private List<BarGroup> barGroups;
             private List<HookAngleOption> hooks;
@@ -1212,7 +1209,7 @@ namespace Drawing.Styles
         /// A catalog that also carries bar item fields. Clear resets both the lists and these
         /// fields.
         /// </summary>
-        public class WallDataItem : BarCatalog
+        public partial class WallDataItem : BarCatalog
         {
             public int Index = 0;
             public string Name = "";
@@ -1266,7 +1263,7 @@ namespace Drawing.Styles
             }
         }
 
-        public class FlangeSection : IDataSection
+        public partial class FlangeSection : IDataSection
         {
             private const double Epsilon = 1E-05;
             public int FirstCount = 0;
@@ -2025,7 +2022,7 @@ namespace Drawing.Styles
             for (int i = 0; i < Catalog.CoverCount(); i++)
             {
                 CoverSpec cover = Catalog.GetCover(i);
-                if (a == cover.GetName())
+                if (a == cover.Value())
                 {
                     return i;
                 }
@@ -2058,7 +2055,7 @@ namespace Drawing.Styles
             {
                 for (int i = 0; i < a.GetBarCount(); i++)
                 {
-                    if (a.GetBar(i).GetSize().GetText() == b)
+                    if (a.GetEnd(i).GetSize().Value() == b)
                     {
                         result = i;
                         break;
@@ -2150,8 +2147,8 @@ namespace Drawing.Styles
                     for (int i = 0; i < b.Count; i++)
                     {
                         string text = ThisExtension.Units.DisplayTextFromBase(b[i].Distance, REXUnits.EnumUnits.Dimensions_CoverChar, 1, true);
-                        ((ComboBox)a).Items.Add(b[i].GetName() + " <" + text + ">");
-                        if (c != null && c.Distance == b[i].Distance && c.GetName() == b[i].GetName())
+                        ((ComboBox)a).Items.Add(b[i].Value() + " <" + text + ">");
+                        if (c != null && c.Distance == b[i].Distance && c.Value() == b[i].Value())
                         {
                             ((ComboBox)a).SelectedIndex = i;
                             result = true;

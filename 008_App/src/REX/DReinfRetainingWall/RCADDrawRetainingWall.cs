@@ -105,8 +105,8 @@ namespace REX.DReinfRetainingWall
 			_uns = unit;
             _usr = EUnit.MM;
             _rcadsys.Pref.Unit.User = _usr;
-			_rcadsys.Database.Configure().LenUnit = unit;
-			_rcadsys.Database.Configure().MassUnit = massunit;
+			_rcadsys.Database.GetStore().Unit = unit;
+			_rcadsys.Database.GetStore().MassUnit = massunit;
 			// задание параметров
 			_prefgeom = (PointIndexing.PointIndex)listpar[ParamNames.RNF_GEOM_PARAM];
 			_prefsteel = (LayerList)listpar[ParamNames.RNF_STEEL_ELEM_PARAM];
@@ -141,33 +141,33 @@ namespace REX.DReinfRetainingWall
 			try 
 			{
 				if(stepnum == 1)
-					_progress.Step(RCADTXT.GetText45324());
+					_progress.Step(RCADTXT.STEPFormwork);
 				else if(stepnum == 2)
-					_progress.Step(RCADTXT.GetText45997());
+					_progress.Step(RCADTXT.STEPStirrups);
 				else if(stepnum == 3)
-					_progress.Step(RCADTXT.GetText45491());
+					_progress.Step(RCADTXT.STEPDistributionStirrups);
 				else if(stepnum == 4)
-					_progress.Step(RCADTXT.GetText45415());
+					_progress.Step(RCADTXT.STEPBarMain);
 				else if(stepnum == 5)
-					_progress.Step(RCADTXT.GetText45833());
+					_progress.Step(RCADTXT.STEPBarDowels);
 				else if(stepnum == 6)
-					_progress.Step(RCADTXT.GetText45194());
+					_progress.Step(RCADTXT.STEPDistributionMain);
 				else if(stepnum == 7)
-					_progress.Step(RCADTXT.GetText45204());
+					_progress.Step(RCADTXT.STEPDimensions);
 				else if(stepnum == 8)
-					_progress.Step(RCADTXT.GetText45501());
+					_progress.Step(RCADTXT.STEPInitDescriptionManager);
 				else if(stepnum == 9)
-					_progress.Step(RCADTXT.GetText45819());
+					_progress.Step(RCADTXT.STEPDescriptions);
 				else if(stepnum == 10)
-					_progress.Step(RCADTXT.GetText45293());
+					_progress.Step(RCADTXT.STEPTable);
 				else if(stepnum == 11)
-					_progress.Step(RCADTXT.GetText46246());
+					_progress.Step(RCADTXT.STEPOnScreenPosition);
 				else if(stepnum == 12)
-					_progress.Step(RCADTXT.GetText46100());
+					_progress.Step(RCADTXT.STEPArrange);
 				else if(stepnum == 13)
-					_progress.Step(RCADTXT.GetText45570());
+					_progress.Step(RCADTXT.STEPPulledBars);
 				else if(stepnum == 14)
-					_progress.Step(RCADTXT.GetText45896());
+					_progress.Step(RCADTXT.STEPElement);
 			}
 			catch
 			{
@@ -185,7 +185,7 @@ namespace REX.DReinfRetainingWall
         /// </summary>
         public void Draw()
         {
-            _rcadsys.Database.Configure().SetBars(_db);
+            _rcadsys.Database.GetStore().SetBarList(_db);
             // A quantity of zero or less still gives a multiplier of 1, so position numbers keep
             // counting.
             _rcadsys.Rcad.PositionMultiplier = Math.Max(_drawingdata.ElementQuantity, 1);
@@ -230,7 +230,7 @@ namespace REX.DReinfRetainingWall
             double pushup = 3 * _tabdist;
             string elname = _drawingdata.ElementName;
             if (_drawingdata.AddElem)
-                elname = _rcadsys.Tool.ElementManager.GetCompositionName(elname);
+                elname = _rcadsys.Tool.engine.MakeUniqueName(elname);
             DrawCaption(elname, pushup);
             int tabid = 0;
             if (_drawingdata.AddElem)
@@ -249,7 +249,7 @@ namespace REX.DReinfRetainingWall
             DrawTables(mark, startpos, numid, tabid);
 
             ProgressStep(12);
-            _tab.Refresh();
+            _tab.GetBoundary();
             _progress.Hide();
         }
         #region OUTPUT TABLS
@@ -280,31 +280,31 @@ namespace REX.DReinfRetainingWall
             // точка для формирования правой проекции
             _zer = new RCADPoint(0, 0, 0);
             // формирование массива точек контура препятствия
-            RCADPointArray pointarr = new RCADPointArray(_rcadsys.Pref.Convert(_prefgeom.Contour, _uns, _usr));
+            RCADPointArray pointarr = new RCADPointArray(_rcadsys.Pref.Convert(_prefgeom.Points, _uns, _usr));
             // Mirroring flips the sign of X before the shift, so _right is taken from the mirrored
             // contour.
-            if (_prefgeom.MirrorX) MirrorPoints(ref pointarr);
+            if (_prefgeom.IsMirrored) MirrorPoints(ref pointarr);
             pointarr.Z = 0;
             pointarr.Add(pointarr[0]);
             // смещение правой проекции
-            _right = new RCADVector(pointarr[_prefgeom.FootingUpRightPointIndex], _zer);
+            _right = new RCADVector(pointarr[_prefgeom.BackEdgeIndex], _zer);
             pointarr.AddVal(_right.ToPoint());
             _uncov_plan = new RCADPointArray(pointarr);
-            _uplineleft = new RCADPoint(_uncov_plan[_prefgeom.FootingUpEndPointIndex]);
-            _lowlineright = new RCADPoint(_uncov_plan[_prefgeom.FootingLowEndPointIndex]);
+            _uplineleft = new RCADPoint(_uncov_plan[_prefgeom.FrontEdgeIndex]);
+            _lowlineright = new RCADPoint(_uncov_plan[_prefgeom.FrontToeIndex]);
             // создание опалубки по контуру
             _form1 = new RCADFormwork(_rcadsys, AREA.PLAN);
             _form1.AddPolyline(pointarr);
-            _form1.Create();
+            _form1.DrawEntities();
 
             // The top dimension line starts at the gutter point further to the left, then moves
             // right to the furthest ground point found at column 1 of GroundIndexes.
-            _uplineright = new RCADPoint(_uncov_plan[_prefgeom.GuttersLeftLowPointIndex].X < _uncov_plan[_prefgeom.GuttersRightLowPointIndex].X ? _uncov_plan[_prefgeom.GuttersLeftLowPointIndex] : _uncov_plan[_prefgeom.GuttersRightLowPointIndex]);
-            for (int i = 0; i < _prefgeom.GroundIndexes.Length; ++i)
+            _uplineright = new RCADPoint(_uncov_plan[_prefgeom.FrontBaseIndex].X < _uncov_plan[_prefgeom.BackBaseIndex].X ? _uncov_plan[_prefgeom.FrontBaseIndex] : _uncov_plan[_prefgeom.BackBaseIndex]);
+            for (int i = 0; i < _prefgeom.KeyIndices.Length; ++i)
             {
-                if (_prefgeom.GroundIndexes[i] !=null && _uncov_plan[_prefgeom.GroundIndexes[i][1]].X > _uplineright.X)
+                if (_prefgeom.KeyIndices[i] !=null && _uncov_plan[_prefgeom.KeyIndices[i][1]].X > _uplineright.X)
                 {
-                    _uplineright = new RCADPoint(_uncov_plan[_prefgeom.GroundIndexes[i][1]]);
+                    _uplineright = new RCADPoint(_uncov_plan[_prefgeom.KeyIndices[i][1]]);
                 }
             }
         }
@@ -329,7 +329,7 @@ namespace REX.DReinfRetainingWall
                     int dbid = par.Iterations;
 
                     RCADPointArray points = new RCADPointArray(_rcadsys.Pref.Convert(par.Xs, _uns, _usr));
-                    if (_prefgeom.MirrorX) MirrorPoints(ref points);
+                    if (_prefgeom.IsMirrored) MirrorPoints(ref points);
                     points.Z = 0;
                     points.AddVal(_right.ToPoint());
 
@@ -343,18 +343,18 @@ namespace REX.DReinfRetainingWall
 
                     // When mirrored, the point order is reversed and the two hook angles are
                     // swapped, so each hook stays at the same physical end of the bar.
-                    if (!_prefgeom.MirrorX)
+                    if (!_prefgeom.IsMirrored)
                     {
-                        listpar.Add("HOOKANGLES", new int[] { par.ba, par.Steps });
+                        listpar.Add("HOOKANGLES", new int[] { par.Order, par.Steps });
                     }
                     else
                     {
                         points.Reverse();
-                        listpar.Add("HOOKANGLES", new int[] { par.Steps, par.ba });
+                        listpar.Add("HOOKANGLES", new int[] { par.Steps, par.Order });
                     }
                     listpar.Add("POINTS", points);
                     stir[ibar] = _rcadsys.Rcad.Bar(listpar, AREA.PLAN);
-                    stir[ibar].Create();
+                    stir[ibar].DrawEntity();
                 }
             }
 
@@ -379,7 +379,7 @@ namespace REX.DReinfRetainingWall
                     int dbid = par.Version;
 
                     RCADPointArray points = new RCADPointArray(_rcadsys.Pref.Convert(par.Values, _uns, _usr));
-                    if (_prefgeom.MirrorX) MirrorPoints(ref points);
+                    if (_prefgeom.IsMirrored) MirrorPoints(ref points);
                     points.Z = 0;
                     points.AddVal(_right.ToPoint());
                     
@@ -393,7 +393,7 @@ namespace REX.DReinfRetainingWall
                     listpar.Add("ISCLOSED", true);
                     listpar.Add("STEEL", _db[dbid].Steel);
                     
-                    if (!_prefgeom.MirrorX)
+                    if (!_prefgeom.IsMirrored)
                     {
                         listpar.Add("HOOKANGLES", new int[] { par.Steps, par.Pitch });
                     }
@@ -406,7 +406,7 @@ namespace REX.DReinfRetainingWall
 
                     stir[ibar] = _rcadsys.Rcad.Stirrup(listpar, AREA.PLAN);
 
-                    stir[ibar].Create();
+                    stir[ibar].DrawEntity();
                 }
             }
 
@@ -420,9 +420,9 @@ namespace REX.DReinfRetainingWall
 		/// </summary>
 		private void GetReinfObjects()
 		{
-			_reinf = DrawReinfBar( _reinfobj.ElPlanObjSet1);
-			_stir = DrawReinfStirrup(_reinfobj.DistrObjSetTie);
-			_pull = DrawReinfBar(_reinfobj.PullReinfSet);
+			_reinf = DrawReinfBar( _reinfobj.MainBars);
+			_stir = DrawReinfStirrup(_reinfobj.KeyBars);
+			_pull = DrawReinfBar(_reinfobj.ShelfBars);
 		}
         
 		/// <summary>
@@ -446,7 +446,7 @@ namespace REX.DReinfRetainingWall
                 }
                 points.Add(pts[0]);
             }
-            if (_prefgeom.MirrorX)
+            if (_prefgeom.IsMirrored)
                 MirrorPoints(ref points);
             points.Z = 0;
             points.AddVal(_right.ToPoint());
@@ -466,17 +466,17 @@ namespace REX.DReinfRetainingWall
         private void GetReinfDistr()
         {
             _distr = new RCADRnfDistrPtFree[8];
-            _distr[0] = BuildReinfDistrPoint(_reinfobj.PlanReinfSet);
-            _distr[1] = BuildReinfDistrPoint(_reinfobj.PlanTopReinfSet1);
-            _distr[2] = BuildReinfDistrPoint(_reinfobj.PlanDownUpBackReinfSet2);
-            _distr[3] = BuildReinfDistrPoint(_reinfobj.PlanDownLowBackReinfSet2);
-            _distr[4] = BuildReinfDistrPoint(_reinfobj.PlanDownUpFrontReinfSet1Dia1);
-            _distr[5] = BuildReinfDistrPoint(_reinfobj.PlanDownUpReinfSet2);
-            _distr[6] = BuildReinfDistrPoint(_reinfobj.PlanLowReinfSet);
-            _distr[7] = BuildReinfDistrPoint(_reinfobj.PlanSeedlings);
+            _distr[0] = BuildReinfDistrPoint(_reinfobj.DistBars0);
+            _distr[1] = BuildReinfDistrPoint(_reinfobj.DistBars1);
+            _distr[2] = BuildReinfDistrPoint(_reinfobj.DistBars2);
+            _distr[3] = BuildReinfDistrPoint(_reinfobj.DistBars3);
+            _distr[4] = BuildReinfDistrPoint(_reinfobj.DistBars4);
+            _distr[5] = BuildReinfDistrPoint(_reinfobj.DistBars5);
+            _distr[6] = BuildReinfDistrPoint(_reinfobj.DistBars6);
+            _distr[7] = BuildReinfDistrPoint(_reinfobj.DistBars7);
             for (int i = 0; i < _distr.Length; ++i)
                 if (_distr[i] != null)
-                    _distr[i].Create();
+                    _distr[i].DrawEntity();
         }
 
         /// <summary>
@@ -487,7 +487,7 @@ namespace REX.DReinfRetainingWall
         private void DrawPulledBars(double push)
 		{
             string area=AREA.PLAN;
-			RCADBoundary bd = _rcadsys.Tool.Boundary(_rcadsys.Trash.GetByGroup(area));
+			RCADBoundary bd = _rcadsys.Tool.Boundary(_rcadsys.Trash.GetIdArrayOfArea(area));
 			if(_reinf != null)
 			{
 				// Goes backwards so the last bar is placed nearest the plan. Its position comes
@@ -505,11 +505,11 @@ namespace REX.DReinfRetainingWall
 					listpar.Add("BORDER", bd);
 					listpar.Add("HAVENUMBER", true);
 					RCADRnfPullBar pb = _rcadsys.Rcad.PullBar(listpar, area);
-					pb.Create();
-					bd = new RCADBoundary(pb.Extents().Min, pb.Extents().Max);
+					pb.DrawEntity();
+					bd = new RCADBoundary(pb.GetBoundary().Min, pb.GetBoundary().Max);
 				}
 			}
-			bd = _rcadsys.Tool.Boundary(_rcadsys.Trash.GetByGroup(area));
+			bd = _rcadsys.Tool.Boundary(_rcadsys.Trash.GetIdArrayOfArea(area));
 			if(_stir != null)
 			{
 				for(int ipb=0; ipb<_stir.Length; ipb++) 
@@ -525,11 +525,11 @@ namespace REX.DReinfRetainingWall
 					listpar.Add("BORDER", bd);
 					listpar.Add("HAVENUMBER", true);
 					RCADRnfPullBar pb = _rcadsys.Rcad.PullBar(listpar, area);
-					pb.Create();
-					bd = new RCADBoundary(pb.Extents().Min, pb.Extents().Max);
+					pb.DrawEntity();
+					bd = new RCADBoundary(pb.GetBoundary().Min, pb.GetBoundary().Max);
 				}
 			}
-			bd = _rcadsys.Tool.Boundary(_rcadsys.Trash.GetByGroup(area));
+			bd = _rcadsys.Tool.Boundary(_rcadsys.Trash.GetIdArrayOfArea(area));
 			if(_pull != null)
 			{
 				for(int ipb=0; ipb < _pull.Length; ipb++) 
@@ -545,8 +545,8 @@ namespace REX.DReinfRetainingWall
 					listpar.Add("BORDER", bd);
 					listpar.Add("HAVENUMBER", true);
 					RCADRnfPullBar pb = _rcadsys.Rcad.PullBar(listpar, area);
-					pb.Create();
-					bd = new RCADBoundary(pb.Extents().Min, pb.Extents().Max);
+					pb.DrawEntity();
+					bd = new RCADBoundary(pb.GetBoundary().Min, pb.GetBoundary().Max);
 				}
 			}
 		}
@@ -563,9 +563,9 @@ namespace REX.DReinfRetainingWall
 				if(name.Length>0)
 					strlist.Add(name);
 				if(_drawingdata.Position.Length>0)
-					strlist.Add(RCADTXT.GetText13000()+_drawingdata.Position);
+					strlist.Add(RCADTXT.INFPosition+_drawingdata.Position);
 				if(_drawingdata.ElementQuantity>0)
-					strlist.Add(RCADTXT.GetText11346()+_drawingdata.ElementQuantity.ToString());
+					strlist.Add(RCADTXT.INFElemNum+_drawingdata.ElementQuantity.ToString());
 			} 
 			catch
 			{
@@ -579,10 +579,10 @@ namespace REX.DReinfRetainingWall
 					strlist.Add(_drawingdata.ElementQuantity.ToString());
 			}
 
-			RCADBoundary bd = _rcadsys.Tool.Boundary(_rcadsys.Trash.GetByGroup(AREA.PLAN));
+			RCADBoundary bd = _rcadsys.Tool.Boundary(_rcadsys.Trash.GetIdArrayOfArea(AREA.PLAN));
 			// Centred over the formwork and placed above everything already drawn in the plan,
 			// with a fixed gap of 37.5 plus push.
-			RCADPoint point = new RCADPoint(_form1.Boundary().Min.X + 0.5*_form1.LengthX(), bd.Max.Y + 37.5 + push, bd.Max.Z);
+			RCADPoint point = new RCADPoint(_form1.GetBoundary().Min.X + 0.5*_form1.GetWidth(), bd.Max.Y + 37.5 + push, bd.Max.Z);
 
 			SortedList listpar = new SortedList();
 			listpar.Add("TEXT", (String[])strlist.ToArray(typeof(String)));
@@ -591,7 +591,7 @@ namespace REX.DReinfRetainingWall
 			listpar.Add("FONT", "Arial");
 			listpar.Add("COLOR", (Object)ESelrozoAcadColor.cRed);
 			_text = _rcadsys.Acad.Text(listpar, AREA.PLAN);
-			_text.Create();
+			_text.DrawEntities();
 		}
 
 		/// <summary>
@@ -631,12 +631,12 @@ namespace REX.DReinfRetainingWall
 				// Each pulled bar i matches row i of GroundIndexes, so that row must exist. The
 				// label area shrinks to a single point: the lowest top Y and the furthest right X
 				// of those rows.
-				double ytop = _uncov_plan[_prefgeom.GroundIndexes[0][2]].Y;
-				double xright = _uncov_plan[_prefgeom.GroundIndexes[0][1]].X;
+				double ytop = _uncov_plan[_prefgeom.KeyIndices[0][2]].Y;
+				double xright = _uncov_plan[_prefgeom.KeyIndices[0][1]].X;
 				for (int i = 1; i < _pull.Length; ++i)
 				{
-					ytop = Math.Min(_uncov_plan[_prefgeom.GroundIndexes[i][2]].Y, ytop);
-					xright = Math.Max(_uncov_plan[_prefgeom.GroundIndexes[i][1]].X, xright);
+					ytop = Math.Min(_uncov_plan[_prefgeom.KeyIndices[i][2]].Y, ytop);
+					xright = Math.Max(_uncov_plan[_prefgeom.KeyIndices[i][1]].X, xright);
 				}
                 listpar.Add("XRIGHT", xright);
                 listpar.Add("UPRIGHT", ytop);
@@ -1027,12 +1027,12 @@ namespace REX.DReinfRetainingWall
 		/// </summary>
 		private double GetStepDim(int indpb) 
 		{
-            if (_reinfobj.ElPlanObjSet1.Count > indpb)
+            if (_reinfobj.MainBars.Count > indpb)
             {
-                HatchData.CurveSource rwdone = (HatchData.CurveSource)(object)_reinfobj.ElPlanObjSet1[indpb];
-                if (rwdone.pars.GetLength(0) > 0)
+                HatchData.CurveSource rwdone = (HatchData.CurveSource)(object)_reinfobj.MainBars[indpb];
+                if (rwdone.Obstacles.GetLength(0) > 0)
                 {
-                    return rwdone.pars[0].ln;
+                    return rwdone.Obstacles[0].Z;
                 }
             }
 			return 0;
@@ -1040,12 +1040,12 @@ namespace REX.DReinfRetainingWall
 
 		private int GetStepSit(int indpb) 
 		{
-            if (_reinfobj.ElPlanObjSet1.Count > indpb)
+            if (_reinfobj.MainBars.Count > indpb)
             {
-                HatchData.CurveSource rwdone = (HatchData.CurveSource)(object)_reinfobj.ElPlanObjSet1[indpb];
-                if (rwdone.pars.GetLength(0) > 0)
+                HatchData.CurveSource rwdone = (HatchData.CurveSource)(object)_reinfobj.MainBars[indpb];
+                if (rwdone.Obstacles.GetLength(0) > 0)
                 {
-                    return rwdone.pars[0].spid;
+                    return rwdone.Obstacles[0].Mode;
                 }
             }
 			return 0;
@@ -1053,12 +1053,12 @@ namespace REX.DReinfRetainingWall
 
 		private double GetDoneDim() 
 		{
-            if (_reinfobj.DistrObjSetTie.Count > 0)
+            if (_reinfobj.KeyBars.Count > 0)
             {
-                HatchData.CurveSource rwdone = (HatchData.CurveSource)(object)_reinfobj.DistrObjSetTie[0];
-                if (rwdone.pars.GetLength(0) > 0)
+                HatchData.CurveSource rwdone = (HatchData.CurveSource)(object)_reinfobj.KeyBars[0];
+                if (rwdone.Obstacles.GetLength(0) > 0)
                 {
-                    return rwdone.pars[0].ln;
+                    return rwdone.Obstacles[0].Z;
                 }
             }
 			return 0;
@@ -1066,12 +1066,12 @@ namespace REX.DReinfRetainingWall
 
 		private int GetDoneSit() 
 		{
-            if (_reinfobj.DistrObjSetTie.Count > 0)
+            if (_reinfobj.KeyBars.Count > 0)
             {
-                HatchData.CurveSource rwdone = (HatchData.CurveSource)(object)_reinfobj.DistrObjSetTie[0];
-                if (rwdone.pars.GetLength(0) > 0)
+                HatchData.CurveSource rwdone = (HatchData.CurveSource)(object)_reinfobj.KeyBars[0];
+                if (rwdone.Obstacles.GetLength(0) > 0)
                 {
-                    return rwdone.pars[0].spid;
+                    return rwdone.Obstacles[0].Mode;
                 }
             }
 			return 0;
@@ -1079,12 +1079,12 @@ namespace REX.DReinfRetainingWall
 
 		private double GetReinfDim(int indpb) 
 		{
-            if (_reinfobj.PullReinfSet.Count > indpb)
+            if (_reinfobj.ShelfBars.Count > indpb)
             {
-                HatchData.CurveSource rwdone = (HatchData.CurveSource)(object)_reinfobj.PullReinfSet[indpb];
-                if (rwdone.pars.GetLength(0) > 0)
+                HatchData.CurveSource rwdone = (HatchData.CurveSource)(object)_reinfobj.ShelfBars[indpb];
+                if (rwdone.Obstacles.GetLength(0) > 0)
                 {
-                    return rwdone.pars[0].ln;
+                    return rwdone.Obstacles[0].Z;
                 }
             }
 			return 0;
@@ -1092,12 +1092,12 @@ namespace REX.DReinfRetainingWall
 
 		private int GetReinfSit(int indpb) 
 		{
-            if (_reinfobj.PullReinfSet.Count > indpb)
+            if (_reinfobj.ShelfBars.Count > indpb)
             {
-                HatchData.CurveSource rwdone = (HatchData.CurveSource)(object)_reinfobj.PullReinfSet[indpb];
-                if (rwdone.pars.GetLength(0) > 0)
+                HatchData.CurveSource rwdone = (HatchData.CurveSource)(object)_reinfobj.ShelfBars[indpb];
+                if (rwdone.Obstacles.GetLength(0) > 0)
                 {
-                    return rwdone.pars[0].spid;
+                    return rwdone.Obstacles[0].Mode;
                 }
             }
 			return 0;
@@ -1110,7 +1110,7 @@ namespace REX.DReinfRetainingWall
 		/// </summary>
 		private void DrawGeomDimensions()
 		{
-			if (_prefgeom.GroundIndexes[0] == null)
+			if (_prefgeom.KeyIndices[0] == null)
 				return;
 
 			// правые 2
@@ -1120,28 +1120,28 @@ namespace REX.DReinfRetainingWall
 			RCADDimension rightdim2 = _rcadsys.Acad.Dimension(listpar, AREA.PLAN);
             for (int i = 0; i < 3; ++i) 
 			{
-                if (_prefgeom.GroundIndexes[i] != null)
+                if (_prefgeom.KeyIndices[i] != null)
 				{
-                    rightdim2.Add(_uncov_plan[_prefgeom.GroundIndexes[i][2]]);
-                    rightdim2.Add(_uncov_plan[_prefgeom.GroundIndexes[i][1]]);
-                    rightdim2.Add(_uncov_plan[_prefgeom.GuttersRightLowPointIndex]);
+                    rightdim2.Add(_uncov_plan[_prefgeom.KeyIndices[i][2]]);
+                    rightdim2.Add(_uncov_plan[_prefgeom.KeyIndices[i][1]]);
+                    rightdim2.Add(_uncov_plan[_prefgeom.BackBaseIndex]);
 					rightdim2.Add(EDimCtrl.NEWLINE);	
 				}
 			}
 			
-			rightdim2.Create();
+			rightdim2.DrawEntities();
 
 			for (int i = 0; i < 3; ++i)
 			{
-                if (_prefgeom.GroundIndexes[i] != null)
+                if (_prefgeom.KeyIndices[i] != null)
 				{
 					listpar = new SortedList();
-                    RCADVector vright4i = new RCADVector(_uncov_plan[_prefgeom.GroundIndexes[i][3]], _uncov_plan[_prefgeom.GroundIndexes[i][2]]);
+                    RCADVector vright4i = new RCADVector(_uncov_plan[_prefgeom.KeyIndices[i][3]], _uncov_plan[_prefgeom.KeyIndices[i][2]]);
 					listpar.Add("VECTOR", vright4i);
 					RCADDimension rightdim4i = _rcadsys.Acad.Dimension(listpar, AREA.PLAN);
-                    rightdim4i.Add(_uncov_plan[_prefgeom.GroundIndexes[i][3]]);
-                    rightdim4i.Add(_uncov_plan[_prefgeom.GroundIndexes[i][2]]);
-					rightdim4i.Create();
+                    rightdim4i.Add(_uncov_plan[_prefgeom.KeyIndices[i][3]]);
+                    rightdim4i.Add(_uncov_plan[_prefgeom.KeyIndices[i][2]]);
+					rightdim4i.DrawEntities();
 				}
 			}
 		}
@@ -1152,11 +1152,11 @@ namespace REX.DReinfRetainingWall
 				return;
 
 			// сравнение отступов водоотводов от лицевой грани
-			RCADVector front = new RCADVector(_uncov_plan[_prefgeom.MidUpPointIndex], _uncov_plan[_prefgeom.MidLowPointIndex]);
-			RCADPoint leftproj = front.Project(_uncov_plan[_prefgeom.GuttersLeftLowPointIndex]);
-			RCADPoint rightproj = front.Project(_uncov_plan[_prefgeom.GuttersRightLowPointIndex]);
-			RCADVector leftoff = new RCADVector(leftproj, _uncov_plan[_prefgeom.GuttersLeftLowPointIndex]);
-			RCADVector rightoff = new RCADVector(rightproj, _uncov_plan[_prefgeom.GuttersRightLowPointIndex]);
+			RCADVector front = new RCADVector(_uncov_plan[_prefgeom.TopRightIndex], _uncov_plan[_prefgeom.TopLeftIndex]);
+			RCADPoint leftproj = front.Project(_uncov_plan[_prefgeom.FrontBaseIndex]);
+			RCADPoint rightproj = front.Project(_uncov_plan[_prefgeom.BackBaseIndex]);
+			RCADVector leftoff = new RCADVector(leftproj, _uncov_plan[_prefgeom.FrontBaseIndex]);
+			RCADVector rightoff = new RCADVector(rightproj, _uncov_plan[_prefgeom.BackBaseIndex]);
 			// The gutters count as equally offset from the front face when their offsets differ by
 			// less than 0.5 user units. That decides where the bottom dimension lies and whether
 			// the left gutter appears in the top chain.
@@ -1164,81 +1164,81 @@ namespace REX.DReinfRetainingWall
 
 			// нижний размер
 			SortedList listpar = new SortedList();
-			RCADVector vec = new RCADVector(_uncov_plan[_prefgeom.GuttersRightLowPointIndex], equaloff ? rightproj : _uncov_plan[_prefgeom.MidLowPointIndex]);
+			RCADVector vec = new RCADVector(_uncov_plan[_prefgeom.BackBaseIndex], equaloff ? rightproj : _uncov_plan[_prefgeom.TopLeftIndex]);
 			listpar.Add("VECTOR", vec);
 			RCADDimension dim = _rcadsys.Acad.Dimension(listpar, AREA.PLAN);
-			dim.Add(_uncov_plan[_prefgeom.GuttersRightLowPointIndex]);
-			dim.Add(_uncov_plan[_prefgeom.MidLowPointIndex]);
-			dim.Create();
+			dim.Add(_uncov_plan[_prefgeom.BackBaseIndex]);
+			dim.Add(_uncov_plan[_prefgeom.TopLeftIndex]);
+			dim.DrawEntities();
 
 			// правые размеры
 			listpar = new SortedList();
-			vec = new RCADVector(_uncov_plan[_prefgeom.TopPointIndex], _uncov_plan[_prefgeom.FootingLowEndPointIndex]);
+			vec = new RCADVector(_uncov_plan[_prefgeom.BackToeIndex], _uncov_plan[_prefgeom.FrontToeIndex]);
 			listpar.Add("VECTOR", vec);
 			dim = _rcadsys.Acad.Dimension(listpar, AREA.PLAN);
-			if (_prefgeom.TopMidPointIndex > -1)
-				dim.Add(_uncov_plan[_prefgeom.TopMidPointIndex]);
-			dim.Add(_uncov_plan[_prefgeom.TopPointIndex]);
-			dim.Add(_uncov_plan[_prefgeom.FootingLowEndPointIndex]);
-			RCADPoint proj = vec.Project(_uncov_plan[_prefgeom.GuttersLeftLowPointIndex]);
-			vec = new RCADVector(_uncov_plan[_prefgeom.FootingLowEndPointIndex], proj);
+			if (_prefgeom.ShelfIndex1 > -1)
+				dim.Add(_uncov_plan[_prefgeom.ShelfIndex1]);
+			dim.Add(_uncov_plan[_prefgeom.BackToeIndex]);
+			dim.Add(_uncov_plan[_prefgeom.FrontToeIndex]);
+			RCADPoint proj = vec.Project(_uncov_plan[_prefgeom.FrontBaseIndex]);
+			vec = new RCADVector(_uncov_plan[_prefgeom.FrontToeIndex], proj);
 			// The second line is added only when the projected point is more than 0.5 away, so a
 			// zero-length dimension is never drawn.
 			if (vec.Length > 0.5)
 			{
 				dim.Add(EDimCtrl.NEWLINE);
-				dim.Add(_uncov_plan[_prefgeom.TopPointIndex]);
-				dim.Add(_uncov_plan[_prefgeom.GuttersLeftLowPointIndex]);
+				dim.Add(_uncov_plan[_prefgeom.BackToeIndex]);
+				dim.Add(_uncov_plan[_prefgeom.FrontBaseIndex]);
 			}
-			dim.Create();
+			dim.DrawEntities();
 			// Moves the label reference above the dimension just drawn, so the labels made later
 			// do not cover it.
-			_lowlineright.Y = Math.Max(_lowlineright.Y, dim.Boundary().Max.Y);
+			_lowlineright.Y = Math.Max(_lowlineright.Y, dim.GetBoundary().Max.Y);
 
 			// левые размеры
 			listpar = new SortedList();
-			vec = new RCADVector(_uncov_plan[_prefgeom.FootingUpRightPointIndex], _uncov_plan[_prefgeom.FootingUpEndPointIndex]);
+			vec = new RCADVector(_uncov_plan[_prefgeom.BackEdgeIndex], _uncov_plan[_prefgeom.FrontEdgeIndex]);
 			listpar.Add("VECTOR", vec);
 			listpar.Add("SIDE", -1);
 			dim = _rcadsys.Acad.Dimension(listpar, AREA.PLAN);
-			dim.Add(_uncov_plan[_prefgeom.FootingUpRightPointIndex]);
-			dim.Add(_uncov_plan[_prefgeom.FootingUpEndPointIndex]);
-			proj = vec.Project(_uncov_plan[_prefgeom.MidUpPointIndex]);
-			vec = new RCADVector(_uncov_plan[_prefgeom.FootingUpEndPointIndex], proj);
+			dim.Add(_uncov_plan[_prefgeom.BackEdgeIndex]);
+			dim.Add(_uncov_plan[_prefgeom.FrontEdgeIndex]);
+			proj = vec.Project(_uncov_plan[_prefgeom.TopRightIndex]);
+			vec = new RCADVector(_uncov_plan[_prefgeom.FrontEdgeIndex], proj);
 			if (vec.Length > 0.5)
 			{
 				dim.Add(EDimCtrl.NEWLINE);
-				dim.Add(_uncov_plan[_prefgeom.FootingUpRightPointIndex]);
-				dim.Add(_uncov_plan[_prefgeom.MidUpPointIndex]);
+				dim.Add(_uncov_plan[_prefgeom.BackEdgeIndex]);
+				dim.Add(_uncov_plan[_prefgeom.TopRightIndex]);
 			}
-			dim.Create();
-			_uplineleft.Y = Math.Max(_uplineleft.Y, dim.Boundary().Max.Y);
+			dim.DrawEntities();
+			_uplineleft.Y = Math.Max(_uplineleft.Y, dim.GetBoundary().Max.Y);
 
 			// верхние размеры
 			listpar = new SortedList();
 			// A TopEndPointIndex of -1 means there is no top end point, and TopMidPointIndex uses
 			// -1 the same way.
-			if (_prefgeom.TopEndPointIndex > -1)
-				vec = new RCADVector(_uncov_plan[_prefgeom.TopEndPointIndex], _uncov_plan[_prefgeom.TopMidPointIndex]);
+			if (_prefgeom.ShelfIndex4 > -1)
+				vec = new RCADVector(_uncov_plan[_prefgeom.ShelfIndex4], _uncov_plan[_prefgeom.ShelfIndex1]);
 			else
-				vec = new RCADVector(_uncov_plan[_prefgeom.FootingUpRightPointIndex], _uncov_plan[_prefgeom.TopPointIndex]);
+				vec = new RCADVector(_uncov_plan[_prefgeom.BackEdgeIndex], _uncov_plan[_prefgeom.BackToeIndex]);
 			listpar.Add("VECTOR", vec);
 			dim = _rcadsys.Acad.Dimension(listpar, AREA.PLAN);
-			dim.Add(_uncov_plan[_prefgeom.FootingUpRightPointIndex]);
-			dim.Add(_uncov_plan[_prefgeom.MidUpPointIndex]);
+			dim.Add(_uncov_plan[_prefgeom.BackEdgeIndex]);
+			dim.Add(_uncov_plan[_prefgeom.TopRightIndex]);
 			if (!equaloff)
-				dim.Add(_uncov_plan[_prefgeom.GuttersLeftLowPointIndex]);
-			if (_prefgeom.TopEndPointIndex > -1)
+				dim.Add(_uncov_plan[_prefgeom.FrontBaseIndex]);
+			if (_prefgeom.ShelfIndex4 > -1)
 			{
 				dim.Add(EDimCtrl.SPACE);
-				dim.Add(_uncov_plan[_prefgeom.TopEndPointIndex]);
-				dim.Add(_uncov_plan[_prefgeom.TopMidPointIndex]);
-				dim.Add(_uncov_plan[_prefgeom.TopPointIndex]);
+				dim.Add(_uncov_plan[_prefgeom.ShelfIndex4]);
+				dim.Add(_uncov_plan[_prefgeom.ShelfIndex1]);
+				dim.Add(_uncov_plan[_prefgeom.BackToeIndex]);
 			}
 			dim.Add(EDimCtrl.NEWLINE);
-			dim.Add(_uncov_plan[_prefgeom.FootingUpRightPointIndex]);
-			dim.Add(_uncov_plan[_prefgeom.TopPointIndex]);
-			dim.Create();
+			dim.Add(_uncov_plan[_prefgeom.BackEdgeIndex]);
+			dim.Add(_uncov_plan[_prefgeom.BackToeIndex]);
+			dim.DrawEntities();
 		}
 
 		private void DrawBottomDimension()
@@ -1248,20 +1248,20 @@ namespace REX.DReinfRetainingWall
 
 			// нижние линии
 			SortedList listpar = new SortedList();
-			RCADBoundary bd = _rcadsys.Tool.Boundary(_rcadsys.Trash.GetByGroup(AREA.PLAN));
-			RCADVector vbot1 = new RCADVector(new RCADPoint(bd.Min.X, _uncov_plan[_prefgeom.FootingUpRightPointIndex].Y, 0), new RCADPoint(bd.Min.X, _uncov_plan[_prefgeom.MidLowPointIndex].Y, 0));
+			RCADBoundary bd = _rcadsys.Tool.Boundary(_rcadsys.Trash.GetIdArrayOfArea(AREA.PLAN));
+			RCADVector vbot1 = new RCADVector(new RCADPoint(bd.Min.X, _uncov_plan[_prefgeom.BackEdgeIndex].Y, 0), new RCADPoint(bd.Min.X, _uncov_plan[_prefgeom.TopLeftIndex].Y, 0));
 			listpar.Add("VECTOR", vbot1);
 			RCADDimension botdim1 = _rcadsys.Acad.Dimension(listpar, AREA.PLAN);
-			botdim1.Add(_uncov_plan[_prefgeom.MidLowPointIndex]);
-			botdim1.Add(_uncov_plan[_prefgeom.FootingUpRightPointIndex]);
-			botdim1.Create();
+			botdim1.Add(_uncov_plan[_prefgeom.TopLeftIndex]);
+			botdim1.Add(_uncov_plan[_prefgeom.BackEdgeIndex]);
+			botdim1.DrawEntities();
 		}
 
 		private void GetTableReinfForOutput(double push, out RCADPoint mark)
         {
             string areaid = AREA.PLAN;
-			RCADBoundary bd = _rcadsys.Tool.Boundary(_rcadsys.Trash.GetByGroup(areaid));
-			mark = new RCADPoint(bd.Max.X + push, _form1.Boundary().Max.Y, 0);
+			RCADBoundary bd = _rcadsys.Tool.Boundary(_rcadsys.Trash.GetIdArrayOfArea(areaid));
+			mark = new RCADPoint(bd.Max.X + push, _form1.GetBoundary().Max.Y, 0);
 		}
 
 		/// <summary>
@@ -1288,7 +1288,7 @@ namespace REX.DReinfRetainingWall
 				assOBJECTS.Add(assGROUP, addlist);
 			}
 			_tab = _rcadsys.Rcad.Table(listpar, AREA.PLAN);
-			_tab.Create();
+			_tab.DrawEntity();
 		}
 
 		#endregion
@@ -1299,15 +1299,15 @@ namespace REX.DReinfRetainingWall
 		/// </summary>
 		private int AddElementToTable(string elname)
 		{
-			int positionnumber = _rcadsys.Tool.ElementManager.AddElement(elname, _drawingdata.ElementQuantity);
+			int positionnumber = _rcadsys.Tool.engine.CreateNamedElement(elname, _drawingdata.ElementQuantity);
 			if(positionnumber == 0)
 			{
 				return positionnumber;
 			}
 			else
 			{
-				_rcadsys.Tool.ElementManager.SelectElements(new int[]{positionnumber});
-                _rcadsys.Tool.ElementManager.AttachObjects(positionnumber, _rcadsys.Trash.GetAll());
+				_rcadsys.Tool.engine.ClearElements(new int[]{positionnumber});
+                _rcadsys.Tool.engine.AddMembers(positionnumber, _rcadsys.Trash.GetAllIds());
 				return positionnumber;
 			}
 		}
@@ -1319,7 +1319,7 @@ namespace REX.DReinfRetainingWall
 		/// </summary>
 		private void UpdateCover()
 		{
-			double posY = _rcadsys.Pref.Convert(_prefgeom.Contour[_prefgeom.FootingUpRightPointIndex].Y, _uns, _usr);
+			double posY = _rcadsys.Pref.Convert(_prefgeom.Points[_prefgeom.BackEdgeIndex].Y, _uns, _usr);
 			double push = _rcadsys.Tool.OnScreenLen(5);
 
 			RCADPointArray pa = new RCADPointArray();
@@ -1331,14 +1331,14 @@ namespace REX.DReinfRetainingWall
 			listpar.Add("POINTS", pa);
 			listpar.Add("LEVEL", posY);
 
-			RCADBoundary bd = _rcadsys.Tool.Boundary(_rcadsys.Trash.GetByGroup(AREA.PLAN));
+			RCADBoundary bd = _rcadsys.Tool.Boundary(_rcadsys.Trash.GetIdArrayOfArea(AREA.PLAN));
 			RCADSymbolLevel lev = _rcadsys.Rcad.Level(listpar, AREA.PLAN);
-			long levid = lev.Create();
+			long levid = lev.DrawEntity();
 			// If the mark would reach into the plan, it is moved left so its right edge sits one
 			// push-length clear of the drawing.
-			if(lev.Extents().Max.X > bd.Min.X - push)
+			if(lev.GetBoundary().Max.X > bd.Min.X - push)
 			{
-				RCADVector mov = new RCADVector(bd.Min.X - lev.Extents().Max.X - push, 0, 0);
+				RCADVector mov = new RCADVector(bd.Min.X - lev.GetBoundary().Max.X - push, 0, 0);
 				_rcadsys.Tool.MoveObject(levid, mov);
 				lev.SetBoundary();
 			}

@@ -63,7 +63,7 @@ namespace RetainingWall.Drawing
                 // Failures are logged and swallowed, so the caller never sees an exception from
                 // this method.
                 S1iX3LChVfcKalospjC.ErrorLogger.x8057ad4T("");
-                S1iX3LChVfcKalospjC.ErrorLogger.mr1jrimxm(S1iX3LChVfcKalospjC.ErrorLogger.ErrorLevel.Error, Rcad.Common.RCADTXT.V0yGM9nVF(), d);
+                S1iX3LChVfcKalospjC.ErrorLogger.Log(S1iX3LChVfcKalospjC.ErrorLogger.ErrorLevel.Error, Rcad.Common.RCADTXT.ERRExport, d);
             }
         }
     }

@@ -11,6 +11,7 @@ namespace Workflow.Phases
         Running,
         Active,
         Completed,
-        Failed
+        Failed,
+        Invalid
     }
 }

@@ -25,9 +25,9 @@ namespace App.Geometry.Fillets
         {
             // Builds centre-line points and matching normals for up to Counts.Start layers (at
             // most three); returns false and fills nothing when Counts.Start is zero or less.
-            Drawing.Styles.WallData.ConnectorStyle inputDTD = model.Style;
-            Drawing.Styles.WallData.WallParameters task = model.Parameters;
-            Drawing.Styles.WallData.AuxiliaryData auxInputDTD = model.Auxiliary;
+            Drawing.Styles.WallData.ConnectorStyle inputDTD = model.WallGeometry;
+            Drawing.Styles.WallData.WallParameters task = model.MainBars;
+            Drawing.Styles.WallData.DistributionBarSet auxInputDTD = model.DistributionBars;
             Drawing.Styles.WallData.FlangeSection curColumn = model.Flange;
             PointIndexing.PointIndex aux = pointIndex;
 
@@ -47,7 +47,7 @@ namespace App.Geometry.Fillets
             RCADVector rcadV = new RCADVector();
             List<RCADPoint> pts = null;
 
-            if (inputDTD.Counts.Start > 0)
+            if (inputDTD.Options.Mode > 0)
             {
                 // Distance from the wall centre to the flange corner, used as the base offset for
                 // every link in all three layers.
@@ -55,16 +55,16 @@ namespace App.Geometry.Fillets
 
                 // layers.Length indexes one past the end of layers, so layers2 must hold at least
                 // layers.Length + 1 items.
-                double cover = layers2.Items[layers.Length].Cover;   // размер защитного слоя для первого ряда
+                double cover = layers2.Entries[layers.Length].Diameter;   // размер защитного слоя для первого ряда
 
 
                 // Kind above 1 builds the inclined and horizontal links from the indexed points;
                 // otherwise the bar runs between cornerPoints, with a bracket at the far end.
-                if (curColumn.Kind > 1)
+                if (curColumn.FirstCount > 1)
                 {
                     // первая наклонная перемычка;
-                    r.Add(ComputeCornerPointWithNormal(cornerPoints[1], points[aux.RowIndices[0][1]], points[aux.ApexIndex], task.Spacing + halfDiagonal,
-                    m > 0.0 ? d : task.Spacing + halfDiagonal, 0d, h, cover, false, ref rcadV));
+                    r.Add(ComputeCornerPointAltWithNormal(cornerPoints[1], points[aux.KeyIndices[0][1]], points[aux.BackBaseIndex], task.Cover + halfDiagonal,
+                    m > 0.0 ? d : task.Cover + halfDiagonal, 0d, h, cover, false, ref rcadV));
                     // With no direction for the inclined link, its point also starts the first
                     // layer path; with a direction it goes only into r.
                     if (i == null)
@@ -76,8 +76,8 @@ namespace App.Geometry.Fillets
                     }
 
                     // первая горизонтальная перемычка;
-                    tP = ComputeCornerPointWithNormal(points[aux.RowIndices[0][1]], points[aux.RowIndices[0][0]], points[aux.RowIndices[0][2]], task.Spacing + halfDiagonal,
-                           task.Spacing + halfDiagonal, 0d, h, cover, false, ref rcadV);
+                    tP = ComputeCornerPointAltWithNormal(points[aux.KeyIndices[0][1]], points[aux.KeyIndices[0][0]], points[aux.KeyIndices[0][2]], task.Cover + halfDiagonal,
+                           task.Cover + halfDiagonal, 0d, h, cover, false, ref rcadV);
                     w.Add(tP);
                     z.Add(rcadV);
                 }
@@ -126,7 +126,7 @@ namespace App.Geometry.Fillets
                 {
                     // u[0] is the joining-bar point of the first layer; the later layers use u[1]
                     // and u[2], so u must gain exactly one point per layer in order.
-                    pts = SampleOffsetAlongSpanWithNormal(cornerPoints[1], points[aux.RowIndices[0][1]], tP, u[0], task.Spacing,
+                    pts = SampleOffsetAlongSpanWithNormal(cornerPoints[1], points[aux.KeyIndices[0][1]], tP, u[0], task.Cover,
                     halfDiagonal, h, cover, e, true, true, ref rcadV);
                     w.AddRange(pts);
                     // All sampled points share the one normal that the sampling call returns.
@@ -138,21 +138,21 @@ namespace App.Geometry.Fillets
 
                 // Second layer: cornerPoints 3 to 5, RowIndices[1] and vectors 12 and 13, output
                 // to x and @as.
-                if (inputDTD.Counts.Start > 1)
+                if (inputDTD.Options.Mode > 1)
                 {
-                    if (curColumn.Kind > 1)
+                    if (curColumn.FirstCount > 1)
                     {
                         // вторая наклонная перемычка;
-                        r.Add(ComputeCornerPointWithNormal(cornerPoints[4], points[aux.ApexIndex], points[aux.RowIndices[1][1]], task.Spacing + halfDiagonal,
-                        m > 0.0 ? d : task.Spacing + halfDiagonal, 0.0, h, cover, false, ref rcadV));
+                        r.Add(ComputeCornerPointAltWithNormal(cornerPoints[4], points[aux.BackBaseIndex], points[aux.KeyIndices[1][1]], task.Cover + halfDiagonal,
+                        m > 0.0 ? d : task.Cover + halfDiagonal, 0.0, h, cover, false, ref rcadV));
                         if (i == null)
                         {
                             x.Add(r[r.Count - 1]);
                             @as.Add(rcadV);
                         }
                         // вторая горизонтальная перемычка;
-                        tP = ComputeCornerPointWithNormal(points[aux.RowIndices[1][1]], points[aux.RowIndices[1][0]], points[aux.RowIndices[1][2]], task.Spacing + halfDiagonal,
-                    task.Spacing + halfDiagonal, 0.0, h, cover, false, ref rcadV);
+                        tP = ComputeCornerPointAltWithNormal(points[aux.KeyIndices[1][1]], points[aux.KeyIndices[1][0]], points[aux.KeyIndices[1][2]], task.Cover + halfDiagonal,
+                    task.Cover + halfDiagonal, 0.0, h, cover, false, ref rcadV);
                         x.Add(tP);
                         @as.Add(rcadV);
                     }
@@ -195,8 +195,8 @@ namespace App.Geometry.Fillets
                         // This call returns no normal, so the points appended below get the
                         // bracket normal from this layer, or the one left over from the first
                         // layer's sampling.
-                        pts = SampleOffsetAlongSpan(cornerPoints[4], points[aux.RowIndices[1][1]],
-                            tP, u[1], task.Spacing, halfDiagonal, h, cover, e, true, true);
+                        pts = SampleOffsetAlongSpan(cornerPoints[4], points[aux.KeyIndices[1][1]],
+                            tP, u[1], task.Cover, halfDiagonal, h, cover, e, true, true);
                         x.AddRange(pts);
                         for (int k = 0; k < pts.Count; k++)
                             @as.Add(rcadV);
@@ -208,13 +208,13 @@ namespace App.Geometry.Fillets
 
                 // Third layer: cornerPoints 6 to 8, RowIndices[2] and vectors 14 and 15, output to
                 // y and bf.
-                if (inputDTD.Counts.Start > 2)
+                if (inputDTD.Options.Mode > 2)
                 {
-                    if (curColumn.Kind > 1)
+                    if (curColumn.FirstCount > 1)
                     {
                         // третья наклонная перемычка;
-                        r.Add(ComputeCornerPointWithNormal(cornerPoints[7], points[aux.ApexIndex], points[aux.RowIndices[2][1]], task.Spacing + halfDiagonal,
-                        m > 0.0 ? d : task.Spacing + halfDiagonal, 0.0, h, cover, false, ref rcadV));
+                        r.Add(ComputeCornerPointAltWithNormal(cornerPoints[7], points[aux.BackBaseIndex], points[aux.KeyIndices[2][1]], task.Cover + halfDiagonal,
+                        m > 0.0 ? d : task.Cover + halfDiagonal, 0.0, h, cover, false, ref rcadV));
 
                         if (i == null)
                         {
@@ -222,8 +222,8 @@ namespace App.Geometry.Fillets
                             bf.Add(rcadV);
                         }
                         // третья горизонтальная перемычка;
-                        tP = ComputeCornerPointWithNormal(points[aux.RowIndices[2][1]], points[aux.RowIndices[2][0]], points[aux.RowIndices[2][2]], task.Spacing + halfDiagonal,
-                        task.Spacing + halfDiagonal, 0.0, h, cover, false, ref rcadV);
+                        tP = ComputeCornerPointAltWithNormal(points[aux.KeyIndices[2][1]], points[aux.KeyIndices[2][0]], points[aux.KeyIndices[2][2]], task.Cover + halfDiagonal,
+                        task.Cover + halfDiagonal, 0.0, h, cover, false, ref rcadV);
                         y.Add(tP);
                         bf.Add(rcadV);
                     }
@@ -261,7 +261,7 @@ namespace App.Geometry.Fillets
                     halfDiagonal, h, false, false));
                     if (PointDistance(tP, u[2]) > e)
                     {
-                        pts = SampleOffsetAlongSpanWithNormal(cornerPoints[7], points[aux.RowIndices[2][1]], tP, u[2], task.Spacing,
+                        pts = SampleOffsetAlongSpanWithNormal(cornerPoints[7], points[aux.KeyIndices[2][1]], tP, u[2], task.Cover,
                         halfDiagonal, h, cover, e, true, true, ref rcadV);
                         y.AddRange(pts);
                         for (int k = 0; k < pts.Count; k++)
@@ -285,25 +285,25 @@ namespace App.Geometry.Fillets
         {
             // Builds the starting strip between two trimmed corner points; returns an empty list
             // and sets i and m to null when the wall has no strip.
-            _ = model.Style;
-            Drawing.Styles.WallData.WallParameters task = model.Parameters;
-            Drawing.Styles.WallData.AuxiliaryData auxInputDTD = model.Auxiliary;
+            _ = model.WallGeometry;
+            Drawing.Styles.WallData.WallParameters task = model.MainBars;
+            Drawing.Styles.WallData.DistributionBarSet auxInputDTD = model.DistributionBars;
             PointIndexing.PointIndex aux = pointIndex;
             i = null;
             m = null;
             List<RCADPoint> r = new List<RCADPoint>();
             RCADVector rcadV = new RCADVector();
 
-            if (task.HasStrip)
+            if (task.FrontHooked)
             {
                 // первоначальные точки полосы;
-                trimPoints[0] = ComputeCornerPoint(points[aux.FirstIndex], points[aux.SecondIndex],
-                    points[aux.ApexIndex], c + b[0], 0.0, h, a[0], false);
-                trimPoints[1] = ComputeCornerPointAlt(points[aux.SecondIndex], points[aux.ThirdIndex],
-                    points[aux.FirstIndex], c + b[0], d, 0.0, h, a[0], false);
+                trimPoints[0] = ComputeCornerPoint(points[aux.BackEdgeIndex], points[aux.BackToeIndex],
+                    points[aux.BackBaseIndex], c + b[0], 0.0, h, a[0], false);
+                trimPoints[1] = ComputeCornerPointAlt(points[aux.BackToeIndex], points[aux.FrontToeIndex],
+                    points[aux.BackEdgeIndex], c + b[0], d, 0.0, h, a[0], false);
                 // построение полосы с пересечением
-                r = SampleOffsetAlongSpanWithNormal(points[aux.FirstIndex], points[aux.SecondIndex],
-                    trimPoints[0], trimPoints[1], task.Spacing, b[0], h, a[0], auxInputDTD.MaxStep,
+                r = SampleOffsetAlongSpanWithNormal(points[aux.BackEdgeIndex], points[aux.BackToeIndex],
+                    trimPoints[0], trimPoints[1], task.Cover, b[0], h, a[0], auxInputDTD.Spacing3,
                     false, false, ref rcadV);
                 // n is appended to and not cleared, so its count matches r only if it comes in
                 // empty.
@@ -345,7 +345,7 @@ namespace App.Geometry.Fillets
                 r.Add(rcadV);
             }
 
-            if (model.Style.Counts.Start > 0)
+            if (model.WallGeometry.Options.Mode > 0)
             {
                 for (int i_ = 0; i_ < h.Count; i_++)
                 {
@@ -435,7 +435,7 @@ namespace App.Geometry.Fillets
 
             // With no layers the points of h are skipped, and only the start point and the stretch
             // to n are kept.
-            if (model.Style.Counts.Start > 0)
+            if (model.WallGeometry.Options.Mode > 0)
             {
                 for (int i_ = 0; i_ < h.Count; i_++)
                 {

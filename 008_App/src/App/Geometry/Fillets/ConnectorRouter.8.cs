@@ -108,12 +108,12 @@ namespace App.Geometry.Fillets
             // All shape parameters come from layers2.Segments[ixIcon], so ixIcon must be a valid
             // index into that list.
             BendShape shape = new BendShape(
-                    src, dest, ptct, this.layers2.Segments[ixIcon].Label,
-                    this.layers2.Segments[ixIcon].MinValue,
-                    this.layers2.Segments[ixIcon].Alpha,
-                    this.layers2.Segments[ixIcon].Xs,
-                    this.layers2.Segments[ixIcon].Ys,
-                    this.layers2.Segments[ixIcon].Beta, ixIcon);
+                    src, dest, ptct, this.layers2.Entries[ixIcon].StartHookAngle,
+                    this.layers2.Entries[ixIcon].EndHookAngle,
+                    this.layers2.Entries[ixIcon].Diameter,
+                    this.layers2.Entries[ixIcon].SteelName,
+                    this.layers2.Entries[ixIcon].BendDiameter,
+                    this.layers2.Entries[ixIcon].HookBendDiameter, ixIcon);
             ((RouteData)source).Segments.Add(shape.GetShapeData());
         }
 
@@ -132,12 +132,12 @@ namespace App.Geometry.Fillets
             // The offset along the arc is given as 0.0, and the remaining parameters come from the
             // same layer entry as ixIcon.
             ArcOffsetCalc arc = new ArcOffsetCalc(
-                    pnt, ptct, true, this.layers2.Segments[ixIcon].Alpha,
-                    this.layers2.Segments[ixIcon].Xs,
-                    0.0, this.layers2.Segments[ixIcon].Ys,
-                    this.layers2.Segments[ixIcon].Beta,
-                    this.layers2.Segments[ixIcon].Label,
-                    this.layers2.Segments[ixIcon].MinValue, ixIcon);
+                    pnt, ptct, true, this.layers2.Entries[ixIcon].Diameter,
+                    this.layers2.Entries[ixIcon].SteelName,
+                    0.0, this.layers2.Entries[ixIcon].BendDiameter,
+                    this.layers2.Entries[ixIcon].HookBendDiameter,
+                    this.layers2.Entries[ixIcon].StartHookAngle,
+                    this.layers2.Entries[ixIcon].EndHookAngle, ixIcon);
             // Unlike AddOffsetSegment, the result goes into source.Sources rather than Segments.
             source.Sources.Add(arc.GetSeriesData());
         }
@@ -156,12 +156,12 @@ namespace App.Geometry.Fillets
             // the count, so pntP should hold at least as many points.
             int ptct = pntC.Length / 3; // Количество
             BendShape shape = new BendShape(
-                    pntC, pntP, ptct, this.layers2.Segments[ixIcon].Label,
-                    this.layers2.Segments[ixIcon].MinValue,
-                    this.layers2.Segments[ixIcon].Alpha,
-                    this.layers2.Segments[ixIcon].Xs,
-                    this.layers2.Segments[ixIcon].Ys,
-                    this.layers2.Segments[ixIcon].Beta, ixIcon);
+                    pntC, pntP, ptct, this.layers2.Entries[ixIcon].StartHookAngle,
+                    this.layers2.Entries[ixIcon].EndHookAngle,
+                    this.layers2.Entries[ixIcon].Diameter,
+                    this.layers2.Entries[ixIcon].SteelName,
+                    this.layers2.Entries[ixIcon].BendDiameter,
+                    this.layers2.Entries[ixIcon].HookBendDiameter, ixIcon);
             // The shape is added straight to the given route, with no cast from CurveSource.
             route.Segments.Add(shape.GetShapeData());
 

@@ -5,9 +5,8 @@ using System.Windows;
 
 namespace App.Geometry.Fillets
 {
-    internal class ConnectorRouter
+    internal partial class ConnectorRouter
     {
-        bool isMirrored = false;
 
         /// <summary>
         /// Offsets the line along a by half of (c1 + t2) and the line from b to c by half of (t1 +

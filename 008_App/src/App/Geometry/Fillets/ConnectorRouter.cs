@@ -1,19 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using REXCadCommon.Common;
-using REXBarConst;
 using Rcad.Common;
 using Geometry.Routing;
-using REXCommonClass.Common;
 using OutputData;
 using Drawing.Styles;
 using PointIndexing;
 using Counters;
-using LayerCatalog;
 using Geometry.Curves;
-using VectorOps;
-using ArrayOps;
 
 namespace App.Geometry.Fillets
 {
@@ -63,12 +57,12 @@ namespace App.Geometry.Fillets
             pointIndex = geom;
             layers = reinf;
             layers2 = steel;
-            points = geom.ctPoIEi4v;
+            points = geom.Points;
             // The third entry is the Z sign: -1 when the point-index flag is set and its mode
             // equals 1, otherwise +1. AddSegmentsToList uses the same condition to flip segment Z
             // values, so the two must stay in step.
-            layerOffsets = new double[3] { 0, 0, pointIndex.ZDhOj9GEU && pointIndex.kMAtMhZO3 == 1 ? -1 : 1 };
-            isMirrored = pointIndex.BYvCZposx;
+            layerOffsets = new double[3] { 0, 0, pointIndex.UsesAlongSection && pointIndex.Orientation == 1 ? -1 : 1 };
+            isMirrored = pointIndex.IsMirrored;
         }
 
         /// <summary>
@@ -100,19 +94,19 @@ namespace App.Geometry.Fillets
             BuildSections(ref topOffset, ref bottomOffset, ref firstDirection, ref firstLength,
                 ref secondDirection, ref secondLength);
 
-            if (model.sftV5cShX.uW2lIfgoS)
+            if (model.MainBars.UseAlternateLayout)
             {
                 ResetState();
             }
 
             // The top section is built only when its count is positive. BuildSegments checks the
             // same condition before building fillets, so filletUpper stays null otherwise.
-            if (model.K6HftKVad.ta.ohTcu5Z87 > 0)
+            if (model.WallGeometry.Options.Mode > 0)
             {
                 BuildTopSection(topOffset, firstLength);
             }
 
-            if (model.K6HftKVad.BYvCZposx.b8DXWjXJc)
+            if (model.WallGeometry.Wall.HasDrainage)
             {
                 BuildBottomSection(bottomOffset);
             }
@@ -131,15 +125,15 @@ namespace App.Geometry.Fillets
         private void BuildSections(ref double topOffset, ref double bottomOffset, ref RCADVector firstDirection,
             ref double firstLength, ref RCADVector secondDirection, ref double secondLength)
         {
-            WallParameters wall = model.sftV5cShX;
+            WallData.WallParameters wall = model.MainBars;
 
-            output.rVF4qvHZc = wall.cSqs4SQOT;
+            output.RoundingType = wall.LayoutType;
 
-            if (wall.uW2lIfgoS)
+            if (wall.UseAlternateLayout)
             {
                 // Two sections are recorded when the wall flag is set, and one otherwise.
-                output.ctPoIEi4v = 2;
-                switch (wall.cSqs4SQOT)
+                output.ElementOperatType = 2;
+                switch (wall.LayoutType)
                 {
                     case 1:
                         BuildFirstSide(
@@ -160,8 +154,8 @@ namespace App.Geometry.Fillets
             }
             else
             {
-                output.ctPoIEi4v = 1;
-                switch (wall.cSqs4SQOT)
+                output.ElementOperatType = 1;
+                switch (wall.LayoutType)
                 {
                     case 1:
                         BuildSideSections(
@@ -174,7 +168,7 @@ namespace App.Geometry.Fillets
                             ref firstLength, ref secondDirection, ref secondLength);
                         break;
                     case 3:
-                        BuildBackSections(
+                        BuildInnerPath(
                             ref topOffset, ref bottomOffset, ref firstDirection,
                             ref firstLength, ref secondDirection, ref secondLength);
                         break;
@@ -195,34 +189,34 @@ namespace App.Geometry.Fillets
         private void BuildSegments(RCADVector firstDirection,
             double firstLength, RCADVector secondDirection, double secondLength)
         {
-            ConnectorStyle connector = model.K6HftKVad;
-            WallParameters wall = model.sftV5cShX;
-            FlangeSection flange = model.gvk3It1sN;
-            SVcb1XYvessa5WgsQEt bends = model.b8DXWjXJc;
+            WallData.ConnectorStyle connector = model.WallGeometry;
+            WallData.WallParameters wall = model.MainBars;
+            WallData.FlangeSection flange = model.Flange;
+            WallData.DistributionBarSet bends = model.DistributionBars;
             PointIndex index = pointIndex;
             double offset;
 
             // The default cover offset is wall.sw plus the larger of the two cover widths. For
             // example, sw 0.05 with widths 0.012 and 0.016 gives 0.066. It is recomputed further
             // down only when a connector exists and the wall flag is set.
-            double coverOffset = wall.sw + Math.Max(
-                model.kMAtMhZO3.RcbeOF4cI(model.sftV5cShX.wjPWQiKxr).cSqs4SQOT(),
-                model.kMAtMhZO3.RcbeOF4cI(model.sftV5cShX.XDGHjSugc).cSqs4SQOT());
+            double coverOffset = wall.Cover + Math.Max(
+                model.Catalog.GetBarGroup(model.MainBars.FrontBarIndex).GetDiameter(),
+                model.Catalog.GetBarGroup(model.MainBars.HeelBarIndex).GetDiameter());
 
             // The order of the diameter slots matters. The callees read them by position, and slot
             // 2 is reused below for the lower corner.
             double[] barDiameters = new double[4];
-            barDiameters[0] = layers2.ctPoIEi4v[layers.TypeCode].BIxC8Fmna;
-            barDiameters[1] = layers2.ctPoIEi4v[layers.FlagsValue].BIxC8Fmna;
-            barDiameters[2] = layers2.ctPoIEi4v[layers.Ordinal].BIxC8Fmna;
-            barDiameters[3] = layers2.ctPoIEi4v[layers.Offset].BIxC8Fmna;
+            barDiameters[0] = layers2.Entries[layers.TypeCode].Diameter;
+            barDiameters[1] = layers2.Entries[layers.FlagsValue].Diameter;
+            barDiameters[2] = layers2.Entries[layers.Ordinal].Diameter;
+            barDiameters[3] = layers2.Entries[layers.Offset].Diameter;
 
             // Slot 0 is the first cover width, slot 1 the middle one, and slot 2 the one used for
             // upper and lower paths.
             double[] coverWidths = new double[3];
-            coverWidths[0] = model.kMAtMhZO3.RcbeOF4cI(wall.wjPWQiKxr).cSqs4SQOT();
-            coverWidths[1] = model.kMAtMhZO3.RcbeOF4cI(wall.ZDhOj9GEU).cSqs4SQOT();
-            coverWidths[2] = model.kMAtMhZO3.RcbeOF4cI(wall.XDGHjSugc).cSqs4SQOT();
+            coverWidths[0] = model.Catalog.GetBarGroup(wall.FrontBarIndex).GetDiameter();
+            coverWidths[1] = model.Catalog.GetBarGroup(wall.BackBarIndex).GetDiameter();
+            coverWidths[2] = model.Catalog.GetBarGroup(wall.HeelBarIndex).GetDiameter();
 
             double barWidth = 0;
             bool hasConnector = false;
@@ -249,35 +243,35 @@ namespace App.Geometry.Fillets
 
             // Junction bars are built only when this flag is set. Otherwise junctionPoints stays
             // empty, RouteConnector receives an empty list, and no junction segments are emitted.
-            if (connector.BYvCZposx.b8DXWjXJc)
+            if (connector.Wall.HasDrainage)
             {
                 double junctionWidth = 0;
                 RCADPoint junctionStart = null;
                 RCADPoint junctionEnd = null;
-                if (wall.uW2lIfgoS)
+                if (wall.UseAlternateLayout)
                 {
-                    switch (wall.cSqs4SQOT)
+                    switch (wall.LayoutType)
                     {
                         case 1:
-                            junctionOffset = wall.sw + Math.Max(
-                            model.kMAtMhZO3.RcbeOF4cI(model.sftV5cShX.ZDhOj9GEU).cSqs4SQOT(),
-                            model.kMAtMhZO3.RcbeOF4cI(model.gvk3It1sN.tp).cSqs4SQOT());
+                            junctionOffset = wall.Cover + Math.Max(
+                            model.Catalog.GetBarGroup(model.MainBars.BackBarIndex).GetDiameter(),
+                            model.Catalog.GetBarGroup(model.Flange.SecondBarIndex).GetDiameter());
                             junctionWidth = coverWidths[0];
                             junctionStart = referencePoints[2];
                             junctionEnd = referencePoints[6];
                             break;
                         case 2:
-                            junctionOffset = wall.sw + Math.Max(
-                            model.kMAtMhZO3.RcbeOF4cI(model.sftV5cShX.ZDhOj9GEU).cSqs4SQOT(),
-                            model.kMAtMhZO3.RcbeOF4cI(model.gvk3It1sN.tp).cSqs4SQOT());
+                            junctionOffset = wall.Cover + Math.Max(
+                            model.Catalog.GetBarGroup(model.MainBars.BackBarIndex).GetDiameter(),
+                            model.Catalog.GetBarGroup(model.Flange.SecondBarIndex).GetDiameter());
                             junctionWidth = coverWidths[0];
                             junctionStart = referencePoints[2];
                             junctionEnd = referencePoints[3];
                             break;
                         case 3:
-                            junctionOffset = wall.sw + Math.Max(
-                            model.kMAtMhZO3.RcbeOF4cI(model.sftV5cShX.ZDhOj9GEU).cSqs4SQOT(),
-                            model.kMAtMhZO3.RcbeOF4cI(model.gvk3It1sN.tp).cSqs4SQOT());
+                            junctionOffset = wall.Cover + Math.Max(
+                            model.Catalog.GetBarGroup(model.MainBars.BackBarIndex).GetDiameter(),
+                            model.Catalog.GetBarGroup(model.Flange.SecondBarIndex).GetDiameter());
                             junctionWidth = coverWidths[0];
                             junctionStart = referencePoints[2];
                             junctionEnd = referencePoints[3];
@@ -288,37 +282,37 @@ namespace App.Geometry.Fillets
                 {
                     // Without the wall flag, layout 2 sets only the offset. The junction width
                     // stays 0 and both end points stay null for BuildJunctionPoints.
-                    switch (wall.cSqs4SQOT)
+                    switch (wall.LayoutType)
                     {
                         case 1:
-                            junctionOffset = wall.sw + Math.Max(
-                            model.kMAtMhZO3.RcbeOF4cI(model.sftV5cShX.ZDhOj9GEU).cSqs4SQOT(),
-                            model.kMAtMhZO3.RcbeOF4cI(model.gvk3It1sN.tp).cSqs4SQOT());
+                            junctionOffset = wall.Cover + Math.Max(
+                            model.Catalog.GetBarGroup(model.MainBars.BackBarIndex).GetDiameter(),
+                            model.Catalog.GetBarGroup(model.Flange.SecondBarIndex).GetDiameter());
                             junctionWidth = coverWidths[0];
                             junctionStart = referencePoints[2];
                             junctionEnd = referencePoints[3];
                             break;
                         case 2:
-                            junctionOffset = wall.sw + Math.Max(
-                            model.kMAtMhZO3.RcbeOF4cI(model.sftV5cShX.ZDhOj9GEU).cSqs4SQOT(),
-                            model.kMAtMhZO3.RcbeOF4cI(model.gvk3It1sN.tp).cSqs4SQOT());
+                            junctionOffset = wall.Cover + Math.Max(
+                            model.Catalog.GetBarGroup(model.MainBars.BackBarIndex).GetDiameter(),
+                            model.Catalog.GetBarGroup(model.Flange.SecondBarIndex).GetDiameter());
                             break;
                         case 3:
                             // Layout 3 takes the largest of three cover widths instead of two.
-                            junctionOffset = wall.sw + Math.Max(
-                            model.kMAtMhZO3.RcbeOF4cI(model.sftV5cShX.ZDhOj9GEU).cSqs4SQOT(),
+                            junctionOffset = wall.Cover + Math.Max(
+                            model.Catalog.GetBarGroup(model.MainBars.BackBarIndex).GetDiameter(),
                             Math.Max(
-                            model.kMAtMhZO3.RcbeOF4cI(model.sftV5cShX.XDGHjSugc).cSqs4SQOT(),
-                            model.kMAtMhZO3.RcbeOF4cI(model.gvk3It1sN.tp).cSqs4SQOT()));
+                            model.Catalog.GetBarGroup(model.MainBars.HeelBarIndex).GetDiameter(),
+                            model.Catalog.GetBarGroup(model.Flange.SecondBarIndex).GetDiameter()));
                             break;
                     }
                 }
 
-                junctionPoints = BuildJunctionPoints(layers2.ctPoIEi4v[layers.Start].BIxC8Fmna,
-                    model.kMAtMhZO3.RcbeOF4cI(flange.tp).cSqs4SQOT(),
-                    wall.sw, junctionOffset,
-                    bends.b8DXWjXJc,
-                    model.kMAtMhZO3.RcbeOF4cI(bends.ti).cSqs4SQOT(),
+                junctionPoints = BuildJunctionPoints(layers2.Entries[layers.Start].Diameter,
+                    model.Catalog.GetBarGroup(flange.SecondBarIndex).GetDiameter(),
+                    wall.Cover, junctionOffset,
+                    bends.Spacing6,
+                    model.Catalog.GetBarGroup(bends.BarIndex6).GetDiameter(),
                     junctionWidth, junctionStart, junctionEnd, ref junctionVectors);
             }
 
@@ -327,18 +321,18 @@ namespace App.Geometry.Fillets
 
             // RouteConnector reports through hasConnector and connectorEnd whether a connector was
             // produced. Both gate the start fillet and lower paths below.
-            connectorPoints = RouteConnector(barDiameters, coverWidths, wall.sw, bends.K6HftKVad,
-                model.kMAtMhZO3.RcbeOF4cI(bends.MvRMmyEeH).cSqs4SQOT(), junctionPoints,
+            connectorPoints = RouteConnector(barDiameters, coverWidths, wall.Cover, bends.Spacing5,
+                model.Catalog.GetBarGroup(bends.BarIndex5).GetDiameter(), junctionPoints,
                 ref hasConnector, ref connectorStart, ref connectorEnd,
                 ref connectorVectors);
 
             List<RCADPoint> filletUpper = null;
             List<RCADPoint> filletLower = null;
-            if (model.K6HftKVad.ta.ohTcu5Z87 > 0)
+            if (model.WallGeometry.Options.Mode > 0)
             {
                 BuildFilletSegments(barDiameters, coverWidths,
-                    wall.sw, coverOffset, bends.fU6kLniIg,
-                    model.kMAtMhZO3.RcbeOF4cI(bends.bIX5pKdaV).cSqs4SQOT(),
+                    wall.Cover, coverOffset, bends.Spacing4,
+                    model.Catalog.GetBarGroup(bends.BarIndex4).GetDiameter(),
                     firstDirection, firstLength, secondDirection, secondLength,
                     ref filletUpper, ref filletLower, ref filletPointsA, ref filletPointsB,
                     ref filletPointsC, ref filletVectorsA, ref filletVectorsB,
@@ -350,40 +344,40 @@ namespace App.Geometry.Fillets
             // The start fillet needs both a connector and the wall flag. When it is skipped,
             // upperCorner and lowerCorner stay null and are computed in the upper and lower blocks
             // instead.
-            if (hasConnector && wall.gvk3It1sN)
+            if (hasConnector && wall.FrontHooked)
             {
-                barWidth = model.kMAtMhZO3.RcbeOF4cI(bends.gvk3It1sN).cSqs4SQOT();
-                offset = wall.sw;
-                if (wall.uW2lIfgoS)
+                barWidth = model.Catalog.GetBarGroup(bends.BarIndex3).GetDiameter();
+                offset = wall.Cover;
+                if (wall.UseAlternateLayout)
                 {
-                    switch (wall.cSqs4SQOT)
+                    switch (wall.LayoutType)
                     {
                         case 1:
                         case 3:
-                            coverOffset = wall.sw + Math.Max(
-                                model.kMAtMhZO3.RcbeOF4cI(model.sftV5cShX.wjPWQiKxr).cSqs4SQOT(),
-                                model.kMAtMhZO3.RcbeOF4cI(model.sftV5cShX.XDGHjSugc).cSqs4SQOT());
+                            coverOffset = wall.Cover + Math.Max(
+                                model.Catalog.GetBarGroup(model.MainBars.FrontBarIndex).GetDiameter(),
+                                model.Catalog.GetBarGroup(model.MainBars.HeelBarIndex).GetDiameter());
                             break;
                         case 2:
-                            coverOffset = wall.sw + Math.Max(
-                                model.kMAtMhZO3.RcbeOF4cI(model.sftV5cShX.wjPWQiKxr).cSqs4SQOT(),
-                                model.kMAtMhZO3.RcbeOF4cI(model.sftV5cShX.ZDhOj9GEU).cSqs4SQOT());
+                            coverOffset = wall.Cover + Math.Max(
+                                model.Catalog.GetBarGroup(model.MainBars.FrontBarIndex).GetDiameter(),
+                                model.Catalog.GetBarGroup(model.MainBars.BackBarIndex).GetDiameter());
                             break;
                     }
                 }
-                else if (wall.cSqs4SQOT == 1)
+                else if (wall.LayoutType == 1)
                 {
-                    coverOffset = wall.sw + Math.Max(
-                        model.kMAtMhZO3.RcbeOF4cI(model.sftV5cShX.wjPWQiKxr).cSqs4SQOT(),
-                        model.kMAtMhZO3.RcbeOF4cI(model.sftV5cShX.XDGHjSugc).cSqs4SQOT());
+                    coverOffset = wall.Cover + Math.Max(
+                        model.Catalog.GetBarGroup(model.MainBars.FrontBarIndex).GetDiameter(),
+                        model.Catalog.GetBarGroup(model.MainBars.HeelBarIndex).GetDiameter());
                 }
 
                 // This call fills upperCorner and lowerCorner. A non-null corner here stops the
                 // later blocks from replacing it.
                 startFilletPoints = BuildStartFillet(
-                    barDiameters, coverWidths, wall.sw, coverOffset,
-                    bends.HrBGYmMGv,
-                    model.kMAtMhZO3.RcbeOF4cI(bends.gvk3It1sN).cSqs4SQOT(),
+                    barDiameters, coverWidths, wall.Cover, coverOffset,
+                    bends.Spacing3,
+                    model.Catalog.GetBarGroup(bends.BarIndex3).GetDiameter(),
                     ref upperCorner, ref lowerCorner, ref startFilletVectors);
             }
 
@@ -392,18 +386,18 @@ namespace App.Geometry.Fillets
             double upperWidth = 0;
             // Reset here because the start-fillet block above may not have run. The upper and
             // lower paths always measure from wall.sw.
-            offset = wall.sw;
+            offset = wall.Cover;
             bool hasUpperStart = false;
             RCADVector normal = new RCADVector();
             bool clipUpper = false;
             // barWidth is reassigned for each path. Here it is the upper bar; the lower block sets
             // its own value.
-            barWidth = model.kMAtMhZO3.RcbeOF4cI(bends.BYvCZposx).cSqs4SQOT();
+            barWidth = model.Catalog.GetBarGroup(bends.BarIndex1).GetDiameter();
             bool upperCornerAdded = false;
 
-            if (!wall.uW2lIfgoS)
+            if (!wall.UseAlternateLayout)
             {
-                switch (wall.cSqs4SQOT)
+                switch (wall.LayoutType)
                 {
                     case 1:
                         upperFrom = referencePoints[0];
@@ -414,9 +408,9 @@ namespace App.Geometry.Fillets
                             // The two edges are offset unequally to reach the bar centreline. For
                             // example, sw 0.05, width 0.012 and bar 0.016 give 0.07 on the first
                             // edge and 0.058 on the second.
-                            upperCorner = IntersectAsymmetricOffsets(points[index.MvRMmyEeH],
-                                points[index.uW2lIfgoS],
-                                points[index.ouoDxdABR],
+                            upperCorner = IntersectAsymmetricOffsets(points[index.TopRightIndex],
+                                points[index.BackBaseIndex],
+                                points[index.TopLeftIndex],
                                 offset + upperWidth + 0.5 * barWidth,
                                 offset + 0.5 * barWidth);
                             // Marks that the corner was made here rather than taken from the start
@@ -435,22 +429,22 @@ namespace App.Geometry.Fillets
                             // connector start, followed by clipping. A shorter span gets two
                             // explicit points with their own normals and no clipping.
                             if (PointDistance(upperFrom, upperTo)
-                                > model.b8DXWjXJc.ohTcu5Z87)
+                                > model.DistributionBars.Spacing1)
                             {
                                 upperCorner = ComputeCornerPointAlt(
-                                    points[index.MvRMmyEeH],
-                                    points[index.uW2lIfgoS],
-                                    points[index.ouoDxdABR],
+                                    points[index.TopRightIndex],
+                                    points[index.BackBaseIndex],
+                                    points[index.TopLeftIndex],
                                     offset, offset, upperWidth,
-                                    model.kMAtMhZO3.RcbeOF4cI(model.b8DXWjXJc.BYvCZposx).cSqs4SQOT(),
-                                    layers2.ctPoIEi4v[layers.Ordinal].BIxC8Fmna, false);
+                                    model.Catalog.GetBarGroup(model.DistributionBars.BarIndex1).GetDiameter(),
+                                    layers2.Entries[layers.Ordinal].Diameter, false);
                                 upperCornerAdded = true;
                                 // This overwrites the connectorStart returned by RouteConnector.
                                 // hasUpperStart tells the clipper to use it.
                                 connectorStart = IntersectAsymmetricOffsets(
-                                    points[index.MvRMmyEeH] + vectors[1],
-                                    points[index.uW2lIfgoS],
-                                    points[index.ouoDxdABR] + vectors[1],
+                                    points[index.TopRightIndex] + vectors[1],
+                                    points[index.BackBaseIndex],
+                                    points[index.TopLeftIndex] + vectors[1],
                                     offset + upperWidth + 0.5 * barWidth,
                                     offset + 0.5 * barWidth);
                                 hasUpperStart = true;
@@ -463,25 +457,25 @@ namespace App.Geometry.Fillets
                                 // each point.
                                 normal = new RCADVector(0, -1, 0);
                                 upperWidth = coverWidths[2];
-                                upperPoints.Add(ComputeCornerPointWithNormal(
-                                    points[index.MvRMmyEeH],
-                                    points[index.uW2lIfgoS],
-                                    points[index.ouoDxdABR],
+                                upperPoints.Add(ComputeCornerPointAltWithNormal(
+                                    points[index.TopRightIndex],
+                                    points[index.BackBaseIndex],
+                                    points[index.TopLeftIndex],
                                     offset, offset, upperWidth,
-                                    model.kMAtMhZO3.RcbeOF4cI(model.b8DXWjXJc.BYvCZposx).cSqs4SQOT(),
-                                    layers2.ctPoIEi4v[layers.Ordinal].BIxC8Fmna, false, ref normal));
+                                    model.Catalog.GetBarGroup(model.DistributionBars.BarIndex1).GetDiameter(),
+                                    layers2.Entries[layers.Ordinal].Diameter, false, ref normal));
                                 upperVectors.Add(normal);
 
                                 RCADPoint midPoint = IntersectAsymmetricOffsets(
-                                    points[index.MvRMmyEeH] + vectors[1],
-                                    points[index.uW2lIfgoS],
-                                    points[index.ouoDxdABR] + vectors[1],
+                                    points[index.TopRightIndex] + vectors[1],
+                                    points[index.BackBaseIndex],
+                                    points[index.TopLeftIndex] + vectors[1],
                                     offset + upperWidth + 0.5 * barWidth,
                                     offset + 0.5 * barWidth);
                                 // Moves the midpoint and updates the normal in place, so the
                                 // second stored normal can differ from the first.
                                 OffsetMidpointWithNormal(midPoint,
-                                    points[index.MvRMmyEeH],
+                                    points[index.TopRightIndex],
                                     true, offset, upperWidth, ref normal);
                                 upperPoints.Add(midPoint);
                                 upperVectors.Add(normal);
@@ -494,9 +488,9 @@ namespace App.Geometry.Fillets
                         // In layout 3 the offsets are swapped compared with layout 1: the wider
                         // one goes on the second edge.
                         upperPoints.Add(IntersectAsymmetricOffsets(
-                            points[index.MvRMmyEeH],
-                            points[index.uW2lIfgoS],
-                            points[index.ouoDxdABR],
+                            points[index.TopRightIndex],
+                            points[index.BackBaseIndex],
+                            points[index.TopLeftIndex],
                             offset + 0.5 * barWidth,
                             offset + upperWidth + 0.5 * barWidth));
                         normal = new RCADVector(0, -1, 0);
@@ -513,7 +507,7 @@ namespace App.Geometry.Fillets
             {
                 if (clipUpper)
                 {
-                    upperPoints = ClipPolylineBelowLevel(bends.ohTcu5Z87,
+                    upperPoints = ClipPolylineBelowLevel(bends.Spacing1,
                         barWidth, upperTo,
                         upperFrom, upperWidth, filletUpper, upperCorner,
                         upperCornerAdded, hasUpperStart, connectorStart, ref upperVectors);
@@ -528,12 +522,12 @@ namespace App.Geometry.Fillets
             // nothing is emitted for it.
             if (connectorEnd != null)
             {
-                barWidth = model.kMAtMhZO3.RcbeOF4cI(bends.uW2lIfgoS).cSqs4SQOT();
+                barWidth = model.Catalog.GetBarGroup(bends.BarIndex2).GetDiameter();
                 bool lowerCornerAdded = false;
 
-                if (!wall.uW2lIfgoS)
+                if (!wall.UseAlternateLayout)
                 {
-                    switch (wall.cSqs4SQOT)
+                    switch (wall.LayoutType)
                     {
                         case 1:
                             lowerFrom = referencePoints[10];
@@ -542,9 +536,9 @@ namespace App.Geometry.Fillets
                             if (lowerCorner == null)
                             {
                                 lowerCorner = IntersectAsymmetricOffsets(
-                                    points[index.ouoDxdABR],
-                                    points[index.MvRMmyEeH],
-                                    points[index.RcbeOF4cI],
+                                    points[index.TopLeftIndex],
+                                    points[index.TopRightIndex],
+                                    points[index.FrontBaseIndex],
                                     offset + 0.5 * barWidth, offset + lowerWidth + 0.5 * barWidth);
                                 lowerCornerAdded = true;
                             }
@@ -558,9 +552,9 @@ namespace App.Geometry.Fillets
                                 // The lower corner uses the edges in a different order than the
                                 // upper one, and a zero second offset.
                                 lowerCorner = ComputeCornerPoint(
-                                    points[index.ouoDxdABR],
-                                    points[index.RcbeOF4cI],
-                                    points[index.MvRMmyEeH],
+                                    points[index.TopLeftIndex],
+                                    points[index.FrontBaseIndex],
+                                    points[index.TopRightIndex],
                                     offset + lowerWidth, 0, barWidth,
                                     barDiameters[2], false);
                                 lowerCornerAdded = true;
@@ -573,9 +567,9 @@ namespace App.Geometry.Fillets
                             if (lowerCorner == null)
                             {
                                 lowerCorner = ComputeCornerPoint(
-                                    points[index.ouoDxdABR],
-                                    points[index.RcbeOF4cI],
-                                    points[index.MvRMmyEeH],
+                                    points[index.TopLeftIndex],
+                                    points[index.FrontBaseIndex],
+                                    points[index.TopRightIndex],
                                     offset + lowerWidth, 0, barWidth,
                                     barDiameters[2], false);
                                 lowerCornerAdded = true;
@@ -586,34 +580,34 @@ namespace App.Geometry.Fillets
 
                 if (lowerFrom != null && lowerTo != null)
                 {
-                    lowerPoints = ConnectPolylineSegments(bends.RcbeOF4cI, barWidth, lowerTo, lowerFrom, lowerWidth,
+                    lowerPoints = ConnectPolylineSegments(bends.Spacing2, barWidth, lowerTo, lowerFrom, lowerWidth,
                         filletLower, lowerCorner, lowerCornerAdded, connectorEnd, ref lowerVectors);
                 }
             }
 
             // The order of these calls fixes the order of the segments and of the matching flags
             // in output.ahp. Only connector and junction segments are flagged as main.
-            AddSegmentsToList(ref output.ohTcu5Z87, connectorPoints, layers.Weight, true, connectorVectors);
+            AddSegmentsToList(ref output.DistBars0, connectorPoints, layers.Weight, true, connectorVectors);
 
-            AddSegmentsToList(ref output.uW2lIfgoS, junctionPoints,
+            AddSegmentsToList(ref output.DistBars1, junctionPoints,
                 layers.Priority, true, junctionVectors);
 
-            AddSegmentsToList(ref output.MvRMmyEeH, filletPointsA,
-                layers.RcbeOF4cI, false, filletVectorsA);
+            AddSegmentsToList(ref output.DistBars2, filletPointsA,
+                layers.Total, false, filletVectorsA);
 
-            AddSegmentsToList(ref output.ouoDxdABR, filletPointsB,
-                layers.RcbeOF4cI, false, filletVectorsB);
+            AddSegmentsToList(ref output.DistBars3, filletPointsB,
+                layers.Total, false, filletVectorsB);
 
-            AddSegmentsToList(ref output.wjPWQiKxr, filletPointsC,
-                layers.RcbeOF4cI, false, filletVectorsC);
+            AddSegmentsToList(ref output.DistBars4, filletPointsC,
+                layers.Total, false, filletVectorsC);
 
-            AddSegmentsToList(ref output.cSqs4SQOT, startFilletPoints,
+            AddSegmentsToList(ref output.DistBars5, startFilletPoints,
                 layers.Repeat, false, startFilletVectors);
 
-            AddSegmentsToList(ref output.aho, upperPoints,
+            AddSegmentsToList(ref output.DistBars6, upperPoints,
                 layers.End, false, upperVectors);
 
-            AddSegmentsToList(ref output.RcbeOF4cI, lowerPoints,
+            AddSegmentsToList(ref output.DistBars7, lowerPoints,
                 layers.Step, false, lowerVectors);
         }
 
@@ -624,8 +618,8 @@ namespace App.Geometry.Fillets
         private bool AddSegmentsToList(ref List<RouteData> target,
             List<RCADPoint> sourcePoints, int elementType, bool isMain, List<RCADVector> directions)
         {
-            ConnectorStyle connector = model.K6HftKVad;
-            WallParameters wall = model.sftV5cShX;
+            WallData.ConnectorStyle connector = model.WallGeometry;
+            WallData.WallParameters wall = model.MainBars;
             if (sourcePoints.Count > 0)
             {
                 if (sourcePoints[0] == null) { return false; }
@@ -652,24 +646,24 @@ namespace App.Geometry.Fillets
                         // This mirrors the segment in Z, with the same condition as the Z sign set
                         // in the constructor. For example, sw 0.05 and width 1.0 give 0.05 to
                         // 0.95, or -0.05 to -0.95 when mirrored.
-                        if (pointIndex.ZDhOj9GEU && pointIndex.kMAtMhZO3 == 1)
+                        if (pointIndex.UsesAlongSection && pointIndex.Orientation == 1)
                         {
                             // This sets Z on the caller's point object itself. Any other list
                             // holding the same instance sees the new Z.
-                            start.Z = -wall.sw;
+                            start.Z = -wall.Cover;
                             pointPair.Add(start);
                             // The end point is a new object, so setting its Z leaves the start
                             // unchanged.
                             end = new RCADPoint(start);
-                            end.Z = -connector.BYvCZposx.wjPWQiKxr + wall.sw;
+                            end.Z = -connector.Wall.TopOffset + wall.Cover;
                             pointPair.Add(end);
                         }
                         else
                         {
-                            start.Z = wall.sw;
+                            start.Z = wall.Cover;
                             pointPair.Add(start);
                             end = new RCADPoint(start);
-                            end.Z = connector.BYvCZposx.wjPWQiKxr - wall.sw;
+                            end.Z = connector.Wall.TopOffset - wall.Cover;
                             pointPair.Add(end);
                         }
                         RCADVector direction;
@@ -687,7 +681,7 @@ namespace App.Geometry.Fillets
                         target.Add(segment);
                         // One flag per emitted segment, appended in call order across all targets.
                         // It must stay in step with the segments added to every list.
-                        output.ahp.Add(isMain);
+                        output.UseSimpleCheck.Add(isMain);
                     }
                 }
                 return true;

@@ -6,7 +6,6 @@ using REX.Common;
 using Autodesk.REX.Common;
 using REX.DReinfRetainingWall.Properties;
 using REX.Common.Strings;
-using CMD = REX.DReinfRetainingWall.Input.DataCommand;
 using REXC = REX.Common;
 using REX.Common.Research;
 using REX.DReinfRetainingWall.CadApp;

@@ -1,6 +1,6 @@
-namespace REX.DReinfRetainingWall.RebarHooks3
+namespace RebarHooks2
 {
-	internal class RebarHookSet : RebarLayout
+	internal class RebarHookSet : RebarHooks.RebarLayout
 	{
 		public BarGroup[] Segments;
 
