@@ -10,11 +10,11 @@ namespace Autodesk.REX.Common
     {
         REXInterfaceAutoCAD = 0, AutoCAD = 0, REX_INTERFACE_TYPE_AUTOCAD = 0, ACD = 0,
         // The parts cast 1 for the CAD host's interface (its units, its product type).
-        RevitDlls = 1, REXInterfaceRevit = 1, REX_INTERFACE_TYPE_REVIT = 1, REX_for_Revit = 1, Revit = 1,
+        RevitDlls = 1, REXInterfaceRevit = 1, REX_INTERFACE_TYPE_REVIT = 1, REX_for_Revit = 1, Revit = 1, OrganizerAPI = 1,
         Robot = 2, REXInterfaceTypeREXAnalysis = 2, RobotBIM = 3,
         REX_IT_REX = 4, REXInterfaceTypeBaseRex = 4, REX = 4, REX_REXX = 4,
         REXInterfaceTypeRE = 5, REXInstance = 5,
-        RCADOR = 6, ASD = 7, OrganizerAPI = 8, REX_Bridge = 9, BRIDGE = 10, CIVIL = 11, ACADCivil3D = 12,
+        RCADOR = 6, ASD = 7, REX_Bridge = 9, BRIDGE = 10, CIVIL = 11, ACADCivil3D = 12,
         IFC = 13, RFEM = 14, Steel = 15, Concrete = 16, Structural = 17, Metric = 18, Finder = 19,
         APPLICATION = 20, CONTEXTWORK = 21, Internal = 22, RIFRUA = 23, UNDEFINED = 24, REX_IF_CUSTOM = 25,
         REX_INTERFACE_DISPLAY = 26, REXInterfaceType_Webapp = 27, Unitsdefaultdynamic = 28, icAEC = 29
