@@ -572,7 +572,10 @@ namespace REX.Common
             {
                 return this.GetForm();
             }
-            return WindowHelper.ResolveParentWindow(this.ThisApplication.Context2);
+            // Without a live parent window no owner is given (an owner with a zero handle makes
+            // message boxes fail under Mono).
+            IWin32Window parent = WindowHelper.ResolveParentWindow(this.ThisApplication.Context2);
+            return parent.Handle != IntPtr.Zero ? parent : null;
         }
 
         public virtual bool OnInitialize()
