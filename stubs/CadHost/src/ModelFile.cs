@@ -114,6 +114,10 @@ namespace Autodesk.Revit
                         doc.Add(new RebarCoverType { Name = "Cover " + mm + " mm", CoverDistance = mm / 1000.0 * FeetPerMetre });
                 foreach (XElement x in covers)
                     Params(x, Keep(x, new RebarCoverType { Name = Att(x, "name") ?? "cover", CoverDistance = Len(x, "distance", 0.03) }));
+                // Like a project template, the document offers the usual bar shapes from the start (named as
+                // Create names the shapes it adds: S/T for standard/stirrup-tie and the number of segments).
+                foreach (string name in new[] { "S01", "S02", "S03", "T04" })
+                    doc.Add(new RebarShape { Name = name, RebarStyle = name[0] == 'T' ? RebarStyle.StirrupTie : RebarStyle.Standard });
                 foreach (XElement x in root.Elements("material"))
                     Params(x, Keep(x, Att(x, "kind") == "Steel" ? (Elements.Material)new MaterialSteel { Name = Att(x, "name") } : new MaterialConcrete { Name = Att(x, "name") }));
                 XElement info = root.Element("projectInfo");
