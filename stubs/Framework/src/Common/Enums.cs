@@ -109,7 +109,7 @@ namespace Autodesk.REX.Common
     /// <summary>How a unit category displays its values.</summary>
     public enum REXUnitsDisplayTypes
     {
-        Decimal = 0, REAL = Decimal, Engineering = 1, Fraction = 2, FRACTION = Fraction, Architectural = 3, Feet = 4, Inches = 5,
+        Decimal = 0, Engineering = 1, REAL = Engineering, Fraction = 2, FRACTION = Fraction, Architectural = 3, Feet = 4, Inches = 5,
         Angle = 6, Coefficient = 7, Percent = 8, INTEGER = 9, GivenValues = 10
     }
 
