@@ -74,7 +74,7 @@ namespace SelrozoElements
 				}
 				iterator.Next();
 			}
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(iterator);
+			if (System.Runtime.InteropServices.Marshal.IsComObject(iterator)) System.Runtime.InteropServices.Marshal.ReleaseComObject(iterator);
 			iterator = null;
 			return found;
 		}
@@ -172,6 +172,35 @@ namespace SelrozoElements
 			ReleaseEditors();
 		}
 
+		/// <summary>
+		/// Takes the objects of the current drawing out of the elements, so that attaching them
+		/// again does not list them twice.
+		/// </summary>
+		internal void ClearElements(int[] elementIds)
+		{
+			if (editService == null)
+			{
+				throw new System.Exception(Rcad.Common.RCADTXT.ERR + Rcad.Common.RCADTXT.ERRCantCreateElement);
+			}
+			long[] memberIds = system.Trash.GetAllIds();
+			for (int e = 0; e < elementIds.Length; e++)
+			{
+				elementEditor = editService.CreateElementEditor(DrasaRex.ERbcrElEditorType.ERbcrElEditorElement);
+				elementEditor.SetId(elementIds[e]);
+				elementEditor.Open(1);
+				for (int i = 0; i < memberIds.Length; i++)
+				{
+					try
+					{
+						elementEditor.RemoveMember((int)memberIds[i]);
+					}
+					catch { }
+				}
+				elementEditor.Close();
+				ReleaseEditors();
+			}
+		}
+
 		internal int CreateGroupFromElements(int[] elementIds)
 		{
 			// A group id of 0 means the active group.
@@ -254,13 +283,13 @@ namespace SelrozoElements
 			if (groupEditor != null)
 			{
 				groupEditor.Close();
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(groupEditor);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(groupEditor)) System.Runtime.InteropServices.Marshal.ReleaseComObject(groupEditor);
 			}
 			groupEditor = null;
 			if (elementEditor != null)
 			{
 				elementEditor.Close();
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(elementEditor);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(elementEditor)) System.Runtime.InteropServices.Marshal.ReleaseComObject(elementEditor);
 			}
 			elementEditor = null;
 		}

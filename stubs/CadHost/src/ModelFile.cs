@@ -7,11 +7,15 @@
 //     <level id name elevation/>
 //     <barType id name diameter [bend]/>  <hookType id name angle [style=Standard|StirrupTie] [extension]/>
 //     <coverType id name distance/>        (without any of these, a default list is offered)
-//     <column id family type [material] [level] base="x y z" height [angle] (b h | d)/>
+//     <column id family type [material] [level] base="x y z" height [angle] (b h [h1 l1 [l2]] | d)/>
+//       (with h1 and l1 an L section, with l2 too a T section: legs of width l1 (and l2), h1 above the flange)
 //     <footing id family type top="x y z" width length thickness [angle]/>     (an isolated footing)
 //     <pileCap id family type top="x y z" width length thickness [angle]> <pile id family type x y length d/> </pileCap>
 //     <pile id family type top="x y z" length (d | b)/>
 //     <wall id family type start="x y z" end="x y z" height width [level]> <opening id along sill width height/> </wall>
+//       (or, for a wall of another section: <profile>across up, across up, ...</profile>, across to the left of the line)
+//     <wallInstance id family type start="x y z" end="x y z" height width [level]> [<profile>..</profile>] </wallInstance>
+//       (a wall made as a family instance of the walls category)
 //     <floor id family type top thickness [level]> <outline>x y, x y, ...</outline> <opening id><outline>...</outline></opening> </floor>
 //     <contFooting id family type wall="wall id" width thickness/>
 //     <group id name members="id id ..."/>   <material id name kind="Concrete|Steel"/>   <projectInfo>params</projectInfo>
@@ -49,6 +53,13 @@ namespace Autodesk.Revit
             XElement root = XDocument.Load(path).Root;
             Document doc = new Document { PathName = Path.GetFullPath(path), Title = Att(root, "title") ?? Path.GetFileNameWithoutExtension(path) };
             doc.DisplayUnitSystem = Enums.DisplayUnit.METRIC;
+            // Elements the reader makes itself (default types, rebar shapes) must not take an id the file gives another element.
+            foreach (XElement x in root.Descendants())
+            {
+                int id;
+                if (x.Attribute("id") != null && int.TryParse(x.Attribute("id").Value, NumberStyles.Integer, Inv, out id))
+                    doc.Reserve(id);
+            }
             Reader r = new Reader(doc);
             r.ReadTypes(root);
             foreach (XElement x in root.Elements()) r.ReadElement(x, null);
@@ -134,6 +145,7 @@ namespace Autodesk.Revit
                     case "pileCap": e = PileCap(x); break;
                     case "pile": e = Pile(x, parent); break;
                     case "wall": e = WallOf(x); break;
+                    case "wallInstance": e = WallInstance(x); break;
                     case "floor": e = FloorOf(x); break;
                     case "contFooting": case "group": case "rebar": case "areaReinforcement":
                         later.Add(new KeyValuePair<XElement, Element>(x, null)); return;
@@ -285,12 +297,19 @@ namespace Autodesk.Revit
                 XYZ b = Pt(x, "base");
                 double height = Len(x, "height", 3), bw = Len(x, "b", 0), h = Len(x, "h", 0), d = Len(x, "d", 0);
                 FamilySymbol type = TypeOf(x, d > 0 ? "Concrete-Round-Column" : "Concrete-Rectangular-Column", () => new FamilySymbol());
+                double h1 = Len(x, "h1", 0), l1 = Len(x, "l1", 0), l2 = Len(x, "l2", 0);
                 if (d > 0) type.SetStored(0, "b", StorageType.Double, d, false);
                 else { type.SetStored(0, "b", StorageType.Double, bw, false); type.SetStored(0, "h", StorageType.Double, h, false); }
+                if (d <= 0 && h1 > 0 && l1 > 0)
+                {
+                    type.SetStored(0, "h1", StorageType.Double, h1, false);
+                    type.SetStored(0, "l1", StorageType.Double, l1, false);
+                    if (l2 > 0) type.SetStored(0, "l2", StorageType.Double, l2, false);
+                }
                 FamilyInstance c = Keep(x, new FamilyInstance { Name = type.Name, Symbol = type, StructuralType = StructuralType.Column, Material = MaterialOf(x) });
                 c.Category = doc.Settings.Categories.get_Item(BuiltInCategory.OST_StructuralColumns);
                 c.Location = new LocationPoint(b, Deg(x, "angle"));
-                c.Shape = Shape.Member(b, height, Deg(x, "angle"), bw, h, d);
+                c.Shape = d <= 0 && h1 > 0 && l1 > 0 ? Shape.Profiled(b, height, Deg(x, "angle"), Shape.LOrT(bw, h, h1, l1, l2)) : Shape.Member(b, height, Deg(x, "angle"), bw, h, d);
                 Level lv = LevelOf(x, b.Z);
                 LevelParams(c, lv, b.Z, BuiltInParameter.FAMILY_BASE_LEVEL_PARAM, BuiltInParameter.FAMILY_BASE_LEVEL_OFFSET_PARAM);
                 Level top = doc.OfType<Level>().Find(l => Math.Abs(l.Elevation - (b.Z + height)) < 1e-6);
@@ -362,6 +381,23 @@ namespace Autodesk.Revit
                 return p;
             }
 
+            /// <summary>A wall made as a family instance of the walls category (a precast element): the same shape as a wall.</summary>
+            private FamilyInstance WallInstance(XElement x)
+            {
+                XYZ s = Pt(x, "start"), e = Pt(x, "end");
+                double h = Len(x, "height", 1), w = Len(x, "width", 0.2);
+                FamilySymbol type = TypeOf(x, "Precast-Wall", () => new FamilySymbol());
+                FamilyInstance f = Keep(x, new FamilyInstance { Name = type.Name, Symbol = type, Material = MaterialOf(x) });
+                f.Category = doc.Settings.Categories.get_Item(BuiltInCategory.OST_Walls);
+                f.Location = new LocationCurve(new Line(s, e));
+                XElement profile = x.Element("profile");
+                f.Shape = profile != null ? Shape.ProfiledWall(s, e, Outline(profile)) : Shape.Wall(s, e, h, w, new List<double[]>());
+                Level lv = LevelOf(x, s.Z);
+                LevelParams(f, lv, s.Z, BuiltInParameter.INSTANCE_REFERENCE_LEVEL_PARAM, BuiltInParameter.INSTANCE_ELEVATION_PARAM);
+                f.SetStored(BuiltInParameter.FAMILY_LEVEL_PARAM, null, StorageType.ElementId, lv.Id, false);
+                return f;
+            }
+
             private Wall WallOf(XElement x)
             {
                 XYZ s = Pt(x, "start"), e = Pt(x, "end");
@@ -377,7 +413,8 @@ namespace Autodesk.Revit
                 List<double[]> openings = new List<double[]>();
                 List<XElement> ox = x.Elements("opening").ToList();
                 foreach (XElement o in ox) openings.Add(new[] { Len(o, "along", 0), Len(o, "sill", 0), Len(o, "width", 1), Len(o, "height", 1) });
-                wall.Shape = Shape.Wall(s, e, h, w, openings);
+                XElement profile = x.Element("profile");
+                wall.Shape = profile != null ? Shape.ProfiledWall(s, e, Outline(profile)) : Shape.Wall(s, e, h, w, openings);
                 Level lv = LevelOf(x, s.Z);
                 LevelParams(wall, lv, s.Z, BuiltInParameter.WALL_BASE_CONSTRAINT, BuiltInParameter.WALL_BASE_OFFSET);
                 Level top = doc.OfType<Level>().Find(l => Math.Abs(l.Elevation - (s.Z + h)) < 1e-6);

@@ -572,10 +572,9 @@ namespace REX.Common
             {
                 return this.GetForm();
             }
-            // Without a live parent window no owner is given (an owner with a zero handle makes
-            // message boxes fail under Mono).
+            // No live parent window: no owner (a wrapper of a zero handle is no window to own a box).
             IWin32Window parent = WindowHelper.ResolveParentWindow(this.ThisApplication.Context2);
-            return parent.Handle != IntPtr.Zero ? parent : null;
+            return parent.Handle == IntPtr.Zero ? null : parent;
         }
 
         public virtual bool OnInitialize()
