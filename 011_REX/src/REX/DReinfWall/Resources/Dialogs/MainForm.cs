@@ -63,11 +63,11 @@ namespace REX.DReinfWall.Resources.Dialogs
 
         private void ButtonApply_Click(object sender, EventArgs e)
         {
-            // DialogResult is set before the apply command runs so it is already OK whatever the
-            // extension does with the form during the command.
-            this.DialogResult = DialogResult.OK;
+            // The run comes first and the dialog result after it: a result set before the run
+            // ends the dialog's modal loop, and the message boxes the run shows close at once.
             REXCommand Cmd = new REXCommand(REXCommandType.REX_Command_Apply);
             this.ThisExtension.Command(ref Cmd);
+            this.DialogResult = DialogResult.OK;
         }
 
         private void ButtonCancel_Click(object sender, EventArgs e)
