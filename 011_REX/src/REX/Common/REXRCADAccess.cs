@@ -290,6 +290,10 @@ namespace REX.Common
         /// <returns></returns>
         public bool Connect(String RCADType, String Template, String RCADVer, bool IPC)
         {
+            // A detailing program already running (its root object in the context) is used as it
+            // is; its install path is only needed to start one.
+            if (!isConnected && Application.ContextProduct2.Objects.ContainsKey("RCadRoot"))
+                return RCad != null;
             // Falls back to AutoCAD version 18 when the requested version has no registered
             // install.
             String RCADPath = GetCurrentAcadPath(RCADVer);
