@@ -86,8 +86,10 @@ namespace REX.DReinfWall.Resources.Dialogs
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancel is the default result for any close not started by the apply button,
-            // including the title bar close box.
+            // A close after OK (the run is done) goes through; Cancel is the default result for
+            // any other close, including the title bar close box.
+            if (this.DialogResult == DialogResult.OK)
+                return;
             this.DialogResult = DialogResult.Cancel;
             REXCommand Cmd1 = new REXCommand(REXCommandType.REX_Command_Close);
             Cmd1.CommandObject = (object)true;
