@@ -60,9 +60,9 @@ namespace WallReinforcement.Elements
                 var elementData = BuildWallGeometry();
 
                 string description = "";
-                double T = ThisExtension.Units.I2D(elementData.GeomT, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-                double L = ThisExtension.Units.I2D(elementData.GeomL, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-                double H = ThisExtension.Units.I2D(elementData.GeomH, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
+                double T = ThisExtension.Units.Display(elementData.GeomT, "UC_SectionDim");
+                double L = ThisExtension.Units.Display(elementData.GeomL, "UC_SectionDim");
+                double H = ThisExtension.Units.Display(elementData.GeomH, "UC_SectionDim");
 
                 string displayNameUnits = ThisExtension.Units.DisplayName(REX.Common.REXUnits.EnumUnits.Dimensions_SectionDim);
                 description = "t = " + ThisExtension.Units.FormatDisplayValue("UC_SectionDim", T) + " " + displayNameUnits +
