@@ -15,6 +15,12 @@ namespace Autodesk.REX.Controls
         private readonly EditBox editBox = new EditBox();
         private string textBeforeDisable;
 
+        public REXComboBox()
+        {
+            // A value set on the edit box itself (as a field manager does in text-box mode) shows in the combo box.
+            editBox.TextChanged += delegate { if (Text != editBox.Text) Text = editBox.Text; };
+        }
+
         /// <summary>The value settings of the combo box (and the checker of its text).</summary>
         public EditBox EditBox
         {
