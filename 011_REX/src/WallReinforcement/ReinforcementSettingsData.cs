@@ -678,7 +678,8 @@ namespace WallReinforcement
             /// 0.01.
             /// </summary>
             /// <summary>
-            /// Drops the catalogue objects, so the next Validate finds them again by their names.
+            /// Drops the catalogue objects and finds them again by their names (as just written
+            /// back), in the catalogue now loaded.
             /// </summary>
             public void ClearMaterials()
             {
@@ -691,6 +692,7 @@ namespace WallReinforcement
                 CoverOption1 = null;
                 CoverOption2 = null;
                 CoverOption3 = null;
+                Validate();
             }
 
             public void Validate()
@@ -1499,7 +1501,8 @@ namespace WallReinforcement
             /// then cap those defaults. Counts of zero or below become 2 bars and 1 row.
             /// </summary>
             /// <summary>
-            /// Drops the catalogue objects, so the next Validate finds them again by their names.
+            /// Drops the catalogue objects and finds them again by their names (as just written
+            /// back), in the catalogue now loaded.
             /// </summary>
             public void ClearMaterials()
             {
@@ -1510,6 +1513,7 @@ namespace WallReinforcement
                 FirstHook = null;
                 SecondHook = null;
                 Definition = null;
+                Validate();
             }
 
             public void Validate()
@@ -1812,12 +1816,14 @@ namespace WallReinforcement
             /// 0.3 gives 0.05. Only this lower bound is applied to MeshSpacing.
             /// </summary>
             /// <summary>
-            /// Drops the catalogue objects, so the next Validate finds them again by their names.
+            /// Drops the catalogue objects and finds them again by their names (as just written
+            /// back), in the catalogue now loaded.
             /// </summary>
             public void ClearMaterials()
             {
                 Category = null;
                 Bar = null;
+                Validate();
             }
 
             public void Validate()
@@ -2130,7 +2136,8 @@ namespace WallReinforcement
             /// default becomes 0.5.
             /// </summary>
             /// <summary>
-            /// Drops the catalogue objects, so the next Validate finds them again by their names.
+            /// Drops the catalogue objects and finds them again by their names (as just written
+            /// back), in the catalogue now loaded.
             /// </summary>
             public void ClearMaterials()
             {
@@ -2140,6 +2147,7 @@ namespace WallReinforcement
                 ExtraBar = null;
                 MainHook = null;
                 ExtraHook = null;
+                Validate();
             }
 
             public void Validate()
