@@ -35,7 +35,7 @@ namespace AcadDimensioning
             textMovement = movement;
         }
 
-        internal override long[] DrawDimensions()
+        internal override long[] DrawEntities()
         {
             try
             {
@@ -57,7 +57,7 @@ namespace AcadDimensioning
                     objID.Add((long)dimension.ObjectID);
                     // Each dimension is registered under the area name so that it can be removed
                     // with the area.
-                    rcSys.Trash.Register(sAreaName, dimension.ObjectID, EAcadObjectType.DIMALIGNED);
+                    rcSys.Trash.AddAcadObject(sAreaName, dimension.ObjectID, EAcadObjectType.DIMALIGNED);
                 }
                 SetBoundary();
                 bIsDrawn = true;

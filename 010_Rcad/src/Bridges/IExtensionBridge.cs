@@ -12,6 +12,7 @@ namespace Bridges
         bool OnClear();
         void ApplyChanges();
         void Refresh();
+        void SaveCurrentEntry();
         void Shutdown();
     }
 }

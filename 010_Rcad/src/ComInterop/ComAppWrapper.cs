@@ -200,8 +200,8 @@ namespace ComInterop
 					{
 						// A second failure is only logged; callers see it through the false
 						// return.
-						Logging.ErrorLogger.SetSource("Engine");
-						Logging.ErrorLogger.Log(Logging.ErrorLogger.Severity.Error, "Can't create AREX.Application COM server!");
+						Logging.Logger.ConfigureSource("Engine");
+						Logging.Logger.LogAt(Logging.Logger.LogLevel.Error, "Can't create AREX.Application COM server!");
 					}
 				}
 			}

@@ -5,7 +5,6 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using REX.Common;
-using REX.PropertiesContent;
 
 namespace Extensions
 {
@@ -35,7 +34,8 @@ namespace Extensions
         /// </summary>
         bool Bridges.IExtensionBridge.OnClear() { return true; }
         void Bridges.IExtensionBridge.ApplyChanges() { }
-        void Bridges.IExtensionBridge.__n67f62b4cdef3aa4e2ccce83e() { }
+        void Bridges.IExtensionBridge.Refresh() { }
+        void Bridges.IExtensionBridge.SaveCurrentEntry() { }
         void Bridges.IExtensionBridge.Shutdown() { }
         #endregion
     }

@@ -1,12 +1,15 @@
 using System;
 using Tiers;
+using REX.DReinfSlabOpening;
+using VectorArrays;
+using VectorGeometry;
 
 namespace Meshing
 {
     internal class MeshBuilder
     {
         private static VectorMath vectorMath;
-        private static ArrayAccessor arrays;
+        private static VectorArrayMath arrays;
 
         public MeshBuilder()
         {
@@ -15,7 +18,7 @@ namespace Meshing
         static MeshBuilder()
         {
             vectorMath = new VectorMath();
-            arrays = new ArrayAccessor();
+            arrays = new VectorArrayMath();
         }
 
         /// <summary>
@@ -41,8 +44,8 @@ namespace Meshing
             // The start direction's X and Y are read once, before the loop overwrites radial.
             // Every later point is rotated from this first direction, so rotations never build on
             // each other.
-            dirX = arrays.GetX(radial, 1);
-            dirY = arrays.GetY(radial, 1);
+            dirX = arrays.GetPointX(radial, 1);
+            dirY = arrays.GetPointY(radial, 1);
 
             for (int k = 0; k < count; k++)
             {
@@ -98,8 +101,8 @@ namespace Meshing
 
             // The last junction point is dropped. The next point appended comes from the curve, so
             // the meeting point is not written twice.
-            allPoints = arrays.Append(allPoints, arrays.TakeFirst(junctionPoints, junctionPoints.Length / 3 - 1));
-            allNormals = arrays.Append(allNormals, arrays.TakeFirst(junctionNormals, junctionNormals.Length / 3 - 1));
+            allPoints = arrays.ConcatPoints(allPoints, arrays.ClonePoints(junctionPoints, junctionPoints.Length / 3 - 1));
+            allNormals = arrays.ConcatPoints(allNormals, arrays.ClonePoints(junctionNormals, junctionNormals.Length / 3 - 1));
 
             SampleCurve(ref curvePoints, ref curveNormals, curves[1], cover);
 
@@ -109,8 +112,8 @@ namespace Meshing
             // segment, or two with Silver.
             while (segment < curves[1].PointCount - (isSilver ? 2 : 1))
             {
-                allPoints = arrays.Append(allPoints, arrays.GetPoint(curvePoints, segment));
-                allNormals = arrays.Append(allNormals, arrays.GetPoint(curveNormals, segment));
+                allPoints = arrays.ConcatPoints(allPoints, arrays.GetPoint(curvePoints, segment));
+                allNormals = arrays.ConcatPoints(allNormals, arrays.GetPoint(curveNormals, segment));
 
                 // With 1-based segments, divisions[junctions[0] - 2 + segment] is the row right
                 // after the first junction. For example, junctions[0] = 3 and segment = 2 read
@@ -122,8 +125,8 @@ namespace Meshing
                 // comes with the next segment or junction.
                 for (k = 1; k <= divisions[junctions[0] - 2 + segment] - 2; k++)
                 {
-                    allPoints = arrays.Append(allPoints, arrays.GetPoint(segmentPoints, k));
-                    allNormals = arrays.Append(allNormals, arrays.GetPoint(segmentNormals, k));
+                    allPoints = arrays.ConcatPoints(allPoints, arrays.GetPoint(segmentPoints, k));
+                    allNormals = arrays.ConcatPoints(allNormals, arrays.GetPoint(segmentNormals, k));
                 }
 
                 segment++;
@@ -132,8 +135,8 @@ namespace Meshing
             GetJunctionCorners(curves, junctions, 2, isSilver, cover, ref firstPoints, ref firstNormals, ref secondPoints, ref secondNormals);
             BuildJunction(ref junctionPoints, ref junctionNormals, ref junctionCenter, ref junctionAxis, firstPoints, firstNormals, secondPoints, secondNormals, divisions[junctions[1] - 1]);
 
-            allPoints = arrays.Append(allPoints, arrays.TakeFirst(junctionPoints, junctionPoints.Length / 3 - 1));
-            allNormals = arrays.Append(allNormals, arrays.TakeFirst(junctionNormals, junctionNormals.Length / 3 - 1));
+            allPoints = arrays.ConcatPoints(allPoints, arrays.ClonePoints(junctionPoints, junctionPoints.Length / 3 - 1));
+            allNormals = arrays.ConcatPoints(allNormals, arrays.ClonePoints(junctionNormals, junctionNormals.Length / 3 - 1));
 
             // curves[0] is walked after the second junction. Silver skips its first three
             // segments, which hold the junction, and keeps going to the last vertex. Otherwise it
@@ -145,8 +148,8 @@ namespace Meshing
 
             for (segment = first; segment < last; segment++)
             {
-                allPoints = arrays.Append(allPoints, arrays.GetPoint(curvePoints, segment));
-                allNormals = arrays.Append(allNormals, arrays.GetPoint(curveNormals, segment));
+                allPoints = arrays.ConcatPoints(allPoints, arrays.GetPoint(curvePoints, segment));
+                allNormals = arrays.ConcatPoints(allNormals, arrays.GetPoint(curveNormals, segment));
 
                 // Row number for this segment, counted on from the second junction. It wraps past
                 // the end of divisions, because the rows of curves[0] close the loop back toward
@@ -161,8 +164,8 @@ namespace Meshing
 
                 for (k = 1; k <= divisions[division - 1] - 2; k++)
                 {
-                    allPoints = arrays.Append(allPoints, arrays.GetPoint(segmentPoints, k));
-                    allNormals = arrays.Append(allNormals, arrays.GetPoint(segmentNormals, k));
+                    allPoints = arrays.ConcatPoints(allPoints, arrays.GetPoint(segmentPoints, k));
+                    allNormals = arrays.ConcatPoints(allNormals, arrays.GetPoint(segmentNormals, k));
                 }
             }
             
@@ -216,8 +219,8 @@ namespace Meshing
 
             for (int k = 0; k < 2; k++)
             {
-                endPoints[k] = arrays.GetPointPair(curvePoints[k], ends[k][0], ends[k][1]);
-                endNormals[k] = arrays.GetPointPair(curveNormals[k], ends[k][0], ends[k][1]);
+                endPoints[k] = arrays.GetPointRange(curvePoints[k], ends[k][0], ends[k][1]);
+                endNormals[k] = arrays.GetPointRange(curveNormals[k], ends[k][0], ends[k][1]);
                 // Dividing with count 3 gives exactly one interior point, the middle of the end
                 // segment, moved along by the cover.
                 DivideSegment(ref innerPoints[k], ref innerNormals[k], curvePoints[k], curves[k], 3, ends[k][0], cover);
@@ -355,9 +358,9 @@ namespace Meshing
             arrays.CopyPoint(points, 1, points, segmentCount + 1);
             arrays.CopyPoint(normals, 1, normals, segmentCount + 1);
 
-            double[] toNext = vectorMath.VectorBetween(arrays.GetPoint(curve.Points, segmentCount + 1), arrays.GetPoint(curve.Points, segmentCount + 2));
-            double[] toPrevious = vectorMath.VectorBetween(arrays.GetPoint(curve.Points, segmentCount + 1), arrays.GetPoint(curve.Points, segmentCount));
-            double halfSine = Math.Sin(vectorMath.Angle(toNext, toPrevious) / 2);
+            double[] toNext = vectorMath.Subtract(arrays.GetPoint(curve.Points, segmentCount + 1), arrays.GetPoint(curve.Points, segmentCount + 2));
+            double[] toPrevious = vectorMath.Subtract(arrays.GetPoint(curve.Points, segmentCount + 1), arrays.GetPoint(curve.Points, segmentCount));
+            double halfSine = Math.Sin(vectorMath.AngleBetween(toNext, toPrevious) / 2);
 
             // A halfSine of zero means the two edges overlap, which would divide by zero, so no
             // shift is applied.
@@ -369,9 +372,9 @@ namespace Meshing
             arrays.CopyPoint(points, segmentCount + 1, points, 1);
             arrays.CopyPoint(normals, segmentCount + 1, normals, 1);
 
-            toNext = vectorMath.VectorBetween(arrays.GetPoint(curve.Points, last + 0), arrays.GetPoint(curve.Points, last + 1));
-            toPrevious = vectorMath.VectorBetween(arrays.GetPoint(curve.Points, last + 0), arrays.GetPoint(curve.Points, last - 1));
-            halfSine = Math.Sin(vectorMath.Angle(toNext, toPrevious) / 2);
+            toNext = vectorMath.Subtract(arrays.GetPoint(curve.Points, last + 0), arrays.GetPoint(curve.Points, last + 1));
+            toPrevious = vectorMath.Subtract(arrays.GetPoint(curve.Points, last + 0), arrays.GetPoint(curve.Points, last - 1));
+            halfSine = Math.Sin(vectorMath.AngleBetween(toNext, toPrevious) / 2);
 
             if (halfSine != 0)
             {
@@ -390,8 +393,8 @@ namespace Meshing
         {
             double[] start = arrays.GetPoint(curve.Points, segment);
             double[] end = arrays.GetPoint(curve.Points, segment + 1);
-            double[] direction = vectorMath.Normalize(vectorMath.VectorBetween(start, end));
-            double[] normal = vectorMath.Perpendicular(direction);
+            double[] direction = vectorMath.Normalize(vectorMath.Subtract(start, end));
+            double[] normal = vectorMath.Perpendicular2D(direction);
 
             // The moved edge is parallel to the raw segment, so the spacing follows the bar line
             // and not the outline of the opening.
@@ -410,28 +413,28 @@ namespace Meshing
 
             // Moves the start along the edge by the projection of the sampled corner onto the edge
             // direction. The spacing then begins where the corner bar sits, not at the raw vertex.
-            double[] offset = vectorMath.VectorBetween(start, arrays.GetPoint(curvePoints, segment));
+            double[] offset = vectorMath.Subtract(start, arrays.GetPoint(curvePoints, segment));
             double angle;
 
-            if (vectorMath.Length(offset) > 0)
+            if (vectorMath.Magnitude(offset) > 0)
             {
-                angle = vectorMath.Angle(direction, offset);
-                start = vectorMath.Add(start, vectorMath.Scale(direction, vectorMath.Length(offset) * Math.Cos(angle)));
+                angle = vectorMath.AngleBetween(direction, offset);
+                start = vectorMath.Add(start, vectorMath.Scale(direction, vectorMath.Magnitude(offset) * Math.Cos(angle)));
             }
 
             // For the closing segment of a closed curve, the end corner wraps around to sampled
             // point 1.
-            offset = vectorMath.VectorBetween(end, arrays.GetPoint(curvePoints, (curve.IsClosed && segment * 3 == curvePoints.Length ? 1 : segment + 1)));
+            offset = vectorMath.Subtract(end, arrays.GetPoint(curvePoints, (curve.IsClosed && segment * 3 == curvePoints.Length ? 1 : segment + 1)));
 
-            if (vectorMath.Length(offset) > 0)
+            if (vectorMath.Magnitude(offset) > 0)
             {
-                angle = vectorMath.Angle(vectorMath.Scale(direction, -1), offset);
-                end = vectorMath.Add(end, vectorMath.Scale(direction, -vectorMath.Length(offset) * Math.Cos(angle)));
+                angle = vectorMath.AngleBetween(vectorMath.Scale(direction, -1), offset);
+                end = vectorMath.Add(end, vectorMath.Scale(direction, -vectorMath.Magnitude(offset) * Math.Cos(angle)));
             }
 
             // count + 1 gaps hold count interior points. For example, a length of 1.0 with 4
             // interior points gives a step of 0.2.
-            double step = vectorMath.Length(vectorMath.VectorBetween(start, end)) / (count + 1);
+            double step = vectorMath.Magnitude(vectorMath.Subtract(start, end)) / (count + 1);
 
             for (int k = 0; k < count; k++)
             {
@@ -448,8 +451,8 @@ namespace Meshing
         {
             double[] segmentStart = arrays.GetPoint(curve.Points, segment);
             double[] segmentEnd = arrays.GetPoint(curve.Points, segment + 1);
-            double[] segmentDirection = vectorMath.Normalize(vectorMath.VectorBetween(segmentStart, segmentEnd));
-            double[] normal = vectorMath.Perpendicular(segmentDirection);
+            double[] segmentDirection = vectorMath.Normalize(vectorMath.Subtract(segmentStart, segmentEnd));
+            double[] normal = vectorMath.Perpendicular2D(segmentDirection);
 
             direction = segmentDirection;
             origin = vectorMath.Add(segmentStart, vectorMath.Scale(normal, 0.5 * (curve.Width + cover)));
@@ -467,10 +470,10 @@ namespace Meshing
             double[] corners = new double[12];
             double[] cornerNormals = new double[12];
             // Z is set to 0, so all junction work happens in plan.
-            arrays.SetPoint(corners, 1, arrays.GetX(firstPoints, 1), arrays.GetY(firstPoints, 1), 0);
-            arrays.SetPoint(corners, 2, arrays.GetX(secondPoints, 1), arrays.GetY(secondPoints, 1), 0);
-            arrays.SetPoint(corners, 3, arrays.GetX(firstPoints, 3), arrays.GetY(firstPoints, 3), 0);
-            arrays.SetPoint(corners, 4, arrays.GetX(secondPoints, 3), arrays.GetY(secondPoints, 3), 0);
+            arrays.SetPoint(corners, 1, arrays.GetPointX(firstPoints, 1), arrays.GetPointY(firstPoints, 1), 0);
+            arrays.SetPoint(corners, 2, arrays.GetPointX(secondPoints, 1), arrays.GetPointY(secondPoints, 1), 0);
+            arrays.SetPoint(corners, 3, arrays.GetPointX(firstPoints, 3), arrays.GetPointY(firstPoints, 3), 0);
+            arrays.SetPoint(corners, 4, arrays.GetPointX(secondPoints, 3), arrays.GetPointY(secondPoints, 3), 0);
 
             arrays.CopyPoint(cornerNormals, 1, firstNormals, 1);
             arrays.CopyPoint(cornerNormals, 2, secondNormals, 1);
@@ -480,7 +483,7 @@ namespace Meshing
             // If the first set's own ends are farther apart than corner 1 is from the second set's
             // start, the corner order already goes around the quad. If not, corners 2 and 3 are
             // swapped so that walking 1, 2, 3, 4 follows the outline.
-            bool crossed = vectorMath.Length(vectorMath.VectorBetween(arrays.GetPoint(corners, 1), arrays.GetPoint(corners, 3))) > vectorMath.Length(vectorMath.VectorBetween(arrays.GetPoint(corners, 1), arrays.GetPoint(corners, 2)));
+            bool crossed = vectorMath.Magnitude(vectorMath.Subtract(arrays.GetPoint(corners, 1), arrays.GetPoint(corners, 3))) > vectorMath.Magnitude(vectorMath.Subtract(arrays.GetPoint(corners, 1), arrays.GetPoint(corners, 2)));
 
             if (!crossed)
             {
@@ -498,7 +501,7 @@ namespace Meshing
             int side;
             for (side = 0; side < 3; side++)
             {
-                sideLengths[side] = vectorMath.Length(vectorMath.VectorBetween(arrays.GetPoint(corners, side + 1), arrays.GetPoint(corners, side + 2)));
+                sideLengths[side] = vectorMath.Magnitude(vectorMath.Subtract(arrays.GetPoint(corners, side + 1), arrays.GetPoint(corners, side + 2)));
                 perimeter += sideLengths[side];
             }
 
@@ -551,13 +554,13 @@ namespace Meshing
                 }
             }
 
-            double[] firstMiddle = new double[3] { arrays.GetX(firstPoints, 2), arrays.GetY(firstPoints, 2), 0 };
-            double[] secondMiddle = new double[3] { arrays.GetX(secondPoints, 2), arrays.GetY(secondPoints, 2), 0 };
-            double[] axisDirection = vectorMath.Normalize(vectorMath.VectorBetween(firstMiddle, secondMiddle));
+            double[] firstMiddle = new double[3] { arrays.GetPointX(firstPoints, 2), arrays.GetPointY(firstPoints, 2), 0 };
+            double[] secondMiddle = new double[3] { arrays.GetPointX(secondPoints, 2), arrays.GetPointY(secondPoints, 2), 0 };
+            double[] axisDirection = vectorMath.Normalize(vectorMath.Subtract(firstMiddle, secondMiddle));
 
             axis = arrays.GetPoint(axisDirection, 1);
             // The center is corner 1 projected onto the axis through both middle points.
-            center = vectorMath.ProjectOnLine(arrays.GetPoint(corners, 1), firstMiddle, axisDirection);
+            center = vectorMath.ProjectOnto(arrays.GetPoint(corners, 1), firstMiddle, axisDirection);
 
             int index = 1;
             for (int corner = 0; corner < 4; corner++)
@@ -567,7 +570,7 @@ namespace Meshing
 
                 // Interior points go along the axis direction from the corner's projection, not
                 // along the side itself. All of them take the first set's middle normal.
-                double[] projected = vectorMath.ProjectOnLine(arrays.GetPoint(corners, corner + 1), firstMiddle, axisDirection);
+                double[] projected = vectorMath.ProjectOnto(arrays.GetPoint(corners, corner + 1), firstMiddle, axisDirection);
                 double spacing = sideLengths[corner] / (sideCounts[corner] + 1);
 
                 int k = 0;
@@ -590,11 +593,11 @@ namespace Meshing
         private void BuildJunctionWithSkips(ref double[] points, ref double[] normals, ref double[] center, ref double[] axis, double[] firstPoints, double[] firstNormals, double[] secondPoints, double[] secondNormals, int count, ref int[] skipped)
         {
             double[] corners = new double[9];
-            arrays.SetPoint(corners, 1, arrays.GetX(firstPoints, 1), arrays.GetY(firstPoints, 1), 0);
-            arrays.SetPoint(corners, 2, arrays.GetX(secondPoints, 1), arrays.GetY(secondPoints, 1), 0);
-            arrays.SetPoint(corners, 3, arrays.GetX(firstPoints, 3), arrays.GetY(firstPoints, 3), 0);
+            arrays.SetPoint(corners, 1, arrays.GetPointX(firstPoints, 1), arrays.GetPointY(firstPoints, 1), 0);
+            arrays.SetPoint(corners, 2, arrays.GetPointX(secondPoints, 1), arrays.GetPointY(secondPoints, 1), 0);
+            arrays.SetPoint(corners, 3, arrays.GetPointX(firstPoints, 3), arrays.GetPointY(firstPoints, 3), 0);
 
-            bool crossed = vectorMath.Length(vectorMath.VectorBetween(arrays.GetPoint(corners, 1), arrays.GetPoint(corners, 3))) > vectorMath.Length(vectorMath.VectorBetween(arrays.GetPoint(corners, 1), arrays.GetPoint(corners, 2)));
+            bool crossed = vectorMath.Magnitude(vectorMath.Subtract(arrays.GetPoint(corners, 1), arrays.GetPoint(corners, 3))) > vectorMath.Magnitude(vectorMath.Subtract(arrays.GetPoint(corners, 1), arrays.GetPoint(corners, 2)));
 
             if (!crossed)
             {
@@ -639,12 +642,12 @@ namespace Meshing
 
                 if (k > 1)
                 {
-                    toPrevious = vectorMath.Normalize(vectorMath.VectorBetween(point, arrays.GetPoint(curve.Points, k - 1)));
+                    toPrevious = vectorMath.Normalize(vectorMath.Subtract(point, arrays.GetPoint(curve.Points, k - 1)));
                 }
 
                 if ((k < count) || (k == count && curve.IsClosed))
                 {
-                    toNext = vectorMath.Normalize(vectorMath.VectorBetween(point, arrays.GetPoint(curve.Points, k + 1)));
+                    toNext = vectorMath.Normalize(vectorMath.Subtract(point, arrays.GetPoint(curve.Points, k + 1)));
                 }
 
                 if (k == 1)
@@ -652,13 +655,13 @@ namespace Meshing
                     isEnd = true;
                     if (curve.IsClosed)
                     {
-                        toPrevious = vectorMath.Normalize(vectorMath.VectorBetween(point, arrays.GetPoint(curve.Points, count)));
+                        toPrevious = vectorMath.Normalize(vectorMath.Subtract(point, arrays.GetPoint(curve.Points, count)));
                     }
                     else
                     {
                         // An open curve has no previous vertex at its start, so a perpendicular
                         // stands in for it. The end cap then treats it like a right angle.
-                        toPrevious = vectorMath.Perpendicular(toNext);
+                        toPrevious = vectorMath.Perpendicular2D(toNext);
                         if (curve.StartCondition == 0)
                         {
                             flushEnd = true;
@@ -668,7 +671,7 @@ namespace Meshing
                 if (k == count && !curve.IsClosed)
                 {
                     isEnd = true;
-                    toNext = vectorMath.Scale(vectorMath.Perpendicular(toPrevious), -1);
+                    toNext = vectorMath.Scale(vectorMath.Perpendicular2D(toPrevious), -1);
                     if (curve.EndCondition == 0)
                     {
                         flushEnd = true;
@@ -679,14 +682,14 @@ namespace Meshing
                 {
                     double extension = isEnd ? curve.EndOffset : curve.InnerOffset;
                     bisector = vectorMath.Normalize(vectorMath.Add(toPrevious, toNext));
-                    halfSine = Math.Sin(vectorMath.Angle(toPrevious, toNext) / 2);
+                    halfSine = Math.Sin(vectorMath.AngleBetween(toPrevious, toNext) / 2);
 
                     // Near-straight or folded-back corners would make the offset blow up, so these
                     // use half the width. If the edges exactly oppose, the bisector falls back to
                     // the reversed previous edge.
                     if (Math.Abs(halfSine) < 0.001)
                     {
-                        if (vectorMath.Length(bisector) == 0)
+                        if (vectorMath.Magnitude(bisector) == 0)
                         {
                             bisector = vectorMath.Scale(toPrevious, -1);
                         }
@@ -903,7 +906,7 @@ namespace Meshing
         {
             int pointCount = polyline.Length / 3;
             double[] current, step, normal;
-            normal = vectorMath.Perpendicular(direction);
+            normal = vectorMath.Perpendicular2D(direction);
             bool skip;
 
             points = new double[counts.Length][];
@@ -928,10 +931,10 @@ namespace Meshing
                         }
                         if (!skip)
                         {
-                            current = vectorMath.ProjectOnLine(arrays.GetPoint(polyline, segment + 1), origin, direction);
-                            step = vectorMath.ProjectOnLine(arrays.GetPoint(polyline, segment + 2), origin, direction);
+                            current = vectorMath.ProjectOnto(arrays.GetPoint(polyline, segment + 1), origin, direction);
+                            step = vectorMath.ProjectOnto(arrays.GetPoint(polyline, segment + 2), origin, direction);
 
-                            step = vectorMath.VectorBetween(current, step);
+                            step = vectorMath.Subtract(current, step);
                             // Split into count + 1 parts, so points fall inside the segment and
                             // never on its ends. For example, with counts = 3 they sit at 1/4, 2/4
                             // and 3/4.
@@ -941,8 +944,8 @@ namespace Meshing
                             {
                                 current = vectorMath.Add(current, step);
 
-                                points[row] = arrays.Append(points[row], current);
-                                normals[row] = arrays.Append(normals[row], normal);
+                                points[row] = arrays.ConcatPoints(points[row], current);
+                                normals[row] = arrays.ConcatPoints(normals[row], normal);
                             }
                         }
                     }

@@ -6,6 +6,9 @@ using Autodesk.Revit.Symbols;
 using REX.Common;
 using REX.Common.Geometry;
 using REX.Common.Revit.Geometry;
+using App.Geometry;
+using REX.DReinfSlabOpening;
+using SectionCutting;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -787,7 +790,7 @@ namespace RebarCoverRules
 
         public int[] GetIndexRangeFromValues(double[] values)
         {
-            XYZArray points = GeometryHelper.ToPointArray(values);
+            XYZArray points = GeometryMath.ToXYZArray(values);
             return GetIndexRangeFromPoints(points);
         }
 
@@ -800,18 +803,18 @@ namespace RebarCoverRules
         {
             int index = 0;
             int start = 0;
-            GeometryHelper.FindExtremeIndex(points, ref index, ref start);
+            GeometryMath.FindAxisAlignedAngle(points, ref index, ref start);
             int[] result = new int[2]
             {
                 index,
-                GeometryHelper.WrapIndex(points.Size, index + 2)
+                GeometryMath.PositiveModulo(points.Size, index + 2)
             };
             return result;
         }
 
         public int[] GetNeighbourIndicesFromValues(double[] values)
         {
-            XYZArray points = GeometryHelper.ToPointArray(values);
+            XYZArray points = GeometryMath.ToXYZArray(values);
             return GetNeighbourIndices(points);
         }
 
@@ -823,18 +826,18 @@ namespace RebarCoverRules
         {
             int index = 0;
             int start = 0;
-            GeometryHelper.FindExtremeIndex(points, ref index, ref start);
+            GeometryMath.FindAxisAlignedAngle(points, ref index, ref start);
             int[] result = new int[2]
             {
-                GeometryHelper.WrapIndex(points.Size, index - 1),
-                GeometryHelper.WrapIndex(points.Size, index + 1)
+                GeometryMath.PositiveModulo(points.Size, index - 1),
+                GeometryMath.PositiveModulo(points.Size, index + 1)
             };
             return result;
         }
 
         public int[] GetSortedNeighbourIndicesFromValues(double[] values)
         {
-            XYZArray points = GeometryHelper.ToPointArray(values);
+            XYZArray points = GeometryMath.ToXYZArray(values);
             return GetSortedNeighbourIndices(points);
         }
 
@@ -896,7 +899,7 @@ namespace RebarCoverRules
                 WallType wallType = familyInst.ObjectType as WallType;
                 if (wallType != null)
                 {
-                    return GeometryHelper.GetParameterString(wallType, (BuiltInParameter)(-1002002));
+                    return GeometryMath.GetParameterText(wallType, (BuiltInParameter)(-1002002));
                 }
             }
             return result;
@@ -931,7 +934,7 @@ namespace RebarCoverRules
             parts[1] = " : ";
 
             parts[2] = GetInstanceName(index);
-            return GeometryHelper.Concat(parts);
+            return GeometryMath.ConcatAll(parts);
         }
 
         /// <summary>
@@ -1134,7 +1137,7 @@ namespace RebarCoverRules
                         widthValid = true;
                     }
                 }
-                if (!GeometryHelper.AreEqual(element.dblStartPoint[0], element.dblEndPoint[0]) || !GeometryHelper.AreEqual(element.dblStartPoint[1], element.dblEndPoint[1]))
+                if (!GeometryMath.AreEqual(element.dblStartPoint[0], element.dblEndPoint[0]) || !GeometryMath.AreEqual(element.dblStartPoint[1], element.dblEndPoint[1]))
                 {
                     notVertical = true;
                 }
@@ -1644,7 +1647,7 @@ namespace RebarCoverRules
             double[,] positions = new double[2, elements.Count + 2];
             XYZ rvtStartPoint = element.rvtStartPoint;
             XYZ rvtEndPoint = element.rvtEndPoint;
-            int axis = GeometryHelper.GetMainAxis(rvtStartPoint, rvtEndPoint);
+            int axis = GeometryMath.DominantAxis(rvtStartPoint, rvtEndPoint);
             positions[0, 0] = -1;
             positions[0, positions.GetUpperBound(1)] = -1;
             if (axis == 0)
@@ -1696,7 +1699,7 @@ namespace RebarCoverRules
             }
             // Columns are sorted by the axis coordinate in row 1. Stations then run in order from
             // one end to the other, whichever direction the element was drawn.
-            GeometryHelper.SortColumns(ref positions, 1);
+            GeometryMath.SortMatrixColumns(ref positions, 1);
             LinearGeometryGroup group = new LinearGeometryGroup(entry.RevitElementGeometry);
             group.SetCutMask(scale);
             double lastPosition = 0;
@@ -1856,7 +1859,7 @@ namespace RebarCoverRules
             {
                 return Levels.Depth.Surface;
             }
-            XYZArray box = GeometryHelper.GetBoundingBox(element.sectionBase.rvtContourFaceCoord);
+            XYZArray box = GeometryMath.BoundingBox(element.sectionBase.rvtContourFaceCoord);
             XYZ lower = new XYZ();
             XYZ upper = new XYZ();
             XYZ start = new XYZ(other.rvtStartPoint);
@@ -1878,18 +1881,18 @@ namespace RebarCoverRules
             XYZArray topContour = null;
             XYZArray widthContour = null;
             XYZArray longContour = null;
-            int axis = GeometryHelper.GetMainAxis(start, end);
+            int axis = GeometryMath.DominantAxis(start, end);
             // The neighbour is vertical, so it is tested by where it crosses the element's lower
             // or upper face line.
             if (axis == 2)
             {
-                if (GeometryHelper.Intersect(start, end, bottomLine[0], bottomLine[1], true, out lower))
+                if (GeometryMath.IntersectLines(start, end, bottomLine[0], bottomLine[1], true, out lower))
                 {
                     upper = lower;
                     upper.Z -= upper.Z - box[1].Z;
                     origin = lower;
                 }
-                else if (GeometryHelper.Intersect(start, end, topLine[0], topLine[1], true, out upper))
+                else if (GeometryMath.IntersectLines(start, end, topLine[0], topLine[1], true, out upper))
                 {
                     lower = upper;
                     lower.Z -= upper.Z - box[0].Z;
@@ -1897,7 +1900,7 @@ namespace RebarCoverRules
                 }
                 else
                 {
-                    XYZArray otherBox = GeometryHelper.GetBoundingBox(other.sectionBase.rvtContourFaceCoord);
+                    XYZArray otherBox = GeometryMath.BoundingBox(other.sectionBase.rvtContourFaceCoord);
                     double otherHeight = Math.Abs(otherBox[0].Y - otherBox[1].Y);
                     double halfHeight = 0.5 * otherHeight;
                     // A vertical neighbour that misses both lines still counts when its Y lies
@@ -1908,13 +1911,13 @@ namespace RebarCoverRules
                     {
                         start.Y = bottomLine[0].Y;
                         end.Y = bottomLine[0].Y;
-                        if (GeometryHelper.Intersect(start, end, bottomLine[0], bottomLine[1], true, out lower))
+                        if (GeometryMath.IntersectLines(start, end, bottomLine[0], bottomLine[1], true, out lower))
                         {
                             upper = lower;
                             upper.Z -= upper.Z - box[1].Z;
                             origin = lower;
                         }
-                        else if (GeometryHelper.Intersect(start, end, topLine[0], topLine[1], true, out upper))
+                        else if (GeometryMath.IntersectLines(start, end, topLine[0], topLine[1], true, out upper))
                         {
                             lower = upper;
                             lower.Z -= upper.Z - box[0].Z;
@@ -1997,11 +2000,11 @@ namespace RebarCoverRules
                     bottomLine[0].Z = 0;
                     end.Z = 0;
                     bottomLine[1].Z = 0;
-                    if (GeometryHelper.Intersect(start, end, bottomLine[0], bottomLine[1], true, out lower))
+                    if (GeometryMath.IntersectLines(start, end, bottomLine[0], bottomLine[1], true, out lower))
                     {
-                        double otherParameter = GeometryHelper.GetParameterOnLine(start, end, lower);
-                        double elementParameter = GeometryHelper.GetParameterOnLine(bottomLine[0], bottomLine[1], lower);
-                        faceCoord = GeometryHelper.GetBoundingBox(faceCoord);
+                        double otherParameter = GeometryMath.RatioAlongEdge(start, end, lower);
+                        double elementParameter = GeometryMath.RatioAlongEdge(bottomLine[0], bottomLine[1], lower);
+                        faceCoord = GeometryMath.BoundingBox(faceCoord);
                         double otherTop = other.rvtStartPoint.Z + (other.rvtEndPoint.Z - other.rvtStartPoint.Z) * otherParameter;
                         double otherBottom = otherTop;
                         double elementTop = topLine[0].Z + (topLine[1].Z - topLine[0].Z) * elementParameter;
@@ -2068,7 +2071,7 @@ namespace RebarCoverRules
                 // share a plan position.
                 XYZ raisedEnd = new XYZ(end);
                 raisedEnd.Z += 1;
-                if (!GeometryHelper.IsInsidePolygon(other.sectionBase.rvtContourFaceCoord, start) && !GeometryHelper.IsInsidePolygon(other.sectionBase.rvtContourFaceCoord, raisedEnd))
+                if (!GeometryMath.IsPointInPolygon(other.sectionBase.rvtContourFaceCoord, start) && !GeometryMath.IsPointInPolygon(other.sectionBase.rvtContourFaceCoord, raisedEnd))
                 {
                     return Levels.Depth.Surface;
                 }
@@ -2076,15 +2079,15 @@ namespace RebarCoverRules
                 // A type 7 neighbour is replaced by a two-unit segment through the element's plan
                 // position, at the neighbour's end height. Its thickness is taken as plus or minus
                 // half of tw. This changes the neighbour's end points.
-                XYZ direction = GeometryHelper.Subtract(otherEnd, otherStart);
+                XYZ direction = GeometryMath.Subtract(otherEnd, otherStart);
 
-                direction = GeometryHelper.Normalize(direction);
+                direction = GeometryMath.Normalize(direction);
 
                 XYZ center = new XYZ(start.X, start.Y, otherEnd.Z);
 
-                XYZ newStart = GeometryHelper.Add(center, GeometryHelper.Multiply(direction, 1.0));
+                XYZ newStart = GeometryMath.Add(center, GeometryMath.Scale(direction, 1.0));
 
-                XYZ newEnd = GeometryHelper.Add(center, GeometryHelper.Multiply(direction, -1.0));
+                XYZ newEnd = GeometryMath.Add(center, GeometryMath.Scale(direction, -1.0));
 
                 bottomOffset = -((REXSectionParams)other.sectionBase).Dimens.tw / 2;
 
@@ -2127,11 +2130,11 @@ namespace RebarCoverRules
             {
                 longFace = other.sectionLong.rvtContourFaceCoord;
             }
-            if (GeometryHelper.Intersect(lineStart, lineEnd, axisStart, axisEnd, false, out intersection))
+            if (GeometryMath.IntersectLines(lineStart, lineEnd, axisStart, axisEnd, false, out intersection))
             {
-                if (GeometryHelper.IsOnSegment(lineStart, lineEnd, intersection))
+                if (GeometryMath.IsPointOnSegment(lineStart, lineEnd, intersection))
                 {
-                    double parameter = GeometryHelper.GetParameterOnLine(lineStart, lineEnd, intersection);
+                    double parameter = GeometryMath.RatioAlongEdge(lineStart, lineEnd, intersection);
                     // Only a crossing within the neighbour's own segment counts.
                     if (parameter >= 0.0 && parameter <= 1.0)
                     {
@@ -2156,7 +2159,7 @@ namespace RebarCoverRules
                         // offsets, including the tw offsets set above.
                         if (contour != null)
                         {
-                            contour = GeometryHelper.GetBoundingBox(contour);
+                            contour = GeometryMath.BoundingBox(contour);
                             bottomOffset = contour[0].Y;
                             topOffset = contour[1].Y;
                         }
@@ -2194,7 +2197,7 @@ namespace RebarCoverRules
                 }
                 if (primaryFace != null)
                 {
-                    if ((start.Z < otherEnd.Z || Math.Abs(start.Z - otherEnd.Z) < LengthTolerance) && (start.Z > otherStart.Z || Math.Abs(start.Z - otherStart.Z) < LengthTolerance) && end.Z > otherEnd.Z && GeometryHelper.IsInsidePolygon(primaryFace, start))
+                    if ((start.Z < otherEnd.Z || Math.Abs(start.Z - otherEnd.Z) < LengthTolerance) && (start.Z > otherStart.Z || Math.Abs(start.Z - otherStart.Z) < LengthTolerance) && end.Z > otherEnd.Z && GeometryMath.IsPointInPolygon(primaryFace, start))
                     {
                         origin = start;
                         return Levels.Depth.Deep;
@@ -2206,14 +2209,14 @@ namespace RebarCoverRules
                     {
                         if ((end.Z > otherStart.Z || Math.Abs(end.Z - otherStart.Z) < LengthTolerance) && (end.Z < otherEnd.Z || Math.Abs(end.Z - otherEnd.Z) < LengthTolerance) && start.Z < otherStart.Z)
                         {
-                            if (!GeometryHelper.IsInsidePolygon(secondaryFace, end))
+                            if (!GeometryMath.IsPointInPolygon(secondaryFace, end))
                             {
                                 return Levels.Depth.Surface;
                             }
                             origin = end;
                             return Levels.Depth.Bedrock;
                         }
-                        if ((start.Z < otherEnd.Z || Math.Abs(start.Z - otherEnd.Z) < LengthTolerance) && (start.Z > otherStart.Z || Math.Abs(start.Z - otherStart.Z) < LengthTolerance) && end.Z > otherEnd.Z && GeometryHelper.IsInsidePolygon(secondaryFace, start))
+                        if ((start.Z < otherEnd.Z || Math.Abs(start.Z - otherEnd.Z) < LengthTolerance) && (start.Z > otherStart.Z || Math.Abs(start.Z - otherStart.Z) < LengthTolerance) && end.Z > otherEnd.Z && GeometryMath.IsPointInPolygon(secondaryFace, start))
                         {
                             origin = end;
                             return Levels.Depth.Deep;
@@ -2251,7 +2254,7 @@ namespace RebarCoverRules
                     for (int i = 0; i < otherContour.Size; i++)
                     {
                         XYZ point = otherContour[i];
-                        if (!GeometryHelper.IsInsidePolygon(topContour, point))
+                        if (!GeometryMath.IsPointInPolygon(topContour, point))
                         {
                             outside = true;
                             break;
@@ -2274,7 +2277,7 @@ namespace RebarCoverRules
                     for (int j = 0; j < otherContour.Size; j++)
                     {
                         XYZ point = otherContour[j];
-                        if (!GeometryHelper.IsInsidePolygon(baseContour, point))
+                        if (!GeometryMath.IsPointInPolygon(baseContour, point))
                         {
                             outside = true;
                             break;
@@ -2298,7 +2301,7 @@ namespace RebarCoverRules
         {
             XYZArray elementBox = element.rvtBox;
             XYZArray otherBox = other.rvtBox;
-            XYZArray contourBox = GeometryHelper.GetBoundingBox(element.sectionBase.rvtContourFaceCoord);
+            XYZArray contourBox = GeometryMath.BoundingBox(element.sectionBase.rvtContourFaceCoord);
             XYZ otherStart = other.rvtStartPoint;
             double gap = otherStart.Z - (otherBox[1].Z - otherBox[0].Z) / 2 - elementBox[1].Z;
             origin = GetProjectedPoint(element, other);
@@ -2331,7 +2334,7 @@ namespace RebarCoverRules
                     {
                         return Levels.Depth.Surface;
                     }
-                    if (!GeometryHelper.IsInsidePolygon(topContour, point))
+                    if (!GeometryMath.IsPointInPolygon(topContour, point))
                     {
                         outside = true;
 
@@ -2347,7 +2350,7 @@ namespace RebarCoverRules
                 for (int i = 0; i < size; i++)
                 {
                     XYZ point = otherContour[i];
-                    if (!GeometryHelper.IsInsidePolygon(baseContour, point))
+                    if (!GeometryMath.IsPointInPolygon(baseContour, point))
                     {
                         outside = true;
                         break;
@@ -2397,7 +2400,7 @@ namespace RebarCoverRules
                     FlattenToXZ(hostContour);
                     for (int i = 0; i < openingContour.Size; i++)
                     {
-                        if (GeometryHelper.IsInsidePolygon(hostContour, openingContour[i]))
+                        if (GeometryMath.IsPointInPolygon(hostContour, openingContour[i]))
                         {
                             insideCount++;
                         }
@@ -2435,14 +2438,14 @@ namespace RebarCoverRules
                 XYZArray otherContour = other.sectionBase.rvtContourFaceCoord;
                 for (int i = 0; i < contour.Size; i++)
                 {
-                    if (GeometryHelper.IsInsidePolygon(otherContour, contour[i]))
+                    if (GeometryMath.IsPointInPolygon(otherContour, contour[i]))
                     {
                         count++;
                     }
                 }
                 if (count == contour.Size)
                 {
-                    XYZ direction = GeometryHelper.Normalize(GeometryHelper.Subtract(element.rvtEndPoint, element.rvtStartPoint));
+                    XYZ direction = GeometryMath.Normalize(GeometryMath.Subtract(element.rvtEndPoint, element.rvtStartPoint));
                     if (minAboveTop < 0.0 || Math.Abs(minAboveTop) < DistanceTolerance)
                     {
                         if (maxAboveTop > 0.0)
@@ -2455,14 +2458,14 @@ namespace RebarCoverRules
                                 XYZ edgeEnd = otherContour[nextIndex];
                                 edgeStart.Z = boxMin.Z;
                                 edgeEnd.Z = boxMin.Z;
-                                XYZ edgeDirection = GeometryHelper.Normalize(GeometryHelper.Subtract(edgeEnd, edgeStart));
-                                double alignment = Math.Abs(GeometryHelper.DotProduct(direction, edgeDirection));
+                                XYZ edgeDirection = GeometryMath.Normalize(GeometryMath.Subtract(edgeEnd, edgeStart));
+                                double alignment = Math.Abs(GeometryMath.DotProduct(direction, edgeDirection));
                                 if (Math.Abs(alignment - 1.0) < LengthTolerance)
                                 {
                                     for (int k = 0; k < contour.Size; k++)
                                     {
                                         XYZ point = contour[k];
-                                        if (GeometryHelper.IsOnSegment(edgeStart, edgeEnd, point))
+                                        if (GeometryMath.IsPointOnSegment(edgeStart, edgeEnd, point))
                                         {
                                             count++;
                                         }
@@ -2488,15 +2491,15 @@ namespace RebarCoverRules
                                 XYZ edgeEnd = otherContour[nextIndex];
                                 edgeStart.Z = boxMax.Z;
                                 edgeEnd.Z = boxMax.Z;
-                                XYZ edgeDirection = GeometryHelper.Normalize(GeometryHelper.Subtract(edgeEnd, edgeStart));
-                                double alignment = Math.Abs(GeometryHelper.DotProduct(direction, edgeDirection));
+                                XYZ edgeDirection = GeometryMath.Normalize(GeometryMath.Subtract(edgeEnd, edgeStart));
+                                double alignment = Math.Abs(GeometryMath.DotProduct(direction, edgeDirection));
                                 if (Math.Abs(alignment - 1.0) < LengthTolerance)
                                 {
                                     for (int l = 0; l < contour.Size; l++)
                                     {
                                         XYZ point = contour[l];
                                         point.Z = edgeStart.Z;
-                                        if (GeometryHelper.IsOnSegment(edgeStart, edgeEnd, point))
+                                        if (GeometryMath.IsPointOnSegment(edgeStart, edgeEnd, point))
                                         {
                                             count++;
                                         }
@@ -2527,38 +2530,38 @@ namespace RebarCoverRules
             {
                 REXElementArc otherArc = other as REXElementArc;
                 REXElementArc elementArc = element as REXElementArc;
-                double otherStartAngle = GeometryHelper.GetAngle(otherArc.rvtCenterPoint, ((REXElement)otherArc).rvtStartPoint);
-                double otherEndAngle = GeometryHelper.GetAngle(otherArc.rvtCenterPoint, ((REXElement)otherArc).rvtEndPoint);
-                double elementStartAngle = GeometryHelper.GetAngle(elementArc.rvtCenterPoint, ((REXElement)elementArc).rvtStartPoint);
-                double elementEndAngle = GeometryHelper.GetAngle(elementArc.rvtCenterPoint, ((REXElement)elementArc).rvtEndPoint);
+                double otherStartAngle = GeometryMath.AngleOfDirection(otherArc.rvtCenterPoint, ((REXElement)otherArc).rvtStartPoint);
+                double otherEndAngle = GeometryMath.AngleOfDirection(otherArc.rvtCenterPoint, ((REXElement)otherArc).rvtEndPoint);
+                double elementStartAngle = GeometryMath.AngleOfDirection(elementArc.rvtCenterPoint, ((REXElement)elementArc).rvtStartPoint);
+                double elementEndAngle = GeometryMath.AngleOfDirection(elementArc.rvtCenterPoint, ((REXElement)elementArc).rvtEndPoint);
                 double ratio = elementEndAngle - elementStartAngle;
                 otherStartAngle = otherStartAngle - elementStartAngle + (otherEndAngle - otherStartAngle) / 2;
                 if (ratio != 0)
                 {
                     ratio = otherStartAngle / ratio;
                 }
-                XYZ direction = GeometryHelper.Subtract(element.rvtEndPoint, element.rvtStartPoint);
-                double length = GeometryHelper.GetLength(direction);
-                direction = GeometryHelper.Normalize(direction);
-                XYZ offset = GeometryHelper.Multiply(direction, length * ratio);
-                return GeometryHelper.Add(element.rvtStartPoint, offset);
+                XYZ direction = GeometryMath.Subtract(element.rvtEndPoint, element.rvtStartPoint);
+                double length = GeometryMath.Length(direction);
+                direction = GeometryMath.Normalize(direction);
+                XYZ offset = GeometryMath.Scale(direction, length * ratio);
+                return GeometryMath.Add(element.rvtStartPoint, offset);
             }
             if ((int)element.typeCurveObj == 1 && (int)other.typeCurveObj == 1)
             {
                 XYZ middle = new XYZ(other.rvtStartPoint.X + (other.rvtEndPoint.X - other.rvtStartPoint.X) / 2, other.rvtStartPoint.Y + (other.rvtEndPoint.Y - other.rvtStartPoint.Y) / 2, other.rvtStartPoint.Z + (other.rvtEndPoint.Z - other.rvtStartPoint.Z) / 2);
-                XYZ direction = GeometryHelper.Subtract(element.rvtEndPoint, element.rvtStartPoint);
-                XYZ toMiddle = GeometryHelper.Subtract(middle, element.rvtStartPoint);
-                double length = GeometryHelper.GetLength(direction);
-                double middleLength = GeometryHelper.GetLength(toMiddle);
-                direction = GeometryHelper.Normalize(direction);
-                toMiddle = GeometryHelper.Normalize(toMiddle);
+                XYZ direction = GeometryMath.Subtract(element.rvtEndPoint, element.rvtStartPoint);
+                XYZ toMiddle = GeometryMath.Subtract(middle, element.rvtStartPoint);
+                double length = GeometryMath.Length(direction);
+                double middleLength = GeometryMath.Length(toMiddle);
+                direction = GeometryMath.Normalize(direction);
+                toMiddle = GeometryMath.Normalize(toMiddle);
                 double ratio = 0;
                 if (length != 0)
                 {
                     ratio = middleLength / length;
                 }
-                XYZ offset = GeometryHelper.Multiply(direction, length * ratio);
-                return GeometryHelper.Add(element.rvtStartPoint, offset);
+                XYZ offset = GeometryMath.Scale(direction, length * ratio);
+                return GeometryMath.Add(element.rvtStartPoint, offset);
             }
             return new XYZ(0.0, 0.0, 0.0);
         }
@@ -2579,7 +2582,7 @@ namespace RebarCoverRules
                 XYZ end = element.rvtEndPoint;
                 start.X = element.rvtBox[0].X;
                 end.X = element.rvtBox[1].X;
-                XYZArray box = GeometryHelper.GetBoundingBox(rvtContourFaceCoord);
+                XYZArray box = GeometryMath.BoundingBox(rvtContourFaceCoord);
                 XYZ lowest = box[0];
                 for (int i = 0; i < rvtContourFaceCoord.Size; i++)
                 {
@@ -2628,7 +2631,7 @@ namespace RebarCoverRules
             XYZ start = element.rvtStartPoint;
             XYZ end = element.rvtEndPoint;
             XYZ center = origin;
-            XYZArray box = GeometryHelper.GetBoundingBox(contour);
+            XYZArray box = GeometryMath.BoundingBox(contour);
             double halfWidth = (box[1].X - box[0].X) / 2;
             double left = center.X - halfWidth;
             double right = center.X + halfWidth;
@@ -2843,7 +2846,7 @@ namespace RebarCoverRules
                 {
                     firstElement = null;
                     secondElement = null;
-                    int index = GeometryHelper.WrapIndex(second.GetMatchCount(), shift + j);
+                    int index = GeometryMath.PositiveModulo(second.GetMatchCount(), shift + j);
                     if ((int)first.GetFlags(j) != 0)
                     {
                         firstElement = first.GetElementAt(j);
@@ -2985,15 +2988,15 @@ namespace RebarCoverRules
             if (first != null && second != null && first.Size == second.Size && first.Size != 0)
             {
                 int startIndex = 0;
-                XYZArray firstBox = GeometryHelper.GetBoundingBox(first);
-                XYZArray secondBox = GeometryHelper.GetBoundingBox(second);
+                XYZArray firstBox = GeometryMath.BoundingBox(first);
+                XYZArray secondBox = GeometryMath.BoundingBox(second);
                 XYZ firstCenter = new XYZ(firstBox[0].X + (firstBox[1].X - firstBox[0].X) / 2, firstBox[0].Y + (firstBox[1].Y - firstBox[0].Y) / 2, firstBox[0].Z + (firstBox[1].Z - firstBox[0].Z) / 2);
                 XYZ secondCenter = new XYZ(secondBox[0].X + (secondBox[1].X - secondBox[0].X) / 2, secondBox[0].Y + (secondBox[1].Y - secondBox[0].Y) / 2, secondBox[0].Z + (secondBox[1].Z - secondBox[0].Z) / 2);
                 XYZ firstPoint = new XYZ(first[0].X - firstCenter.X, first[0].Y - firstCenter.Y, first[0].Z - firstCenter.Z);
                 for (int i = 0; i < second.Size; i++)
                 {
                     XYZ secondPoint = new XYZ(second[i].X - secondCenter.X, second[i].Y - secondCenter.Y, second[i].Z - secondCenter.Z);
-                    if (GeometryHelper.ArePointsEqual(firstPoint, secondPoint))
+                    if (GeometryMath.PointsEqual(firstPoint, secondPoint))
                     {
                         startIndex = i;
                         break;
@@ -3012,10 +3015,10 @@ namespace RebarCoverRules
             for (int j = 0; j < first.Size; j++)
             {
                 // With step -1 the index runs backward and WrapIndex brings it back into range.
-                int index = GeometryHelper.WrapIndex(second.Size, startIndex + j * step);
+                int index = GeometryMath.PositiveModulo(second.Size, startIndex + j * step);
                 XYZ firstPoint = new XYZ(first[j].X - firstCenter.X, first[j].Y - firstCenter.Y, first[j].Z - firstCenter.Z);
                 XYZ secondPoint = new XYZ(second[index].X - secondCenter.X, second[index].Y - secondCenter.Y, second[index].Z - secondCenter.Z);
-                if (!GeometryHelper.ArePointsEqual(firstPoint, secondPoint))
+                if (!GeometryMath.PointsEqual(firstPoint, secondPoint))
                 {
                     return false;
                 }
@@ -3027,13 +3030,13 @@ namespace RebarCoverRules
         {
             if (first != null && second != null)
             {
-                XYZArray firstBox = GeometryHelper.GetBoundingBox(first);
-                XYZArray secondBox = GeometryHelper.GetBoundingBox(second);
-                if (!GeometryHelper.ArePointsEqual(firstBox[0], secondBox[0]))
+                XYZArray firstBox = GeometryMath.BoundingBox(first);
+                XYZArray secondBox = GeometryMath.BoundingBox(second);
+                if (!GeometryMath.PointsEqual(firstBox[0], secondBox[0]))
                 {
                     return false;
                 }
-                if (!GeometryHelper.ArePointsEqual(firstBox[1], secondBox[1]))
+                if (!GeometryMath.PointsEqual(firstBox[1], secondBox[1]))
                 {
                     return false;
                 }
@@ -3062,7 +3065,7 @@ namespace RebarCoverRules
         {
             if (element != null)
             {
-                return RevitValueHelper.ToDisplayLength(ThisContext, GeometryHelper.GetParameterDouble(element, (BuiltInParameter)(-1001357)));
+                return RevitValueHelper.ToDisplayLength(ThisContext, GeometryMath.GetParameterValue(element, (BuiltInParameter)(-1001357)));
             }
             return 0;
         }
@@ -3071,7 +3074,7 @@ namespace RebarCoverRules
         {
             if (element != null)
             {
-                return RevitValueHelper.ToDisplayLength(ThisContext, GeometryHelper.GetParameterDouble(element, (BuiltInParameter)(-1001358)));
+                return RevitValueHelper.ToDisplayLength(ThisContext, GeometryMath.GetParameterValue(element, (BuiltInParameter)(-1001358)));
             }
             return 0;
         }
@@ -3080,7 +3083,7 @@ namespace RebarCoverRules
         {
             if (element != null)
             {
-                return RevitValueHelper.ToDisplayLength(ThisContext, GeometryHelper.GetParameterDouble(element, (BuiltInParameter)(-1001571)));
+                return RevitValueHelper.ToDisplayLength(ThisContext, GeometryMath.GetParameterValue(element, (BuiltInParameter)(-1001571)));
             }
             return 0;
         }
@@ -3089,7 +3092,7 @@ namespace RebarCoverRules
         {
             if (element != null)
             {
-                return RevitValueHelper.ToDisplayLength(ThisContext, GeometryHelper.GetParameterDouble(element, (BuiltInParameter)(-1001572)));
+                return RevitValueHelper.ToDisplayLength(ThisContext, GeometryMath.GetParameterValue(element, (BuiltInParameter)(-1001572)));
             }
             return 0;
         }
@@ -3098,7 +3101,7 @@ namespace RebarCoverRules
         {
             if (element != null)
             {
-                return RevitValueHelper.ToDisplayLength(ThisContext, GeometryHelper.GetParameterDouble(element, (BuiltInParameter)(-1001364)));
+                return RevitValueHelper.ToDisplayLength(ThisContext, GeometryMath.GetParameterValue(element, (BuiltInParameter)(-1001364)));
             }
             return 0;
         }
@@ -3107,7 +3110,7 @@ namespace RebarCoverRules
         {
             if (element != null)
             {
-                return RevitValueHelper.ToDisplayLength(ThisContext, GeometryHelper.GetParameterDouble(element, (BuiltInParameter)(-1001108)));
+                return RevitValueHelper.ToDisplayLength(ThisContext, GeometryMath.GetParameterValue(element, (BuiltInParameter)(-1001108)));
             }
             return 0;
         }
@@ -3116,7 +3119,7 @@ namespace RebarCoverRules
         {
             if (element != null)
             {
-                return RevitValueHelper.ToDisplayLength(ThisContext, GeometryHelper.GetParameterDouble(element, (BuiltInParameter)(-1001109)));
+                return RevitValueHelper.ToDisplayLength(ThisContext, GeometryMath.GetParameterValue(element, (BuiltInParameter)(-1001109)));
             }
             return 0;
         }
@@ -3125,7 +3128,7 @@ namespace RebarCoverRules
         {
             if (element != null)
             {
-                ElementId id = GeometryHelper.GetParameterElementId(element, (BuiltInParameter)(-1001350));
+                ElementId id = GeometryMath.GetParameterElementId(element, (BuiltInParameter)(-1001350));
                 Level level = commandData.Application.ActiveDocument.get_Element(ref id) as Level;
                 if (level != null)
                 {
@@ -3139,7 +3142,7 @@ namespace RebarCoverRules
         {
             if (element != null)
             {
-                ElementId id = GeometryHelper.GetParameterElementId(element, (BuiltInParameter)(-1001350));
+                ElementId id = GeometryMath.GetParameterElementId(element, (BuiltInParameter)(-1001350));
                 Level level = commandData.Application.ActiveDocument.get_Element(ref id) as Level;
                 if (level != null)
                 {
@@ -3153,7 +3156,7 @@ namespace RebarCoverRules
         {
             if (element != null)
             {
-                ElementId id = GeometryHelper.GetParameterElementId(element, (BuiltInParameter)(-1001351));
+                ElementId id = GeometryMath.GetParameterElementId(element, (BuiltInParameter)(-1001351));
                 Level level = commandData.Application.ActiveDocument.get_Element(ref id) as Level;
                 if (level != null)
                 {
@@ -3167,7 +3170,7 @@ namespace RebarCoverRules
         {
             if (element != null)
             {
-                ElementId id = GeometryHelper.GetParameterElementId(element, (BuiltInParameter)(-1001351));
+                ElementId id = GeometryMath.GetParameterElementId(element, (BuiltInParameter)(-1001351));
                 Level level = commandData.Application.ActiveDocument.get_Element(ref id) as Level;
                 if (level != null)
                 {
@@ -3181,7 +3184,7 @@ namespace RebarCoverRules
         {
             if (element != null)
             {
-                ElementId id = GeometryHelper.GetParameterElementId(element, (BuiltInParameter)(-1001352));
+                ElementId id = GeometryMath.GetParameterElementId(element, (BuiltInParameter)(-1001352));
                 Level level = commandData.Application.ActiveDocument.get_Element(ref id) as Level;
                 if (level != null)
                 {
@@ -3195,7 +3198,7 @@ namespace RebarCoverRules
         {
             if (element != null)
             {
-                ElementId id = GeometryHelper.GetParameterElementId(element, (BuiltInParameter)(-1001107));
+                ElementId id = GeometryMath.GetParameterElementId(element, (BuiltInParameter)(-1001107));
                 Level level = commandData.Application.ActiveDocument.get_Element(ref id) as Level;
                 if (level != null)
                 {
@@ -3209,7 +3212,7 @@ namespace RebarCoverRules
         {
             if (element != null)
             {
-                ElementId id = GeometryHelper.GetParameterElementId(element, (BuiltInParameter)(-1001103));
+                ElementId id = GeometryMath.GetParameterElementId(element, (BuiltInParameter)(-1001103));
                 Level level = commandData.Application.ActiveDocument.get_Element(ref id) as Level;
                 if (level != null)
                 {
@@ -3223,7 +3226,7 @@ namespace RebarCoverRules
         {
             if (element != null)
             {
-                ElementId id = GeometryHelper.GetParameterElementId(element, (BuiltInParameter)(-1001383));
+                ElementId id = GeometryMath.GetParameterElementId(element, (BuiltInParameter)(-1001383));
                 Level level = commandData.Application.ActiveDocument.get_Element(ref id) as Level;
                 if (level != null)
                 {
@@ -3245,22 +3248,22 @@ namespace RebarCoverRules
                 switch (preference)
                 {
                     case Preferences.Preference.Detailed:
-                        id = GeometryHelper.GetParameterElementId(element, (BuiltInParameter)(-1013437));
+                        id = GeometryMath.GetParameterElementId(element, (BuiltInParameter)(-1013437));
                         break;
                     case Preferences.Preference.Verbose:
-                        id = GeometryHelper.GetParameterElementId(element, (BuiltInParameter)(-1013439));
+                        id = GeometryMath.GetParameterElementId(element, (BuiltInParameter)(-1013439));
                         break;
                     case Preferences.Preference.Debug:
-                        id = GeometryHelper.GetParameterElementId(element, (BuiltInParameter)(-1013438));
+                        id = GeometryMath.GetParameterElementId(element, (BuiltInParameter)(-1013438));
                         break;
                     case Preferences.Preference.Extended:
-                        id = GeometryHelper.GetParameterElementId(element, (BuiltInParameter)(-1013435));
+                        id = GeometryMath.GetParameterElementId(element, (BuiltInParameter)(-1013435));
                         break;
                     case Preferences.Preference.Diagnostic:
-                        id = GeometryHelper.GetParameterElementId(element, (BuiltInParameter)(-1013436));
+                        id = GeometryMath.GetParameterElementId(element, (BuiltInParameter)(-1013436));
                         break;
                     default:
-                        id = GeometryHelper.GetParameterElementId(element, (BuiltInParameter)(-1013440));
+                        id = GeometryMath.GetParameterElementId(element, (BuiltInParameter)(-1013440));
                         break;
                 }
                 RebarCoverType rebarCoverType = null;
@@ -3395,7 +3398,7 @@ namespace RebarCoverRules
                 if (ConcreteMaterialList[index].Name == text)
                 {
                     suffix++;
-                    text = GeometryHelper.Concat(new string[] { name, "(", suffix.ToString(), ")" });
+                    text = GeometryMath.ConcatAll(new string[] { name, "(", suffix.ToString(), ")" });
                     index = -1;
                 }
                 index++;
@@ -3417,7 +3420,7 @@ namespace RebarCoverRules
                 if (CoverTypeList[index].Name == text)
                 {
                     suffix++;
-                    text = GeometryHelper.Concat(new string[] { name, "(", suffix.ToString(), ")" });
+                    text = GeometryMath.ConcatAll(new string[] { name, "(", suffix.ToString(), ")" });
                     index = -1;
                 }
                 index++;

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 
 using Autodesk.REX.Common;
 
-using ContGen = REX.ContentGenerator;
-
 using REX.Common;
 
 using ROBOT = Bridges.IExtensionBridge;
@@ -167,7 +165,7 @@ namespace ReinforcementExtension
 			{
 				// Assumes OnCreate has already set the bridge, since it is used without a null
 				// check here.
-				this.GetModuleController().PrepareDataLoad();
+				this.GetModuleController().SaveCurrentEntry();
 				// Pushes the current data before loading, so a rejected load can be undone by the
 				// pop in OnDataLoaded.
 				return base.System.DataStackPush(REXSystem.DataOperationType.All, REXExtensionData.DataMode.ModeFile);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Autodesk.Revit.Elements;
 using Autodesk.Revit.Geometry;
 using Autodesk.Revit.Structural.Enums;
-using HQDD3R9oEQiCiKMpT50;
+using App.Geometry;
 using Levels;
 using Permissions;
 using REX.Common.Geometry;
@@ -639,7 +639,7 @@ namespace SectionCutting {
                 double maxWidth = 0;
                 double width = 0;
                 int orientation = 0;
-                int hostOrientation = GeometryHelper.GetOrientation(host.rvtStartPoint, host.rvtEndPoint);
+                int hostOrientation = GeometryMath.DominantAxis(host.rvtStartPoint, host.rvtEndPoint);
 
                 if (hostOrientation != 2) {
                     for (int i = 0; i < elements.Count; i++) {
@@ -647,7 +647,7 @@ namespace SectionCutting {
                             REXElement crossing = elements[i];
 
                             if (crossing.sectionBase != null) {
-                                orientation = GeometryHelper.GetOrientation(crossing.rvtStartPoint, crossing.rvtEndPoint);
+                                orientation = GeometryMath.DominantAxis(crossing.rvtStartPoint, crossing.rvtEndPoint);
 
                                 // A crossing with orientation 2 is measured by its own section
                                 // instead of the footprint over the host. A circle uses its
@@ -679,7 +679,7 @@ namespace SectionCutting {
             /// </summary>
             private double GetSectionWidth(ParamSection section) {
                 if (section != null) {
-                    XYZArray bounds = GeometryHelper.GetBoundingPoints(section.rvtContourFaceCoord);
+                    XYZArray bounds = GeometryMath.BoundingBox(section.rvtContourFaceCoord);
 
                     if (bounds.Size != 0) {
                         XYZ first = bounds[0];
@@ -715,35 +715,35 @@ namespace SectionCutting {
                 crossingStart.Z = 0;
                 crossingEnd.Z = 0;
 
-                XYZ direction = GeometryHelper.Normalize(GeometryHelper.Subtract(hostEnd, hostStart));
+                XYZ direction = GeometryMath.Normalize(GeometryMath.Subtract(hostEnd, hostStart));
 
                 // Rotating by a quarter turn gives the normal to the host line. Offsetting by
                 // +b/2, then turning by a half turn and stepping back by b, puts the second edge
                 // at -b/2. For example, b = 0.4 gives edges at +0.2 and -0.2 from the centre line.
-                direction = GeometryHelper.Rotate(direction, 1.5707963267948966);
-                hostStart = GeometryHelper.Add(hostStart, GeometryHelper.Multiply(direction, hostWidth / 2));
-                hostEnd = GeometryHelper.Add(hostEnd, GeometryHelper.Multiply(direction, hostWidth / 2));
-                direction = GeometryHelper.Rotate(direction, 3.141592653589793);
+                direction = GeometryMath.RotateZ(direction, 1.5707963267948966);
+                hostStart = GeometryMath.Add(hostStart, GeometryMath.Scale(direction, hostWidth / 2));
+                hostEnd = GeometryMath.Add(hostEnd, GeometryMath.Scale(direction, hostWidth / 2));
+                direction = GeometryMath.RotateZ(direction, 3.141592653589793);
 
-                XYZ hostStartOpposite = GeometryHelper.Add(hostStart, GeometryHelper.Multiply(direction, hostWidth));
-                XYZ hostEndOpposite = GeometryHelper.Add(hostEnd, GeometryHelper.Multiply(direction, hostWidth));
+                XYZ hostStartOpposite = GeometryMath.Add(hostStart, GeometryMath.Scale(direction, hostWidth));
+                XYZ hostEndOpposite = GeometryMath.Add(hostEnd, GeometryMath.Scale(direction, hostWidth));
                 XYZ firstIntersection = new XYZ();
                 XYZ secondIntersection = new XYZ();
 
                 // The last argument is passed as false to both calls, and both calls use the same
                 // setting.
-                GeometryHelper.Intersect(crossingStart, crossingEnd, hostStart, hostEnd, false, out firstIntersection);
-                GeometryHelper.Intersect(crossingStart, crossingEnd, hostStartOpposite, hostEndOpposite, false, out secondIntersection);
+                GeometryMath.IntersectLines(crossingStart, crossingEnd, hostStart, hostEnd, false, out firstIntersection);
+                GeometryMath.IntersectLines(crossingStart, crossingEnd, hostStartOpposite, hostEndOpposite, false, out secondIntersection);
                 // The normal is taken to the clipped crossing segment rather than to the raw
                 // crossing line, so the widening by h follows the part that lies over the host.
-                direction = GeometryHelper.Normalize(GeometryHelper.Subtract(secondIntersection, firstIntersection));
-                direction = GeometryHelper.Rotate(direction, 1.5707963267948966);
-                crossingStart = GeometryHelper.Add(firstIntersection, GeometryHelper.Multiply(direction, crossingHeight / 2));
-                crossingEnd = GeometryHelper.Add(secondIntersection, GeometryHelper.Multiply(direction, crossingHeight / 2));
-                direction = GeometryHelper.Rotate(direction, 3.141592653589793);
+                direction = GeometryMath.Normalize(GeometryMath.Subtract(secondIntersection, firstIntersection));
+                direction = GeometryMath.RotateZ(direction, 1.5707963267948966);
+                crossingStart = GeometryMath.Add(firstIntersection, GeometryMath.Scale(direction, crossingHeight / 2));
+                crossingEnd = GeometryMath.Add(secondIntersection, GeometryMath.Scale(direction, crossingHeight / 2));
+                direction = GeometryMath.RotateZ(direction, 3.141592653589793);
 
-                XYZ crossingStartOpposite = GeometryHelper.Add(crossingStart, GeometryHelper.Multiply(direction, crossingHeight));
-                XYZ crossingEndOpposite = GeometryHelper.Add(crossingEnd, GeometryHelper.Multiply(direction, crossingHeight));
+                XYZ crossingStartOpposite = GeometryMath.Add(crossingStart, GeometryMath.Scale(direction, crossingHeight));
+                XYZ crossingEndOpposite = GeometryMath.Add(crossingEnd, GeometryMath.Scale(direction, crossingHeight));
                 XYZArray corners = new XYZArray();
 
                 corners.Append(crossingStart);
@@ -751,7 +751,7 @@ namespace SectionCutting {
                 corners.Append(crossingEnd);
                 corners.Append(crossingEndOpposite);
 
-                XYZArray bounds = GeometryHelper.GetBoundingPoints(corners);
+                XYZArray bounds = GeometryMath.BoundingBox(corners);
 
                 // The width is the difference between the two bounding points on X. For corners at
                 // X = 1.0, 1.3, 2.0 and 2.3, the width is 1.3.

@@ -52,7 +52,7 @@ namespace SlabOpeningAddIn {
                 }
             } catch (System.Exception exc) {
                 ErrorLogger.SetMessage("");
-                ErrorLogger.Report(ErrorLogger.ErrorKind.Exception, Rcad.Common.RCADTXT.ls(), exc);
+                ErrorLogger.Report(ErrorLogger.ErrorKind.Exception, Rcad.Common.RCADTXT.ERR, exc);
             }
         }
     }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using REX.Common;
 using REX.DReinfSlabOpening;
 using App.Coverage;
-using l;
 
 namespace SlabOpeningExtension
 {
@@ -699,7 +698,7 @@ namespace SlabOpeningExtension
             {
                 Coverage2 item = Lists.GetItem(i);
 
-                if (name == item.Name())
+                if (name == item.GetName())
                 {
                     return i;
                 }
@@ -731,12 +730,12 @@ namespace SlabOpeningExtension
                         string text = ThisExtension.Units.DisplayTextFromBase(items[i].Distance,
                                                                              REXUnits.EnumUnits.Dimensions_CoverChar, 1,
                                                                              true);
-                        comboBox.Items.Add(items[i].Name() + " " + "<" + text + ">");
+                        comboBox.Items.Add(items[i].GetName() + " " + "<" + text + ">");
 
                         // Distances are compared with exact double equality. A value that went
                         // through a unit conversion may not match.
                         if (selected != null && selected.Distance == items[i].Distance &&
-                            selected.Name() == items[i].Name())
+                            selected.GetName() == items[i].GetName())
                         {
                             comboBox.SelectedIndex = i;
                             found = true;
@@ -925,7 +924,7 @@ namespace SlabOpeningExtension
         /// </summary>
         public class ReinforcementLists : IReinforcementList
         {
-            private List<JgiuwnEbO1IXGbdbLoj.BarDiameterGroup> bars;
+            private List<BarDiameterGroup> bars;
             private List<OpeningShape> shapes;
             private List<Coverage2> items;
             private List<int> ids;
@@ -937,7 +936,7 @@ namespace SlabOpeningExtension
 
             public virtual void Reset()
             {
-                bars = new List<JgiuwnEbO1IXGbdbLoj.BarDiameterGroup>();
+                bars = new List<BarDiameterGroup>();
                 shapes = new List<OpeningShape>();
                 items = new List<Coverage2>();
                 ids = new List<int>();
@@ -974,7 +973,7 @@ namespace SlabOpeningExtension
                 }
             }
 
-            public void AddBar(JgiuwnEbO1IXGbdbLoj.BarDiameterGroup bar)
+            public void AddBar(BarDiameterGroup bar)
             {
                 bars.Add(bar);
             }
@@ -1018,9 +1017,9 @@ namespace SlabOpeningExtension
             /// The wrapper is a live read-only view, so later Add or Clear calls show through it.
             /// Reset swaps in new lists, and a view taken earlier keeps showing the old one.
             /// </summary>
-            public System.Collections.ObjectModel.ReadOnlyCollection<JgiuwnEbO1IXGbdbLoj.BarDiameterGroup> Bars()
+            public System.Collections.ObjectModel.ReadOnlyCollection<BarDiameterGroup> Bars()
             {
-                return new System.Collections.ObjectModel.ReadOnlyCollection<JgiuwnEbO1IXGbdbLoj.BarDiameterGroup>(bars);
+                return new System.Collections.ObjectModel.ReadOnlyCollection<BarDiameterGroup>(bars);
             }
 
             public System.Collections.ObjectModel.ReadOnlyCollection<OpeningShape> Shapes()
@@ -1037,14 +1036,14 @@ namespace SlabOpeningExtension
             /// An out-of-range index returns a new default object instead of throwing. Callers
             /// cannot tell it apart from a real entry by position alone.
             /// </summary>
-            public JgiuwnEbO1IXGbdbLoj.BarDiameterGroup GetBar(int index)
+            public BarDiameterGroup GetBar(int index)
             {
                 if (index >= 0 && index < bars.Count)
                 {
                     return bars[index];
                 }
 
-                return new JgiuwnEbO1IXGbdbLoj.BarDiameterGroup();
+                return new BarDiameterGroup();
             }
 
             public OpeningShape GetShape(int index)

@@ -13,36 +13,21 @@ using Autodesk.Revit.Structural.Enums;
 using Autodesk.Revit.Symbols;
 using Rcad.Common;
 using REX.Common;
-using REX.Common.REXSystem;
+using static REX.Common.REXSystem;
 using REX.Common.Revit.Geometry;
 using REX.DReinfSlabOpening;
 using REX.DReinfSlabOpening.Resources.Strings;
 using App.Coverage;
+using App.Geometry;
+using VectorArrays;
+using VectorGeometry;
 using Anchors;
-using BAMLMjlncgky7qc4Gyn;
 using Bridges;
-using daDDeAhROk4vHQ8kuR3;
-using DgJTO7lS74gvverrMBv;
-using G6EeWUl3McDNDybSX8s;
-using GqEAoE9ZBrV6Q7B3vS4;
-using hI9BwylmNHLQj3A1T1G;
-using HQDD3R9oEQiCiKMpT50;
-using JgiuwnEbO1IXGbdbLoj;
-using l;
-using ljVn7J9XsCRgLWDEyXp;
-using m9nTnZlUruI0LBnlRZk;
-using o;
-using oMTq5uEIECnDM7TCKDy;
 using Priorities;
-using q7sBUllKXuKofFRT6AQ;
 using Ranks;
 using SlabOpeningAddIn;
 using SlabOpeningExtension;
-using sRchAgESRmGDcjwgWiP;
-using tDka8RlrHYpOR5MYblO;
 using Triggers;
-using v;
-using wtrymxl5sOcVnYiLI8m;
 using Element = Autodesk.Revit.Element;
 
 namespace SlabOpeningRebar
@@ -82,7 +67,7 @@ namespace SlabOpeningRebar
 
         protected static VectorMath sharedFormatter;
 
-        protected static ArrayAccessor sharedGeometry;
+        protected static VectorArrayMath sharedGeometry;
 
         protected int shapeKind;
 
@@ -212,7 +197,7 @@ namespace SlabOpeningRebar
         static SlabOpeningRebarTool()
         {
             sharedFormatter = new VectorMath();
-            sharedGeometry = new ArrayAccessor();
+            sharedGeometry = new VectorArrayMath();
         }
 
         private void FillBarPoint(ref BarPoint point, ref SteelParameters steel, ref RCAD_DB_Bar[] bars, XYZArray points, XYZArray directions, double cover, RebarBarType barType, RebarHookType hookType)
@@ -220,24 +205,24 @@ namespace SlabOpeningRebar
             // A path with fewer than 2 points leaves the BarPoint unfilled.
             if (points.Size > 1)
             {
-                point.jxZ98gDxK = points.Size;
-                point.kdRfSlHa9 = point.jxZ98gDxK;
-                point.Ix5lWGn7j = GeometryHelper.ix(points);
-                point.MeYEk4oK2 = point.Ix5lWGn7j;
-                int hookKind = (int)rebarHelper.qtay8fgnx(hookType);
-                string steelName = rebarHelper.qj(barType);
-                point.ZwODdU7qn = RegisterBar(ref steel, ref bars, steelName, hookKind, barType, hookType, hookType);
-                SteelBar steelBar = steel.KnklpMJvn[point.ZwODdU7qn];
+                point.PointCount = points.Size;
+                point.SectionPointCount = point.PointCount;
+                point.Points = GeometryMath.ToDoubleArray(points);
+                point.SectionPoints = point.Points;
+                int hookKind = (int)rebarHelper.GetHookStyle(hookType);
+                string steelName = rebarHelper.GetSteelName(barType);
+                point.BarIndex = RegisterBar(ref steel, ref bars, steelName, hookKind, barType, hookType, hookType);
+                SteelBar steelBar = steel.Bars[point.BarIndex];
 
-                point.DQKZ2viUD = steelName;
-                point.bhLOTY7Gd = steelBar.jxZ98gDxK;
-                point.o0doELiw9 = steelBar.DQKZ2viUD;
-                point.UJlNI9kFy = steelBar.bhLOTY7Gd;
-                point.qLIA9VxnW = steelBar.MeYEk4oK2;
-                point.jnUWNiLMS = steelBar.kdRfSlHa9;
-                point.ZXDKJP8Ia = GeometryHelper.ix(directions);
-                point.fnugr5hyD = GeometryHelper.ix(directions);
-                point.KdQCF4F4a = GeometryHelper.ix(directions);
+                point.Steel = steelName;
+                point.Diameter = steelBar.Diameter;
+                point.HookStart = steelBar.HookStartAngle;
+                point.HookEnd = steelBar.HookEndAngle;
+                point.BendDiameter = steelBar.BendDiameter;
+                point.HookBendDiameter = steelBar.HookBendDiameter;
+                point.Direction = GeometryMath.ToDoubleArray(directions);
+                point.StartDirection = GeometryMath.ToDoubleArray(directions);
+                point.EndDirection = GeometryMath.ToDoubleArray(directions);
             }
         }
 
@@ -250,25 +235,25 @@ namespace SlabOpeningRebar
                 // swapped, before building the outline. The result is mapped back with the
                 // matching inverse.
                 if (side == 0 || side == 2)
-                    coordinates = ToSectionAxes(GeometryHelper.ix(points));
+                    coordinates = ToSectionAxes(GeometryMath.ToDoubleArray(points));
                 else
-                    coordinates = SwapYZ(GeometryHelper.ix(points));
-                int hookKind = (int)rebarHelper.qtay8fgnx(hookType);
-                string steelName = rebarHelper.qj(barType);
+                    coordinates = SwapYZ(GeometryMath.ToDoubleArray(points));
+                int hookKind = (int)rebarHelper.GetHookStyle(hookType);
+                string steelName = rebarHelper.GetSteelName(barType);
                 int barIndex = RegisterBar(ref steel, ref bars, steelName, hookKind, barType, hookType, hookType);
-                SteelBar steelBar = steel.KnklpMJvn[barIndex];
+                SteelBar steelBar = steel.Bars[barIndex];
                 bool isClosed = !isOpen;
-                SlabOpeningOutlineBuilder builder = new SlabOpeningOutlineBuilder(coordinates, 4, isClosed, steelBar.jxZ98gDxK, steelName, cover, steelBar.MeYEk4oK2, steelBar.kdRfSlHa9, steelBar.DQKZ2viUD, steelBar.bhLOTY7Gd, barIndex);
-                curve = builder.jxZ98gDxK();
+                SlabOpeningOutlineBuilder builder = new SlabOpeningOutlineBuilder(coordinates, 4, isClosed, steelBar.Diameter, steelName, cover, steelBar.BendDiameter, steelBar.HookBendDiameter, steelBar.HookStartAngle, steelBar.HookEndAngle, barIndex);
+                curve = builder.GetCurve();
                 if (side == 0 || side == 2)
                 {
-                    curve.Ix5lWGn7j = FromSectionAxes(curve.Ix5lWGn7j);
-                    curve.kdRfSlHa9 = FromSectionAxes(curve.kdRfSlHa9);
+                    curve.Points = FromSectionAxes(curve.Points);
+                    curve.SectionPoints = FromSectionAxes(curve.SectionPoints);
                 }
                 else
                 {
-                    curve.Ix5lWGn7j = SwapYZ(curve.Ix5lWGn7j);
-                    curve.kdRfSlHa9 = SwapYZ(curve.kdRfSlHa9);
+                    curve.Points = SwapYZ(curve.Points);
+                    curve.SectionPoints = SwapYZ(curve.SectionPoints);
                 }
             }
         }
@@ -279,42 +264,42 @@ namespace SlabOpeningRebar
         {
             // A steel name equal to this placeholder text is replaced by the bar type's own value;
             // an empty name gets a default text.
-            if (steelName == Texts.NHKl9sTjyB())
+            if (steelName == Texts.NoSteelName())
             {
-                steelName = rebarHelper.N1s2cUDqI(barType);
+                steelName = rebarHelper.GetBarTypeName(barType);
             }
             if (steelName == "")
             {
-                steelName = Texts.WIltQKo1u();
+                steelName = Texts.DefaultSteelName();
             }
-            double diameter = rebarHelper.Basx7dKx1(barType);
-            double bendDiameter = rebarHelper.qi(barType);
+            double diameter = rebarHelper.GetBarDiameter(barType);
+            double bendDiameter = rebarHelper.GetBendDiameter(barType);
             double hookBendDiameter = bendDiameter;
 
             // Hook angles are converted from radians to whole degrees, so pi/2 becomes 90.
-            int startAngle = (int)Math.Round(rebarHelper.APPIh6Ktl(startHook) * 180.0 / Math.PI);
+            int startAngle = (int)Math.Round(rebarHelper.GetHookAngle(startHook) * 180.0 / Math.PI);
 
-            int endAngle = (int)Math.Round(rebarHelper.APPIh6Ktl(endHook) * 180.0 / Math.PI);
+            int endAngle = (int)Math.Round(rebarHelper.GetHookAngle(endHook) * 180.0 / Math.PI);
 
             int index;
             index = -1;
-            if (steel.KnklpMJvn != null)
+            if (steel.Bars != null)
             {
-                for (int idx = 0; idx < steel.KnklpMJvn.Length; idx++)
+                for (int idx = 0; idx < steel.Bars.Length; idx++)
                 {
                     // A bar is reused only when diameter, both bend diameters, both hook angles
                     // and the steel name all match; numbers are compared within 1e-5.
-                    if (Math.Abs(steel.KnklpMJvn[idx].jxZ98gDxK - diameter) < 0.00001)
+                    if (Math.Abs(steel.Bars[idx].Diameter - diameter) < 0.00001)
                     {
-                        if (Math.Abs(steel.KnklpMJvn[idx].MeYEk4oK2 - bendDiameter) < 0.00001)
+                        if (Math.Abs(steel.Bars[idx].BendDiameter - bendDiameter) < 0.00001)
                         {
-                            if (Math.Abs(steel.KnklpMJvn[idx].kdRfSlHa9 - hookBendDiameter) < 0.00001)
+                            if (Math.Abs(steel.Bars[idx].HookBendDiameter - hookBendDiameter) < 0.00001)
                             {
-                                if (Math.Abs(steel.KnklpMJvn[idx].DQKZ2viUD - startAngle) < 0.00001)
+                                if (Math.Abs(steel.Bars[idx].HookStartAngle - startAngle) < 0.00001)
                                 {
-                                    if (Math.Abs(steel.KnklpMJvn[idx].bhLOTY7Gd - endAngle) < 0.00001)
+                                    if (Math.Abs(steel.Bars[idx].HookEndAngle - endAngle) < 0.00001)
                                     {
-                                        if (steel.KnklpMJvn[idx].Ix5lWGn7j == steelName)
+                                        if (steel.Bars[idx].Steel == steelName)
                                         {
                                             return idx;
                                         }
@@ -335,17 +320,17 @@ namespace SlabOpeningRebar
                 for (int j = 0; j < index; j++)
                 {
                     array[j] = bars[j];
-                    array2[j] = steel.KnklpMJvn[j];
+                    array2[j] = steel.Bars[j];
                 }
-                array2[index].jxZ98gDxK = diameter;
-                array2[index].MeYEk4oK2 = bendDiameter;
-                array2[index].kdRfSlHa9 = hookBendDiameter;
-                array2[index].Ix5lWGn7j = steelName;
-                array2[index].UJlNI9kFy = startHook;
-                array2[index].jtPVirN3L = endHook;
-                array2[index].o0doELiw9 = barType;
-                array2[index].DQKZ2viUD = startAngle;
-                array2[index].bhLOTY7Gd = endAngle;
+                array2[index].Diameter = diameter;
+                array2[index].BendDiameter = bendDiameter;
+                array2[index].HookBendDiameter = hookBendDiameter;
+                array2[index].Steel = steelName;
+                array2[index].StartHook = startHook;
+                array2[index].EndHook = endHook;
+                array2[index].BarType = barType;
+                array2[index].HookStartAngle = startAngle;
+                array2[index].HookEndAngle = endAngle;
                 if (startHook != null)
                 {
                     FillBarData(ref array[index], steelName, barType, startHook);
@@ -355,7 +340,7 @@ namespace SlabOpeningRebar
                     FillBarData(ref array[index], steelName, barType, endHook);
                 }
                 bars = array;
-                steel.KnklpMJvn = array2;
+                steel.Bars = array2;
             }
             return index;
         }
@@ -364,23 +349,23 @@ namespace SlabOpeningRebar
         /// </summary>
         private void FillBarData(ref RCAD_DB_Bar bar, string steelName, RebarBarType barType, RebarHookType hookType)
         {
-            double diam = rebarHelper.Basx7dKx1(barType);
+            double diam = rebarHelper.GetBarDiameter(barType);
             // A zero diameter leaves the record unfilled, which also avoids dividing by zero in
             // the ratios.
             if (diam != 0.0)
             {
                 bar.Diameter = ConvertUnit(diam, "UC_SectionDiam");
                 // Bend former diameters are stored as a ratio to the bar diameter.
-                bar.BarBendFormerDiam = ConvertUnit(rebarHelper.qi(barType) / diam, "UC_Coeff");
+                bar.BarBendFormerDiam = ConvertUnit(rebarHelper.GetBendDiameter(barType) / diam, "UC_Coeff");
                 bar.StirrupBendFormerDiam = bar.BarBendFormerDiam;
-                bar.HookBendFormerDiam = ConvertUnit(rebarHelper.qi(barType) / diam, "UC_Coeff");
+                bar.HookBendFormerDiam = ConvertUnit(rebarHelper.GetBendDiameter(barType) / diam, "UC_Coeff");
                 bar.Steel = steelName;
                 // Cross-section area of a round bar, pi·d²/4; the mass is this area times the
                 // value the material returns.
                 double area = 3.141592653589793 * diam * diam / 4.0;
-                if (rebarHelper.o1m5UuCGv(barType) != null)
+                if (rebarHelper.GetMaterialParams(barType) != null)
                 {
-                    bar.Mass = ConvertUnit(rebarHelper.o1m5UuCGv(barType).V9VKpLCmb() * area, "UC_ForceDistLen");
+                    bar.Mass = ConvertUnit(rebarHelper.GetMaterialParams(barType).GetUnitWeight() * area, "UC_ForceDistLen");
                 }
                 else
                 {
@@ -401,18 +386,18 @@ namespace SlabOpeningRebar
             double angle = 3.141592653589793;
             if (hookType != null)
             {
-                double hookAngle = rebarHelper.APPIh6Ktl(hookType);
+                double hookAngle = rebarHelper.GetHookAngle(hookType);
                 if (Math.Abs(hookAngle - angle) < 0.00001)
                 {
-                    return rebarHelper.h7GXW09SD(hookType);
+                    return rebarHelper.GetHookLength(hookType);
                 }
             }
-            foreach (RebarHookType h in rebarHelper.DE8l9L83bA())
+            foreach (RebarHookType h in rebarHelper.GetHookTypes())
             {
-                double otherAngle = rebarHelper.APPIh6Ktl(h);
+                double otherAngle = rebarHelper.GetHookAngle(h);
                 if (Math.Abs(otherAngle - angle) < 0.00001)
                 {
-                    double length = rebarHelper.h7GXW09SD(h);
+                    double length = rebarHelper.GetHookLength(h);
                     return length;
                 }
             }
@@ -428,30 +413,30 @@ namespace SlabOpeningRebar
             if (hookType != null)
             {
                 double angle = 0.7853981633974483;
-                double hookAngle = rebarHelper.APPIh6Ktl(hookType);
+                double hookAngle = rebarHelper.GetHookAngle(hookType);
                 if (Math.Abs(hookAngle - angle) < 0.00001)
                 {
-                    return rebarHelper.h7GXW09SD(hookType);
+                    return rebarHelper.GetHookLength(hookType);
                 }
                 angle += 3.141592653589793 / 2.0;
                 if (Math.Abs(hookAngle - angle) < 0.00001)
                 {
-                    return rebarHelper.h7GXW09SD(hookType);
+                    return rebarHelper.GetHookLength(hookType);
                 }
             }
-            foreach (RebarHookType h in rebarHelper.DE8l9L83bA())
+            foreach (RebarHookType h in rebarHelper.GetHookTypes())
             {
                 double angle = 0.7853981633974483;
-                double otherAngle = rebarHelper.APPIh6Ktl(h);
+                double otherAngle = rebarHelper.GetHookAngle(h);
                 if (Math.Abs(otherAngle - angle) < 0.00001)
                 {
-                    double length = rebarHelper.h7GXW09SD(h);
+                    double length = rebarHelper.GetHookLength(h);
                     return length;
                 }
                 angle += 3.141592653589793 / 2.0;
                 if (Math.Abs(otherAngle - angle) < 0.00001)
                 {
-                    double length = rebarHelper.h7GXW09SD(h);
+                    double length = rebarHelper.GetHookLength(h);
                     return length;
                 }
             }
@@ -467,30 +452,30 @@ namespace SlabOpeningRebar
             if (hookType != null)
             {
                 double angle = Math.PI / 2.0;
-                double hookAngle = rebarHelper.APPIh6Ktl(hookType);
+                double hookAngle = rebarHelper.GetHookAngle(hookType);
                 if (Math.Abs(hookAngle - angle) < 0.00001)
                 {
-                    return rebarHelper.h7GXW09SD(hookType);
+                    return rebarHelper.GetHookLength(hookType);
                 }
                 angle += 3.141592653589793;
                 if (Math.Abs(hookAngle - angle) < 0.00001)
                 {
-                    return rebarHelper.h7GXW09SD(hookType);
+                    return rebarHelper.GetHookLength(hookType);
                 }
             }
-            foreach (RebarHookType h in rebarHelper.DE8l9L83bA())
+            foreach (RebarHookType h in rebarHelper.GetHookTypes())
             {
                 double angle = Math.PI / 2.0;
-                double otherAngle = rebarHelper.APPIh6Ktl(h);
+                double otherAngle = rebarHelper.GetHookAngle(h);
                 if (Math.Abs(otherAngle - angle) < 0.00001)
                 {
-                    double length = rebarHelper.h7GXW09SD(h);
+                    double length = rebarHelper.GetHookLength(h);
                     return length;
                 }
                 angle += 3.141592653589793;
                 if (Math.Abs(otherAngle - angle) < 0.00001)
                 {
-                    double length = rebarHelper.h7GXW09SD(h);
+                    double length = rebarHelper.GetHookLength(h);
                     return length;
                 }
             }
@@ -558,30 +543,30 @@ namespace SlabOpeningRebar
 
         public XYZ AddVectors(XYZ a, XYZ b)
         {
-            return GeometryHelper.xvt46MyJC(a, b);
+            return GeometryMath.Add(a, b);
         }
 
         public XYZ OffsetPoint(XYZ point, XYZ direction, double distance)
         {
-            XYZ offset = GeometryHelper.ht(direction, distance);
+            XYZ offset = GeometryMath.Scale(direction, distance);
             return AddVectors(point, offset);
         }
 
         public XYZ OffsetPointTwice(XYZ point, XYZ direction1, double distance1, XYZ direction2, double distance2)
         {
-            XYZ offset1 = GeometryHelper.ht(direction1, distance1);
+            XYZ offset1 = GeometryMath.Scale(direction1, distance1);
             XYZ moved = AddVectors(point, offset1);
-            XYZ offset2 = GeometryHelper.ht(direction2, distance2);
+            XYZ offset2 = GeometryMath.Scale(direction2, distance2);
             return AddVectors(moved, offset2);
         }
 
         public XYZ OffsetCorner(XYZ point, XYZ direction1, double distance1, XYZ direction2, double distance2, XYZ direction3, double distance3)
         {
-            XYZ offset1 = GeometryHelper.ht(direction1, distance1);
+            XYZ offset1 = GeometryMath.Scale(direction1, distance1);
             XYZ moved1 = AddVectors(point, offset1);
-            XYZ offset2 = GeometryHelper.ht(direction2, distance2);
+            XYZ offset2 = GeometryMath.Scale(direction2, distance2);
             XYZ moved2 = AddVectors(moved1, offset2);
-            XYZ offset3 = GeometryHelper.ht(direction3, distance3);
+            XYZ offset3 = GeometryMath.Scale(direction3, distance3);
             return AddVectors(moved2, offset3);
         }
 
@@ -607,12 +592,12 @@ namespace SlabOpeningRebar
 
         public XYZ NormalizedDirection(XYZ a, XYZ b)
         {
-            return GeometryHelper.hw(VectorBetween(a, b));
+            return GeometryMath.Normalize(VectorBetween(a, b));
         }
 
         public XYZ Negate(XYZ a)
         {
-            return GeometryHelper.ht(a, -1.0);
+            return GeometryMath.Scale(a, -1.0);
         }
 
         /// <summary>
@@ -621,13 +606,13 @@ namespace SlabOpeningRebar
         /// </summary>
         public XYZ RotatePointInTransform(XYZ point, int axis, double angle, TransformRvt transform)
         {
-            XYZ local = GeometryHelper.WYlcQSqdO(point, transform);
-            XYZ localOrigin = GeometryHelper.WYlcQSqdO(new XYZ(0.0, 0.0, 0.0), transform);
+            XYZ local = GeometryMath.InverseTransformPoint(point, transform);
+            XYZ localOrigin = GeometryMath.InverseTransformPoint(new XYZ(0.0, 0.0, 0.0), transform);
             local = RotatePoint(local, axis, angle);
             localOrigin = RotatePoint(localOrigin, axis, angle);
-            local = GeometryHelper.hz(local, transform);
-            localOrigin = GeometryHelper.hz(localOrigin, transform);
-            XYZ result = GeometryHelper.KUchsOEnp(local, localOrigin);
+            local = GeometryMath.TransformPoint(local, transform);
+            localOrigin = GeometryMath.TransformPoint(localOrigin, transform);
+            XYZ result = GeometryMath.Subtract(local, localOrigin);
             return result;
         }
 
@@ -677,11 +662,11 @@ namespace SlabOpeningRebar
             {
                 XYZ p = points[i];
                 XYZ p2 = points[i + 1];
-                double angle = GeometryHelper.DE8l9L83bA(p, p2);
+                double angle = GeometryMath.AngleOfDirection(p, p2);
                 // The points are rotated so the edge from point i to i+1 is aligned with X. After
                 // that, the four corners of a rectangle are the only points extreme in both X and
                 // Y.
-                XYZArray rotated = GeometryHelper.hu78UFU6j(points, angle * -1.0);
+                XYZArray rotated = GeometryMath.RotateZPoints(points, angle * -1.0);
                 bool found1 = FindExtremeCorner(out index1, rotated, false, false);
                 bool found2 = FindExtremeCorner(out index2, rotated, true, false);
                 bool found3 = FindExtremeCorner(out index3, rotated, true, true);
@@ -812,7 +797,7 @@ namespace SlabOpeningRebar
                 {
                     XYZ start = outline[j];
                     XYZ end = outline[j + 1];
-                    if (GeometryHelper.ij(start, end, pt))
+                    if (GeometryMath.IsPointOnSegment(start, end, pt))
                     {
                         onSegment = true;
                     }
@@ -840,7 +825,7 @@ namespace SlabOpeningRebar
                 for (int j = 0; j < size2; j++)
                 {
                     XYZ existing = result[j];
-                    bool same = GeometryHelper.DZplwhIG0w(point, existing);
+                    bool same = GeometryMath.PointsEqual(point, existing);
                     if (same)
                     {
                         duplicate = true;
@@ -887,7 +872,7 @@ namespace SlabOpeningRebar
                     curve2 = curveArray[i];
                     start = curve2.get_EndPoint(0);
                     end = curve2.get_EndPoint(1);
-                    if (GeometryHelper.DZplwhIG0w(current, start))
+                    if (GeometryMath.PointsEqual(current, start))
                     {
                         current = end;
                         curveArray = RemoveCurveAt(curveArray, i);
@@ -895,7 +880,7 @@ namespace SlabOpeningRebar
                     }
                     else
                     {
-                        if (GeometryHelper.DZplwhIG0w(current, end))
+                        if (GeometryMath.PointsEqual(current, end))
                         {
                             current = start;
                             curveArray = RemoveCurveAt(curveArray, i);
@@ -906,7 +891,7 @@ namespace SlabOpeningRebar
                     {
                         // Reaching the start again closes a loop; any curves left over begin a new
                         // loop on the next pass.
-                        if (!GeometryHelper.DZplwhIG0w(current, loopStart))
+                        if (!GeometryMath.PointsEqual(current, loopStart))
                         {
                             break;
                         }
@@ -1058,7 +1043,7 @@ namespace SlabOpeningRebar
                             pointCounter++;
                             loopCounter++;
                         }
-                        else if (GeometryHelper.DZplwhIG0w(tessellated[index], loopStart))
+                        else if (GeometryMath.PointsEqual(tessellated[index], loopStart))
                         {
                             loopCounter = 1;
                         }
@@ -1086,7 +1071,7 @@ namespace SlabOpeningRebar
                     {
                         foreach (XYZ point in loops[pointCounter])
                         {
-                            if (!GeometryHelper.nXilcOwblV(outer, point))
+                            if (!GeometryMath.IsPointInPolygon(outer, point))
                             {
                                 containsAll = false;
                                 break;
@@ -1124,7 +1109,7 @@ namespace SlabOpeningRebar
             double t = -1.0;
             // The parameter t is solved along the first axis in which the segment has extent. The
             // point hits only if t lies in [0, 1] within 1e-5 and the point at t equals c.
-            XYZ direction = GeometryHelper.KUchsOEnp(b, a);
+            XYZ direction = GeometryMath.Subtract(b, a);
             if (Math.Abs(direction.X) > 0.00001)
             {
                 t = (c.X - a.X) / direction.X;
@@ -1150,7 +1135,7 @@ namespace SlabOpeningRebar
                     direction.X = a.X + t * direction.X;
                     direction.Y = a.Y + t * direction.Y;
                     direction.Z = a.Z + t * direction.Z;
-                    return GeometryHelper.DZplwhIG0w(direction, c);
+                    return GeometryMath.PointsEqual(direction, c);
                 }
             }
             return false;
@@ -1225,8 +1210,8 @@ namespace SlabOpeningRebar
             if (this.showProgress)
             {
                 extension.System.SystemBase.Tools.Prograss.Show(count);
-                extension.System.SystemBase.Tools.Prograss.Header = Texts.s45ldtjsDn();
-                extension.System.SystemBase.Tools.Prograss.Text = Texts.DSDl08s2LA();
+                extension.System.SystemBase.Tools.Prograss.Header = Texts.ProgressHeader();
+                extension.System.SystemBase.Tools.Prograss.Text = Texts.ProgressDeleting();
             }
             try
             {
@@ -1267,8 +1252,8 @@ namespace SlabOpeningRebar
             }
             catch (Exception exc)
             {
-                ErrorLogger.Nv4NlAajK("");
-                ErrorLogger.pwx6JQVJm(ErrorLogger.au.wGT9ZhrAo, "Modal method exception!: ", exc);
+                ErrorLogger.SetMessage("");
+                ErrorLogger.Report(ErrorLogger.ErrorKind.Exception, "Modal method exception!: ", exc);
             }
             if (this.showProgress)
             {
@@ -1293,7 +1278,7 @@ namespace SlabOpeningRebar
             }
             else
             {
-                extension.ShowError(Texts.FGXd0yZaE(), REXErrorLevel.Error);
+                extension.ShowError(Texts.DataDoNotFit(), REXErrorLevel.Error);
                 result = false;
             }
             return result;
@@ -1346,7 +1331,7 @@ namespace SlabOpeningRebar
             {
                 if (rebar.Host.Id.Value == this.openings[i].Host.Id.Value)
                 {
-                    if (states[i] == REX.Common.REXParameter.ParameterState.NotDefined || states[i] == REX.Common.REXParameter.ParameterState.Other)
+                    if (states[i] == REX.Common.REXParameter.ParameterState.Missing || states[i] == REX.Common.REXParameter.ParameterState.Other)
                     {
                         this.definedRebars.Add(rebar);
                         return;
@@ -1364,10 +1349,10 @@ namespace SlabOpeningRebar
             {
                 for (int j = 0; j < extension.GetDataStore().Groups[i].Entries.Count; j++)
                 {
-                    for (int k = 0; k < extension.GetDataStore().Groups[i].Entries[j].rg.Count; k++)
+                    for (int k = 0; k < extension.GetDataStore().Groups[i].Entries[j].Indices.Count; k++)
                     {
                         ElementId id = default(ElementId);
-                        id.Value = extension.GetDataStore().Groups[i].Entries[j].rg[k];
+                        id.Value = extension.GetDataStore().Groups[i].Entries[j].Indices[k];
                         Rebar rebar = this.commandData.Application.ActiveDocument.get_Element(ref id) as Rebar;
                         if (rebar != null)
                         {
@@ -1510,20 +1495,20 @@ namespace SlabOpeningRebar
             // ready.
             if (trigger == Trigger.Scheduled)
             {
-                if (!this.rebarHelper.iWwlZUKJt())
+                if (!this.rebarHelper.IsEnabled())
                 {
-                    List<IssueRecord> issues = this.rebarHelper.LntGeQLNR();
+                    List<IssueRecord> issues = this.rebarHelper.LoadResults();
                     for (int i = 0; i < issues.Count; i++)
                     {
-                        if (issues[i].iWwlZUKJt == Priority.Higher || issues[i].iWwlZUKJt == Priority.JfjBLapip)
+                        if (issues[i].rdiType == Priority.Higher || issues[i].rdiType == Priority.Highest)
                         {
-                            extension.ShowError(Texts.lmGvsd1CD(), REXErrorLevel.Error);
+                            extension.ShowError(Texts.cutFacesGeometry(), REXErrorLevel.Error);
                         }
                         else
                         {
-                            if (issues[i].iWwlZUKJt == Priority.High)
+                            if (issues[i].rdiType == Priority.High)
                             {
-                                extension.ShowError(Texts.QJY4umepD(), REXErrorLevel.Error);
+                                extension.ShowError(Texts.overallGemetry(), REXErrorLevel.Error);
                             }
                         }
                     }
@@ -1631,60 +1616,60 @@ namespace SlabOpeningRebar
                     // With several openings, one generic message replaces the specific error.
                     if (this.multipleOpenings)
                     {
-                        extension.ShowError(Texts.meFkM2McS(), REXErrorLevel.Error);
+                        extension.ShowError(Texts.ErrorDifferentOpenings(), REXErrorLevel.Error);
                     }
                     else
                     {
                         switch (errorCode)
                         {
                             case 1:
-                                extension.ShowError(Texts.s2ArIRv7C(), REXErrorLevel.Error);
+                                extension.ShowError(Texts.ErrorNoSelection(), REXErrorLevel.Error);
                                 break;
                             case 2:
-                                extension.ShowError(Texts.jqoR92mwd(), REXErrorLevel.Error);
+                                extension.ShowError(Texts.ErrorNoOpenings(), REXErrorLevel.Error);
                                 break;
                             case 3:
-                                extension.ShowError(Texts.aP0lpnX77M(), REXErrorLevel.Error);
+                                extension.ShowError(Texts.ErrorUnsupportedShape(), REXErrorLevel.Error);
                                 break;
                             case 4:
-                                extension.ShowError(Texts.MEkIwPeMm(), REXErrorLevel.Error);
+                                extension.ShowError(Texts.ErrorOutsideFloor(), REXErrorLevel.Error);
                                 break;
                             case 5:
-                                extension.ShowError(Texts.kqcq9LeHE(), REXErrorLevel.Error);
+                                extension.ShowError(Texts.ErrorNoHost(), REXErrorLevel.Error);
                                 break;
                             case 6:
-                                extension.ShowError(Texts.eEoapi6YP(), REXErrorLevel.Error);
+                                extension.ShowError(Texts.ErrorNoAnalyticalModel(), REXErrorLevel.Error);
                                 break;
                             case 7:
-                                extension.ShowError(Texts.ESYxIRlUL(), REXErrorLevel.Error);
+                                extension.ShowError(Texts.ErrorNoBearingLayer(), REXErrorLevel.Error);
                                 break;
                             case 8:
-                                extension.ShowError(Texts.KeEbuxJpV(), REXErrorLevel.Error);
+                                extension.ShowError(Texts.ErrorSlopedSlab(), REXErrorLevel.Error);
                                 break;
                             case 9:
-                                extension.ShowError(Texts.meFkM2McS(), REXErrorLevel.Error);
+                                extension.ShowError(Texts.ErrorDifferentOpenings(), REXErrorLevel.Error);
                                 break;
                             case 10:
-                                extension.ShowError(Texts.pe(), REXErrorLevel.Error);
+                                extension.ShowError(Texts.ErrorFloorOutline(), REXErrorLevel.Error);
                                 break;
                         }
                     }
                     return false;
                 }
-                if (!this.rebarHelper.iWwlZUKJt())
+                if (!this.rebarHelper.IsEnabled())
                 {
-                    List<IssueRecord> issues2 = this.rebarHelper.LntGeQLNR();
+                    List<IssueRecord> issues2 = this.rebarHelper.LoadResults();
                     for (int j = 0; j < issues2.Count; j++)
                     {
-                        if (issues2[j].iWwlZUKJt == Priority.Higher || issues2[j].iWwlZUKJt == Priority.JfjBLapip)
+                        if (issues2[j].rdiType == Priority.Higher || issues2[j].rdiType == Priority.Highest)
                         {
-                            extension.ShowError(Texts.lmGvsd1CD(), REXErrorLevel.Error);
+                            extension.ShowError(Texts.cutFacesGeometry(), REXErrorLevel.Error);
                         }
                         else
                         {
-                            if (issues2[j].iWwlZUKJt == Priority.High)
+                            if (issues2[j].rdiType == Priority.High)
                             {
-                                extension.ShowError(Texts.QJY4umepD(), REXErrorLevel.Error);
+                                extension.ShowError(Texts.overallGemetry(), REXErrorLevel.Error);
                             }
                         }
                     }
@@ -1703,13 +1688,13 @@ namespace SlabOpeningRebar
             if (entryIndex < data.Groups[groupIndex].Entries.Count)
             {
                 // Indices is pointed at the entry's id list before the ids are deleted.
-                data.Indices = data.Groups[groupIndex].Entries[entryIndex].rg;
-                int count = data.Groups[groupIndex].Entries[entryIndex].rg.Count;
+                data.Indices = data.Groups[groupIndex].Entries[entryIndex].Indices;
+                int count = data.Groups[groupIndex].Entries[entryIndex].Indices.Count;
                 int i = 0;
                 while (i < count)
                 {
                     ElementId elementId = default(ElementId);
-                    elementId.Value = data.Groups[groupIndex].Entries[entryIndex].rg[i];
+                    elementId.Value = data.Groups[groupIndex].Entries[entryIndex].Indices[i];
                     this.document.Delete(ref elementId);
                     i++;
                 }
@@ -1733,7 +1718,7 @@ namespace SlabOpeningRebar
             {
                 Element element = this.hostedRebars[i];
                 REX.Common.Revit.Parameters.REXParameters parameters = base.ThisExtension.Revit.Parameters;
-                if (element != null && parameters.State(element) != REX.Common.REXParameter.ParameterState.NotDefined)
+                if (element != null && parameters.State(element) != REX.Common.REXParameter.ParameterState.Missing)
                 {
                     this.hostedRebars.Remove(this.hostedRebars[i]);
                 }
@@ -1780,8 +1765,8 @@ namespace SlabOpeningRebar
                 spec.Name = this.hostedRebars[i].RebarShape.RebarStyle.ToString();
                 spec.Standard = this.hostedRebars[i].RebarShape.Name;
                 spec.Grade = this.hostedRebars[i].BarType.Name;
-                spec.Length = rebarHelper.Basx7dKx1(this.hostedRebars[i].BarType);
-                spec.Diameter = this.rebarHelper.qj(this.hostedRebars[i].BarType);
+                spec.Length = rebarHelper.GetBarDiameter(this.hostedRebars[i].BarType);
+                spec.Diameter = this.rebarHelper.GetSteelName(this.hostedRebars[i].BarType);
                 Parameter parameter = this.hostedRebars[i].get_Parameter(BuiltInParameter.REBAR_ELEM_HOOK_START_ANGLE);
                 if (parameter != null)
                 {
@@ -1792,7 +1777,7 @@ namespace SlabOpeningRebar
                 {
                     spec.Weight = ((SlabOpeningExtension)this.ThisExtension).Units.BaseFromInterface(parameter.AsDouble(), REX.Common.REXUnits.EnumUnits.Dimensions_Length);
                 }
-                ((SlabOpeningExtension)this.ThisExtension).GetDataStore().RebarSpecs.KnklpMJvn.Add(spec);
+                ((SlabOpeningExtension)this.ThisExtension).GetDataStore().RebarSpecs.Specs.Add(spec);
             }
             bool result;
             // Returns true only for a single opening with hosted bars and a user interface;
@@ -1813,7 +1798,7 @@ namespace SlabOpeningRebar
         {
             for (int i = 0; i < this.openings.Count; i++)
             {
-                if (states[i] == REX.Common.REXParameter.ParameterState.NotDefined)
+                if (states[i] == REX.Common.REXParameter.ParameterState.Missing)
                 {
                     break;
                 }
@@ -1827,7 +1812,7 @@ namespace SlabOpeningRebar
         private RebarBarType GetBarType(int index)
         {
             // An index outside the list of loaded bar types yields null rather than an exception.
-            ReadOnlyCollection<RebarBarType> barTypes = this.rebarHelper.O3IlpnPACr();
+            ReadOnlyCollection<RebarBarType> barTypes = this.rebarHelper.GetBarTypes();
             RebarBarType result;
             if (index >= 0 && index < barTypes.Count)
             {
@@ -1859,8 +1844,8 @@ namespace SlabOpeningRebar
             }
             this.UpdateGeometry(data);
             SlabOpeningExtension extension = (SlabOpeningExtension)this.ThisExtension;
-            ReadOnlyCollection<RebarBarType> barTypes = this.rebarHelper.O3IlpnPACr();
-            ReadOnlyCollection<RebarHookType> hookTypes = this.rebarHelper.DE8l9L83bA();
+            ReadOnlyCollection<RebarBarType> barTypes = this.rebarHelper.GetBarTypes();
+            ReadOnlyCollection<RebarHookType> hookTypes = this.rebarHelper.GetHookTypes();
             List<RebarCoverType> coverTypes = new List<RebarCoverType>();
             RebarCoverTypeSet rebarCoverTypes = this.commandData.Application.ActiveDocument.RebarCoverTypes;
             foreach (RebarCoverType rebarCoverType in rebarCoverTypes)
@@ -1873,22 +1858,22 @@ namespace SlabOpeningRebar
             extension.GetDataStore().Lists.ClearItems();
             for (int j = 0; j < barTypes.Count; j++)
             {
-                mMMC5dEWoY70rTGkBht steel = RevitValueHelper.VKtZFSNI0(this.rebarHelper.M8Wj6afKP(barTypes[j]));
-                if (steel.qcs7PSaPZ() == "")
+                BarSteel steel = RevitValueHelper.ToBarSteel(this.rebarHelper.GetMaterial(barTypes[j]));
+                if (steel.GetName() == "")
                 {
-                    steel.suqZn87rf(Texts.NHKl9sTjyB());
+                    steel.SetName(Texts.NoSteelName());
                 }
-                lhiX1EEPmP4rLZeo8fS bend = new lhiX1EEPmP4rLZeo8fS(this.rebarHelper.qi(barTypes[j]), this.rebarHelper.qi(barTypes[j]), this.rebarHelper.qi(barTypes[j]), steel);
-                BarDiameterGroup item = new BarDiameterGroup(barTypes[j].Name, this.rebarHelper.Basx7dKx1(barTypes[j]), bend);
+                BarBend bend = new BarBend(this.rebarHelper.GetBendDiameter(barTypes[j]), this.rebarHelper.GetBendDiameter(barTypes[j]), this.rebarHelper.GetBendDiameter(barTypes[j]), steel);
+                BarDiameterGroup item = new BarDiameterGroup(barTypes[j].Name, this.rebarHelper.GetBarDiameter(barTypes[j]), bend);
                 data.Lists.AddBar(item);
             }
             // This first entry with angle 0 and length 0 stands for "no hook", which shifts every
             // real hook type to list index k = position + 1.
-            OpeningShape shape = new OpeningShape(Texts.tFbHemqk6(), 0, 0.0);
+            OpeningShape shape = new OpeningShape(Texts.NoHook(), 0, 0.0);
             data.Lists.AddShape(shape);
             for (int k = 1; k <= hookTypes.Count; k++)
             {
-                shape = new OpeningShape(hookTypes[k - 1].Name, this.rebarHelper.APPIh6Ktl(hookTypes[k - 1]), this.rebarHelper.h7GXW09SD(hookTypes[k - 1]));
+                shape = new OpeningShape(hookTypes[k - 1].Name, this.rebarHelper.GetHookAngle(hookTypes[k - 1]), this.rebarHelper.GetHookLength(hookTypes[k - 1]));
                 data.Lists.AddShape(shape);
             }
             Element host = this.openings[0].Host;
@@ -1897,19 +1882,19 @@ namespace SlabOpeningRebar
             string bottomCoverName = "";
             if (host != null)
             {
-                ElementId elementid = GeometryHelper.kGJ9BraZVn(host, BuiltInParameter.CLEAR_COVER_OTHER);
+                ElementId elementid = GeometryMath.GetParameterElementId(host, BuiltInParameter.CLEAR_COVER_OTHER);
                 RebarCoverType rebarCoverType2 = this.commandData.Application.ActiveDocument.get_Element(ref elementid) as RebarCoverType;
                 if (rebarCoverType2 != null)
                 {
                     otherCoverName = rebarCoverType2.Name;
                 }
-                elementid = GeometryHelper.kGJ9BraZVn(host, BuiltInParameter.CLEAR_COVER_TOP);
+                elementid = GeometryMath.GetParameterElementId(host, BuiltInParameter.CLEAR_COVER_TOP);
                 rebarCoverType2 = (this.commandData.Application.ActiveDocument.get_Element(ref elementid) as RebarCoverType);
                 if (rebarCoverType2 != null)
                 {
                     topCoverName = rebarCoverType2.Name;
                 }
-                elementid = GeometryHelper.kGJ9BraZVn(host, BuiltInParameter.CLEAR_COVER_BOTTOM);
+                elementid = GeometryMath.GetParameterElementId(host, BuiltInParameter.CLEAR_COVER_BOTTOM);
                 rebarCoverType2 = (this.commandData.Application.ActiveDocument.get_Element(ref elementid) as RebarCoverType);
                 if (rebarCoverType2 != null)
                 {
@@ -1920,17 +1905,17 @@ namespace SlabOpeningRebar
             {
                 // Cover types whose names match the host's current covers become the preselected
                 // side, top and bottom items.
-                Coverage2 coverage = new Coverage2(coverTypes[m].Name, RevitValueHelper.xvt46MyJC(ThisContext, coverTypes[m].CoverDistance));
+                Coverage2 coverage = new Coverage2(coverTypes[m].Name, RevitValueHelper.ToDisplayLength(ThisContext, coverTypes[m].CoverDistance));
                 extension.GetDataStore().Lists.AddItem(coverage);
-                if (coverage.wGT9ZhrAo() == otherCoverName)
+                if (coverage.GetName() == otherCoverName)
                 {
                     extension.GetDataStore().PrimaryItem = coverage;
                 }
-                if (coverage.wGT9ZhrAo() == topCoverName)
+                if (coverage.GetName() == topCoverName)
                 {
                     extension.GetDataStore().TertiaryItem = coverage;
                 }
-                if (coverage.wGT9ZhrAo() == bottomCoverName)
+                if (coverage.GetName() == bottomCoverName)
                 {
                     extension.GetDataStore().SecondaryItem = coverage;
                 }
@@ -1996,7 +1981,7 @@ namespace SlabOpeningRebar
 
         private RebarHookType GetHookType(int index)
         {
-            ReadOnlyCollection<RebarHookType> hookTypes = this.rebarHelper.DE8l9L83bA();
+            ReadOnlyCollection<RebarHookType> hookTypes = this.rebarHelper.GetHookTypes();
             RebarHookType result;
             if (index >= 0 && index < hookTypes.Count)
             {
@@ -2050,12 +2035,12 @@ namespace SlabOpeningRebar
                 {
                     // The progress total is the number of rebar ids already stored for each
                     // opening's entry, which is the amount DeleteEntryRebars will remove.
-                    steps += data.Groups[this.hostTypeIndices[i]].Entries[this.openingSlots[i]].rg.Count;
+                    steps += data.Groups[this.hostTypeIndices[i]].Entries[this.openingSlots[i]].Indices.Count;
                 }
                 if (this.showProgress && steps != 0)
                 {
                     extension.System.SystemBase.Tools.Prograss.Show(0);
-                    extension.System.SystemBase.Tools.Prograss.Header = Texts.s45ldtjsDn();
+                    extension.System.SystemBase.Tools.Prograss.Header = Texts.ProgressHeader();
                     extension.System.SystemBase.Tools.Prograss.Steps = steps;
                 }
                 this.PrepareCoverTypes();
@@ -2094,8 +2079,8 @@ namespace SlabOpeningRebar
             }
             catch (Exception exc)
             {
-                ErrorLogger.Nv4NlAajK("");
-                ErrorLogger.pwx6JQVJm(ErrorLogger.au.wGT9ZhrAo, "Modal method exception!: ", exc);
+                ErrorLogger.SetMessage("");
+                ErrorLogger.Report(ErrorLogger.ErrorKind.Exception, "Modal method exception!: ", exc);
             }
             if (this.showProgress)
             {
@@ -2116,7 +2101,7 @@ namespace SlabOpeningRebar
                 MessageBox.Show
                     (
                         ThisApplication.GetExtension().GetWindowForParent(),
-                        Texts.I3ZOVeIrc(), Texts.KSTlIje1kk(), MessageBoxButtons.OK
+                        Texts.RoundOpeningNotAvailable(), Texts.LevelCaption(), MessageBoxButtons.OK
                     );
                 return;
             }
@@ -2124,7 +2109,7 @@ namespace SlabOpeningRebar
             {
                 if (this.showProgress)
                 {
-                    extension.System.SystemBase.Tools.Prograss.Text = Texts.DSDl08s2LA();
+                    extension.System.SystemBase.Tools.Prograss.Text = Texts.ProgressDeleting();
                 }
                 int groupIndex = this.hostTypeIndices[this.currentIndex];
                 int entryIndex = this.openingSlots[this.currentIndex];
@@ -2135,7 +2120,7 @@ namespace SlabOpeningRebar
             if (extension.ExtensionContext.Control.RunContext == "RCad" || !extension.GetDataStore().HasExtendedData)
             {
                 extension.System.SystemBase.Tools.Prograss.Show(0);
-                extension.System.SystemBase.Tools.Prograss.Header = Texts.s45ldtjsDn();
+                extension.System.SystemBase.Tools.Prograss.Header = Texts.ProgressHeader();
                 extension.System.SystemBase.Tools.Prograss.Steps = 0;
             }
             // Hook lists are 1-based in the dialog, because entry 0 of the shape list is the
@@ -2153,7 +2138,7 @@ namespace SlabOpeningRebar
             double zCoord = 0.0;
             if (this.showProgress && !extension.GetDataStore().HasExtendedData)
             {
-                extension.System.SystemBase.Tools.Prograss.Text = Texts.nKnl6Pu8uG();
+                extension.System.SystemBase.Tools.Prograss.Text = Texts.ProgressComputing();
             }
             XYZ corner1 = new XYZ(0.0, 0.0, 0.0);
             XYZ corner2 = new XYZ(0.0, 0.0, 0.0);
@@ -2194,12 +2179,12 @@ namespace SlabOpeningRebar
                 axisY = this.NormalizedDirection(corner1, corner4);
                 // For rectangles axisZ is recomputed from the outline axes, and the transform uses
                 // its negation so the local frame points up.
-                axisZ = GeometryHelper.il(axisY, axisX);
+                axisZ = GeometryMath.CrossProduct(axisY, axisX);
                 transform.BasisX = axisX;
                 transform.BasisY = axisY;
                 transform.BasisZ = this.Negate(axisZ);
                 transform.Origin = corner1;
-                this.openingSideLength = GeometryHelper.DE8l9L83bA(corner1, corner2);
+                this.openingSideLength = GeometryMath.AngleOfDirection(corner1, corner2);
                 this.sectionWidth = data.Geometry.SectB;
                 this.sectionHeight = data.Geometry.SectH;
             }
@@ -2214,7 +2199,7 @@ namespace SlabOpeningRebar
                 transform.BasisY = axisY;
                 transform.BasisZ = this.Negate(axisZ);
                 transform.Origin = corner1;
-                this.openingSideLength = GeometryHelper.DE8l9L83bA(corner1, corner2);
+                this.openingSideLength = GeometryMath.AngleOfDirection(corner1, corner2);
                 this.centerPoint = this.OffsetPoint(this.centerPoint, axisZ, bearingOffset);
                 zCoord = this.floorTopLevels[this.currentIndex];
                 this.centerPoint.Z = zCoord;
@@ -2265,14 +2250,14 @@ namespace SlabOpeningRebar
             double coverTop = data.SpacingC;
 
             sSlabOpeningGeomParam geomParam = default(sSlabOpeningGeomParam);
-            XYZArray localCorners = GeometryHelper.RFp6CZbPo(this.ToXYZArray(new XYZ[]
+            XYZArray localCorners = GeometryMath.InverseTransformPoints(this.ToXYZArray(new XYZ[]
             {
                 corner1,
                 corner2,
                 corner3,
                 corner4
             }), transform);
-            double[] openingPoints = GeometryHelper.ix(localCorners);
+            double[] openingPoints = GeometryMath.ToDoubleArray(localCorners);
             geomParam.OpeningPoints = openingPoints;
             geomParam.SlabHeight = this.slabHeight;
             geomParam.Zcoord = zCoord;
@@ -2284,7 +2269,7 @@ namespace SlabOpeningRebar
             {
                 geomParam.Shape = eSlabOpeningShape.ROUND;
                 geomParam.OpeningRadius = this.sectionRadius;
-                double[] openingCenter = GeometryHelper.cg29IQy4rg(GeometryHelper.WYlcQSqdO(this.centerPoint, transform));
+                double[] openingCenter = GeometryMath.ToDoubleArray(GeometryMath.InverseTransformPoint(this.centerPoint, transform));
                 geomParam.OpeningCenter = openingCenter;
             }
             bool isCircular = data.IsCircular;
@@ -2493,7 +2478,7 @@ namespace SlabOpeningRebar
             double barWidth = data.ShapeWidth;
             double extensionX = coverFactorX * barWidth;
             double extensionY = coverFactorY * barWidth;
-            int countX = data.braiokbSt;
+            int countX = data.BarCount;
             int countY = data.BarSize;
             double stepX = data.CoverC;
             double stepY = data.CoverD;
@@ -2638,7 +2623,7 @@ namespace SlabOpeningRebar
             double diagonalHalfLength = diagonalLength * diagonalCover;
             int diagonalCount = data.GroupBarCount;
             bool hasDiagonals = data.IsSymmetric;
-            int diagonalMode = data.FuAllCloks;
+            int diagonalMode = data.PrimaryOption;
             if (diagonalMode == 1)
             {
                 // In frame mode the bar sets are shifted along the X axis. A shift of s·√2 along X
@@ -2723,7 +2708,7 @@ namespace SlabOpeningRebar
             XYZ leftApex;
             // The apex is where the two diagonal lines on one side meet. The frame runs from one
             // diagonal through the apex to the other, forming a bent bar around that side.
-            GeometryHelper.R7ulj43aaU(topLeftStart, topLeftEnd, bottomLeftStart, bottomLeftEnd, false, out leftApex);
+            GeometryMath.IntersectLines(topLeftStart, topLeftEnd, bottomLeftStart, bottomLeftEnd, false, out leftApex);
             XYZArray leftFrame = this.ToXYZArray(new XYZ[]
             {
                 topLeftEnd,
@@ -2733,7 +2718,7 @@ namespace SlabOpeningRebar
             XYZArray leftFrameUpper = this.OffsetPointArray(leftFrame, axisZ, coverTop + extraWidth + barWidth + diagonalCover * 0.5);
             XYZArray leftFrameLower = this.OffsetPointArray(leftFrame, axisZ, this.slabHeight - (coverBottom + extraWidth + barWidth + diagonalCover * 0.5));
             XYZ rightApex;
-            GeometryHelper.R7ulj43aaU(topRightStart, topRightEnd, bottomRightStart, bottomRightEnd, false, out rightApex);
+            GeometryMath.IntersectLines(topRightStart, topRightEnd, bottomRightStart, bottomRightEnd, false, out rightApex);
             XYZArray rightFrame = this.ToXYZArray(new XYZ[]
             {
                 topRightStart,
@@ -2753,7 +2738,7 @@ namespace SlabOpeningRebar
                         MessageBox.Show
                             (
                                 ThisApplication.GetExtension().GetWindowForParent(),
-                                Texts.S44cdshM0(), Texts.KSTlIje1kk(), MessageBoxButtons.OK
+                                Texts.StirrupsNotCreated(), Texts.LevelCaption(), MessageBoxButtons.OK
                             );
                     }
                     else
@@ -2761,7 +2746,7 @@ namespace SlabOpeningRebar
                         MessageBox.Show
                             (
                                 ThisApplication.GetExtension().GetWindowForParent(),
-                                Texts.gMnBPDE0n(), Texts.KSTlIje1kk(), MessageBoxButtons.OK
+                                Texts.StirrupsNotDrawn(), Texts.LevelCaption(), MessageBoxButtons.OK
                             );
                     }
                 }
@@ -2774,8 +2759,8 @@ namespace SlabOpeningRebar
             // √2.
             double bendShift = halfDiameter * (Math.Sqrt(2.0) - 1.0) + extraWidth * (1.0 - 0.5 * Math.Sqrt(2.0)) + 0.5 * barWidth * (1.0 - Math.Sqrt(2.0));
             double bendShift2 = halfDiameter2 * (Math.Sqrt(2.0) - 1.0) + extraWidth * (1.0 - 0.5 * Math.Sqrt(2.0)) + 0.5 * barWidth * (1.0 - Math.Sqrt(2.0));
-            int endHookKind = (int)this.rebarHelper.qtay8fgnx(rCAD_HOR_MAIN_REBAR_END_TYPE);
-            int barKind = (int)this.rebarHelper.KUchsOEnp(rCAD_HOR_MAIN_REBAR_TYPE);
+            int endHookKind = (int)this.rebarHelper.GetHookStyle(rCAD_HOR_MAIN_REBAR_END_TYPE);
+            int barKind = (int)this.rebarHelper.GetBarStyle(rCAD_HOR_MAIN_REBAR_TYPE);
             double lastShift;
             // Hook kind 1 selects the second shift variant for the last bar, and bar kind 1
             // selects it for the first bar. Both variants currently use the same diameter.
@@ -2799,81 +2784,81 @@ namespace SlabOpeningRebar
             RCAD_DB_Bar[] barDatabase = null;
             SteelParameters steelParameters = default(SteelParameters);
             ReinforcementObject reinforcement = default(ReinforcementObject);
-            reinforcement.wGT9ZhrAo = new BarPoint[4][];
-            reinforcement.KnklpMJvn = new BarPoint[4][];
+            reinforcement.NeutralBars = new BarPoint[4][];
+            reinforcement.MainBars = new BarPoint[4][];
             // A void side leaves its array slot null; both the Revit path and the RCad path check
             // the same flags before writing into it.
             if (!this.voidCorners.Bottom)
             {
-                reinforcement.wGT9ZhrAo[0] = new BarPoint[countY];
-                reinforcement.KnklpMJvn[0] = new BarPoint[countY];
+                reinforcement.NeutralBars[0] = new BarPoint[countY];
+                reinforcement.MainBars[0] = new BarPoint[countY];
             }
             if (!this.voidCorners.Right)
             {
-                reinforcement.wGT9ZhrAo[1] = new BarPoint[countX];
-                reinforcement.KnklpMJvn[1] = new BarPoint[countX];
+                reinforcement.NeutralBars[1] = new BarPoint[countX];
+                reinforcement.MainBars[1] = new BarPoint[countX];
             }
             if (!this.voidCorners.Top)
             {
-                reinforcement.wGT9ZhrAo[2] = new BarPoint[countY];
-                reinforcement.KnklpMJvn[2] = new BarPoint[countY];
+                reinforcement.NeutralBars[2] = new BarPoint[countY];
+                reinforcement.MainBars[2] = new BarPoint[countY];
             }
             if (!this.voidCorners.Left)
             {
-                reinforcement.wGT9ZhrAo[3] = new BarPoint[countX];
-                reinforcement.KnklpMJvn[3] = new BarPoint[countX];
+                reinforcement.NeutralBars[3] = new BarPoint[countX];
+                reinforcement.MainBars[3] = new BarPoint[countX];
             }
             if (isCircular && extension.System.Level != REXLevel.Professional)
             {
-                reinforcement.D1BERg2KR = new CurveSpec[4];
-                reinforcement.suqZn87rf = new ReinforcementLayer[4][];
-                reinforcement.qcs7PSaPZ = new double[4][];
+                reinforcement.Stirrups = new CurveSpec[4];
+                reinforcement.Zones = new ReinforcementLayer[4][];
+                reinforcement.ZoneDirections = new double[4][];
                 if (!this.voidCorners.Bottom)
                 {
-                    reinforcement.suqZn87rf[0] = new ReinforcementLayer[1];
-                    reinforcement.qcs7PSaPZ[0] = new double[3];
+                    reinforcement.Zones[0] = new ReinforcementLayer[1];
+                    reinforcement.ZoneDirections[0] = new double[3];
                 }
                 if (!this.voidCorners.Right)
                 {
-                    reinforcement.suqZn87rf[1] = new ReinforcementLayer[1];
-                    reinforcement.qcs7PSaPZ[1] = new double[3];
+                    reinforcement.Zones[1] = new ReinforcementLayer[1];
+                    reinforcement.ZoneDirections[1] = new double[3];
                 }
                 if (!this.voidCorners.Top)
                 {
-                    reinforcement.suqZn87rf[2] = new ReinforcementLayer[1];
-                    reinforcement.qcs7PSaPZ[2] = new double[3];
+                    reinforcement.Zones[2] = new ReinforcementLayer[1];
+                    reinforcement.ZoneDirections[2] = new double[3];
                 }
                 if (!this.voidCorners.Left)
                 {
-                    reinforcement.suqZn87rf[3] = new ReinforcementLayer[1];
-                    reinforcement.qcs7PSaPZ[3] = new double[3];
+                    reinforcement.Zones[3] = new ReinforcementLayer[1];
+                    reinforcement.ZoneDirections[3] = new double[3];
                 }
             }
             if (hasDiagonals && extension.System.Level != REXLevel.Professional)
             {
                 if (diagonalMode == 0)
                 {
-                    reinforcement.kygoErZBa = new BarPoint[4][];
-                    reinforcement.tFbHemqk6 = new BarPoint[4][];
+                    reinforcement.LowerCornerBars = new BarPoint[4][];
+                    reinforcement.CornerBars = new BarPoint[4][];
                     if (!VoidCorners.DownLeft)
                     {
-                        reinforcement.kygoErZBa[0] = new BarPoint[diagonalCount];
-                        reinforcement.tFbHemqk6[0] = new BarPoint[diagonalCount];
+                        reinforcement.LowerCornerBars[0] = new BarPoint[diagonalCount];
+                        reinforcement.CornerBars[0] = new BarPoint[diagonalCount];
                     }
                     if (!VoidCorners.DownRight)
                     {
-                        reinforcement.kygoErZBa[1] = new BarPoint[diagonalCount];
-                        reinforcement.tFbHemqk6[1] = new BarPoint[diagonalCount];
+                        reinforcement.LowerCornerBars[1] = new BarPoint[diagonalCount];
+                        reinforcement.CornerBars[1] = new BarPoint[diagonalCount];
                     }
                     if (!VoidCorners.UpRight)
                     {
-                        reinforcement.kygoErZBa[2] = new BarPoint[diagonalCount];
-                        reinforcement.tFbHemqk6[2] = new BarPoint[diagonalCount];
+                        reinforcement.LowerCornerBars[2] = new BarPoint[diagonalCount];
+                        reinforcement.CornerBars[2] = new BarPoint[diagonalCount];
                     }
                     if (!VoidCorners.UpLeft)
                     {
-                        reinforcement.kygoErZBa[3] = new BarPoint[diagonalCount];
-                        reinforcement.tFbHemqk6[3] = new BarPoint[diagonalCount];
+                        reinforcement.LowerCornerBars[3] = new BarPoint[diagonalCount];
+                        reinforcement.CornerBars[3] = new BarPoint[diagonalCount];
                     }
                 }
                 else
@@ -2883,18 +2868,18 @@ namespace SlabOpeningRebar
                     // least one set survives.
                     if (!VoidCorners.DownLeft && !VoidCorners.UpLeft || !VoidCorners.DownRight && !VoidCorners.UpRight)
                     {
-                        reinforcement.kygoErZBa = new BarPoint[2][];
-                        reinforcement.tFbHemqk6 = new BarPoint[2][];
+                        reinforcement.LowerCornerBars = new BarPoint[2][];
+                        reinforcement.CornerBars = new BarPoint[2][];
                     }
                     if (!VoidCorners.DownLeft && !VoidCorners.UpLeft)
                     {
-                        reinforcement.kygoErZBa[0] = new BarPoint[diagonalCount];
-                        reinforcement.tFbHemqk6[0] = new BarPoint[diagonalCount];
+                        reinforcement.LowerCornerBars[0] = new BarPoint[diagonalCount];
+                        reinforcement.CornerBars[0] = new BarPoint[diagonalCount];
                     }
                     if (!VoidCorners.DownRight && !VoidCorners.UpRight)
                     {
-                        reinforcement.kygoErZBa[1] = new BarPoint[diagonalCount];
-                        reinforcement.tFbHemqk6[1] = new BarPoint[diagonalCount];
+                        reinforcement.LowerCornerBars[1] = new BarPoint[diagonalCount];
+                        reinforcement.CornerBars[1] = new BarPoint[diagonalCount];
                     }
                 }
             }
@@ -2904,7 +2889,7 @@ namespace SlabOpeningRebar
             XYZ rotated;
             if (this.showProgress && !extension.GetDataStore().HasExtendedData)
             {
-                extension.System.SystemBase.Tools.Prograss.Text = Texts.pi();
+                extension.System.SystemBase.Tools.Prograss.Text = Texts.ProgressMainBars();
                 extension.System.SystemBase.Tools.Prograss.Steps = totalSteps;
             }
             for (int i = 0; i < countX; i++)
@@ -2946,13 +2931,13 @@ namespace SlabOpeningRebar
                 {
                     if (!this.voidCorners.Right)
                     {
-                        this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, rightUpper, negZ, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE, rCAD_VERT_MAIN_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
-                        this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, rightLower, negZ, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE, rCAD_VERT_MAIN_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
+                        this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, rightUpper, negZ, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE, rCAD_VERT_MAIN_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
+                        this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, rightLower, negZ, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE, rCAD_VERT_MAIN_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
                     }
                     if (!this.voidCorners.Left)
                     {
-                        this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, leftUpper, negZ, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE, rCAD_VERT_MAIN_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
-                        this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, leftLower, negZ, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE, rCAD_VERT_MAIN_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
+                        this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, leftUpper, negZ, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE, rCAD_VERT_MAIN_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
+                        this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, leftLower, negZ, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE, rCAD_VERT_MAIN_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
                     }
                 }
                 else
@@ -2964,14 +2949,14 @@ namespace SlabOpeningRebar
                         {
                             negZ
                         });
-                        rightLower = GeometryHelper.RFp6CZbPo(rightLower, transform);
-                        this.FillBarPoint(ref reinforcement.wGT9ZhrAo[1][i], ref steelParameters, ref barDatabase, rightLower, directions, coverSide, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE);
+                        rightLower = GeometryMath.InverseTransformPoints(rightLower, transform);
+                        this.FillBarPoint(ref reinforcement.NeutralBars[1][i], ref steelParameters, ref barDatabase, rightLower, directions, coverSide, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE);
                         directions = this.ToXYZArray(new XYZ[]
                         {
                             axisZ
                         });
-                        rightUpper = GeometryHelper.RFp6CZbPo(rightUpper, transform);
-                        this.FillBarPoint(ref reinforcement.KnklpMJvn[1][i], ref steelParameters, ref barDatabase, rightUpper, directions, coverSide, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE);
+                        rightUpper = GeometryMath.InverseTransformPoints(rightUpper, transform);
+                        this.FillBarPoint(ref reinforcement.MainBars[1][i], ref steelParameters, ref barDatabase, rightUpper, directions, coverSide, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE);
                     }
                     if (!this.voidCorners.Left)
                     {
@@ -2979,14 +2964,14 @@ namespace SlabOpeningRebar
                         {
                             negZ
                         });
-                        leftLower = GeometryHelper.RFp6CZbPo(leftLower, transform);
-                        this.FillBarPoint(ref reinforcement.wGT9ZhrAo[3][i], ref steelParameters, ref barDatabase, leftLower, directions, coverSide, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE);
+                        leftLower = GeometryMath.InverseTransformPoints(leftLower, transform);
+                        this.FillBarPoint(ref reinforcement.NeutralBars[3][i], ref steelParameters, ref barDatabase, leftLower, directions, coverSide, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE);
                         directions = this.ToXYZArray(new XYZ[]
                         {
                             axisZ
                         });
-                        leftUpper = GeometryHelper.RFp6CZbPo(leftUpper, transform);
-                        this.FillBarPoint(ref reinforcement.KnklpMJvn[3][i], ref steelParameters, ref barDatabase, leftUpper, directions, coverSide, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE);
+                        leftUpper = GeometryMath.InverseTransformPoints(leftUpper, transform);
+                        this.FillBarPoint(ref reinforcement.MainBars[3][i], ref steelParameters, ref barDatabase, leftUpper, directions, coverSide, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE);
                     }
                 }
             }
@@ -3029,13 +3014,13 @@ namespace SlabOpeningRebar
                 {
                     if (!this.voidCorners.Top)
                     {
-                        this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, topUpper, negZ, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE, rCAD_VERT_MAIN_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
-                        this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, topLower, negZ, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE, rCAD_VERT_MAIN_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
+                        this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, topUpper, negZ, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE, rCAD_VERT_MAIN_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
+                        this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, topLower, negZ, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE, rCAD_VERT_MAIN_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
                     }
                     if (!this.voidCorners.Bottom)
                     {
-                        this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, bottomUpper, negZ, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE, rCAD_VERT_MAIN_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
-                        this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, bottomLower, negZ, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE, rCAD_VERT_MAIN_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
+                        this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, bottomUpper, negZ, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE, rCAD_VERT_MAIN_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
+                        this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, bottomLower, negZ, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE, rCAD_VERT_MAIN_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
                     }
                 }
                 else
@@ -3047,14 +3032,14 @@ namespace SlabOpeningRebar
                         {
                             negZ
                         });
-                        topLower = GeometryHelper.RFp6CZbPo(topLower, transform);
-                        this.FillBarPoint(ref reinforcement.wGT9ZhrAo[2][j], ref steelParameters, ref barDatabase, topLower, directions, coverSide, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE);
+                        topLower = GeometryMath.InverseTransformPoints(topLower, transform);
+                        this.FillBarPoint(ref reinforcement.NeutralBars[2][j], ref steelParameters, ref barDatabase, topLower, directions, coverSide, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE);
                         directions = this.ToXYZArray(new XYZ[]
                         {
                             axisZ
                         });
-                        topUpper = GeometryHelper.RFp6CZbPo(topUpper, transform);
-                        this.FillBarPoint(ref reinforcement.KnklpMJvn[2][j], ref steelParameters, ref barDatabase, topUpper, directions, coverSide, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE);
+                        topUpper = GeometryMath.InverseTransformPoints(topUpper, transform);
+                        this.FillBarPoint(ref reinforcement.MainBars[2][j], ref steelParameters, ref barDatabase, topUpper, directions, coverSide, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE);
                     }
                     if (!this.voidCorners.Bottom)
                     {
@@ -3062,20 +3047,20 @@ namespace SlabOpeningRebar
                         {
                             negZ
                         });
-                        bottomLower = GeometryHelper.RFp6CZbPo(bottomLower, transform);
-                        this.FillBarPoint(ref reinforcement.wGT9ZhrAo[0][j], ref steelParameters, ref barDatabase, bottomLower, directions, coverSide, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE);
+                        bottomLower = GeometryMath.InverseTransformPoints(bottomLower, transform);
+                        this.FillBarPoint(ref reinforcement.NeutralBars[0][j], ref steelParameters, ref barDatabase, bottomLower, directions, coverSide, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE);
                         directions = this.ToXYZArray(new XYZ[]
                         {
                             axisZ
                         });
-                        bottomUpper = GeometryHelper.RFp6CZbPo(bottomUpper, transform);
-                        this.FillBarPoint(ref reinforcement.KnklpMJvn[0][j], ref steelParameters, ref barDatabase, bottomUpper, directions, coverSide, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE);
+                        bottomUpper = GeometryMath.InverseTransformPoints(bottomUpper, transform);
+                        this.FillBarPoint(ref reinforcement.MainBars[0][j], ref steelParameters, ref barDatabase, bottomUpper, directions, coverSide, rCAD_VERT_MAIN_REBAR_TYPE, rCAD_VERT_MAIN_REBAR_END_TYPE);
                     }
                 }
             }
             // Starts a new batch of generated bars; the stirrup calls that follow address their
             // layout by rebarCounter, which counts only the sides actually created.
-            this.rebarHelper.EprkZ4IPE();
+            this.rebarHelper.ClearShapeResults();
             this.rebarCounter = 0;
             if (isCircular && extension.System.Level != REXLevel.Professional)
             {
@@ -3091,12 +3076,12 @@ namespace SlabOpeningRebar
                 {
                     if (this.showProgress)
                     {
-                        extension.System.SystemBase.Tools.Prograss.Step(Texts.Ffllxu8S9d());
+                        extension.System.SystemBase.Tools.Prograss.Step(Texts.ProgressStirrups());
                     }
                     if (!this.voidCorners.Right)
                     {
-                        this.rebarHelper.I3Z7gVeIrc(rightPath, axisY, rCAD_HOR_MAIN_REBAR_TYPE, rCAD_HOR_MAIN_REBAR_END_TYPE, rCAD_HOR_MAIN_REBAR_MIDDLE_TYPE, rightStartRank, rightEndRank);
-                        this.rebarHelper.gMn7uPDE0n(this.rebarCounter, this.openings[this.currentIndex].Host, 0.0, barSpacing, countAlongHeight);
+                        this.rebarHelper.AddShapeResult(rightPath, axisY, rCAD_HOR_MAIN_REBAR_TYPE, rCAD_HOR_MAIN_REBAR_END_TYPE, rCAD_HOR_MAIN_REBAR_MIDDLE_TYPE, rightStartRank, rightEndRank);
+                        this.rebarHelper.CreateShapeSet(this.rebarCounter, this.openings[this.currentIndex].Host, 0.0, barSpacing, countAlongHeight);
                         this.rebarCounter++;
                     }
                     if (this.showProgress)
@@ -3105,8 +3090,8 @@ namespace SlabOpeningRebar
                     }
                     if (!this.voidCorners.Left)
                     {
-                        this.rebarHelper.I3Z7gVeIrc(leftPath, axisY, rCAD_HOR_MAIN_REBAR_TYPE, rCAD_HOR_MAIN_REBAR_END_TYPE, rCAD_HOR_MAIN_REBAR_MIDDLE_TYPE, leftStartRank, leftEndRank);
-                        this.rebarHelper.gMn7uPDE0n(this.rebarCounter, this.openings[this.currentIndex].Host, 0.0, barSpacing, countAlongHeight);
+                        this.rebarHelper.AddShapeResult(leftPath, axisY, rCAD_HOR_MAIN_REBAR_TYPE, rCAD_HOR_MAIN_REBAR_END_TYPE, rCAD_HOR_MAIN_REBAR_MIDDLE_TYPE, leftStartRank, leftEndRank);
+                        this.rebarHelper.CreateShapeSet(this.rebarCounter, this.openings[this.currentIndex].Host, 0.0, barSpacing, countAlongHeight);
                         this.rebarCounter++;
                     }
                     if (this.showProgress)
@@ -3115,8 +3100,8 @@ namespace SlabOpeningRebar
                     }
                     if (!this.voidCorners.Top)
                     {
-                        this.rebarHelper.I3Z7gVeIrc(topPath, axisX, rCAD_HOR_MAIN_REBAR_TYPE, rCAD_HOR_MAIN_REBAR_END_TYPE, rCAD_HOR_MAIN_REBAR_MIDDLE_TYPE, topStartRank, topEndRank);
-                        this.rebarHelper.gMn7uPDE0n(this.rebarCounter, this.openings[this.currentIndex].Host, 0.0, barSpacing, countAlongWidth);
+                        this.rebarHelper.AddShapeResult(topPath, axisX, rCAD_HOR_MAIN_REBAR_TYPE, rCAD_HOR_MAIN_REBAR_END_TYPE, rCAD_HOR_MAIN_REBAR_MIDDLE_TYPE, topStartRank, topEndRank);
+                        this.rebarHelper.CreateShapeSet(this.rebarCounter, this.openings[this.currentIndex].Host, 0.0, barSpacing, countAlongWidth);
                         this.rebarCounter++;
                     }
                     if (this.showProgress)
@@ -3125,8 +3110,8 @@ namespace SlabOpeningRebar
                     }
                     if (!this.voidCorners.Bottom)
                     {
-                        this.rebarHelper.I3Z7gVeIrc(bottomPath, axisX, rCAD_HOR_MAIN_REBAR_TYPE, rCAD_HOR_MAIN_REBAR_END_TYPE, rCAD_HOR_MAIN_REBAR_MIDDLE_TYPE, bottomStartRank, bottomEndRank);
-                        this.rebarHelper.gMn7uPDE0n(this.rebarCounter, this.openings[this.currentIndex].Host, 0.0, barSpacing, countAlongWidth);
+                        this.rebarHelper.AddShapeResult(bottomPath, axisX, rCAD_HOR_MAIN_REBAR_TYPE, rCAD_HOR_MAIN_REBAR_END_TYPE, rCAD_HOR_MAIN_REBAR_MIDDLE_TYPE, bottomStartRank, bottomEndRank);
+                        this.rebarHelper.CreateShapeSet(this.rebarCounter, this.openings[this.currentIndex].Host, 0.0, barSpacing, countAlongWidth);
                         this.rebarCounter++;
                     }
                 }
@@ -3138,43 +3123,43 @@ namespace SlabOpeningRebar
                     });
                     if (!this.voidCorners.Bottom)
                     {
-                        bottomProfile = GeometryHelper.RFp6CZbPo(bottomProfile, transform);
-                        this.FillCurveSpec(0, ref reinforcement.D1BERg2KR[0], ref steelParameters, ref barDatabase, bottomProfile, directions, coverSide, rCAD_HOR_MAIN_REBAR_TYPE, rCAD_HOR_MAIN_REBAR_END_TYPE, isOpen);
-                        reinforcement.qcs7PSaPZ[0] = GeometryHelper.cg29IQy4rg(axisX);
-                        reinforcement.suqZn87rf[0][0].Ix5lWGn7j = startAlongWidth;
-                        reinforcement.suqZn87rf[0][0].jxZ98gDxK = barSpacing * (countAlongWidth - 1);
-                        reinforcement.suqZn87rf[0][0].MeYEk4oK2 = barSpacing;
-                        reinforcement.suqZn87rf[0][0].kdRfSlHa9 = countAlongWidth;
+                        bottomProfile = GeometryMath.InverseTransformPoints(bottomProfile, transform);
+                        this.FillCurveSpec(0, ref reinforcement.Stirrups[0], ref steelParameters, ref barDatabase, bottomProfile, directions, coverSide, rCAD_HOR_MAIN_REBAR_TYPE, rCAD_HOR_MAIN_REBAR_END_TYPE, isOpen);
+                        reinforcement.ZoneDirections[0] = GeometryMath.ToDoubleArray(axisX);
+                        reinforcement.Zones[0][0].Start = startAlongWidth;
+                        reinforcement.Zones[0][0].Length = barSpacing * (countAlongWidth - 1);
+                        reinforcement.Zones[0][0].Spacing = barSpacing;
+                        reinforcement.Zones[0][0].Count = countAlongWidth;
                     }
                     if (!this.voidCorners.Right)
                     {
-                        rightProfile = GeometryHelper.RFp6CZbPo(rightProfile, transform);
-                        this.FillCurveSpec(1, ref reinforcement.D1BERg2KR[1], ref steelParameters, ref barDatabase, rightProfile, directions, coverSide, rCAD_HOR_MAIN_REBAR_TYPE, rCAD_HOR_MAIN_REBAR_END_TYPE, isOpen);
-                        reinforcement.qcs7PSaPZ[1] = GeometryHelper.cg29IQy4rg(axisY);
-                        reinforcement.suqZn87rf[1][0].Ix5lWGn7j = startAlongHeight;
-                        reinforcement.suqZn87rf[1][0].jxZ98gDxK = barSpacing * (countAlongHeight - 1);
-                        reinforcement.suqZn87rf[1][0].MeYEk4oK2 = barSpacing;
-                        reinforcement.suqZn87rf[1][0].kdRfSlHa9 = countAlongHeight;
+                        rightProfile = GeometryMath.InverseTransformPoints(rightProfile, transform);
+                        this.FillCurveSpec(1, ref reinforcement.Stirrups[1], ref steelParameters, ref barDatabase, rightProfile, directions, coverSide, rCAD_HOR_MAIN_REBAR_TYPE, rCAD_HOR_MAIN_REBAR_END_TYPE, isOpen);
+                        reinforcement.ZoneDirections[1] = GeometryMath.ToDoubleArray(axisY);
+                        reinforcement.Zones[1][0].Start = startAlongHeight;
+                        reinforcement.Zones[1][0].Length = barSpacing * (countAlongHeight - 1);
+                        reinforcement.Zones[1][0].Spacing = barSpacing;
+                        reinforcement.Zones[1][0].Count = countAlongHeight;
                     }
                     if (!this.voidCorners.Top)
                     {
-                        topProfile = GeometryHelper.RFp6CZbPo(topProfile, transform);
-                        this.FillCurveSpec(2, ref reinforcement.D1BERg2KR[2], ref steelParameters, ref barDatabase, topProfile, directions, coverSide, rCAD_HOR_MAIN_REBAR_TYPE, rCAD_HOR_MAIN_REBAR_END_TYPE, isOpen);
-                        reinforcement.qcs7PSaPZ[2] = GeometryHelper.cg29IQy4rg(axisY);
-                        reinforcement.suqZn87rf[2][0].Ix5lWGn7j = startAlongWidth;
-                        reinforcement.suqZn87rf[2][0].jxZ98gDxK = barSpacing * (countAlongWidth - 1);
-                        reinforcement.suqZn87rf[2][0].MeYEk4oK2 = barSpacing;
-                        reinforcement.suqZn87rf[2][0].kdRfSlHa9 = countAlongWidth;
+                        topProfile = GeometryMath.InverseTransformPoints(topProfile, transform);
+                        this.FillCurveSpec(2, ref reinforcement.Stirrups[2], ref steelParameters, ref barDatabase, topProfile, directions, coverSide, rCAD_HOR_MAIN_REBAR_TYPE, rCAD_HOR_MAIN_REBAR_END_TYPE, isOpen);
+                        reinforcement.ZoneDirections[2] = GeometryMath.ToDoubleArray(axisY);
+                        reinforcement.Zones[2][0].Start = startAlongWidth;
+                        reinforcement.Zones[2][0].Length = barSpacing * (countAlongWidth - 1);
+                        reinforcement.Zones[2][0].Spacing = barSpacing;
+                        reinforcement.Zones[2][0].Count = countAlongWidth;
                     }
                     if (!this.voidCorners.Left)
                     {
-                        leftProfile = GeometryHelper.RFp6CZbPo(leftProfile, transform);
-                        this.FillCurveSpec(3, ref reinforcement.D1BERg2KR[3], ref steelParameters, ref barDatabase, leftProfile, directions, coverSide, rCAD_HOR_MAIN_REBAR_TYPE, rCAD_HOR_MAIN_REBAR_END_TYPE, isOpen);
-                        reinforcement.qcs7PSaPZ[3] = GeometryHelper.cg29IQy4rg(axisX);
-                        reinforcement.suqZn87rf[3][0].Ix5lWGn7j = startAlongHeight;
-                        reinforcement.suqZn87rf[3][0].jxZ98gDxK = barSpacing * (countAlongHeight - 1);
-                        reinforcement.suqZn87rf[3][0].MeYEk4oK2 = barSpacing;
-                        reinforcement.suqZn87rf[3][0].kdRfSlHa9 = countAlongHeight;
+                        leftProfile = GeometryMath.InverseTransformPoints(leftProfile, transform);
+                        this.FillCurveSpec(3, ref reinforcement.Stirrups[3], ref steelParameters, ref barDatabase, leftProfile, directions, coverSide, rCAD_HOR_MAIN_REBAR_TYPE, rCAD_HOR_MAIN_REBAR_END_TYPE, isOpen);
+                        reinforcement.ZoneDirections[3] = GeometryMath.ToDoubleArray(axisX);
+                        reinforcement.Zones[3][0].Start = startAlongHeight;
+                        reinforcement.Zones[3][0].Length = barSpacing * (countAlongHeight - 1);
+                        reinforcement.Zones[3][0].Spacing = barSpacing;
+                        reinforcement.Zones[3][0].Count = countAlongHeight;
                     }
                 }
             }
@@ -3196,27 +3181,27 @@ namespace SlabOpeningRebar
                         {
                             if (this.showProgress)
                             {
-                                extension.System.SystemBase.Tools.Prograss.Step(Texts.FlJlmdYglt());
+                                extension.System.SystemBase.Tools.Prograss.Step(Texts.ProgressDiagonalBars());
                             }
                             if (!this.voidCorners.Top && !this.voidCorners.Left)
                             {
-                                this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, topLeftUpperBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
-                                this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, topLeftLowerBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
+                                this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, topLeftUpperBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
+                                this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, topLeftLowerBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
                             }
                             if (!this.voidCorners.Right && !this.voidCorners.Top)
                             {
-                                this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, topRightUpperBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
-                                this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, topRightLowerBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
+                                this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, topRightUpperBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
+                                this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, topRightLowerBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
                             }
                             if (!this.voidCorners.Left && !this.voidCorners.Bottom)
                             {
-                                this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, bottomLeftUpperBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
-                                this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, bottomLeftLowerBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
+                                this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, bottomLeftUpperBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
+                                this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, bottomLeftLowerBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
                             }
                             if (!this.voidCorners.Bottom && !this.voidCorners.Right)
                             {
-                                this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, bottomRightUpperBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
-                                this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, bottomRightLowerBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
+                                this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, bottomRightUpperBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
+                                this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, bottomRightLowerBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
                             }
                         }
                         else
@@ -3228,14 +3213,14 @@ namespace SlabOpeningRebar
                                 {
                                     negZ
                                 });
-                                bottomLeftLowerBars = GeometryHelper.RFp6CZbPo(bottomLeftLowerBars, transform);
-                                this.FillBarPoint(ref reinforcement.kygoErZBa[0][k], ref steelParameters, ref barDatabase, bottomLeftLowerBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
+                                bottomLeftLowerBars = GeometryMath.InverseTransformPoints(bottomLeftLowerBars, transform);
+                                this.FillBarPoint(ref reinforcement.LowerCornerBars[0][k], ref steelParameters, ref barDatabase, bottomLeftLowerBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
                                 directions = this.ToXYZArray(new XYZ[]
                                 {
                                     axisZ
                                 });
-                                bottomLeftUpperBars = GeometryHelper.RFp6CZbPo(bottomLeftUpperBars, transform);
-                                this.FillBarPoint(ref reinforcement.tFbHemqk6[0][k], ref steelParameters, ref barDatabase, bottomLeftUpperBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
+                                bottomLeftUpperBars = GeometryMath.InverseTransformPoints(bottomLeftUpperBars, transform);
+                                this.FillBarPoint(ref reinforcement.CornerBars[0][k], ref steelParameters, ref barDatabase, bottomLeftUpperBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
                             }
                             if (!VoidCorners.DownRight)
                             {
@@ -3243,14 +3228,14 @@ namespace SlabOpeningRebar
                                 {
                                     negZ
                                 });
-                                bottomRightLowerBars = GeometryHelper.RFp6CZbPo(bottomRightLowerBars, transform);
-                                this.FillBarPoint(ref reinforcement.kygoErZBa[1][k], ref steelParameters, ref barDatabase, bottomRightLowerBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
+                                bottomRightLowerBars = GeometryMath.InverseTransformPoints(bottomRightLowerBars, transform);
+                                this.FillBarPoint(ref reinforcement.LowerCornerBars[1][k], ref steelParameters, ref barDatabase, bottomRightLowerBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
                                 directions = this.ToXYZArray(new XYZ[]
                                 {
                                     axisZ
                                 });
-                                bottomRightUpperBars = GeometryHelper.RFp6CZbPo(bottomRightUpperBars, transform);
-                                this.FillBarPoint(ref reinforcement.tFbHemqk6[1][k], ref steelParameters, ref barDatabase, bottomRightUpperBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
+                                bottomRightUpperBars = GeometryMath.InverseTransformPoints(bottomRightUpperBars, transform);
+                                this.FillBarPoint(ref reinforcement.CornerBars[1][k], ref steelParameters, ref barDatabase, bottomRightUpperBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
                             }
                             if (!VoidCorners.UpRight)
                             {
@@ -3258,14 +3243,14 @@ namespace SlabOpeningRebar
                                 {
                                     negZ
                                 });
-                                topRightLowerBars = GeometryHelper.RFp6CZbPo(topRightLowerBars, transform);
-                                this.FillBarPoint(ref reinforcement.kygoErZBa[2][k], ref steelParameters, ref barDatabase, topRightLowerBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
+                                topRightLowerBars = GeometryMath.InverseTransformPoints(topRightLowerBars, transform);
+                                this.FillBarPoint(ref reinforcement.LowerCornerBars[2][k], ref steelParameters, ref barDatabase, topRightLowerBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
                                 directions = this.ToXYZArray(new XYZ[]
                                 {
                                     axisZ
                                 });
-                                topRightUpperBars = GeometryHelper.RFp6CZbPo(topRightUpperBars, transform);
-                                this.FillBarPoint(ref reinforcement.tFbHemqk6[2][k], ref steelParameters, ref barDatabase, topRightUpperBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
+                                topRightUpperBars = GeometryMath.InverseTransformPoints(topRightUpperBars, transform);
+                                this.FillBarPoint(ref reinforcement.CornerBars[2][k], ref steelParameters, ref barDatabase, topRightUpperBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
                             }
                             if (!VoidCorners.UpLeft)
                             {
@@ -3273,14 +3258,14 @@ namespace SlabOpeningRebar
                                 {
                                     negZ
                                 });
-                                topLeftLowerBars = GeometryHelper.RFp6CZbPo(topLeftLowerBars, transform);
-                                this.FillBarPoint(ref reinforcement.kygoErZBa[3][k], ref steelParameters, ref barDatabase, topLeftLowerBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
+                                topLeftLowerBars = GeometryMath.InverseTransformPoints(topLeftLowerBars, transform);
+                                this.FillBarPoint(ref reinforcement.LowerCornerBars[3][k], ref steelParameters, ref barDatabase, topLeftLowerBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
                                 directions = this.ToXYZArray(new XYZ[]
                                 {
                                     axisZ
                                 });
-                                topLeftUpperBars = GeometryHelper.RFp6CZbPo(topLeftUpperBars, transform);
-                                this.FillBarPoint(ref reinforcement.tFbHemqk6[3][k], ref steelParameters, ref barDatabase, topLeftUpperBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
+                                topLeftUpperBars = GeometryMath.InverseTransformPoints(topLeftUpperBars, transform);
+                                this.FillBarPoint(ref reinforcement.CornerBars[3][k], ref steelParameters, ref barDatabase, topLeftUpperBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
                             }
                         }
                     }
@@ -3302,13 +3287,13 @@ namespace SlabOpeningRebar
                         {
                             if (!this.voidCorners.Bottom && !this.voidCorners.Top && !this.voidCorners.Left)
                             {
-                                this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, leftFrameUpperBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
-                                this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, leftFrameLowerBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
+                                this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, leftFrameUpperBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
+                                this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, leftFrameLowerBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
                             }
                             if (!this.voidCorners.Bottom && !this.voidCorners.Top && !this.voidCorners.Right)
                             {
-                                this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, rightFrameUpperBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
-                                this.rebarHelper.WIl7yQKo1u(this.openings[this.currentIndex].Host, rightFrameLowerBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
+                                this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, rightFrameUpperBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.Third, Rank.Third);
+                                this.rebarHelper.CreateRebar(this.openings[this.currentIndex].Host, rightFrameLowerBars, negZ, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE, rCAD_AROUND_OPENING_REBAR_MIDDLE_TYPE, Rank.First, Rank.First);
                             }
                         }
                         else
@@ -3320,14 +3305,14 @@ namespace SlabOpeningRebar
                                 {
                                     negZ
                                 });
-                                leftFrameLowerBars = GeometryHelper.RFp6CZbPo(leftFrameLowerBars, transform);
-                                this.FillBarPoint(ref reinforcement.kygoErZBa[0][index], ref steelParameters, ref barDatabase, leftFrameLowerBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
+                                leftFrameLowerBars = GeometryMath.InverseTransformPoints(leftFrameLowerBars, transform);
+                                this.FillBarPoint(ref reinforcement.LowerCornerBars[0][index], ref steelParameters, ref barDatabase, leftFrameLowerBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
                                 directions = this.ToXYZArray(new XYZ[]
                                 {
                                     axisZ
                                 });
-                                leftFrameUpperBars = GeometryHelper.RFp6CZbPo(leftFrameUpperBars, transform);
-                                this.FillBarPoint(ref reinforcement.tFbHemqk6[0][index], ref steelParameters, ref barDatabase, leftFrameUpperBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
+                                leftFrameUpperBars = GeometryMath.InverseTransformPoints(leftFrameUpperBars, transform);
+                                this.FillBarPoint(ref reinforcement.CornerBars[0][index], ref steelParameters, ref barDatabase, leftFrameUpperBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
                             }
                             if (!VoidCorners.DownRight && !VoidCorners.UpRight)
                             {
@@ -3335,14 +3320,14 @@ namespace SlabOpeningRebar
                                 {
                                     negZ
                                 });
-                                rightFrameLowerBars = GeometryHelper.RFp6CZbPo(rightFrameLowerBars, transform);
-                                this.FillBarPoint(ref reinforcement.kygoErZBa[1][index], ref steelParameters, ref barDatabase, rightFrameLowerBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
+                                rightFrameLowerBars = GeometryMath.InverseTransformPoints(rightFrameLowerBars, transform);
+                                this.FillBarPoint(ref reinforcement.LowerCornerBars[1][index], ref steelParameters, ref barDatabase, rightFrameLowerBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
                                 directions = this.ToXYZArray(new XYZ[]
                                 {
                                     axisZ
                                 });
-                                rightFrameUpperBars = GeometryHelper.RFp6CZbPo(rightFrameUpperBars, transform);
-                                this.FillBarPoint(ref reinforcement.tFbHemqk6[1][index], ref steelParameters, ref barDatabase, rightFrameUpperBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
+                                rightFrameUpperBars = GeometryMath.InverseTransformPoints(rightFrameUpperBars, transform);
+                                this.FillBarPoint(ref reinforcement.CornerBars[1][index], ref steelParameters, ref barDatabase, rightFrameUpperBars, directions, coverSide, rCAD_AROUND_OPENING_REBAR_TYPE, rCAD_AROUND_OPENING_REBAR_END_TYPE);
                             }
                         }
                         index++;
@@ -3351,22 +3336,22 @@ namespace SlabOpeningRebar
             }
             if (this.showProgress && !extension.GetDataStore().HasExtendedData)
             {
-                extension.System.SystemBase.Tools.Prograss.Text = Texts.ABZlqhgt4j();
+                extension.System.SystemBase.Tools.Prograss.Text = Texts.ProgressSaving();
                 extension.System.SystemBase.Tools.Prograss.Steps = 0;
             }
             if (extension.ExtensionContext.Control.RunContext != "RCad")
             {
-                ReadOnlyCollection<Rebar> createdRebars = this.rebarHelper.bFMl5SyQDW();
+                ReadOnlyCollection<Rebar> createdRebars = this.rebarHelper.GetCreatedRebars();
                 // The entry's id list is replaced with the new bars. The next run or OnClear
                 // deletes exactly these ids.
-                data.Groups[this.hostIndex].Entries[this.layoutIndex].rg.Clear();
+                data.Groups[this.hostIndex].Entries[this.layoutIndex].Indices.Clear();
                 foreach (Rebar rebar in createdRebars)
                 {
-                    data.Groups[this.hostIndex].Entries[this.layoutIndex].rg.Add(rebar.Id.Value);
+                    data.Groups[this.hostIndex].Entries[this.layoutIndex].Indices.Add(rebar.Id.Value);
                     extension.Revit.Parameters.SaveToHost(rebar, DataOperationType.Data, false);
                 }
                 data.StoreCurrentEntry(this.hostIndex, this.layoutIndex, Anchor.Start);
-                this.rebarHelper.QraR9D6EI();
+                this.rebarHelper.ClearResults();
                 return;
             }
             this.SendToRcad(geomParam, reinforcement, steelParameters, barDatabase, extension);
@@ -3392,14 +3377,14 @@ namespace SlabOpeningRebar
         {
             double epsilon = 0.00001;
             Coverage2 converted = new Coverage2(coverage);
-            converted.Distance = RevitValueHelper.Basx7dKx1(base.ThisContext, coverage.Distance);
+            converted.Distance = RevitValueHelper.ToInternalLength(base.ThisContext, coverage.Distance);
             foreach (RebarCoverType rebarCoverType in coverTypes)
             {
                 double coverDistance = rebarCoverType.CoverDistance;
                 string name = rebarCoverType.Name;
                 // An existing cover type is reused when its name starts with the wanted name and
                 // its distance matches within 1e-5.
-                if (name.StartsWith(converted.wGT9ZhrAo()) && Math.Abs(coverDistance - converted.Distance) < epsilon)
+                if (name.StartsWith(converted.GetName()) && Math.Abs(coverDistance - converted.Distance) < epsilon)
                 {
                     return rebarCoverType;
                 }
@@ -3408,8 +3393,8 @@ namespace SlabOpeningRebar
             {
                 // A new type needs a name that no existing type uses, and it is created from the
                 // first existing cover type. With no cover types at all, null is returned.
-                coverage.D1BERg2KR(this.GetUniqueCoverName(coverTypes, converted.wGT9ZhrAo()));
-                RebarCoverType created = RevitValueHelper.nxAWbsDiR(coverTypes[0], converted);
+                coverage.SetName(this.GetUniqueCoverName(coverTypes, converted.GetName()));
+                RebarCoverType created = RevitValueHelper.CreateCoverType(coverTypes[0], converted);
                 if (created != null)
                 {
                     coverTypes.Add(created);
@@ -3471,27 +3456,27 @@ namespace SlabOpeningRebar
             // unchanged.
             if (otherCover != null)
             {
-                GeometryHelper.iw(element, BuiltInParameter.CLEAR_COVER, otherId);
+                GeometryMath.SetParameterValue(element, BuiltInParameter.CLEAR_COVER, otherId);
             }
             if (otherCover != null)
             {
-                GeometryHelper.iw(element, BuiltInParameter.CLEAR_COVER_OTHER, otherId);
+                GeometryMath.SetParameterValue(element, BuiltInParameter.CLEAR_COVER_OTHER, otherId);
             }
             if (bottomCover != null)
             {
-                GeometryHelper.iw(element, BuiltInParameter.CLEAR_COVER_BOTTOM, bottomId);
+                GeometryMath.SetParameterValue(element, BuiltInParameter.CLEAR_COVER_BOTTOM, bottomId);
             }
             if (topCover != null)
             {
-                GeometryHelper.iw(element, BuiltInParameter.CLEAR_COVER_TOP, topId);
+                GeometryMath.SetParameterValue(element, BuiltInParameter.CLEAR_COVER_TOP, topId);
             }
             if (exteriorCover != null)
             {
-                GeometryHelper.iw(element, BuiltInParameter.CLEAR_COVER_EXTERIOR, exteriorId);
+                GeometryMath.SetParameterValue(element, BuiltInParameter.CLEAR_COVER_EXTERIOR, exteriorId);
             }
             if (interiorCover != null)
             {
-                GeometryHelper.iw(element, BuiltInParameter.CLEAR_COVER_INTERIOR, interiorId);
+                GeometryMath.SetParameterValue(element, BuiltInParameter.CLEAR_COVER_INTERIOR, interiorId);
             }
         }
 
@@ -3524,27 +3509,27 @@ namespace SlabOpeningRebar
             // generated name first.
             if (data.TertiaryItem != null)
             {
-                if (data.TertiaryItem.wGT9ZhrAo() == "")
+                if (data.TertiaryItem.GetName() == "")
                 {
-                    data.TertiaryItem.D1BERg2KR(this.GetCoverName(coverTypes, data.TertiaryItem.Distance));
+                    data.TertiaryItem.SetName(this.GetCoverName(coverTypes, data.TertiaryItem.Distance));
                 }
                 topCoverage = data.TertiaryItem;
             }
             Coverage2 bottomCoverage = new Coverage2(this.GetCoverName(coverTypes, data.SpacingB), data.SpacingB);
             if (data.SecondaryItem != null)
             {
-                if (data.SecondaryItem.wGT9ZhrAo() == "")
+                if (data.SecondaryItem.GetName() == "")
                 {
-                    data.SecondaryItem.D1BERg2KR(this.GetCoverName(coverTypes, data.SecondaryItem.Distance));
+                    data.SecondaryItem.SetName(this.GetCoverName(coverTypes, data.SecondaryItem.Distance));
                 }
                 bottomCoverage = data.SecondaryItem;
             }
             Coverage2 otherCoverage = new Coverage2(this.GetCoverName(coverTypes, data.SpacingA), data.SpacingA);
             if (data.PrimaryItem != null)
             {
-                if (data.PrimaryItem.wGT9ZhrAo() == "")
+                if (data.PrimaryItem.GetName() == "")
                 {
-                    data.PrimaryItem.D1BERg2KR(this.GetCoverName(coverTypes, data.PrimaryItem.Distance));
+                    data.PrimaryItem.SetName(this.GetCoverName(coverTypes, data.PrimaryItem.Distance));
                 }
                 otherCoverage = data.PrimaryItem;
             }
@@ -3562,7 +3547,7 @@ namespace SlabOpeningRebar
         {
             SlabOpeningExtension extension = (SlabOpeningExtension)this.ThisExtension;
             extension.GetDataStore();
-            ArrayAccessor accessor = new ArrayAccessor();
+            VectorArrayMath accessor = new VectorArrayMath();
             bool supported = false;
             bool unsupported = false;
             this.boundaryCurves = opening.BoundaryCurves;
@@ -3618,7 +3603,7 @@ namespace SlabOpeningRebar
                         XYZ center2 = arc3.Center;
                         double radius = arc2.Radius;
                         double radius2 = arc3.Radius;
-                        if (!this.AreEqual(radius, radius2) || !GeometryHelper.DZplwhIG0w(center, center2))
+                        if (!this.AreEqual(radius, radius2) || !GeometryMath.PointsEqual(center, center2))
                         {
                             sameCircle = false;
                         }
@@ -3671,15 +3656,15 @@ namespace SlabOpeningRebar
                 XYZ point1 = this.outlinePoints[0];
                 XYZ point2 = this.outlinePoints[1];
                 XYZ point3 = this.outlinePoints[2];
-                double length1 = GeometryHelper.myWFCKT9G(point1, point2);
-                double length2 = GeometryHelper.myWFCKT9G(point2, point3);
+                double length1 = GeometryMath.Distance(point1, point2);
+                double length2 = GeometryMath.Distance(point2, point3);
                 // The points are reordered so that the first side is always the longer one, making
                 // sectionWidth ≥ sectionHeight. Example: sides 2 and 3 give width 3 and height 2.
                 if (length1 < length2)
                 {
-                    double[] array = GeometryHelper.ix(this.outlinePoints);
-                    accessor.gx(array, 1);
-                    this.outlinePoints = GeometryHelper.CNp9Q83oyZ(array);
+                    double[] array = GeometryMath.ToDoubleArray(this.outlinePoints);
+                    accessor.RotatePoints(array, 1);
+                    this.outlinePoints = GeometryMath.ToXYZArray(array);
                     this.sectionWidth = length2;
                     this.sectionHeight = length1;
                 }
@@ -3767,7 +3752,7 @@ namespace SlabOpeningRebar
             int count2 = data.Groups[groupIndex].Entries.Count;
             for (int j = 0; j < count2; j++)
             {
-                if (openingId == data.Groups[groupIndex].Entries[j].wGT9ZhrAo)
+                if (openingId == data.Groups[groupIndex].Entries[j].Id)
                 {
                     entryIndex = j;
                 }
@@ -3834,7 +3819,7 @@ namespace SlabOpeningRebar
                 for (int i = 0; i < this.outlinePoints.Size - 1; i++)
                 {
                     XYZ point = this.outlinePoints[i];
-                    if (!GeometryHelper.nXilcOwblV(this.floorOutline, point))
+                    if (!GeometryMath.IsPointInPolygon(this.floorOutline, point))
                     {
                         outsideCount++;
                         outside = true;
@@ -3848,7 +3833,7 @@ namespace SlabOpeningRebar
                 for (int j = 0; j < steps; j++)
                 {
                     XYZ point2 = this.AddVectors(this.centerPoint, this.RotatePoint(direction, 0, (double)j * (double)angleStep) * this.sectionRadius);
-                    if (!GeometryHelper.nXilcOwblV(this.floorOutline, point2))
+                    if (!GeometryMath.IsPointInPolygon(this.floorOutline, point2))
                     {
                         outsideCount++;
                         outside = true;
@@ -3896,7 +3881,7 @@ namespace SlabOpeningRebar
             {
                 XYZ mid = midPoints[l];
                 this.cornerOutside[l] = false;
-                if (!GeometryHelper.nXilcOwblV(this.floorOutline, mid))
+                if (!GeometryMath.IsPointInPolygon(this.floorOutline, mid))
                 {
                     this.cornerOutside[l] = true;
                 }

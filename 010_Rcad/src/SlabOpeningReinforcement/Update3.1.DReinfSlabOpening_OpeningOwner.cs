@@ -183,7 +183,7 @@ namespace SlabOpeningReinforcement
                     if (sExtensionNames.Contains(ThisApplication.Context2.Extension.Name) == true)
                     {
                         // Preconditions for SlabOpening
-                        extension.GetDataStore().HostID = host.Id.Value;
+                        extension.GetDataStore().TertiaryItemIndex = host.Id.Value;
                         if (extension.Revit.Parameters.LoadFromHost(host) == true)
                             if (extension.GetDataStore().Status == REXExtensionData.OperationStatus.OperationStatusOK)
                                 CollectRebarsFromIds(host, extension);
@@ -208,7 +208,7 @@ namespace SlabOpeningReinforcement
                         // hostTypeIndices and openingSlots are indexed in parallel with openings
                         // and must be at least as long.
                         for (int i = 0; i < openings.Count; i++)
-                            extension.GetDataStore().CreateItem(hostTypeIndices[i], openingSlots[i], Anchor.End);
+                            extension.GetDataStore().StoreCurrentEntry(hostTypeIndices[i], openingSlots[i], Anchor.End);
                         this.OnRun();
                         Finished -= new SlabOpeningRebarTool.FinishedHandler(ProgressHandler);
                         // This tops up the bar even after a successful run, in case fewer Finished
@@ -234,8 +234,8 @@ namespace SlabOpeningReinforcement
             ReinforcementExtension.SlabOpeningExtension extension = (ReinforcementExtension.SlabOpeningExtension)ThisExtension;
             // The shared data store is cleared first so that openings from a previous selection
             // are not mixed into this run.
-            extension.GetDataStore().ClearCollization();
-            extension.GetDataStore().SelectedHostrelatedOpeningElements.Clear();
+            extension.GetDataStore().Groups.Clear();
+            extension.GetDataStore().Indices.Clear();
             List<Int32> op = new List<Int32>();
             if (IsOwner(a) && rebarHelper.IsEnabled())
             {
@@ -256,7 +256,7 @@ namespace SlabOpeningReinforcement
                         if (sExtensionNames.Contains(ThisApplication.Context2.Extension.Name) == true)
                         {
                             // Preconditions for SlabOpening
-                            extension.GetDataStore().HostID = host.Id.Value;
+                            extension.GetDataStore().TertiaryItemIndex = host.Id.Value;
                             if (extension.Revit.Parameters.LoadFromHost(host) == true)
                                 if (extension.GetDataStore().Status == REXExtensionData.OperationStatus.OperationStatusOK)
                                     this.CollectRebarsFromIds(host, extension);
@@ -277,19 +277,19 @@ namespace SlabOpeningReinforcement
                     // Needed to start processing of the model
                     this.Finished += new SlabOpeningRebarTool.FinishedHandler(ProgressHandler);
                     for (int i = 0; i < openings.Count; i++)
-                        extension.GetDataStore().CreateItem(hostTypeIndices[i], openingSlots[i], Anchor.End);
+                        extension.GetDataStore().StoreCurrentEntry(hostTypeIndices[i], openingSlots[i], Anchor.End);
                     this.OnRun();
                     this.Finished -= new SlabOpeningRebarTool.FinishedHandler(ProgressHandler);
                 }
 
                 this.UpdateProgress();
                 // The selection is cleared on both exits so that the next call starts empty.
-                extension.GetDataStore().SelectedHostrelatedOpeningElements.Clear();
+                extension.GetDataStore().Indices.Clear();
                 return new List<string>();
             }
             List<string> Results = OpeningResults(extension);
             this.UpdateProgress();
-            extension.GetDataStore().SelectedHostrelatedOpeningElements.Clear();
+            extension.GetDataStore().Indices.Clear();
 
             // This code defines the estimation output names for a given element
 
@@ -302,7 +302,7 @@ namespace SlabOpeningReinforcement
 
             if (extension.System.LoadFromFile(strTemplatePath) == true)
                 if (extension.GetDataStore().Status == REXExtensionData.OperationStatus.OperationStatusOK)
-                    return (extension.GetDataStore().EndOfGeometry == (data as DataGeometry));
+                    return (extension.GetDataStore().Geometry == (data as DataGeometry));
             return false;
         }
 

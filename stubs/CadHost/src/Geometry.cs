@@ -28,6 +28,8 @@ namespace Autodesk.Revit.Geometry
         internal static XYZ Sub(XYZ a, XYZ b) { return new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z); }
         internal static XYZ Mul(XYZ a, double k) { return new XYZ(a.X * k, a.Y * k, a.Z * k); }
 
+        public static XYZ operator *(XYZ a, double k) { return Mul(a, k); }
+
         public override string ToString()
         {
             return string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:0.####}, {1:0.####}, {2:0.####})", X, Y, Z);
@@ -99,6 +101,12 @@ namespace Autodesk.Revit.Geometry
         public virtual XYZArray Tessellate() { return new XYZArray(); }
         public virtual double Length { get { return 0; } }
         internal override GeometryObject Transformed(Transform t) { return this; }
+    }
+
+    /// <summary>A spline; the model file makes none, the parts only test for it.</summary>
+    public class NurbSpline : Curve
+    {
+        internal NurbSpline() { }
     }
 
     public class Line : Curve

@@ -89,8 +89,8 @@ namespace REX.DReinfSlabOpening
 			// unit of the source data.
 			this.inunit = EUnit.MM;
 			sys.Pref.Unit.User = this.inunit;
-			sys.Database.Layer().UnitLength = unit;
-			sys.Database.Layer().UnitMass = massunit;
+			sys.Database.GetStore().Unit = unit;
+			sys.Database.GetStore().MassUnit = massunit;
 
 			slabOpeningData = (sSlabOpeningGeomParam)listpar[PAR.RNF_SLAB_OPENING_GEOM_PARAM];
 			steelData = (SteelParameters)listpar[PAR.RNF_SLAB_OPENING_STEEL_ELEM_PARAM];
@@ -120,49 +120,49 @@ namespace REX.DReinfSlabOpening
 			try {
 				switch(stepnum) {
 					case 1:
-						progress.Step(RCADTXT.REINFORCEMENT_DWG_SETUP());
+						progress.Step(RCADTXT.STEPFormwork);
 						break;
 					case 2:
-						progress.Step(RCADTXT.REINFORCEMENT_DWG_DOPLAN());
+						progress.Step(RCADTXT.STEPBarMain);
 						break;
 					case 3:
-						progress.Step(RCADTXT.REINFORCEMENT_DWG_DOSECTION());
+						progress.Step(RCADTXT.STEPStirrups);
 						break;
 					case 4:
-						progress.Step(RCADTXT.REINFORCEMENT_DWG_DOSIDESECTION());
+						progress.Step(RCADTXT.STEPDistributionStirrups);
 						break;
 					case 5:
-						progress.Step(RCADTXT.REINFORCEMENT_DWG_PULLBARS());
+						progress.Step(RCADTXT.STEPPulledBars);
 						break;
 					case 6:
-						progress.Step(RCADTXT.REINFORCEMENT_DWG_DOTABLE());
+						progress.Step(RCADTXT.STEPTable);
 						break;
 					case 7:
-						progress.Step(RCADTXT.REINFORCEMENT_DWG_DONOTES());
+						progress.Step(RCADTXT.STEPDimensions);
 						break;
 					case 8:
-						progress.Step(RCADTXT.REINFORCEMENT_DWG_DESCSEC());
+						progress.Step(RCADTXT.STEPDescriptions);
 						break;
 					case 9:
-						progress.Step(RCADTXT.REINFORCEMENT_DWG_DESCPLAN());
+						progress.Step(RCADTXT.STEPDescriptions);
 						break;
 					case 10:
-						progress.Step(RCADTXT.REINFORCEMENT_DWG_TICK1());
+						progress.Step(RCADTXT.STEPDistributionMain);
 						break;
 					case 11:
-						progress.Step(RCADTXT.REINFORCEMENT_DWG_TICK2());
+						progress.Step(RCADTXT.STEPArrange);
 						break;
 					case 12:
-						progress.Step(RCADTXT.REINFORCEMENT_DWG_TICK3());
+						progress.Step(RCADTXT.STEPOnScreenPosition);
 						break;
 					case 13:
-						progress.Step(RCADTXT.REINFORCEMENT_DWG_PULLDESC());
+						progress.Step(RCADTXT.STEPPulledBars);
 						break;
 					case 14:
-						progress.Step(RCADTXT.REINFORCEMENT_DWG_POSITIONINGELEMS());
+						progress.Step(RCADTXT.STEPElement);
 						break;
 					case 15:
-						progress.Step(RCADTXT.REINFORCEMENT_DWG_PREPARE());
+						progress.Step(RCADTXT.STEPInitDescriptionManager);
 						break;
 				}
 			}
@@ -179,7 +179,7 @@ namespace REX.DReinfSlabOpening
 		public void Draw()
 		{
 			// Set active bar database.
-			sys.Database.Layer().SetActiveBarDBase(this.barDBase);
+			sys.Database.GetStore().SetBarList(this.barDBase);
 
 			// Set position multiplier
 			int qnt = Math.Max(drwg.ElementQuantity, 1);
@@ -237,7 +237,7 @@ namespace REX.DReinfSlabOpening
             // Write notes.
             String dwgNote = drwg.ElementName;
 			if (drwg.AddElem)
-				dwgNote = sys.Tool.Database.UniqueElementName(dwgNote);
+				dwgNote = sys.Tool.engine.MakeUniqueName(dwgNote);
 
 			DrawText(dwgNote, rebarPosStep);
 			// Write additional info.
@@ -358,7 +358,7 @@ namespace REX.DReinfSlabOpening
 				}
 					break;
 			}
-			frmwPlan.Create();
+			frmwPlan.DrawEntities();
 		}
 
 		// Draw section formwork.
@@ -408,7 +408,7 @@ namespace REX.DReinfSlabOpening
 
 			frmwSection.AddPolyline(pntArr);
 
-			frmwSection.Create();
+			frmwSection.DrawEntities();
 		}
 
 		// Describe main bar in plan view.
@@ -464,7 +464,7 @@ namespace REX.DReinfSlabOpening
 							prmt.Add("STEEL", bar.Steel);
 
 						rnfBars[q][j] = sys.Rcad.Bar(prmt, "PLAN");
-						rnfBars[q][j].Create();
+						rnfBars[q][j].DrawEntity();
 					}
 				}
 			}
@@ -540,7 +540,7 @@ namespace REX.DReinfSlabOpening
 						rnfStirArr[k] = sys.Rcad.StirrupRectangular(prmt, "SECTION");
 					}
 
-					rnfStirArr[k].Create();
+					rnfStirArr[k].DrawEntity();
 				}
 
 			}
@@ -588,7 +588,7 @@ namespace REX.DReinfSlabOpening
 							// The top zone is pushed outward by two covers plus one bar diameter,
 							// for example 2 * 25 + 10 = 60 mm, so it does not overlap the bottom
 							// zone line.
-							startPt += new RCADPoint(0, 2 * activeStirr.Cover + activeStirr.BarDiameter());
+							startPt += new RCADPoint(0, 2 * activeStirr.Cover + activeStirr.Diameter);
 							endPt = startPt + new RCADPoint(openingwidth, 0);
 							minBoundPt = pntRefPlan.X;
 							break;
@@ -596,7 +596,7 @@ namespace REX.DReinfSlabOpening
 							startPt = new RCADPoint(pntRefPlan);
 							// The left zone is pushed outward in the same way as the top one, but
 							// toward negative X.
-							startPt += new RCADPoint(-2 * activeStirr.Cover - activeStirr.BarDiameter(), 0);
+							startPt += new RCADPoint(-2 * activeStirr.Cover - activeStirr.Diameter, 0);
 							endPt = startPt + new RCADPoint(0, openingheight);
 							minBoundPt = pntRefPlan.Y;
 							break;
@@ -621,7 +621,7 @@ namespace REX.DReinfSlabOpening
 
 					// Drawing.
 					rnfDistrZoneArr[i] = sys.Rcad.DistrLinearZone(prmt, "PLAN");
-					rnfDistrZoneArr[i].Create();
+					rnfDistrZoneArr[i].DrawEntity();
 				}
 
 			}
@@ -724,7 +724,7 @@ namespace REX.DReinfSlabOpening
 				prmt.Add("STEEL", newReinfBarGenGeom[0].Steel);
 
 			rnfBar = sys.Rcad.PointDistrFree(prmt, "SECTION");
-			rnfBar.Create();
+			rnfBar.DrawEntity();
 
 			return rnfBar;
 		}  
@@ -740,7 +740,7 @@ namespace REX.DReinfSlabOpening
 
 			RCADPointArray pntArr = null;
 			RCADBoundary bound = sys.Tool.Boundary(
-				sys.Trash.FrmReinfDescr("PLAN"));
+				sys.Trash.GetIdArrayOfArea("PLAN"));
 
 			// Vertical
 			if (drwg.AxisVertical != "")
@@ -775,7 +775,7 @@ namespace REX.DReinfSlabOpening
 			lbParam.Add("LABEL", label);
 
 			RCADSymbolAxis axis = sys.Rcad.Axis(lbParam, view);
-			axis.Create();
+			axis.DrawEntity();
 		}			
 		#endregion
 
@@ -799,16 +799,16 @@ namespace REX.DReinfSlabOpening
 			prmt.Add("LEVEL", sys.Pref.Convert(slabOpeningData.Zcoord, outunit, inunit));
 
 			RCADBoundary secBound = sys.Tool.Boundary(
-				sys.Trash.FrmReinfDescr("SECTION"));
+				sys.Trash.GetIdArrayOfArea("SECTION"));
 
 			RCADSymbolLevel lvl = sys.Rcad.Level(prmt, "SECTION");
-			long objid = lvl.Create();
+			long objid = lvl.DrawEntity();
 
 			// Manage a space between formwork and level label.
-			if (lvl.Boundary().Max.X > secBound.Min.X - symbScale)
+			if (lvl.GetBoundary().Max.X > secBound.Min.X - symbScale)
 			{
 				RCADVector vec = new RCADVector(
-					secBound.Min.X - lvl.Boundary().Max.X - symbScale, 0, 0);
+					secBound.Min.X - lvl.GetBoundary().Max.X - symbScale, 0, 0);
 				sys.Tool.MoveObject(objid, vec);
 				lvl.SetBoundary();
 			}
@@ -826,10 +826,10 @@ namespace REX.DReinfSlabOpening
 				if (dwgname.Length > 0)
 					tArr.Add(dwgname);
 				if (drwg.Position.Length > 0)
-					tArr.Add(RCADTXT.GLOBAL_POSITION() +
+					tArr.Add(RCADTXT.INFPosition +
 						drwg.Position);
 				if (drwg.ElementQuantity > 0)
-					tArr.Add(RCADTXT.ELEMENT_QUANTITY() + 
+					tArr.Add(RCADTXT.INFElemNum + 
 						drwg.ElementQuantity.ToString());
 			}
 			catch
@@ -844,8 +844,8 @@ namespace REX.DReinfSlabOpening
 			}
 			// Text
 			RCADBoundary fb = sys.Tool.Boundary(
-				sys.Trash.FrmReinfDescr("PLAN"));
-			RCADPoint bndPt = new RCADPoint(frmwPlan.Boundary().Min.X + 0.5*frmwPlan.Width(),
+				sys.Trash.GetIdArrayOfArea("PLAN"));
+			RCADPoint bndPt = new RCADPoint(frmwPlan.GetBoundary().Min.X + 0.5*frmwPlan.GetWidth(),
 				fb.Max.Y + 37.5 + shift, fb.Max.Z);
 			SortedList SoP2 = new SortedList();
 			SoP2.Add("TEXT",(string[])tArr.ToArray(typeof(string)));
@@ -856,7 +856,7 @@ namespace REX.DReinfSlabOpening
 			
 			// Create
 			slabOpeningText = sys.Acad.Text(SoP2);
-			slabOpeningText.Create();
+			slabOpeningText.DrawEntities();
 		}
 
 		// Reinforcement table.
@@ -888,7 +888,7 @@ namespace REX.DReinfSlabOpening
 			}
 			// Drawing			
 			barTable = sys.Rcad.Table(prmt);
-			barTable.Create();
+			barTable.DrawEntity();
 		}
 		#endregion
 
@@ -898,16 +898,16 @@ namespace REX.DReinfSlabOpening
 		{
 			int elid;
 
-			elid = sys.Tool.Database.CreateElement(name, drwg.ElementQuantity);
+			elid = sys.Tool.engine.CreateNamedElement(name, drwg.ElementQuantity);
 			// An id of 0 means no element was created. It is returned unchanged, and WriteTable
 			// then falls back to a range table.
 			if (elid == 0)
 				return elid;
-			DatabaseTool database = sys.Tool.Database;
-			database.SetActiveElements(new int[]{elid});
+			SelrozoElements.SelrozoElementService database = sys.Tool.engine;
+			database.CreateGroupFromElements(new int[]{elid});
 			// All objects drawn so far are assigned to the element, so AddElement must follow the
 			// drawing steps.
-			sys.Tool.Database.AssignObjects(elid, sys.Trash.AllObjects());
+			sys.Tool.engine.AddMembers(elid, sys.Trash.GetAllIds());
 
 			return elid ;
 		}
@@ -921,7 +921,7 @@ namespace REX.DReinfSlabOpening
 			SortedList prmt = new SortedList();
 
 			RCADBoundary bound = sys.Tool.Boundary(
-				sys.Trash.FrmReinfDescr("PLAN"));
+				sys.Trash.GetIdArrayOfArea("PLAN"));
 
 			// Top and left distributions.
 			for (int i = 2; i<4 ; i++)
@@ -946,9 +946,9 @@ namespace REX.DReinfSlabOpening
 				
 				if (i==2)
 				{
-					RCADPoint pnt = new RCADPoint(frmwPlan.Boundary().Min.X, bound.Max.Y, bound.Max.Z);
+					RCADPoint pnt = new RCADPoint(frmwPlan.GetBoundary().Min.X, bound.Max.Y, bound.Max.Z);
 					prmt.Add("STARTPOINT", new RCADPoint(pnt));
-					pnt = new RCADPoint(frmwPlan.Boundary().Max.X, bound.Max.Y, bound.Max.Z);
+					pnt = new RCADPoint(frmwPlan.GetBoundary().Max.X, bound.Max.Y, bound.Max.Z);
 					prmt.Add("ENDPOINT", new RCADPoint(pnt));
 					prmt.Add("PLACEMENT", ESide.TOP_RIGHT);
 					prmt.Add("TEXTPOSITION", 3);
@@ -956,9 +956,9 @@ namespace REX.DReinfSlabOpening
 				}
 				else
 				{
-					RCADPoint pnt = new RCADPoint(bound.Min.X, frmwPlan.Boundary().Min.Y, bound.Min.Z);
+					RCADPoint pnt = new RCADPoint(bound.Min.X, frmwPlan.GetBoundary().Min.Y, bound.Min.Z);
 					prmt.Add("STARTPOINT", new RCADPoint(pnt));
-					pnt = new RCADPoint(bound.Min.X, frmwPlan.Boundary().Max.Y, bound.Min.Z);
+					pnt = new RCADPoint(bound.Min.X, frmwPlan.GetBoundary().Max.Y, bound.Min.Z);
 					prmt.Add("ENDPOINT", new RCADPoint(pnt));
 					prmt.Add("PLACEMENT", ESide.TOP_LEFT);
 					prmt.Add("TEXTPOSITION", -1);
@@ -973,17 +973,17 @@ namespace REX.DReinfSlabOpening
 		{
 			//first move frames of model space
 			//get bounding box of Plan
-			RCADBoundary acrossboundary = sys.Tool.Boundary(sys.Trash.FrmReinfDescr("PLAN"));
+			RCADBoundary acrossboundary = sys.Tool.Boundary(sys.Trash.GetIdArrayOfArea("PLAN"));
 
 			// The table point starts k to the right of the plan. It moves further right only when
 			// a side section exists.
 			newSheetPt = new RCADPoint(acrossboundary.Max.X + k,
-				frmwPlan.Boundary().Max.Y, acrossboundary.Max.Z);//y position should be corrected below
+				frmwPlan.GetBoundary().Max.Y, acrossboundary.Max.Z);//y position should be corrected below
 
 			//first try to move Sidesec if it exists
 			if (frmwSideSection != null)
 			{
-				long[] idsideSec = sys.Trash.FrmReinfDescr("SIDESECTION");
+				long[] idsideSec = sys.Trash.GetIdArrayOfArea("SIDESECTION");
 				RCADBoundary idsideSecboundary = sys.Tool.Boundary(idsideSec);
 				//Move it to X direction 
 				RCADVector vector = new RCADVector(acrossboundary.Max.X - idsideSecboundary.Min.X + k, 0, 0);
@@ -993,7 +993,7 @@ namespace REX.DReinfSlabOpening
 			}
 
 			//than move Section
-			long[] idSec = sys.Trash.FrmReinfDescr("SECTION");
+			long[] idSec = sys.Trash.GetIdArrayOfArea("SECTION");
 			RCADBoundary idsecboundary = sys.Tool.Boundary(idSec);
 
 			//Move it to Y direction 
@@ -1206,11 +1206,11 @@ namespace REX.DReinfSlabOpening
 				prmt2.Add("PULLSIDE", ESide.LEFT);
 				prmt2.Add("DISTANCE", shrt);
 				bound = sys.Tool.Boundary(
-					sys.Trash.FrmReinfDescr("PLAN"));
+					sys.Trash.GetIdArrayOfArea("PLAN"));
 				prmt2.Add("BORDER", bound);
 				prmt2.Add("HAVENUMBER", true);
 				RCADRnfPullBar pb = sys.Rcad.PullBar(prmt2, "PLAN");
-				pb.Create();
+				pb.DrawEntity();
 			}
 
 			// Main bar.
@@ -1231,11 +1231,11 @@ namespace REX.DReinfSlabOpening
 					prmt2.Add("PULLSIDE", ESide.LEFT);
 					prmt2.Add("DISTANCE", shrt);
 					bound = sys.Tool.Boundary(
-						sys.Trash.FrmReinfDescr("PLAN"));
+						sys.Trash.GetIdArrayOfArea("PLAN"));
 					prmt2.Add("BORDER", bound);
 					prmt2.Add("HAVENUMBER", true);
 					RCADRnfPullBar pb = sys.Rcad.PullBar(prmt2, "PLAN");
-					pb.Create();
+					pb.DrawEntity();
 				}
 			}
 
@@ -1255,11 +1255,11 @@ namespace REX.DReinfSlabOpening
 				prmt2.Add("PULLSIDE", ESide.LEFT);
 				prmt2.Add("DISTANCE", shrt);
 				bound = sys.Tool.Boundary(
-					sys.Trash.FrmReinfDescr("SECTION"));
+					sys.Trash.GetIdArrayOfArea("SECTION"));
 				prmt2.Add("BORDER", bound);
 				prmt2.Add("HAVENUMBER", true);
 				RCADRnfPullBar pb = sys.Rcad.PullBar(prmt2, "SECTION");
-				pb.Create();
+				pb.DrawEntity();
 			}	 
 		}
 								
@@ -1274,7 +1274,7 @@ namespace REX.DReinfSlabOpening
 
 			SortedList prmt = new SortedList();
 			RCADBoundary bound = sys.Tool.Boundary(
-				sys.Trash.FrmReinfDescr("PLAN"));
+				sys.Trash.GetIdArrayOfArea("PLAN"));
 			
 			//plan layer
 			prmt.Add("SCALE", sys.Pref.Scale);
@@ -1291,7 +1291,7 @@ namespace REX.DReinfSlabOpening
 			//section layer
 			prmt.Clear();
 			bound = sys.Tool.Boundary(
-				sys.Trash.FrmReinfDescr("SECTION"));			
+				sys.Trash.GetIdArrayOfArea("SECTION"));			
 
 			prmt.Add("SCALE", sys.Pref.Scale);
 			prmt.Add("TABLETSPACING", shortline);

@@ -9,7 +9,7 @@ using ReinforcementExtension;
 using SlabOpeningExtension;
 using Autodesk.REX.Controls.CREXEditbox;
 
-using ReinforcementCommon;
+using EditBoxSupport;
 namespace REX.DReinfSlabOpening.Resources.Dialogs
 {
   public partial class UserControl1Geom : REXExtensionControl
@@ -17,7 +17,7 @@ namespace REX.DReinfSlabOpening.Resources.Dialogs
 		
     
 		SlabOpeningData slabData = null;
-		REXAReinfOpeningControl openingControl;
+		EditBoxGroup openingControl;
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.PictureBox pictureBox1;
     private System.Windows.Forms.GroupBox groupBox1;
@@ -74,22 +74,22 @@ namespace REX.DReinfSlabOpening.Resources.Dialogs
 
 			// The slot count of 10 must cover every index registered below (0 to 9); adding an
 			// edit box means raising this number too.
-			openingControl = new REXAReinfOpeningControl(ThisExtension, 
+			openingControl = new EditBoxGroup(ThisExtension, 
 			                                             10, 
 			                                             extension.ThisApplication.Context2.Product.Type);
 
 			// These indices are the keys that every SetValue and SetText call below uses, so
 			// renumbering one box means changing both places.
-			openingControl.RegisterEditBox(0, EB_FamilyName);
-			openingControl.RegisterEditBox(1, EB_FamilyType);
-			openingControl.RegisterEditBox(2, EB_b);
-			openingControl.RegisterEditBox(3, EB_h);
-			openingControl.RegisterEditBox(4, EB_g);
-			openingControl.RegisterEditBox(5, EB_r);
-			openingControl.RegisterEditBox(6, EB_NofOps);
-			openingControl.RegisterEditBox(7, EB_Level);
-			openingControl.RegisterEditBox(8, EB_Offset);
-			openingControl.RegisterEditBox(9, EB_g0);
+			openingControl.Register(0, EB_FamilyName);
+			openingControl.Register(1, EB_FamilyType);
+			openingControl.Register(2, EB_b);
+			openingControl.Register(3, EB_h);
+			openingControl.Register(4, EB_g);
+			openingControl.Register(5, EB_r);
+			openingControl.Register(6, EB_NofOps);
+			openingControl.Register(7, EB_Level);
+			openingControl.Register(8, EB_Offset);
+			openingControl.Register(9, EB_g0);
 
 
 

@@ -6,6 +6,7 @@ using REX.Common;
 using REX.DReinfSlabOpening.Properties;
 using REX.DReinfSlabOpening;
 using App.Coverage;
+using EditBoxSupport;
 namespace REX.DReinfSlabOpening.Resources.Dialogs
 {
    public class UserControl2MainBars : REXExtensionControl
@@ -74,7 +75,7 @@ private Coverage2 secondaryItem;
 private Coverage2 tertiaryItem;
 private bool textBoxMode=false;
 private SlabOpeningExtension.SlabOpeningData data;
-private EditBoxSupport.EditBoxGroup editBoxes;
+private EditBoxGroup editBoxes;
 private double mmToFeet=0.003280969067023636;
 #endregion;
  public UserControl2MainBars(REXExtension Ext) : base(Ext)
@@ -100,7 +101,7 @@ ReinforcementExtension.SlabOpeningExtension extension=(ReinforcementExtension.Sl
 data=extension.GetDataStore();
 // The group has eight slots, 0 to 7. Later calls address covers by slot number, so every slot is
 // filled, with throwaway boxes at 1, 6 and 7.
-editBoxes=new EditBoxSupport.EditBoxGroup(extension,8,extension.ThisApplication.Context2.Product.Type);
+editBoxes=new EditBoxGroup(extension,8,extension.ThisApplication.Context2.Product.Type);
 editBoxes.Register(0,editBox1);
 EditBox tmpBox0=new EditBox();
 tmpBox0.Name="tmp0";
@@ -193,17 +194,17 @@ else
 {
 // When the saved item is not in the diameter list, the stored spacing is shown as a typed value
 // instead.
-if (!data.SelectInCombo(editBox2,data.Lists.GetDiameters(),data.PrimaryItem)) ThisExtension.DFM.SetDataBase(editBox2,data.SpacingA);
-if (!data.SelectInCombo(editBox7,data.Lists.GetDiameters(),data.SecondaryItem)) ThisExtension.DFM.SetDataBase(editBox7,data.SpacingB);
-if (!data.SelectInCombo(editBox8,data.Lists.GetDiameters(),data.TertiaryItem)) ThisExtension.DFM.SetDataBase(editBox8,data.SpacingC);
+if (!data.FillComboBox(editBox2,data.Lists.Items(),data.PrimaryItem)) ThisExtension.DFM.SetDataBase(editBox2,data.SpacingA);
+if (!data.FillComboBox(editBox7,data.Lists.Items(),data.SecondaryItem)) ThisExtension.DFM.SetDataBase(editBox7,data.SpacingB);
+if (!data.FillComboBox(editBox8,data.Lists.Items(),data.TertiaryItem)) ThisExtension.DFM.SetDataBase(editBox8,data.SpacingC);
 }
 editBoxes.SetValue(2,data.CoverA); 
 editBoxes.SetValue(3,data.CoverB);
 editBoxes.SetValue(4,data.CoverC); 
 editBoxes.SetValue(5,data.CoverD);
 int sectType=(int)data.Geometry.SectType;
-if (sectType==1) pictureBox1.BackgroundImage=REX.DReinfSlabOpening.Properties.Resources.BmpRectMain1();
-else pictureBox1.BackgroundImage=REX.DReinfSlabOpening.Properties.Resources.BmpCircMain1();
+if (sectType==1) pictureBox1.BackgroundImage=REX.DReinfSlabOpening.Properties.Resources.BmpRectMain1;
+else pictureBox1.BackgroundImage=REX.DReinfSlabOpening.Properties.Resources.BmpCircMain1;
 // The working items start as the saved ones, so SetData keeps them unless a handler replaces them.
 this.primaryItem=data.PrimaryItem;
 this.secondaryItem=data.SecondaryItem;
@@ -216,7 +217,7 @@ this.tertiaryItem=data.TertiaryItem;
 private void LoadShapes()
 {
 int i=0;
-for (i=0;i<data.Lists.GetGroupCount();i++) this.comboBox1.Items.Add(data.Lists.GetGroup(i).GetName());
+for (i=0;i<data.Lists.BarCount();i++) this.comboBox1.Items.Add(data.Lists.GetBar(i).GetName());
 this.selectedShapeIndex=data.FindItemIndex(data.ShapeLabel,this.comboBox1);
 this.profileIndex=0;
 this.selectedShapeIndex=(-1==this.selectedShapeIndex) ? data.ShapeId:this.selectedShapeIndex;
@@ -280,11 +281,11 @@ target.Items.Clear();
 if (index>=0)
 {
 double value=0.0;
-if (data.Lists.GetGroupCount()>0)
+if (data.Lists.BarCount()>0)
 {
-BarDiameterGroup group=data.Lists.GetGroup(index);
-value=group.GetValue();
-for (int j=0;j<group.GetCount();j++) target.Items.Add(group.GetItem(j).GetBar().GetName());
+BarDiameterGroup group=data.Lists.GetBar(index);
+value=group.GetDiameter();
+for (int j=0;j<group.GetItemCount();j++) target.Items.Add(group.GetItem(j).GetBar().GetName());
 }
 editBoxes.SetValue(editBoxIndex,value);
 // This clamp keeps SelectedIndex valid. An out-of-range index would throw.
@@ -294,7 +295,7 @@ if (target.Items.Count>0) target.SelectedIndex=selectedIndex;
 }
 private int GetItemIndex(Coverage2 item)
 {
-return data.Lists.IndexOfDiameter(item);
+return data.Lists.IndexOfItem(item);
 }
 /// <summary>
 /// A value of -1 appears while the list is being cleared or is empty, and it is ignored.
@@ -314,7 +315,7 @@ private void editBox2_SelectedIndexChanged(object sender,System.EventArgs e)
 {
 if (!editBox2.TextBoxMode && editBox2.SelectedIndex>=0)
    {
-   primaryItem=data.Lists.GetDiameter(editBox2.SelectedIndex);
+   primaryItem=data.Lists.GetItem(editBox2.SelectedIndex);
    }
 }
 /// <summary>
@@ -346,7 +347,7 @@ private void editBox7_SelectedIndexChanged(object sender,System.EventArgs e)
 {
 if (!editBox7.TextBoxMode && editBox7.SelectedIndex>=0)
    {
-   secondaryItem=data.Lists.GetDiameter(editBox7.SelectedIndex);
+   secondaryItem=data.Lists.GetItem(editBox7.SelectedIndex);
    }
 }
 private void editBox7_TextChanged(object sender,System.EventArgs e)
@@ -373,7 +374,7 @@ private void editBox8_SelectedIndexChanged(object sender,System.EventArgs e)
 {
 if (!editBox8.TextBoxMode && editBox8.SelectedIndex>=0)
    {
-   tertiaryItem=data.Lists.GetDiameter(editBox8.SelectedIndex);
+   tertiaryItem=data.Lists.GetItem(editBox8.SelectedIndex);
    }
 }
 private void editBox8_TextChanged(object sender,System.EventArgs e)

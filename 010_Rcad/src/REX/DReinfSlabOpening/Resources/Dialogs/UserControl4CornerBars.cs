@@ -4,6 +4,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using EditBoxSupport;
+using ImageComboBoxes;
 
 namespace REX.DReinfSlabOpening.Resources.Dialogs
 {
@@ -27,7 +29,7 @@ namespace REX.DReinfSlabOpening.Resources.Dialogs
 
 		private SlabOpeningExtension.SlabOpeningData slabData ; 
 		
-		private SupportSlabManager slabManager ;
+		private EditBoxGroup slabManager ;
 		private IContainer components ; 
 		
 		private GroupBox groupBox1 ; 
@@ -96,10 +98,10 @@ namespace REX.DReinfSlabOpening.Resources.Dialogs
 			slabData = extension.GetDataStore();
 			// The manager handles three edit boxes, so indices 0 to 2 must match the SetEditBox
 			// calls below.
-			slabManager = new SupportSlabManager((REXExtension)extension, 3, extension.ThisApplication.Context2.Product.Type);
-			slabManager.SetEditBox(0, editBox1);
-			slabManager.SetEditBox(1, editBox2);
-			slabManager.SetEditBox(2, editBox3);
+			slabManager = new EditBoxGroup((REXExtension)extension, 3, extension.ThisApplication.Context2.Product.Type);
+			slabManager.Register(0, editBox1);
+			slabManager.Register(1, editBox2);
+			slabManager.Register(2, editBox3);
 			// editBox1 only shows the diameter of the chosen bar group. It stays read-only and
 			// takes the page background colour.
 			editBox1.Enabled = false;
@@ -119,7 +121,7 @@ namespace REX.DReinfSlabOpening.Resources.Dialogs
 			}
 			// ReadImages has already copied CornerType into cornerTypeIndex. Resetting it here
 			// gives UpdateControlState a valid image index instead of -1.
-			if (slabData.CornerType == -1)
+			if (slabData.PrimaryOption == -1)
 			{
 				cornerTypeIndex = 0;
 			}
@@ -131,11 +133,11 @@ namespace REX.DReinfSlabOpening.Resources.Dialogs
 			// outside Minimum and Maximum, so a stored count above 20 would fail here.
 			nofBars.Minimum = new decimal(1);
 			nofBars.Maximum = new decimal(20);
-			slabManager.Set(1, true, 10.0);
+			slabManager.SetMinValue(1, true, 10.0);
 			// Second argument to Set for the offset box: 49 * (1 / 304.788) ≈ 0.1608.
-			slabManager.Set(2, true, 49.0 * unitFactor);
-			slabManager.SetControlValue(1, slabData.ExtraLength);
-			slabManager.SetControlValue(2, slabData.ExtraOffset);
+			slabManager.SetMinValue(2, true, 49.0 * unitFactor);
+			slabManager.SetValue(1, slabData.ExtraLength);
+			slabManager.SetValue(2, slabData.ExtraOffset);
 			nofBars.Value = slabData.GroupBarCount;
 			checkBox1.Checked = slabData.IsSymmetric;
 			// Order matters. This reapplies the selections, which fill comboBox2 and set the
@@ -153,11 +155,11 @@ namespace REX.DReinfSlabOpening.Resources.Dialogs
 			slabData.IsSymmetric = checkBox1.Checked;
 			slabData.SpanMode = barIndex;
 			slabData.ShapeNote = comboBox1.Text;
-			slabData.ShapeOffset = slabManager.GetControlValue(0);
+			slabData.ShapeOffset = slabManager.GetValue(0);
 			slabData.SpanCode = spanIndex;
-			slabData.ExtraLength = slabManager.GetControlValue(1);
-			slabData.ExtraOffset = slabManager.GetControlValue(2);
-			slabData.CornerType = cornerTypeIndex;
+			slabData.ExtraLength = slabManager.GetValue(1);
+			slabData.ExtraOffset = slabManager.GetValue(2);
+			slabData.PrimaryOption = cornerTypeIndex;
 			slabData.GroupBarCount = (int)nofBars.Value;
 		}
 
@@ -171,22 +173,22 @@ namespace REX.DReinfSlabOpening.Resources.Dialogs
 			imageList1.Images.Clear();
 			if (slabData.Geometry.SectType == TypeShape.Rect)
 			{
-				imageList1.Images.Add((Image)Properties.Resources.ComboCorn1());
-				imageList1.Images.Add((Image)Properties.Resources.ComboCorn2());
+				imageList1.Images.Add((Image)Properties.Resources.ComboCorn1);
+				imageList1.Images.Add((Image)Properties.Resources.ComboCorn2);
 			}
 			else
 			{
-				imageList1.Images.Add((Image)Properties.Resources.ComboCircCorn1());
-				imageList1.Images.Add((Image)Properties.Resources.ComboCircCorn2());
+				imageList1.Images.Add((Image)Properties.Resources.ComboCircCorn1);
+				imageList1.Images.Add((Image)Properties.Resources.ComboCircCorn2);
 			}
 			comboBoxImage1.SetImageList(imageList1);
 			comboBoxImage1.Items.Clear();
 			comboBoxImage1.Items.Add(new ImageComboItem(0));
 			comboBoxImage1.Items.Add(new ImageComboItem(1));
 			// comboBox1 is not cleared first, so calling this twice would list every group twice.
-			for (int i = 0; i < slabData.Lists.GetGroupCount(); i++)
+			for (int i = 0; i < slabData.Lists.BarCount(); i++)
 			{
-				comboBox1.Items.Add(slabData.Lists.GetGroup(i).GetName());
+				comboBox1.Items.Add(slabData.Lists.GetBar(i).GetName());
 			}
 			// Prefers the position of the stored group name. If the name is not found (-1), it
 			// falls back to the stored SpanMode index.
@@ -200,7 +202,7 @@ namespace REX.DReinfSlabOpening.Resources.Dialogs
 			{
 				barIndex = 0;
 			}
-			cornerTypeIndex = slabData.CornerType;
+			cornerTypeIndex = slabData.PrimaryOption;
 			// Setting the index raises comboBox1_SelectedIndexChanged, which fills comboBox2.
 			comboBox1.SelectedIndex = barIndex;
 			comboBoxImage1.SelectedIndex = cornerTypeIndex;
@@ -224,16 +226,16 @@ namespace REX.DReinfSlabOpening.Resources.Dialogs
 				return;
 			}
 			double num = 0.0;
-			if (slabData.Lists.GetGroupCount() > 0)
+			if (slabData.Lists.BarCount() > 0)
 			{
-				BarDiameterGroup group = slabData.Lists.GetGroup(selectedIndex);
+				BarDiameterGroup group = slabData.Lists.GetBar(selectedIndex);
 				num = group.GetDiameter();
 				for (int i = 0; i < group.GetItemCount(); i++)
 				{
 					c2.Items.Add(group.GetItem(i).GetBar().GetName());
 				}
 			}
-			slabManager.SetControlValue(c2Index, num);
+			slabManager.SetValue(c2Index, num);
 			// An out-of-range index falls back to the first entry. Selection is skipped when c2 is
 			// empty, so no exception is raised.
 			if (c1Index < 0 || c1Index >= c2.Items.Count)
@@ -335,21 +337,21 @@ namespace REX.DReinfSlabOpening.Resources.Dialogs
 			case 1:
 				if (slabData.Geometry.SectType == TypeShape.Rect)
 				{
-					pictureBox1.BackgroundImage = (Image)Properties.Resources.BmpRectCorner2();
+					pictureBox1.BackgroundImage = (Image)Properties.Resources.BmpRectCorner2;
 				}
 				else
 				{
-					pictureBox1.BackgroundImage = (Image)Properties.Resources.BmpCircCorner2();
+					pictureBox1.BackgroundImage = (Image)Properties.Resources.BmpCircCorner2;
 				}
 				break;
 			default:
 				if (slabData.Geometry.SectType == TypeShape.Rect)
 				{
-					pictureBox1.BackgroundImage = (Image)Properties.Resources.BmpRectCorner1();
+					pictureBox1.BackgroundImage = (Image)Properties.Resources.BmpRectCorner1;
 				}
 				else
 				{
-					pictureBox1.BackgroundImage = (Image)Properties.Resources.BmpCircCorner1();
+					pictureBox1.BackgroundImage = (Image)Properties.Resources.BmpCircCorner1;
 				}
 				break;
 			}
@@ -364,7 +366,7 @@ namespace REX.DReinfSlabOpening.Resources.Dialogs
 			slabData = extension.GetDataStore();
 			// Casts without a range check; the integer is taken as an Anchors.Anchor value as
 			// given.
-			slabData.SerialType = (Anchors.Anchor)SerialType;
+			slabData.CurrentAnchor = (Anchors.Anchor)SerialType;
 		}
 
 		public void CreateSlabData()
