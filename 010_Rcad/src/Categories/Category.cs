@@ -1,7 +1,7 @@
 namespace Categories
 {
     /// <summary>
-    /// Values run from 0 to 12 in order, with General as the default.
+    /// Values run from 0 to 14 in order, with General as the default.
     /// </summary>
     internal enum Category
     {
@@ -18,5 +18,7 @@ namespace Categories
         Temporary = 10,
         Survey = 11,
         Other = 12,
+        Telecom = 13,
+        FireProtection = 14,
     }
 }

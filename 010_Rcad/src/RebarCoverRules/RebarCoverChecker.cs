@@ -2827,14 +2827,14 @@ namespace RebarCoverRules
                 REXElement secondElement = null;
                 if ((int)first.GetFlags(0) != 0)
                 {
-                    firstElement = first.GetElementAt(0);
+                    firstElement = first.GetFirstElement(0);
                 }
                 for (int i = 0; i < first.GetMatchCount(); i++)
                 {
                     secondElement = null;
                     if ((int)second.GetFlags(i) != 0)
                     {
-                        secondElement = second.GetElementAt(i);
+                        secondElement = second.GetFirstElement(i);
                     }
                     if (AreSectionsEqual(firstElement, secondElement, true))
                     {
@@ -2849,11 +2849,11 @@ namespace RebarCoverRules
                     int index = GeometryMath.PositiveModulo(second.GetMatchCount(), shift + j);
                     if ((int)first.GetFlags(j) != 0)
                     {
-                        firstElement = first.GetElementAt(j);
+                        firstElement = first.GetFirstElement(j);
                     }
                     if ((int)second.GetFlags(index) != 0)
                     {
-                        secondElement = second.GetElementAt(index);
+                        secondElement = second.GetFirstElement(index);
                     }
                     if (!AreSectionsEqual(firstElement, secondElement, true))
                     {
@@ -3256,10 +3256,10 @@ namespace RebarCoverRules
                     case Preferences.Preference.Debug:
                         id = GeometryMath.GetParameterElementId(element, (BuiltInParameter)(-1013438));
                         break;
-                    case Preferences.Preference.Extended:
+                    case Preferences.Preference.Trace:
                         id = GeometryMath.GetParameterElementId(element, (BuiltInParameter)(-1013435));
                         break;
-                    case Preferences.Preference.Diagnostic:
+                    case Preferences.Preference.Hidden:
                         id = GeometryMath.GetParameterElementId(element, (BuiltInParameter)(-1013436));
                         break;
                     default:

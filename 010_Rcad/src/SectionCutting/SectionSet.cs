@@ -9,6 +9,7 @@ using Permissions;
 using REX.Common.Geometry;
 using REX.Common.Revit.Geometry;
 using Scales;
+using Material = Autodesk.Revit.Structural.Enums.Material;
 
 namespace SectionCutting {
     /// <summary>
@@ -144,22 +145,22 @@ namespace SectionCutting {
                     REXElement element = GetFirstElement(index);
 
                     if (element != null) {
-                        if (cutType == REXSectionTypeCut.scBase) {
+                        if (cutType == REXSectionTypeCut.BASE) {
                             if (element.sectionBase != null) {
                                 section = element.sectionBase;
                             }
                         }
-                        else if (cutType == REXSectionTypeCut.scTop) {
+                        else if (cutType == REXSectionTypeCut.TOP) {
                             if (element.sectionTop != null) {
                                 section = element.sectionTop;
                             }
                         }
-                        else if (cutType == REXSectionTypeCut.scLong) {
+                        else if (cutType == REXSectionTypeCut.ALONG) {
                             if (element.sectionLong != null) {
                                 section = element.sectionLong;
                             }
                         }
-                        else if (cutType == REXSectionTypeCut.scWidth) {
+                        else if (cutType == REXSectionTypeCut.WIDTH) {
                             if (element.sectionWidth != null) {
                                 section = element.sectionWidth;
                             }
@@ -200,22 +201,22 @@ namespace SectionCutting {
                     List<REXElement> elements = groups[groupIndex].GetFilteredElements(cutMask);
 
                     for (int i = 0; i < elements.Count; ++i) {
-                        if (cutType == REXSectionTypeCut.scBase) {
+                        if (cutType == REXSectionTypeCut.BASE) {
                             if (elements[i].sectionBase != null) {
                                 sections.Add(elements[i].sectionBase);
                             }
                         }
-                        else if (cutType == REXSectionTypeCut.scTop) {
+                        else if (cutType == REXSectionTypeCut.TOP) {
                             if (elements[i].sectionTop != null) {
                                 sections.Add(elements[i].sectionTop);
                             }
                         }
-                        else if (cutType == REXSectionTypeCut.scLong) {
+                        else if (cutType == REXSectionTypeCut.ALONG) {
                             if (elements[i].sectionLong != null) {
                                 sections.Add(elements[i].sectionLong);
                             }
                         }
-                        else if (cutType == REXSectionTypeCut.scWidth) {
+                        else if (cutType == REXSectionTypeCut.WIDTH) {
                             if (elements[i].sectionWidth != null) {
                                 sections.Add(elements[i].sectionWidth);
                             }
@@ -416,7 +417,7 @@ namespace SectionCutting {
                         material = instance.Material;
                     }
 
-                    if (element.typeElement == REXElementType.entBeamFramming) {
+                    if (element.typeElement == REXElementType.WALL) {
                         if (material == Material.Concrete && framingWidth < width) {
                             hasFraming = true;
                             framingKind = 1;
@@ -429,7 +430,7 @@ namespace SectionCutting {
                             framingWidth = width;
                         }
                     }
-                    else if (element.typeElement == REXElementType.entBeamStruct && material == Material.Concrete || element.typeElement == REXElementType.entColumn && material == Material.Concrete || element.typeElement == REXElementType.entColumn && material == Material.Other) {
+                    else if (element.typeElement == REXElementType.BEAM && material == Material.Concrete || element.typeElement == REXElementType.COLUMN && material == Material.Concrete || element.typeElement == REXElementType.COLUMN && material == Material.Other) {
                         if (depth == Depth.Bedrock && primaryWidth < width) {
                             hasPrimary = true;
                             primaryKind = 1;
@@ -455,7 +456,7 @@ namespace SectionCutting {
                             secondaryWidth = width;
                         }
                     }
-                    else if (element.typeElement == REXElementType.entBeamStruct) {
+                    else if (element.typeElement == REXElementType.BEAM) {
                         if (depth == Depth.Bedrock && primaryWidth < width) {
                             hasPrimary = true;
                             primaryKind = 2;
@@ -480,7 +481,7 @@ namespace SectionCutting {
                             secondaryWidth = width;
                         }
                     }
-                    else if(element.typeElement == REXElementType.entPipe) {
+                    else if(element.typeElement == REXElementType.OPENING) {
                         if(depth == Depth.Bedrock && primaryWidth < width) {
                             hasPrimary = true;
                             primaryKind = 2;
@@ -527,11 +528,11 @@ namespace SectionCutting {
                 }
 
                 if (hasPrimary && primaryKind == 1) {
-                    result |= Permission.Modify;
+                    result |= Permission.Share;
                 }
 
                 if (hasPrimary && primaryKind == 2) {
-                    result |= Permission.FullControl;
+                    result |= Permission.Admin;
                 }
 
                 return result;
@@ -567,11 +568,11 @@ namespace SectionCutting {
                 }
 
                 if ((mask & Scale.Quadruple) != 0) {
-                    if ((computed & Permission.Modify) != 0) {
-                        result |= Permission.Modify;
+                    if ((computed & Permission.Share) != 0) {
+                        result |= Permission.Share;
                     }
-                    else if ((computed & Permission.FullControl) != 0) {
-                        result |= Permission.FullControl;
+                    else if ((computed & Permission.Admin) != 0) {
+                        result |= Permission.Admin;
                     }
                 }
 
