@@ -6,6 +6,8 @@ namespace RebarShapes3
 {
 	internal partial class RebarShapeCalculator : RebarPlacement2.RebarShapeGenerator
 	{
+		public delegate void RebarCreatedHandler(Autodesk.Revit.Elements.Rebar rebar);
+
 		/// <summary>
 		/// Invoked by RaiseRebarCreated after each wall is placed successfully.
 		/// </summary>
@@ -171,7 +173,7 @@ namespace RebarShapes3
 			}
 			// The group's geometry decides whether an arc correction and the hook lengths apply.
 			// When it returns null, only the straight estimate is returned, with no hook lengths.
-			REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.SCMiLVAGY();
+			REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetFirstGeometry();
 			if (rEXElement != null)
 			{
 				// On a curved wall the straight estimate is replaced by the arc length between the
@@ -186,7 +188,7 @@ namespace RebarShapes3
 					// while the start's X is used as is.
 					double x2 = xYZ2.X - elementGroup.GetFirstLength();
 					Autodesk.Revit.Geometry.XYZ rvtCenterPoint = rEXElementArc.rvtCenterPoint;
-					xYZ = App.Geometry.GeometryMath.lcrcoOTUI(xYZ, rEXElement.rvtTransform);
+					xYZ = App.Geometry.GeometryMath.TransformPoint(xYZ, rEXElement.rvtTransform);
 					// The center is lifted to the bar's height so the radius is measured
 					// horizontally.
 					rvtCenterPoint.Z = xYZ.Z;
@@ -219,8 +221,8 @@ namespace RebarShapes3
 		{
 			// Holds one id from the base class per wall, in the same order as GetGeometry(j). The
 			// validate methods read it back by that position.
-			int[] array = new int[elementGroup.rrQOTanugm()];
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			int[] array = new int[elementGroup.EntryCount];
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				// The arrays are rebuilt on every pass, so each wall transforms its own copy of
 				// the local points.
@@ -263,8 +265,8 @@ namespace RebarShapes3
 		/// </summary>
 		public override int CollectPathShapesWithLimit(double[] a, double[] b, RebarSpecs.RebarSpec c, RebarHooks.RebarHook e, RebarHooks.RebarHook h, RebarFields.RebarField i, RebarFields.RebarField m, RebarData2.BarParameters n)
 		{
-			int[] array = new int[elementGroup.rrQOTanugm()];
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			int[] array = new int[elementGroup.EntryCount];
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				Autodesk.Revit.Geometry.XYZArray a2 = App.Geometry.GeometryMath.ToXYZArray(a);
 				Autodesk.Revit.Geometry.XYZArray xYZArray = App.Geometry.GeometryMath.ToXYZArray(b);
@@ -284,7 +286,7 @@ namespace RebarShapes3
 				XYZ = App.Geometry.GeometryMath.TransformPoint(XYZ, rvtTransform);
 				double num2 = App.Geometry.GeometryMath.AngleOfDirection(XYZ, a2[0]);
 				double num3 = App.Geometry.GeometryMath.AngleOfDirection(XYZ, a2[a2.Size - 1]);
-				array[j] = base.__nbe4b0e259e9e1d456ae054b5(XYZ, num2, num3, num, b2, c, e, h, i, m, n);
+				array[j] = base.CollectArcShapes(XYZ, num2, num3, num, b2, c, e, h, i, m, n);
 			}
 			rebarSpecGroups.Add(array);
 			return rebarSpecGroups.Count - 1;
@@ -295,8 +297,8 @@ namespace RebarShapes3
 		/// </summary>
 		public override int AddRebarSpec(Autodesk.Revit.Geometry.XYZArray a, Autodesk.Revit.Geometry.XYZ b, Autodesk.Revit.Symbols.RebarBarType c, Autodesk.Revit.Symbols.RebarHookType e, Autodesk.Revit.Symbols.RebarHookType h, RebarFields.RebarField i, RebarFields.RebarField m)
 		{
-			int[] array = new int[elementGroup.rrQOTanugm()];
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			int[] array = new int[elementGroup.EntryCount];
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -328,8 +330,8 @@ namespace RebarShapes3
 		/// </summary>
 		public override int CollectPathShapesFromXyzWithLimit(Autodesk.Revit.Geometry.XYZArray a, Autodesk.Revit.Geometry.XYZ b, RebarSpecs.RebarSpec c, RebarHooks.RebarHook e, RebarHooks.RebarHook h, RebarFields.RebarField i, RebarFields.RebarField m, RebarData2.BarParameters n)
 		{
-			int[] array = new int[elementGroup.rrQOTanugm()];
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			int[] array = new int[elementGroup.EntryCount];
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -348,7 +350,7 @@ namespace RebarShapes3
 				XYZ = App.Geometry.GeometryMath.TransformPoint(XYZ, rvtTransform);
 				double num2 = App.Geometry.GeometryMath.AngleOfDirection(XYZ, a2[0]);
 				double num3 = App.Geometry.GeometryMath.AngleOfDirection(XYZ, a2[a.Size - 1]);
-				array[j] = base.__nbe4b0e259e9e1d456ae054b5(XYZ, num2, num3, num, b2, c, e, h, i, m, n);
+				array[j] = base.CollectArcShapes(XYZ, num2, num3, num, b2, c, e, h, i, m, n);
 			}
 			rebarSpecGroups.Add(array);
 			return rebarSpecGroups.Count - 1;
@@ -360,8 +362,8 @@ namespace RebarShapes3
 		/// </summary>
 		public override int AddPathRebarSpec(double[] a, double[] b, Autodesk.Revit.Symbols.RebarBarType c, Autodesk.Revit.Symbols.RebarHookType e, Autodesk.Revit.Symbols.RebarHookType h, RebarFields.RebarField i, RebarFields.RebarField m)
 		{
-			int[] array = new int[elementGroup.rrQOTanugm()];
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			int[] array = new int[elementGroup.EntryCount];
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -382,8 +384,8 @@ namespace RebarShapes3
 		/// </summary>
 		public override int CollectHookShapesWithLimit(double[] a, double[] b, RebarSpecs.RebarSpec c, RebarHooks.RebarHook e, RebarHooks.RebarHook h, RebarFields.RebarField i, RebarFields.RebarField m, RebarData2.BarParameters n)
 		{
-			int[] array = new int[elementGroup.rrQOTanugm()];
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			int[] array = new int[elementGroup.EntryCount];
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -391,7 +393,7 @@ namespace RebarShapes3
 				Autodesk.Revit.Geometry.XYZArray xYZArray = App.Geometry.GeometryMath.ToXYZArray(b);
 				a2 = App.Geometry.GeometryMath.TransformPoints(a2, rvtTransform);
 				Autodesk.Revit.Geometry.XYZ b2 = App.Geometry.GeometryMath.TransformVector(xYZArray[0], rvtTransform);
-				array[j] = base.CollectHookShapesWithLimit(a2, b2, c, e, h, i, m, n);
+				array[j] = base.CollectHookShapesFromXyzWithLimit(a2, b2, c, e, h, i, m, n);
 			}
 			pathSpecGroups.Add(array);
 			return pathSpecGroups.Count - 1;
@@ -399,8 +401,8 @@ namespace RebarShapes3
 
 		public override int AddPathRebarSpec(Autodesk.Revit.Geometry.XYZArray a, Autodesk.Revit.Geometry.XYZ b, Autodesk.Revit.Symbols.RebarBarType c, Autodesk.Revit.Symbols.RebarHookType e, Autodesk.Revit.Symbols.RebarHookType h, RebarFields.RebarField i, RebarFields.RebarField m)
 		{
-			int[] array = new int[elementGroup.rrQOTanugm()];
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			int[] array = new int[elementGroup.EntryCount];
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -412,16 +414,16 @@ namespace RebarShapes3
 			return pathSpecGroups.Count - 1;
 		}
 
-		public override int CollectHookShapesWithLimit(Autodesk.Revit.Geometry.XYZArray a, Autodesk.Revit.Geometry.XYZ b, RebarSpecs.RebarSpec c, RebarHooks.RebarHook e, RebarHooks.RebarHook h, RebarFields.RebarField i, RebarFields.RebarField m, RebarData2.BarParameters n)
+		public override int CollectHookShapesFromXyzWithLimit(Autodesk.Revit.Geometry.XYZArray a, Autodesk.Revit.Geometry.XYZ b, RebarSpecs.RebarSpec c, RebarHooks.RebarHook e, RebarHooks.RebarHook h, RebarFields.RebarField i, RebarFields.RebarField m, RebarData2.BarParameters n)
 		{
-			int[] array = new int[elementGroup.rrQOTanugm()];
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			int[] array = new int[elementGroup.EntryCount];
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
 				Autodesk.Revit.Geometry.XYZArray a2 = App.Geometry.GeometryMath.TransformPoints(a, rvtTransform);
 				Autodesk.Revit.Geometry.XYZ b2 = App.Geometry.GeometryMath.TransformVector(b, rvtTransform);
-				array[j] = base.CollectHookShapesWithLimit(a2, b2, c, e, h, i, m, n);
+				array[j] = base.CollectHookShapesFromXyzWithLimit(a2, b2, c, e, h, i, m, n);
 			}
 			pathSpecGroups.Add(array);
 			return pathSpecGroups.Count - 1;
@@ -435,7 +437,7 @@ namespace RebarShapes3
 		{
 			// a must come from a rebarSpecGroups index. An index out of range throws.
 			int[] array = rebarSpecGroups[a];
-			for (int i = 0; i < elementGroup.rrQOTanugm(); i++)
+			for (int i = 0; i < elementGroup.EntryCount; i++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(i);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -475,7 +477,7 @@ namespace RebarShapes3
 		public bool ValidatePrimaryPathWithLimit(int a, double b, double c, int e)
 		{
 			int[] array = rebarSpecGroups[a];
-			for (int i = 0; i < elementGroup.rrQOTanugm(); i++)
+			for (int i = 0; i < elementGroup.EntryCount; i++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(i);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -490,7 +492,7 @@ namespace RebarShapes3
 					double num = rEXElementArc.radius;
 					Autodesk.Revit.Geometry.XYZ a2 = App.Geometry.GeometryMath.TransformPoint(rEXElementArc.rvtCenterPoint, rvtTransform);
 					AttributeFields.AttributeField dir = (AttributeFields.AttributeField)(rEXElementArc.sideOrient ? 0 : 1);
-					if (!__ne771cbe304882ddb78335ecc(array[i], familyInst, a2, num, b, c, e, dir))
+					if (!UpdateRotatedRebarShape(array[i], familyInst, a2, num, b, c, e, dir))
 					{
 						return false;
 					}
@@ -510,7 +512,7 @@ namespace RebarShapes3
 		public bool ValidatePathWithElements(int a, double b, double c, int e, List<Autodesk.Revit.Element> h)
 		{
 			int[] array = rebarSpecGroups[a];
-			for (int i = 0; i < elementGroup.rrQOTanugm(); i++)
+			for (int i = 0; i < elementGroup.EntryCount; i++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(i);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -547,7 +549,7 @@ namespace RebarShapes3
 		public bool ValidatePathWithElementsAndLimit(int a, double b, double c, int e, List<Autodesk.Revit.Element> h)
 		{
 			int[] array = rebarSpecGroups[a];
-			for (int i = 0; i < elementGroup.rrQOTanugm(); i++)
+			for (int i = 0; i < elementGroup.EntryCount; i++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(i);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -566,7 +568,7 @@ namespace RebarShapes3
 					double num = rEXElementArc.radius;
 					Autodesk.Revit.Geometry.XYZ xYZ = App.Geometry.GeometryMath.TransformPoint(rEXElementArc.rvtCenterPoint, rvtTransform);
 					AttributeFields.AttributeField dir = (AttributeFields.AttributeField)(rEXElementArc.sideOrient ? 0 : 1);
-					if (!__ne771cbe304882ddb78335ecc(array[i], familyInst, xYZ, num, b, c, e, dir))
+					if (!UpdateRotatedRebarShape(array[i], familyInst, xYZ, num, b, c, e, dir))
 					{
 						return false;
 					}
@@ -586,7 +588,7 @@ namespace RebarShapes3
 		public bool ValidateSecondaryPath(int a, double b, double c, int e)
 		{
 			int[] array = pathSpecGroups[a];
-			for (int i = 0; i < elementGroup.rrQOTanugm(); i++)
+			for (int i = 0; i < elementGroup.EntryCount; i++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(i);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -621,7 +623,7 @@ namespace RebarShapes3
 		public bool ValidateSecondaryPathWithLimit(int a, double b, double c, int e)
 		{
 			int[] array = pathSpecGroups[a];
-			for (int i = 0; i < elementGroup.rrQOTanugm(); i++)
+			for (int i = 0; i < elementGroup.EntryCount; i++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(i);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -636,7 +638,7 @@ namespace RebarShapes3
 					double num = rEXElementArc.radius;
 					Autodesk.Revit.Geometry.XYZ a2 = App.Geometry.GeometryMath.TransformPoint(rEXElementArc.rvtCenterPoint, rvtTransform);
 					AttributeFields.AttributeField dir = (AttributeFields.AttributeField)(rEXElementArc.sideOrient ? 0 : 1);
-					if (!QW2QTC9k7N(array[i], familyInst, a2, num, b, c, e, dir))
+					if (!UpdateRotatedFreeRebarShape(array[i], familyInst, a2, num, b, c, e, dir))
 					{
 						return false;
 					}
@@ -656,7 +658,7 @@ namespace RebarShapes3
 		public bool ValidateSecondaryPathWithElements(int a, double b, double c, int e, List<Autodesk.Revit.Element> h)
 		{
 			int[] array = pathSpecGroups[a];
-			for (int i = 0; i < elementGroup.rrQOTanugm(); i++)
+			for (int i = 0; i < elementGroup.EntryCount; i++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(i);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -695,7 +697,7 @@ namespace RebarShapes3
 		public bool ValidateSecondaryPathWithElementsAndLimit(int a, double b, double c, int e, List<Autodesk.Revit.Element> h)
 		{
 			int[] array = pathSpecGroups[a];
-			for (int i = 0; i < elementGroup.rrQOTanugm(); i++)
+			for (int i = 0; i < elementGroup.EntryCount; i++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(i);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -714,7 +716,7 @@ namespace RebarShapes3
 					double num = rEXElementArc.radius;
 					Autodesk.Revit.Geometry.XYZ a2 = App.Geometry.GeometryMath.TransformPoint(rEXElementArc.rvtCenterPoint, rvtTransform);
 					AttributeFields.AttributeField dir = (AttributeFields.AttributeField)(rEXElementArc.sideOrient ? 0 : 1);
-					if (!QW2QTC9k7N(array[i], familyInst, a2, num, b, c, e, dir))
+					if (!UpdateRotatedFreeRebarShape(array[i], familyInst, a2, num, b, c, e, dir))
 					{
 						return false;
 					}
@@ -770,7 +772,7 @@ namespace RebarShapes3
 			{
 				return false;
 			}
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -848,7 +850,7 @@ namespace RebarShapes3
 			{
 				return false;
 			}
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -879,14 +881,14 @@ namespace RebarShapes3
 					double num5 = GetArcEndAngle(rEXElement);
 					num4 += ChordAngle(num2, lengths);
 					num5 += ChordAngle(num3, lengths);
-					if (!__nc172020fd95bc49bcd3f98e1(familyInst, a3, b2, lengths, num4, num5, dir, e, h, i, m, n, p))
+					if (!CreateArcRebar(familyInst, a3, b2, lengths, num4, num5, dir, e, h, i, m, n, p))
 					{
 						return false;
 					}
 				}
 				else if (!HasSquareSide(a2))
 				{
-					if (!wGQQo9lX50(familyInst, a2, b2, e, h, i, m, n, p))
+					if (!CreateSingleRebar(familyInst, a2, b2, e, h, i, m, n, p))
 					{
 						return false;
 					}
@@ -896,7 +898,7 @@ namespace RebarShapes3
 					double num6 = App.Geometry.GeometryMath.SquareSide(a2);
 					Autodesk.Revit.Geometry.XYZArray a4 = App.Geometry.GeometryMath.BoundingBox(a2);
 					Autodesk.Revit.Geometry.XYZ p2 = new Autodesk.Revit.Geometry.XYZ(a4[0].X + (a4[1].X - a4[0].X) / 2.0, a4[0].Y + (a4[1].Y - a4[0].Y) / 2.0, a4[0].Z + (a4[1].Z - a4[0].Z) / 2.0);
-					if (!wGQQo9lX50(familyInst, p2, num6, b2, e, h, i, m, n, p))
+					if (!CreateSingleRebar(familyInst, p2, num6, b2, e, h, i, m, n, p))
 					{
 						return false;
 					}
@@ -916,7 +918,7 @@ namespace RebarShapes3
 			{
 				return false;
 			}
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -987,7 +989,7 @@ namespace RebarShapes3
 			{
 				return false;
 			}
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -1022,14 +1024,14 @@ namespace RebarShapes3
 					double num5 = GetArcEndAngle(rEXElement);
 					num4 += ChordAngle(num2, lengths);
 					num5 += ChordAngle(num3, lengths);
-					if (!__nc172020fd95bc49bcd3f98e1(familyInst, a3, b2, lengths, num4, num5, dir, e, h, i, m, n, r))
+					if (!CreateArcRebar(familyInst, a3, b2, lengths, num4, num5, dir, e, h, i, m, n, r))
 					{
 						return false;
 					}
 				}
 				else if (!HasSquareSide(a2))
 				{
-					if (!wGQQo9lX50(familyInst, a2, b2, e, h, i, m, n, r))
+					if (!CreateSingleRebar(familyInst, a2, b2, e, h, i, m, n, r))
 					{
 						return false;
 					}
@@ -1039,7 +1041,7 @@ namespace RebarShapes3
 					double num6 = App.Geometry.GeometryMath.SquareSide(a2);
 					Autodesk.Revit.Geometry.XYZArray a4 = App.Geometry.GeometryMath.BoundingBox(a2);
 					Autodesk.Revit.Geometry.XYZ p2 = new Autodesk.Revit.Geometry.XYZ(a4[0].X + (a4[1].X - a4[0].X) / 2.0, a4[0].Y + (a4[1].Y - a4[0].Y) / 2.0, a4[0].Z + (a4[1].Z - a4[0].Z) / 2.0);
-					if (!wGQQo9lX50(familyInst, p2, num6, b2, e, h, i, m, n, r))
+					if (!CreateSingleRebar(familyInst, p2, num6, b2, e, h, i, m, n, r))
 					{
 						return false;
 					}
@@ -1076,7 +1078,7 @@ namespace RebarShapes3
 			{
 				return false;
 			}
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -1105,7 +1107,7 @@ namespace RebarShapes3
 			{
 				return false;
 			}
-			for (int j = 0; j < elementGroup.rrQOTanugm(); j++)
+			for (int j = 0; j < elementGroup.EntryCount; j++)
 			{
 				REX.Common.Revit.Geometry.REXElement rEXElement = elementGroup.GetGeometry(j);
 				REX.Common.Revit.Geometry.TransformRvt rvtTransform = rEXElement.rvtTransform;
@@ -1148,7 +1150,7 @@ namespace RebarShapes3
 		/// </summary>
 		private Autodesk.Revit.Geometry.XYZ OffsetByHalfDiameter(Autodesk.Revit.Geometry.XYZ a, Autodesk.Revit.Geometry.XYZ b, Autodesk.Revit.Symbols.RebarHookType c, double e)
 		{
-			Autodesk.Revit.Geometry.XYZ b2 = App.Geometry.GeometryMath.hFawa2lmN(b, a);
+			Autodesk.Revit.Geometry.XYZ b2 = App.Geometry.GeometryMath.Subtract(b, a);
 			b2 = App.Geometry.GeometryMath.Normalize(b2);
 			b2 = App.Geometry.GeometryMath.Scale(b2, e / 2.0);
 			if (c != null)
