@@ -8,13 +8,19 @@ namespace EditBoxSupport
     /// <summary>
     /// A page's edit boxes under slot numbers: values go in and out in base units and are shown in
     /// the display unit of the box's Tag ("UC_StructureDim", "UC_Coeff", ...); a box whose Tag names
-    /// no unit shows the value as it is. Also writes plain text into a box.
+    /// no unit shows the value as it is. A value read back from a box the user has not changed is
+    /// the value written into it, not its rounded display. Also writes plain text into a box.
     /// </summary>
     internal class EditBoxGroup
     {
         private readonly REXExtension extension;
 
         private EditBox[] boxes;
+
+        /// <summary>Per slot: the base value last written and the text it was shown as.</summary>
+        private double[] written;
+
+        private string[] shown;
 
         /// <summary>
         /// The interface type is the product the page runs in; the values the page exchanges are
@@ -24,6 +30,8 @@ namespace EditBoxSupport
         {
             this.extension = extension;
             boxes = new EditBox[Math.Max(count, 0)];
+            written = new double[boxes.Length];
+            shown = new string[boxes.Length];
         }
 
         public void Register(int slot, EditBox box)
@@ -35,6 +43,8 @@ namespace EditBoxSupport
             if (slot >= boxes.Length)
             {
                 Array.Resize(ref boxes, slot + 1);
+                Array.Resize(ref written, slot + 1);
+                Array.Resize(ref shown, slot + 1);
             }
             boxes[slot] = box;
             string unit = UnitOf(box);
@@ -64,6 +74,8 @@ namespace EditBoxSupport
             }
             string unit = UnitOf(box);
             box.SetValue(unit == "" ? value : extension.Units.Display(value, unit, 1.0));
+            written[slot] = value;
+            shown[slot] = box.Text;
         }
 
         /// <summary>The box's value in base units; 0 for an empty slot.</summary>
@@ -73,6 +85,10 @@ namespace EditBoxSupport
             if (box == null)
             {
                 return 0.0;
+            }
+            if (shown[slot] != null && shown[slot] == box.Text)
+            {
+                return written[slot];
             }
             string unit = UnitOf(box);
             double value = box.GetValue();

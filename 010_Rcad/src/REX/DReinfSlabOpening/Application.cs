@@ -21,7 +21,8 @@ namespace REX.DReinfSlabOpening
         }
 
         /// <summary>
-        /// FIRST, LAST and CURRENT report "1.0"; any unlisted version yields an empty string.
+        /// FIRST, LAST and CURRENT report "1.0", OLDBASE "1.1" and OLDCUR "1.5"; any unlisted
+        /// version yields an empty string.
         /// </summary>
         public override string GetVersion(Autodesk.REX.Common.REXVersionType Version)
         {
@@ -31,6 +32,10 @@ namespace REX.DReinfSlabOpening
             case Autodesk.REX.Common.REXVersionType.REX_VERSION_LAST:
             case Autodesk.REX.Common.REXVersionType.REX_VERSION_CURRENT:
                 return "1.0";
+            case Autodesk.REX.Common.REXVersionType.REX_VERSION_OLDBASE:
+                return "1.1";
+            case Autodesk.REX.Common.REXVersionType.REX_VERSION_OLDCUR:
+                return "1.5";
             default:
                 return "";
             }

@@ -135,7 +135,8 @@ namespace Autodesk.REX.Common
         /// <summary>Base units per one interface unit: the CAD host keeps lengths in feet, other interfaces use base units.</summary>
         private static double InterfaceFactor(Category c, double Power, string InterfaceName)
         {
-            if (InterfaceName != null && InterfaceName.IndexOf("Revit", StringComparison.OrdinalIgnoreCase) >= 0)
+            // The CAD host's interface and its internal units keep lengths in feet.
+            if (InterfaceName != null && (InterfaceName.IndexOf("Revit", StringComparison.OrdinalIgnoreCase) >= 0 || InterfaceName == "Internal"))
                 return Math.Pow(Foot, c.LengthExponent * Power);
             return 1;
         }

@@ -15,6 +15,12 @@ namespace Autodesk.REX.Controls
         private readonly EditBox editBox = new EditBox();
         private string textBeforeDisable;
 
+        /// <summary>In text box mode the edit box is the combo box's text: a value written into it shows in the combo box.</summary>
+        public REXComboBox()
+        {
+            editBox.TextChanged += delegate { if (Text != editBox.Text) Text = editBox.Text; };
+        }
+
         /// <summary>The value settings of the combo box (and the checker of its text).</summary>
         public EditBox EditBox
         {
