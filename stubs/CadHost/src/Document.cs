@@ -97,6 +97,9 @@ namespace Autodesk.Revit
             return element;
         }
 
+        /// <summary>New elements get ids above id.</summary>
+        internal void ReserveIds(int id) { if (id > nextId) nextId = id; }
+
         internal List<T> OfType<T>() where T : Element
         {
             List<T> list = new List<T>();
