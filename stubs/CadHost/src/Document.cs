@@ -97,8 +97,14 @@ namespace Autodesk.Revit
             return element;
         }
 
-        /// <summary>New elements get ids above id.</summary>
-        internal void ReserveIds(int id) { if (id > nextId) nextId = id; }
+        /// <summary>New elements get ids above id; those the document holds already (its own, made before a model
+        /// file is read) are numbered above it too, so the file's ids stay unique.</summary>
+        internal void ReserveIds(int id)
+        {
+            if (id < nextId) return;
+            nextId = id;
+            foreach (Element e in elements) e.Id = new ElementId(++nextId);
+        }
 
         internal List<T> OfType<T>() where T : Element
         {

@@ -51,7 +51,8 @@ namespace Autodesk.Revit
             Document doc = new Document { PathName = Path.GetFullPath(path), Title = Att(root, "title") ?? Path.GetFileNameWithoutExtension(path) };
             doc.DisplayUnitSystem = Enums.DisplayUnit.METRIC;
             Reader r = new Reader(doc);
-            // Elements the reader makes itself (types, rebar shapes) take ids above those of the file.
+            // Elements the document and the reader make themselves (project information, types, rebar shapes) take ids
+            // above those of the file.
             doc.ReserveIds(root.Descendants().Select(x => Int(x, "id", 0)).DefaultIfEmpty(0).Max());
             r.ReadTypes(root);
             foreach (XElement x in root.Elements()) r.ReadElement(x, null);

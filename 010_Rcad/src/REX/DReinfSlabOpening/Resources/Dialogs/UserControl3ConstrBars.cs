@@ -283,10 +283,12 @@ namespace REX.DReinfSlabOpening.Resources.Dialogs
             editBox3 = NewEditBox("editBox3", "UC_StructureDim", 150, 194);
             SuspendLayout();
             groupBox1.SuspendLayout();
+            checkBox1.Name = "checkBox1";
             checkBox1.Text = "Stirrups";
             checkBox1.Location = new Point(10, 8);
             checkBox1.Size = new Size(200, 20);
             checkBox1.CheckedChanged += checkBox1_CheckedChanged;
+            comboBox1.Name = "comboBox1";
             comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBox1.Location = new Point(150, 20);
             comboBox1.Size = new Size(120, 21);
