@@ -229,6 +229,7 @@ namespace Scientific.Tests.SlabOpening
             ElementId openingId = new ElementId(1001), floorId = new ElementId(1000);
             REXElementData opening = automation.GetElementData(document.get_Element(ref openingId));
             Assert.Equal(1.2, ((DataGeometry)opening).SectB, 6);
+            Assert.Contains("b = 120", opening.GetShortDescription());
             Assert.Null(automation.GetElementData(document.get_Element(ref floorId)));
             Assert.Equal(0, automation.Compare(opening, automation.GetElementData(document.get_Element(ref openingId))));
             Assert.True(automation.IsValidTemplate(opening, template));

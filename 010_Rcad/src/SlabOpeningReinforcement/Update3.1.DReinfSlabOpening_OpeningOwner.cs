@@ -75,10 +75,10 @@ namespace SlabOpeningReinforcement
 
                 // Short description for Item
                 string sShortDesc = "";
-                double h = ThisExtension.Units.I2D(data.SectH, "UC_SectionDim", ThisApplication.Context2.Product.Type);
-                double b = ThisExtension.Units.I2D(data.SectB, "UC_SectionDim", ThisApplication.Context2.Product.Type);
-                double g = ThisExtension.Units.I2D(data.SectG, "UC_SectionDim", ThisApplication.Context2.Product.Type);
-                double r = ThisExtension.Units.I2D(data.SectR, "UC_SectionDim", ThisApplication.Context2.Product.Type);
+                double h = ThisExtension.Units.Display(data.SectH, "UC_SectionDim");
+                double b = ThisExtension.Units.Display(data.SectB, "UC_SectionDim");
+                double g = ThisExtension.Units.Display(data.SectG, "UC_SectionDim");
+                double r = ThisExtension.Units.Display(data.SectR, "UC_SectionDim");
 
                 string sSectionDimUnitsName = ThisExtension.Units.DisplayName(REXUnits.EnumUnits.Dimensions_SectionDim);
                 // A dimension that converts to exactly zero is left out of the description, so an
