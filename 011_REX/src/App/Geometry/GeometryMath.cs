@@ -3572,6 +3572,22 @@ aaa.GetUpperBound(0));
         }
 
         /// <summary>
+        /// True when the plan contour (flat x, y, z array) runs clockwise seen from above (its
+        /// signed area in the XY plane is negative).
+        /// </summary>
+        public static bool IsClockwise(double[] contour)
+        {
+            double area = 0.0;
+            int count = contour == null ? 0 : contour.Length / 3;
+            for (int i = 0; i < count; i++)
+            {
+                int next = (i + 1) % count;
+                area += contour[3 * i] * contour[3 * next + 1] - contour[3 * next] * contour[3 * i + 1];
+            }
+            return area < 0.0;
+        }
+
+        /// <summary>
         /// The lowest-left point of a contour (flat x, y, z array): smallest x, then smallest y.
         /// </summary>
         public static double[] GetFirstPoint(double[] contour)
