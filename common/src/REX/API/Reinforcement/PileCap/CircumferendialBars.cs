@@ -13,6 +13,5 @@ namespace REX.API.Reinforcement.PileCap
         public double BarLengthArm { get; set; }
         public double Space { get; set; }
         public BarShape BarShape { get; set; }
-        public Cover Cover { get; set; }
     }
 }
