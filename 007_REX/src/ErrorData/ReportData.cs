@@ -16,6 +16,7 @@ public double Spacing;
 public double Offset;
 public int RowCount;
 public int ColumnCount;
+public double HookLength;
 public object Payload;
 public object Owner;
 public object Source;

@@ -55,7 +55,7 @@ namespace PileCapReinforcement
         /// <summary>
         /// Left empty like the other steps.
         /// </summary>
-        void OuYdF6RpIxqxZRPthDH.IReinforcementHandler.j986z07Z32()
+        void OuYdF6RpIxqxZRPthDH.IReinforcementHandler.ResetGeometry()
         {
         }
     }

@@ -16,6 +16,8 @@ using Autodesk.Revit.Structural.Enums;
 using REX.Common.Robot.Design;
 using Autodesk.Revit.Parameters;
 using ErrorData;
+using App.Geometry;
+using OuYdF6RpIxqxZRPthDH;
 using StructuralSections;
 using PileCapReinforcementData = PileCapReinforcement4.PileCapReinforcementData;
 
@@ -233,7 +235,7 @@ namespace PileCapReinforcement2
 
             SteelData steelInfo;
             steelInfo = default(SteelData);
-            VectorMath vectorMath = new VectorMath();
+            VectorArrays.VectorArrayMath vectorMath = new VectorArrays.VectorArrayMath();
             GeomParam geomInfo;
             geomInfo = default(GeomParam);
             ReinforcementData reinfInfo;
@@ -585,7 +587,7 @@ namespace PileCapReinforcement2
             ParamSection secType = PileHosts.GetSection(REXSectionTypeCut.BASE);
             ParamSection secTypePile = piles.GetSection(0, REXSectionTypeCut.BASE);
             // The bottom level is the Z of the cap's end point in model coordinates.
-            double[] point = GeometryTools.TransformPoint(element.dblEndPoint, element.dblTransform);
+            double[] point = GeometryMath.TransformPoint(element.dblEndPoint, element.dblTransform);
             dataGeometry.BottomLevel = point[2];
             dataGeometry.OutlineCap = secType.dblContourFaceCoord;
             dataGeometry.PileCount = piles.PileCount();
@@ -633,7 +635,7 @@ namespace PileCapReinforcement2
             dataGeometry.SectB = secType.Dimens.h;
             dataGeometry.SectL = secType.Dimens.b;
             Autodesk.Revit.Geometry.XYZArray cuteMulti = secType.rvtContourLocalCoord;
-            Autodesk.Revit.Geometry.XYZArray geomMulti = GeometryTools.GetExtremePoints(cuteMulti);
+            Autodesk.Revit.Geometry.XYZArray geomMulti = GeometryMath.BoundingBox(cuteMulti);
 
             double defB = 0, defE = 0, defSx = 0;  //begin x
 
@@ -742,12 +744,12 @@ namespace PileCapReinforcement2
             thisExtension.GetData().ItemLists.ClearMaterialItems();
             for (int i = 0; i < barTypes.Count; i++)
             {
-                SteelGrade steelExt3 = ((IRebarQuery)RebarModel).GetSteelGrade(barTypes[i]);
+                MaterialData steelExt3 = ((IRebarQuery)RebarModel).GetSteelGrade(barTypes[i]);
                 // Bar types without a steel grade get a placeholder grade named with the
                 // no-material text.
                 if (null == steelExt3 || steelExt3.GetName() == "")    //check if revit element other than REX
                 {
-                    steelExt3 = new SteelGrade();
+                    steelExt3 = new MaterialData();
                     steelExt3.SetName(REX.DReinfPileCap.Resources.Strings.Texts.FormTypeMaterialNullText());
                 }
                 // The same bend diameter is used for all three bend positions.
@@ -816,27 +818,27 @@ namespace PileCapReinforcement2
 
                 #region MAIN_GENERATION_STEEL_BASE
 
-                if (profilesOut.SectionsBase != null)
+                if (profilesOut.MainBars != null)
                 {
-                    for (int i = 0; i < profilesOut.SectionsBase.Count; i++)
+                    for (int i = 0; i < profilesOut.MainBars.Count; i++)
                     {
-                        HookedBar geomSect = profilesOut.SectionsBase[i] as HookedBar;
-                        StirrupBar geom2Sect = profilesOut.SectionsBase[i] as StirrupBar;
+                        HookedBar geomSect = profilesOut.MainBars[i] as HookedBar;
+                        StirrupBar geom2Sect = profilesOut.MainBars[i] as StirrupBar;
                         if (geomSect != null)
                         {
                             steel1Type = cseInfo.Bars[((ReinfItem)geomSect).BarIndex].Payload as RebarBarType;
                             kit11Type = cseInfo.Bars[((ReinfItem)geomSect).BarIndex].Owner as RebarHookType;
                             kit12Type = cseInfo.Bars[((ReinfItem)geomSect).BarIndex].Source as RebarHookType;
-                            double[] normal = ((ReinfItem)geomSect).Normal;
+                            double[] normal = ((ReinfItem)geomSect).Direction;
                             // A uniform zone creates one set from the first part. Its extension
                             // bars are then added to the set whose id the call returned.
                             if (geomSect.Zone == ZoneType.Uniform)   //Uniform bars
                             {
-                                if (geomSect.Parts.Count > 0)
+                                if (geomSect.Segments.Count > 0)
                                 {
-                                    HookedSegment point = geomSect.Parts[0];
+                                    HookedSegment point = geomSect.Segments[0];
                                     GetEndTypes(point.Points, normal, point.StartDirection, point.EndDirection, ref rebarCoatTypeH, ref rebarCoatTypeB);
-                                    ok = RebarModel.CreateHookedSet(point.Points, normal, steel1Type, kit11Type, kit12Type, rebarCoatTypeH, rebarCoatTypeB);
+                                    ok = RebarModel.CreateHookedSet(point.Points, normal, geomSect.Distribution, steel1Type, kit11Type, kit12Type, rebarCoatTypeH, rebarCoatTypeB);
                                     foreach (BarArc arc1 in geomSect.Extensions)    //for feet and var bars
                                     {
                                         if (!RebarModel.AddHookedBar(ok, arc1.Points, arc1.Angle, arc1.Direction))
@@ -849,7 +851,7 @@ namespace PileCapReinforcement2
                             else  //Var bars
                             {
                                 // Variable zones create one bar per part.
-                                foreach (HookedSegment point in geomSect.Parts)
+                                foreach (HookedSegment point in geomSect.Segments)
                                 {
                                     GetEndTypes(point.Points, normal, point.StartDirection, point.EndDirection, ref rebarCoatTypeH, ref rebarCoatTypeB);
                                     if (!RebarModel.CreateBar(point.Points, normal, 0, steel1Type, kit11Type, kit12Type, rebarCoatTypeH, rebarCoatTypeB))
@@ -864,13 +866,13 @@ namespace PileCapReinforcement2
                             steel1Type = cseInfo.Bars[((ReinfItem)geom2Sect).BarIndex].Payload as RebarBarType;
                             kit11Type = cseInfo.Bars[((ReinfItem)geom2Sect).BarIndex].Owner as RebarHookType;
                             kit12Type = cseInfo.Bars[((ReinfItem)geom2Sect).BarIndex].Source as RebarHookType;
-                            double[] normal = geom2Sect.Normal;
+                            double[] normal = geom2Sect.Direction;
 
                             if (geom2Sect.Zone == ZoneType.Uniform)    //if uniform set then make end bars
                             {
-                                StirrupSegment point = geom2Sect.Points[0];
+                                StirrupSegment point = geom2Sect.Segments[0];
                                 GetEndTypes(point.Points, normal, point.StartDirection, point.EndDirection, ref rebarCoatTypeH, ref rebarCoatTypeB);
-                                ok = RebarModel.CreateStirrupSet(point.Points, normal, steel1Type, kit11Type, kit12Type, rebarCoatTypeH, rebarCoatTypeB);
+                                ok = RebarModel.CreateStirrupSet(point.Points, normal, geom2Sect.Distribution, steel1Type, kit11Type, kit12Type, rebarCoatTypeH, rebarCoatTypeB);
                                 foreach (BarArc arc1 in ((ReinfItem)geom2Sect).Extensions)    //for feet and var bars
                                 {
                                     if (!RebarModel.AddStirrupBar(ok, arc1.Points, arc1.Angle, arc1.Direction))
@@ -881,7 +883,7 @@ namespace PileCapReinforcement2
                             }
                             else
                             {       //if var bars
-                                foreach (StirrupSegment point in geom2Sect.Points)
+                                foreach (StirrupSegment point in geom2Sect.Segments)
                                 {
                                     GetEndTypes(point.Points, normal, point.StartDirection, point.EndDirection, ref rebarCoatTypeH, ref rebarCoatTypeB);
                                     if (!RebarModel.CreateBar(point.Points, normal, 0, steel1Type, kit11Type, kit12Type, rebarCoatTypeH, rebarCoatTypeB))
@@ -905,26 +907,26 @@ namespace PileCapReinforcement2
 
                 #region MAIN_GENERATION_REINF_BASE
 
-                if (profilesOut.SectionsRailBase != null)
+                if (profilesOut.Stirrups != null)
                 {
-                    for (int i = 0; i < profilesOut.SectionsRailBase.Count; i++)
+                    for (int i = 0; i < profilesOut.Stirrups.Count; i++)
                     {
-                        StirrupBar railSect = profilesOut.SectionsRailBase[i] as StirrupBar;
+                        StirrupBar railSect = profilesOut.Stirrups[i] as StirrupBar;
                         if (railSect != null)
                         {
-                            StirrupSegment point = railSect.Points[0];
+                            StirrupSegment point = railSect.Segments[0];
                             steel1Type = cseInfo.Bars[((ReinfItem)railSect).BarIndex].Payload as RebarBarType;
                             kit11Type = cseInfo.Bars[((ReinfItem)railSect).BarIndex].Owner as RebarHookType;
                             kit12Type = cseInfo.Bars[((ReinfItem)railSect).BarIndex].Source as RebarHookType;
-                            double[] normal = railSect.Normal;
+                            double[] normal = railSect.Direction;
                             GetEndTypes(point.Points, normal, point.StartDirection, point.EndDirection, ref rebarCoatTypeH, ref rebarCoatTypeB);
-                            if (reinfInfo.ShearSpacingMode == SpacingMode.Staggered)
+                            if (reinfInfo.StirrupEnd == SpacingMode.Staggered)
                             {
-                                ok = RebarModel.CreateStirrupSet(point.Points, normal, steel1Type, kit11Type, kit12Type, rebarCoatTypeH, rebarCoatTypeB); 
+                                ok = RebarModel.CreateStirrupSet(point.Points, normal, railSect.Distribution, steel1Type, kit11Type, kit12Type, rebarCoatTypeH, rebarCoatTypeB); 
                             }
                             else
                             {
-                                ok = RebarModel.CreateStirrupSet(point.Points, normal, steel1Type, kit11Type, kit12Type, rebarCoatTypeH, rebarCoatTypeB); 
+                                ok = RebarModel.CreateStirrupSet(point.Points, normal, railSect.Distribution, steel1Type, kit11Type, kit12Type, rebarCoatTypeH, rebarCoatTypeB); 
                             }  
                             foreach (BarArc arc1 in ((ReinfItem)railSect).Extensions)    //for feet and var bars
                             {
@@ -944,18 +946,18 @@ namespace PileCapReinforcement2
 
                 bSussesGenerate = true;
 
-                if (profilesOut.SectionsRail != null)
+                if (profilesOut.PileBars != null)
                 {
-                    for (int i = 0; i < profilesOut.SectionsRail.Count; i++)
+                    for (int i = 0; i < profilesOut.PileBars.Count; i++)
                     {
-                        HookedBar railSect = profilesOut.SectionsRail[i] as HookedBar;
+                        HookedBar railSect = profilesOut.PileBars[i] as HookedBar;
                         if (railSect != null)
                         {
                             steel1Type = cseInfo.Bars[((ReinfItem)railSect).BarIndex].Payload as RebarBarType;
                             kit11Type = cseInfo.Bars[((ReinfItem)railSect).BarIndex].Owner as RebarHookType;
                             kit12Type = cseInfo.Bars[((ReinfItem)railSect).BarIndex].Source as RebarHookType;
-                            double[] normal = ((ReinfItem)railSect).Normal;
-                            foreach (HookedSegment point in railSect.Parts)
+                            double[] normal = ((ReinfItem)railSect).Direction;
+                            foreach (HookedSegment point in railSect.Segments)
                             {
                                 GetEndTypes(point.Points, normal, point.StartDirection, point.EndDirection, ref rebarCoatTypeH, ref rebarCoatTypeB);
                                 if (!RebarModel.CreateBar(point.Points, normal, 0, steel1Type, kit11Type, kit12Type, rebarCoatTypeH, rebarCoatTypeB))
@@ -995,9 +997,9 @@ namespace PileCapReinforcement2
                     thisApp.System.SystemBase.Tools.Prograss.Text = REX.DReinfPileCap.Resources.Strings.Texts.ProgressGeneratedText();
                 }
                 SortedList args = new SortedList();
-                for (int j = 0; j < profilesOut.SectionsRailBase.Count; j++)
+                for (int j = 0; j < profilesOut.Stirrups.Count; j++)
                 {
-                    StirrupBar sectrail = profilesOut.SectionsRailBase[j] as StirrupBar;
+                    StirrupBar sectrail = profilesOut.Stirrups[j] as StirrupBar;
                     if (sectrail != null)
                     {
                         sectrail.Prepare();
@@ -1020,17 +1022,17 @@ namespace PileCapReinforcement2
         {
             // A uniform section counts as one step, and a variable section as one step per part.
             int settingCounter = 0;
-            if (profilesOutT.SectionsBase != null)
+            if (profilesOutT.MainBars != null)
             {
-                for (int i = 0; i < profilesOutT.SectionsBase.Count; i++)
+                for (int i = 0; i < profilesOutT.MainBars.Count; i++)
                 {
-                    HookedBar hookedSect = profilesOutT.SectionsBase[i] as HookedBar;
-                    StirrupBar stirrupSect = profilesOutT.SectionsBase[i] as StirrupBar;
+                    HookedBar hookedSect = profilesOutT.MainBars[i] as HookedBar;
+                    StirrupBar stirrupSect = profilesOutT.MainBars[i] as StirrupBar;
                     if (hookedSect != null)
                     {
                         if (hookedSect.Zone == ZoneType.Variable)
                         {
-                            settingCounter += hookedSect.Parts.Count;
+                            settingCounter += hookedSect.Segments.Count;
                         }
                         else
                         {
@@ -1041,7 +1043,7 @@ namespace PileCapReinforcement2
                     {
                         if (stirrupSect.Zone == ZoneType.Variable)
                         {
-                            settingCounter += stirrupSect.Points.Count;
+                            settingCounter += stirrupSect.Segments.Count;
                         }
                         else
                         {
@@ -1050,22 +1052,22 @@ namespace PileCapReinforcement2
                     }
                 }
             }
-            if (profilesOutT.SectionsRail != null)
+            if (profilesOutT.PileBars != null)
             {
-                settingCounter += profilesOutT.SectionsRail.Count;
+                settingCounter += profilesOutT.PileBars.Count;
             }
-            if (profilesOutT.SectionsRailBase != null)
+            if (profilesOutT.Stirrups != null)
             {
-                settingCounter += profilesOutT.SectionsRailBase.Count;
+                settingCounter += profilesOutT.Stirrups.Count;
             }
-            if (profilesOutT.SectionsRail != null)
+            if (profilesOutT.PileBars != null)
             {
-                for (int i = 0; i < profilesOutT.SectionsRail.Count; i++)
+                for (int i = 0; i < profilesOutT.PileBars.Count; i++)
                 {
-                    HookedBar railSect = profilesOutT.SectionsRail[i] as HookedBar;
+                    HookedBar railSect = profilesOutT.PileBars[i] as HookedBar;
                     if (railSect != null)
                     {
-                        settingCounter += railSect.Parts.Count;
+                        settingCounter += railSect.Segments.Count;
                     }
                 }
             }
@@ -1073,7 +1075,7 @@ namespace PileCapReinforcement2
         }
 
         private void FillGeometryInfo(ref GeomParam geomInfo, ref ReinforcementData reinfInfo,
-            ref VectorMath vectorMath, PileCapExtension appMain)
+            ref VectorArrays.VectorArrayMath vectorMath, PileCapExtension appMain)
         {
             PileCapReinforcementData.MeshLayer protectEBase = appMain.GetData().Mesh;
             PileCapReinforcementData.MainBarLayer cseGeomInfo = appMain.GetData().MainBar;
@@ -1087,7 +1089,7 @@ namespace PileCapReinforcement2
             {
                 if (cseGeomInfo.SecondMaterialItem.GetName() == "")
                 {
-                    cseGeomInfo.SecondMaterialItem.SetName(FormatCoverName(cseGeomInfo.SecondMaterialItem.Thickness));
+                    cseGeomInfo.SecondMaterialItem.SetName(FormatCoverName(cseGeomInfo.SecondMaterialItem.Cover));
                 }
                 pTmpyo = cseGeomInfo.SecondMaterialItem;
             }
@@ -1096,7 +1098,7 @@ namespace PileCapReinforcement2
             {
                 if (cseGeomInfo.MaterialItem.GetName() == "")
                 {
-                    cseGeomInfo.MaterialItem.SetName(FormatCoverName(cseGeomInfo.MaterialItem.Thickness));
+                    cseGeomInfo.MaterialItem.SetName(FormatCoverName(cseGeomInfo.MaterialItem.Cover));
                 }
                 pCurr = cseGeomInfo.MaterialItem;
             }
@@ -1105,7 +1107,7 @@ namespace PileCapReinforcement2
             {
                 if (protectEBase.MaterialItem.GetName() == "")
                 {
-                    protectEBase.MaterialItem.SetName(FormatCoverName(protectEBase.MaterialItem.Thickness));
+                    protectEBase.MaterialItem.SetName(FormatCoverName(protectEBase.MaterialItem.Cover));
                 }
                 pOpp = protectEBase.MaterialItem;
             }
@@ -1114,8 +1116,8 @@ namespace PileCapReinforcement2
 
             //geom info fill
             geomInfo.BottomLevel = csegeom.BottomLevel;             //pile cap bottom
-            geomInfo.OutlineCap = csegeom.OutlineCap;               //pile cap
-            geomInfo.IsClockwise = GeometryTools.IsClockwise(geomInfo.OutlineCap);   //if clockwise
+            geomInfo.Contour = csegeom.OutlineCap;               //pile cap
+            geomInfo.IsContourOrdered = GeometryMath.IsClockwise(geomInfo.Contour);   //if clockwise
 
             switch (csegeom.ReinfType)
             {
@@ -1134,8 +1136,8 @@ namespace PileCapReinforcement2
             }
             geomInfo.Height = csegeom.SectH;                    //pile cap height
             geomInfo.PileRadius = csegeom.SectRc;                   //radius pile
-            geomInfo.PileWidth = csegeom.SectBc;                  //pile b
-            geomInfo.PileHeight = csegeom.SectHc;                  //pile h
+            geomInfo.PileSizeX = csegeom.SectBc;                  //pile b
+            geomInfo.PileSizeY = csegeom.SectHc;                  //pile h
             int countPile = csegeom.PileCount;                     //pile count
             // Pile outlines and mesh areas are filled only when piles exist; otherwise they keep
             // their default values.
@@ -1148,14 +1150,14 @@ namespace PileCapReinforcement2
                 }
                 // Mesh areas come from meshRowsX, so the rows must be filled by ReadGeometry
                 // before this runs.
-                geomInfo.MeshAreas = new double[meshRowsX.Count][];         //mesh areas
+                geomInfo.PileRows = new double[meshRowsX.Count][];         //mesh areas
                 for (int i = 0; i < meshRowsX.Count; i++)
                 {
-                    geomInfo.MeshAreas[i] = FlattenPoints(meshRowsX[i]);
+                    geomInfo.PileRows[i] = FlattenPoints(meshRowsX[i]);
                 }
             }
             //rectangular check
-            double[] pointsCap = GeometryTools.GetBounds(geomInfo.OutlineCap);
+            double[] pointsCap = GeometryMath.BoundingBox(geomInfo.Contour);
             // Bounds hold the minima at 0..2 and the maxima at 3..5.
             double sizeX = pointsCap[3] - pointsCap[0];
             double sizeY = pointsCap[4] - pointsCap[1];
@@ -1163,15 +1165,15 @@ namespace PileCapReinforcement2
             // AlongY.
             if (sizeX > sizeY)
             {
-                reinfInfo.Direction = MeshDirection.AlongX;        //if we are rotating
-                reinfInfo.SecondDirection = MeshDirection.AlongX;
+                reinfInfo.BottomDirection = BarDirection.X;        //if we are rotating
+                reinfInfo.TopDirection = BarDirection.X;
             }
             else
             {
-                reinfInfo.Direction = MeshDirection.AlongY;        //if we are rotating
-                reinfInfo.SecondDirection = MeshDirection.AlongY;
+                reinfInfo.BottomDirection = BarDirection.Y;        //if we are rotating
+                reinfInfo.TopDirection = BarDirection.Y;
             }
-            reinfInfo.EqualEdges = GetEqualEdges(geomInfo.OutlineCap);
+            reinfInfo.StirrupEdges = GetEqualEdges(geomInfo.Contour);
         }
         /// <summary>
         /// Network information forms
@@ -1189,59 +1191,59 @@ namespace PileCapReinforcement2
             RebarHookType kitTypeBase1 = RebarModel.GetHookType(cseGeomInfo.GetActiveGeometry(), RebarStyle.Standard);
             RebarHookType kitTypeBase2 = RebarModel.GetHookType(cseGeomInfo.GetActiveGeometry(), RebarStyle.Standard);
             RebarStyle typeBase = RebarModel.GetRebarStyle(kitTypeBase1);
-            SteelGrade kitElementType = cseGeomInfo.BarDetailEntry.GetSteelGrade();
+            MaterialData kitElementType = cseGeomInfo.BarDetailEntry.GetMaterial();
             string kitName = kitElementType != null ? kitElementType.GetName() : "";
 
-            netBase.BaseCover = cseGeomInfo.SecondSpacing;              //thick protect base
-            netBase.IsMeshOriented = true;                         //mesh orientation base
-            netBase.BaseGap = cseGeomInfo.SpacingMode;                          //gap base
-            netBase.FromWall = cseGeomInfo.SecondSpacingMode;                        //fromwall
-            netBase.MaxStep = cseGeomInfo.Arrangement;                        //max step
-            netBase.MeshUsage = cseGeomInfo.InnerCover;                       //mesh using
-            netBase.ExtendBars = cseGeomInfo.EdgeSpacing;       //extend rebar for
-            netBase.StepByWidth = cseGeomInfo.BarSpacing;        //step based on width
-            netBase.Joints = cseGeomInfo.StartOffset;                      //joints
-            netBase.MinCount = cseGeomInfo.EndOffset;                      //min vol
+            netBase.BottomCover = cseGeomInfo.SecondSpacing;              //thick protect base
+            netBase.HasBottomBars = true;                         //mesh orientation base
+            netBase.BottomXEnd = cseGeomInfo.SpacingMode;                          //gap base
+            netBase.BottomYEnd = cseGeomInfo.SecondSpacingMode;                        //fromwall
+            netBase.BottomArrangement = cseGeomInfo.Arrangement;                        //max step
+            netBase.SideCover = cseGeomInfo.InnerCover;                       //mesh using
+            netBase.BottomYSpacing = cseGeomInfo.EdgeSpacing;       //extend rebar for
+            netBase.BottomXSpacing = cseGeomInfo.BarSpacing;        //step based on width
+            netBase.BottomXHookLength = cseGeomInfo.StartOffset;                      //joints
+            netBase.BottomYHookLength = cseGeomInfo.EndOffset;                      //min vol
             // Each bar setup is deduplicated through FindOrAddBar. steelInfo and steelBarsBase are
             // shared across the mesh, shear and cross fills, so all stored indices address the
             // same arrays.
-            netBase.BaseBarIndex = FindOrAddBar(ref steelInfo, ref steelBarsBase, kitName, typeBase, steelTypeBase, kitTypeBase1, kitTypeBase2);
+            netBase.BottomXBarIndex = FindOrAddBar(ref steelInfo, ref steelBarsBase, kitName, typeBase, steelTypeBase, kitTypeBase1, kitTypeBase2);
             //end base 1
             //begin base 2
             steelTypeBase = RebarModel.GetBarType(cseGeomInfo.SecondBarEntry);
             kitTypeBase1 = RebarModel.GetHookType(cseGeomInfo.SecondGeometryItem, RebarStyle.Standard);
             kitTypeBase2 = RebarModel.GetHookType(cseGeomInfo.SecondGeometryItem, RebarStyle.Standard);
             typeBase = RebarModel.GetRebarStyle(kitTypeBase1);
-            kitElementType = cseGeomInfo.SecondDetailEntry.GetSteelGrade();
+            kitElementType = cseGeomInfo.SecondDetailEntry.GetMaterial();
             kitName = kitElementType != null ? kitElementType.GetName() : "";
             // An identical setup resolves again to its existing entry, so the index does not
             // change.
-            netBase.SecondBarIndex = FindOrAddBar(ref steelInfo, ref steelBarsBase, kitName, typeBase, steelTypeBase, kitTypeBase1, kitTypeBase2);
+            netBase.BottomYBarIndex = FindOrAddBar(ref steelInfo, ref steelBarsBase, kitName, typeBase, steelTypeBase, kitTypeBase1, kitTypeBase2);
             //end base 2
             //begin ext 1
             steelTypeBase = RebarModel.GetBarType(cseGeomInfo.SecondBarEntry);
             kitTypeBase1 = RebarModel.GetHookType(cseGeomInfo.SecondGeometryItem, RebarStyle.Standard);
             kitTypeBase2 = RebarModel.GetHookType(cseGeomInfo.SecondGeometryItem, RebarStyle.Standard);
             typeBase = RebarModel.GetRebarStyle(kitTypeBase1);
-            kitElementType = cseGeomInfo.SecondDetailEntry.GetSteelGrade();
+            kitElementType = cseGeomInfo.SecondDetailEntry.GetMaterial();
             kitName = kitElementType != null ? kitElementType.GetName() : "";
-            netBase.SecondBarIndex = FindOrAddBar(ref steelInfo, ref steelBarsBase, kitName, typeBase, steelTypeBase, kitTypeBase1, kitTypeBase2);
+            netBase.BottomYBarIndex = FindOrAddBar(ref steelInfo, ref steelBarsBase, kitName, typeBase, steelTypeBase, kitTypeBase1, kitTypeBase2);
             //end ext 1
             //begin rail 1
             steelTypeBase = RebarModel.GetBarType(protectEBase.BarEntry);
             kitTypeBase1 = RebarModel.GetHookType(protectEBase.GeometryItem, RebarStyle.Standard);
             kitTypeBase2 = RebarModel.GetHookType(protectEBase.GeometryItem, RebarStyle.Standard);
             typeBase = RebarModel.GetRebarStyle(kitTypeBase1);
-            kitElementType = protectEBase.DetailEntry.GetSteelGrade();
+            kitElementType = protectEBase.DetailEntry.GetMaterial();
             kitName = kitElementType != null ? kitElementType.GetName() : "";
 
-            netBase.AddLength = protectEBase.UseAlternate;                        //length add
-            netBase.LimitBottom = protectEBase.SpacingMode;      //limit to under
-            netBase.LimitLeft = protectEBase.Arrangement;            //limit step bars left
-            netBase.EndSideCover = protectEBase.EdgeCover;            //end side kit variative
-            netBase.MeshType = protectEBase.Spacing;                    //types of network reinforcement
-            netBase.ShowMesh = protectEBase.Offset;                    //view or skip
-            netBase.MeshBarIndex = FindOrAddBar(ref steelInfo, ref steelBarsBase, kitName, typeBase, steelTypeBase, kitTypeBase1, kitTypeBase2);
+            netBase.HasTopBars = protectEBase.UseAlternate;                        //length add
+            netBase.TopEnd = protectEBase.SpacingMode;      //limit to under
+            netBase.TopArrangement = protectEBase.Arrangement;            //limit step bars left
+            netBase.TopCover = protectEBase.EdgeCover;            //end side kit variative
+            netBase.TopSpacing = protectEBase.Spacing;                    //types of network reinforcement
+            netBase.TopHookLength = protectEBase.Offset;                    //view or skip
+            netBase.TopBarIndex = FindOrAddBar(ref steelInfo, ref steelBarsBase, kitName, typeBase, steelTypeBase, kitTypeBase1, kitTypeBase2);
             //end rail 1
         }
         /// <summary>
@@ -1255,15 +1257,15 @@ namespace PileCapReinforcement2
             RebarHookType kit11Type = RebarModel.GetHookType(seconBase.GetActiveGeometryItem(), RebarStyle.Standard);
             RebarHookType kit12Type = RebarModel.GetHookType(seconBase.GetActiveGeometryItem(), RebarStyle.Standard);
             RebarStyle methodType = RebarModel.GetRebarStyle(kit11Type);
-            SteelGrade kitElementType = seconBase.DetailEntry.GetSteelGrade();
+            MaterialData kitElementType = seconBase.DetailEntry.GetMaterial();
             string kitName = kitElementType != null ? kitElementType.GetName() : "";
             // Layer fields are copied as they stand into the reinforcement data; the field names
             // do not match one to one.
-            netBase.ShearLimit = seconBase.UseDefault;                   //limit mesh under ext1 and base2 bars for begin
-            netBase.ShearSpacingMode = seconBase.SpacingMode;     //staggered width bars
-            netBase.ShearAddLength = seconBase.Spacing;       //adding length
-            netBase.ShearSeparation = seconBase.SpacingValue;       //separation type
-            netBase.ShearBarIndex = FindOrAddBar(ref steelInfo, ref steelBarsBase, kitName, methodType, kit1Step, kit11Type, kit12Type);
+            netBase.HasStirrups = seconBase.UseDefault;                   //limit mesh under ext1 and base2 bars for begin
+            netBase.StirrupEnd = seconBase.SpacingMode;     //staggered width bars
+            netBase.StirrupWidth = seconBase.Spacing;       //adding length
+            netBase.StirrupSpacing = seconBase.SpacingValue;       //separation type
+            netBase.StirrupBarIndex = FindOrAddBar(ref steelInfo, ref steelBarsBase, kitName, methodType, kit1Step, kit11Type, kit12Type);
         }
         /// <summary>
         /// Network information reinforcement adding step bars on the end
@@ -1276,14 +1278,14 @@ namespace PileCapReinforcement2
             RebarHookType kitCentHook1 = RebarModel.GetHookType(centBase.GeometryItem, RebarStyle.Standard);
             RebarHookType kitCentHook2 = RebarModel.GetHookType(centBase.GeometryItem, RebarStyle.Standard);
             RebarStyle kitCentMethod = RebarModel.GetRebarStyle(kitCentHook1);
-            SteelGrade kitElement = centBase.DetailEntry.GetSteelGrade();
+            MaterialData kitElement = centBase.DetailEntry.GetMaterial();
             string kitName = kitElement != null ? kitElement.GetName() : "";
             //centre rail 1
-            netBase.LimitAngles = centBase.UseOffset;                   //limit angles
-            netBase.CrossLimitBottom = centBase.SpacingMode;      //limit to under
-            netBase.CrossLimitTop = centBase.Spacing;        //limit to top
-            netBase.CrossAddLength = centBase.StartOffset;                   //length add              
-            netBase.CrossBarIndex = FindOrAddBar(ref steelInfo, ref steelBarsBase, kitName, kitCentMethod, kitCentSteel, kitCentHook1, kitCentHook2);
+            netBase.HasPileBars = centBase.UseOffset;                   //limit angles
+            netBase.PileEnd = centBase.SpacingMode;      //limit to under
+            netBase.PileHookLength = centBase.Spacing;        //limit to top
+            netBase.PileSpacing = centBase.StartOffset;                   //length add              
+            netBase.PileBarIndex = FindOrAddBar(ref steelInfo, ref steelBarsBase, kitName, kitCentMethod, kitCentSteel, kitCentHook1, kitCentHook2);
         }
         /// <summary>
         /// Add manual bar to geometry (sub method generation)
@@ -1310,7 +1312,7 @@ namespace PileCapReinforcement2
                 locz = loc;
                 kitName = loc.SteelName;
                 pKit = FindSteel(steelTypes, kitName);  //find steel info for add bar                
-                redBody = new BarBendingDefinition(loc.BendDiameter, loc.BendDiameter, loc.BendDiameter, (SteelGrade)pKit);
+                redBody = new BarBendingDefinition(loc.BendDiameter, loc.BendDiameter, loc.BendDiameter, (MaterialData)pKit);
                 
                 string kitSteelForAdd = FormatBarName(loc.Diameter, kitName);
                 string kitHook1 = FormatAngleName(loc.StartAngle);
@@ -1347,7 +1349,7 @@ namespace PileCapReinforcement2
                 loct = loc;
                 kitName2 = loc.SteelName;
                 pKit2 = FindSteel(steelTypes, kitName2);  //find steel info for add bar
-                redBody = new BarBendingDefinition(loc.BendDiameter, loc.BendDiameter, loc.BendDiameter, (SteelGrade)pKit2);
+                redBody = new BarBendingDefinition(loc.BendDiameter, loc.BendDiameter, loc.BendDiameter, (MaterialData)pKit2);
                 string kitSteelForAdd2 = FormatBarName(loc.Diameter, kitName2);
                 string kitHook3 = FormatAngleName(loc.StartAngle);
                 string kitHook4 = FormatAngleName(loc.EndAngle);
@@ -1496,7 +1498,7 @@ namespace PileCapReinforcement2
                 // Mass per length is density times the bar area πd²/4. Example: d = 0.02 gives an
                 // area of about 0.000314.
                 double sect = Math.PI * diameter * diameter / 4;
-                param.Mass = elt != null ? elt.GetDensity() : 0;
+                param.Mass = elt != null ? elt.GetUnitWeight() : 0;
                 param.Mass = RoundByUnit((param.Mass * sect), "UC_ForceDistLen");
                 param.BarHookLen90 = GetHookLength90(kitRebarType, kitRebarHook, diameter);
                 param.BarHookLen180 = GetHookLength180(kitRebarType, kitRebarHook, diameter);
@@ -1670,34 +1672,34 @@ namespace PileCapReinforcement2
             // cross(segment, normal), so the frame is still defined.
             if (angNum3 == angNum1)     //if only two points make third one by normal
             {
-                double[] differenceX = GeometryTools.Normalize(GeometryTools.Subtract(pointUL12, pointUL11));
-                double[] differenceZ = GeometryTools.Cross(differenceX, normOld);
-                pointUL13 = GeometryTools.Add(pointUL12, differenceZ);
+                double[] differenceX = GeometryMath.Normalize(GeometryMath.Subtract(pointUL12, pointUL11));
+                double[] differenceZ = GeometryMath.Cross(differenceX, normOld);
+                pointUL13 = GeometryMath.Add(pointUL12, differenceZ);
             }
 
-            double[] basisX = GeometryTools.Normalize(GeometryTools.Subtract(pointUL12, pointUL11));
-            double[] basisY = GeometryTools.Normalize(GeometryTools.Subtract(pointUL13, pointUL12));
-            double[] basisZ = GeometryTools.Cross(basisX, basisY);
+            double[] basisX = GeometryMath.Normalize(GeometryMath.Subtract(pointUL12, pointUL11));
+            double[] basisY = GeometryMath.Normalize(GeometryMath.Subtract(pointUL13, pointUL12));
+            double[] basisZ = GeometryMath.Cross(basisX, basisY);
             cpdmz.BasisX = basisX;
             cpdmz.BasisY = basisY;
             cpdmz.BasisZ = basisZ;
-            double[] recPoiSur = GeometryTools.GetNormal(pointUL11, pointUL12, pointUL13);
+            double[] recPoiSur = GeometryMath.PlaneNormal(pointUL11, pointUL12, pointUL13);
             // A missing or zero start direction defaults to the first segment turned 90° in the
             // local plane.
-            if (recPoi == null || GeometryTools.Length(recPoi) == 0)
+            if (recPoi == null || GeometryMath.Length(recPoi) == 0)
             {
-                recPoi = GeometryTools.ToLocalVector(basisX, cpdmz);
-                recPoi = GeometryTools.RotateZ(recPoi, Math.PI / 2);
-                recPoi = GeometryTools.Normalize(recPoi);
-                recPoi = GeometryTools.ToGlobalVector(recPoi, cpdmz);
+                recPoi = GeometryMath.TransformVectorInverse(basisX, cpdmz);
+                recPoi = GeometryMath.RotateZ(recPoi, Math.PI / 2);
+                recPoi = GeometryMath.Normalize(recPoi);
+                recPoi = GeometryMath.TransformVector(recPoi, cpdmz);
             }
-            double[] retPoint = GeometryTools.Add(pointUL11, recPoi);
-            retPoint = GeometryTools.ToLocal(retPoint, cpdmz);
+            double[] retPoint = GeometryMath.Add(pointUL11, recPoi);
+            retPoint = GeometryMath.InverseTransformPoint(retPoint, cpdmz);
 
-            double[] pointUL21 = GeometryTools.ToLocal(pointUL11, cpdmz);
-            double[] pointUL22 = GeometryTools.ToLocal(pointUL12, cpdmz);
+            double[] pointUL21 = GeometryMath.InverseTransformPoint(pointUL11, cpdmz);
+            double[] pointUL22 = GeometryMath.InverseTransformPoint(pointUL12, cpdmz);
 
-            int dir = -GeometryTools.GetSide(pointUL21, pointUL22, retPoint);
+            int dir = -GeometryMath.PointSideOfLine2D(pointUL21, pointUL22, retPoint);
 
             // The end side is measured on the last two points.
             angNum1 = (surfOld.Length / 3) - 2;
@@ -1707,31 +1709,31 @@ namespace PileCapReinforcement2
 
             // A missing or zero end direction defaults to the last segment turned 90° in the local
             // plane.
-            if (fromPoi == null || GeometryTools.Length(fromPoi) == 0)
+            if (fromPoi == null || GeometryMath.Length(fromPoi) == 0)
             {
-                double[] differenceX = GeometryTools.Normalize(GeometryTools.Subtract(pointLL22, pointLL21));
-                fromPoi = GeometryTools.ToLocalVector(differenceX, cpdmz);
-                fromPoi = GeometryTools.RotateZ(fromPoi, Math.PI / 2);
-                fromPoi = GeometryTools.ToGlobalVector(fromPoi, cpdmz);
+                double[] differenceX = GeometryMath.Normalize(GeometryMath.Subtract(pointLL22, pointLL21));
+                fromPoi = GeometryMath.TransformVectorInverse(differenceX, cpdmz);
+                fromPoi = GeometryMath.RotateZ(fromPoi, Math.PI / 2);
+                fromPoi = GeometryMath.TransformVector(fromPoi, cpdmz);
             }
-            double[] fromPointSur = GeometryTools.Add(pointLL22, fromPoi);
-            fromPointSur = GeometryTools.ToLocal(fromPointSur, cpdmz);
-            pointLL21 = GeometryTools.ToLocal(pointLL21, cpdmz);
-            pointLL22 = GeometryTools.ToLocal(pointLL22, cpdmz);
+            double[] fromPointSur = GeometryMath.Add(pointLL22, fromPoi);
+            fromPointSur = GeometryMath.InverseTransformPoint(fromPointSur, cpdmz);
+            pointLL21 = GeometryMath.InverseTransformPoint(pointLL21, cpdmz);
+            pointLL22 = GeometryMath.InverseTransformPoint(pointLL22, cpdmz);
 
-            int dir2 = -GeometryTools.GetSide(pointLL21, pointLL22, fromPointSur);
+            int dir2 = -GeometryMath.PointSideOfLine2D(pointLL21, pointLL22, fromPointSur);
 
 
             // If the plane's own normal opposes the supplied normal, the side-to-type mapping is
             // mirrored.
-            if (!GeometryTools.IsSameDirection(normOld, recPoiSur))
+            if (!GeometryMath.IsSameDirection(normOld, recPoiSur))
             {
                 coutType1 = (dir == 1) ? BarEndType.Srez : BarEndType.Stretch;
                 coutType2 = (dir2 == 1) ? BarEndType.Stretch : BarEndType.Srez;
             }
             else
             {
-                if (GeometryTools.IsSameDirection(normOld, recPoiSur))
+                if (GeometryMath.IsSameDirection(normOld, recPoiSur))
                 {
                     coutType1 = (dir == 1) ? BarEndType.Stretch : BarEndType.Srez;
                     coutType2 = (dir2 == 1) ? BarEndType.Srez : BarEndType.Stretch;
@@ -1757,13 +1759,13 @@ namespace PileCapReinforcement2
                     nextMassif = (i == lenNum - 1) ? 0 : i + 1;
                     Autodesk.Revit.Geometry.XYZ arc1 = new Autodesk.Revit.Geometry.XYZ(cseOutline[i * 3], cseOutline[i * 3 + 1], cseOutline[i * 3 + 2]);
                     Autodesk.Revit.Geometry.XYZ arc2 = new Autodesk.Revit.Geometry.XYZ(cseOutline[nextMassif * 3], cseOutline[nextMassif * 3 + 1], cseOutline[nextMassif * 3 + 2]);
-                    double dsize = GeometryTools.Distance(arc1, arc2);
+                    double dsize = GeometryMath.Distance(arc1, arc2);
                     reinfSumm[0, i] = dsize;
                     // Row 1 keeps each edge's original index, so the index survives the sort by
                     // length on row 0.
                     reinfSumm[1, i] = i;
                 }
-                GeometryTools.SortByRow(ref reinfSumm, 0);
+                GeometryMath.SortMatrixColumns(ref reinfSumm, 0);
                 for (int i = 0; i < lenNum; i++)      //best size search
                 {
                     int chooseMassS = (i == lenNum - 1) ? 0 : i + 1;
@@ -1807,10 +1809,10 @@ namespace PileCapReinforcement2
             // The start point is lifted to the end point's Z, so the direction lies in the
             // horizontal plane.
             pointBtmCSE[2] = pointTopCSE[2];
-            double[] differ = GeometryTools.Subtract(pointTopCSE, pointBtmCSE);        //begin-end vector
-            differ = GeometryTools.Normalize(differ);
-            differ = GeometryTools.RotateZ(differ, Math.PI / 2);           //rotate begin-end vector
-            if (GeometryTools.IsSameDirection(differ, rot))
+            double[] differ = GeometryMath.Subtract(pointTopCSE, pointBtmCSE);        //begin-end vector
+            differ = GeometryMath.Normalize(differ);
+            differ = GeometryMath.RotateZ(differ, Math.PI / 2);           //rotate begin-end vector
+            if (GeometryMath.IsSameDirection(differ, rot))
             {
                 if (Math.Abs(surfaceDir[2] - 1) < PointTolerance)
                 {
@@ -1925,14 +1927,14 @@ namespace PileCapReinforcement2
                     symbol = formatText.Substring(i, 1);
                     if (symbol == "d")
                     {
-                        symbol = GeometryTools.Concat(new string[] { addSymbol, needDiameter.ToString() });
+                        symbol = GeometryMath.ConcatAll(new string[] { addSymbol, needDiameter.ToString() });
                     }
                     if (symbol == "s")
                     {
                         symbol = appVol;
                     }
                 }
-                result = GeometryTools.Concat(new string[] { result, symbol });
+                result = GeometryMath.ConcatAll(new string[] { result, symbol });
             }
             return result;
         }
@@ -1941,7 +1943,7 @@ namespace PileCapReinforcement2
         /// </summary>
         private string FormatAngleName(int needValue)
         {
-            return GeometryTools.Concat(new string[] { REX.DReinfPileCap.Resources.Strings.Texts.HookAngleText(), " - ", needValue.ToString(), " deg." });      // angle hook name
+            return GeometryMath.ConcatAll(new string[] { REX.DReinfPileCap.Resources.Strings.Texts.NameHookText(), " - ", needValue.ToString(), " deg." });      // angle hook name
         }
         /// <summary>
         /// Format size
@@ -2160,7 +2162,7 @@ namespace PileCapReinforcement2
                     // The bar spacing, converted to base length, is stored in UnitWeight.
                     rebarsInfo.UnitWeight = ((PileCapExtension)this.ThisExtension).Units.BaseFromInterface(param.AsDouble(), REXUnits.EnumUnits.Dimensions_Length);  //set param
                 }
-                ((PileCapExtension)this.ThisExtension).GetData().Records.Items.Add(rebarsInfo);
+                ((PileCapExtension)this.ThisExtension).GetData().Records.Records.Add(rebarsInfo);
             }
             // Returns true only with new rebars, a single host and a UI.
             if ((newRebars.Count > 0) && (PileHosts.HostCount() == 1) && (!((PileCapExtension)this.ThisExtension).ExtensionContext.Control.NoUI))
@@ -2290,8 +2292,8 @@ namespace PileCapReinforcement2
                     {
                         // Pile start points are transformed into the cap's base section frame. A
                         // null pile leaves zeros in its column.
-                        Autodesk.Revit.Geometry.XYZ pointL = GeometryTools.TransformXYZ(pile.rvtStartPoint, transPile);
-                        double[] pointR = GeometryTools.ToArray(pointL);
+                        Autodesk.Revit.Geometry.XYZ pointL = GeometryMath.TransformPoint(pile.rvtStartPoint, transPile);
+                        double[] pointR = GeometryMath.ToDoubleArray(pointL);
                         pilePoints[0, i] = pointR[0];
                         pilePoints[1, i] = pointR[1];
                         pilePoints[2, i] = pointR[2];
@@ -2319,7 +2321,7 @@ namespace PileCapReinforcement2
             int retNum = 0;
             // Sorting by Y first makes each row a contiguous run, so a single pass can close a row
             // wherever the next Y differs.
-            GeometryTools.SortByRow(ref pilePoints, 1);
+            GeometryMath.SortMatrixColumns(ref pilePoints, 1);
             for (int i = 0; i <= pilePoints.GetUpperBound(1); i++)
             {
                 bool retSingle = false;
@@ -2358,7 +2360,7 @@ namespace PileCapReinforcement2
                     }
                     // Rows are sorted by X, so the first and last columns of a row hold its
                     // minimum and maximum X; ReadGeometry and IsUniformRow rely on this.
-                    GeometryTools.SortByRow(ref row, 0);        //sort by X
+                    GeometryMath.SortMatrixColumns(ref row, 0);        //sort by X
                     meshRowsX.Add(row);   //mesh cap
                     begNum = cetNum;                        //for next step
                 }
@@ -2368,7 +2370,7 @@ namespace PileCapReinforcement2
             cetNum = 0;
             // pilePoints is passed by ref and reordered in place, so this second pass works on the
             // same array, now sorted by X.
-            GeometryTools.SortByRow(ref pilePoints, 0);           //order by x value
+            GeometryMath.SortMatrixColumns(ref pilePoints, 0);           //order by x value
             for (int i = 0; i <= pilePoints.GetUpperBound(1); i++)
             {
                 bool retSingle = false;
@@ -2401,7 +2403,7 @@ namespace PileCapReinforcement2
                     }
                     // Columns are sorted by Y, so the first and last entries hold the column's Y
                     // extremes.
-                    GeometryTools.SortByRow(ref row, 1);        //sort by Y
+                    GeometryMath.SortMatrixColumns(ref row, 1);        //sort by Y
                     meshRowsY.Add(row);   //mesh cap
                     begNum = cetNum;                        //for next step
                 }

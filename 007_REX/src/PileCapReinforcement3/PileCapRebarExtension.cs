@@ -7,6 +7,7 @@ using REX.DReinfPileCap;
 using System;
 using System.Collections.Generic;
 using PileCapReinforcement2;
+using MaterialSteel = REX.API.MaterialSteel;
 
 namespace PileCapReinforcement3
 {
@@ -93,9 +94,9 @@ namespace PileCapReinforcement3
       this.PileHosts.Clear();
       // Add and Check run only for family instances with a supported material. Short-circuiting
       // keeps other elements out of the list.
-      if (familyInstance != null && this.HasSupportedMaterial(familyInstance) && this.PileHosts.Add(a) && this.PileHosts.Check(true, PileCheckMode.Full))
+      if (familyInstance != null && this.HasSupportedMaterial(familyInstance) && this.PileHosts.AddHost(a) && this.PileHosts.LoadGeometry(true, GeometryWorkerRoute.MainApp))
       {
-        PileGroup pileGroup = this.PileHosts.GetPileGroup();
+        IPileGroup pileGroup = this.PileHosts.GetPiles();
         if (pileGroup != null)
           return pileGroup.PileCount() > 0;
       }
@@ -111,12 +112,12 @@ namespace PileCapReinforcement3
         Element element = a[idx] as Element;
         // Items that are not Elements are passed on as null. Whether the group is accepted is left
         // to Add and Check.
-        this.PileHosts.Add(element);
+        this.PileHosts.AddHost(element);
       }
       // An empty selection is rejected before Check is reached.
-      if (this.PileHosts.Count() > 0 && this.PileHosts.Check(true, PileCheckMode.Full))
+      if (this.PileHosts.HostCount() > 0 && this.PileHosts.LoadGeometry(true, GeometryWorkerRoute.MainApp))
       {
-        PileGroup pileGroup = this.PileHosts.GetPileGroup();
+        IPileGroup pileGroup = this.PileHosts.GetPiles();
         if (pileGroup != null)
           return pileGroup.PileCount() > 0;
       }
@@ -135,10 +136,10 @@ namespace PileCapReinforcement3
         List<string> fromElement = this.ThisExtension.Revit.Parameters.GetExtensionsIdFromElement(a, ref list);
         // Rebars already placed by this extension are gathered only when the host carries this
         // extension's id and its stored data loads.
-        if (fromElement.Contains(this.ThisApplication.Context2.Extension.Name) && thisExtension.Revit.Parameters.LoadFromHost(a) && thisExtension.GetData().Status == REXExtensionData.OperationStatus.OperationStatusExtensionLoaded)
+        if (fromElement.Contains(this.ThisApplication.Context2.Extension.Name) && thisExtension.Revit.Parameters.LoadFromHost(a) && thisExtension.GetData().Status == REXExtensionData.OperationStatus.OperationStatusOK)
           this.CollectRebarsForElement(a, thisExtension);
         // LoadMode is reset before the template file is read, whatever the host load did.
-        thisExtension.GetData().LoadMode = 0;
+        thisExtension.GetData().LoadCount = 0;
         // && binds tighter than ||, so an empty template path always runs generation, whatever
         // LoadFromFile reports. LoadFromFile is still called first with the empty path. A
         // non-empty path must load with a status that is neither new nor error data.
@@ -173,11 +174,11 @@ namespace PileCapReinforcement3
           Element element = a[index] as Element;
           List<Element> list = new List<Element>();
           List<string> fromElement = this.ThisExtension.Revit.Parameters.GetExtensionsIdFromElement(element, ref list);
-          if (fromElement.Contains(this.ThisApplication.Context2.Extension.Name) && thisExtension.Revit.Parameters.LoadFromHost(element) && thisExtension.GetData().Status == REXExtensionData.OperationStatus.OperationStatusExtensionLoaded)
+          if (fromElement.Contains(this.ThisApplication.Context2.Extension.Name) && thisExtension.Revit.Parameters.LoadFromHost(element) && thisExtension.GetData().Status == REXExtensionData.OperationStatus.OperationStatusOK)
             this.CollectRebarsForElement(element, thisExtension);
           // LoadMode is reset after each element, so the next element and the template load start
           // from the same mode.
-          thisExtension.GetData().LoadMode = 0;
+          thisExtension.GetData().LoadCount = 0;
         }
         if (thisExtension.System.LoadFromFile(b) && thisExtension.GetData().Status != REXExtensionData.OperationStatus.OperationStatusNewExtension && thisExtension.GetData().Status != REXExtensionData.OperationStatus.OperationStatusErrorData || b == "")
         {
@@ -202,10 +203,10 @@ namespace PileCapReinforcement3
       PileCapExtension thisExtension = this.ThisExtension as PileCapExtension;
       // LoadMode is reset before reading, as Execute does. The template is valid only when it
       // loads fully and its geometry equals the given element data.
-      thisExtension.GetData().LoadMode = 0;
-      if (!thisExtension.System.LoadFromFile(b) || thisExtension.GetData().Status != REXExtensionData.OperationStatus.OperationStatusExtensionLoaded)
+      thisExtension.GetData().LoadCount = 0;
+      if (!thisExtension.System.LoadFromFile(b) || thisExtension.GetData().Status != REXExtensionData.OperationStatus.OperationStatusOK)
         return false;
-      return thisExtension.GetData().Geometry == a as DataGeometry;
+      return thisExtension.GetData().PileCapGeometry == a as DataGeometry;
     }
 
     public override bool OnClear()
@@ -223,10 +224,10 @@ namespace PileCapReinforcement3
       PileCapExtension thisExtension = this.ThisExtension as PileCapExtension;
       // An empty selection returns without marking creation as failed. Only a selection with no
       // usable pile hosts calls SetCreateFail.
-      if (thisExtension.GetSelection().Count == 0)
+      if (thisExtension.GetObjects().Count == 0)
         return;
-      this.PrepareSelection(thisExtension.GetSelection());
-      if (this.PileHosts.Count() == 0)
+      this.PrepareSelection(thisExtension.GetObjects());
+      if (this.PileHosts.HostCount() == 0)
       {
         thisExtension.SetCreateFail();
       }
@@ -235,19 +236,19 @@ namespace PileCapReinforcement3
         // Dialog setup runs before the internal geometry and bar data is copied into the public
         // settings objects.
         this.OnSetDialogs();
-        thisExtension.GetGeometrySettings().Width = thisExtension.GetData().Geometry.SectB;
-        thisExtension.GetGeometrySettings().WidthSectionPile = thisExtension.GetData().Geometry.SectBc;
-        thisExtension.GetGeometrySettings().Thickness = thisExtension.GetData().Geometry.SectH;
-        thisExtension.GetGeometrySettings().HeightSectionPile = thisExtension.GetData().Geometry.SectHc;
-        thisExtension.GetGeometrySettings().Length = thisExtension.GetData().Geometry.SectL;
-        thisExtension.GetGeometrySettings().Lx = thisExtension.GetData().Geometry.SectLx;
-        thisExtension.GetGeometrySettings().Ly = thisExtension.GetData().Geometry.SectLy;
-        thisExtension.GetGeometrySettings().RadiusPile = thisExtension.GetData().Geometry.SectRc;
-        thisExtension.GetGeometrySettings().Rx = thisExtension.GetData().Geometry.SectRx;
-        thisExtension.GetGeometrySettings().Ry = thisExtension.GetData().Geometry.SectRy;
-        thisExtension.GetGeometrySettings().Sx = thisExtension.GetData().Geometry.SectSx;
-        thisExtension.GetGeometrySettings().Sy = thisExtension.GetData().Geometry.SectSy;
-        switch (thisExtension.GetData().Geometry.PileType)
+        thisExtension.GetGeometrySettings().Width = thisExtension.GetData().PileCapGeometry.SectB;
+        thisExtension.GetGeometrySettings().WidthSectionPile = thisExtension.GetData().PileCapGeometry.SectBc;
+        thisExtension.GetGeometrySettings().Thickness = thisExtension.GetData().PileCapGeometry.SectH;
+        thisExtension.GetGeometrySettings().HeightSectionPile = thisExtension.GetData().PileCapGeometry.SectHc;
+        thisExtension.GetGeometrySettings().Length = thisExtension.GetData().PileCapGeometry.SectL;
+        thisExtension.GetGeometrySettings().Lx = thisExtension.GetData().PileCapGeometry.SectLx;
+        thisExtension.GetGeometrySettings().Ly = thisExtension.GetData().PileCapGeometry.SectLy;
+        thisExtension.GetGeometrySettings().RadiusPile = thisExtension.GetData().PileCapGeometry.SectRc;
+        thisExtension.GetGeometrySettings().Rx = thisExtension.GetData().PileCapGeometry.SectRx;
+        thisExtension.GetGeometrySettings().Ry = thisExtension.GetData().PileCapGeometry.SectRy;
+        thisExtension.GetGeometrySettings().Sx = thisExtension.GetData().PileCapGeometry.SectSx;
+        thisExtension.GetGeometrySettings().Sy = thisExtension.GetData().PileCapGeometry.SectSy;
+        switch (thisExtension.GetData().PileCapGeometry.PileType)
         {
           case REX.DReinfPileCap.TypePile.Circle:
             thisExtension.GetGeometrySettings().PileType = REX.API.Reinforcement.PileCap.PileType.Circle;
@@ -258,7 +259,7 @@ namespace PileCapReinforcement3
         }
         // Contour is the default for reinforcement types not listed in the switch below.
         thisExtension.GetGeometrySettings().Type = REX.API.Reinforcement.PileCap.SectionType.Contour;
-        switch (thisExtension.GetData().Geometry.ReinfType)
+        switch (thisExtension.GetData().PileCapGeometry.ReinfType)
         {
           case REX.DReinfPileCap.TypePileCap.RectangleAllReinf:
           case REX.DReinfPileCap.TypePileCap.RectangleOnlyMesh:
@@ -270,14 +271,14 @@ namespace PileCapReinforcement3
             thisExtension.GetGeometrySettings().Type = REX.API.Reinforcement.PileCap.SectionType.Triangular;
             break;
         }
-        thisExtension.GetFirstBarSettings().Bar = this.ToApiRebar(thisExtension.GetData().FirstBars.Bar, thisExtension.GetData().FirstBars.Bending);
+        thisExtension.GetFirstBarSettings().Bar = this.ToApiRebar(thisExtension.GetData().Shear.BarEntry, thisExtension.GetData().Shear.DetailEntry);
         // First bars read their hook through GetHook, while second and cover bars read the Hook
         // field.
-        thisExtension.GetFirstBarSettings().Hook = this.ToApiHook(thisExtension.GetData().FirstBars.GetHook());
-        thisExtension.GetFirstBarSettings().Checked = thisExtension.GetData().FirstBars.Checked;
-        thisExtension.GetFirstBarSettings().BarLengthArm = thisExtension.GetData().FirstBars.BarLengthArm;
-        thisExtension.GetFirstBarSettings().Space = thisExtension.GetData().FirstBars.Space;
-        switch (thisExtension.GetData().FirstBars.Shape)
+        thisExtension.GetFirstBarSettings().Hook = this.ToApiHook(thisExtension.GetData().Shear.GetActiveGeometryItem());
+        thisExtension.GetFirstBarSettings().Checked = thisExtension.GetData().Shear.UseDefault;
+        thisExtension.GetFirstBarSettings().BarLengthArm = thisExtension.GetData().Shear.Spacing;
+        thisExtension.GetFirstBarSettings().Space = thisExtension.GetData().Shear.SpacingValue;
+        switch (thisExtension.GetData().Shear.SpacingMode)
         {
           case SpacingMode.Diagonal:
             thisExtension.GetFirstBarSettings().BarShape = REX.API.Reinforcement.PileCap.BarShape.Diagonal;
@@ -289,12 +290,12 @@ namespace PileCapReinforcement3
             thisExtension.GetFirstBarSettings().BarShape = REX.API.Reinforcement.PileCap.BarShape.Vertical;
             break;
         }
-        thisExtension.GetSecondBarSettings().Bar = this.ToApiRebar(thisExtension.GetData().SecondBars.Bar, thisExtension.GetData().SecondBars.Bending);
-        thisExtension.GetSecondBarSettings().Hook = this.ToApiHook(thisExtension.GetData().SecondBars.Hook);
-        thisExtension.GetSecondBarSettings().Checked = thisExtension.GetData().SecondBars.Checked;
-        thisExtension.GetSecondBarSettings().BarLengthArm = thisExtension.GetData().SecondBars.BarLengthArm;
-        thisExtension.GetSecondBarSettings().Space = thisExtension.GetData().SecondBars.Space;
-        switch (thisExtension.GetData().SecondBars.Shape)
+        thisExtension.GetSecondBarSettings().Bar = this.ToApiRebar(thisExtension.GetData().Cross.BarEntry, thisExtension.GetData().Cross.DetailEntry);
+        thisExtension.GetSecondBarSettings().Hook = this.ToApiHook(thisExtension.GetData().Cross.GeometryItem);
+        thisExtension.GetSecondBarSettings().Checked = thisExtension.GetData().Cross.UseOffset;
+        thisExtension.GetSecondBarSettings().BarLengthArm = thisExtension.GetData().Cross.Spacing;
+        thisExtension.GetSecondBarSettings().Space = thisExtension.GetData().Cross.StartOffset;
+        switch (thisExtension.GetData().Cross.SpacingMode)
         {
           case SpacingMode.Diagonal:
             thisExtension.GetSecondBarSettings().BarShape = REX.API.Reinforcement.PileCap.BarShape.Diagonal;
@@ -306,18 +307,18 @@ namespace PileCapReinforcement3
             thisExtension.GetSecondBarSettings().BarShape = REX.API.Reinforcement.PileCap.BarShape.Vertical;
             break;
         }
-        thisExtension.GetMainBarSettings().BarBundles = this.ToApiRebar(thisExtension.GetData().MainBars.BundleBar, thisExtension.GetData().MainBars.BundleBending);
-        thisExtension.GetMainBarSettings().BarGrid = this.ToApiRebar(thisExtension.GetData().MainBars.GridBar, thisExtension.GetData().MainBars.GridBending);
-        thisExtension.GetMainBarSettings().HookBundles = this.ToApiHook(thisExtension.GetData().MainBars.BundleHook);
+        thisExtension.GetMainBarSettings().BarBundles = this.ToApiRebar(thisExtension.GetData().MainBar.SecondBarEntry, thisExtension.GetData().MainBar.SecondDetailEntry);
+        thisExtension.GetMainBarSettings().BarGrid = this.ToApiRebar(thisExtension.GetData().MainBar.BarEntry, thisExtension.GetData().MainBar.BarDetailEntry);
+        thisExtension.GetMainBarSettings().HookBundles = this.ToApiHook(thisExtension.GetData().MainBar.SecondGeometryItem);
         // The grid hook is read through GetGridHook, while the bundle hook is read from its field.
-        thisExtension.GetMainBarSettings().HookGrid = this.ToApiHook(thisExtension.GetData().MainBars.GetGridHook());
-        thisExtension.GetMainBarSettings().Cover = this.ToApiCover(thisExtension.GetData().MainBars.Cover);
-        thisExtension.GetMainBarSettings().CoverSide = this.ToApiCover(thisExtension.GetData().MainBars.SideCover);
-        thisExtension.GetMainBarSettings().BarLengthArmBundles = thisExtension.GetData().MainBars.BarLengthArmBundles;
-        thisExtension.GetMainBarSettings().BarLengthArmGrid = thisExtension.GetData().MainBars.BarLengthArmGrid;
-        thisExtension.GetMainBarSettings().SpaceBundles = thisExtension.GetData().MainBars.SpaceBundles;
-        thisExtension.GetMainBarSettings().SpaceGrid = thisExtension.GetData().MainBars.SpaceGrid;
-        switch (thisExtension.GetData().MainBars.BundleShape)
+        thisExtension.GetMainBarSettings().HookGrid = this.ToApiHook(thisExtension.GetData().MainBar.GetActiveGeometry());
+        thisExtension.GetMainBarSettings().Cover = this.ToApiCover(thisExtension.GetData().MainBar.SecondMaterialItem);
+        thisExtension.GetMainBarSettings().CoverSide = this.ToApiCover(thisExtension.GetData().MainBar.MaterialItem);
+        thisExtension.GetMainBarSettings().BarLengthArmBundles = thisExtension.GetData().MainBar.EndOffset;
+        thisExtension.GetMainBarSettings().BarLengthArmGrid = thisExtension.GetData().MainBar.StartOffset;
+        thisExtension.GetMainBarSettings().SpaceBundles = thisExtension.GetData().MainBar.EdgeSpacing;
+        thisExtension.GetMainBarSettings().SpaceGrid = thisExtension.GetData().MainBar.BarSpacing;
+        switch (thisExtension.GetData().MainBar.SecondSpacingMode)
         {
           case SpacingMode.Diagonal:
             thisExtension.GetMainBarSettings().BarShapeBundles = REX.API.Reinforcement.PileCap.BarShape.Diagonal;
@@ -329,7 +330,7 @@ namespace PileCapReinforcement3
             thisExtension.GetMainBarSettings().BarShapeBundles = REX.API.Reinforcement.PileCap.BarShape.Vertical;
             break;
         }
-        switch (thisExtension.GetData().MainBars.GridShape)
+        switch (thisExtension.GetData().MainBar.SpacingMode)
         {
           case SpacingMode.Diagonal:
             thisExtension.GetMainBarSettings().BarShapeGrid = REX.API.Reinforcement.PileCap.BarShape.Diagonal;
@@ -341,7 +342,7 @@ namespace PileCapReinforcement3
             thisExtension.GetMainBarSettings().BarShapeGrid = REX.API.Reinforcement.PileCap.BarShape.Vertical;
             break;
         }
-        switch (thisExtension.GetData().MainBars.Arrangement)
+        switch (thisExtension.GetData().MainBar.Arrangement)
         {
           case ArrangementKind.Oblique:
             thisExtension.GetMainBarSettings().ReinforcementType = REX.API.Reinforcement.PileCap.ReinforcementType.Oblique;
@@ -353,13 +354,13 @@ namespace PileCapReinforcement3
             thisExtension.GetMainBarSettings().ReinforcementType = REX.API.Reinforcement.PileCap.ReinforcementType.Base;
             break;
         }
-        thisExtension.GetCoverBarSettings().Bar = this.ToApiRebar(thisExtension.GetData().CoverBars.Bar, thisExtension.GetData().CoverBars.Bending);
-        thisExtension.GetCoverBarSettings().Hook = this.ToApiHook(thisExtension.GetData().CoverBars.Hook);
-        thisExtension.GetCoverBarSettings().Checked = thisExtension.GetData().CoverBars.Checked;
-        thisExtension.GetCoverBarSettings().Cover = this.ToApiCover(thisExtension.GetData().CoverBars.Cover);
-        thisExtension.GetCoverBarSettings().BarLengthArm = thisExtension.GetData().CoverBars.BarLengthArm;
-        thisExtension.GetCoverBarSettings().Space = thisExtension.GetData().CoverBars.Space;
-        switch (thisExtension.GetData().CoverBars.Shape)
+        thisExtension.GetCoverBarSettings().Bar = this.ToApiRebar(thisExtension.GetData().Mesh.BarEntry, thisExtension.GetData().Mesh.DetailEntry);
+        thisExtension.GetCoverBarSettings().Hook = this.ToApiHook(thisExtension.GetData().Mesh.GeometryItem);
+        thisExtension.GetCoverBarSettings().Checked = thisExtension.GetData().Mesh.UseAlternate;
+        thisExtension.GetCoverBarSettings().Cover = this.ToApiCover(thisExtension.GetData().Mesh.MaterialItem);
+        thisExtension.GetCoverBarSettings().BarLengthArm = thisExtension.GetData().Mesh.Offset;
+        thisExtension.GetCoverBarSettings().Space = thisExtension.GetData().Mesh.Spacing;
+        switch (thisExtension.GetData().Mesh.SpacingMode)
         {
           case SpacingMode.Diagonal:
             thisExtension.GetCoverBarSettings().BarShape = REX.API.Reinforcement.PileCap.BarShape.Diagonal;
@@ -382,121 +383,121 @@ namespace PileCapReinforcement3
     public override void OnRun()
     {
       PileCapExtension thisExtension = this.ThisExtension as PileCapExtension;
-      thisExtension.GetData().FirstBars.Checked = thisExtension.GetFirstBarSettings().Checked;
-      thisExtension.GetData().FirstBars.BarLengthArm = thisExtension.GetFirstBarSettings().BarLengthArm;
-      thisExtension.GetData().FirstBars.Space = thisExtension.GetFirstBarSettings().Space;
+      thisExtension.GetData().Shear.UseDefault = thisExtension.GetFirstBarSettings().Checked;
+      thisExtension.GetData().Shear.Spacing = thisExtension.GetFirstBarSettings().BarLengthArm;
+      thisExtension.GetData().Shear.SpacingValue = thisExtension.GetFirstBarSettings().Space;
       switch (thisExtension.GetFirstBarSettings().BarShape)
       {
         case REX.API.Reinforcement.PileCap.BarShape.Diagonal:
-          thisExtension.GetData().FirstBars.Shape = SpacingMode.Diagonal;
+          thisExtension.GetData().Shear.SpacingMode = SpacingMode.Diagonal;
           break;
         case REX.API.Reinforcement.PileCap.BarShape.Horizontal:
-          thisExtension.GetData().FirstBars.Shape = SpacingMode.Horizontal;
+          thisExtension.GetData().Shear.SpacingMode = SpacingMode.Horizontal;
           break;
         case REX.API.Reinforcement.PileCap.BarShape.Vertical:
-          thisExtension.GetData().FirstBars.Shape = SpacingMode.Vertical;
+          thisExtension.GetData().Shear.SpacingMode = SpacingMode.Vertical;
           break;
       }
-      thisExtension.GetData().SecondBars.Checked = thisExtension.GetSecondBarSettings().Checked;
-      thisExtension.GetData().SecondBars.BarLengthArm = thisExtension.GetSecondBarSettings().BarLengthArm;
-      thisExtension.GetData().SecondBars.Space = thisExtension.GetSecondBarSettings().Space;
+      thisExtension.GetData().Cross.UseOffset = thisExtension.GetSecondBarSettings().Checked;
+      thisExtension.GetData().Cross.Spacing = thisExtension.GetSecondBarSettings().BarLengthArm;
+      thisExtension.GetData().Cross.StartOffset = thisExtension.GetSecondBarSettings().Space;
       switch (thisExtension.GetSecondBarSettings().BarShape)
       {
         case REX.API.Reinforcement.PileCap.BarShape.Diagonal:
-          thisExtension.GetData().SecondBars.Shape = SpacingMode.Diagonal;
+          thisExtension.GetData().Cross.SpacingMode = SpacingMode.Diagonal;
           break;
         case REX.API.Reinforcement.PileCap.BarShape.Horizontal:
-          thisExtension.GetData().SecondBars.Shape = SpacingMode.Horizontal;
+          thisExtension.GetData().Cross.SpacingMode = SpacingMode.Horizontal;
           break;
         case REX.API.Reinforcement.PileCap.BarShape.Vertical:
-          thisExtension.GetData().SecondBars.Shape = SpacingMode.Vertical;
+          thisExtension.GetData().Cross.SpacingMode = SpacingMode.Vertical;
           break;
       }
-      thisExtension.GetData().MainBars.BarLengthArmBundles = thisExtension.GetMainBarSettings().BarLengthArmBundles;
-      thisExtension.GetData().MainBars.BarLengthArmGrid = thisExtension.GetMainBarSettings().BarLengthArmGrid;
-      thisExtension.GetData().MainBars.SpaceBundles = thisExtension.GetMainBarSettings().SpaceBundles;
-      thisExtension.GetData().MainBars.SpaceGrid = thisExtension.GetMainBarSettings().SpaceGrid;
+      thisExtension.GetData().MainBar.EndOffset = thisExtension.GetMainBarSettings().BarLengthArmBundles;
+      thisExtension.GetData().MainBar.StartOffset = thisExtension.GetMainBarSettings().BarLengthArmGrid;
+      thisExtension.GetData().MainBar.EdgeSpacing = thisExtension.GetMainBarSettings().SpaceBundles;
+      thisExtension.GetData().MainBar.BarSpacing = thisExtension.GetMainBarSettings().SpaceGrid;
       switch (thisExtension.GetMainBarSettings().BarShapeBundles)
       {
         case REX.API.Reinforcement.PileCap.BarShape.Diagonal:
-          thisExtension.GetData().MainBars.BundleShape = SpacingMode.Diagonal;
+          thisExtension.GetData().MainBar.SecondSpacingMode = SpacingMode.Diagonal;
           break;
         case REX.API.Reinforcement.PileCap.BarShape.Horizontal:
-          thisExtension.GetData().MainBars.BundleShape = SpacingMode.Horizontal;
+          thisExtension.GetData().MainBar.SecondSpacingMode = SpacingMode.Horizontal;
           break;
         case REX.API.Reinforcement.PileCap.BarShape.Vertical:
-          thisExtension.GetData().MainBars.BundleShape = SpacingMode.Vertical;
+          thisExtension.GetData().MainBar.SecondSpacingMode = SpacingMode.Vertical;
           break;
       }
       switch (thisExtension.GetMainBarSettings().BarShapeGrid)
       {
         case REX.API.Reinforcement.PileCap.BarShape.Diagonal:
-          thisExtension.GetData().MainBars.GridShape = SpacingMode.Diagonal;
+          thisExtension.GetData().MainBar.SpacingMode = SpacingMode.Diagonal;
           break;
         case REX.API.Reinforcement.PileCap.BarShape.Horizontal:
-          thisExtension.GetData().MainBars.GridShape = SpacingMode.Horizontal;
+          thisExtension.GetData().MainBar.SpacingMode = SpacingMode.Horizontal;
           break;
         case REX.API.Reinforcement.PileCap.BarShape.Vertical:
-          thisExtension.GetData().MainBars.GridShape = SpacingMode.Vertical;
+          thisExtension.GetData().MainBar.SpacingMode = SpacingMode.Vertical;
           break;
       }
       switch (thisExtension.GetMainBarSettings().ReinforcementType)
       {
         case REX.API.Reinforcement.PileCap.ReinforcementType.Oblique:
-          thisExtension.GetData().MainBars.Arrangement = ArrangementKind.Oblique;
+          thisExtension.GetData().MainBar.Arrangement = ArrangementKind.Oblique;
           break;
         case REX.API.Reinforcement.PileCap.ReinforcementType.Both:
-          thisExtension.GetData().MainBars.Arrangement = ArrangementKind.Both;
+          thisExtension.GetData().MainBar.Arrangement = ArrangementKind.Both;
           break;
         case REX.API.Reinforcement.PileCap.ReinforcementType.Base:
-          thisExtension.GetData().MainBars.Arrangement = ArrangementKind.Base;
+          thisExtension.GetData().MainBar.Arrangement = ArrangementKind.Base;
           break;
       }
-      thisExtension.GetData().CoverBars.Checked = thisExtension.GetCoverBarSettings().Checked;
-      thisExtension.GetData().CoverBars.BarLengthArm = thisExtension.GetCoverBarSettings().BarLengthArm;
-      thisExtension.GetData().CoverBars.Space = thisExtension.GetCoverBarSettings().Space;
+      thisExtension.GetData().Mesh.UseAlternate = thisExtension.GetCoverBarSettings().Checked;
+      thisExtension.GetData().Mesh.Offset = thisExtension.GetCoverBarSettings().BarLengthArm;
+      thisExtension.GetData().Mesh.Spacing = thisExtension.GetCoverBarSettings().Space;
       switch (thisExtension.GetCoverBarSettings().BarShape)
       {
         case REX.API.Reinforcement.PileCap.BarShape.Diagonal:
-          thisExtension.GetData().CoverBars.Shape = SpacingMode.Diagonal;
+          thisExtension.GetData().Mesh.SpacingMode = SpacingMode.Diagonal;
           break;
         case REX.API.Reinforcement.PileCap.BarShape.Horizontal:
-          thisExtension.GetData().CoverBars.Shape = SpacingMode.Horizontal;
+          thisExtension.GetData().Mesh.SpacingMode = SpacingMode.Horizontal;
           break;
         case REX.API.Reinforcement.PileCap.BarShape.Vertical:
-          thisExtension.GetData().CoverBars.Shape = SpacingMode.Vertical;
+          thisExtension.GetData().Mesh.SpacingMode = SpacingMode.Vertical;
           break;
       }
-      this.ApplyBarSelection(thisExtension.GetFirstBarSettings().Bar, ref thisExtension.GetData().FirstBars.BarName, ref thisExtension.GetData().FirstBars.MaterialName);
-      this.ApplyBarSelection(thisExtension.GetSecondBarSettings().Bar, ref thisExtension.GetData().SecondBars.BarName, ref thisExtension.GetData().SecondBars.MaterialName);
-      this.ApplyBarSelection(thisExtension.GetMainBarSettings().BarBundles, ref thisExtension.GetData().MainBars.BundleBarName, ref thisExtension.GetData().MainBars.BundleMaterialName);
-      this.ApplyBarSelection(thisExtension.GetMainBarSettings().BarGrid, ref thisExtension.GetData().MainBars.GridBarName, ref thisExtension.GetData().MainBars.GridMaterialName);
-      this.ApplyBarSelection(thisExtension.GetCoverBarSettings().Bar, ref thisExtension.GetData().CoverBars.BarName, ref thisExtension.GetData().CoverBars.MaterialName);
-      this.ApplyHook(thisExtension.GetSecondBarSettings().Hook, ref thisExtension.GetData().SecondBars.HookName);
-      this.ApplyHook(thisExtension.GetMainBarSettings().HookBundles, ref thisExtension.GetData().MainBars.BundleHookName);
-      this.ApplyHook(thisExtension.GetCoverBarSettings().Hook, ref thisExtension.GetData().CoverBars.HookName);
+      this.ApplyBarSelection(thisExtension.GetFirstBarSettings().Bar, ref thisExtension.GetData().Shear.BarName, ref thisExtension.GetData().Shear.DetailName);
+      this.ApplyBarSelection(thisExtension.GetSecondBarSettings().Bar, ref thisExtension.GetData().Cross.BarName, ref thisExtension.GetData().Cross.DetailName);
+      this.ApplyBarSelection(thisExtension.GetMainBarSettings().BarBundles, ref thisExtension.GetData().MainBar.SecondBarName, ref thisExtension.GetData().MainBar.SecondDetailName);
+      this.ApplyBarSelection(thisExtension.GetMainBarSettings().BarGrid, ref thisExtension.GetData().MainBar.BarName, ref thisExtension.GetData().MainBar.BarDetailName);
+      this.ApplyBarSelection(thisExtension.GetCoverBarSettings().Bar, ref thisExtension.GetData().Mesh.BarName, ref thisExtension.GetData().Mesh.DetailName);
+      this.ApplyHook(thisExtension.GetSecondBarSettings().Hook, ref thisExtension.GetData().Cross.GeometryName);
+      this.ApplyHook(thisExtension.GetMainBarSettings().HookBundles, ref thisExtension.GetData().MainBar.SecondGeometryName);
+      this.ApplyHook(thisExtension.GetCoverBarSettings().Hook, ref thisExtension.GetData().Mesh.GeometryName);
       // A vertical grid shape stores its hook under the vertical hook name, and any other shape
       // uses the ordinary hook name. The hook name that does not apply keeps its previous value.
       if (thisExtension.GetMainBarSettings().BarShapeGrid == REX.API.Reinforcement.PileCap.BarShape.Vertical)
-        this.ApplyVerticalHook(thisExtension.GetMainBarSettings().HookGrid, ref thisExtension.GetData().MainBars.GridVerticalHookName);
+        this.ApplyVerticalHook(thisExtension.GetMainBarSettings().HookGrid, ref thisExtension.GetData().MainBar.AngleName);
       else
-        this.ApplyHook(thisExtension.GetMainBarSettings().HookGrid, ref thisExtension.GetData().MainBars.GridHookName);
+        this.ApplyHook(thisExtension.GetMainBarSettings().HookGrid, ref thisExtension.GetData().MainBar.GeometryName);
       // The same vertical and ordinary split applies to the first bars.
       if (thisExtension.GetFirstBarSettings().BarShape == REX.API.Reinforcement.PileCap.BarShape.Vertical)
-        this.ApplyVerticalHook(thisExtension.GetFirstBarSettings().Hook, ref thisExtension.GetData().FirstBars.VerticalHookName);
+        this.ApplyVerticalHook(thisExtension.GetFirstBarSettings().Hook, ref thisExtension.GetData().Shear.AngleName);
       else
-        this.ApplyHook(thisExtension.GetFirstBarSettings().Hook, ref thisExtension.GetData().FirstBars.HookName);
-      this.ApplyCover(thisExtension.GetMainBarSettings().Cover, ref thisExtension.GetData().MainBars.Cover, ref thisExtension.GetData().MainBars.CoverDistance, ref thisExtension.GetData().MainBars.CoverName, ref thisExtension.GetData().MainBars.CoverPosition);
-      this.ApplyCover(thisExtension.GetMainBarSettings().CoverSide, ref thisExtension.GetData().MainBars.SideCover, ref thisExtension.GetData().MainBars.SideCoverDistance, ref thisExtension.GetData().MainBars.SideCoverName, ref thisExtension.GetData().MainBars.SideCoverPosition);
-      this.ApplyCover(thisExtension.GetCoverBarSettings().Cover, ref thisExtension.GetData().CoverBars.Cover, ref thisExtension.GetData().CoverBars.CoverDistance, ref thisExtension.GetData().CoverBars.CoverName, ref thisExtension.GetData().CoverBars.CoverPosition);
+        this.ApplyHook(thisExtension.GetFirstBarSettings().Hook, ref thisExtension.GetData().Shear.GeometryName);
+      this.ApplyCover(thisExtension.GetMainBarSettings().Cover, ref thisExtension.GetData().MainBar.SecondMaterialItem, ref thisExtension.GetData().MainBar.SecondSpacing, ref thisExtension.GetData().MainBar.SecondMaterialName, ref thisExtension.GetData().MainBar.SecondMaterialIndex);
+      this.ApplyCover(thisExtension.GetMainBarSettings().CoverSide, ref thisExtension.GetData().MainBar.MaterialItem, ref thisExtension.GetData().MainBar.InnerCover, ref thisExtension.GetData().MainBar.MaterialName, ref thisExtension.GetData().MainBar.MaterialIndex);
+      this.ApplyCover(thisExtension.GetCoverBarSettings().Cover, ref thisExtension.GetData().Mesh.MaterialItem, ref thisExtension.GetData().Mesh.EdgeCover, ref thisExtension.GetData().Mesh.MaterialName, ref thisExtension.GetData().Mesh.MaterialIndex);
       // Rebar type lists are reloaded after the names change, so the catalog lookups above take
       // effect.
       this.LoadRebarTypeLists();
-      thisExtension.GetData().General.Commit();
-      thisExtension.GetData().FirstBars.Commit();
-      thisExtension.GetData().MainBars.Commit();
-      thisExtension.GetData().SecondBars.Commit();
-      thisExtension.GetData().CoverBars.Commit();
+      thisExtension.GetData().Geometry.Validate();
+      thisExtension.GetData().Shear.Validate();
+      thisExtension.GetData().MainBar.Validate();
+      thisExtension.GetData().Cross.Validate();
+      thisExtension.GetData().Mesh.Validate();
       // Progress is shown only during the base run and switched off again afterwards.
       this.ShowProgress = true;
       base.OnRun();
@@ -543,9 +544,9 @@ namespace PileCapReinforcement3
       // Moves the progress bar forward by the steps not yet taken, so it always ends at one step
       // per host. For example, with 3 hosts and 1 step taken, Position grows by 2. stepCount is
       // reset on every call, so the next run starts from zero.
-      if (this.stepCount != this.PileHosts.Count())
+      if (this.stepCount != this.PileHosts.HostCount())
       {
-        int num = this.PileHosts.Count() - this.stepCount;
+        int num = this.PileHosts.HostCount() - this.stepCount;
         PileCapExtension thisExtension = this.ThisExtension as PileCapExtension;
         thisExtension.System.SystemBase.Tools.Prograss.Position += num;
       }
@@ -575,7 +576,7 @@ namespace PileCapReinforcement3
       }
       // Only family instances are passed to pile-cap selection, and other objects are dropped
       // silently.
-      return this.SelectPileCaps(familyInstances);
+      return this.CheckSelectedCaps(familyInstances);
     }
 
     private void PrepareSelection(List<object> a)
@@ -585,10 +586,10 @@ namespace PileCapReinforcement3
         return;
       // The parameter state of each host is captured before its stored extension data is loaded.
       // Indices match PileHosts order.
-      REX.Common.REXParameter.ParameterState[] parameterStateArray = new REX.Common.REXParameter.ParameterState[this.PileHosts.Count()];
-      for (int idx = 0; idx < this.PileHosts.Count(); ++idx)
+      REX.Common.REXParameter.ParameterState[] parameterStateArray = new REX.Common.REXParameter.ParameterState[this.PileHosts.HostCount()];
+      for (int idx = 0; idx < this.PileHosts.HostCount(); ++idx)
       {
-        Element element = this.PileHosts.GetElement(idx);
+        Element element = this.PileHosts.GetHost(idx);
         parameterStateArray[idx] = thisExtension.Revit.Parameters.State(element);
         List<Element> list = new List<Element>();
         // Stored data is loaded only for hosts that carry this extension's id.
@@ -604,8 +605,8 @@ namespace PileCapReinforcement3
     /// </summary>
     private List<string> CollectMessages(PileCapExtension a)
     {
-      List<RebarRecord> hostRecords = this.PileHosts.GetHostRecords();
-      List<RebarRecord> rebarRecords = this.RebarModel.GetRebarRecords();
+      List<RebarRecord> hostRecords = this.PileHosts.GetErrors();
+      List<RebarRecord> rebarRecords = this.RebarModel.GetErrors();
       List<string> stringList = new List<string>();
       for (int index = 0; index < rebarRecords.Count; ++index)
       {
@@ -713,13 +714,13 @@ namespace PileCapReinforcement3
       if (a == null)
         return;
       PileCapExtension thisExtension = this.ThisExtension as PileCapExtension;
-      CoverDefinition coverDefinition = thisExtension.GetData().FindCover(a.Name, -1);
+      CoverDefinition coverDefinition = thisExtension.GetData().GetMaterialItem(a.Name, -1);
       if ((CoverDefinition) null != coverDefinition)
       {
         b = coverDefinition;
-        c = coverDefinition.Distance;
+        c = coverDefinition.Cover;
         e = coverDefinition.GetName();
-        h = thisExtension.GetData().CoverIndex(coverDefinition.GetName());
+        h = thisExtension.GetData().IndexOfMaterialItem(coverDefinition.GetName());
       }
       else
       {
@@ -797,7 +798,7 @@ namespace PileCapReinforcement3
         cover = new REX.API.Reinforcement.Cover()
         {
           Name = a.GetName(),
-          Distance = a.Distance
+          Distance = a.Cover
         };
       }
       return cover;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Autodesk.REX.Controls;
+using REX.DReinfPileCap;
 
 namespace PileCapReinforcement4
 {
@@ -291,9 +292,9 @@ internal class PileCapReinforcementData : REXData
       //1.ищем совпадения
       if (null != Entry)
         {
-        for(int ichk=0; ichk< Entry.DetailCount();ichk++)
+        for(int ichk=0; ichk< Entry.BendingCount();ichk++)
           {
-          if (Entry.GetDetail(ichk).Shape().Name() == Name)
+          if (Entry.GetBending(ichk).GetMaterial().GetName() == Name)
             {
             DefaultIndexN = ichk;
             break;
@@ -304,12 +305,12 @@ internal class PileCapReinforcementData : REXData
         DefaultIndexN = -1 == DefaultIndexN ? DefaultIndex : DefaultIndexN;
 
         //3. не установили индекс - задаем 0
-        if (DefaultIndexN >= Entry.DetailCount() || DefaultIndexN < 0)
+        if (DefaultIndexN >= Entry.BendingCount() || DefaultIndexN < 0)
           {
           DefaultIndexN = 0;
           }
 
-        return Entry.GetDetail(DefaultIndexN);
+        return Entry.GetBending(DefaultIndexN);
         }
 
       return null;
@@ -342,7 +343,7 @@ internal class PileCapReinforcementData : REXData
       for (int i = 0; i < this.ItemLists.GeometryItemCount(); i++)
         {
 
-        double angle = this.ItemLists.GetGeometryItemAt(i).Angle();
+        double angle = this.ItemLists.GetGeometryItemAt(i).GetAngle();
         if(iMax == -1 && 0 != angle)
           {
            iMax = i;
@@ -405,7 +406,7 @@ internal class PileCapReinforcementData : REXData
       for (int i = 0; i < this.ItemLists.BarEntryCount(); i++)
         {
         BarCatalogEntry ob = this.ItemLists.GetBarEntryAt(i);
-        if (Name == ob.Name())
+        if (Name == ob.GetName())
           {
           return i;
           }
@@ -418,7 +419,7 @@ internal class PileCapReinforcementData : REXData
       for (int i = 0; i < this.ItemLists.GeometryItemCount(); i++)
         {
         GeometryCatalogItem ob = this.ItemLists.GetGeometryItemAt(i);
-        if (Name == ob.Name())
+        if (Name == ob.GetName())
           {
           return i;
           }
@@ -431,7 +432,7 @@ internal class PileCapReinforcementData : REXData
       for (int i = 0; i < this.ItemLists.MaterialItemCount(); i++)
         {
         CoverDefinition ob = this.ItemLists.GetMaterialItemAt(i);
-        if (Name == ob.Name())
+        if (Name == ob.GetName())
           {
           return i;
           }
@@ -456,8 +457,8 @@ internal class PileCapReinforcementData : REXData
          for (int i = 0; i < Items.Count; i++)
            {
            string coverText=this.ThisExtension.Units.DisplayTextFromBase(Items[i].Cover,REX.Common.REXUnits.EnumUnits.Dimensions_CoverChar,1,true);
-           Combo.Items.Add(Items[i].Name() + " <" + coverText + ">");
-           if (null != Selected && Selected.Cover == Items[i].Cover && Selected.Name() == Items[i].Name())
+           Combo.Items.Add(Items[i].GetName() + " <" + coverText + ">");
+           if (null != Selected && Selected.Cover == Items[i].Cover && Selected.GetName() == Items[i].GetName())
              {
              Combo.SelectedIndex = i;
              Found=true;
@@ -600,7 +601,7 @@ internal class PileCapReinforcementData : REXData
 
         foreach(GeometryCatalogItem loc in this.geometryItems)
           {
-          double angle= loc.Angle();
+          double angle= loc.GetAngle();
           if(PI5 < angle && angle < PI || Math.Abs(PI5 - angle) < 1e-5|| Math.Abs(PI - angle) < 1e-5)
             {
              local_le.Add(loc);

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using App.Geometry;
+using REX.DReinfPileCap;
 
 namespace StructuralSections
 {
@@ -20,9 +22,9 @@ namespace StructuralSections
 
 		private ReinfObject result;
 
-		private VectorMath pointArrays;
+		private VectorArrays.VectorArrayMath pointArrays;
 
-		private VectorOps vectors;
+		private VectorGeometry.VectorMath vectors;
 
 		private SectionCacheStore cacheStore;
 
@@ -60,7 +62,7 @@ namespace StructuralSections
 			// Bounds are taken before the contour is oriented. Reversing the points leaves the box
 			// unchanged, so the order does not matter here. bounds[0..2] is the minimum corner and
 			// bounds[3..5] the maximum corner.
-			bounds = GeometryUtils.GetBounds(geometry.Contour);
+			bounds = GeometryMath.BoundingBox(geometry.Contour);
 			// Initialize must run before any bar routine, because they all use the helpers and the
 			// oriented contour.
 			Initialize();
@@ -74,8 +76,8 @@ namespace StructuralSections
 
 		private void Initialize()
 		{
-			pointArrays = new VectorMath();
-			vectors = new VectorOps();
+			pointArrays = new VectorArrays.VectorArrayMath();
+			vectors = new VectorGeometry.VectorMath();
 			cacheStore = new SectionCacheStore();
 			OrientContour();
 		}
@@ -88,7 +90,7 @@ namespace StructuralSections
 		{
 			if (!geometry.IsContourOrdered)
 			{
-				pointArrays.Reverse(geometry.Contour);
+				pointArrays.ReversePoints(geometry.Contour);
 			}
 		}
 
@@ -153,34 +155,34 @@ namespace StructuralSections
 			// Levels are measured from the Z of the first contour point, which is taken as the cap
 			// soffit. The bar axis sits half a diameter above the cover. For example, a cover of
 			// 0.05 and a 0.02 bar give 0.06.
-			double xCover = reinforcement.BottomCover + 0.5 * steelData.Bars[xBar].Diameter;
-			double xLevel = pointArrays.GetZ(geometry.Contour, 1) + xCover;
-			double yCover = reinforcement.BottomCover + 0.5 * steelData.Bars[yBar].Diameter;
-			double yLevel = pointArrays.GetZ(geometry.Contour, 1) + yCover;
-			double startOffset = reinforcement.SideCover + 0.5 * steelData.Bars[xBar].Diameter;
+			double xCover = reinforcement.BottomCover + 0.5 * steelData.Bars[xBar].Scale;
+			double xLevel = pointArrays.GetPointZ(geometry.Contour, 1) + xCover;
+			double yCover = reinforcement.BottomCover + 0.5 * steelData.Bars[yBar].Scale;
+			double yLevel = pointArrays.GetPointZ(geometry.Contour, 1) + yCover;
+			double startOffset = reinforcement.SideCover + 0.5 * steelData.Bars[xBar].Scale;
 			// Hooked or looped ends sit inside the stirrup, so the inset grows by one stirrup
 			// diameter. Straight bars ignore the stirrup.
-			double xInset = (reinforcement.HasStirrups && reinforcement.BottomXEnd != SpacingMode.Straight) ? steelData.Bars[reinforcement.StirrupBarIndex].Diameter : 0.0;
-			double yInset = (reinforcement.HasStirrups && reinforcement.BottomYEnd != SpacingMode.Straight) ? steelData.Bars[reinforcement.StirrupBarIndex].Diameter : 0.0;
+			double xInset = (reinforcement.HasStirrups && reinforcement.BottomXEnd != SpacingMode.Straight) ? steelData.Bars[reinforcement.StirrupBarIndex].Scale : 0.0;
+			double yInset = (reinforcement.HasStirrups && reinforcement.BottomYEnd != SpacingMode.Straight) ? steelData.Bars[reinforcement.StirrupBarIndex].Scale : 0.0;
 			if (reinforcement.BottomXEnd == SpacingMode.Bent)
 			{
-				xInset += 0.5 * steelData.Bars[xBar].Diameter;
+				xInset += 0.5 * steelData.Bars[xBar].Scale;
 			}
 			if (reinforcement.BottomYEnd == SpacingMode.Bent)
 			{
-				yInset += 0.5 * steelData.Bars[yBar].Diameter;
+				yInset += 0.5 * steelData.Bars[yBar].Scale;
 			}
 			xInset += reinforcement.SideCover;
 			yInset += reinforcement.SideCover;
 			// The hook is measured to the bar axis, which sits half a diameter above the face, so
 			// half a diameter is removed.
-			double xHook = reinforcement.BottomXHookLength - 0.5 * steelData.Bars[xBar].Diameter;
-			double yHook = reinforcement.BottomYHookLength - 0.5 * steelData.Bars[yBar].Diameter;
+			double xHook = reinforcement.BottomXHookLength - 0.5 * steelData.Bars[xBar].Scale;
+			double yHook = reinforcement.BottomYHookLength - 0.5 * steelData.Bars[yBar].Scale;
 			// The extra start offset clears the bend wherever the bar has any end shape. A
 			// straight bar counts too if its steel entry still carries hook angles.
-			if (reinforcement.BottomXEnd != SpacingMode.Straight || (reinforcement.BottomXEnd == SpacingMode.Straight && (steelData.Bars[xBar].StartHookAngle != 0.0 || steelData.Bars[xBar].EndHookAngle != 0.0)))
+			if (reinforcement.BottomXEnd != SpacingMode.Straight || (reinforcement.BottomXEnd == SpacingMode.Straight && (steelData.Bars[xBar].RowCount != 0.0 || steelData.Bars[xBar].ColumnCount != 0.0)))
 			{
-				startOffset += steelData.Bars[xBar].Diameter + 0.5 * steelData.Bars[xBar].MandrelDiameter;
+				startOffset += steelData.Bars[xBar].Scale + 0.5 * steelData.Bars[xBar].Spacing;
 			}
 			if (reinforcement.BottomArrangement == ArrangementKind.Both)
 			{
@@ -189,8 +191,8 @@ namespace StructuralSections
 				// With both layers present, the second layer is lifted two X-bar diameters and its
 				// hook shortened by the same amount, so it rests on the first layer and its top
 				// still reaches the same height.
-				yLevel += 2.0 * steelData.Bars[xBar].Diameter;
-				yHook -= 2.0 * steelData.Bars[xBar].Diameter;
+				yLevel += 2.0 * steelData.Bars[xBar].Scale;
+				yHook -= 2.0 * steelData.Bars[xBar].Scale;
 				offsetContour = OffsetContour(yInset);
 				// A start of 0 is passed because, for a second layer, GetBandLimits skips the
 				// first limit, so this start is never used.
@@ -208,25 +210,25 @@ namespace StructuralSections
 			}
 			// The cross pass is rebuilt from scratch one bar diameter higher, and its hooks are
 			// shortened by that diameter plus the half diameter, giving 1.5 diameters.
-			xCover = reinforcement.BottomCover + 0.5 * steelData.Bars[xBar].Diameter;
-			xLevel = pointArrays.GetZ(geometry.Contour, 1) + xCover + steelData.Bars[xBar].Diameter;
-			yCover = reinforcement.BottomCover + 0.5 * steelData.Bars[yBar].Diameter;
-			yLevel = pointArrays.GetZ(geometry.Contour, 1) + yCover + steelData.Bars[yBar].Diameter;
-			startOffset = reinforcement.SideCover + 0.5 * steelData.Bars[xBar].Diameter;
-			xHook = reinforcement.BottomXHookLength - 1.5 * steelData.Bars[xBar].Diameter;
-			yHook = reinforcement.BottomYHookLength - 1.5 * steelData.Bars[yBar].Diameter;
+			xCover = reinforcement.BottomCover + 0.5 * steelData.Bars[xBar].Scale;
+			xLevel = pointArrays.GetPointZ(geometry.Contour, 1) + xCover + steelData.Bars[xBar].Scale;
+			yCover = reinforcement.BottomCover + 0.5 * steelData.Bars[yBar].Scale;
+			yLevel = pointArrays.GetPointZ(geometry.Contour, 1) + yCover + steelData.Bars[yBar].Scale;
+			startOffset = reinforcement.SideCover + 0.5 * steelData.Bars[xBar].Scale;
+			xHook = reinforcement.BottomXHookLength - 1.5 * steelData.Bars[xBar].Scale;
+			yHook = reinforcement.BottomYHookLength - 1.5 * steelData.Bars[yBar].Scale;
 			// The cross pass uses the perpendicular direction.
 			BarDirection direction = (reinforcement.BottomDirection == BarDirection.X) ? BarDirection.Y : BarDirection.X;
-			if (reinforcement.BottomXEnd != SpacingMode.Straight || (reinforcement.BottomXEnd == SpacingMode.Straight && (steelData.Bars[xBar].StartHookAngle != 0.0 || steelData.Bars[xBar].EndHookAngle != 0.0)))
+			if (reinforcement.BottomXEnd != SpacingMode.Straight || (reinforcement.BottomXEnd == SpacingMode.Straight && (steelData.Bars[xBar].RowCount != 0.0 || steelData.Bars[xBar].ColumnCount != 0.0)))
 			{
-				startOffset += steelData.Bars[xBar].Diameter + 0.5 * steelData.Bars[xBar].MandrelDiameter;
+				startOffset += steelData.Bars[xBar].Scale + 0.5 * steelData.Bars[xBar].Spacing;
 			}
 			if (reinforcement.BottomArrangement == ArrangementKind.Both)
 			{
 				offsetContour = OffsetContour(xInset);
 				AddBandedBars(direction, startOffset, reinforcement.BottomXSpacing, xBar, xInset, new double[3] { 0.0, 0.0, 1.0 }, xLevel, xHook, reinforcement.BottomXEnd, false);
-				yLevel += 2.0 * steelData.Bars[xBar].Diameter;
-				yHook -= 2.0 * steelData.Bars[xBar].Diameter;
+				yLevel += 2.0 * steelData.Bars[xBar].Scale;
+				yHook -= 2.0 * steelData.Bars[xBar].Scale;
 				offsetContour = OffsetContour(yInset);
 				AddBandedBars(direction, 0.0, reinforcement.BottomYSpacing, yBar, yInset, new double[3] { 0.0, 0.0, 1.0 }, yLevel, yHook, reinforcement.BottomYEnd, true);
 				// Each arrangement handles exactly one case, so the method returns as soon as its
@@ -254,28 +256,28 @@ namespace StructuralSections
 		{
 			int xBar = reinforcement.BottomXBarIndex;
 			int yBar = reinforcement.BottomYBarIndex;
-			double xCover = reinforcement.BottomCover + 0.5 * steelData.Bars[xBar].Diameter;
-			double xLevel = pointArrays.GetZ(geometry.Contour, 1) + xCover;
-			double yCover = reinforcement.BottomCover + 0.5 * steelData.Bars[yBar].Diameter;
-			double yLevel = pointArrays.GetZ(geometry.Contour, 1) + yCover;
-			double startOffset = reinforcement.SideCover + 0.5 * steelData.Bars[xBar].Diameter;
-			double xInset = (reinforcement.HasStirrups && reinforcement.BottomXEnd != SpacingMode.Straight) ? steelData.Bars[reinforcement.StirrupBarIndex].Diameter : 0.0;
-			double yInset = (reinforcement.HasStirrups && reinforcement.BottomYEnd != SpacingMode.Straight) ? steelData.Bars[reinforcement.StirrupBarIndex].Diameter : 0.0;
+			double xCover = reinforcement.BottomCover + 0.5 * steelData.Bars[xBar].Scale;
+			double xLevel = pointArrays.GetPointZ(geometry.Contour, 1) + xCover;
+			double yCover = reinforcement.BottomCover + 0.5 * steelData.Bars[yBar].Scale;
+			double yLevel = pointArrays.GetPointZ(geometry.Contour, 1) + yCover;
+			double startOffset = reinforcement.SideCover + 0.5 * steelData.Bars[xBar].Scale;
+			double xInset = (reinforcement.HasStirrups && reinforcement.BottomXEnd != SpacingMode.Straight) ? steelData.Bars[reinforcement.StirrupBarIndex].Scale : 0.0;
+			double yInset = (reinforcement.HasStirrups && reinforcement.BottomYEnd != SpacingMode.Straight) ? steelData.Bars[reinforcement.StirrupBarIndex].Scale : 0.0;
 			if (reinforcement.BottomXEnd == SpacingMode.Bent)
 			{
-				xInset += 0.5 * steelData.Bars[xBar].Diameter;
+				xInset += 0.5 * steelData.Bars[xBar].Scale;
 			}
 			if (reinforcement.BottomYEnd == SpacingMode.Bent)
 			{
-				yInset += 0.5 * steelData.Bars[yBar].Diameter;
+				yInset += 0.5 * steelData.Bars[yBar].Scale;
 			}
 			xInset += reinforcement.SideCover;
 			yInset += reinforcement.SideCover;
-			double xHook = reinforcement.BottomXHookLength - 0.5 * steelData.Bars[xBar].Diameter;
-			double yHook = reinforcement.BottomYHookLength - 0.5 * steelData.Bars[yBar].Diameter;
-			if (reinforcement.BottomXEnd != SpacingMode.Straight || (reinforcement.BottomXEnd == SpacingMode.Straight && (steelData.Bars[xBar].StartHookAngle != 0.0 || steelData.Bars[xBar].EndHookAngle != 0.0)))
+			double xHook = reinforcement.BottomXHookLength - 0.5 * steelData.Bars[xBar].Scale;
+			double yHook = reinforcement.BottomYHookLength - 0.5 * steelData.Bars[yBar].Scale;
+			if (reinforcement.BottomXEnd != SpacingMode.Straight || (reinforcement.BottomXEnd == SpacingMode.Straight && (steelData.Bars[xBar].RowCount != 0.0 || steelData.Bars[xBar].ColumnCount != 0.0)))
 			{
-				startOffset += steelData.Bars[xBar].Diameter + 0.5 * steelData.Bars[xBar].MandrelDiameter;
+				startOffset += steelData.Bars[xBar].Scale + 0.5 * steelData.Bars[xBar].Spacing;
 			}
 			if (reinforcement.BottomArrangement == ArrangementKind.Both)
 			{
@@ -287,17 +289,17 @@ namespace StructuralSections
 				offsetContour = OffsetContour(xInset);
 				AddSingleBar(reinforcement.BottomDirection, startOffset, reinforcement.BottomXSpacing, xBar, xInset, new double[3] { 0.0, 0.0, 1.0 }, xLevel, xHook, reinforcement.BottomXEnd);
 			}
-			xCover = reinforcement.BottomCover + 0.5 * steelData.Bars[xBar].Diameter;
-			xLevel = pointArrays.GetZ(geometry.Contour, 1) + xCover + steelData.Bars[xBar].Diameter;
-			startOffset = reinforcement.SideCover + 0.5 * steelData.Bars[xBar].Diameter;
-			xHook = reinforcement.BottomXHookLength - 1.5 * steelData.Bars[xBar].Diameter;
+			xCover = reinforcement.BottomCover + 0.5 * steelData.Bars[xBar].Scale;
+			xLevel = pointArrays.GetPointZ(geometry.Contour, 1) + xCover + steelData.Bars[xBar].Scale;
+			startOffset = reinforcement.SideCover + 0.5 * steelData.Bars[xBar].Scale;
+			xHook = reinforcement.BottomXHookLength - 1.5 * steelData.Bars[xBar].Scale;
 			// Unlike the rectangular case, the Y hook is reset to the half-diameter reduction,
 			// because diagonal bars work out their own stacking.
-			yHook = reinforcement.BottomYHookLength - 0.5 * steelData.Bars[yBar].Diameter;
+			yHook = reinforcement.BottomYHookLength - 0.5 * steelData.Bars[yBar].Scale;
 			BarDirection direction = (reinforcement.BottomDirection == BarDirection.X) ? BarDirection.Y : BarDirection.X;
-			if (reinforcement.BottomXEnd != SpacingMode.Straight || (reinforcement.BottomXEnd == SpacingMode.Straight && (steelData.Bars[xBar].StartHookAngle != 0.0 || steelData.Bars[xBar].EndHookAngle != 0.0)))
+			if (reinforcement.BottomXEnd != SpacingMode.Straight || (reinforcement.BottomXEnd == SpacingMode.Straight && (steelData.Bars[xBar].RowCount != 0.0 || steelData.Bars[xBar].ColumnCount != 0.0)))
 			{
-				startOffset += steelData.Bars[xBar].Diameter + 0.5 * steelData.Bars[xBar].MandrelDiameter;
+				startOffset += steelData.Bars[xBar].Scale + 0.5 * steelData.Bars[xBar].Spacing;
 			}
 			if (reinforcement.BottomArrangement == ArrangementKind.Both)
 			{
@@ -306,8 +308,8 @@ namespace StructuralSections
 				AddSingleBar(direction, startOffset, reinforcement.BottomXSpacing, xBar, xInset, new double[3] { 0.0, 0.0, 1.0 }, xLevel, xHook, reinforcement.BottomXEnd);
 				// The diagonal bars start above both orthogonal layers, hence the extra lift of
 				// two X diameters.
-				yLevel += 2.0 * steelData.Bars[xBar].Diameter;
-				yHook -= 2.0 * steelData.Bars[xBar].Diameter;
+				yLevel += 2.0 * steelData.Bars[xBar].Scale;
+				yHook -= 2.0 * steelData.Bars[xBar].Scale;
 			}
 			else if (reinforcement.BottomArrangement == ArrangementKind.Primary)
 			{
@@ -327,23 +329,23 @@ namespace StructuralSections
 		private void CreateTopBars()
 		{
 			int barIndex = reinforcement.TopBarIndex;
-			double cover = reinforcement.TopCover + 0.5 * steelData.Bars[barIndex].Diameter;
+			double cover = reinforcement.TopCover + 0.5 * steelData.Bars[barIndex].Scale;
 			// The level is measured down from the top face: soffit Z plus Height, minus cover and
 			// half a diameter.
-			double level = pointArrays.GetZ(geometry.Contour, 1) + geometry.Height - cover;
-			double startOffset = reinforcement.SideCover + 0.5 * steelData.Bars[barIndex].Diameter;
-			double inset = (reinforcement.HasStirrups && reinforcement.TopEnd != SpacingMode.Straight) ? steelData.Bars[reinforcement.StirrupBarIndex].Diameter : 0.0;
+			double level = pointArrays.GetPointZ(geometry.Contour, 1) + geometry.Height - cover;
+			double startOffset = reinforcement.SideCover + 0.5 * steelData.Bars[barIndex].Scale;
+			double inset = (reinforcement.HasStirrups && reinforcement.TopEnd != SpacingMode.Straight) ? steelData.Bars[reinforcement.StirrupBarIndex].Scale : 0.0;
 			// Bars that are not closed are inset by a further half diameter. Closed loops keep
 			// their axis on the inset line.
 			if (reinforcement.TopEnd != SpacingMode.Closed)
 			{
-				inset += 0.5 * steelData.Bars[barIndex].Diameter;
+				inset += 0.5 * steelData.Bars[barIndex].Scale;
 			}
 			inset += reinforcement.SideCover;
-			double hook = reinforcement.TopHookLength - 0.5 * steelData.Bars[barIndex].Diameter;
-			if (reinforcement.TopEnd != SpacingMode.Straight || (reinforcement.TopEnd == SpacingMode.Straight && (steelData.Bars[barIndex].StartHookAngle != 0.0 || steelData.Bars[barIndex].EndHookAngle != 0.0)))
+			double hook = reinforcement.TopHookLength - 0.5 * steelData.Bars[barIndex].Scale;
+			if (reinforcement.TopEnd != SpacingMode.Straight || (reinforcement.TopEnd == SpacingMode.Straight && (steelData.Bars[barIndex].RowCount != 0.0 || steelData.Bars[barIndex].ColumnCount != 0.0)))
 			{
-				startOffset += steelData.Bars[barIndex].Diameter + 0.5 * steelData.Bars[barIndex].MandrelDiameter;
+				startOffset += steelData.Bars[barIndex].Scale + 0.5 * steelData.Bars[barIndex].Spacing;
 			}
 			offsetContour = OffsetContour(inset);
 			if (reinforcement.TopArrangement == ArrangementKind.Primary)
@@ -352,14 +354,14 @@ namespace StructuralSections
 			}
 			// The cross layer sits one diameter lower, giving 1.5 diameters below the cover, and
 			// the hook is shortened to match.
-			cover = reinforcement.TopCover + 1.5 * steelData.Bars[barIndex].Diameter;
-			level = pointArrays.GetZ(geometry.Contour, 1) + geometry.Height - cover;
-			startOffset = reinforcement.SideCover + 0.5 * steelData.Bars[barIndex].Diameter;
-			hook = reinforcement.TopHookLength - 1.5 * steelData.Bars[barIndex].Diameter;
+			cover = reinforcement.TopCover + 1.5 * steelData.Bars[barIndex].Scale;
+			level = pointArrays.GetPointZ(geometry.Contour, 1) + geometry.Height - cover;
+			startOffset = reinforcement.SideCover + 0.5 * steelData.Bars[barIndex].Scale;
+			hook = reinforcement.TopHookLength - 1.5 * steelData.Bars[barIndex].Scale;
 			BarDirection direction = (reinforcement.TopDirection == BarDirection.X) ? BarDirection.Y : BarDirection.X;
-			if (reinforcement.TopEnd != SpacingMode.Straight || (reinforcement.TopEnd == SpacingMode.Straight && (steelData.Bars[barIndex].StartHookAngle != 0.0 || steelData.Bars[barIndex].EndHookAngle != 0.0)))
+			if (reinforcement.TopEnd != SpacingMode.Straight || (reinforcement.TopEnd == SpacingMode.Straight && (steelData.Bars[barIndex].RowCount != 0.0 || steelData.Bars[barIndex].ColumnCount != 0.0)))
 			{
-				startOffset += steelData.Bars[barIndex].Diameter + 0.5 * steelData.Bars[barIndex].MandrelDiameter;
+				startOffset += steelData.Bars[barIndex].Scale + 0.5 * steelData.Bars[barIndex].Spacing;
 			}
 			if (reinforcement.TopArrangement == ArrangementKind.Primary)
 			{
@@ -376,8 +378,8 @@ namespace StructuralSections
 		private void CreateStirrupSet()
 		{
 			int barIndex = reinforcement.StirrupBarIndex;
-			double bottomStart = reinforcement.BottomCover + 0.5 * steelData.Bars[barIndex].Diameter;
-			double topStart = reinforcement.TopCover + 0.5 * steelData.Bars[barIndex].Diameter;
+			double bottomStart = reinforcement.BottomCover + 0.5 * steelData.Bars[barIndex].Scale;
+			double topStart = reinforcement.TopCover + 0.5 * steelData.Bars[barIndex].Scale;
 			double firstHook = 0.0;
 			double secondHook = 0.0;
 			double pileHook = 0.0;
@@ -387,13 +389,13 @@ namespace StructuralSections
 			// mesh bar or the pile bar.
 			if (reinforcement.BottomArrangement == ArrangementKind.Secondary)
 			{
-				if (reinforcement.BottomYEnd != SpacingMode.Straight && (steelData.Bars[reinforcement.BottomYBarIndex].StartHookAngle != 0.0 || steelData.Bars[reinforcement.BottomYBarIndex].EndHookAngle != 0.0))
+				if (reinforcement.BottomYEnd != SpacingMode.Straight && (steelData.Bars[reinforcement.BottomYBarIndex].RowCount != 0.0 || steelData.Bars[reinforcement.BottomYBarIndex].ColumnCount != 0.0))
 				{
-					firstHook = steelData.Bars[reinforcement.BottomYBarIndex].Diameter + 0.5 * steelData.Bars[reinforcement.BottomYBarIndex].MandrelDiameter;
+					firstHook = steelData.Bars[reinforcement.BottomYBarIndex].Scale + 0.5 * steelData.Bars[reinforcement.BottomYBarIndex].Spacing;
 				}
-				if (reinforcement.PileEnd != SpacingMode.Straight && reinforcement.HasPileBars && (steelData.Bars[reinforcement.PileBarIndex].StartHookAngle != 0.0 || steelData.Bars[reinforcement.PileBarIndex].EndHookAngle != 0.0))
+				if (reinforcement.PileEnd != SpacingMode.Straight && reinforcement.HasPileBars && (steelData.Bars[reinforcement.PileBarIndex].RowCount != 0.0 || steelData.Bars[reinforcement.PileBarIndex].ColumnCount != 0.0))
 				{
-					secondHook = steelData.Bars[reinforcement.PileBarIndex].Diameter + 0.5 * steelData.Bars[reinforcement.PileBarIndex].MandrelDiameter;
+					secondHook = steelData.Bars[reinforcement.PileBarIndex].Scale + 0.5 * steelData.Bars[reinforcement.PileBarIndex].Spacing;
 				}
 				if (reinforcement.BottomYHookLength > reinforcement.PileHookLength || !reinforcement.HasPileBars)
 				{
@@ -406,13 +408,13 @@ namespace StructuralSections
 			}
 			else if (reinforcement.BottomArrangement == ArrangementKind.Primary)
 			{
-				if (reinforcement.BottomXEnd != SpacingMode.Straight && (steelData.Bars[reinforcement.BottomXBarIndex].StartHookAngle != 0.0 || steelData.Bars[reinforcement.BottomXBarIndex].EndHookAngle != 0.0))
+				if (reinforcement.BottomXEnd != SpacingMode.Straight && (steelData.Bars[reinforcement.BottomXBarIndex].RowCount != 0.0 || steelData.Bars[reinforcement.BottomXBarIndex].ColumnCount != 0.0))
 				{
-					firstHook = steelData.Bars[reinforcement.BottomXBarIndex].Diameter + 0.5 * steelData.Bars[reinforcement.BottomXBarIndex].MandrelDiameter;
+					firstHook = steelData.Bars[reinforcement.BottomXBarIndex].Scale + 0.5 * steelData.Bars[reinforcement.BottomXBarIndex].Spacing;
 				}
-				if (reinforcement.PileEnd != SpacingMode.Straight && reinforcement.HasPileBars && (steelData.Bars[reinforcement.PileBarIndex].StartHookAngle != 0.0 || steelData.Bars[reinforcement.PileBarIndex].EndHookAngle != 0.0))
+				if (reinforcement.PileEnd != SpacingMode.Straight && reinforcement.HasPileBars && (steelData.Bars[reinforcement.PileBarIndex].RowCount != 0.0 || steelData.Bars[reinforcement.PileBarIndex].ColumnCount != 0.0))
 				{
-					secondHook = steelData.Bars[reinforcement.PileBarIndex].Diameter + 0.5 * steelData.Bars[reinforcement.PileBarIndex].MandrelDiameter;
+					secondHook = steelData.Bars[reinforcement.PileBarIndex].Scale + 0.5 * steelData.Bars[reinforcement.PileBarIndex].Spacing;
 				}
 				if (reinforcement.BottomXHookLength > reinforcement.PileHookLength || !reinforcement.HasPileBars)
 				{
@@ -425,17 +427,17 @@ namespace StructuralSections
 			}
 			else
 			{
-				if (reinforcement.BottomYEnd != SpacingMode.Straight && (steelData.Bars[reinforcement.BottomYBarIndex].StartHookAngle != 0.0 || steelData.Bars[reinforcement.BottomYBarIndex].EndHookAngle != 0.0))
+				if (reinforcement.BottomYEnd != SpacingMode.Straight && (steelData.Bars[reinforcement.BottomYBarIndex].RowCount != 0.0 || steelData.Bars[reinforcement.BottomYBarIndex].ColumnCount != 0.0))
 				{
-					firstHook = steelData.Bars[reinforcement.BottomYBarIndex].Diameter + 0.5 * steelData.Bars[reinforcement.BottomYBarIndex].MandrelDiameter;
+					firstHook = steelData.Bars[reinforcement.BottomYBarIndex].Scale + 0.5 * steelData.Bars[reinforcement.BottomYBarIndex].Spacing;
 				}
-				if (reinforcement.BottomXEnd != SpacingMode.Straight && (steelData.Bars[reinforcement.BottomXBarIndex].StartHookAngle != 0.0 || steelData.Bars[reinforcement.BottomXBarIndex].EndHookAngle != 0.0))
+				if (reinforcement.BottomXEnd != SpacingMode.Straight && (steelData.Bars[reinforcement.BottomXBarIndex].RowCount != 0.0 || steelData.Bars[reinforcement.BottomXBarIndex].ColumnCount != 0.0))
 				{
-					secondHook = steelData.Bars[reinforcement.BottomXBarIndex].Diameter + 0.5 * steelData.Bars[reinforcement.BottomXBarIndex].MandrelDiameter;
+					secondHook = steelData.Bars[reinforcement.BottomXBarIndex].Scale + 0.5 * steelData.Bars[reinforcement.BottomXBarIndex].Spacing;
 				}
-				if (reinforcement.PileEnd != SpacingMode.Straight && reinforcement.HasPileBars && (steelData.Bars[reinforcement.PileBarIndex].StartHookAngle != 0.0 || steelData.Bars[reinforcement.PileBarIndex].EndHookAngle != 0.0))
+				if (reinforcement.PileEnd != SpacingMode.Straight && reinforcement.HasPileBars && (steelData.Bars[reinforcement.PileBarIndex].RowCount != 0.0 || steelData.Bars[reinforcement.PileBarIndex].ColumnCount != 0.0))
 				{
-					pileHook = steelData.Bars[reinforcement.PileBarIndex].Diameter + 0.5 * steelData.Bars[reinforcement.PileBarIndex].MandrelDiameter;
+					pileHook = steelData.Bars[reinforcement.PileBarIndex].Scale + 0.5 * steelData.Bars[reinforcement.PileBarIndex].Spacing;
 				}
 				// When both meshes are present and their hook lengths are equal, the Y bar wins.
 				// If the X hook is strictly shorter than the pile hook, endHook stays 0.
@@ -465,55 +467,55 @@ namespace StructuralSections
 					}
 				}
 			}
-			if (reinforcement.TopEnd != SpacingMode.Straight && (steelData.Bars[reinforcement.TopBarIndex].StartHookAngle != 0.0 || steelData.Bars[reinforcement.TopBarIndex].EndHookAngle != 0.0))
+			if (reinforcement.TopEnd != SpacingMode.Straight && (steelData.Bars[reinforcement.TopBarIndex].RowCount != 0.0 || steelData.Bars[reinforcement.TopBarIndex].ColumnCount != 0.0))
 			{
-				topHook = steelData.Bars[reinforcement.TopBarIndex].Diameter + 0.5 * steelData.Bars[reinforcement.TopBarIndex].MandrelDiameter;
+				topHook = steelData.Bars[reinforcement.TopBarIndex].Scale + 0.5 * steelData.Bars[reinforcement.TopBarIndex].Spacing;
 			}
 			// Open stirrups need one more diameter at the top, so their hooks clear the top bars.
 			if (reinforcement.StirrupEnd != SpacingMode.Closed)
 			{
-				topStart += steelData.Bars[barIndex].Diameter;
+				topStart += steelData.Bars[barIndex].Scale;
 			}
 			// The stirrup starts above the bottom layers, allowing two diameters per layer plus
 			// half a bend diameter where the bars are hooked.
 			if (reinforcement.BottomArrangement == ArrangementKind.Secondary && reinforcement.HasBottomBars)
 			{
-				bottomStart += 2.0 * steelData.Bars[reinforcement.BottomYBarIndex].Diameter;
+				bottomStart += 2.0 * steelData.Bars[reinforcement.BottomYBarIndex].Scale;
 				if (reinforcement.BottomYEnd != SpacingMode.Straight)
 				{
-					bottomStart += 0.5 * steelData.Bars[reinforcement.BottomYBarIndex].HookBendDiameter;
+					bottomStart += 0.5 * steelData.Bars[reinforcement.BottomYBarIndex].Offset;
 				}
 			}
 			else if (reinforcement.BottomArrangement == ArrangementKind.Primary && reinforcement.HasBottomBars)
 			{
-				bottomStart += 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Diameter;
+				bottomStart += 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Scale;
 				if (reinforcement.BottomXEnd != SpacingMode.Straight)
 				{
-					bottomStart += 0.5 * steelData.Bars[reinforcement.BottomXBarIndex].HookBendDiameter;
+					bottomStart += 0.5 * steelData.Bars[reinforcement.BottomXBarIndex].Offset;
 				}
 			}
 			else if (reinforcement.HasBottomBars)
 			{
 				// With both layers, the stacked height of both is added. The bend term uses the X
 				// bar's bend diameter but is switched by the Y end mode.
-				bottomStart += 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Diameter + 2.0 * steelData.Bars[reinforcement.BottomYBarIndex].Diameter;
+				bottomStart += 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Scale + 2.0 * steelData.Bars[reinforcement.BottomYBarIndex].Scale;
 				if (reinforcement.BottomYEnd != SpacingMode.Straight)
 				{
-					bottomStart += 0.5 * steelData.Bars[reinforcement.BottomXBarIndex].HookBendDiameter;
+					bottomStart += 0.5 * steelData.Bars[reinforcement.BottomXBarIndex].Offset;
 				}
 			}
 			if (reinforcement.TopArrangement == ArrangementKind.Primary && reinforcement.HasTopBars)
 			{
-				topStart += 2.0 * steelData.Bars[reinforcement.TopBarIndex].Diameter;
+				topStart += 2.0 * steelData.Bars[reinforcement.TopBarIndex].Scale;
 				if (reinforcement.TopEnd != SpacingMode.Straight)
 				{
-					topStart += 0.5 * steelData.Bars[reinforcement.TopBarIndex].HookBendDiameter;
+					topStart += 0.5 * steelData.Bars[reinforcement.TopBarIndex].Offset;
 				}
 			}
 			else if (reinforcement.BottomArrangement == ArrangementKind.Primary && reinforcement.BottomXEnd == SpacingMode.Closed)
 			{
-				topStart += 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Diameter;
-				topStart += 0.5 * steelData.Bars[reinforcement.BottomXBarIndex].HookBendDiameter;
+				topStart += 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Scale;
+				topStart += 0.5 * steelData.Bars[reinforcement.BottomXBarIndex].Offset;
 			}
 			else if (!reinforcement.HasTopBars)
 			{
@@ -608,8 +610,8 @@ namespace StructuralSections
 			// The stirrup ends are distances to the end measured from the top (see AddStirrup).
 			// For example, with a height of 1.0, a bottom reach of 0.4, a 0.01 bar and endHook 0,
 			// the lower set stops 0.605 from the top, which is 0.395 up from the soffit.
-			double lowerEnd = height - bottomReach + 0.5 * steelData.Bars[barIndex].Diameter + endHook;
-			double upperStart = height - topReach + 0.5 * steelData.Bars[barIndex].Diameter + topHook;
+			double lowerEnd = height - bottomReach + 0.5 * steelData.Bars[barIndex].Scale + endHook;
+			double upperStart = height - topReach + 0.5 * steelData.Bars[barIndex].Scale + topHook;
 			// From here on, the reaches mean only the hook part beyond the cover. A set is added
 			// only where that part exists.
 			bottomReach = Math.Abs(bottomReach - reinforcement.BottomCover);
@@ -632,31 +634,31 @@ namespace StructuralSections
 		private void CreateRectangularPileBars()
 		{
 			int barIndex = reinforcement.PileBarIndex;
-			double cover = reinforcement.BottomCover + 0.5 * steelData.Bars[barIndex].Diameter;
-			double level = pointArrays.GetZ(geometry.Contour, 1) + cover;
-			double inset = ((reinforcement.HasStirrups && reinforcement.PileEnd != SpacingMode.Straight) ? steelData.Bars[reinforcement.StirrupBarIndex].Diameter : 0.0);
+			double cover = reinforcement.BottomCover + 0.5 * steelData.Bars[barIndex].Scale;
+			double level = pointArrays.GetPointZ(geometry.Contour, 1) + cover;
+			double inset = ((reinforcement.HasStirrups && reinforcement.PileEnd != SpacingMode.Straight) ? steelData.Bars[reinforcement.StirrupBarIndex].Scale : 0.0);
 			if (reinforcement.PileEnd != SpacingMode.Closed)
 			{
-				inset += 0.5 * steelData.Bars[barIndex].Diameter;
+				inset += 0.5 * steelData.Bars[barIndex].Scale;
 			}
 			inset += reinforcement.SideCover;
-			double hook = reinforcement.PileHookLength - 0.5 * steelData.Bars[barIndex].Diameter;
+			double hook = reinforcement.PileHookLength - 0.5 * steelData.Bars[barIndex].Scale;
 			if (reinforcement.BottomArrangement == ArrangementKind.Both)
 			{
 				// The lift is two diameters per bottom layer present, and the hook is shortened by
 				// the same amount so its top level stays fixed.
-				level += 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Diameter + 2.0 * steelData.Bars[reinforcement.BottomYBarIndex].Diameter;
-				hook -= 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Diameter + 2.0 * steelData.Bars[reinforcement.BottomYBarIndex].Diameter;
+				level += 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Scale + 2.0 * steelData.Bars[reinforcement.BottomYBarIndex].Scale;
+				hook -= 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Scale + 2.0 * steelData.Bars[reinforcement.BottomYBarIndex].Scale;
 			}
 			else if (reinforcement.BottomArrangement == ArrangementKind.Primary)
 			{
-				level += 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Diameter;
-				hook -= 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Diameter;
+				level += 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Scale;
+				hook -= 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Scale;
 			}
 			else if (reinforcement.BottomArrangement == ArrangementKind.Secondary)
 			{
-				level += 2.0 * steelData.Bars[reinforcement.BottomYBarIndex].Diameter;
-				hook -= 2.0 * steelData.Bars[reinforcement.BottomYBarIndex].Diameter;
+				level += 2.0 * steelData.Bars[reinforcement.BottomYBarIndex].Scale;
+				hook -= 2.0 * steelData.Bars[reinforcement.BottomYBarIndex].Scale;
 			}
 			// This needs at least two rows, with at least two piles in each of the end rows.
 			// Otherwise no pile bars are made.
@@ -678,8 +680,8 @@ namespace StructuralSections
 					}
 					start = pointArrays.GetPoint(firstRow, firstRow.Length / 3);
 					end = pointArrays.GetPoint(lastRow, 1);
-					level += steelData.Bars[barIndex].Diameter;
-					hook -= steelData.Bars[barIndex].Diameter;
+					level += steelData.Bars[barIndex].Scale;
+					hook -= steelData.Bars[barIndex].Scale;
 					strip = CreateStrip(start, end, reinforcement.PileSpacing, barIndex, new double[3] { 0.0, 0.0, 1.0 }, level, hook, reinforcement.PileEnd);
 					if (strip != null)
 					{
@@ -698,31 +700,31 @@ namespace StructuralSections
 		private void CreateTriangularPileBars()
 		{
 			int barIndex = reinforcement.PileBarIndex;
-			double cover = reinforcement.BottomCover + 0.5 * steelData.Bars[barIndex].Diameter;
-			double level = pointArrays.GetZ(geometry.Contour, 1) + cover;
-			double inset = ((reinforcement.HasStirrups && reinforcement.PileEnd != SpacingMode.Straight) ? steelData.Bars[reinforcement.StirrupBarIndex].Diameter : 0.0);
+			double cover = reinforcement.BottomCover + 0.5 * steelData.Bars[barIndex].Scale;
+			double level = pointArrays.GetPointZ(geometry.Contour, 1) + cover;
+			double inset = ((reinforcement.HasStirrups && reinforcement.PileEnd != SpacingMode.Straight) ? steelData.Bars[reinforcement.StirrupBarIndex].Scale : 0.0);
 			if (reinforcement.PileEnd != SpacingMode.Closed)
 			{
-				inset += 0.5 * steelData.Bars[barIndex].Diameter;
+				inset += 0.5 * steelData.Bars[barIndex].Scale;
 			}
 			inset += reinforcement.SideCover;
-			double hook = reinforcement.PileHookLength - 0.5 * steelData.Bars[barIndex].Diameter;
+			double hook = reinforcement.PileHookLength - 0.5 * steelData.Bars[barIndex].Scale;
 			if (reinforcement.BottomArrangement == ArrangementKind.Both)
 			{
 				// Three Y diameters are allowed, because the diagonal Secondary layer has up to
 				// three stacked strips.
-				level += 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Diameter + 3.0 * steelData.Bars[reinforcement.BottomYBarIndex].Diameter;
-				hook -= 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Diameter + 3.0 * steelData.Bars[reinforcement.BottomYBarIndex].Diameter;
+				level += 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Scale + 3.0 * steelData.Bars[reinforcement.BottomYBarIndex].Scale;
+				hook -= 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Scale + 3.0 * steelData.Bars[reinforcement.BottomYBarIndex].Scale;
 			}
 			else if (reinforcement.BottomArrangement == ArrangementKind.Primary)
 			{
-				level += 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Diameter;
-				hook -= 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Diameter;
+				level += 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Scale;
+				hook -= 2.0 * steelData.Bars[reinforcement.BottomXBarIndex].Scale;
 			}
 			else if (reinforcement.BottomArrangement == ArrangementKind.Secondary)
 			{
-				level += 3.0 * steelData.Bars[reinforcement.BottomYBarIndex].Diameter;
-				hook -= 3.0 * steelData.Bars[reinforcement.BottomYBarIndex].Diameter;
+				level += 3.0 * steelData.Bars[reinforcement.BottomYBarIndex].Scale;
+				hook -= 3.0 * steelData.Bars[reinforcement.BottomYBarIndex].Scale;
 			}
 			if (geometry.PileRows.Length > 1)
 			{
@@ -736,7 +738,7 @@ namespace StructuralSections
 					double[] firstPile = pointArrays.GetPoint(firstRow, 1);
 					double[] lastPile = pointArrays.GetPoint(lastRow, lastRow.Length / 3);
 					double[] rowEndPile = pointArrays.GetPoint(firstRow, firstRow.Length / 3);
-					double[] midPoint = GeometryUtils.Interpolate(firstPile, lastPile, 0.5);
+					double[] midPoint = GeometryMath.LerpPoint(firstPile, lastPile, 0.5);
 					ReinfItem strip = CreateStrip(rowEndPile, midPoint, reinforcement.PileSpacing, barIndex, new double[3] { 0.0, 0.0, 1.0 }, level, hook, reinforcement.PileEnd);
 					if (strip != null)
 					{
@@ -744,9 +746,9 @@ namespace StructuralSections
 						UpdateContour(strip);
 						result.PileBars.Add(strip);
 					}
-					midPoint = GeometryUtils.Interpolate(lastPile, rowEndPile, 0.5);
-					level += steelData.Bars[barIndex].Diameter;
-					hook -= steelData.Bars[barIndex].Diameter;
+					midPoint = GeometryMath.LerpPoint(lastPile, rowEndPile, 0.5);
+					level += steelData.Bars[barIndex].Scale;
+					hook -= steelData.Bars[barIndex].Scale;
 					strip = CreateStrip(firstPile, midPoint, reinforcement.PileSpacing, barIndex, new double[3] { 0.0, 0.0, 1.0 }, level, hook, reinforcement.PileEnd);
 					if (strip != null)
 					{
@@ -754,9 +756,9 @@ namespace StructuralSections
 						UpdateContour(strip);
 						result.PileBars.Add(strip);
 					}
-					midPoint = GeometryUtils.Interpolate(rowEndPile, firstPile, 0.5);
-					level += steelData.Bars[barIndex].Diameter;
-					hook -= steelData.Bars[barIndex].Diameter;
+					midPoint = GeometryMath.LerpPoint(rowEndPile, firstPile, 0.5);
+					level += steelData.Bars[barIndex].Scale;
+					hook -= steelData.Bars[barIndex].Scale;
 					strip = CreateStrip(lastPile, midPoint, reinforcement.PileSpacing, barIndex, new double[3] { 0.0, 0.0, 1.0 }, level, hook, reinforcement.PileEnd);
 					if (strip != null)
 					{
@@ -895,13 +897,13 @@ namespace StructuralSections
 				limits[0] = bandLimits[i];
 				if (!secondLayer && i != 0)
 				{
-					limits[0] += steelData.Bars[barIndex].Diameter;
+					limits[0] += steelData.Bars[barIndex].Scale;
 				}
 				i++;
 				limits[1] = bandLimits[i];
 				if (!secondLayer && i != bandLimits.Count - 1)
 				{
-					limits[1] -= steelData.Bars[barIndex].Diameter;
+					limits[1] -= steelData.Bars[barIndex].Scale;
 				}
 				ReinfItem item = new ReinfItem();
 				item.Side = side;
@@ -976,8 +978,8 @@ namespace StructuralSections
 			{
 				AddOpenStirrupShape(stirrup, barIndex, offset, width, true);
 				result.Stirrups.Add(stirrup);
-				limits[0] = start + steelData.Bars[barIndex].Diameter;
-				limits[1] = height - end + steelData.Bars[barIndex].Diameter;
+				limits[0] = start + steelData.Bars[barIndex].Scale;
+				limits[1] = height - end + steelData.Bars[barIndex].Scale;
 				stirrup = new StirrupBar();
 				stirrup.Direction = new double[3];
 				axis.CopyTo(stirrup.Direction, 0);
@@ -1000,10 +1002,10 @@ namespace StructuralSections
 			StirrupBar stirrupBar = item as StirrupBar;
 			if (hookedBar != null)
 			{
-				if (hookedBar.Shapes.Count > 0)
+				if (hookedBar.Segments.Count > 0)
 				{
-					first = hookedBar.Shapes[0].Outline;
-					last = hookedBar.Shapes[hookedBar.Shapes.Count - 1].Outline;
+					first = hookedBar.Segments[0].Points;
+					last = hookedBar.Segments[hookedBar.Segments.Count - 1].Points;
 					hookedBar.Contour = BuildContour(first, last);
 					hookedBar.Zone = DetectZone(hookedBar.Contour);
 				}
@@ -1043,8 +1045,8 @@ namespace StructuralSections
 				}
 				start = pointArrays.GetPoint(firstRow, firstRow.Length / 3);
 				end = pointArrays.GetPoint(lastRow, 1);
-				level += steelData.Bars[barIndex].Diameter;
-				hookLength -= steelData.Bars[barIndex].Diameter;
+				level += steelData.Bars[barIndex].Scale;
+				hookLength -= steelData.Bars[barIndex].Scale;
 				strip = CreateStrip(start, end, spacing, barIndex, new double[3] { 0.0, 0.0, 1.0 }, level, hookLength, endMode);
 				if (strip != null)
 				{
@@ -1054,8 +1056,8 @@ namespace StructuralSections
 				}
 				start = pointArrays.GetPoint(firstRow, firstRow.Length / 3);
 				end = pointArrays.GetPoint(firstRow, 1);
-				level += steelData.Bars[barIndex].Diameter;
-				hookLength -= steelData.Bars[barIndex].Diameter;
+				level += steelData.Bars[barIndex].Scale;
+				hookLength -= steelData.Bars[barIndex].Scale;
 				strip = CreateStrip(start, end, spacing, barIndex, new double[3] { 0.0, 0.0, 1.0 }, level, hookLength, endMode);
 				if (strip != null)
 				{
@@ -1129,8 +1131,8 @@ namespace StructuralSections
 				pointArrays.CopyPoint(shape, 2, point, 1);
 			}
 			int count = shape.Length / 3;
-			solver = new FiberSectionSolver(shape, startTangent, endTangent, count, steelData.Bars[barIndex].StartHookAngle, steelData.Bars[barIndex].EndHookAngle, steelData.Bars[barIndex].Diameter, steelData.Bars[barIndex].HookLength, steelData.Bars[barIndex].HookBendDiameter, steelData.Bars[barIndex].MandrelDiameter, barIndex);
-			bar.Shapes.Add(solver.Build());
+			solver = new FiberSectionSolver(shape, startTangent, endTangent, count, steelData.Bars[barIndex].RowCount, steelData.Bars[barIndex].ColumnCount, steelData.Bars[barIndex].Scale, steelData.Bars[barIndex].HookLength, steelData.Bars[barIndex].Offset, steelData.Bars[barIndex].Spacing, barIndex);
+			bar.Segments.Add(solver.Build());
 			bar.BarIndex = barIndex;
 		}
 
@@ -1231,8 +1233,8 @@ namespace StructuralSections
 				pointArrays.CopyPoint(shape, 2, point, 1);
 			}
 			int count = shape.Length / 3;
-			solver = new FiberSectionSolver(shape, startTangent, endTangent, count, steelData.Bars[barIndex].StartHookAngle, steelData.Bars[barIndex].EndHookAngle, steelData.Bars[barIndex].Diameter, steelData.Bars[barIndex].HookLength, steelData.Bars[barIndex].HookBendDiameter, steelData.Bars[barIndex].MandrelDiameter, barIndex);
-			bar.Shapes.Add(solver.Build());
+			solver = new FiberSectionSolver(shape, startTangent, endTangent, count, steelData.Bars[barIndex].RowCount, steelData.Bars[barIndex].ColumnCount, steelData.Bars[barIndex].Scale, steelData.Bars[barIndex].HookLength, steelData.Bars[barIndex].Offset, steelData.Bars[barIndex].Spacing, barIndex);
+			bar.Segments.Add(solver.Build());
 			bar.BarIndex = barIndex;
 		}
 
@@ -1259,7 +1261,7 @@ namespace StructuralSections
 			}
 			double[] shape = new double[12];
 			double[] point = new double[3];
-			level -= bounds[2] + steelData.Bars[barIndex].Diameter / 2.0;
+			level -= bounds[2] + steelData.Bars[barIndex].Scale / 2.0;
 			int depthIndex = (first != 0) ? 0 : 1;
 			pointArrays.SetPoint(point, 1, bounds[first], bounds[2] + geometry.Height, bounds[depthIndex]);
 			point = vectors.Add(point, vectors.Scale(offsetAxis, 1.0 * offset));
@@ -1277,7 +1279,7 @@ namespace StructuralSections
 			point = vectors.Add(point, vectors.Scale(offsetAxis, 1.0 * offset));
 			point = vectors.Add(point, vectors.Scale(levelAxis, 1.0 * level));
 			pointArrays.CopyPoint(shape, 4, point, 1);
-			segmentBuilder = new LineSegmentBuilder(shape, 4, true, steelData.Bars[barIndex].Diameter, steelData.Bars[barIndex].HookLength, 0.0, steelData.Bars[barIndex].HookBendDiameter, steelData.Bars[barIndex].MandrelDiameter, steelData.Bars[barIndex].StartHookAngle, steelData.Bars[barIndex].EndHookAngle, barIndex);
+			segmentBuilder = new LineSegmentBuilder(shape, 4, true, steelData.Bars[barIndex].Scale, steelData.Bars[barIndex].HookLength, 0.0, steelData.Bars[barIndex].Offset, steelData.Bars[barIndex].Spacing, steelData.Bars[barIndex].RowCount, steelData.Bars[barIndex].ColumnCount, barIndex);
 			StirrupSegment segment = segmentBuilder.Build();
 			segment.AxisPoints = SwapAxes(segment.AxisPoints, direction);
 			segment.Points = SwapAxes(segment.Points, direction);
@@ -1294,10 +1296,10 @@ namespace StructuralSections
 			int count = geometry.Contour.Length / 3;
 			for (int i = 0; i < count; i++)
 			{
-				int vertex = GeometryUtils.WrapIndex(count, reinforcement.StirrupEdges[0] + 1 + i);
-				pointArrays.SetPoint(outline, i + 1, pointArrays.GetX(geometry.Contour, vertex + 1), pointArrays.GetY(geometry.Contour, vertex + 1), pointArrays.GetZ(geometry.Contour, vertex + 1));
+				int vertex = GeometryMath.PositiveModulo(count, reinforcement.StirrupEdges[0] + 1 + i);
+				pointArrays.SetPoint(outline, i + 1, pointArrays.GetPointX(geometry.Contour, vertex + 1), pointArrays.GetPointY(geometry.Contour, vertex + 1), pointArrays.GetPointZ(geometry.Contour, vertex + 1));
 			}
-			segmentBuilder = new LineSegmentBuilder(outline, outline.Length / 3, true, steelData.Bars[barIndex].Diameter, steelData.Bars[barIndex].HookLength, offset, steelData.Bars[barIndex].HookBendDiameter, steelData.Bars[barIndex].MandrelDiameter, steelData.Bars[barIndex].StartHookAngle, steelData.Bars[barIndex].EndHookAngle, barIndex);
+			segmentBuilder = new LineSegmentBuilder(outline, outline.Length / 3, true, steelData.Bars[barIndex].Scale, steelData.Bars[barIndex].HookLength, offset, steelData.Bars[barIndex].Offset, steelData.Bars[barIndex].Spacing, steelData.Bars[barIndex].RowCount, steelData.Bars[barIndex].ColumnCount, barIndex);
 			bar.Segments.Add(segmentBuilder.Build());
 			bar.BarIndex = barIndex;
 		}
@@ -1312,7 +1314,7 @@ namespace StructuralSections
 		{
 			double[] current = new double[3];
 			double[] following = new double[3];
-			width += 2.0 * offset + steelData.Bars[barIndex].Diameter;
+			width += 2.0 * offset + steelData.Bars[barIndex].Scale;
 			int step = (forward ? 1 : (-1));
 			int vertexCount = geometry.Contour.Length / 3;
 			int pointCount;
@@ -1343,36 +1345,36 @@ namespace StructuralSections
 			}
 			for (int i = 0; i < pointCount - 1; i++)
 			{
-				int vertex = GeometryUtils.WrapIndex(vertexCount, startVertex + i * step);
-				pointArrays.SetPoint(current, 1, pointArrays.GetX(geometry.Contour, vertex + 1), pointArrays.GetY(geometry.Contour, vertex + 1), pointArrays.GetZ(geometry.Contour, vertex + 1));
-				vertex = GeometryUtils.WrapIndex(vertexCount, vertex + step);
-				pointArrays.SetPoint(following, 1, pointArrays.GetX(geometry.Contour, vertex + 1), pointArrays.GetY(geometry.Contour, vertex + 1), pointArrays.GetZ(geometry.Contour, vertex + 1));
+				int vertex = GeometryMath.PositiveModulo(vertexCount, startVertex + i * step);
+				pointArrays.SetPoint(current, 1, pointArrays.GetPointX(geometry.Contour, vertex + 1), pointArrays.GetPointY(geometry.Contour, vertex + 1), pointArrays.GetPointZ(geometry.Contour, vertex + 1));
+				vertex = GeometryMath.PositiveModulo(vertexCount, vertex + step);
+				pointArrays.SetPoint(following, 1, pointArrays.GetPointX(geometry.Contour, vertex + 1), pointArrays.GetPointY(geometry.Contour, vertex + 1), pointArrays.GetPointZ(geometry.Contour, vertex + 1));
 				double[] edge = vectors.Subtract(current, following);
-				double edgeLength = vectors.Length(edge);
+				double edgeLength = vectors.Magnitude(edge);
 				edge = vectors.Scale(vectors.Normalize(edge), edgeLength / 2.0 - width / 2.0);
 				if (i == 0)
 				{
 					current = vectors.Add(current, edge);
-					pointArrays.SetPoint(shape, i + 1, pointArrays.GetX(current, 1), pointArrays.GetY(current, 1), pointArrays.GetZ(current, 1));
+					pointArrays.SetPoint(shape, i + 1, pointArrays.GetPointX(current, 1), pointArrays.GetPointY(current, 1), pointArrays.GetPointZ(current, 1));
 				}
 				else if (i == pointCount - 2)
 				{
-					pointArrays.SetPoint(shape, i + 1, pointArrays.GetX(current, 1), pointArrays.GetY(current, 1), pointArrays.GetZ(current, 1));
+					pointArrays.SetPoint(shape, i + 1, pointArrays.GetPointX(current, 1), pointArrays.GetPointY(current, 1), pointArrays.GetPointZ(current, 1));
 					edge = vectors.Scale(edge, -1.0);
 					following = vectors.Add(following, edge);
-					pointArrays.SetPoint(shape, i + 2, pointArrays.GetX(following, 1), pointArrays.GetY(following, 1), pointArrays.GetZ(following, 1));
+					pointArrays.SetPoint(shape, i + 2, pointArrays.GetPointX(following, 1), pointArrays.GetPointY(following, 1), pointArrays.GetPointZ(following, 1));
 				}
 				else
 				{
-					pointArrays.SetPoint(shape, i + 1, pointArrays.GetX(current, 1), pointArrays.GetY(current, 1), pointArrays.GetZ(current, 1));
+					pointArrays.SetPoint(shape, i + 1, pointArrays.GetPointX(current, 1), pointArrays.GetPointY(current, 1), pointArrays.GetPointZ(current, 1));
 				}
 			}
 			// The backward half is reversed so both halves run the same way.
 			if (!forward)
 			{
-				pointArrays.Reverse(shape);
+				pointArrays.ReversePoints(shape);
 			}
-			segmentBuilder = new LineSegmentBuilder(shape, shape.Length / 3, false, steelData.Bars[barIndex].Diameter, steelData.Bars[barIndex].HookLength, offset, steelData.Bars[barIndex].HookBendDiameter, steelData.Bars[barIndex].MandrelDiameter, steelData.Bars[barIndex].StartHookAngle, steelData.Bars[barIndex].EndHookAngle, barIndex);
+			segmentBuilder = new LineSegmentBuilder(shape, shape.Length / 3, false, steelData.Bars[barIndex].Scale, steelData.Bars[barIndex].HookLength, offset, steelData.Bars[barIndex].Offset, steelData.Bars[barIndex].Spacing, steelData.Bars[barIndex].RowCount, steelData.Bars[barIndex].ColumnCount, barIndex);
 			bar.Segments.Add(segmentBuilder.Build());
 			bar.BarIndex = barIndex;
 		}
@@ -1390,8 +1392,8 @@ namespace StructuralSections
 			}
 			double[] axis = vectors.Subtract(start, end);
 			axis = vectors.Normalize(axis);
-			double[] shiftDirection = vectors.Rotate(axis, Math.PI / 2.0);
-			double[] step = vectors.Rotate(axis, -Math.PI / 2.0);
+			double[] shiftDirection = vectors.RotateZ(axis, Math.PI / 2.0);
+			double[] step = vectors.RotateZ(axis, -Math.PI / 2.0);
 			double width = ((geometry.PileSizeX > geometry.PileSizeY) ? geometry.PileSizeX : geometry.PileSizeY);
 			double[] limits = new double[2]
 			{
@@ -1444,11 +1446,11 @@ namespace StructuralSections
 			double[] startB = pointArrays.GetPoint(last, 1);
 			double[] nextA = null;
 			double[] nextB = null;
-			double[] box = GeometryUtils.GetBounds(first);
+			double[] box = GeometryMath.BoundingBox(first);
 			for (int i = 1; i < first.Length / 3; i++)
 			{
 				nextA = pointArrays.GetPoint(first, i + 1);
-				if (!GeometryUtils.AreEqual(startA, nextA) && Math.Abs(startA[2] - nextA[2]) < Tolerance)
+				if (!GeometryMath.PointsEqual(startA, nextA) && Math.Abs(startA[2] - nextA[2]) < Tolerance)
 				{
 					break;
 				}
@@ -1456,7 +1458,7 @@ namespace StructuralSections
 			for (int i = 1; i < last.Length / 3; i++)
 			{
 				nextB = pointArrays.GetPoint(last, i + 1);
-				if (!GeometryUtils.AreEqual(nextB, startB) && Math.Abs(startB[2] - nextB[2]) < Tolerance)
+				if (!GeometryMath.PointsEqual(nextB, startB) && Math.Abs(startB[2] - nextB[2]) < Tolerance)
 				{
 					break;
 				}
@@ -1470,14 +1472,14 @@ namespace StructuralSections
 			nextB[2] = startA[2];
 			for (int k = 0; k < offsetContour.Length / 3; k++)
 			{
-				int next = GeometryUtils.WrapIndex(offsetContour.Length / 3, k + 1);
+				int next = GeometryMath.PositiveModulo(offsetContour.Length / 3, k + 1);
 				double[] edgeStart = pointArrays.GetPoint(offsetContour, k + 1);
 				edgeStart[2] = startA[2];
 				double[] edgeEnd = pointArrays.GetPoint(offsetContour, next + 1);
 				edgeEnd[2] = nextA[2];
-				if (GeometryUtils.IntersectSegments(startA, nextA, edgeStart, edgeEnd, false, true, out hitA) && GeometryUtils.IntersectSegments(startB, nextB, edgeStart, edgeEnd, false, true, out hitB))
+				if (GeometryMath.IntersectLines2D(startA, nextA, edgeStart, edgeEnd, false, true, out hitA) && GeometryMath.IntersectLines2D(startB, nextB, edgeStart, edgeEnd, false, true, out hitB))
 				{
-					if (GeometryUtils.Distance(hitA, edgeStart) < GeometryUtils.Distance(hitB, edgeStart))
+					if (GeometryMath.Distance(hitA, edgeStart) < GeometryMath.Distance(hitB, edgeStart))
 					{
 						AppendContourPoint(contour, hitA, k, 0, ref lastIndex, ref lastSide);
 						AppendContourPoint(contour, hitB, k, 1, ref lastIndex, ref lastSide);
@@ -1488,7 +1490,7 @@ namespace StructuralSections
 						AppendContourPoint(contour, hitA, k, 0, ref lastIndex, ref lastSide);
 					}
 				}
-				else if (GeometryUtils.IntersectSegments(startA, nextA, edgeStart, edgeEnd, false, true, out hitA))
+				else if (GeometryMath.IntersectLines2D(startA, nextA, edgeStart, edgeEnd, false, true, out hitA))
 				{
 					AppendContourPoint(contour, hitA, k, 0, ref lastIndex, ref lastSide);
 					if (k == 0)
@@ -1500,7 +1502,7 @@ namespace StructuralSections
 						firstSide = ((firstSide == -1) ? lastSide : firstSide);
 					}
 				}
-				else if (GeometryUtils.IntersectSegments(startB, nextB, edgeStart, edgeEnd, false, true, out hitB))
+				else if (GeometryMath.IntersectLines2D(startB, nextB, edgeStart, edgeEnd, false, true, out hitB))
 				{
 					AppendContourPoint(contour, hitB, k, 1, ref lastIndex, ref lastSide);
 					if (k == 0)
@@ -1519,7 +1521,7 @@ namespace StructuralSections
 			{
 				for (int k = lastIndex + 1; k <= lastIndex + offsetContour.Length / 3; k++)
 				{
-					int vertex = GeometryUtils.WrapIndex(offsetContour.Length / 3, k);
+					int vertex = GeometryMath.PositiveModulo(offsetContour.Length / 3, k);
 					contour.Add(pointArrays.GetPoint(offsetContour, vertex + 1));
 					if (vertex == firstIndex)
 					{
@@ -1585,13 +1587,13 @@ namespace StructuralSections
 					int next = ((i == count - 1) ? 0 : (i + 1));
 					double[] edgeStart = pointArrays.GetPoint(contour, i + 1);
 					double[] edgeEnd = pointArrays.GetPoint(contour, next + 1);
-					if (GeometryUtils.IntersectSegments(start, end, edgeStart, edgeEnd, false, true, out hit))
+					if (GeometryMath.IntersectLines2D(start, end, edgeStart, edgeEnd, false, true, out hit))
 					{
 						if (hits[0] == null)
 						{
 							hits[0] = hit;
 						}
-						else if (hits[1] == null && !GeometryUtils.AreEqual(hits[0], hit))
+						else if (hits[1] == null && !GeometryMath.PointsEqual(hits[0], hit))
 						{
 							hits[1] = hit;
 							break;
@@ -1624,13 +1626,13 @@ namespace StructuralSections
 				double[] edgeEnd = pointArrays.GetPoint(contour, next + 1);
 				edgeStart[2] = start[2];
 				edgeEnd[2] = start[2];
-				if (GeometryUtils.IntersectSegments(start, end, edgeStart, edgeEnd, false, true, out hit))
+				if (GeometryMath.IntersectLines2D(start, end, edgeStart, edgeEnd, false, true, out hit))
 				{
 					if (hits[0] == null)
 					{
 						hits[0] = hit;
 					}
-					else if (hits[1] == null && !GeometryUtils.AreEqual(hits[0], hit))
+					else if (hits[1] == null && !GeometryMath.PointsEqual(hits[0], hit))
 					{
 						hits[1] = hit;
 					}
@@ -1779,8 +1781,8 @@ namespace StructuralSections
 				{
 					toNext = vectors.Subtract(corner, pointArrays.GetPoint(geometry.Contour, 1));
 				}
-				double[] shifted = vectors.OffsetCorner(corner, toPrevious, toNext, distance);
-				pointArrays.SetPoint(offset, i, shifted[0], shifted[1], pointArrays.GetZ(geometry.Contour, i));
+				double[] shifted = vectors.IntersectOffsetLines(corner, toPrevious, toNext, distance);
+				pointArrays.SetPoint(offset, i, shifted[0], shifted[1], pointArrays.GetPointZ(geometry.Contour, i));
 			}
 			return offset;
 		}
@@ -1801,30 +1803,30 @@ namespace StructuralSections
 					for (int j = 0; j < outline.Length / 3; j++)
 					{
 						int otherNext = ((j == outline.Length / 3 - 1) ? 0 : (j + 1));
-						if (!GeometryUtils.AreEqual(pointArrays.GetPoint(outline, i + 1), pointArrays.GetPoint(outline, j + 1)) && !GeometryUtils.AreEqual(pointArrays.GetPoint(outline, next + 1), pointArrays.GetPoint(outline, j + 1)) && !GeometryUtils.AreEqual(pointArrays.GetPoint(outline, i + 1), pointArrays.GetPoint(outline, otherNext + 1)) && !GeometryUtils.AreEqual(pointArrays.GetPoint(outline, next + 1), pointArrays.GetPoint(outline, otherNext + 1)))
+						if (!GeometryMath.PointsEqual(pointArrays.GetPoint(outline, i + 1), pointArrays.GetPoint(outline, j + 1)) && !GeometryMath.PointsEqual(pointArrays.GetPoint(outline, next + 1), pointArrays.GetPoint(outline, j + 1)) && !GeometryMath.PointsEqual(pointArrays.GetPoint(outline, i + 1), pointArrays.GetPoint(outline, otherNext + 1)) && !GeometryMath.PointsEqual(pointArrays.GetPoint(outline, next + 1), pointArrays.GetPoint(outline, otherNext + 1)))
 						{
 							double[] crossing = new double[3];
-							if (GeometryUtils.SegmentsCross(pointArrays.GetPoint(outline, i + 1), pointArrays.GetPoint(outline, next + 1), pointArrays.GetPoint(outline, j + 1), pointArrays.GetPoint(outline, otherNext + 1), true, out crossing))
+							if (GeometryMath.ClosestPointsBetweenSegments(pointArrays.GetPoint(outline, i + 1), pointArrays.GetPoint(outline, next + 1), pointArrays.GetPoint(outline, j + 1), pointArrays.GetPoint(outline, otherNext + 1), true, out crossing))
 							{
 								return ZoneType.Complex;
 							}
 						}
 					}
-					double[] forward = GeometryUtils.Direction(pointArrays.GetPoint(outline, next + 1), pointArrays.GetPoint(outline, i + 1));
-					double[] backward = GeometryUtils.Direction(pointArrays.GetPoint(outline, i + 1), pointArrays.GetPoint(outline, previous + 1));
-					forward = GeometryUtils.Normalize(forward);
-					backward = GeometryUtils.Normalize(backward);
-					if (GeometryUtils.Length(forward) == 0.0)
+					double[] forward = GeometryMath.Subtract(pointArrays.GetPoint(outline, next + 1), pointArrays.GetPoint(outline, i + 1));
+					double[] backward = GeometryMath.Subtract(pointArrays.GetPoint(outline, i + 1), pointArrays.GetPoint(outline, previous + 1));
+					forward = GeometryMath.Normalize(forward);
+					backward = GeometryMath.Normalize(backward);
+					if (GeometryMath.Length(forward) == 0.0)
 					{
 						forward = backward;
 					}
-					if (GeometryUtils.Length(backward) == 0.0)
+					if (GeometryMath.Length(backward) == 0.0)
 					{
 						backward = forward;
 					}
-					if (Math.Abs(Math.Abs(GeometryUtils.Dot(forward, backward)) - 1.0) > Tolerance)
+					if (Math.Abs(Math.Abs(GeometryMath.Dot(forward, backward)) - 1.0) > Tolerance)
 					{
-						if (Math.Abs(GeometryUtils.Dot(forward, backward)) > Tolerance)
+						if (Math.Abs(GeometryMath.Dot(forward, backward)) > Tolerance)
 						{
 							return ZoneType.Complex;
 						}

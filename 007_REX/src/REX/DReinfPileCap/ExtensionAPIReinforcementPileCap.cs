@@ -19,35 +19,35 @@ namespace REX.DReinfPileCap
 		{
 			get
 			{
-				return ((PileCapExtension)base.ThisExtension).GetGeometry();
+				return ((PileCapExtension)base.ThisExtension).GetGeometrySettings();
 			}
 		}
 		CircumferendialBars IReinforcementPileCap.CircumferendialBars
 		{
 			get
 			{
-				return ((PileCapExtension)base.ThisExtension).GetCircumferentialBars();
+				return ((PileCapExtension)base.ThisExtension).GetFirstBarSettings();
 			}
 		}
 		DiagonalBars IReinforcementPileCap.DiagonalBars
 		{
 			get
 			{
-				return ((PileCapExtension)base.ThisExtension).GetDiagonalBars();
+				return ((PileCapExtension)base.ThisExtension).GetSecondBarSettings();
 			}
 		}
 		MainBottomBars IReinforcementPileCap.MainBottomBars
 		{
 			get
 			{
-				return ((PileCapExtension)base.ThisExtension).GetMainBottomBars();
+				return ((PileCapExtension)base.ThisExtension).GetMainBarSettings();
 			}
 		}
 		MainTopBars IReinforcementPileCap.MainTopBars
 		{
 			get
 			{
-				return ((PileCapExtension)base.ThisExtension).GetMainTopBars();
+				return ((PileCapExtension)base.ThisExtension).GetCoverBarSettings();
 			}
 		}
 		public ExtensionAPIReinforcementPileCap(REXExtension Ext) : base(Ext)

@@ -70,8 +70,8 @@ namespace REX.DReinfPileCap
             OutputUnit = Rcad.Common.EUnit.MM;
             m_sys.Pref.Unit.User = OutputUnit;
 
-            m_sys.Database.DBProject().Unit = unit;
-            m_sys.Database.DBProject().MassUnit = massunit;
+            m_sys.Database.GetStore().Unit = unit;
+            m_sys.Database.GetStore().MassUnit = massunit;
 
 			gremp = (GeomParam)listpar[PAR.RNF_PILE_CAP_GEOM_PARAM];
 			cremp = (SteelData)listpar[PAR.RNF_PILE_CAP_STEEL_ELEM_PARAM];
@@ -102,63 +102,63 @@ namespace REX.DReinfPileCap
 		    {
 				if (stepnum == 1)
 				{
-                    m_extprogress.Step(Rcad.Common.RCADTXT.CreatingPolylines());
+                    m_extprogress.Step(Rcad.Common.RCADTXT.STEPFormwork);
 				}
 				else if (stepnum == 2)
 				{
-                    m_extprogress.Step(Rcad.Common.RCADTXT.CreatingRnfCXs());
+                    m_extprogress.Step(Rcad.Common.RCADTXT.STEPStirrups);
 				}
 				else if (stepnum == 3)
 				{
-                    m_extprogress.Step(Rcad.Common.RCADTXT.CreatingRnfCDs());
+                    m_extprogress.Step(Rcad.Common.RCADTXT.STEPDistributionStirrups);
 				}
 				else if (stepnum == 4)
 				{
-                    m_extprogress.Step(Rcad.Common.RCADTXT.CreatingRnfLongBars());
+                    m_extprogress.Step(Rcad.Common.RCADTXT.STEPBarMain);
 				}
 				else if (stepnum == 5)
 				{
-                    m_extprogress.Step(Rcad.Common.RCADTXT.CreatingRnfLongDistrLinear());
+                    m_extprogress.Step(Rcad.Common.RCADTXT.STEPDistributionMain);
 				}
 				else if (stepnum == 6)
 				{
-                    m_extprogress.Step(Rcad.Common.RCADTXT.CreatingRnfLongDistrPt());
+                    m_extprogress.Step(Rcad.Common.RCADTXT.STEPDistributionMain);
 				}
 				else if (stepnum == 7)
 				{
-                    m_extprogress.Step(Rcad.Common.RCADTXT.CreatingPullBars());
+                    m_extprogress.Step(Rcad.Common.RCADTXT.STEPPulledBars);
 				}
 				else if (stepnum == 8)
 				{
-                    m_extprogress.Step(Rcad.Common.RCADTXT.CreatingDescriptions());
+                    m_extprogress.Step(Rcad.Common.RCADTXT.STEPDescriptions);
 				}
 				else if (stepnum == 9)
 				{
-                    m_extprogress.Step(Rcad.Common.RCADTXT.CreatingLevel());
+                    m_extprogress.Step(Rcad.Common.RCADTXT.STEPDimensions);
 				}
 				else if (stepnum == 10)
 				{
-                    m_extprogress.Step(Rcad.Common.RCADTXT.CreatingSectionSymbol());
+                    m_extprogress.Step(Rcad.Common.RCADTXT.STEPArrange);
 				}
 				else if (stepnum == 11)
 				{
-                    m_extprogress.Step(Rcad.Common.RCADTXT.CreatingAxisSymbol());
+                    m_extprogress.Step(Rcad.Common.RCADTXT.STEPArrange);
 				}
 				else if (stepnum == 12)
 				{
-                    m_extprogress.Step(Rcad.Common.RCADTXT.CreatingDimension());
+                    m_extprogress.Step(Rcad.Common.RCADTXT.STEPDimensions);
 				}
 				else if (stepnum == 13)
 				{
-                    m_extprogress.Step(Rcad.Common.RCADTXT.CreatingHorDimension());
+                    m_extprogress.Step(Rcad.Common.RCADTXT.STEPDimensions);
 				}
 				else if (stepnum == 14)
 				{
-                    m_extprogress.Step(Rcad.Common.RCADTXT.CreatingRnfTable());
+                    m_extprogress.Step(Rcad.Common.RCADTXT.STEPTable);
 				}
 				else if (stepnum == 15)
 				{
-                    m_extprogress.Step(Rcad.Common.RCADTXT.CreatingRnfElement());
+                    m_extprogress.Step(Rcad.Common.RCADTXT.STEPElement);
 				}
 			}
 			catch
@@ -174,7 +174,7 @@ namespace REX.DReinfPileCap
         /// </summary>
         public void Draw()
 		{
-            m_sys.Database.DBProject().SetExternBars(m_REXbar);
+            m_sys.Database.GetStore().SetBarList(m_REXbar);
 
             // A quantity of zero or less is treated as one, so the multiplier never drops below 1.
             m_sys.Rcad.PositionMultiplier = Math.Max(m_REXdrawingData.ElementQuantity, 1);
@@ -221,7 +221,7 @@ namespace REX.DReinfPileCap
             {
                 // The element name has to be made unique before it is used, because the same
                 // string is both the drawing title and the element name.
-                TableName = m_sys.Tool.ElementTool.UniqueName(TableName);
+                TableName = m_sys.Tool.engine.MakeUniqueName(TableName);
             }
             Scrivi(TableName, SMAXS);
             int LSTOBJ = 0;
@@ -255,10 +255,10 @@ namespace REX.DReinfPileCap
             // Every plan object adds this same rectprojector, so they stay aligned with the
             // outline.
             rectorigin = new Rcad.Common.RCADPoint(0, 0, 0);
-            rectpoints = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(gremp.arrPtOutline, InputUnit, OutputUnit));
+            rectpoints = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(gremp.Contour, InputUnit, OutputUnit));
             // The outline is reversed when it is not frontal-regular, so that later Min/Max and
             // LenY mirroring see the expected order.
-            if (!gremp.bFrontalRegular) 
+            if (!gremp.IsContourOrdered) 
                 rectpoints.Reverse();
             Rcad.Common.RCADPointArray pl = new Rcad.Common.RCADPointArray(rectpoints);
             // Repeating the first point closes the outline polyline.
@@ -266,33 +266,33 @@ namespace REX.DReinfPileCap
             rectprojector = new Rcad.Common.RCADVector(pl.Min, rectorigin); 
             pl.AddVal(rectprojector.ToPoint());
             rectpl = m_sys.Acad.Polyline(pl, "PLAN");
-            rectpl.Draw3DSolid();
-            if (gremp.FrNLCaps != null)
+            rectpl.DrawEntity();
+            if (gremp.PileOutlines != null)
             {
                 // frNLPos is a jagged array of XYZ triples. k picks the row and l picks the triple
                 // inside it, and each cap uses the next triple as its insertion offset. For
                 // example, rows of length 6 and 3 give (0,0), (0,1), then (1,0).
                 int k = 0; int l = 0;
-                for (int i = 0; i < gremp.FrNLCaps.Length; i++)
+                for (int i = 0; i < gremp.PileOutlines.Length; i++)
                 {
                     double[] block = new double[3];
-                    block[0] = gremp.frNLPos[k][l * 3];
-                    block[1] = gremp.frNLPos[k][l * 3 + 1];
-                    block[2] = gremp.frNLPos[k][l * 3 + 2];
-                    if (gremp.frNLPos[k].GetLength(0) > (l * 3 + 3))
+                    block[0] = gremp.PileRows[k][l * 3];
+                    block[1] = gremp.PileRows[k][l * 3 + 1];
+                    block[2] = gremp.PileRows[k][l * 3 + 2];
+                    if (gremp.PileRows[k].GetLength(0) > (l * 3 + 3))
                         l++;
                     else { l = 0; k++; }
 
-                    int NUMBER = gremp.FrNLCaps[i].GetLength(0);
+                    int NUMBER = gremp.PileOutlines[i].GetLength(0);
                     double[] arrayPts = new double[NUMBER];
 
                     // Cap points are stored as flat XYZ triples, and each one is shifted by the
                     // block offset before unit conversion.
                     for (int ii = 0; ii < (NUMBER / 3); ii++)
                     {
-                        arrayPts[ii * 3] = gremp.FrNLCaps[i][ii * 3] + block[0];
-                        arrayPts[ii * 3 + 1] = gremp.FrNLCaps[i][ii * 3 + 1] + block[1];
-                        arrayPts[ii * 3 + 2] = gremp.FrNLCaps[i][ii * 3 + 2] + block[2];
+                        arrayPts[ii * 3] = gremp.PileOutlines[i][ii * 3] + block[0];
+                        arrayPts[ii * 3 + 1] = gremp.PileOutlines[i][ii * 3 + 1] + block[1];
+                        arrayPts[ii * 3 + 2] = gremp.PileOutlines[i][ii * 3 + 2] + block[2];
                     }
 
                     pl = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(arrayPts, InputUnit, OutputUnit));
@@ -301,8 +301,8 @@ namespace REX.DReinfPileCap
                     // plan.
                     pl.AddVal(rectprojector.ToPoint());
                     Rcad.Common.Acad.RCADPolyline rpl = m_sys.Acad.Polyline(pl, Rcad.Common.Acad.ELineType.ACAD_ISO03W100, "PLAN");
-                    rpl.Layer(DrasaRex.ESelrozoRCADLayerType.eSelrozoRCADLayerType_3DSolid);
-                    rpl.Draw3DSolid();
+                    rpl.SetLayer(DrasaRex.ESelrozoRCADLayerType.eSelrozoRCADLayerType_3DSolid);
+                    rpl.DrawEntity();
                 }
             }
         }
@@ -311,7 +311,7 @@ namespace REX.DReinfPileCap
 		{
 			// rectshift is the cap height in output units. Every section is drawn with this
 			// height.
-			rectshift = m_sys.Pref.Convert(gremp.fHeight, InputUnit, OutputUnit);
+			rectshift = m_sys.Pref.Convert(gremp.Height, InputUnit, OutputUnit);
             // There are five section slots: 0 and 1 are the fixed front and side views, 2 is the
             // diagonal view, and 3 and 4 are filled on demand by CreateSection. A null slot means
             // that view is not drawn.
@@ -332,7 +332,7 @@ namespace REX.DReinfPileCap
 			Sp[0] = new Rcad.Common.RCADVector(pl.Min, rectorigins[0]);
 			pl.AddVal(Sp[0].ToPoint());
 			sectionpl[0] = m_sys.Acad.Polyline(pl, "SECTION0");
-            sectionpl[0].Draw3DSolid();
+            sectionpl[0].DrawEntity();
 			rectorigins[1] = new Rcad.Common.RCADPoint(rectorigins[0] + new Rcad.Common.RCADPoint(2.0 * rectpoints.LenX, 0, 0));
 			pl = new Rcad.Common.RCADPointArray();
 			// The side view uses LenY minus Y, which mirrors the plan Y axis so the view reads
@@ -347,9 +347,9 @@ namespace REX.DReinfPileCap
 			Sp[1] = new Rcad.Common.RCADVector(pl.Min, rectorigins[1]);
 			pl.AddVal(Sp[1].ToPoint());
 			sectionpl[1] = m_sys.Acad.Polyline(pl, "SECTION1");
-            sectionpl[1].Draw3DSolid();
+            sectionpl[1].DrawEntity();
 			// The diagonal view is drawn only for a regular layout that has extra bars.
-			if (gremp.Layout == LayoutType.USER_REGULAR && oremp.ExtraBars != null && oremp.ExtraBars.Count > 0)
+			if (gremp.Layout == LayoutType.USER_REGULAR && oremp.PileBars != null && oremp.PileBars.Count > 0)
 			{
 				rectorigins[2] = new Rcad.Common.RCADPoint(rectorigins[1] + new Rcad.Common.RCADPoint(rectpoints.LenX + rectpoints.LenY, 0, 0));
 				// The view runs along the plan diagonal, from Min to Max. Rotating by minus its
@@ -366,7 +366,7 @@ namespace REX.DReinfPileCap
 				Sp[2] = new Rcad.Common.RCADVector(pl.Min, rectorigins[2]);
 				pl.AddVal(Sp[2].ToPoint());
 				sectionpl[2] = m_sys.Acad.Polyline(pl, "SECTION2");
-                sectionpl[2].Draw3DSolid();
+                sectionpl[2].DrawEntity();
 			}
 		}
 
@@ -386,9 +386,9 @@ namespace REX.DReinfPileCap
                     object item = oremp.Stirrups[i];
                     Rcad.Common.RCADPointArray pCr = null;
                     if (item is StirrupBar)
-                        pCr = new Rcad.Common.RCADPointArray(((StirrupBar)item).Segments[0].arrPAS);
+                        pCr = new Rcad.Common.RCADPointArray(((StirrupBar)item).Segments[0].AxisPoints);
                     else if (item is HookedBar)
-                        pCr = new Rcad.Common.RCADPointArray(((HookedBar)item).Segments[0].arrPAS);
+                        pCr = new Rcad.Common.RCADPointArray(((HookedBar)item).Segments[0].AxisPoints);
                     zs[i] = pCr.Max.Y;
                 }
                 if (zs[0] > zs[1])
@@ -404,7 +404,7 @@ namespace REX.DReinfPileCap
                     Bs[i] = CreateStirrup((StirrupBar)item);
                 else if (item is HookedBar)
                     Bs[i] = CreateHookedBar((HookedBar)item);
-                Bs[i].Draw3DSolid();
+                Bs[i].DrawEntity();
             }
 		}
 
@@ -415,19 +415,19 @@ namespace REX.DReinfPileCap
 				return null;
 			SortedList vs = new SortedList();
             StirrupSegment brfpnt = brnf.Segments[0];
-            int barIdx = brfpnt.nMeshIndex;
+            int barIdx = brfpnt.BarIndex;
             // Bar diameters in the bar database are in millimetres, whatever the input unit is.
             double DS1R = m_sys.Pref.Convert(m_REXbar[barIdx].Diameter, Rcad.Common.EUnit.MM, OutputUnit);
             vs.Add("DIAMETER", DS1R);
-            double PS1R = m_sys.Pref.Convert(brfpnt.dCover, InputUnit, OutputUnit);
+            double PS1R = m_sys.Pref.Convert(brfpnt.Cover, InputUnit, OutputUnit);
 			vs.Add("COVER", PS1R);			
             vs.Add("STEEL", m_REXbar[barIdx].Steel);
-            vs.Add("HOOKANGLES", new int[] { brfpnt.nHookBeg, brfpnt.nHookEnd });
+            vs.Add("HOOKANGLES", new int[] { brfpnt.StartAngle, brfpnt.EndAngle });
             Rcad.Common.RCADPointArray pr;
-            pr = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(brfpnt.arrPCr, InputUnit, OutputUnit));
+            pr = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(brfpnt.Points, InputUnit, OutputUnit));
             // When arrPAS holds more points than arrPCr, the shape is closed, so the first point
             // is repeated to close the stirrup.
-            if (brfpnt.arrPAS.Length > brfpnt.arrPCr.Length) 
+            if (brfpnt.AxisPoints.Length > brfpnt.Points.Length) 
             {
                 pr.Add(pr[0]);
             }
@@ -443,22 +443,22 @@ namespace REX.DReinfPileCap
                 return null;
             SortedList vs = new SortedList();
             HookedSegment spnt = srnf.Segments[0];
-            int barIdx = spnt.nMeshIndex;
+            int barIdx = spnt.BarIndex;
             double DS1R = m_sys.Pref.Convert(m_REXbar[barIdx].Diameter, Rcad.Common.EUnit.MM, OutputUnit);
             vs.Add("DIAMETER", DS1R);
-            double PS1R = m_sys.Pref.Convert(spnt.dCover, InputUnit, OutputUnit);
+            double PS1R = m_sys.Pref.Convert(spnt.Cover, InputUnit, OutputUnit);
             vs.Add("COVER", PS1R);
             vs.Add("STEEL", m_REXbar[barIdx].Steel);
-            vs.Add("HOOKANGLES", new int[] { spnt.nHookBeg, spnt.nHookEnd });
+            vs.Add("HOOKANGLES", new int[] { spnt.StartAngle, spnt.EndAngle });
             Rcad.Common.RCADPointArray pr;
-            pr = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(spnt.arrPCr, InputUnit, OutputUnit));
+            pr = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(spnt.Points, InputUnit, OutputUnit));
             pr.AddVal(rectprojector.ToPoint());
             vs.Add("POINTS", pr);
             vs.Add("ONAXIS", true);
             // A hooked bar also gets a plain polyline of its axis in the plan, drawn before the
             // bar entity.
             Rcad.Common.Acad.RCADPolyline pl = m_sys.Acad.Polyline(pr, "PLAN");
-            pl.Draw3DSolid();
+            pl.DrawEntity();
             return m_sys.Rcad.Bar(vs, "PLAN");
         }
 
@@ -489,12 +489,12 @@ namespace REX.DReinfPileCap
                     }
 		        }
 		    }
-            if (oremp.ExtraBars != null)
+            if (oremp.PileBars != null)
 		    {
                 // creates the section details
-		        for (int i = 0; i < oremp.ExtraBars.Count; i++)
+		        for (int i = 0; i < oremp.PileBars.Count; i++)
                 { 
-			        ReinfItem ts = oremp.ExtraBars[i];
+			        ReinfItem ts = oremp.PileBars[i];
                     if (!Dic.ContainsKey(ts.Side))
                     {
 				        Rcad.Common.Reinforcement.RCADRnfBarEntity ret = null;
@@ -532,8 +532,8 @@ namespace REX.DReinfPileCap
                 }
 				brlaw = ((HookedBar)cmr).Segments[barIdx];
                 // From here on barIdx holds the bar database index, not the segment index.
-                barIdx = brlaw.nMeshIndex;
-                pr = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(brlaw.arrPCr, InputUnit, OutputUnit));
+                barIdx = brlaw.BarIndex;
+                pr = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(brlaw.Points, InputUnit, OutputUnit));
 			}
 			else
 			{
@@ -546,9 +546,9 @@ namespace REX.DReinfPileCap
                         barIdx = barIdx / 2 - 1;
                 }
 				brlas = ((StirrupBar)cmr).Segments[barIdx];
-                barIdx = brlas.nMeshIndex;
-                pr = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(brlas.arrPCr, InputUnit, OutputUnit));
-				if (brlas.arrPAS.Length > brlas.arrPCr.Length)
+                barIdx = brlas.BarIndex;
+                pr = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(brlas.Points, InputUnit, OutputUnit));
+				if (brlas.AxisPoints.Length > brlas.Points.Length)
 					    pr.Add(pr[0]);
 			}
 			// Horizontal sides go to section 0, where plan Y is replaced by height Z. Hooked bars
@@ -608,10 +608,10 @@ namespace REX.DReinfPileCap
     		if (isHooked)
 			{
 				_parr.Add("DIAMETER", DS1R);
-                PS1R = m_sys.Pref.Convert(brlaw.dCover, InputUnit, OutputUnit);
+                PS1R = m_sys.Pref.Convert(brlaw.Cover, InputUnit, OutputUnit);
     			_parr.Add("COVER", PS1R);
 	            _parr.Add("STEEL", m_REXbar[barIdx].Steel);
-    			_parr.Add("HOOKANGLES", new int[] { brlaw.nHookBeg, brlaw.nHookEnd });
+    			_parr.Add("HOOKANGLES", new int[] { brlaw.StartAngle, brlaw.EndAngle });
 	            _parr.Add("POINTS", pr);
 	            _parr.Add("ONAXIS", true);
                 retval = m_sys.Rcad.Bar(_parr, "SECTION" + m);
@@ -619,17 +619,17 @@ namespace REX.DReinfPileCap
 			else
 			{
 	            _parr.Add("DIAMETER", DS1R);
-                PS1R = m_sys.Pref.Convert(brlas.dCover, InputUnit, OutputUnit);
+                PS1R = m_sys.Pref.Convert(brlas.Cover, InputUnit, OutputUnit);
 		        _parr.Add("COVER", PS1R);
 		        _parr.Add("STEEL", m_REXbar[barIdx].Steel);
-	            _parr.Add("HOOKANGLES", new int[] { brlas.nHookBeg, brlas.nHookEnd });
+	            _parr.Add("HOOKANGLES", new int[] { brlas.StartAngle, brlas.EndAngle });
 	            _parr.Add("POINTS", pr);
                 retval = m_sys.Rcad.Stirrup(_parr, "SECTION" + m);
 			}
             // Pos records the section index used, so descriptions can find the description manager
             // that belongs to that section.
             Pos.Add(cmr.Side, m);
-			retval.Draw3DSolid();
+			retval.DrawEntity();
 			return retval;
 		}
 
@@ -660,9 +660,9 @@ namespace REX.DReinfPileCap
 			for (int i = 0; i < n; i++)
 			{
 				if (nat3)
-                    pk = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(ncl.Segments[i].arrPAS, InputUnit, OutputUnit));
+                    pk = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(ncl.Segments[i].AxisPoints, InputUnit, OutputUnit));
 				else
-                    pk = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(brnf.Segments[i].arrPAS, InputUnit, OutputUnit));
+                    pk = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(brnf.Segments[i].AxisPoints, InputUnit, OutputUnit));
 				double k_2 = Math.Sqrt(pk.LenX * pk.LenX + pk.LenY * pk.LenY);
 				if (k_2 > k_1)
 				{
@@ -688,15 +688,15 @@ namespace REX.DReinfPileCap
 			if (isHooked)
 			{
 				brlaw = ((HookedBar)cmr).Segments[barIdx];
-                barIdx = brlaw.nMeshIndex;
-                pr = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(brlaw.arrPCr, InputUnit, OutputUnit));
+                barIdx = brlaw.BarIndex;
+                pr = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(brlaw.Points, InputUnit, OutputUnit));
 			}
 			else
 			{
 				brlas = ((StirrupBar)cmr).Segments[barIdx];
-                barIdx = brlas.nMeshIndex;
-                pr = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(brlas.arrPCr, InputUnit, OutputUnit));
-				if (brlas.arrPAS.Length > brlas.arrPCr.Length)
+                barIdx = brlas.BarIndex;
+                pr = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(brlas.Points, InputUnit, OutputUnit));
+				if (brlas.AxisPoints.Length > brlas.Points.Length)
 					    pr.Add(pr[0]);
 			}
 			if (cmr.Side == BarSide.HRF_UP || cmr.Side == BarSide.HRF_DOWN || cmr.Side == BarSide.HRF_UPDOWN)
@@ -787,10 +787,10 @@ namespace REX.DReinfPileCap
     		if (isHooked)
 			{
 				_parr.Add("DIAMETER", DS1R);
-                PS1R = m_sys.Pref.Convert(brlaw.dCover, InputUnit, OutputUnit);
+                PS1R = m_sys.Pref.Convert(brlaw.Cover, InputUnit, OutputUnit);
     			_parr.Add("COVER", PS1R);
 	            _parr.Add("STEEL", m_REXbar[barIdx].Steel);
-    			_parr.Add("HOOKANGLES", new int[] { brlaw.nHookBeg, brlaw.nHookEnd });
+    			_parr.Add("HOOKANGLES", new int[] { brlaw.StartAngle, brlaw.EndAngle });
 	            _parr.Add("POINTS", pr);
 	            _parr.Add("ONAXIS", true);
                 retval = m_sys.Rcad.Bar(_parr, "SECTION" + m);
@@ -798,15 +798,15 @@ namespace REX.DReinfPileCap
 			else
 			{
 	            _parr.Add("DIAMETER", DS1R);
-                PS1R = m_sys.Pref.Convert(brlas.dCover, InputUnit, OutputUnit);
+                PS1R = m_sys.Pref.Convert(brlas.Cover, InputUnit, OutputUnit);
 		        _parr.Add("COVER", PS1R);
 		        _parr.Add("STEEL", m_REXbar[barIdx].Steel);
-	            _parr.Add("HOOKANGLES", new int[] { brlas.nHookBeg, brlas.nHookEnd });
+	            _parr.Add("HOOKANGLES", new int[] { brlas.StartAngle, brlas.EndAngle });
 	            _parr.Add("POINTS", pr);
                 retval = m_sys.Rcad.Stirrup(_parr, "SECTION" + m);
 			}
             Pos.Add(cmr.Side, m);
-			retval.Draw3DSolid();
+			retval.DrawEntity();
 			return retval;
 		}
 		
@@ -845,11 +845,11 @@ namespace REX.DReinfPileCap
             // The new view follows the previous slot. If that slot is empty, it follows section 1.
             if (sectionpl[sect-1] != null)
             {
-				rectorigins[sect] = new Rcad.Common.RCADPoint(rectorigins[sect-1] + new Rcad.Common.RCADPoint(rectpoints.LenX + sectionpl[sect-1].Length(), 0, 0)); 
+				rectorigins[sect] = new Rcad.Common.RCADPoint(rectorigins[sect-1] + new Rcad.Common.RCADPoint(rectpoints.LenX + sectionpl[sect-1].GetWidth(), 0, 0)); 
             }
             else
             {
-				rectorigins[sect] = new Rcad.Common.RCADPoint(rectorigins[1] + new Rcad.Common.RCADPoint(rectpoints.LenX + sectionpl[1].Length(), 0, 0)); 
+				rectorigins[sect] = new Rcad.Common.RCADPoint(rectorigins[1] + new Rcad.Common.RCADPoint(rectpoints.LenX + sectionpl[1].GetWidth(), 0, 0)); 
             }
 			Vr[sect] = new Rcad.Common.RCADVector(pro[0], pro[1]);
 			Rcad.Common.RCADVector red = new Rcad.Common.RCADVector(Vr[sect]);
@@ -863,7 +863,7 @@ namespace REX.DReinfPileCap
 			Sp[sect] = new Rcad.Common.RCADVector(pro.Min, rectorigins[sect]);
 			pro.AddVal(Sp[sect].ToPoint());
 			sectionpl[sect] = m_sys.Acad.Polyline(pro, "SECTION" + sect);
-            sectionpl[sect].Draw3DSolid();
+            sectionpl[sect].DrawEntity();
 		}
 
         void GenDstr()
@@ -876,23 +876,23 @@ namespace REX.DReinfPileCap
                 StirrupDistr[i] = new Rcad.Common.Reinforcement.RCADRnfEntity[2];
                 long asi = Bs[i].ID;
 				ReinfItem ts = oremp.Stirrups[i];
-				double lzak = sectionpl[0].BoundRect().Min.Y;
+				double lzak = sectionpl[0].GetBoundary().Min.Y;
                 Rcad.Common.Reinforcement.RCADDistrZone[] zones = DistrZoneBuilder.Create(ts.Distribution, m_sys, lzak, InputUnit, OutputUnit);
 				SortedList xU = new SortedList();
                 Rcad.Common.RCADPointArray test = new Rcad.Common.RCADPointArray();
-				Rcad.Common.RCADPoint corner = new Rcad.Common.RCADPoint(Bs[i].BoundRect().Min);
+				Rcad.Common.RCADPoint corner = new Rcad.Common.RCADPoint(Bs[i].GetBoundary().Min);
 				// The boundary of the linear distribution starts at the bottom of section 0, one
 				// cover distance outside the stirrup, and spans the full section height.
-				corner.AddVal(-Bs[i].Cover, sectionpl[0].BoundRect().Min.Y - corner.Y, 0);
+				corner.AddVal(-Bs[i].Cover, sectionpl[0].GetBoundary().Min.Y - corner.Y, 0);
 				test.Add(corner);
-				corner.AddVal(0, sectionpl[0].Height(), 0);
+				corner.AddVal(0, sectionpl[0].GetHeight(), 0);
 				test.Add(corner);
                 xU.Add("BARID", asi);
 				xU.Add("BOUNDARY", test);
 		        xU.Add("VIEWTYPE", Rcad.Common.Reinforcement.EViewType.I_VIEW_Y);
 		        xU.Add("ZONE", zones);
 	            StirrupDistr[i][0] = m_sys.Rcad.DistrLinearZone(xU, "SECTION0");
-				StirrupDistr[i][0].Draw3DSolid();
+				StirrupDistr[i][0].DrawEntity();
 				Rcad.Common.RCADPointArray pa = new Rcad.Common.RCADPointArray();
                 Rcad.Common.RCADPointArray ppar = new Rcad.Common.RCADPointArray();
 				// With a single stirrup, a second row of point marks is also drawn for the
@@ -955,13 +955,13 @@ namespace REX.DReinfPileCap
 					pa += (double)(isPolygonal ? -1 : 1) * new Rcad.Common.RCADPoint(-Bs[i].Cover - Bs[i].Diameter/2.0, 0, 0);
                 xU.Add("POINTS", pa);
 	            StirrupDistr[i][1] = m_sys.Rcad.PointDistrFreeBar(xU, "SECTION1");
-				StirrupDistr[i][1].Draw3DSolid();
+				StirrupDistr[i][1].DrawEntity();
 				if (xs)
 				{
                     xU = new SortedList();
      	            xU.Add("POINTS", ppar);
 		            Rcad.Common.Reinforcement.RCADRnfDistrPtFree rdp = m_sys.Rcad.PointDistrFree(xU, "SECTION1");
-			        rdp.Draw3DSolid();
+			        rdp.DrawEntity();
 				}
 			}
         }
@@ -990,11 +990,11 @@ namespace REX.DReinfPileCap
                         }
 			        }
 			    }
-            if (oremp.ExtraBars != null)
+            if (oremp.PileBars != null)
 			    {
-			        for (int i = 0; i < oremp.ExtraBars.Count; i++)
+			        for (int i = 0; i < oremp.PileBars.Count; i++)
 			        {
-                        ReinfItem ts = oremp.ExtraBars[i];
+                        ReinfItem ts = oremp.PileBars[i];
                         if (Dic.ContainsKey(ts.Side))
                         {
                             long luk = 0;
@@ -1026,11 +1026,11 @@ namespace REX.DReinfPileCap
                     }
                 }
             }
-            if (oremp.ExtraBars != null)
+            if (oremp.PileBars != null)
             {
-                for (int i = 0; i < oremp.ExtraBars.Count; i++)
+                for (int i = 0; i < oremp.PileBars.Count; i++)
                 {
-                    ReinfItem ts = oremp.ExtraBars[i];
+                    ReinfItem ts = oremp.PileBars[i];
                     if (Dic.ContainsKey(ts.Side))
                     {
                         long luk = CreatePointDistr(ts);
@@ -1052,7 +1052,7 @@ namespace REX.DReinfPileCap
                 gel.Side != BarSide.HRF_UPDOWN)
                 return 0;
             // The lateral upper side gets point marks only when its bar ended up in section 1.
-            if (gel.Side == BarSide.VRF_LAT_UPP && m_sys.Trash.GetGroupName(Dic[gel.Side].ID) != "SECTION1")
+            if (gel.Side == BarSide.VRF_LAT_UPP && m_sys.Trash.GetAreaName(Dic[gel.Side].ID) != "SECTION1")
                 return 0;
             bool isHooked = gel is HookedBar;
             bool nat3 = false;
@@ -1061,15 +1061,15 @@ namespace REX.DReinfPileCap
             if (isHooked)
             {
                 HookedSegment brlaw = ((HookedBar)gel).Segments[0];
-                pr = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(brlaw.arrPAS, InputUnit, OutputUnit));
-                if (brlaw.arrPAS.Length > brlaw.arrPCr.Length)
+                pr = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(brlaw.AxisPoints, InputUnit, OutputUnit));
+                if (brlaw.AxisPoints.Length > brlaw.Points.Length)
                     nat3 = true;
             }
             else
             {
                 StirrupSegment brlas = ((StirrupBar)gel).Segments[0];
-                pr = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(brlas.arrPAS, InputUnit, OutputUnit));
-                if (brlas.arrPAS.Length > brlas.arrPCr.Length)
+                pr = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(brlas.AxisPoints, InputUnit, OutputUnit));
+                if (brlas.AxisPoints.Length > brlas.Points.Length)
                     nat3 = true;
             }
             Rcad.Common.RCADPointArray p2D = new Rcad.Common.RCADPointArray();
@@ -1135,10 +1135,10 @@ namespace REX.DReinfPileCap
             xU.Add("POINTS", p2D);
 	        // The diameter is taken from the database unconverted here, unlike the bars above,
 	        // which convert from millimetres.
-	        xU.Add("DIAMETER", m_REXbar[gel.nMeshIndex].Diameter);
-            xU.Add("STEEL", m_REXbar[gel.nMeshIndex].Steel);
+	        xU.Add("DIAMETER", m_REXbar[gel.BarIndex].Diameter);
+            xU.Add("STEEL", m_REXbar[gel.BarIndex].Steel);
 	        Rcad.Common.Reinforcement.RCADRnfDistrPtFree rdp = m_sys.Rcad.PointDistrFree(xU, "SECTION" + m);
-		    rdp.Draw3DSolid();
+		    rdp.DrawEntity();
             TagP.Add(rdp.ID, rdp);
             return rdp.ID;
         }
@@ -1152,10 +1152,10 @@ namespace REX.DReinfPileCap
             zones[0].dOffsetBeg = 1;
             Rcad.Common.Reinforcement.RCADRnfBarEntity asl = Dic[gel.Side];
             long asli = asl.ID;
-			Rcad.Common.RCADPointArray ptpos = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(gel.arrSpaceTransf, InputUnit, OutputUnit));
+			Rcad.Common.RCADPointArray ptpos = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(gel.Contour, InputUnit, OutputUnit));
             ptpos.Add(ptpos[0]);
 			ptpos.AddVal(rectprojector.ToPoint());
-			Rcad.Common.RCADVector verset = new Rcad.Common.RCADVector(gel.arrRotation);
+			Rcad.Common.RCADVector verset = new Rcad.Common.RCADVector(gel.Direction);
 			double angl = verset.Angle();
 			// The outline is rotated into the bar direction, so the widening can be applied along
 			// X alone.
@@ -1198,7 +1198,7 @@ namespace REX.DReinfPileCap
 				varseg = new int[] {1, 3};
             xU.Add("VARSEG", varseg);
 	        Rcad.Common.Reinforcement.RCADRnfDistrLinerZonesVarBar rdp = m_sys.Rcad.DistrLinearZoneVarBar(xU, "PLAN");
-		    rdp.Draw3DSolid();
+		    rdp.DrawEntity();
             Tag.Add(rdp.ID, rdp);
             if (null == rdp)
                 return 0;
@@ -1216,13 +1216,13 @@ namespace REX.DReinfPileCap
 			Rcad.Common.RCADPointArray ptpos = null;
 			// Without its own outline, the distribution uses the plan outline, shifted by the
 			// distance of the bar from the edge of its section.
-			if (gel.arrSpaceTransf == null)
+			if (gel.Contour == null)
 			{
 				ptpos = rectpoints;
-				shift = asl.Points.Min.X - sectionpl[Pkan].BoundRect().Min.X;
+				shift = asl.Points.Min.X - sectionpl[Pkan].GetBoundary().Min.X;
 			}
             else
-                ptpos = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(gel.arrSpaceTransf, InputUnit, OutputUnit));
+                ptpos = new Rcad.Common.RCADPointArray(m_sys.Pref.Convert(gel.Contour, InputUnit, OutputUnit));
             Rcad.Common.RCADPointArray test = new Rcad.Common.RCADPointArray();
 			if (Pkan == 0)
 			{
@@ -1248,7 +1248,7 @@ namespace REX.DReinfPileCap
             xU.Add("VIEWTYPE", Rcad.Common.Reinforcement.EViewType.I_VIEW_Y);
 			xU.Add("ZONE", zones);
 	        Rcad.Common.Reinforcement.RCADRnfDistrLinearZone rdp = m_sys.Rcad.DistrLinearZone(xU, "PLAN");
-		    rdp.Draw3DSolid();
+		    rdp.DrawEntity();
             Tag.Add(rdp.ID, rdp);
             return rdp.ID;
         }
@@ -1271,12 +1271,12 @@ namespace REX.DReinfPileCap
 					sl.Add("BYSIDE", true);
 					sl.Add("PULLSIDE", Rcad.Common.ESide.LEFT);
 					sl.Add("DISTANCE", dist);
-                    Rcad.Common.RCADBoundary bd = m_sys.Tool.Boundary(m_sys.Trash.GetObjects("SECTION0"));
+                    Rcad.Common.RCADBoundary bd = m_sys.Tool.Boundary(m_sys.Trash.GetIdArrayOfArea("SECTION0"));
 					sl.Add("BORDER", bd);
 					sl.Add("HAVENUMBER", true);
 					sl.Add("BARCOUNT", 0);
                     Rcad.Common.Reinforcement.RCADRnfPullBar plb = m_sys.Rcad.PullBar(sl, "SECTION0");
-					plb.Draw3DSolid();
+					plb.DrawEntity();
 				}
 			}
 			if (Bs != null)
@@ -1292,12 +1292,12 @@ namespace REX.DReinfPileCap
 					sl.Add("BYSIDE", true);
 					sl.Add("PULLSIDE", Rcad.Common.ESide.LEFT);
 					sl.Add("DISTANCE", dist);
-                    Rcad.Common.RCADBoundary bd = m_sys.Tool.Boundary(m_sys.Trash.GetObjects("PLAN"));
+                    Rcad.Common.RCADBoundary bd = m_sys.Tool.Boundary(m_sys.Trash.GetIdArrayOfArea("PLAN"));
 					sl.Add("BORDER", bd);
 					sl.Add("HAVENUMBER", true);
 					sl.Add("BARCOUNT", 0);
                     Rcad.Common.Reinforcement.RCADRnfPullBar plb = m_sys.Rcad.PullBar(sl, "PLAN");
-					plb.Draw3DSolid();
+					plb.DrawEntity();
 				}
 			}
         }
@@ -1312,9 +1312,9 @@ namespace REX.DReinfPileCap
                 if (tableName.Length > 0)
 					txt.Add(tableName);
 				if (m_REXdrawingData.Position.Length > 0)
-                    txt.Add(Rcad.Common.RCADTXT.Position() + m_REXdrawingData.Position);
+                    txt.Add(Rcad.Common.RCADTXT.INFPosition + m_REXdrawingData.Position);
 				if (m_REXdrawingData.ElementQuantity > 0)
-                    txt.Add(Rcad.Common.RCADTXT.NumberOfMarks() + m_REXdrawingData.ElementQuantity.ToString());
+                    txt.Add(Rcad.Common.RCADTXT.INFElemNum + m_REXdrawingData.ElementQuantity.ToString());
 			}
 			catch
 			{
@@ -1326,10 +1326,10 @@ namespace REX.DReinfPileCap
 				if (m_REXdrawingData.ElementQuantity > 0)
 					txt.Add(m_REXdrawingData.ElementQuantity.ToString());
 			}
-            Rcad.Common.RCADBoundary bds = m_sys.Tool.Boundary(m_sys.Trash.GetObjects("SECTION0"));
+            Rcad.Common.RCADBoundary bds = m_sys.Tool.Boundary(m_sys.Trash.GetIdArrayOfArea("SECTION0"));
             // The title is centred over section 0 and placed above its content, with a fixed gap
             // of 37.5 plus dist.
-            Rcad.Common.RCADPoint pnt = new Rcad.Common.RCADPoint(sectionpl[0].BoundRect().Min.X + 0.5 * sectionpl[0].Length(), bds.Max.Y + 37.5 + dist, bds.Max.Z);
+            Rcad.Common.RCADPoint pnt = new Rcad.Common.RCADPoint(sectionpl[0].GetBoundary().Min.X + 0.5 * sectionpl[0].GetWidth(), bds.Max.Y + 37.5 + dist, bds.Max.Z);
 			SortedList vs = new SortedList();
 			vs.Add("TEXT", (string[])txt.ToArray(typeof(string)));
 			vs.Add("POINT", pnt);
@@ -1337,7 +1337,7 @@ namespace REX.DReinfPileCap
 			vs.Add("FONT", "Arial");
 			vs.Add("COLOR", DrasaRex.ESelrozoAcadColor.eSelrozoAcadColor_1);
 			drawnDesc = m_sys.Acad.Text(vs, "SECTION0");
-			drawnDesc.Draw3DSolid();
+			drawnDesc.DrawEntities();
 		}
 
         void CrDmg()
@@ -1361,7 +1361,7 @@ namespace REX.DReinfPileCap
                     if (sectionpl[i] == null)
                         continue;
                     p = sectionpl[i].Points();
-                    bd = m_sys.Tool.Boundary(m_sys.Trash.GetObjects(group));
+                    bd = m_sys.Tool.Boundary(m_sys.Trash.GetIdArrayOfArea(group));
                     // Sections take free space from their own outline and from the right edge of
                     // their content. The plan uses the full content boundary instead.
                     _free.Add("XRIGHT", bd.Max.X); 
@@ -1375,7 +1375,7 @@ namespace REX.DReinfPileCap
                 {
                     group = "PLAN";
                     p = rectpl.Points();
-                    bd = m_sys.Tool.Boundary(m_sys.Trash.GetObjects(group));
+                    bd = m_sys.Tool.Boundary(m_sys.Trash.GetIdArrayOfArea(group));
                     _free.Add("XRIGHT", bd.Max.X);
                     _free.Add("UPRIGHT", bd.Max.Y);
                     _free.Add("UPLEFT", bd.Max.Y);
@@ -1568,7 +1568,7 @@ namespace REX.DReinfPileCap
 					    continue;
                 }
 			}
-			Rcad.Common.RCADBoundary bd = new Rcad.Common.RCADBoundary(rectpl.BoundRect().Min, rectpl.BoundRect().Max);
+			Rcad.Common.RCADBoundary bd = new Rcad.Common.RCADBoundary(rectpl.GetBoundary().Min, rectpl.GetBoundary().Max);
             // The plan boundary is widened left by one distribution spacing, so vertical callouts
             // start clear of the outline.
             bd.Min.X -= fRMD_Distr;
@@ -1683,7 +1683,7 @@ namespace REX.DReinfPileCap
 			_parr.Add("POSITIONNUMBER", TagQ[side]);
 			_parr.Add("DIAMETERHAVE", true);
 			_parr.Add("BARNUMHAVE", true);
-			_parr.Add("STARTPOINT", rectpl.BoundRect().Min);
+			_parr.Add("STARTPOINT", rectpl.GetBoundary().Min);
 			_parr.Add("PLACEMENT", Rcad.Common.ESide.BOTTOM_RIGHT);
 			_parr.Add("STYLE", 0);
 			_parr.Add("TEXTPOSITION", 3); 
@@ -1699,10 +1699,10 @@ namespace REX.DReinfPileCap
 			{
 				if (sectionpl[i] != null)
                 {
-					Rcad.Common.RCADBoundary bd = m_sys.Tool.Boundary(m_sys.Trash.GetObjects(RCADDrawPileCap.AREA.SECTION + i.ToString()));
+					Rcad.Common.RCADBoundary bd = m_sys.Tool.Boundary(m_sys.Trash.GetIdArrayOfArea(RCADDrawPileCap.AREA.SECTION + i.ToString()));
                     bds[i] = new Rcad.Common.RCADBoundary(
-						new Rcad.Common.RCADPoint(bd.Min.X, sectionpl[i].BoundRect().Min.Y, sectionpl[i].BoundRect().Min.Z),
-						new Rcad.Common.RCADPoint(bd.Max.X, sectionpl[i].BoundRect().Max.Y, sectionpl[i].BoundRect().Max.Z));
+						new Rcad.Common.RCADPoint(bd.Min.X, sectionpl[i].GetBoundary().Min.Y, sectionpl[i].GetBoundary().Min.Z),
+						new Rcad.Common.RCADPoint(bd.Max.X, sectionpl[i].GetBoundary().Max.Y, sectionpl[i].GetBoundary().Max.Z));
                 }
 			}
             for (int nr = 0; nr < StirrupDistr.Length; nr++)
@@ -1763,7 +1763,7 @@ namespace REX.DReinfPileCap
 
         void GenLvl()
         {
-			double level = m_sys.Pref.Convert(gremp.fLevel, InputUnit, OutputUnit);
+			double level = m_sys.Pref.Convert(gremp.BottomLevel, InputUnit, OutputUnit);
 			double dist = m_sys.Tool.OnScreenLen(nTIME);
             Rcad.Common.RCADPointArray pa = new Rcad.Common.RCADPointArray();
             Rcad.Common.RCADPoint xrd = new Rcad.Common.RCADPoint(rectorigins[0]);
@@ -1773,14 +1773,14 @@ namespace REX.DReinfPileCap
 			SortedList _parr = new SortedList();
 			_parr.Add("POINTS", pa);
 			_parr.Add("LEVEL", level);
-            Rcad.Common.RCADBoundary prospettive = m_sys.Tool.Boundary(m_sys.Trash.GetObjects(RCADDrawPileCap.AREA.SECTION + 0));
+            Rcad.Common.RCADBoundary prospettive = m_sys.Tool.Boundary(m_sys.Trash.GetIdArrayOfArea(RCADDrawPileCap.AREA.SECTION + 0));
             Rcad.Common.Reinforcement.RCADSymbolLevel pb = m_sys.Rcad.Level(_parr, RCADDrawPileCap.AREA.SECTION + 0);
-            long id = pb.Draw3DSolid();
+            long id = pb.DrawEntity();
             // If the level mark overlaps the section, it is moved left until it sits dist clear of
             // the section content.
-            if (pb.BoundRect().Max.X > prospettive.Min.X - dist) 
+            if (pb.GetBoundary().Max.X > prospettive.Min.X - dist) 
 			{
-	            Rcad.Common.RCADVector real = new Rcad.Common.RCADVector(prospettive.Min.X - pb.BoundRect().Max.X - dist, 0, 0);
+	            Rcad.Common.RCADVector real = new Rcad.Common.RCADVector(prospettive.Min.X - pb.GetBoundary().Max.X - dist, 0, 0);
 				m_sys.Tool.MoveObject(id, real);
 				pb.SetBoundary();
 			}
@@ -1799,9 +1799,9 @@ namespace REX.DReinfPileCap
                     if (i == 1 && gremp.Layout == LayoutType.USER_POLYGONAL)
                         break;
                     pa = new Rcad.Common.RCADPointArray();
-                    bd = m_sys.Tool.Boundary(m_sys.Trash.GetObjects(RCADDrawPileCap.AREA.SECTION + i.ToString()));
-                    Rcad.Common.RCADPoint xrd = new Rcad.Common.RCADPoint(rectorigins[i].X + 0.5 * sectionpl[i].Length(),
-						sectionpl[i].BoundRect().Min.Y - dist, bd.Min.Z);
+                    bd = m_sys.Tool.Boundary(m_sys.Trash.GetIdArrayOfArea(RCADDrawPileCap.AREA.SECTION + i.ToString()));
+                    Rcad.Common.RCADPoint xrd = new Rcad.Common.RCADPoint(rectorigins[i].X + 0.5 * sectionpl[i].GetWidth(),
+						sectionpl[i].GetBoundary().Min.Y - dist, bd.Min.Z);
                     pa.Add(xrd);
                     xrd.Set(xrd.X, bd.Max.Y + dist, xrd.Z);
 					pa.Add(xrd);
@@ -1809,9 +1809,9 @@ namespace REX.DReinfPileCap
                 }
             }
             pa = new Rcad.Common.RCADPointArray();
-            bd = m_sys.Tool.Boundary(m_sys.Trash.GetObjects(RCADDrawPileCap.AREA.PLAN));
-            Rcad.Common.RCADPoint oprd = new Rcad.Common.RCADPoint(rectorigin.X + 0.5 * rectpl.Length(),
-                rectpl.BoundRect().Min.Y - dist, bd.Min.Z);
+            bd = m_sys.Tool.Boundary(m_sys.Trash.GetIdArrayOfArea(RCADDrawPileCap.AREA.PLAN));
+            Rcad.Common.RCADPoint oprd = new Rcad.Common.RCADPoint(rectorigin.X + 0.5 * rectpl.GetWidth(),
+                rectpl.GetBoundary().Min.Y - dist, bd.Min.Z);
             pa.Add(oprd);
             oprd.Set(oprd.X, bd.Max.Y + dist, oprd.Z);
 			pa.Add(oprd);
@@ -1820,9 +1820,9 @@ namespace REX.DReinfPileCap
 			if (gremp.Layout == LayoutType.USER_REGULAR)
 			{
 	            pa = new Rcad.Common.RCADPointArray();
-	            oprd = new Rcad.Common.RCADPoint(rectorigin.X - dist, rectpl.BoundRect().Min.Y + 0.5 * rectpl.Height(), bd.Min.Z);
+	            oprd = new Rcad.Common.RCADPoint(rectorigin.X - dist, rectpl.GetBoundary().Min.Y + 0.5 * rectpl.GetHeight(), bd.Min.Z);
                 pa.Add(oprd);
-                oprd.Set(rectpl.BoundRect().Max.X + dist, oprd.Y, oprd.Z);
+                oprd.Set(rectpl.GetBoundary().Max.X + dist, oprd.Y, oprd.Z);
 				pa.Add(oprd);
 				DrawAxis(pa, m_REXdrawingData.AxisHorizontal, RCADDrawPileCap.AREA.PLAN);
 			}
@@ -1834,7 +1834,7 @@ namespace REX.DReinfPileCap
 			vs.Add("POINTS", cr);
 			vs.Add("LABEL", label);
             Rcad.Common.Reinforcement.RCADSymbolAxis bnc = m_sys.Rcad.Axis(vs, gruppo);
-			bnc.Draw3DSolid();
+			bnc.DrawEntity();
 		}
 
         void CreateSectionSymbols(double dist)
@@ -1845,30 +1845,30 @@ namespace REX.DReinfPileCap
 				{
 					SortedList vs = new SortedList();
 					Rcad.Common.RCADPointArray pl = new Rcad.Common.RCADPointArray();
-					Rcad.Common.RCADBoundary rect = new Rcad.Common.RCADBoundary(rectpl.BoundRect().Min, rectpl.BoundRect().Max);
+					Rcad.Common.RCADBoundary rect = new Rcad.Common.RCADBoundary(rectpl.GetBoundary().Min, rectpl.GetBoundary().Max);
 					pl.Add(new Rcad.Common.RCADPoint(rect.Min.X + 0.5 * (rect.LenX - dist), rect.Max.Y + dist, rect.Max.Z));
 					pl.Add(new Rcad.Common.RCADPoint(rect.Min.X + 0.5 * (rect.LenX - dist), rect.Min.Y - dist, rect.Min.Z));
 					vs.Add("SECTIONPOINTS", pl);
-					Rcad.Common.RCADPoint xrd = new Rcad.Common.RCADPoint(sectionpl[1].BoundRect().Min.X + 0.5 * sectionpl[1].Length(),
-						sectionpl[1].BoundRect().Max.Y + dist, sectionpl[1].BoundRect().Max.Z);
+					Rcad.Common.RCADPoint xrd = new Rcad.Common.RCADPoint(sectionpl[1].GetBoundary().Min.X + 0.5 * sectionpl[1].GetWidth(),
+						sectionpl[1].GetBoundary().Max.Y + dist, sectionpl[1].GetBoundary().Max.Z);
 					vs.Add("DESCRIPTIONPOINT", xrd);
 					vs.Add("LABEL", "A");
                     Rcad.Common.Reinforcement.RCADSymbolSection bsp = m_sys.Rcad.Section(vs, "PLAN", "SECTION1");
-					bsp.Draw3DSolid();
+					bsp.DrawEntities();
 				}
 				if (sectionpl[2] != null)
 				{
 					SortedList vs = new SortedList();
 					Rcad.Common.RCADPointArray p = new Rcad.Common.RCADPointArray();
-					p.Add(rectpl.BoundRect().Max + new Rcad.Common.RCADPoint(0.5 * dist, 0.5 * dist, 0));
-					p.Add(rectpl.BoundRect().Min - new Rcad.Common.RCADPoint(0.5 * dist, 0.5 * dist, 0));
+					p.Add(rectpl.GetBoundary().Max + new Rcad.Common.RCADPoint(0.5 * dist, 0.5 * dist, 0));
+					p.Add(rectpl.GetBoundary().Min - new Rcad.Common.RCADPoint(0.5 * dist, 0.5 * dist, 0));
 					vs.Add("SECTIONPOINTS", p);
-					Rcad.Common.RCADPoint xrd = new Rcad.Common.RCADPoint(sectionpl[2].BoundRect().Min.X + 0.5 * sectionpl[2].Length(),
-						sectionpl[2].BoundRect().Max.Y + dist, sectionpl[2].BoundRect().Max.Z);
+					Rcad.Common.RCADPoint xrd = new Rcad.Common.RCADPoint(sectionpl[2].GetBoundary().Min.X + 0.5 * sectionpl[2].GetWidth(),
+						sectionpl[2].GetBoundary().Max.Y + dist, sectionpl[2].GetBoundary().Max.Z);
 					vs.Add("DESCRIPTIONPOINT", xrd);
 					vs.Add("LABEL", "B");
 					Rcad.Common.Reinforcement.RCADSymbolSection bsp = m_sys.Rcad.Section(vs, "PLAN", "SECTION2");
-					bsp.Draw3DSolid();
+					bsp.DrawEntities();
 				}
 		    }
 		    else
@@ -1889,8 +1889,8 @@ namespace REX.DReinfPileCap
                         if (i == 1)
                         {
 					        pl = new Rcad.Common.RCADPointArray();
-					        pl.Add(rectpl.BoundRect().Max + new Rcad.Common.RCADPoint(- 0.5 * rectpl.Length() + 0.5 * dist, dist, 0));
-					        pl.Add(rectpl.BoundRect().Min + new Rcad.Common.RCADPoint(0.5 * rectpl.Length() + 0.5 * dist, - dist, 0));
+					        pl.Add(rectpl.GetBoundary().Max + new Rcad.Common.RCADPoint(- 0.5 * rectpl.GetWidth() + 0.5 * dist, dist, 0));
+					        pl.Add(rectpl.GetBoundary().Min + new Rcad.Common.RCADPoint(0.5 * rectpl.GetWidth() + 0.5 * dist, - dist, 0));
                         }
                         else
                         {
@@ -1918,13 +1918,13 @@ namespace REX.DReinfPileCap
                             }
                         }
 					    vs.Add("SECTIONPOINTS", pl);
-					    xrd = new Rcad.Common.RCADPoint(sectionpl[i].BoundRect().Min.X + 0.5 * sectionpl[i].Length(),
-						    sectionpl[i].BoundRect().Max.Y + dist, sectionpl[i].BoundRect().Max.Z);
+					    xrd = new Rcad.Common.RCADPoint(sectionpl[i].GetBoundary().Min.X + 0.5 * sectionpl[i].GetWidth(),
+						    sectionpl[i].GetBoundary().Max.Y + dist, sectionpl[i].GetBoundary().Max.Z);
 					    vs.Add("DESCRIPTIONPOINT", xrd);
 					    // Labels follow the slot index: slot 1 is A, slot 2 is B, and so on.
 					    vs.Add("LABEL", ((char)('A' + i - 1)).ToString());
                         Rcad.Common.Reinforcement.RCADSymbolSection bsp = m_sys.Rcad.Section(vs, "PLAN", "SECTION" + i.ToString());
-					    bsp.Draw3DSolid();
+					    bsp.DrawEntities();
 			    }
 		    }
         }
@@ -1941,23 +1941,23 @@ namespace REX.DReinfPileCap
                 {
 					_parr = new SortedList();
 			        vector = new Rcad.Common.RCADVector(
-				        new Rcad.Common.RCADPoint(sectionpl[i].BoundRect().Max.X, sectionpl[i].BoundRect().Min.Y, sectionpl[i].BoundRect().Min.Z),
-				        sectionpl[i].BoundRect().Max);
+				        new Rcad.Common.RCADPoint(sectionpl[i].GetBoundary().Max.X, sectionpl[i].GetBoundary().Min.Y, sectionpl[i].GetBoundary().Min.Z),
+				        sectionpl[i].GetBoundary().Max);
 			        _parr.Add("VECTOR", vector);
                     dim = m_sys.Acad.Dimension(_parr, "SECTION" + i.ToString());
-					dim.Add(new Rcad.Common.RCADPoint(sectionpl[i].BoundRect().Max.X,
-						sectionpl[i].BoundRect().Min.Y, sectionpl[i].BoundRect().Min.Z));
-					dim.Add(sectionpl[i].BoundRect().Max);
+					dim.Add(new Rcad.Common.RCADPoint(sectionpl[i].GetBoundary().Max.X,
+						sectionpl[i].GetBoundary().Min.Y, sectionpl[i].GetBoundary().Min.Z));
+					dim.Add(sectionpl[i].GetBoundary().Max);
 					dim.Add(Rcad.Common.Acad.EDimCtrl.NEWLINE);
-					dim.Draw3DSolid();
+					dim.DrawEntities();
                 }
             }
 			if (rectpl != null)
 			{
-				Rcad.Common.RCADBoundary prospettive = m_sys.Tool.Boundary(m_sys.Trash.GetObjects(RCADDrawPileCap.AREA.PLAN));
+				Rcad.Common.RCADBoundary prospettive = m_sys.Tool.Boundary(m_sys.Trash.GetIdArrayOfArea(RCADDrawPileCap.AREA.PLAN));
 				_parr = new SortedList();
 		        vector = new Rcad.Common.RCADVector(
-			        new Rcad.Common.RCADPoint(prospettive.Max.X, rectpl.BoundRect().Min.Y, rectpl.BoundRect().Min.Z),
+			        new Rcad.Common.RCADPoint(prospettive.Max.X, rectpl.GetBoundary().Min.Y, rectpl.GetBoundary().Min.Z),
 			        prospettive.Max);
 		        _parr.Add("VECTOR", vector);
                 dim = m_sys.Acad.Dimension(_parr, "PLAN");
@@ -1979,10 +1979,10 @@ namespace REX.DReinfPileCap
 					dim.Add(pa.Max);
 					dim.Add(Rcad.Common.Acad.EDimCtrl.NEWLINE);
 				}
-				dim.Add(rectpl.BoundRect().Min);
-				dim.Add(rectpl.BoundRect().Max);
+				dim.Add(rectpl.GetBoundary().Min);
+				dim.Add(rectpl.GetBoundary().Max);
 				dim.Add(Rcad.Common.Acad.EDimCtrl.NEWLINE);
-				dim.Draw3DSolid();
+				dim.DrawEntities();
 			}
         }
 
@@ -1994,11 +1994,11 @@ namespace REX.DReinfPileCap
             Rcad.Common.RCADVector vector = null;
             if (rectpl != null)
 			{
-				Rcad.Common.RCADBoundary prospettive = m_sys.Tool.Boundary(m_sys.Trash.GetObjects(RCADDrawPileCap.AREA.PLAN));
+				Rcad.Common.RCADBoundary prospettive = m_sys.Tool.Boundary(m_sys.Trash.GetIdArrayOfArea(RCADDrawPileCap.AREA.PLAN));
 				_parr = new SortedList();
                 vector = new Rcad.Common.RCADVector(
-			        new Rcad.Common.RCADPoint(rectpl.BoundRect().Min.X, prospettive.Min.Y, rectpl.BoundRect().Min.Z),
-			        new Rcad.Common.RCADPoint(rectpl.BoundRect().Max.X, prospettive.Min.Y, rectpl.BoundRect().Max.Z));
+			        new Rcad.Common.RCADPoint(rectpl.GetBoundary().Min.X, prospettive.Min.Y, rectpl.GetBoundary().Min.Z),
+			        new Rcad.Common.RCADPoint(rectpl.GetBoundary().Max.X, prospettive.Min.Y, rectpl.GetBoundary().Max.Z));
                 _parr.Add("VECTOR", vector);
                 dim = m_sys.Acad.Dimension(_parr, "PLAN");
 		        if (gremp.Layout == LayoutType.USER_POLYGONAL)
@@ -2020,10 +2020,10 @@ namespace REX.DReinfPileCap
 					dim.Add(pa.Max);
 					dim.Add(Rcad.Common.Acad.EDimCtrl.NEWLINE);
 				}
-				dim.Add(rectpl.BoundRect().Min);
-				dim.Add(rectpl.BoundRect().Max);
+				dim.Add(rectpl.GetBoundary().Min);
+				dim.Add(rectpl.GetBoundary().Max);
 				dim.Add(Rcad.Common.Acad.EDimCtrl.NEWLINE);
-				dim.Draw3DSolid();
+				dim.DrawEntities();
 			}
         }
 
@@ -2043,13 +2043,13 @@ namespace REX.DReinfPileCap
             else if (type == Rcad.Common.Reinforcement.ERnfTable.BAR_ELEMENT && element != 0)
                 vs.Add("OBJECTS", new long[] { element });
             rnfTable = m_sys.Rcad.Table(vs);
-            rnfTable.Draw3DSolid();
+            rnfTable.DrawEntity();
         }
 
         void ArrangeViews(double dist, out Rcad.Common.RCADPoint tablePoint)
         {
-            Rcad.Common.RCADBoundary bd = m_sys.Tool.Boundary(m_sys.Trash.GetObjects("SECTION0"));
-            long[] planObjects = m_sys.Trash.GetObjects("PLAN");
+            Rcad.Common.RCADBoundary bd = m_sys.Tool.Boundary(m_sys.Trash.GetIdArrayOfArea("SECTION0"));
+            long[] planObjects = m_sys.Trash.GetIdArrayOfArea("PLAN");
             Rcad.Common.RCADBoundary planBd = m_sys.Tool.Boundary(planObjects);
             double xmax = bd.Max.X;
             double ymin = bd.Min.Y;
@@ -2058,7 +2058,7 @@ namespace REX.DReinfPileCap
             {
                 if (sectionpl[i] != null)
                 {
-                    long[] objects = m_sys.Trash.GetObjects("SECTION" + i.ToString());
+                    long[] objects = m_sys.Trash.GetIdArrayOfArea("SECTION" + i.ToString());
                     bd = m_sys.Tool.Boundary(objects);
                     // Each section is moved right so that it starts dist after the right edge of
                     // the previous one. The lowest section bottom is tracked so the plan can go
@@ -2074,21 +2074,21 @@ namespace REX.DReinfPileCap
             // The plan is moved down until its top is dist below the lowest section.
             move = new Rcad.Common.RCADVector(0, ymin - planBd.Max.Y - dist, 0);
             m_sys.Tool.MoveObject(planObjects, move);
-            tablePoint = new Rcad.Common.RCADPoint(planBd.Max.X + dist, rectpl.BoundRect().Max.Y + move.Y, 0);
+            tablePoint = new Rcad.Common.RCADPoint(planBd.Max.X + dist, rectpl.GetBoundary().Max.Y + move.Y, 0);
         }
 
         int CreateElement(string name)
         {
-            int id = m_sys.Tool.ElementTool.CreateElement(name, m_REXdrawingData.ElementQuantity);
+            int id = m_sys.Tool.engine.CreateNamedElement(name, m_REXdrawingData.ElementQuantity);
             // An id of 0 means the element was not created, so no objects are added and the
             // schedule falls back to the position range.
             if (id == 0)
                 return id;
-            ElementBarTool tool = m_sys.Tool.ElementTool;
-            tool.ActivateElements(new int[] { id });
+            SelrozoElements.SelrozoElementService tool = m_sys.Tool.engine;
+            tool.CreateGroupFromElements(new int[] { id });
             // All objects in the drawing so far go into the element, so it has to be created after
             // everything that belongs to it.
-            m_sys.Tool.ElementTool.AddObjects(id, m_sys.Trash.AllObjects());
+            m_sys.Tool.engine.AddMembers(id, m_sys.Trash.GetAllIds());
             return id;
         }
 	}
