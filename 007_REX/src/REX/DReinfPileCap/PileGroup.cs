@@ -7,14 +7,15 @@ using Element = Autodesk.Revit.Element;
 namespace REX.DReinfPileCap
 {
     /// <summary>
-    /// The piles nested in a pile cap (its sub-components that are foundations), each analysed
-    /// by the shared element analysis. Piles whose section cannot be read are left out.
+    /// The piles nested in a pile cap (its sub-components), each analysed by the shared element
+    /// analysis and expressed in the frame of the cap, with open outlines. Piles whose section
+    /// cannot be read are left out.
     /// </summary>
     internal class PileGroup : IPileGroup
     {
         private readonly List<REXElement> piles = new List<REXElement>();
 
-        public PileGroup(REXAnalyseElement analyser, FamilyInstance cap)
+        public PileGroup(REXAnalyseElement analyser, FamilyInstance cap, REXElement capGeometry)
         {
             ElementSet nested = cap != null ? cap.SubComponents : null;
             if (nested == null)
@@ -29,10 +30,17 @@ namespace REX.DReinfPileCap
                     continue;
                 }
                 REXElement geometry = analyser.GetElem(pile);
-                if (geometry != null && geometry.sectionBase != null)
+                if (geometry == null || geometry.sectionBase == null)
                 {
-                    piles.Add(geometry);
+                    continue;
                 }
+                if (capGeometry != null && capGeometry.rvtTransform != null && geometry.rvtTransform != null)
+                {
+                    geometry = analyser.TransformElem(geometry, capGeometry.rvtTransform) ?? geometry;
+                }
+                PileHostSet.OpenContour(geometry.sectionBase);
+                PileHostSet.OpenContour(geometry.sectionTop);
+                piles.Add(geometry);
             }
         }
 

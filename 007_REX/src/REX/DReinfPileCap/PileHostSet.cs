@@ -114,11 +114,13 @@ namespace REX.DReinfPileCap
                     elements.Clear();
                     return false;
                 }
+                OpenContour(element.sectionBase);
+                OpenContour(element.sectionTop);
                 elements.Add(element);
             }
             if (withPiles && hosts.Count > 0)
             {
-                piles = new PileGroup(analyser, hosts[0]);
+                piles = new PileGroup(analyser, hosts[0], elements[0]);
                 if (piles.PileCount() == 0)
                 {
                     records.Add(new RebarRecord(Texts.ErrorPilesText() + " " + hosts[0].Name, false));
@@ -169,7 +171,7 @@ namespace REX.DReinfPileCap
         {
             if (piles == null)
             {
-                piles = new PileGroup(analyser, hosts.Count > 0 ? hosts[0] : null);
+                piles = new PileGroup(analyser, hosts.Count > 0 ? hosts[0] : null, GetMainElement());
             }
             return piles;
         }
@@ -252,7 +254,13 @@ namespace REX.DReinfPileCap
         public double GetSpacing()
         {
             REXElement main = GetMainElement();
-            return main != null ? Math.Min(main.rvtStartPoint.Z, main.rvtEndPoint.Z) : 0.0;
+            if (main == null)
+            {
+                return 0.0;
+            }
+            Autodesk.Revit.Geometry.XYZ start = App.Geometry.GeometryMath.TransformPoint(main.rvtStartPoint, main.rvtTransform);
+            Autodesk.Revit.Geometry.XYZ end = App.Geometry.GeometryMath.TransformPoint(main.rvtEndPoint, main.rvtTransform);
+            return Math.Min(start.Z, end.Z);
         }
 
         /// <summary>True when the first cap has a material to show.</summary>
@@ -273,6 +281,24 @@ namespace REX.DReinfPileCap
             REXSectionDimens b = other.sectionBase.Dimens;
             return first.sectionBase.type == other.sectionBase.type && Math.Abs(a.b - b.b) < Tolerance && Math.Abs(a.h - b.h) < Tolerance
                 && Math.Abs(Math.Abs(first.rvtEndPoint.Z - first.rvtStartPoint.Z) - Math.Abs(other.rvtEndPoint.Z - other.rvtStartPoint.Z)) < Tolerance;
+        }
+
+        /// <summary>
+        /// The outlines are used open (the drawing and the section builder close them): a last
+        /// point repeating the first is dropped.
+        /// </summary>
+        internal static void OpenContour(ParamSection section)
+        {
+            if (section == null || section.Contour == null || section.Contour.Count < 2)
+            {
+                return;
+            }
+            REXxyz first = section.Contour[0];
+            REXxyz last = section.Contour[section.Contour.Count - 1];
+            if (Math.Abs(first.x - last.x) < Tolerance && Math.Abs(first.y - last.y) < Tolerance && Math.Abs(first.z - last.z) < Tolerance)
+            {
+                section.Contour.RemoveAt(section.Contour.Count - 1);
+            }
         }
 
         private void LoadCoverTypes()

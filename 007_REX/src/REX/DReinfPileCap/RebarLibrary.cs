@@ -17,8 +17,8 @@ namespace REX.DReinfPileCap
 {
     /// <summary>
     /// The CAD host's bar and hook types and the rebars made of them. Lengths cross this class in
-    /// base units (metres) and are kept in the host in feet. Bars come laid out in the frame of
-    /// the first cap of the host set and are made in every cap, placed by its own frame; a set
+    /// base units (metres) and are kept in the host in feet. Bars come laid out in the caps' own
+    /// frame (all caps alike) and are made in every cap, placed by its frame; a set
     /// gets the layout of its distribution (number of bars and spacing along its normal).
     /// </summary>
     internal class RebarLibrary : RebarModelBase, IRebarQuery
@@ -407,7 +407,7 @@ namespace REX.DReinfPileCap
             }
             XYZ origin = ToHost(i, new double[3]);
             XYZ tip = ToHost(i, normal);
-            XYZ direction = new XYZ(tip.X - origin.X, tip.Y - origin.Y, tip.Z - origin.Z);
+            XYZ direction = new XYZ(tip.X - origin.X, tip.Y - origin.Y, tip.Z - origin.Z).Unit();
             RebarStyle style = stirrup || GetRebarStyle(startHook) == RebarStyle.StirrupTie || GetRebarStyle(endHook) == RebarStyle.StirrupTie ? RebarStyle.StirrupTie : RebarStyle.Standard;
             Rebar rebar = null;
             if (curves.Size > 0)
@@ -429,15 +429,14 @@ namespace REX.DReinfPileCap
             return rebar;
         }
 
-        /// <summary>A point of the first cap's frame in cap i, in the host's feet.</summary>
+        /// <summary>A point of the caps' own frame placed in cap i, in the host's feet.</summary>
         private XYZ ToHost(int i, double[] point)
         {
-            REXElement first = hosts.GetElement(0);
             REXElement own = hosts.GetElement(i);
             XYZ p = new XYZ(point[0], point[1], point[2]);
-            if (first != null && own != null && first.rvtTransform != null && own.rvtTransform != null && i > 0)
+            if (own != null && own.rvtTransform != null)
             {
-                p = GeometryMath.TransformPoint(GeometryMath.InverseTransformPoint(p, first.rvtTransform), own.rvtTransform);
+                p = GeometryMath.TransformPoint(p, own.rvtTransform);
             }
             return new XYZ(p.X / FeetToMetres, p.Y / FeetToMetres, p.Z / FeetToMetres);
         }
