@@ -407,7 +407,7 @@ namespace REX.DReinfPileCap
             }
             XYZ origin = ToHost(i, new double[3]);
             XYZ tip = ToHost(i, normal);
-            XYZ direction = new XYZ(tip.X - origin.X, tip.Y - origin.Y, tip.Z - origin.Z).Unit();
+            XYZ direction = GeometryMath.Normalize(new XYZ(tip.X - origin.X, tip.Y - origin.Y, tip.Z - origin.Z));
             RebarStyle style = stirrup || GetRebarStyle(startHook) == RebarStyle.StirrupTie || GetRebarStyle(endHook) == RebarStyle.StirrupTie ? RebarStyle.StirrupTie : RebarStyle.Standard;
             Rebar rebar = null;
             if (curves.Size > 0)
