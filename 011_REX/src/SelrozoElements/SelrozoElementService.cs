@@ -74,7 +74,7 @@ namespace SelrozoElements
 				}
 				iterator.Next();
 			}
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(iterator);
+			if (System.Runtime.InteropServices.Marshal.IsComObject(iterator)) System.Runtime.InteropServices.Marshal.ReleaseComObject(iterator);
 			iterator = null;
 			return found;
 		}
@@ -254,13 +254,13 @@ namespace SelrozoElements
 			if (groupEditor != null)
 			{
 				groupEditor.Close();
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(groupEditor);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(groupEditor)) System.Runtime.InteropServices.Marshal.ReleaseComObject(groupEditor);
 			}
 			groupEditor = null;
 			if (elementEditor != null)
 			{
 				elementEditor.Close();
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(elementEditor);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(elementEditor)) System.Runtime.InteropServices.Marshal.ReleaseComObject(elementEditor);
 			}
 			elementEditor = null;
 		}

@@ -1389,7 +1389,7 @@ namespace Rcad.Common
                 }
                 // The COM reference is released on both paths, after Close.
                 if (pEditor != null)
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(pEditor);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(pEditor)) System.Runtime.InteropServices.Marshal.ReleaseComObject(pEditor);
                 pEditor = null;
                 //sprawdzenie czy sa ksztalty
                 //pretow wyrzuconych
@@ -1669,13 +1669,13 @@ namespace Rcad.Common
                         m_pref_dshppos[i] = attr.GetDoubleValue("RBCR_PAR_DESC_POS");
                     }
                     //zwolnij iterator
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(iter);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(iter)) System.Runtime.InteropServices.Marshal.ReleaseComObject(iter);
                     iter = null;
                 }
                 catch (Exception ex)
                 {
                     if (iter != null)
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(iter);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(iter)) System.Runtime.InteropServices.Marshal.ReleaseComObject(iter);
                     iter = null;
                     throw new Exception("RCAD preferences exception: error in initializing distribution styles.", ex);
                 }
@@ -1928,13 +1928,13 @@ namespace Rcad.Common
                     m_pull_txtsize = attr.GetDoubleValue("RBCR_PAR_DESC_SIZ");
                     m_pull_txtdist = attr.GetDoubleValue("RBCR_PAR_DESC_POS");
                     //zwolnij iterator
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(iter);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(iter)) System.Runtime.InteropServices.Marshal.ReleaseComObject(iter);
                     iter = null;
                 }
                 catch (Exception ex)
                 {
                     if (iter != null)
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(iter);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(iter)) System.Runtime.InteropServices.Marshal.ReleaseComObject(iter);
                     iter = null;
                     throw new Exception("RCAD preferences exception: error in initializing pulled bar styles.", ex);
                 }
@@ -2076,13 +2076,13 @@ namespace Rcad.Common
                     // ShpTxtAdd is true only when the value is exactly 1.
                     m_shape_dimaddsizes = attr.GetLongValue("RBCR_PAR_DESC_ADDSIZES") == 1;
                     //zwolnij iterator
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(iter);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(iter)) System.Runtime.InteropServices.Marshal.ReleaseComObject(iter);
                     iter = null;
                 }
                 catch (Exception ex)
                 {
                     if (iter != null)
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(iter);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(iter)) System.Runtime.InteropServices.Marshal.ReleaseComObject(iter);
                     iter = null;
                     throw new Exception("RCAD preferences exception: error in initializing shape styles.", ex);
                 }
@@ -2232,13 +2232,13 @@ namespace Rcad.Common
                     attr = pData.GetAttribute("SELROZO_ATT_SECTION_MARK_STYLE", -1);
                     m_SectSize = attr.GetDoubleValue("SELROZO_PAR_SIZE");
                     // The iterator is released on both the success path and the error path.
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(iter);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(iter)) System.Runtime.InteropServices.Marshal.ReleaseComObject(iter);
                     iter = null;
                 }
                 catch (Exception ex)
                 {
                     if (iter != null)
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(iter);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(iter)) System.Runtime.InteropServices.Marshal.ReleaseComObject(iter);
                     iter = null;
                     throw new Exception("RCAD preferences exception: error in initializing symbol styles.", ex);
                 }

@@ -703,7 +703,7 @@ namespace Rcad.Common {
             _editor.Open(1);//VBGroup.modVariables.DB_OPEN_FOR_WRITE
             _editor.Erase();
             _editor.Close();
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(_editor);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(_editor)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_editor);
         }
         void privRbCSDelete(long _id, DrasaRex.eRbCSObjectType _type) {
             DrasaRex.IRbCSDbEditor _editor = privRcad.SELROZOService.CreateSteelEditor(_type, DrasaRex.eRbCSEditorType.RbCS_ET_Basic);

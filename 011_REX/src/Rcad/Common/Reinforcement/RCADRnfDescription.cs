@@ -145,7 +145,7 @@ namespace Rcad.Common.Reinforcement
       rbcEd.RefreshEntity();
       rbcEd.Close();
       // Releases the COM editor at once instead of waiting for garbage collection.
-      Marshal.ReleaseComObject(rbcEd);
+      if (Marshal.IsComObject(rbcEd)) Marshal.ReleaseComObject(rbcEd);
       rbcEd = null;
     }
     /// <summary>
@@ -174,7 +174,7 @@ namespace Rcad.Common.Reinforcement
       rbcEd.RefreshObject();
       rbcEd.RefreshEntity();
       rbcEd.Close();
-      Marshal.ReleaseComObject(rbcEd);
+      if (Marshal.IsComObject(rbcEd)) Marshal.ReleaseComObject(rbcEd);
       rbcEd = null;
     }
 

@@ -49,7 +49,7 @@ namespace Rcad.Common.Reinforcement
       int total = pData.GetAttributeNumber("RBCR_ATT_SHOWLINE");
       pData = null;
       irEd.Close();
-      Marshal.ReleaseComObject(irEd);
+      if (Marshal.IsComObject(irEd)) Marshal.ReleaseComObject(irEd);
       irEd = null;
       return total;
     }

@@ -78,14 +78,14 @@ namespace Rcad.Common.Reinforcement
             if (this.irEd != null)
             {
                 this.irEd.Close();
-                Marshal.ReleaseComObject(this.irEd);
+                if (Marshal.IsComObject(this.irEd)) Marshal.ReleaseComObject(this.irEd);
             }
             // Nulled even when absent so a second call does nothing.
             this.irEd = null;
             if (this.itEd != null)
             {
                 this.itEd.Close();
-                Marshal.ReleaseComObject(this.itEd);
+                if (Marshal.IsComObject(this.itEd)) Marshal.ReleaseComObject(this.itEd);
             }
             this.itEd = null;
         }

@@ -69,14 +69,14 @@ namespace Rcad.Common.Reinforcement
             if (this.irEd != null)
             {
                 this.irEd.Close();
-                Marshal.ReleaseComObject(this.irEd);
+                if (Marshal.IsComObject(this.irEd)) Marshal.ReleaseComObject(this.irEd);
             }
             // Nulling makes repeated calls safe from a double release.
             this.irEd = null;
             if (this.itEd != null)
             {
                 this.itEd.Close();
-                Marshal.ReleaseComObject(this.itEd);
+                if (Marshal.IsComObject(this.itEd)) Marshal.ReleaseComObject(this.itEd);
             }
             this.itEd = null;
         }

@@ -118,7 +118,7 @@ namespace Rcad.Common.Reinforcement
 
         // The association control is a COM object and is released at once rather than waiting for
         // the garbage collector.
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(rcRbcrAssociationCtrl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(rcRbcrAssociationCtrl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(rcRbcrAssociationCtrl);
         rcRbcrAssociationCtrl = null;
 
         // An empty prompt returns the first free number without asking the user.
