@@ -172,6 +172,10 @@ namespace Detailing.Stub
 
         public object GetPoint3dValue(string name, short idx = -1)
         {
+            // An entity's local coordinate system is a 4 x 4 matrix; entities are recorded in the
+            // drawing's own frame, so one never set is the identity.
+            if (name == "RBCR_PAR_MATRIX")
+                return Get(name, idx) as double[,] ?? new double[,] { { 1, 0, 0, 0 }, { 0, 1, 0, 0 }, { 0, 0, 1, 0 }, { 0, 0, 0, 1 } };
             double[] p = Get(name, idx) as double[];
             return p == null ? new double[3] : Drawing.ToPoint(p);
         }
