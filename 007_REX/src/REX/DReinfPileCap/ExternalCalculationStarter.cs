@@ -8,8 +8,8 @@ using REX.Drawing;
 namespace REX.DReinfPileCap
 {
     /// <summary>
-    /// Draws the pile cap in the detailing program: connects to it with the model's drawing
-    /// settings, adds those settings to the run's data under "DRAWINGDATA" and lets
+    /// Draws the pile cap in the detailing program: takes the one the run context hands in, or
+    /// else connects to one with the model's drawing settings, adds those settings to the run's data under "DRAWINGDATA" and lets
     /// RCADDrawPileCap draw the plan, the sections, the bar descriptions and the bar table.
     /// </summary>
     internal class ExternalCalculationStarter : REXExtensionObject
@@ -26,7 +26,7 @@ namespace REX.DReinfPileCap
                 RCADDrawingData drawingData = new RCADDrawingData();
                 REXContext context = ThisExtension.ThisApplication.Context2;
                 drawingData.Read(ref context);
-                if (ThisExtension.RCAD.Connect(drawingData.ASDType, drawingData.ASDTemplate, drawingData.ASDVersion))
+                if (ThisExtension.RCAD.RCad != null || ThisExtension.RCAD.Connect(drawingData.ASDType, drawingData.ASDTemplate, drawingData.ASDVersion))
                 {
                     DrasaRex.SelrozoRcad rcad = (DrasaRex.SelrozoRcad)ThisExtension.RCAD.RCad;
                     DrasaRex.SelrozoAutoCAD autoCad = (DrasaRex.SelrozoAutoCAD)ThisExtension.RCAD.AutoCAD;
