@@ -25,6 +25,8 @@ using App.Geometry;
 using App.States;
 
 namespace RebarPlacement {
+	using Element = Autodesk.Revit.Element;
+	using Rebar = Autodesk.Revit.Elements.Rebar;
 	internal class RebarBuilder : REXExtensionObject {
 
 		protected List<RexException> Issues;
@@ -354,7 +356,7 @@ namespace RebarPlacement {
 		// Get rebar category material as string
 		public string GetBarCategoryName(RebarBarType a) {
 			if (null != a) {
-				Material b = a.Category.Material;
+				Autodesk.Revit.Elements.Material b = a.Category.Material;
 				if (null != b)
 					return b.Name;
 			}
@@ -403,7 +405,7 @@ namespace RebarPlacement {
 			RebarField[] rebarOrientations = { hookOrient, hookOrient2 };
 			XYZArray _point = GeometryMath.ToXYZArray(normal);
 			var item = new RebarBarInfo {
-				ShapeKind				= StateKind.Polyline,
+				ShapeKind				= StateKind.Disabled,
 				Position 						= _point[0],
 				Points 						= GeometryMath.ToXYZArray(points),
 				HookTypes 	= rebarHooks,
@@ -429,7 +431,7 @@ namespace RebarPlacement {
 		    RebarHookType[] rebarHooks = { hook, hook2 };
 			RebarField[] rebarOrientations = { hookOrient, hookOrient2 };
 			var item = new RebarBarInfo {
-				ShapeKind				= StateKind.Polyline,
+				ShapeKind				= StateKind.Disabled,
 				Position 						= normal,
 				Points 						= points,
 				HookTypes 	= rebarHooks,
@@ -453,7 +455,7 @@ namespace RebarPlacement {
 			RebarField[] rebarOrientations = { hookOrient, hookOrient2 };
 			XYZArray _point = GeometryMath.ToXYZArray(center);
 			var item = new RebarBarInfo {
-				ShapeKind				= StateKind.Arc2,
+				ShapeKind				= StateKind.Enabled,
 				Position 						= _point[0],
 				Points 						= GeometryMath.ToXYZArray(points),
 				Scale						= spanLength,
@@ -481,7 +483,7 @@ namespace RebarPlacement {
 			XYZArray points = new XYZArray();
 			points.Append(startPoint);
 			var item = new RebarBarInfo {
-				ShapeKind				= StateKind.Arc2,
+				ShapeKind				= StateKind.Enabled,
 				Position 						= center,
 				Points 						= points,
 				Scale						= spanLength,
@@ -509,7 +511,7 @@ namespace RebarPlacement {
 			RebarField[] rebarOrientations = { hookOrient, hookOrient2 };
 			XYZArray _point = GeometryMath.ToXYZArray(normal);
 			var item = new RebarBarInfo {
-				ShapeKind				= StateKind.Polyline,
+				ShapeKind				= StateKind.Disabled,
 				Position 						= _point[0],
 				Points 						= GeometryMath.ToXYZArray(points),
 				HookTypes 	= rebarHooks,
@@ -533,7 +535,7 @@ namespace RebarPlacement {
 		    RebarHookType[] rebarHooks = { hook, hook2 };
 			RebarField[] rebarOrientations = { hookOrient, hookOrient2 };
 			var item = new RebarBarInfo {
-				ShapeKind				= StateKind.Polyline,
+				ShapeKind				= StateKind.Disabled,
 				Position 						= normal,
 				Points 						= points,
 				HookTypes 	= rebarHooks,
@@ -590,7 +592,7 @@ namespace RebarPlacement {
 					Index			= quantity,
 					Anchor			= _point[0],
 					Cover					= T,
-					AnchorType					= anchorType
+					Attribute					= anchorType
 				};
 
 				rebarSpecs[shapeIndex].HostElement = host;
@@ -620,7 +622,7 @@ namespace RebarPlacement {
 					Index			= quantity,
 					Anchor			= startPoint,
 					Cover					= T,
-					AnchorType					= anchorType
+					Attribute					= anchorType
 				};
 
 				rebarSpecs[shapeIndex].HostElement = host;
@@ -676,7 +678,7 @@ namespace RebarPlacement {
 					Index			= quantity,
 					Anchor			= _point[0],
 					Cover					= T,
-					AnchorType					= anchorType
+					Attribute					= anchorType
 				};
 				
 				pathSpecs[shapeIndex].HostElement = host;
@@ -706,7 +708,7 @@ namespace RebarPlacement {
 					Index			= quantity,
 					Anchor			= startPoint,
 					Cover					= T,
-					AnchorType					= anchorType
+					Attribute					= anchorType
 				};
 				
 				pathSpecs[shapeIndex].HostElement = host;
@@ -734,7 +736,7 @@ namespace RebarPlacement {
 			
 			XYZArray _point = GeometryMath.ToXYZArray(normal);
 			var info = new RebarBarInfo {
-				ShapeKind 				= StateKind.Polyline,
+				ShapeKind 				= StateKind.Disabled,
 				Points 							= GeometryMath.ToXYZArray(points),
 				Position 							= _point[0],
 				HookTypes 		= rebarHooks,
@@ -760,7 +762,7 @@ namespace RebarPlacement {
 		    RebarHookType[] rebarHooks = { hook, hook2 };
 			RebarField[] rebarOrientations = { hookOrient, hookOrient2 };
 			var info = new RebarBarInfo {
-				ShapeKind 				= StateKind.Polyline,
+				ShapeKind 				= StateKind.Disabled,
 				Points 							= points,
 				Position 							= normal,
 				HookTypes 		= rebarHooks,
@@ -788,7 +790,7 @@ namespace RebarPlacement {
 			RebarField[] rebarOrientations = { hookOrient, hookOrient2 };
 			XYZArray _point = GeometryMath.ToXYZArray(normal);
 			var info = new RebarBarInfo {
-				ShapeKind 				= StateKind.Arc2,
+				ShapeKind 				= StateKind.Enabled,
 				Points 							= GeometryMath.ToXYZArray(center),
 				Position 							= _point[0],
 				Spacing 									= radius,
@@ -818,7 +820,7 @@ namespace RebarPlacement {
 			XYZArray points = new XYZArray();
 			points.Append(center);
 			var info = new RebarBarInfo {
-				ShapeKind 				= StateKind.Arc2,
+				ShapeKind 				= StateKind.Enabled,
 				Points 							= points,
 				Position 							= normal,
 				Spacing 									= radius,
@@ -850,7 +852,7 @@ namespace RebarPlacement {
 			XYZArray points_ = GeometryMath.ToXYZArray(points);
 			var badg = new RebarAnchorData {
 				Cover 				= radius,
-				AnchorType 			= rule,
+				Attribute 			= rule,
 				Anchor 									= points_[0],
 				Spacing				= startAngle,
 				Elongation				= endAngle
@@ -866,7 +868,7 @@ namespace RebarPlacement {
 			// The stored shape kind is Polyline, but BuildArcRebar builds from the anchor data and
 			// ignores the shape kind.
 			var info = new RebarBarInfo {
-				ShapeKind 				= StateKind.Polyline,
+				ShapeKind 				= StateKind.Disabled,
 				Position 							= normal_[0],
 				Points 							= GeometryMath.ToXYZArray(points),
 				HookTypes 		= rebarHooks,
@@ -897,7 +899,7 @@ namespace RebarPlacement {
 			points.Append(center);
 			var badg = new RebarAnchorData {
 				Cover 				= radius,
-				AnchorType 			= rule,
+				Attribute 			= rule,
 				Anchor 									= points[0],
 				Spacing				= startAngle,
 				Elongation				= endAngle
@@ -911,7 +913,7 @@ namespace RebarPlacement {
 			badg.Anchor = ConvertPoint(badg.Anchor);
 
 			var info = new RebarBarInfo {
-				ShapeKind 				= StateKind.Polyline,
+				ShapeKind 				= StateKind.Disabled,
 				Position 							= normal,
 				Points 							= points,
 				HookTypes 		= rebarHooks,
@@ -938,7 +940,7 @@ namespace RebarPlacement {
 		    RebarBarType[] barTypes = { bar1, bar2 };
 			XYZArray _point = GeometryMath.ToXYZArray(normal);
 			var info = new RebarBarInfo {
-				ShapeKind 				= StateKind.Polyline,
+				ShapeKind 				= StateKind.Disabled,
 				Position 							= _point[0],
 				Points 							= GeometryMath.ToXYZArray(points),
 				HookTypes 		= rebarHooks,
@@ -965,7 +967,7 @@ namespace RebarPlacement {
 		    RebarHookType[] rebarHooks = { hook, hook2 };
 		    RebarBarType[] barTypes = { bar1, bar2 };
 			var info = new RebarBarInfo {
-				ShapeKind 				= StateKind.Polyline,
+				ShapeKind 				= StateKind.Disabled,
 				Position 							= normal,
 				Points 							= points,
 				HookTypes 		= rebarHooks,
@@ -1127,7 +1129,7 @@ namespace RebarPlacement {
 			double
 				barD = RebarCatalogHelper.InterfaceSectionCharacteristic(ThisContext, GetBarDiameter(b.BarTypes[0])),
 				// shift direction.
-				shift = (int)a.AnchorType == 0 ? -1 : 1,
+				shift = (int)a.Attribute == 0 ? -1 : 1,
 				// distance between line A and Spiral steps
 				offsetParallel = a.Cover,
 				// Length shift Z-axis
@@ -1303,8 +1305,8 @@ namespace RebarPlacement {
 				item.Append((Curve)arcB);
 				// An arc bar built here always gets no hook kind at its start and the standard
 				// kind at its end, whatever the caller passed in.
-				a.HookKinds[0] = RebarField.NoHook;
-				a.HookKinds[1] = RebarField.StandardHook;
+				a.HookKinds[0] = RebarField.Diameter;
+				a.HookKinds[1] = RebarField.Position;
 			}
 			if (item.Size == 0)
 				return false;
@@ -1777,7 +1779,7 @@ namespace RebarPlacement {
 				}
 				
 				if (c && HookTypes.Count > 0) {
-					newArg.SetName(MakeUniqueHookTypeName(newArg.GetName()));
+					newArg.SetFamilyName(MakeUniqueHookTypeName(newArg.GetFamilyName()));
 					// A new hook type is based on the first hook type in the list.
 					RebarHookType newHook = RebarCatalogHelper.CreateRebarHookType(HookTypes[0], newArg, b);
 					if (null != newHook) {
@@ -1813,7 +1815,7 @@ namespace RebarPlacement {
 					string classNameB = (MaterialData2)null != material2 ? material2.Name() : "";
 					
 					// Check
-					if (IsPrefixOf(set1.GetName(), set4.GetName()) 
+					if (IsPrefixOf(set1.GetFamilyName(), set4.GetFamilyName()) 
 						&& IsPrefixOf(sClassName, classNameB)
 						&& Math.Abs(set4.GetDiameter() - set1.GetDiameter()) < GeometryTolerance) {
 						if (Math.Abs(set5.BendDiameter - set2.BendDiameter) < GeometryTolerance ||
@@ -1855,7 +1857,7 @@ namespace RebarPlacement {
 					double circumference = 6.283185307179586 * set2.BendHookDiameter / 2;
 					// make new name
 					// verify if similar family name exist
-					set1.SetName(MakeUniqueBarTypeName(set1.GetName()));
+					set1.SetFamilyName(MakeUniqueBarTypeName(set1.GetFamilyName()));
 					// create double type barType
 					RebarBarType newBarType = RebarCatalogHelper.CreateRebarBarType(BarTypes[0], set1, set2);
 					if (null != newBarType) {

@@ -167,15 +167,21 @@ namespace Autodesk.Revit
         public Materials Materials { get { return materials; } }
     }
 
+    /// <summary>A set of materials.</summary>
+    public abstract class MaterialSet : IEnumerable
+    {
+        public abstract IEnumerator GetEnumerator();
+    }
+
     /// <summary>The document's materials.</summary>
-    public class Materials : IEnumerable
+    public class Materials : MaterialSet
     {
         private readonly Document document;
         internal Materials(Document document) { this.document = document; }
         public Elements.MaterialConcrete AddConcrete(string name) { return Touched(document.Add(new Elements.MaterialConcrete { Name = name })); }
         public Elements.MaterialSteel AddSteel(string name) { return Touched(document.Add(new Elements.MaterialSteel { Name = name })); }
         private static T Touched<T>(T e) where T : Element { e.Changed(); return e; }
-        public IEnumerator GetEnumerator() { return document.OfType<Elements.Material>().GetEnumerator(); }
+        public override IEnumerator GetEnumerator() { return document.OfType<Elements.Material>().GetEnumerator(); }
     }
 
     /// <summary>Where an element stands.</summary>

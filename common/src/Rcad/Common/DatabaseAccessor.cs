@@ -117,6 +117,16 @@ namespace Rcad.Common
         }
 
         /// <summary>
+        /// The detailing program's norm record of a bar of the given steel and diameter (work
+        /// units), or null when its bar norm has no such bar.
+        /// </summary>
+        public DrasaRex.IRbcrBarNormRecordData GetRecordData(string steel, double diameter)
+        {
+            DrasaRex.IRbcrBarNormDbCtrl db = BarNorm();
+            return db == null ? null : db.GetRecordData(steel, db.GetDiamNameFromDiam(diameter));
+        }
+
+        /// <summary>
         /// The hook angles (degrees) the bar-norm database gives lengths for.
         /// </summary>
         public List<int> GetHookAngles()
