@@ -4,7 +4,7 @@
 // command data, the detailing program, the analysis program), starts the part as the CAD host does (its
 // DirectRevitAccess command) or through its Application (Create, then Show), and writes out what the run produced.
 //
-//   Host.exe <part> [--model <file>] [--select <id,id,...>] [--context Revit|RCad|Robot|Standalone]
+//   Host.exe <part> [--model <file>] [--select <id,id,...>] [--context Revit|RCad|Robot|Standalone|Clear]
 //            [--run] [--script <file>] [--out <dir>]
 //
 // <part>      folder number or name (1, 001, 001_REX, REX.DReinfColumn or DReinfColumn).
@@ -13,6 +13,7 @@
 //             part has no such command). RCad / Robot: the part's Application in the run context of the detailing /
 //             analysis program, handed that program's stand-in (over the CAD host's objects when a model is given).
 //             Standalone: the part's Application in the framework's own program, without a CAD host.
+//             Clear: the part's Application in the CAD host, asked to clear what it made (run context OperationClear).
 // --run       the framework engine presses Run/OK once the dialog is shown (no person needed).
 // --script    an extension data file (template) the framework hands to the part to edit: loaded into the dialog,
 //             saved back by Run.
@@ -75,7 +76,7 @@ namespace Host
             int index = FindPart(part);
             if (index < 0)
                 return Usage("unknown part " + part);
-            if (Array.IndexOf(new[] { "Revit", "RCad", "Robot", "Standalone" }, context) < 0)
+            if (Array.IndexOf(new[] { "Revit", "RCad", "Robot", "Standalone", "Clear" }, context) < 0)
                 return Usage("unknown context " + context);
 
             Directory.CreateDirectory(outDir);
@@ -90,7 +91,7 @@ namespace Host
             Document document = null;
             ExternalCommandData commandData = null;
             ElementSet selection = new ElementSet();
-            if (context == "Revit" && model == null)
+            if ((context == "Revit" || context == "Clear") && model == null)
                 return Usage("the CAD host context needs --model");
             if (context != "Standalone" && model != null)
             {
@@ -174,6 +175,8 @@ namespace Host
                 rexContext.Product.Type = context == "RCad" ? REXInterfaceType.AutoCAD
                     : context == "Robot" ? REXInterfaceType.Robot : REXInterfaceType.REX;
             }
+            if (context == "Clear")
+                rexContext.Extension.References["REX_RunContext"] = "OperationClear";
             if (context == "RCad" || context == "Robot")
                 rexContext.Extension.References["REX_RunContext"] = context;
             if (context == "RCad")
@@ -205,7 +208,7 @@ namespace Host
         {
             Console.Error.WriteLine("Host: " + error);
             Console.Error.WriteLine("usage: Host.exe <part 001..012> [--model <file>] [--select <id,id,...>] "
-                + "[--context Revit|RCad|Robot|Standalone] [--run] [--script <file>] [--out <dir>]");
+                + "[--context Revit|RCad|Robot|Standalone|Clear] [--run] [--script <file>] [--out <dir>]");
             return 2;
         }
     }
