@@ -4,7 +4,7 @@
 // command data, the detailing program, the analysis program), starts the part as the CAD host does (its
 // DirectRevitAccess command) or through its Application (Create, then Show), and writes out what the run produced.
 //
-//   Host.exe <part> [--model <file>] [--select <id,id,...>] [--context Revit|RCad|Robot|Standalone|Clear]
+//   Host.exe <part> [--model <file>] [--select <id,id,...>] [--context Revit|RCad|Robot|Standalone|Clear|Automation]
 //            [--run] [--script <file>] [--out <dir>]
 //
 // <part>      folder number or name (1, 001, 001_REX, REX.DReinfColumn or DReinfColumn).
@@ -14,6 +14,8 @@
 //             analysis program, handed that program's stand-in (over the CAD host's objects when a model is given).
 //             Standalone: the part's Application in the framework's own program, without a CAD host.
 //             Clear: the part's Application in the CAD host, asked to clear what it made (run context OperationClear).
+//             Automation: the part's automation interface (ExtensionAPI.Automation) in the CAD host: the selected
+//             elements described and reinforced from the --script template, as a calling program does.
 // --run       the framework engine presses Run/OK once the dialog is shown (no person needed).
 // --script    an extension data file (template) the framework hands to the part to edit: loaded into the dialog,
 //             saved back by Run.
@@ -76,7 +78,7 @@ namespace Host
             int index = FindPart(part);
             if (index < 0)
                 return Usage("unknown part " + part);
-            if (Array.IndexOf(new[] { "Revit", "RCad", "Robot", "Standalone", "Clear" }, context) < 0)
+            if (Array.IndexOf(new[] { "Revit", "RCad", "Robot", "Standalone", "Clear", "Automation" }, context) < 0)
                 return Usage("unknown context " + context);
 
             Directory.CreateDirectory(outDir);
@@ -91,7 +93,7 @@ namespace Host
             Document document = null;
             ExternalCommandData commandData = null;
             ElementSet selection = new ElementSet();
-            if ((context == "Revit" || context == "Clear") && model == null)
+            if ((context == "Revit" || context == "Clear" || context == "Automation") && model == null)
                 return Usage("the CAD host context needs --model");
             if (context != "Standalone" && model != null)
             {
@@ -130,6 +132,8 @@ namespace Host
                     REXEnvironment.Messages.Add("Start: command result " + result);
                     ok = result == IExternalCommand.Result.Succeeded;
                 }
+                else if (context == "Automation")
+                    ok = RunAutomation(assembly.GetType(assemblyName + ".Application", true), commandData, selection, ref message, script);
                 else
                     ok = RunApplication(assembly.GetType(assemblyName + ".Application", true), context, commandData, selection, ref message,
                         script, assemblyName == AnalysisPart);
@@ -161,6 +165,39 @@ namespace Host
         /// Creates the part's Application with the framework context of the run context (as the CAD host command does
         /// when there is a CAD host), hands in the stand-ins of the detailing and analysis programs, then Create and Show.
         /// </summary>
+        /// <summary>
+        /// A calling program's use of the part's automation interface: the Application created in the CAD host's own run
+        /// context (the API context, no dialog), then each selected element described and the template applied to them.
+        /// </summary>
+        private static bool RunAutomation(Type type, ExternalCommandData commandData, ElementSet selection, ref string message, string script)
+        {
+            REXContext rexContext = new REXContext();
+            rexContext.Control.Mode = REXMode.SERIAL;
+            rexContext.Control.ControlMode = REXControlMode.SERIAL;
+            new REX.Common.REXDirectRevitAccess().PresetContext(ref commandData, ref message, ref selection, ref rexContext);
+            rexContext.Extension.References["REX_RunContext"] = rexContext.Product.Type.ToString();
+            IREXApplication2 application = (IREXApplication2)Activator.CreateInstance(type);
+            if (!new REXEnvironment("2010").LoadEngine(ref rexContext) || !application.Create(ref rexContext))
+                return false;
+            REX.API.IExtensionAPI api = ((REX.Common.REXApplication)application).GetExtension().GetAPI() as REX.API.IExtensionAPI;
+            if (api == null || api.Automation == null)
+            {
+                REXEnvironment.Messages.Add("Error: the part offers no automation interface");
+                return false;
+            }
+            System.Collections.Generic.List<object> elements = new System.Collections.Generic.List<object>();
+            foreach (Element element in selection)
+            {
+                elements.Add(element);
+                REX.API.REXElementData data = api.Automation.GetElementData(element);
+                REXEnvironment.Messages.Add("Automation: element " + element.Id.Value + ": "
+                    + (data == null ? "not handled" : (data.GetShortDescription() ?? "").Replace("\n", "; ")));
+            }
+            System.Collections.Generic.List<string> errors = api.Automation.Execute(elements, script == null ? "" : Path.GetFullPath(script), false);
+            REXEnvironment.Messages.Add("Automation: " + (errors.Count == 0 ? "template applied" : "not applied: " + string.Join("; ", errors.ToArray())));
+            return errors.Count == 0;
+        }
+
         private static bool RunApplication(Type type, string context, ExternalCommandData commandData, ElementSet selection,
             ref string message, string script, bool analysis)
         {
@@ -208,7 +245,7 @@ namespace Host
         {
             Console.Error.WriteLine("Host: " + error);
             Console.Error.WriteLine("usage: Host.exe <part 001..012> [--model <file>] [--select <id,id,...>] "
-                + "[--context Revit|RCad|Robot|Standalone|Clear] [--run] [--script <file>] [--out <dir>]");
+                + "[--context Revit|RCad|Robot|Standalone|Clear|Automation] [--run] [--script <file>] [--out <dir>]");
             return 2;
         }
     }
