@@ -87,6 +87,9 @@ namespace Autodesk.Revit
 
         // --- the document's store, used by the reader, the creation methods and the report ---
 
+        /// <summary>Elements made from now on get ids above this one (the reader keeps the file's ids free).</summary>
+        internal void ReserveIds(int last) { if (last > nextId) nextId = last; }
+
         internal T Add<T>(T element) where T : Element
         {
             if (element.Id.Value == 0) element.Id = new ElementId(++nextId);

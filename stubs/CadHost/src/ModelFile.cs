@@ -50,6 +50,7 @@ namespace Autodesk.Revit
             XElement root = XDocument.Load(path).Root;
             Document doc = new Document { PathName = Path.GetFullPath(path), Title = Att(root, "title") ?? Path.GetFileNameWithoutExtension(path) };
             doc.DisplayUnitSystem = Enums.DisplayUnit.METRIC;
+            doc.ReserveIds(root.Descendants().Select(e => Int(e, "id", 0)).DefaultIfEmpty(0).Max());
             Reader r = new Reader(doc);
             r.ReadTypes(root);
             foreach (XElement x in root.Elements()) r.ReadElement(x, null);
