@@ -6,19 +6,17 @@ namespace REX.DReinfPileCap
 {
     /// <summary>
     /// Numbered slots of a page's edit boxes: values are given in base units and shown in the
-    /// unit named by the box's Tag (as "UC_SectionDim"), converted for the product the extension
+    /// display unit named by the box's Tag (as "UC_SectionDim"), whatever the product the extension
     /// runs in; a box without a unit shows the value as it is.
     /// </summary>
     internal class ControlBinder
     {
         private readonly REXExtension extension;
-        private readonly REXInterfaceType productType;
         private readonly EditBox[] boxes;
 
         public ControlBinder(REXExtension extension, int count, REXInterfaceType productType)
         {
             this.extension = extension;
-            this.productType = productType;
             boxes = new EditBox[count];
         }
 
@@ -41,7 +39,7 @@ namespace REX.DReinfPileCap
         {
             EditBox box = boxes[slot];
             string unit = UnitOf(box);
-            box.SetValue(unit != "" ? extension.Units.I2D(value, unit, productType) : value);
+            box.SetValue(unit != "" ? extension.Units.Display(value, unit) : value);
         }
 
         private static string UnitOf(EditBox box)
