@@ -10,7 +10,7 @@
 //     <column id family type [material] [level] base="x y z" height [angle] (b h [h1 l1 [l2]] | d)/>
 //       (with h1 and l1 an L section, with l2 too a T section: legs of width l1 (and l2), h1 above the flange)
 //     <footing id family type top="x y z" width length thickness [angle]/>     (an isolated footing)
-//     <pileCap id family type top="x y z" width length thickness [angle]> <pile id family type x y length d/> </pileCap>
+//     <pileCap id family type top="x y z" width length thickness [angle]> [<outline>x y, ...</outline>] <pile id family type x y length (d | b)/> </pileCap>
 //     <pile id family type top="x y z" length (d | b)/>
 //     <wall id family type start="x y z" end="x y z" height width [level]> <opening id along sill width height/> </wall>
 //     <floor id family type top thickness [level]> <outline>x y, x y, ...</outline> <opening id><outline>...</outline></opening> </floor>
@@ -330,6 +330,9 @@ namespace Autodesk.Revit
             private FamilyInstance PileCap(XElement x)
             {
                 FamilyInstance cap = Footing(x);
+                // a cap of another plan shape: its outline, from its centre
+                if (x.Element("outline") != null)
+                    cap.Shape = Shape.Pad(Pt(x, "top"), Deg(x, "angle"), Outline(x.Element("outline")), Len(x, "thickness", 0.5));
                 cap.Symbol.Family.NestedInstances.Clear();
                 return cap;
             }
