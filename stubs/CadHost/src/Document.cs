@@ -87,8 +87,8 @@ namespace Autodesk.Revit
 
         // --- the document's store, used by the reader, the creation methods and the report ---
 
-        /// <summary>Elements made from now on get ids above this one (the reader keeps the file's ids free).</summary>
-        internal void ReserveIds(int last) { if (last > nextId) nextId = last; }
+        /// <summary>Ids up to this one are taken (by a model file being read): new elements get later ids.</summary>
+        internal void Reserve(int id) { if (id > nextId) nextId = id; }
 
         internal T Add<T>(T element) where T : Element
         {
