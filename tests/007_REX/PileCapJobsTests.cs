@@ -246,7 +246,7 @@ namespace Scientific.Tests.PileCap
             IExtensionAPI api = (IExtensionAPI)application.GetExtension().GetAPI();
             DataGeometry cap = (DataGeometry)api.Automation.GetElementData(Get(document, 600));
             Assert.Equal(4, cap.PileCount);
-            Assert.StartsWith("b = ", cap.GetShortDescription());
+            Assert.StartsWith("b = 240", cap.GetShortDescription());
             Assert.Null(api.Automation.GetElementData(Get(document, 601)));
 
             ((ISelection)api).Objects = new List<object> { Get(document, 600) };

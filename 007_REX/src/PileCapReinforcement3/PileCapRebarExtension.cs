@@ -40,14 +40,14 @@ namespace PileCapReinforcement3
       // cleared only after the summary is built.
       DataGeometry dataGeometry = this.ReadGeometry();
       string str = "";
-      double num1 = this.ThisExtension.Units.I2D(dataGeometry.SectB, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-      double num2 = this.ThisExtension.Units.I2D(dataGeometry.SectL, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-      double num3 = this.ThisExtension.Units.I2D(dataGeometry.SectLx, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-      double num4 = this.ThisExtension.Units.I2D(dataGeometry.SectLy, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-      double num5 = this.ThisExtension.Units.I2D(dataGeometry.SectRx, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-      double num6 = this.ThisExtension.Units.I2D(dataGeometry.SectRy, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-      double num7 = this.ThisExtension.Units.I2D(dataGeometry.SectSx, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-      double num8 = this.ThisExtension.Units.I2D(dataGeometry.SectSy, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
+      double num1 = this.ThisExtension.Units.Display(dataGeometry.SectB, "UC_SectionDim");
+      double num2 = this.ThisExtension.Units.Display(dataGeometry.SectL, "UC_SectionDim");
+      double num3 = this.ThisExtension.Units.Display(dataGeometry.SectLx, "UC_SectionDim");
+      double num4 = this.ThisExtension.Units.Display(dataGeometry.SectLy, "UC_SectionDim");
+      double num5 = this.ThisExtension.Units.Display(dataGeometry.SectRx, "UC_SectionDim");
+      double num6 = this.ThisExtension.Units.Display(dataGeometry.SectRy, "UC_SectionDim");
+      double num7 = this.ThisExtension.Units.Display(dataGeometry.SectSx, "UC_SectionDim");
+      double num8 = this.ThisExtension.Units.Display(dataGeometry.SectSy, "UC_SectionDim");
       double sectRc = dataGeometry.SectRc;
       double sectBc = dataGeometry.SectRc;
       // A zero radius means a rectangular pile, so the section height is shown instead.
@@ -56,9 +56,9 @@ namespace PileCapReinforcement3
       // A zero value falls back to SectBc before conversion.
       if (sectBc == 0.0)
         sectBc = dataGeometry.SectBc;
-      double num9 = this.ThisExtension.Units.I2D(sectRc, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-      double num10 = this.ThisExtension.Units.I2D(sectBc, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-      double num11 = this.ThisExtension.Units.I2D(dataGeometry.SectH, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
+      double num9 = this.ThisExtension.Units.Display(sectRc, "UC_SectionDim");
+      double num10 = this.ThisExtension.Units.Display(sectBc, "UC_SectionDim");
+      double num11 = this.ThisExtension.Units.Display(dataGeometry.SectH, "UC_SectionDim");
       string displayName = this.ThisExtension.Units.DisplayName(REX.Common.REXUnits.EnumUnits.Dimensions_SectionDim);
       string str1 = str + "b = " + this.ThisExtension.Units.FormatDisplayValue("UC_SectionDim", num1) + " " + displayName + "\n" + "l = " + this.ThisExtension.Units.FormatDisplayValue("UC_SectionDim", num2) + " " + displayName + "\n";
       // Dimensions that convert to zero do not apply to this cap shape, so they are left out of
