@@ -15,9 +15,9 @@ namespace Autodesk.REX.Controls
         private readonly EditBox editBox = new EditBox();
         private string textBeforeDisable;
 
+        /// <summary>In text box mode the edit box is the combo box's text: a value written into it shows in the combo box.</summary>
         public REXComboBox()
         {
-            // A value set on the edit box itself (as a field manager does in text-box mode) shows in the combo box.
             editBox.TextChanged += delegate { if (Text != editBox.Text) Text = editBox.Text; };
         }
 
