@@ -2,7 +2,7 @@ namespace ArcSegments
 {
     /// <summary>
     /// One segment of a bar shape read from the analysis program: its bend angle, bend diameter
-    /// and length.
+    /// (so bend radius, half of it) and length.
     /// </summary>
     internal class ArcSegment
     {
@@ -14,6 +14,9 @@ namespace ArcSegments
         public void SetAngle(double value) { angle = value; }
         public double GetDiameter() { return diameter; }
         public void SetDiameter(double value) { diameter = value; }
+        public double GetBendDiameter() { return diameter; }
+        public double GetBendRadius() { return diameter / 2; }
+        public double GetRadius() { return diameter / 2; }
         public double GetLength() { return length; }
         public void SetLength(double value) { length = value; }
     }

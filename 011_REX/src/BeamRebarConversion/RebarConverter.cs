@@ -229,7 +229,7 @@ namespace BeamRebarConversion
                             case 522:
                                 return App.Levels.Level2.Low;
                             case 624:
-                                return App.Levels.Level2.Highest;
+                                return App.Levels.Level2.Critical;
                         }
                     }
                 }
@@ -426,7 +426,7 @@ namespace BeamRebarConversion
                     // where the bend arc ends, not at a sharp corner.
                     if (segmentIndex > 0)
                     {
-                        normal = vectorGeometry.Perpendicular(direction);
+                        normal = vectorGeometry.Perpendicular2D(direction);
                         normal = vectorGeometry.Normalize(normal);
 
                         //ｉｆ図心に移動する場合は、次の鉄筋端部の一部を表示面内に移動させる。
@@ -505,11 +505,11 @@ namespace BeamRebarConversion
                                 arrays.CopyPoint(pointA, 1, n, bendIndex);
                                 arrays.CopyPoint(pointB, 1, endPoints, bendIndex);
                                 prevLine = vectorGeometry.Subtract(pointA, pointB);
-                                prevCoefficients = vectorGeometry.ComputeLineCoefficients(pointB, prevLine);
+                                prevCoefficients = vectorGeometry.LineNormal(pointB, prevLine);
                                 arrays.CopyPoint(pointA, 1, endPoints, bendIndex + 1);
                                 arrays.CopyPoint(pointB, 1, n, bendIndex + 1);
                                 nextLine = vectorGeometry.Subtract(pointA, pointB);
-                                nextCoefficients = vectorGeometry.ComputeLineCoefficients(pointB, nextLine);
+                                nextCoefficients = vectorGeometry.LineNormal(pointB, nextLine);
                                 #endregion
 
                                 angle = System.Math.Abs(bend.GetAngle());
@@ -559,7 +559,7 @@ namespace BeamRebarConversion
                                     {
                                         arrays.CopyPoint(firstPoint, 1, p, 1);
                                         toFirst = vectorGeometry.Subtract(pointA, firstPoint);
-                                        double distance = vectorGeometry.Length(toFirst);
+                                        double distance = vectorGeometry.Magnitude(toFirst);
                                         extraAngle = System.Math.Atan(distance / radius);
                                         prevLine = vectorGeometry.Subtract(pointB, firstPoint);
                                         step = (angle + 2 * extraAngle) / 32;
@@ -721,12 +721,12 @@ namespace BeamRebarConversion
                         arrays.CopyPoint(pointA, 1, p, 1);
                         arrays.CopyPoint(pointB, 1, p, 2);
                         prevLine = vectorGeometry.Subtract(pointA, pointB);
-                        prevCoefficients = vectorGeometry.ComputeLineCoefficients(pointA, prevLine);
+                        prevCoefficients = vectorGeometry.LineNormal(pointA, prevLine);
 
                         arrays.CopyPoint(pointA, 1, p, 4);
                         arrays.CopyPoint(pointB, 1, p, 5);
                         nextLine = vectorGeometry.Subtract(pointA, pointB);
-                        nextCoefficients = vectorGeometry.ComputeLineCoefficients(pointA, nextLine);
+                        nextCoefficients = vectorGeometry.LineNormal(pointA, nextLine);
                         hookPoint = vectorGeometry.IntersectLines(prevCoefficients, nextCoefficients);
 
                         arrays.SetPoint(p, 1, hookPoint[0], hookPoint[1], 0);

@@ -60,7 +60,7 @@ namespace RcadDrawingHelpers
 		internal static bool GuardCanClose(REXExtension extension, RCADSystem system, bool checkDocument, string documentName, string message, string caption)
 		{
 			// The check runs only when checkDocument is set; otherwise closing is always allowed.
-			if (checkDocument && system.Tool.rEkG82LDI.VQO06E42u(documentName))
+			if (checkDocument && system.Tool.engine.ElementNameExists(documentName))
 			{
 				MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				// Close is refused only after the user has been warned, so the drawing is not lost

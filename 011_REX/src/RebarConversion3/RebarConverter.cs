@@ -252,7 +252,7 @@ namespace RebarConversion3
                             case 520: kind = Level2.Low; break;
                             case 521: kind = Level2.Low; break;
                             case 522: kind = Level2.Low; break;
-                            case 624: kind = Level2.VeryHigh; break;
+                            case 624: kind = Level2.Critical; break;
                         }
                         break;
                 }

@@ -886,9 +886,9 @@ namespace RebarDetailing
                 // capped at nSize, and adA must hold nodeIndex + 3 points. adB and adC need
                 // nCountUFH + 1 values.
                 double[] cross = vectorGeometry.Subtract(vectorArrays.GetPoint(adA, nodeIndex), vectorArrays.GetPoint(adA, nodeIndex + 1));
-                dLegP = UnitScale * vectorGeometry.Length(cross);
+                dLegP = UnitScale * vectorGeometry.Magnitude(cross);
                 cross = vectorGeometry.Subtract(vectorArrays.GetPoint(adA, nodeIndex + 1), vectorArrays.GetPoint(adA, nodeIndex + 2));
-                dBase = UnitScale * vectorGeometry.Length(cross);
+                dBase = UnitScale * vectorGeometry.Magnitude(cross);
                 return true;
             }
             else
@@ -924,10 +924,10 @@ namespace RebarDetailing
                 vectorArrays.CopyPoint(vector3v2, 1, adPlaneN, 1);
                 vectorArrays.CopyPoint(vector3v3, 1, adPlaneN, 2);
                 vector3v1 = vectorGeometry.Subtract(vector3v2, vector3v3);
-                dMaxZ = vectorGeometry.Length(vector3v1);
+                dMaxZ = vectorGeometry.Magnitude(vector3v1);
                 vectorArrays.CopyPoint(vector3v2, 1, adPlaneN, 3);
                 vector3v1 = vectorGeometry.Subtract(vector3v3, vector3v2);
-                dMaxU = vectorGeometry.Length(vector3v1);
+                dMaxU = vectorGeometry.Magnitude(vector3v1);
                 dMaxV = 0.0;
                 dMax2Bend = 0.0;
                 return true;
@@ -958,10 +958,10 @@ namespace RebarDetailing
                 vectorArrays.CopyPoint(vector3v, 1, adPlaneN, 1);
                 vectorArrays.CopyPoint(vector3v2, 1, adPlaneN, 2);
                 array = vectorGeometry.Subtract(vector3v, vector3v2);
-                dMaxZ = UnitScale * vectorGeometry.Length(array);
+                dMaxZ = UnitScale * vectorGeometry.Magnitude(array);
                 vectorArrays.CopyPoint(vector3v, 1, adPlaneN, 3);
                 array = vectorGeometry.Subtract(vector3v2, vector3v);
-                dMaxU = UnitScale * vectorGeometry.Length(array);
+                dMaxU = UnitScale * vectorGeometry.Magnitude(array);
                 dMaxV = 0.0;
                 dMax2Bend = 0.0;
                 return true;
@@ -1083,7 +1083,7 @@ namespace RebarDetailing
             vectorArrays.CopyPoint(vector3v2x1, 1, rnf.Origin, (nBendIndex + 1));
             vectorArrays.CopyPoint(vector3v2x2, 1, rnf.Origin, (nBendIndex + 2));
             var vector3v = vectorGeometry.Subtract(vector3v2x1, vector3v2x2);
-            return vectorGeometry.Length(vector3v);
+            return vectorGeometry.Magnitude(vector3v);
         }
 
         private double GetLayoutSegmentLength(ref RebarLayoutData rnfCajet, int nBendIndex)
@@ -1106,7 +1106,7 @@ namespace RebarDetailing
             // The bar diameter is added to the point-to-point distance, which turns a centreline
             // length into an outside dimension. Example: points 0.30 apart with Ratio 0.012 give
             // 0.312.
-            return vectorGeometry.Length(vector3v) + UnitScale * rnfCajet.Ratio;
+            return vectorGeometry.Magnitude(vector3v) + UnitScale * rnfCajet.Ratio;
         }
 
         private double GetPlanDistance(TrajectoryState rnf)
@@ -1118,7 +1118,7 @@ namespace RebarDetailing
             var vector3v2x2 = vectorArrays.GetPoint(rnf.Origin, 4);
             vector3v2x2[2] = 0.0;
             var vector3v = vectorGeometry.Subtract(vector3v2x1, vector3v2x2);
-            return vectorGeometry.Length(vector3v);
+            return vectorGeometry.Magnitude(vector3v);
         }
 
         private bool PlaceLayoutBar(ref RebarLayoutData rnfCajet, ref RebarModels.RebarShapeBuilder rInstance, double[] adRotation, int nEndType, bool isReinforcementSpecialCase)
@@ -1464,10 +1464,10 @@ namespace RebarDetailing
                 cross = vectorGeometry.Normalize(cross);
                 var cross2 = vectorGeometry.Subtract(vector3v3, vector3v2);
                 cross2 = vectorGeometry.Normalize(cross2);
-                var cross3 = vectorGeometry.CrossProduct(cross2, cross);
+                var cross3 = vectorGeometry.Cross(cross2, cross);
                 rInstance.SetDirectionYVector(new RobotPoint(cross[0], cross[1], cross[2]));
                 rInstance.SetDirectionXVector(new RobotPoint(cross3[0], cross3[1], cross3[2]));
-                var cross4 = vectorGeometry.CrossProduct(cross3, cross);
+                var cross4 = vectorGeometry.Cross(cross3, cross);
                 // The Y component of Z is negated after the cross product. Local Y corresponds to
                 // world X under the (Z, X, Y) reordering, so this sign flip is kept as it stands.
                 // Changing it mirrors every leg bar.
@@ -1479,10 +1479,10 @@ namespace RebarDetailing
                 cross = vectorGeometry.Normalize(cross);
                 var cross2 = vectorGeometry.Subtract(vector3v2, firstPoint);
                 cross2 = vectorGeometry.Normalize(cross2);
-                var cross3 = vectorGeometry.CrossProduct(cross2, cross);
+                var cross3 = vectorGeometry.Cross(cross2, cross);
                 rInstance.SetDirectionYVector(new RobotPoint(cross[0], cross[1], cross[2]));
                 rInstance.SetDirectionXVector(new RobotPoint(-cross3[0], -cross3[1], -cross3[2]));
-                var cross4 = vectorGeometry.CrossProduct(cross3, cross);
+                var cross4 = vectorGeometry.Cross(cross3, cross);
                 rInstance.SetDirectionZVector(new RobotPoint(cross4[0], -cross4[1], cross4[2]));
             }
             // A flag of -1 in angBW flips Y and X, or else Z and X. Flipping two axes at once

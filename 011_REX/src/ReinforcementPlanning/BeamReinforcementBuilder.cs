@@ -589,13 +589,13 @@ namespace ReinforcementPlanning {
                     vectorArrayMath.GetPoint(b, min),
                     vectorArrayMath.GetPoint(b, min + 1)
                     );
-                n = UnitScale * vectorGeometry.Length(u);
+                n = UnitScale * vectorGeometry.Magnitude(u);
 
                 u = vectorGeometry.Subtract(
                     vectorArrayMath.GetPoint(b, min + 1),
                     vectorArrayMath.GetPoint(b, min + 2)
                 );
-                m = UnitScale * vectorGeometry.Length(u);
+                m = UnitScale * vectorGeometry.Magnitude(u);
                 return true;
             }
             return false;
@@ -644,11 +644,11 @@ namespace ReinforcementPlanning {
                 vectorArrayMath.CopyPoint(a3, 1, m, 1);
                 vectorArrayMath.CopyPoint(a4, 1, m, 2);
                 a2 = vectorGeometry.Subtract(a3, a4);
-                z = UnitScale * vectorGeometry.Length(a2);
+                z = UnitScale * vectorGeometry.Magnitude(a2);
 
                 vectorArrayMath.CopyPoint(a3, 1, m, 3);
                 a2 = vectorGeometry.Subtract(a4, a3);
-                @as = UnitScale * vectorGeometry.Length(a2);
+                @as = UnitScale * vectorGeometry.Magnitude(a2);
 
                 y = 0;
                 bf = 0;
@@ -777,7 +777,7 @@ namespace ReinforcementPlanning {
             vectorArrayMath.CopyPoint(c, 1, a.Origin, b + 1);
             vectorArrayMath.CopyPoint(e, 1, a.Origin, b + 2);
             double[] h = vectorGeometry.Subtract(c, e);
-            return vectorGeometry.Length(h);
+            return vectorGeometry.Magnitude(h);
         }
 
         /// <summary>
@@ -800,7 +800,7 @@ namespace ReinforcementPlanning {
                 vectorArrayMath.CopyPoint(e, 1, a.Positions, b + 2);
             }
             double[] h = vectorGeometry.Subtract(c, e);
-            return vectorGeometry.Length(h) + (UnitScale * a.Ratio);
+            return vectorGeometry.Magnitude(h) + (UnitScale * a.Ratio);
         }
 
         /// <summary>
@@ -976,7 +976,7 @@ namespace ReinforcementPlanning {
             r = new double[3] { b.GetDirectionYVector().GetX(), b.GetDirectionYVector().GetY(), b.GetDirectionYVector().GetZ() };
             u = new double[3] { b.GetDirectionZVector().GetX(), b.GetDirectionZVector().GetY(), b.GetDirectionZVector().GetZ() };
             w = new double[3] { b.GetDirectionXVector().GetX(), b.GetDirectionXVector().GetY(), b.GetDirectionXVector().GetZ() };
-            w = vectorGeometry.CrossProduct(u, r);
+            w = vectorGeometry.Cross(u, r);
             b.SetDirectionXVector(new LinkModels.RobotPoint(w[0], w[1], w[2]));
 
             if (c[0] == -1) {
@@ -1090,10 +1090,10 @@ namespace ReinforcementPlanning {
             // obl. wektora kierunkowego
             double[] w = vectorGeometry.Subtract(p, n);
             w = vectorGeometry.Normalize(w);
-            double[] x = vectorGeometry.CrossProduct(w, u);
+            double[] x = vectorGeometry.Cross(w, u);
             b.SetDirectionXVector(new LinkModels.RobotPoint(x[0], x[1], x[2]));
 
-            double[] y = vectorGeometry.CrossProduct(x, u);
+            double[] y = vectorGeometry.Cross(x, u);
             // Z is X cross Y with its Y component negated. Keep this sign change together with the
             // axis permutation in ToLocal.
             b.SetDirectionZVector(new LinkModels.RobotPoint(y[0], -y[1], y[2]));

@@ -181,7 +181,7 @@ namespace RobotReinforcement
 						// All four angle pairs give the same shape 624 with five ordered entries,
 						// segment 4 and a negated second factor; only the code is shared, not the
 						// array, since each branch allocates its own.
-						case Level2.VeryHigh:
+						case Level2.Critical:
 							if (startAngle == 0 && endAngle == 0)
 							{
 								shapeCode = 624;
@@ -327,7 +327,7 @@ namespace RobotReinforcement
 								1
 							};
 							break;
-						case Level2.VeryHigh:
+						case Level2.Critical:
 							// VeryHigh under BS starts its order at position 2, unlike the 0-first
 							// order of BA and PN, and keeps segmentIndex at 3 with factors left at
 							// 1.
@@ -485,7 +485,7 @@ namespace RobotReinforcement
 								};
 							}
 							break;
-						case Level2.VeryHigh:
+						case Level2.Critical:
 							if (startAngle == 0 && endAngle == 0)
 							{
 								shapeCode = 624;
