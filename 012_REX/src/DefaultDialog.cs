@@ -2,6 +2,7 @@ using System;
 
 using REX.Common;
 using REX.Common.Engine.Controls;
+using ImageComboBoxes;
 
 using REX.DReinfWallCorner;
 using REX.DReinfWallCorner.Resources.Other;

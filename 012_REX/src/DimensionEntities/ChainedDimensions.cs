@@ -35,7 +35,7 @@ namespace DimensionEntities {
     /// Any failure, including fewer than one point or a null array, is swallowed and reported as
     /// null.
     /// </summary>
-    internal override long[] DrawDimensions() {
+    internal override long[] DrawEntities() {
       try {
         RCADPointArray pointArray = rcSys.Pref.Convert(points);
         RCADVector vector = new RCADVector(pointArray[0], pointArray[pointArray.Count - 1]);

@@ -1,6 +1,5 @@
 using System;
 using REX.Common;
-using REX.Common.UserTypes;
 using Autodesk.Common.Units;
 
 

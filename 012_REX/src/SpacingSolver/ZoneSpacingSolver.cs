@@ -1,5 +1,4 @@
 using System;
-using PXrF2eKpmdtGmDqedrB;
 
 namespace SpacingSolver
 {
@@ -314,10 +313,10 @@ namespace SpacingSolver
             // for a value type.
             SpacingGroup RetValue;
 
-            RetValue.ElMKyEIw4 = position;
-            RetValue.Cp0439kZG = length; 
-            RetValue.pd = rodSpacing; 
-            RetValue.Wgl9M2MWy = rodCount;
+            RetValue.Start = position;
+            RetValue.Length = length;
+            RetValue.Spacing = rodSpacing;
+            RetValue.Count = rodCount;
 
             return RetValue;
         }

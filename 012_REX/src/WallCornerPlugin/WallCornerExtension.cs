@@ -2,8 +2,6 @@ using Rcad;
 using Rcad.Common;
 
 using REX.Common;
-using V839bc98x2xSJWJkmXp;
-using REX.Common.ContentGenerator;
 using System.Windows.Forms;
 using REX.DReinfWallCorner;
 using WallCornerReinforcement4;

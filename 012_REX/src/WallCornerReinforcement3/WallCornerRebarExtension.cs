@@ -9,7 +9,7 @@ using Autodesk.Revit.Symbols;
 using Autodesk.REX.Common;
 
 using REX.Common.Revit.Geometry;             // Analyse point of intersect and geometry parametrs element
-using REX.Common.REXParameter;
+using static REX.Common.REXParameter;
 using REX.Common.Robot.Design;
 using REX.DReinfWallCorner;
 using REX.DReinfWallCorner.Resources.Strings;

@@ -8,17 +8,13 @@ using REX.DReinfWallCorner;
 using Autodesk.REX.Controls;
 using Autodesk.REX.Controls.Common;
 using Autodesk.REX.Controls.CREXEditbox;
+using ImageComboBoxes;
 
 using ControlUnits;
 using Measurements;
 using ReinforcementCornerUI;
 using WallCornerReinforcement;
 using WallCornerReinforcement4;
-using XNX7vA9idCrytGdwsoO;
-using QbWityhnCW75sNQ8Kgu;
-using YXtiawhpJsygv0DdLGL;
-using tQBgEyZ0RKlcQ46GM8;
-using ee0n7bFrgscU82gKAc;
 
 namespace WallCornerReinforcementUI
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using REX.API;
-using GeometryTools;
+using App.Geometry;
 using AI = Autodesk.Revit;
 using ICA = System.IO;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using GeometryTools;
+using App.Geometry;
 using WallCornerReinforcement4;
 
 using ICA = System.IO;

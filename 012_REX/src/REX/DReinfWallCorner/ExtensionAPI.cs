@@ -1,6 +1,4 @@
 using REX.API;
-using Auto = REX.API.Automation;
-using sel = REX.API.Selection;
 
 namespace REX.DReinfWallCorner
 {

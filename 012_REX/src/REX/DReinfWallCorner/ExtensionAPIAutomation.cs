@@ -1,6 +1,5 @@
 using System;
 using REX.API;
-using ui = REX.API.Automation;
 
 namespace REX.DReinfWallCorner
 {
