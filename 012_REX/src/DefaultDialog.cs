@@ -352,7 +352,7 @@ class DefaultDialog : REXExtensionControl, IDialogSetup
             data.General.Index = selectedShapeIndex;
             data.General.Label = binder.GetText("Name");
             // The edit box holds a double, and the cast truncates it: 2.75 is stored as 2.
-            data.General.Count = (int)binder.GetValue("Number");
+            data.General.Mode = (int)binder.GetValue("Number");
             data.General.ShowDimensions = m_CheckBoxPosition.Checked;
             data.General.ShowLabels = m_CBSetPoint.Checked;
         }
@@ -385,9 +385,9 @@ class DefaultDialog : REXExtensionControl, IDialogSetup
         WallCornerData.GeneralSettings general = data.General;
         DataGeometry geometry = data.Geometry;
         // A stored count below 1 is shown as 1, matching the minimum of 1 set below.
-        if (general.Count <= 0)
+        if (general.Mode <= 0)
         {
-            general.Count = 1;
+            general.Mode = 1;
         }
         if (general.Label == "")
         {
@@ -400,7 +400,7 @@ class DefaultDialog : REXExtensionControl, IDialogSetup
         binder.SetMaximumLimit("t2", false, 0d);
         binder.SetMaximumLimit("h", false, 0d);
         binder.SetText("Name", general.Label);
-        binder.SetValue("Number", general.Count);
+        binder.SetValue("Number", general.Mode);
         binder.SetValue("t1", geometry.Thickness1);
         binder.SetValue("t2", geometry.Thickness2);
         binder.SetValue("h", geometry.Height1);
@@ -414,9 +414,9 @@ class DefaultDialog : REXExtensionControl, IDialogSetup
     private void FillShapeImages()
     {
         imageList1.Images.Clear();
-        imageList1.Images.Add(Images.ComboShape1());
-        imageList1.Images.Add(Images.ComboShape2());
-        imageList1.Images.Add(Images.ComboShape3());
+        imageList1.Images.Add(Images.ComboShape1);
+        imageList1.Images.Add(Images.ComboShape2);
+        imageList1.Images.Add(Images.ComboShape3);
         comboBoxImage1.Items.Clear();
         comboBoxImage1.SetImageList(imageList1);
         // One item per image, so item i shows image i and there are three items.
@@ -492,16 +492,16 @@ class DefaultDialog : REXExtensionControl, IDialogSetup
         switch (ShapeType)
         {
             case TypeShape.CORNER:
-                pictureBox1.BackgroundImage = Images.BmpMain1();
+                pictureBox1.BackgroundImage = Images.BmpMain1;
                 return;
             case TypeShape.T_SHAPE:
-                pictureBox1.BackgroundImage = Images.BmpMain2();
+                pictureBox1.BackgroundImage = Images.BmpMain2;
                 return;
             case TypeShape.CROSS:
-                pictureBox1.BackgroundImage = Images.BmpMain3();
+                pictureBox1.BackgroundImage = Images.BmpMain3;
                 return;
             default:
-                pictureBox1.BackgroundImage = Images.BmpMain1();
+                pictureBox1.BackgroundImage = Images.BmpMain1;
                 return;
         }
     }

@@ -54,7 +54,7 @@ namespace DimensionEntities {
           // Each ID is recorded before the next dimension is added so earlier ones stay tracked
           // for this area.
           objID.Add((object)(long)val.ObjectID);
-          rcSys.Trash.oCyKMoPtQ(sAreaName, val.ObjectID, EAcadObjectType.DIMALIGNED);
+          rcSys.Trash.AddAcadObject(sAreaName, val.ObjectID, EAcadObjectType.DIMALIGNED);
         }
         SetBoundary();
         bIsDrawn = true;

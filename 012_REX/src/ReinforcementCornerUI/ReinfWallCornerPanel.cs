@@ -61,7 +61,7 @@ namespace ReinforcementCornerUI
             Autodesk.REX.Controls.CREXEditbox.EditBox tmpBox = new Autodesk.REX.Controls.CREXEditbox.EditBox {
                 Name = "tmp1"
             };
-            this.valueBinder.RegisterControl(tmpBox, "cover");
+            this.valueBinder.Register(tmpBox, "cover");
             // In this host the cover is typed into a text box; elsewhere it is picked from a list
             // of covers.
             if (ext.ThisApplication.Context2.Product.Type == REXInterfaceType.ACD)
@@ -138,11 +138,11 @@ namespace ReinforcementCornerUI
                 this.data.Offset.Span = this.selectedGeometry;
                 this.data.Offset.Dimension = this.selectedCover;
                 this.data.Offset.LayoutName = this.selectedBar.GetName();
-                this.data.Offset.ElementName = this.selectedGeometry.GetShape().GetName();
+                this.data.Offset.ElementName = this.selectedGeometry.GetMaterial().GetName();
                 // Only a cover picked from the list has a label to store.
                 if (!this.coverAsTextBox && (this.selectedCover != null))
                 {
-                    this.data.Offset.MaterialName = this.selectedCover.GetLabel();
+                    this.data.Offset.MaterialName = this.selectedCover.Text;
                 }
             }
         }
@@ -181,7 +181,7 @@ namespace ReinforcementCornerUI
                 }
                 else
                 {
-                    this.data.FillDimensionCombo(this.comboCover, this.data.Elements.GetCovers(), this.selectedCover);
+                    this.data.FillDimensionCombo(this.comboCover, this.data.Elements.Dimensions(), this.selectedCover);
                 }
             }
             else
@@ -220,12 +220,12 @@ namespace ReinforcementCornerUI
         {
             this.comboBar.Items.Clear();
             this.comboGeometry.Items.Clear();
-            ReadOnlyCollection<BarEntry> backing = this.data.Elements.GetBars();
+            ReadOnlyCollection<BarEntry> backing = this.data.Elements.Layouts();
             this.comboBar.AddBarItems(backing);
         }
 
         private int GetSelectedCoverIndex() =>
-            this.data.Elements.IndexOfCover(this.selectedCover);
+            this.data.Elements.IndexOfDimension(this.selectedCover);
 
         /// <summary>
         /// Background shows the joint type and the overlay shows the bar layout; joint and type
@@ -236,57 +236,57 @@ namespace ReinforcementCornerUI
             Bitmap backBmp = null;
             if ((this.data.Geometry.typeJoint == TypeShape.CORNER))
             {
-                this.pictureBox.BackgroundImage = Images.BmpLong1();
+                this.pictureBox.BackgroundImage = Images.BmpLong1;
                 // Type 1 on a corner has its own picture when LowThan60 holds, so this test must
                 // come before the plain type 1 case.
                 if ((reinfType == TypeReinf.TYPE_1) && this.data.Geometry.LowThan60)
                 {
-                    backBmp = Images.BmpLong1BarsType1_1();
+                    backBmp = Images.BmpLong1BarsType1_1;
                 }
                 else if (reinfType == TypeReinf.TYPE_1)
                 {
-                    backBmp = Images.BmpLong1BarsType1();
+                    backBmp = Images.BmpLong1BarsType1;
                 }
                 else if (reinfType == TypeReinf.TYPE_2)
                 {
-                    backBmp = Images.BmpLong1BarsType2();
+                    backBmp = Images.BmpLong1BarsType2;
                 }
                 else if (reinfType == TypeReinf.TYPE_3)
                 {
-                    backBmp = Images.BmpLong1BarsType3();
+                    backBmp = Images.BmpLong1BarsType3;
                 }
                 else if (reinfType == TypeReinf.TYPE_4)
                 {
-                    backBmp = Images.BmpLong1BarsType4();
+                    backBmp = Images.BmpLong1BarsType4;
                 }
             }
             else if ((this.data.Geometry.typeJoint == TypeShape.T_SHAPE))
             {
-                this.pictureBox.BackgroundImage = Images.BmpLong2();
+                this.pictureBox.BackgroundImage = Images.BmpLong2;
                 if (reinfType == TypeReinf.TYPE_1)
                 {
-                    backBmp = Images.BmpLong2BarsType1();
+                    backBmp = Images.BmpLong2BarsType1;
                 }
                 else if (reinfType == TypeReinf.TYPE_2)
                 {
-                    backBmp = Images.BmpLong2BarsType2();
+                    backBmp = Images.BmpLong2BarsType2;
                 }
                 else if (reinfType == TypeReinf.TYPE_3)
                 {
-                    backBmp = Images.BmpLong2BarsType3();
+                    backBmp = Images.BmpLong2BarsType3;
                 }
             }
             else if ((this.data.Geometry.typeJoint == TypeShape.CROSS))
             {
-                this.pictureBox.BackgroundImage = Images.BmpLong3();
+                this.pictureBox.BackgroundImage = Images.BmpLong3;
                 if (reinfType == TypeReinf.TYPE_1)
                 {
-                    backBmp = Images.BmpLong3BarsType1();
+                    backBmp = Images.BmpLong3BarsType1;
                 }
             }
             else
             {
-                this.pictureBox.BackgroundImage = Images.BmpLong1();
+                this.pictureBox.BackgroundImage = Images.BmpLong1;
             }
             // The overlay is copied onto a new bitmap the size of the box, after which the source
             // bitmap is disposed.
@@ -316,7 +316,7 @@ namespace ReinforcementCornerUI
             this.selectedBar.IndexOfGeometry(this.selectedGeometry);
 
         private int GetSelectedBarIndex() =>
-            this.data.Elements.IndexOfBar(this.selectedBar);
+            this.data.Elements.IndexOfLayout(this.selectedBar);
 
         private void InitializeComponent()
         {
@@ -447,8 +447,8 @@ namespace ReinforcementCornerUI
         {
             if ((!this.comboCover.TextBoxMode && (this.comboCover.SelectedIndex >= 0)))
             {
-                this.selectedCover = this.data.Elements.GetCover(this.comboCover.SelectedIndex);
-                (base.ThisExtension as WallCornerExtension).GetPrimaryPanel().SetCover(this.selectedCover.Distance);
+                this.selectedCover = this.data.Elements.GetDimension(this.comboCover.SelectedIndex);
+                (base.ThisExtension as WallCornerExtension).GetPrimaryPanel().RecalculateFromLimits(this.selectedCover.Distance);
             }
         }
 
@@ -465,7 +465,7 @@ namespace ReinforcementCornerUI
                 if (_value > 0.0001)
                 {
                     this.selectedCover = new LabeledDistance("", base.ThisExtension.DFM.GetDataBase(this.comboCover.EditBox));
-                    (base.ThisExtension as WallCornerExtension).GetPrimaryPanel().SetCover(this.selectedCover.Distance);
+                    (base.ThisExtension as WallCornerExtension).GetPrimaryPanel().RecalculateFromLimits(this.selectedCover.Distance);
                 }
             }
             else
@@ -474,7 +474,7 @@ namespace ReinforcementCornerUI
                 if (_value > 0.0001)
                 {
                     this.selectedCover = new LabeledDistance("", base.ThisExtension.DFM.GetDataBase(this.comboCover));
-                    (base.ThisExtension as WallCornerExtension).GetPrimaryPanel().SetCover(this.selectedCover.Distance);
+                    (base.ThisExtension as WallCornerExtension).GetPrimaryPanel().RecalculateFromLimits(this.selectedCover.Distance);
                 }
             }
         }
@@ -491,7 +491,7 @@ namespace ReinforcementCornerUI
             {
                 double value = 0.0;
                 // With no geometries defined, the bound value stays 0 and the list stays empty.
-                if (this.data.Elements.GetGeometryCount() > 0)
+                if (this.data.Elements.LayoutCount() > 0)
                 {
                     value = t.GetDiameter();
                     geometryCombo.AddGeometryItems(t.GetGeometries());
@@ -527,7 +527,7 @@ namespace ReinforcementCornerUI
                 base.ThisExtension.DFM.SetBaseMinValue(this.comboCover, true, pLineData.MinOffset());
                 // When the stored cover is not in the list, the raw offset is shown instead; when
                 // disabled, the list is left unfilled.
-                if ((pLineData.IsEnabled && !this.data.FillDimensionCombo(this.comboCover, this.data.Elements.GetCovers(), pLineData.Dimension)))
+                if ((pLineData.IsEnabled && !this.data.FillDimensionCombo(this.comboCover, this.data.Elements.Dimensions(), pLineData.Dimension)))
                 {
                     base.ThisExtension.DFM.SetDataBase(this.comboCover, pLineData.Offset);
                 }

@@ -24,7 +24,7 @@ namespace WallCornerPlugin
            : base(Extension)
         {
             m_Rcad = new RCADSystem
-                ("RBCR", ThisExtension.RCAD.RCad, ThisExtension.RCAD.AutoCAD);
+                ("RBCR", (DrasaRex.SelrozoRcad)ThisExtension.RCAD.RCad, (DrasaRex.SelrozoAutoCAD)ThisExtension.RCAD.AutoCAD);
 
         }
         #endregion
@@ -129,10 +129,10 @@ namespace WallCornerPlugin
             WallCornerReinforcement.WallCornerExtension rext = (WallCornerReinforcement.WallCornerExtension)ThisExtension;
 
             WallCornerData f = rext.GetDataStore();
-            f.General.Bw5sUZF0Lx();
-            f.CornerBars.Bw5sUZF0Lx();
+            f.General.Validate();
+            f.CornerBars.Validate();
             
-            f.Offset.Bw5sUZF0Lx();
+            f.Offset.Validate();
         }
     }
 }

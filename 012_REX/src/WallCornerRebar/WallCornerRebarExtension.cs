@@ -128,7 +128,7 @@ namespace WallCornerRebar
 
             // The error code is cleared first so that a code left by an earlier load cannot reject
             // this template.
-            extension.GetDataStore().ErrorCode = 0;
+            extension.GetDataStore().Status = 0;
             // The template counts only if the file loads and the store status keeps the default
             // value of OperationStatus; any other status rejects it.
             if (extension.System.LoadFromFile(path) && extension.GetDataStore().Status == default(REXExtensionData.OperationStatus))
@@ -209,19 +209,19 @@ namespace WallCornerRebar
 
                 // CreateRebar returns null when the stored bar type or geometry is null, so the
                 // dialog then has no bar.
-                extension.GetHorizontalBars().BarTypeM = CreateRebar(extension.GetDataStore().Horizontal.BarTypeMain, extension.GetDataStore().Horizontal.BarGeometryMain);
-                extension.GetHorizontalBars().BarTypeS = CreateRebar(extension.GetDataStore().Horizontal.BarTypeSecondary, extension.GetDataStore().Horizontal.BarGeometrySecondary);
-                extension.GetHorizontalBars().CoverFisrtWall = CreateCover(extension.GetDataStore().Horizontal.CoverFirstWall);
-                extension.GetHorizontalBars().CoverSecondWall = CreateCover(extension.GetDataStore().Horizontal.CoverSecondWall);
+                extension.GetHorizontalBars().BarTypeM = CreateRebar(extension.GetDataStore().CornerBars.WallLayout, extension.GetDataStore().CornerBars.Bar);
+                extension.GetHorizontalBars().BarTypeS = CreateRebar(extension.GetDataStore().CornerBars.SecondaryWallLayout, extension.GetDataStore().CornerBars.SecondaryBar);
+                extension.GetHorizontalBars().CoverFisrtWall = CreateCover(extension.GetDataStore().CornerBars.DimensionSelection);
+                extension.GetHorizontalBars().CoverSecondWall = CreateCover(extension.GetDataStore().CornerBars.SecondaryDimensionSelection);
                 // Lengths and spacings are copied unchanged; OnRun copies them back the same way.
-                extension.GetHorizontalBars().LengthTypeM = extension.GetDataStore().Horizontal.LengthMain;
-                extension.GetHorizontalBars().LengthTypeS = extension.GetDataStore().Horizontal.LengthSecondary;
-                extension.GetHorizontalBars().SpaceTypeM = extension.GetDataStore().Horizontal.SpacingMain;
-                extension.GetHorizontalBars().SpaceTypeS = extension.GetDataStore().Horizontal.SpacingSecondary;
+                extension.GetHorizontalBars().LengthTypeM = extension.GetDataStore().CornerBars.StartLength;
+                extension.GetHorizontalBars().LengthTypeS = extension.GetDataStore().CornerBars.EndLength;
+                extension.GetHorizontalBars().SpaceTypeM = extension.GetDataStore().CornerBars.StartOffset;
+                extension.GetHorizontalBars().SpaceTypeS = extension.GetDataStore().CornerBars.EndOffset;
 
                 // Index mapping 0 first wall, 1 second wall, 2 bisectrix both sides, 3 bisectrix
                 // one side; OnRun uses the reverse of this table, so both must change together.
-                switch (extension.GetDataStore().Horizontal.HorizontalTypeIndex)
+                switch (extension.GetDataStore().CornerBars.WallIndex)
                 {
                     case 0:
                         extension.GetHorizontalBars().Type = REX.API.Reinforcement.WallCorner.HorizontalType.PerpendicularToFirstWall;
@@ -239,9 +239,9 @@ namespace WallCornerRebar
 
                 // The longitudinal bar and its cover may be null in the same way as the horizontal
                 // ones.
-                extension.GetLongitudinalBars().Bar = CreateRebar(extension.GetDataStore().Longitudinal.BarType, extension.GetDataStore().Longitudinal.BarGeometry);
-                extension.GetLongitudinalBars().Checked = extension.GetDataStore().Longitudinal.Enabled;
-                extension.GetLongitudinalBars().Cover = CreateCover(extension.GetDataStore().Longitudinal.Cover);
+                extension.GetLongitudinalBars().Bar = CreateRebar(extension.GetDataStore().Offset.Layout, extension.GetDataStore().Offset.Span);
+                extension.GetLongitudinalBars().Checked = extension.GetDataStore().Offset.IsEnabled;
+                extension.GetLongitudinalBars().Cover = CreateCover(extension.GetDataStore().Offset.Dimension);
             }
         }
 
@@ -254,53 +254,53 @@ namespace WallCornerRebar
             // Values from the dialogs are written back to the store before the generator runs, so
             // it sees the user's last edits.
             WallCornerExtension extension = (WallCornerExtension)ThisExtension;
-            extension.GetDataStore().Horizontal.LengthMain = extension.GetHorizontalBars().LengthTypeM;
-            extension.GetDataStore().Horizontal.LengthSecondary = extension.GetHorizontalBars().LengthTypeS;
-            extension.GetDataStore().Horizontal.SpacingMain = extension.GetHorizontalBars().SpaceTypeM;
-            extension.GetDataStore().Horizontal.SpacingSecondary = extension.GetHorizontalBars().SpaceTypeS;
+            extension.GetDataStore().CornerBars.StartLength = extension.GetHorizontalBars().LengthTypeM;
+            extension.GetDataStore().CornerBars.EndLength = extension.GetHorizontalBars().LengthTypeS;
+            extension.GetDataStore().CornerBars.StartOffset = extension.GetHorizontalBars().SpaceTypeM;
+            extension.GetDataStore().CornerBars.EndOffset = extension.GetHorizontalBars().SpaceTypeS;
 
             // The reverse of the index table in OnCreate; an unlisted type leaves the stored index
             // unchanged.
             switch (extension.GetHorizontalBars().Type)
             {
                 case REX.API.Reinforcement.WallCorner.HorizontalType.PerpendicularToFirstWall:
-                    extension.GetDataStore().Horizontal.HorizontalTypeIndex = 0;
+                    extension.GetDataStore().CornerBars.WallIndex = 0;
                     break;
                 case REX.API.Reinforcement.WallCorner.HorizontalType.PerpendicularToSecondWall:
-                    extension.GetDataStore().Horizontal.HorizontalTypeIndex = 1;
+                    extension.GetDataStore().CornerBars.WallIndex = 1;
                     break;
                 case REX.API.Reinforcement.WallCorner.HorizontalType.PerpendicularToJointBisectrixBothSides:
-                    extension.GetDataStore().Horizontal.HorizontalTypeIndex = 2;
+                    extension.GetDataStore().CornerBars.WallIndex = 2;
                     break;
                 case REX.API.Reinforcement.WallCorner.HorizontalType.PerpendicularToJointBisectrixOneSide:
-                    extension.GetDataStore().Horizontal.HorizontalTypeIndex = 3;
+                    extension.GetDataStore().CornerBars.WallIndex = 3;
                     break;
             }
 
-            extension.GetDataStore().Longitudinal.Enabled = extension.GetLongitudinalBars().Checked;
+            extension.GetDataStore().Offset.IsEnabled = extension.GetLongitudinalBars().Checked;
 
 
             // A null bar clears only the material name; the stored bar name stays as it was.
-            StoreBar(extension.GetHorizontalBars().BarTypeM, ref extension.GetDataStore().Horizontal.BarNameMain, ref extension.GetDataStore().Horizontal.MaterialNameMain);
-            StoreBar(extension.GetHorizontalBars().BarTypeS, ref extension.GetDataStore().Horizontal.BarNameSecondary, ref extension.GetDataStore().Horizontal.MaterialNameSecondary);
-            StoreBar(extension.GetLongitudinalBars().Bar, ref extension.GetDataStore().Longitudinal.BarName, ref extension.GetDataStore().Longitudinal.MaterialName);
+            StoreBar(extension.GetHorizontalBars().BarTypeM, ref extension.GetDataStore().CornerBars.WallLabel, ref extension.GetDataStore().CornerBars.BarLabel);
+            StoreBar(extension.GetHorizontalBars().BarTypeS, ref extension.GetDataStore().CornerBars.MaterialLabel, ref extension.GetDataStore().CornerBars.SecondaryMaterialLabel);
+            StoreBar(extension.GetLongitudinalBars().Bar, ref extension.GetDataStore().Offset.LayoutName, ref extension.GetDataStore().Offset.ElementName);
 
 
             // Covers are looked up by name in the store, and an unknown name keeps only the
             // distance typed in the dialog.
-            StoreCover(extension.GetHorizontalBars().CoverFisrtWall, ref extension.GetDataStore().Horizontal.CoverFirstWall, 
-                ref extension.GetDataStore().Horizontal.CoverDistanceFirstWall, ref extension.GetDataStore().Horizontal.CoverNameFirstWall, ref extension.GetDataStore().Horizontal.CoverIndexFirstWall);
-            StoreCover(extension.GetHorizontalBars().CoverSecondWall, ref extension.GetDataStore().Horizontal.CoverSecondWall,
-                ref extension.GetDataStore().Horizontal.CoverDistanceSecondWall, ref extension.GetDataStore().Horizontal.CoverNameSecondWall, ref extension.GetDataStore().Horizontal.CoverIndexSecondWall);
-            StoreCover(extension.GetLongitudinalBars().Cover, ref extension.GetDataStore().Longitudinal.Cover,
-                ref extension.GetDataStore().Longitudinal.CoverDistance, ref extension.GetDataStore().Longitudinal.CoverName, ref extension.GetDataStore().Longitudinal.CoverIndex);
+            StoreCover(extension.GetHorizontalBars().CoverFisrtWall, ref extension.GetDataStore().CornerBars.DimensionSelection, 
+                ref extension.GetDataStore().CornerBars.LengthA, ref extension.GetDataStore().CornerBars.DimensionLabel, ref extension.GetDataStore().CornerBars.MaterialIndex);
+            StoreCover(extension.GetHorizontalBars().CoverSecondWall, ref extension.GetDataStore().CornerBars.SecondaryDimensionSelection,
+                ref extension.GetDataStore().CornerBars.LengthB, ref extension.GetDataStore().CornerBars.SecondaryDimensionLabel, ref extension.GetDataStore().CornerBars.SecondaryMaterialIndex);
+            StoreCover(extension.GetLongitudinalBars().Cover, ref extension.GetDataStore().Offset.Dimension,
+                ref extension.GetDataStore().Offset.Offset, ref extension.GetDataStore().Offset.MaterialName, ref extension.GetDataStore().Offset.Position);
 
             // The session specs and the Refresh calls run after every store field is written, so
             // they see the final values.
             FillSessionSpecs();
-            extension.GetDataStore().General.Refresh();
-            extension.GetDataStore().Longitudinal.Refresh();
-            extension.GetDataStore().Horizontal.Refresh();
+            extension.GetDataStore().General.Validate();
+            extension.GetDataStore().Offset.Validate();
+            extension.GetDataStore().CornerBars.Validate();
             //odpalenie wewnetrznego generatora
             ShowProgress = true;
             base.OnRun();
@@ -387,7 +387,7 @@ namespace WallCornerRebar
 
                 for (int i = 0; i < WallBars.Count; ++i)
                 {
-                    Element rebar = WallBars[i].GetElement();
+                    Element rebar = WallBars[i].GetRevitElement();
                     states[i] = ext.Revit.Parameters.State(rebar);
 
                     System.Collections.Generic.List<Element> hostElements = new System.Collections.Generic.List<Element>();
@@ -490,7 +490,7 @@ namespace WallCornerRebar
 
                 // The bar is resolved against the Revit document; only the first geometry of the
                 // result gives the material name.
-                BarEntry found = UnitConverter.ResolveBar(RevitDocument, Builder.ConvertBar(entry));
+                BarEntry found = UnitConverter.ResolveBar(RevitDocument, Builder.FindBarType(entry));
                 if (found.GetGeometryCount() > 0)
                 {
                     BarGeometry firstGeometry = found.GetGeometry(0);
@@ -510,7 +510,7 @@ namespace WallCornerRebar
             if (null != hook)
             {
                 CoverOption option = new CoverOption(hook.Name, hook.Angle, hook.LengthFactory);
-                CoverOption found = UnitConverter.ResolveHook(Builder.ConvertHook(option, RebarStyle.Standard));
+                CoverOption found = UnitConverter.ResolveHook(Builder.GetOrCreateHookType(option, RebarStyle.Standard));
                 // An empty resolved name keeps the earlier hook name.
                 if (found.GetName() != "")
                     hookName = found.GetName();
@@ -530,7 +530,7 @@ namespace WallCornerRebar
                     || System.Math.Abs(rightAngle - hook.Angle) < 0.00001 || System.Math.Abs(straightAngle - hook.Angle) < 0.00001)
                 {
                     CoverOption option = new CoverOption(hook.Name, hook.Angle, hook.LengthFactory);
-                    CoverOption found = UnitConverter.ResolveHook(Builder.ConvertHook(option, RebarStyle.Standard));
+                    CoverOption found = UnitConverter.ResolveHook(Builder.GetOrCreateHookType(option, RebarStyle.Standard));
                     if (found.GetName() != "")
                         hookName = found.GetName();
                 }
@@ -543,15 +543,15 @@ namespace WallCornerRebar
             if (null != cover)
             {
                 // The cover is matched by name in the store; -1 is passed on with the name.
-                LabeledDistance found = ((WallCornerExtension)ThisExtension).GetDataStore().FindCover(cover.Name, -1);
+                LabeledDistance found = ((WallCornerExtension)ThisExtension).GetDataStore().FindDimensionByName(cover.Name, -1);
                 if (null != found)
                 {
                     storedCover = found;
                     distance = found.Distance;
-                    coverName = found.GetName();
+                    coverName = found.Text;
                     // The index is taken from the name of the cover found, so it matches the
                     // stored list.
-                    coverIndex = ((WallCornerExtension)ThisExtension).GetDataStore().GetCoverIndex(found.GetName());
+                    coverIndex = ((WallCornerExtension)ThisExtension).GetDataStore().IndexOfDimension(found.Text);
                 }
                 else
                 {
@@ -623,7 +623,7 @@ namespace WallCornerRebar
                 // Null input gives a null cover, so a missing stored cover leaves the dialog with
                 // none.
                 cover = new REX.API.Reinforcement.Cover();
-                cover.Name = distance.GetName();
+                cover.Name = distance.Text;
                 cover.Distance = distance.Distance;
             }
             return cover;

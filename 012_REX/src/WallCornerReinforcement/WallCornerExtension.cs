@@ -12,6 +12,7 @@ using App.UI;
 using Configuration;
 using ReinforcementCornerUI;
 using WallCornerReinforcement2;
+using ElementTemplates;
 using WallCornerReinforcement4;
 using WallCornerReinforcementUI;
 
@@ -244,7 +245,7 @@ namespace WallCornerReinforcement
 
 		public override bool OnCanRun()
 		{
-			return RunQuestion(Texts.MessageBoxRunQuestion(), Texts.MessageBoxErrorQuestion());
+			return RunQuestion(Texts.MessageBoxCaptionQuestion(), Texts.MessageBoxErrorQuestion());
 		}
 
 		public override void OnRun()

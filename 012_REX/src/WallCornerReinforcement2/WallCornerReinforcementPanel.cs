@@ -85,7 +85,7 @@ namespace WallCornerReinforcement2
             WallCornerData.DetailedElementSnapshot walls = data.Elements as WallCornerData.DetailedElementSnapshot;
             labelJoint.Text = "Joint: " + geometry.typeJoint + ", " + geometry.CountWall + " walls";
             labelFirstWall.Text = "First wall: " + (walls != null ? walls.Name : "") + ", thickness " + Length(geometry.Thickness1) + ", height " + Length(geometry.Height1);
-            labelSecondWall.Text = "Second wall: " + (walls != null ? walls.SecondName : "") + ", thickness " + Length(geometry.Thickness2) + ", height " + Length(geometry.Height2);
+            labelSecondWall.Text = "Second wall: " + (walls != null ? walls.Description : "") + ", thickness " + Length(geometry.Thickness2) + ", height " + Length(geometry.Height2);
             labelLevel.Text = walls != null && walls.IsLocked
                 ? "Level: " + walls.Category + (walls.IsVisible ? ", elevation " + Length(walls.Value) + ", base offset " + Length(walls.Scale) : "")
                 : "Level: the walls stand on different levels";

@@ -185,7 +185,7 @@ namespace WallCornerReinforcement3
             if (element == null)
                 return null;
             ElementId id = GeometryMath.GetParameterElementId(element, BuiltInParameter.WALL_BASE_CONSTRAINT);
-            return id == null ? null : element.Document.get_Element(ref id);
+            return element.Document.get_Element(ref id);
         }
 
         private void SetCover(Element element, BuiltInParameter face, LabeledDistance cover)
@@ -194,8 +194,10 @@ namespace WallCornerReinforcement3
             if (cover == null || parameter == null)
                 return;
             RebarCoverType type = FindCoverType(element.Document, cover);
-            if (type != null)
-                parameter.Set(type.Id);
+            if (type == null)
+                return;
+            ElementId id = type.Id;
+            parameter.Set(ref id);
         }
 
         private static RebarCoverType FindCoverType(Document document, LabeledDistance cover)

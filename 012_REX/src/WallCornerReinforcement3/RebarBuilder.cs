@@ -388,7 +388,7 @@ namespace WallCornerReinforcement3
             if (barType == null)
                 return null;
             ElementId id = GeometryMath.GetParameterElementId(barType, BuiltInParameter.REBAR_BAR_MATERIAL);
-            return id == null ? null : document.get_Element(ref id) as Autodesk.Revit.Elements.Material;
+            return document.get_Element(ref id) as Autodesk.Revit.Elements.Material;
         }
     }
 }

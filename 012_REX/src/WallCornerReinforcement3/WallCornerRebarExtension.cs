@@ -10,6 +10,7 @@ using Autodesk.REX.Common;
 
 using REX.Common.Revit.Geometry;             // Analyse point of intersect and geometry parametrs element
 using static REX.Common.REXParameter;
+using App.Geometry;
 using REX.Common.Robot.Design;
 using REX.DReinfWallCorner;
 using REX.DReinfWallCorner.Resources.Strings;
@@ -169,7 +170,7 @@ namespace WallCornerReinforcement3
                 }
             }
 
-            extend.SetError(Texts.ErrorLoadFilesData(), REXErrorLevel.Error);
+            extend.ReportMessage(Texts.ErrorLoadFilesData(), REXErrorLevel.Error);
             return false;
         }
 
@@ -266,7 +267,7 @@ namespace WallCornerReinforcement3
                         }
 
                         // We must remove all parametrs or not.   
-                        if (!extend.GetDataStore().HasRecord(idList, i))
+                        if (!extend.GetDataStore().DeleteRecord(idList, i))
                             extend.Revit.Parameters.RemoveFromHost(elem);
                         else
                             extend.Revit.Parameters.SaveToHost(elem);
@@ -469,7 +470,7 @@ namespace WallCornerReinforcement3
                     if (valid)
                         return true;
 
-                    extend.SetError(Texts.ErrorElement(), REXErrorLevel.Error);
+                    extend.ReportMessage(Texts.ErrorElement(), REXErrorLevel.Error);
                     return false;
                 }
                 else
@@ -480,7 +481,7 @@ namespace WallCornerReinforcement3
             }
             else
             {
-                extend.SetError(Texts.ErrorSelectType(), REXErrorLevel.Error);
+                extend.ReportMessage(Texts.ErrorSelectType(), REXErrorLevel.Error);
                 return false;
             }
         }
@@ -562,7 +563,7 @@ namespace WallCornerReinforcement3
                         BarGroupInfo group = placement.Groups[i] as BarGroupInfo;
                         if (group != null)
                         {
-                            double[] direction = group.Direction;
+                            double[] direction = group.Values;
                             BarPath path = group.Position;
                             barType = catalog.Records[path.CatalogIndex].BarType as RebarBarType;
                             startHook = catalog.Records[path.CatalogIndex].StartHook as RebarHookType;
@@ -572,7 +573,7 @@ namespace WallCornerReinforcement3
                             setId = Builder.CreateRebarSet(path.Points, direction, barType, startHook, endHook, HookEnd.Start, HookEnd.End);
                             foreach (SpacingGroup spacing in group.Spacings)
                             {
-                                if (!Builder.AddSpacing(setId, spacing.Points, spacing.Spacing, spacing.Quantity))
+                                if (!Builder.AddSpacing(setId, spacing.Points, spacing.Spacing, spacing.Count))
                                     success = false;
                             }
                         }
@@ -580,7 +581,7 @@ namespace WallCornerReinforcement3
                 }
 
                 if (!success)
-                    extend.SetError(Texts.ErrorReinfMain(), REXErrorLevel.Warning);
+                    extend.ReportMessage(Texts.ErrorReinfMain(), REXErrorLevel.Warning);
 
                 success = true;
                 if (placement.SingleBars != null)
@@ -590,7 +591,7 @@ namespace WallCornerReinforcement3
                         JointState bar = placement.SingleBars[i];
                         if (bar != null)
                         {
-                            double[] direction = bar.Direction;
+                            double[] direction = bar.Values;
                             BarPath path = bar.Position;
                             barType = catalog.Records[path.CatalogIndex].BarType as RebarBarType;
                             startHook = catalog.Records[path.CatalogIndex].StartHook as RebarHookType;
@@ -603,7 +604,7 @@ namespace WallCornerReinforcement3
                 }
 
                 if (!success)
-                    extend.SetError(Texts.ErrorReinfLong(), REXErrorLevel.Warning);
+                    extend.ReportMessage(Texts.ErrorReinfLong(), REXErrorLevel.Warning);
             }
             catch
             {
@@ -620,15 +621,15 @@ namespace WallCornerReinforcement3
 
                 REXElement element = WallBars[0].GetRexElement();
                 TransformDbl transform = new TransformDbl(element.dblTransform);
-                DataWall firstWall = parametrs.Geometry.get_DataWall(parametrs.Geometry.get_IndxFisrtElem);
-                DataWall secondWall = parametrs.Geometry.get_DataWall(parametrs.Geometry.get_IndxSecondElem);
+                DataWall firstWall = parametrs.Geometry.DataWall(parametrs.Geometry.IndxFisrtElem);
+                DataWall secondWall = parametrs.Geometry.DataWall(parametrs.Geometry.IndxSecondElem);
 
                 // Local coordinate system placed in the cross point of walls
                 transform.Origin = firstWall.ptCross;
-                firstWall.wallOrient = GeometryMath.VectorToLocal(firstWall.wallOrient, transform);
-                secondWall.wallOrient = GeometryMath.VectorToLocal(secondWall.wallOrient, transform);
-                firstWall.ptCross = GeometryMath.PointToLocal(firstWall.ptCross, transform);
-                secondWall.ptCross = GeometryMath.PointToLocal(secondWall.ptCross, transform);
+                firstWall.wallOrient = GeometryMath.TransformVectorInverse(firstWall.wallOrient, transform);
+                secondWall.wallOrient = GeometryMath.TransformVectorInverse(secondWall.wallOrient, transform);
+                firstWall.ptCross = GeometryMath.InverseTransformPoint(firstWall.ptCross, transform);
+                secondWall.ptCross = GeometryMath.InverseTransformPoint(secondWall.ptCross, transform);
 
                 if (ShowProgress)
                 {
@@ -647,12 +648,12 @@ namespace WallCornerReinforcement3
                     // The shape is made from the global points before they are moved into local
                     // coordinates.
                     placement.SingleBars[i].Position.Shape = Builder.CreateShape(points, barType, startHook, endHook);
-                    bar.Direction = GeometryMath.VectorToLocal(bar.Direction, transform);
-                    bar.Position.Points = GeometryMath.PointsToLocal(points, transform);
-                    bar.Position.SecondaryPoints = GeometryMath.PointsToLocal(bar.Position.SecondaryPoints, transform);
-                    bar.Position.Normal = GeometryMath.VectorToLocal(bar.Position.Normal, transform);
-                    bar.Position.StartHookDirection = GeometryMath.VectorToLocal(bar.Position.StartHookDirection, transform);
-                    bar.Position.EndHookDirection = GeometryMath.VectorToLocal(bar.Position.EndHookDirection, transform);
+                    bar.Values = GeometryMath.TransformVectorInverse(bar.Values, transform);
+                    bar.Position.Points = GeometryMath.InverseTransformPoints(points, transform);
+                    bar.Position.SecondaryPoints = GeometryMath.InverseTransformPoints(bar.Position.SecondaryPoints, transform);
+                    bar.Position.Normal = GeometryMath.TransformVectorInverse(bar.Position.Normal, transform);
+                    bar.Position.StartHookDirection = GeometryMath.TransformVectorInverse(bar.Position.StartHookDirection, transform);
+                    bar.Position.EndHookDirection = GeometryMath.TransformVectorInverse(bar.Position.EndHookDirection, transform);
                 }
 
                 for (int i = 0; i < placement.Groups.Count; i++)
@@ -663,12 +664,12 @@ namespace WallCornerReinforcement3
                     endHook = catalog.Records[group.Position.CatalogIndex].EndHook as RebarHookType;
                     double[] points = group.Position.Points;
                     placement.Groups[i].Position.Shape = Builder.CreateShape(points, barType, startHook, endHook);
-                    group.Direction = GeometryMath.VectorToLocal(group.Direction, transform);
-                    group.Position.Points = GeometryMath.PointsToLocal(points, transform);
-                    group.Position.SecondaryPoints = GeometryMath.PointsToLocal(group.Position.SecondaryPoints, transform);
-                    group.Position.Normal = GeometryMath.VectorToLocal(group.Position.Normal, transform);
-                    group.Position.StartHookDirection = GeometryMath.VectorToLocal(group.Position.StartHookDirection, transform);
-                    group.Position.EndHookDirection = GeometryMath.VectorToLocal(group.Position.EndHookDirection, transform);
+                    group.Values = GeometryMath.TransformVectorInverse(group.Values, transform);
+                    group.Position.Points = GeometryMath.InverseTransformPoints(points, transform);
+                    group.Position.SecondaryPoints = GeometryMath.InverseTransformPoints(group.Position.SecondaryPoints, transform);
+                    group.Position.Normal = GeometryMath.TransformVectorInverse(group.Position.Normal, transform);
+                    group.Position.StartHookDirection = GeometryMath.TransformVectorInverse(group.Position.StartHookDirection, transform);
+                    group.Position.EndHookDirection = GeometryMath.TransformVectorInverse(group.Position.EndHookDirection, transform);
                 }
 
                 SortedList exportData = new SortedList();
@@ -723,24 +724,24 @@ namespace WallCornerReinforcement3
                     secondCover = parametrs.CornerBars.SecondaryDimensionSelection;
                 }
 
-                int firstIndex = geometry.get_IndxFisrtElem;
-                int secondIndex = geometry.get_IndxSecondElem;
-                DataWall firstWall = geometry.get_DataWall(firstIndex);
-                DataWall secondWall = geometry.get_DataWall(secondIndex);
+                int firstIndex = geometry.IndxFisrtElem;
+                int secondIndex = geometry.IndxSecondElem;
+                DataWall firstWall = geometry.DataWall(firstIndex);
+                DataWall secondWall = geometry.DataWall(secondIndex);
                 double[] firstOrient = firstWall.wallOrient;
                 double[] secondOrient = secondWall.wallOrient;
 
                 for (int i = 0; i < geometry.CountWall; i++)
                 {
                     Autodesk.Revit.Element wallElement = WallBars[i].GetRevitElement();
-                    Autodesk.Revit.ElementId exteriorId = GeometryMath.GetElementIdParameter(wallElement, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_EXTERIOR);
-                    Autodesk.Revit.ElementId interiorId = GeometryMath.GetElementIdParameter(wallElement, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_INTERIOR);
-                    Autodesk.Revit.ElementId otherId = GeometryMath.GetElementIdParameter(wallElement, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_OTHER);
+                    Autodesk.Revit.ElementId exteriorId = GeometryMath.GetParameterElementId(wallElement, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_EXTERIOR);
+                    Autodesk.Revit.ElementId interiorId = GeometryMath.GetParameterElementId(wallElement, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_INTERIOR);
+                    Autodesk.Revit.ElementId otherId = GeometryMath.GetParameterElementId(wallElement, Autodesk.Revit.Parameters.BuiltInParameter.CLEAR_COVER_OTHER);
                     RebarCoverType exteriorCover = revitData.Application.ActiveDocument.get_Element(ref exteriorId) as RebarCoverType;
                     RebarCoverType interiorCover = revitData.Application.ActiveDocument.get_Element(ref interiorId) as RebarCoverType;
                     RebarCoverType otherCover = revitData.Application.ActiveDocument.get_Element(ref otherId) as RebarCoverType;
 
-                    double[] orient = geometry.get_DataWall(i).wallOrient;
+                    double[] orient = geometry.DataWall(i).wallOrient;
                     // A wall whose axis is parallel to the first or second wall (|dot| within E of
                     // 1) takes that wall's length as its exterior and interior cover.
                     double crossFirst = Math.Abs(GeometryMath.Dot(firstOrient, orient));
@@ -777,7 +778,7 @@ namespace WallCornerReinforcement3
             Autodesk.Revit.Structural.Enums.RebarStyle style = Builder.GetStyle(startHook);
             if (startHook == null)
                 style = Builder.GetStyle(endHook);
-            HookNameInfo info = settings.Bar.GetInfo();
+            HookNameInfo info = settings.Bar.GetMaterial();
             string material = null != info ? info.GetName() : "";
             // Records for the first, second and offset bars are registered in this order. The
             // counters hold catalog indices, not bar counts.
@@ -789,7 +790,7 @@ namespace WallCornerReinforcement3
             style = Builder.GetStyle(startHook);
             if (startHook == null)
                 style = Builder.GetStyle(endHook);
-            info = settings.SecondaryBar.GetInfo();
+            info = settings.SecondaryBar.GetMaterial();
             material = null != info ? info.GetName() : "";
             rebarData.SecondCount = RegisterBar(ref barParamsIO, ref rcad_Db_Bars, material, style, barType, startHook, endHook);
         }
@@ -804,7 +805,7 @@ namespace WallCornerReinforcement3
             Autodesk.Revit.Structural.Enums.RebarStyle style = Builder.GetStyle(startHook);
             if (startHook == null)
                 style = Builder.GetStyle(endHook);
-            HookNameInfo info = settings.Span.GetInfo();
+            HookNameInfo info = settings.Span.GetMaterial();
             string material = null != info ? info.GetName() : "";
             rebarData.ThirdCount = RegisterBar(ref barParamsIO, ref rcad_Db_Bars, material, style, barType, startHook, endHook);
         }
@@ -852,21 +853,21 @@ namespace WallCornerReinforcement3
                 startOption = null;
                 endOption = null;
                 BarMarkData converted = mark;
-                string material = mark.MaterialName;
+                string material = mark.Title;
                 BarTypeInfo typeInfo = FindBarTypeInfo(typeInfos, material);
-                BarGeometry geometry = new BarGeometry(mark.BendDiameter, mark.BendDiameter, mark.BendDiameter, (HookNameInfo)typeInfo);
-                string barName = GetBarMarkName(mark.Diameter, material);
-                string startHookName = GetHookName(mark.StartHookAngle);
-                string endHookName = GetHookName(mark.EndHookAngle);
-                entry = new BarEntry(barName, mark.Diameter, geometry);
-                if (mark.Diameter != 0d)
-                    startOption = new CoverOption(startHookName, mark.StartHookAngle, mark.StartHookLength / mark.Diameter);
-                if (mark.Diameter != 0d)
-                    endOption = new CoverOption(endHookName, mark.EndHookAngle, mark.EndHookLength / mark.Diameter);
+                BarGeometry geometry = new BarGeometry(mark.Radius, mark.Radius, mark.Radius, (HookNameInfo)typeInfo);
+                string barName = GetBarMarkName(mark.Scale, material);
+                string startHookName = GetHookName(mark.Precision);
+                string endHookName = GetHookName(mark.Order);
+                entry = new BarEntry(barName, mark.Scale, geometry);
+                if (mark.Scale != 0d)
+                    startOption = new CoverOption(startHookName, mark.Precision, mark.Margin / mark.Scale);
+                if (mark.Scale != 0d)
+                    endOption = new CoverOption(endHookName, mark.Order, mark.Clearance / mark.Scale);
                 barType = Builder.GetOrCreateBarType(entry);
                 startHook = Builder.GetOrCreateHookType(startOption, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
                 endHook = Builder.GetOrCreateHookType(endOption, Autodesk.Revit.Structural.Enums.RebarStyle.Standard);
-                converted.CatalogIndex = RegisterBar(ref catalog, ref rcad_Db_Bars, material, Autodesk.Revit.Structural.Enums.RebarStyle.Standard, barType, endHook, startHook);
+                converted.SelectedIndex = RegisterBar(ref catalog, ref rcad_Db_Bars, material, Autodesk.Revit.Structural.Enums.RebarStyle.Standard, barType, endHook, startHook);
                 newMarks.Add(converted);
             }
 
@@ -1177,19 +1178,19 @@ namespace WallCornerReinforcement3
                     // Any letter other than d or s after '%' is copied through literally, and the
                     // '%' itself is dropped.
                     if (symb == "d")
-                        symb = GeometryMath.Concat(new string[] { prefix, barDiam.ToString() });
+                        symb = GeometryMath.ConcatAll(new string[] { prefix, barDiam.ToString() });
 
                     if (symb == "s")
                         symb = type;
                 }
-                result = GeometryMath.Concat(new string[] { result, symb });
+                result = GeometryMath.ConcatAll(new string[] { result, symb });
             }
             return result;
         }
 
         protected string GetHookName(int angle)
         {
-            return GeometryMath.Concat(new string[] { Texts.NameHook(), " - ", angle.ToString(), " deg." });
+            return GeometryMath.ConcatAll(new string[] { Texts.NameHook(), " - ", angle.ToString(), " deg." });
         }
 
         protected string GetCoverName(double coverCrete)
@@ -1222,7 +1223,7 @@ namespace WallCornerReinforcement3
             temp.Index = WallBars.Count;
             temp.Label = GetFirstWallTitle();
             temp.Name = GetFirstElementName(parametrs);
-            temp.SecondName = GetSecondElementName(parametrs);
+            temp.Description = GetSecondElementName(parametrs);
             temp.Category = GetCommonLevelName();
             temp.Value = GetCommonBaseHeight();
             temp.Scale = GetCommonStoreyOffset();
@@ -1243,12 +1244,12 @@ namespace WallCornerReinforcement3
 
         private string GetFirstElementName(WallCornerData parametrs)
         {
-            return WallBars[parametrs.Geometry.get_IndxFisrtElem].GetElementName();
+            return WallBars[parametrs.Geometry.IndxFisrtElem].GetElementName();
         }
 
         private string GetSecondElementName(WallCornerData parametrs)
         {
-            return WallBars[parametrs.Geometry.get_IndxSecondElem].GetElementName();
+            return WallBars[parametrs.Geometry.IndxSecondElem].GetElementName();
         }
 
         protected string GetCommonLevelName()
@@ -1339,8 +1340,8 @@ namespace WallCornerReinforcement3
                         break;
                     case 3:
                         {
-                            int i0 = lstGeomParam.get_IndxFisrtElem;
-                            int i1 = lstGeomParam.get_IndxSecondElem;
+                            int i0 = lstGeomParam.IndxFisrtElem;
+                            int i1 = lstGeomParam.IndxSecondElem;
 
                             // i2 is the one index of 0..2 that is neither the first nor the second
                             // element.
@@ -1373,7 +1374,7 @@ namespace WallCornerReinforcement3
                     if (snapshot != null)
                     {
                         snapshot.Name = GetFirstElementName(parametrs);
-                        snapshot.SecondName = GetSecondElementName(parametrs);
+                        snapshot.Description = GetSecondElementName(parametrs);
                     }
 
                     parametrs.Geometry = lstGeomParam;
@@ -1390,7 +1391,7 @@ namespace WallCornerReinforcement3
             // An empty selection is reported here before any wall collection starts.
             if (elSet.Size == 0)
             {
-                ((WallCornerExtension)this.ThisExtension).SetError(Texts.ErrorSelect(), REXErrorLevel.Error);
+                ((WallCornerExtension)this.ThisExtension).ReportMessage(Texts.ErrorSelect(), REXErrorLevel.Error);
                 return false;
             }
             List<Autodesk.Revit.Elements.Wall> lstRevitWall = GetWallsContainedInSet();
@@ -1510,7 +1511,7 @@ namespace WallCornerReinforcement3
                 Autodesk.Revit.Parameter temp = lstRebarPending[i].get_Parameter(Autodesk.Revit.Parameters.BuiltInParameter.REBAR_NUMBER);
 
                 if (temp != null)
-                    entry.Number = temp.AsInteger();
+                    entry.Precision = temp.AsInteger();
                 temp = lstRebarPending[i].get_Parameter(Autodesk.Revit.Parameters.BuiltInParameter.REBAR_ELEM_LENGTH);
                 if (temp != null)
                     entry.Width = ((WallCornerExtension)ThisExtension).Units.BaseFromInterface(temp.AsDouble(), REX.Common.REXUnits.EnumUnits.Dimensions_Length);
@@ -1564,7 +1565,7 @@ namespace WallCornerReinforcement3
                 //! Area reinforcement: take its host
                 if (curObject is Autodesk.Revit.Elements.AreaReinforcement)
                 {
-                    Autodesk.Revit.ElementId idHost = GeometryMath.GetElementIdParameter((Autodesk.Revit.Elements.AreaReinforcement)curObject, Autodesk.Revit.Parameters.BuiltInParameter.REBAR_SYSTEM_ARRAY_HOST_ID);
+                    Autodesk.Revit.ElementId idHost = GeometryMath.GetParameterElementId((Autodesk.Revit.Elements.AreaReinforcement)curObject, Autodesk.Revit.Parameters.BuiltInParameter.REBAR_SYSTEM_ARRAY_HOST_ID);
                     Autodesk.Revit.Elements.Wall wall = RevitDocument.get_Element(ref idHost) as Autodesk.Revit.Elements.Wall;
                     if (wall != null)
                         AddWallIfAbsent(lstRevitWall, wall);
@@ -1602,7 +1603,7 @@ namespace WallCornerReinforcement3
             // Answering No sets a silent error, which marks the run as cancelled without showing a
             // message.
             if (result == DialogResult.No)//user cancel execution
-                ((WallCornerExtension)ThisExtension).SetError("", REXErrorLevel.Silent); //return that execute was canceled and ext. was not executed
+                ((WallCornerExtension)ThisExtension).ReportMessage("", REXErrorLevel.Silent); //return that execute was canceled and ext. was not executed
         }
 
         //! Two walls
@@ -1611,8 +1612,8 @@ namespace WallCornerReinforcement3
             // Record for sequence of elements.
             if (lgeyometricParamsExistance(elems))
             {
-                DataWall dataWall1 = lstGeomParam.get_DataWall(0);
-                DataWall dataWall2 = lstGeomParam.get_DataWall(1);
+                DataWall dataWall1 = lstGeomParam.DataWall(0);
+                DataWall dataWall2 = lstGeomParam.DataWall(1);
 
                 // cross is read only in the corner branch, where a value 1 within F means the
                 // walls are parallel and are rejected.
@@ -1628,8 +1629,8 @@ namespace WallCornerReinforcement3
                 else if ((!dataWall1.IsLong && dataWall2.IsLong) || (dataWall1.IsLong && !dataWall2.IsLong))
                 {
                     lstGeomParam.typeJoint = TypeShape.T_SHAPE;
-                    dataWall1 = lstGeomParam.get_DataWall(lstGeomParam.get_IndxFisrtElem);
-                    dataWall2 = lstGeomParam.get_DataWall(lstGeomParam.get_IndxSecondElem);
+                    dataWall1 = lstGeomParam.DataWall(lstGeomParam.IndxFisrtElem);
+                    dataWall2 = lstGeomParam.DataWall(lstGeomParam.IndxSecondElem);
                     // A T is rejected when the first wall is lower than the second by more than E.
                     if (dataWall1.height < dataWall2.height && Math.Abs(dataWall1.height - dataWall2.height) > E)
                     {
@@ -1654,9 +1655,9 @@ namespace WallCornerReinforcement3
             // Record for sequence of elements.
             if (lgeyometricParamsExistance(elems))
             {
-                DataWall dataWall1 = lstGeomParam.get_DataWall(0);
-                DataWall dataWall2 = lstGeomParam.get_DataWall(1);
-                DataWall dataWall3 = lstGeomParam.get_DataWall(2);
+                DataWall dataWall1 = lstGeomParam.DataWall(0);
+                DataWall dataWall2 = lstGeomParam.DataWall(1);
+                DataWall dataWall3 = lstGeomParam.DataWall(2);
 
                 double cross = dataWall1.GetCrossWall(dataWall2);
                 double cross2 = dataWall1.GetCrossWall(dataWall3);
@@ -1685,8 +1686,8 @@ namespace WallCornerReinforcement3
                     if ((Math.Abs(1 - cross) < F) || (Math.Abs(1 - cross2) < F) || (Math.Abs(1 - cross3) < F))
                     {
                         lstGeomParam.typeJoint = TypeShape.T_SHAPE;
-                        dataWall1 = lstGeomParam.get_DataWall(lstGeomParam.get_IndxFisrtElem);
-                        dataWall2 = lstGeomParam.get_DataWall(lstGeomParam.get_IndxSecondElem);
+                        dataWall1 = lstGeomParam.DataWall(lstGeomParam.IndxFisrtElem);
+                        dataWall2 = lstGeomParam.DataWall(lstGeomParam.IndxSecondElem);
                         if (dataWall1.height < dataWall2.height && Math.Abs(dataWall1.height - dataWall2.height) > E)
                         {
                             lstGeomParam.typeJoint = TypeShape.NULL;
@@ -1704,10 +1705,10 @@ namespace WallCornerReinforcement3
         {
             if (lgeyometricParamsExistance(elems))
             {
-                DataWall dataWall1 = lstGeomParam.get_DataWall(0);
-                DataWall dataWall2 = lstGeomParam.get_DataWall(1);
-                DataWall dataWall3 = lstGeomParam.get_DataWall(2);
-                DataWall dataWall4 = lstGeomParam.get_DataWall(3);
+                DataWall dataWall1 = lstGeomParam.DataWall(0);
+                DataWall dataWall2 = lstGeomParam.DataWall(1);
+                DataWall dataWall3 = lstGeomParam.DataWall(2);
+                DataWall dataWall4 = lstGeomParam.DataWall(3);
 
                 double cross12 = dataWall1.GetCrossWall(dataWall2);
                 double cross13 = dataWall1.GetCrossWall(dataWall3);
@@ -1805,14 +1806,14 @@ namespace WallCornerReinforcement3
                     if (GeometryMath.IntersectLines(firstEndPoint, secondEndPoint, p1, p2, true, out Pcross))
                     {
                         if (i == 1) intersectionPoint = Pcross;
-                        if (!GeometryMath.AreEqual(intersectionPoint, Pcross))
+                        if (!GeometryMath.PointsEqual(intersectionPoint, Pcross))
                             return false;
                     }
-                    else if (GeometryMath.AreEqual(firstEndPoint, p1) || GeometryMath.AreEqual(secondEndPoint, p1))
+                    else if (GeometryMath.PointsEqual(firstEndPoint, p1) || GeometryMath.PointsEqual(secondEndPoint, p1))
                     {
                         if (i == 1) intersectionPoint = p1;
                     }
-                    else if (GeometryMath.AreEqual(firstEndPoint, p2) || GeometryMath.AreEqual(secondEndPoint, p2))
+                    else if (GeometryMath.PointsEqual(firstEndPoint, p2) || GeometryMath.PointsEqual(secondEndPoint, p2))
                     {
                         if (i == 1) intersectionPoint = p2;
                     }
@@ -1822,20 +1823,20 @@ namespace WallCornerReinforcement3
                 for (int k = 0; k < wallCount; ++k)
                 {
                     DataWall wall = new DataWall();
-                    wall.ptCross = GeometryMath.ToArray(intersectionPoint);
+                    wall.ptCross = GeometryMath.ToDoubleArray(intersectionPoint);
 
                     revitElemID = walls[k].GetRexElement();
                     locCurve = revitElemID.familyInst.Location as Autodesk.Revit.LocationCurve;
                     Autodesk.Revit.Geometry.Curve curv2 = locCurve.Curve;
 
-                    double[] p1 = GeometryMath.ToArray(curv2.get_EndPoint(0));
-                    double[] p2 = GeometryMath.ToArray(curv2.get_EndPoint(1));
+                    double[] p1 = GeometryMath.ToDoubleArray(curv2.get_EndPoint(0));
+                    double[] p2 = GeometryMath.ToDoubleArray(curv2.get_EndPoint(1));
 
                     ConvertArray(p1);
                     ConvertArray(p2);
 
                     // Get the Z-coordinate of cross point
-                    double t = GeometryMath.ProjectParameter(p1, p2, wall.ptCross);
+                    double t = GeometryMath.RatioAlongEdge(p1, p2, wall.ptCross);
                     wall.ptCross[2] = p1[2] + (p2[2] - p1[2]) * t;
 
                     // The tolerance is temporarily widened to half the wall thickness, so a
@@ -1843,8 +1844,8 @@ namespace WallCornerReinforcement3
                     // restored. For example, a 0.3 wall allows 0.15.
                     double accT = GeometryMath.Tolerance;
                     GeometryMath.Tolerance = revitElemID.sectionWidth.Dimens.b / 2;
-                    bool checkPointStart = GeometryMath.IsNear(wall.ptCross, p1);
-                    bool checkPointEnd = GeometryMath.IsNear(wall.ptCross, p2);
+                    bool checkPointStart = GeometryMath.PointsEqual(wall.ptCross, p1);
+                    bool checkPointEnd = GeometryMath.PointsEqual(wall.ptCross, p2);
                     GeometryMath.Tolerance = accT;
 
                     // Z is cross point - near with one dot => wall long is false
@@ -1857,12 +1858,12 @@ namespace WallCornerReinforcement3
                         {
                             // wallOrient points from the crossing point toward the far end, and
                             // length is the distance to that end.
-                            wall.wallOrient = GeometryMath.Direction(p2, wall.ptCross);
+                            wall.wallOrient = GeometryMath.Subtract(p2, wall.ptCross);
                             wall.length = GeometryMath.Distance(p2, wall.ptCross);
                         }
                         else
                         {
-                            wall.wallOrient = GeometryMath.Direction(p1, wall.ptCross);
+                            wall.wallOrient = GeometryMath.Subtract(p1, wall.ptCross);
                             wall.length = GeometryMath.Distance(p1, wall.ptCross);
                         }
                     }
@@ -1871,7 +1872,7 @@ namespace WallCornerReinforcement3
                         wall.IsLong = true;
                         // For a through-running wall, length is the shorter reach from the
                         // crossing point, and IsNearStart records which end that is.
-                        wall.wallOrient = GeometryMath.Direction(p1, wall.ptCross);
+                        wall.wallOrient = GeometryMath.Subtract(p1, wall.ptCross);
 
                         double l2 = GeometryMath.Distance(p1, wall.ptCross);
                         double l1 = GeometryMath.Distance(p2, wall.ptCross);
@@ -1891,12 +1892,12 @@ namespace WallCornerReinforcement3
                     wall.height = revitElemID.sectionWidth.Dimens.h;
 
                     wall.wallOrient = GeometryMath.Normalize(wall.wallOrient);
-                    wall.wallOrient = GeometryMath.VectorToGlobal(wall.wallOrient, transform);
-                    double[] p22 = GeometryMath.PointsToLocal(revitElemID.dblBox, transform);
+                    wall.wallOrient = GeometryMath.TransformVector(wall.wallOrient, transform);
+                    double[] p22 = GeometryMath.InverseTransformPoints(revitElemID.dblBox, transform);
                     // The crossing point's height is replaced by the bottom of the first wall's
                     // bounding box before it is turned back into global coordinates.
                     wall.ptCross[2] = p22[2];
-                    wall.ptCross = GeometryMath.PointToGlobal(wall.ptCross, transform);
+                    wall.ptCross = GeometryMath.TransformPoint(wall.ptCross, transform);
 
                     lstGeomParam.Add(wall);
                 }
@@ -1972,7 +1973,7 @@ namespace WallCornerReinforcement3
 
             public void CopyGeometryFrom(WallBarItem LocayoutOfElementInProject)
             {
-                REXElement tempElem = ElementTransformer.TransformElem(
+                REXElement tempElem = new REXAnalyseElement(ThisExtension.Revit.CommandData(), true).TransformElem(
                                             this.GetRexElement(),
                                             LocayoutOfElementInProject.GetRexElement().dblTransform);
 

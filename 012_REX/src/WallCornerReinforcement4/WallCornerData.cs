@@ -8,6 +8,7 @@ using Autodesk.REX.Common;
 using Autodesk.REX.Controls;
 using Measurements;
 using REX.DReinfWallCorner;
+using App.Geometry;
 
 namespace WallCornerReinforcement4
 {
@@ -258,7 +259,7 @@ namespace WallCornerReinforcement4
 				// WallLayout and SecondaryWallLayout are never null here, because FindLayoutByName
 				// falls back to an empty entry when no layout matches.
 				BarEntry layout = WallLayout;
-				double num = layout.gfaHal3SA();
+				double num = layout.GetDiameter();
 				// A zero base length gives a scale of 0 instead of a division by zero, and the
 				// length then becomes 0. For example, StartLength 0.6 over a base of 1.2 gives a
 				// scale of 0.5, and the length is rebuilt as 0.5 × 1.2.
@@ -267,15 +268,15 @@ namespace WallCornerReinforcement4
 					num = StartLength / num;
 				}
 				StartScale = num;
-				StartLength = StartScale * layout.gfaHal3SA();
+				StartLength = StartScale * layout.GetDiameter();
 				layout = SecondaryWallLayout;
-				num = layout.gfaHal3SA();
+				num = layout.GetDiameter();
 				if (num != 0.0)
 				{
 					num = EndLength / num;
 				}
 				EndScale = num;
-				EndLength = EndScale * layout.gfaHal3SA();
+				EndLength = EndScale * layout.GetDiameter();
 			}
 
 			public void Save2(BinaryWriter w)
@@ -345,7 +346,7 @@ namespace WallCornerReinforcement4
 
 			public double MaxLengthA()
 			{
-				double a = GeometryMath.vHErbsiPl(new double[2] { owner.Geometry.Thickness1, owner.Geometry.Thickness2 });
+				double a = GeometryMath.Min(new double[2] { owner.Geometry.Thickness1, owner.Geometry.Thickness2 });
 				double num = a / 2.0;
 				if (num < owner.MinimumLength)
 				{
@@ -356,7 +357,7 @@ namespace WallCornerReinforcement4
 
 			public double MaxLengthB()
 			{
-				double a = GeometryMath.vHErbsiPl(new double[2] { owner.Geometry.Thickness1, owner.Geometry.Thickness2 });
+				double a = GeometryMath.Min(new double[2] { owner.Geometry.Thickness1, owner.Geometry.Thickness2 });
 				double num = a / 2.0;
 				if (num < owner.MinimumLength)
 				{
@@ -416,7 +417,7 @@ namespace WallCornerReinforcement4
 				{
 				case TypeShape.CORNER:
 				{
-					DataWall dataWall = owner.Geometry.get_DataWall(owner.Geometry.get_IndxFisrtElem);
+					DataWall dataWall = owner.Geometry.DataWall(owner.Geometry.IndxFisrtElem);
 					// Length of the first wall less the part taken up by the joint. For example,
 					// at a 90° angle with Thickness2 = 0.3 the sine term is 0.15, and the tangent
 					// term adds about 0.
@@ -430,7 +431,7 @@ namespace WallCornerReinforcement4
 				}
 				case TypeShape.T_SHAPE:
 				{
-					DataWall dataWall = owner.Geometry.get_DataWall(owner.Geometry.get_IndxFisrtElem);
+					DataWall dataWall = owner.Geometry.DataWall(owner.Geometry.IndxFisrtElem);
 					double num = Math.Abs(owner.Geometry.Thickness2 / 2.0 / Math.Sin(owner.Geometry.Angle));
 					if (dataWall.IsNearStart && owner.Geometry.Angle > Math.PI / 2.0 || !dataWall.IsNearStart && owner.Geometry.Angle < Math.PI / 2.0)
 					{
@@ -444,7 +445,7 @@ namespace WallCornerReinforcement4
 				}
 				case TypeShape.CROSS:
 				{
-					DataWall dataWall = owner.Geometry.get_DataWall(owner.Geometry.get_IndxFisrtElem);
+					DataWall dataWall = owner.Geometry.DataWall(owner.Geometry.IndxFisrtElem);
 					double num = Math.Abs(owner.Geometry.Thickness2 / 2.0 / Math.Sin(owner.Geometry.Angle));
 					num += Math.Abs(owner.Geometry.Thickness1 / 2.0 / Math.Tan(owner.Geometry.Angle));
 					return dataWall.length - num;
@@ -464,7 +465,7 @@ namespace WallCornerReinforcement4
 				{
 				case TypeShape.CORNER:
 				{
-					DataWall dataWall = owner.Geometry.get_DataWall(owner.Geometry.get_IndxSecondElem);
+					DataWall dataWall = owner.Geometry.DataWall(owner.Geometry.IndxSecondElem);
 					double num = Math.Abs(owner.Geometry.Thickness1 / 2.0 / Math.Sin(owner.Geometry.Angle));
 					num += Math.Abs(owner.Geometry.Thickness2 / 2.0 / Math.Tan(owner.Geometry.Angle));
 					if (owner.Geometry.Angle > Math.PI / 2.0)
@@ -476,7 +477,7 @@ namespace WallCornerReinforcement4
 				case TypeShape.T_SHAPE:
 				case TypeShape.CROSS:
 				{
-					DataWall dataWall = owner.Geometry.get_DataWall(owner.Geometry.get_IndxSecondElem);
+					DataWall dataWall = owner.Geometry.DataWall(owner.Geometry.IndxSecondElem);
 					double num = Math.Abs(owner.Geometry.Thickness1 / 2.0 / Math.Sin(owner.Geometry.Angle));
 					num += Math.Abs(owner.Geometry.Thickness2 / 2.0 / Math.Tan(owner.Geometry.Angle));
 					return dataWall.length - num;
@@ -788,7 +789,7 @@ namespace WallCornerReinforcement4
 				double num2 = Math.PI;
 				foreach (CoverOption item in materials)
 				{
-					double num3 = item.nv();
+					double num3 = item.GetAngle();
 					if (num < num3 && num3 < num2 || (Math.Abs(num - num3) < 1E-05 || Math.Abs(num2 - num3) < 1E-05))
 					{
 						list.Add(item);
@@ -1254,7 +1255,7 @@ namespace WallCornerReinforcement4
 
 			public double MaxOffset()
 			{
-				double a = GeometryMath.vHErbsiPl(new double[2] { owner.Geometry.Height1, owner.Geometry.Height2 });
+				double a = GeometryMath.Min(new double[2] { owner.Geometry.Height1, owner.Geometry.Height2 });
 				double num = a;
 				double num2 = num / 2.0;
 				if (num2 < owner.MinimumLength)
@@ -1334,6 +1335,12 @@ namespace WallCornerReinforcement4
 		}
 
 		public static double LengthFactor = 1.0;
+
+		/// <summary>
+		/// Centimetres in an eighth of an inch: imperial bar sizes and cover names count eighths of
+		/// an inch.
+		/// </summary>
+		public const double CmPerInch = 2.54 / 8.0;
 
 		public static double FileVersion;
 
@@ -1657,20 +1664,20 @@ namespace WallCornerReinforcement4
 			int num = -1;
 			if (materialVert != null)
 			{
-				for (int i = 0; i < materialVert.KIHZfJ7to(); i++)
+				for (int i = 0; i < materialVert.GetGeometryCount(); i++)
 				{
-					if (materialVert.jtp4BaJI9(i).aac().KIHZfJ7to() == diameterVert)
+					if (materialVert.GetGeometry(i).GetMaterial().GetName() == diameterVert)
 					{
 						num = i;
 						break;
 					}
 				}
 				num = ((-1 == num) ? referenceIndx : num);
-				if (num >= materialVert.KIHZfJ7to() || num < 0)
+				if (num >= materialVert.GetGeometryCount() || num < 0)
 				{
 					num = 0;
 				}
-				return materialVert.jtp4BaJI9(num);
+				return materialVert.GetGeometry(num);
 			}
 			return null;
 		}
@@ -1699,7 +1706,7 @@ namespace WallCornerReinforcement4
 			double num4 = Math.PI * 3.0 / 4.0;
 			for (int i = 0; i < Elements.MaterialCount(); i++)
 			{
-				double num5 = Elements.GetMaterial(i).nv();
+				double num5 = Elements.GetMaterial(i).GetAngle();
 				if (num == -1 && num5 != 0.0)
 				{
 					num = i;
@@ -1747,7 +1754,7 @@ namespace WallCornerReinforcement4
 			for (int i = 0; i < Elements.LayoutCount(); i++)
 			{
 				BarEntry layout = Elements.GetLayout(i);
-				if (nameMaterialVert == layout.jtp4BaJI9())
+				if (nameMaterialVert == layout.GetName())
 				{
 					return i;
 				}
@@ -1760,7 +1767,7 @@ namespace WallCornerReinforcement4
 			for (int i = 0; i < Elements.MaterialCount(); i++)
 			{
 				CoverOption material = Elements.GetMaterial(i);
-				if (nameMaterialFHole == material.jtp4BaJI9())
+				if (nameMaterialFHole == material.GetName())
 				{
 					return i;
 				}
@@ -1773,7 +1780,7 @@ namespace WallCornerReinforcement4
 			for (int i = 0; i < Elements.DimensionCount(); i++)
 			{
 				LabeledDistance dimension = Elements.GetDimension(i);
-				if (matNameConf == dimension.jtp4BaJI9())
+				if (matNameConf == dimension.Text)
 				{
 					return i;
 				}
@@ -1792,10 +1799,10 @@ namespace WallCornerReinforcement4
 					for (int i = 0; i < materialConfinementList.Count; i++)
 					{
 						string arg = ThisExtension.Units.DisplayTextFromBase(materialConfinementList[i].Distance, REXUnits.EnumUnits.Dimensions_CoverChar, 1, true);
-						storedCB.Items.Add(materialConfinementList[i].jtp4BaJI9() + " <" + arg + ">");
+						storedCB.Items.Add(materialConfinementList[i].Text + " <" + arg + ">");
 						// The combo selection is set only for an exact match on both distance and
 						// name. Returns whether such a match was found.
-						if (matConfToExclude != null && matConfToExclude.Distance == materialConfinementList[i].Distance && matConfToExclude.jtp4BaJI9() == materialConfinementList[i].jtp4BaJI9())
+						if (matConfToExclude != null && matConfToExclude.Distance == materialConfinementList[i].Distance && matConfToExclude.Text == materialConfinementList[i].Text)
 						{
 							storedCB.SelectedIndex = i;
 							result = true;
@@ -1819,7 +1826,7 @@ namespace WallCornerReinforcement4
 			{
 				foreach (LabeledDistance item in Elements.Dimensions())
 				{
-					if (Math.Abs(item.Distance - materialConfinementThickness) <= num && item.jtp4BaJI9() == materialConfinementID)
+					if (Math.Abs(item.Distance - materialConfinementThickness) <= num && item.Text == materialConfinementID)
 					{
 						match = item;
 					}

@@ -635,11 +635,11 @@ namespace WallCornerReinforcementUI
 		{
 			if (binder != null)
 			{
-				binder.Zw1Kq414pE -= OnParameterChanged;
+				binder.ParameterChanged -= OnParameterChanged;
 			}
 			if (binder != null)
 			{
-				binder.EokK3vt3D2 -= OnParameterLimitChanged;
+				binder.ParameterLimitChanged -= OnParameterLimitChanged;
 			}
 			WallCornerExtension extension = ThisExtension as WallCornerExtension;
 			data = extension.GetDataStore();
@@ -648,10 +648,10 @@ namespace WallCornerReinforcementUI
 			// hold the coverI and coverE parameters.
 			EditBox coverInner = new EditBox();
 			coverInner.Name = "tmp1";
-			binder.ofRGNn5G7(coverInner, "coverI");
+			binder.Register(coverInner, "coverI");
 			EditBox coverOuter = new EditBox();
 			coverOuter.Name = "tmp2";
-			binder.ofRGNn5G7(coverOuter, "coverE");
+			binder.Register(coverOuter, "coverE");
 			// For IFC the length fields behave as plain text boxes and units attach to the inner
 			// EditBox. Otherwise they act as drop-down lists, and units attach to the combo
 			// itself. The useTextBoxMode flag records which of the two applies for every later
@@ -675,12 +675,12 @@ namespace WallCornerReinforcementUI
 				ThisExtension.DFM.AddUnitObject(editBox1, REX.Common.REXUnits.EnumUnits.Dimensions_SectionDim, 1);
 				ThisExtension.DFM.AddUnitObject(editBox2, REX.Common.REXUnits.EnumUnits.Dimensions_SectionDim, 1);
 			}
-			binder.ofRGNn5G7(editBox4, "spaceM");
-			binder.ofRGNn5G7(editBox5, "count1");
-			binder.ofRGNn5G7(editBox6, "lM");
-			binder.ofRGNn5G7(editBox7, "count2");
-			binder.ofRGNn5G7(editBox8, "lS");
-			binder.ofRGNn5G7(editBox3, "spaceS");
+			binder.Register(editBox4, "spaceM");
+			binder.Register(editBox5, "count1");
+			binder.Register(editBox6, "lM");
+			binder.Register(editBox7, "count2");
+			binder.Register(editBox8, "lS");
+			binder.Register(editBox3, "spaceS");
 			if (extension.ThisApplication.Context2.Product.Type == Autodesk.REX.Common.REXInterfaceType.REX)
 			{
 				DisableGeometryCombos();
@@ -708,11 +708,11 @@ namespace WallCornerReinforcementUI
 			secondaryDimension = data.CornerBars.SecondaryDimensionSelection;
 			if (comboBox1.Items.Count > 0)
 			{
-				comboBox1.ibBupGn5s(mainBar);
+				comboBox1.SelectItem(mainBar);
 			}
 			if (comboBox3.Items.Count > 0)
 			{
-				comboBox3.ibBupGn5s(secondaryBar);
+				comboBox3.SelectItem(secondaryBar);
 			}
 			if (comboBoxImage1.Items.Count > 0)
 			{
@@ -720,8 +720,8 @@ namespace WallCornerReinforcementUI
 				// the enabled state and the picture.
 				comboBoxImage1.SelectedIndex = selectedType;
 			}
-			binder.Zw1Kq414pE += OnParameterChanged;
-			binder.EokK3vt3D2 += OnParameterLimitChanged;
+			binder.ParameterChanged += OnParameterChanged;
+			binder.ParameterLimitChanged += OnParameterLimitChanged;
 		}
 
 		public void SaveToData()
@@ -755,31 +755,31 @@ namespace WallCornerReinforcementUI
 						data.CornerBars.LengthB = secondaryDimension.Distance;
 					}
 				}
-				data.CornerBars.StartOffset = binder.dX3Caw6T8("spaceM");
-				data.CornerBars.EndOffset = binder.dX3Caw6T8("spaceS");
-				data.CornerBars.StartScale = binder.dX3Caw6T8("count1");
+				data.CornerBars.StartOffset = binder.GetValue("spaceM");
+				data.CornerBars.EndOffset = binder.GetValue("spaceS");
+				data.CornerBars.StartScale = binder.GetValue("count1");
 				// EndScale is stored from count1, the same parameter as StartScale, and not from
 				// count2.
-				data.CornerBars.EndScale = binder.dX3Caw6T8("count1");
-				data.CornerBars.StartLength = binder.dX3Caw6T8("lM");
-				data.CornerBars.f4diLibs1 = binder.dX3Caw6T8("lS");
+				data.CornerBars.EndScale = binder.GetValue("count1");
+				data.CornerBars.StartLength = binder.GetValue("lM");
+				data.CornerBars.EndLength = binder.GetValue("lS");
 				data.CornerBars.WallLayout = mainBar;
 				data.CornerBars.SecondaryWallLayout = secondaryBar;
 				data.CornerBars.Bar = mainBarGeometry;
 				data.CornerBars.SecondaryBar = secondaryBarGeometry;
 				data.CornerBars.DimensionSelection = mainDimension;
 				data.CornerBars.SecondaryDimensionSelection = secondaryDimension;
-				data.CornerBars.WallLabel = mainBar.jtp4BaJI9();
-				data.CornerBars.BarLabel = mainBarGeometry.aac().KIHZfJ7to();
-				data.CornerBars.MaterialLabel = secondaryBar.jtp4BaJI9();
-				data.CornerBars.SecondaryMaterialLabel = secondaryBarGeometry.aac().KIHZfJ7to();
+				data.CornerBars.WallLabel = mainBar.GetName();
+				data.CornerBars.BarLabel = mainBarGeometry.GetMaterial().GetName();
+				data.CornerBars.MaterialLabel = secondaryBar.GetName();
+				data.CornerBars.SecondaryMaterialLabel = secondaryBarGeometry.GetMaterial().GetName();
 				if (!useTextBoxMode && mainDimension != null)
 				{
-					data.CornerBars.DimensionLabel = mainDimension.jtp4BaJI9();
+					data.CornerBars.DimensionLabel = mainDimension.Text;
 				}
 				if (!useTextBoxMode && secondaryDimension != null)
 				{
-					data.CornerBars.SecondaryDimensionLabel = secondaryDimension.jtp4BaJI9();
+					data.CornerBars.SecondaryDimensionLabel = secondaryDimension.Text;
 				}
 			}
 		}
@@ -804,32 +804,32 @@ namespace WallCornerReinforcementUI
 
 		private int GetMainBarIndex()
 		{
-			return data.Elements.j52xHeWVS(mainBar);
+			return data.Elements.IndexOfLayout(mainBar);
 		}
 
 		private int GetSecondaryBarIndex()
 		{
-			return data.Elements.j52xHeWVS(secondaryBar);
+			return data.Elements.IndexOfLayout(secondaryBar);
 		}
 
 		private int GetMainGeometryIndex()
 		{
-			return mainBar.ph(mainBarGeometry);
+			return mainBar.IndexOfGeometry(mainBarGeometry);
 		}
 
 		private int GetSecondaryGeometryIndex()
 		{
-			return secondaryBar.ph(secondaryBarGeometry);
+			return secondaryBar.IndexOfGeometry(secondaryBarGeometry);
 		}
 
 		private int GetMainDimensionIndex()
 		{
-			return data.Elements.pmOcOAbW1(mainDimension);
+			return data.Elements.IndexOfDimension(mainDimension);
 		}
 
 		private int GetSecondaryDimensionIndex()
 		{
-			return data.Elements.pmOcOAbW1(secondaryDimension);
+			return data.Elements.IndexOfDimension(secondaryDimension);
 		}
 
 		private void DisableGeometryCombos()
@@ -852,12 +852,12 @@ namespace WallCornerReinforcementUI
 		private void InitializeLimits()
 		{
 			WallCornerData.CornerBarSettings settings = data.CornerBars;
-			binder.ivvnZLcpF("spaceM", true, settings.ocMaef73W());
-			binder.ivvnZLcpF("spaceS", true, settings.MaxEndOffset());
-			binder.yNkyMxKJK("spaceM", true, settings.MinStartOffset());
-			binder.yNkyMxKJK("spaceS", true, settings.MinEndOffset());
-			binder.knRxQj01D("spaceM", settings.StartOffset);
-			binder.knRxQj01D("spaceS", settings.EndOffset);
+			binder.SetMaximumLimit("spaceM", true, settings.MaxStartOffset());
+			binder.SetMaximumLimit("spaceS", true, settings.MaxEndOffset());
+			binder.SetMinimumLimit("spaceM", true, settings.MinStartOffset());
+			binder.SetMinimumLimit("spaceS", true, settings.MinEndOffset());
+			binder.SetValue("spaceM", settings.StartOffset);
+			binder.SetValue("spaceS", settings.EndOffset);
 			if (useTextBoxMode)
 			{
 				ThisExtension.DFM.SetBaseMaxValue(editBox1.EditBox, true, settings.MaxLengthA());
@@ -875,36 +875,36 @@ namespace WallCornerReinforcementUI
 				ThisExtension.DFM.SetBaseMinValue(editBox2, true, settings.MinLengthB());
 				// When FillDimensionCombo returns false, the stored length is written directly
 				// into the combo's text.
-				if (!data.FillDimensionCombo(editBox1, data.Elements.fiF3XKMLc(), settings.DimensionSelection))
+				if (!data.FillDimensionCombo(editBox1, data.Elements.Dimensions(), settings.DimensionSelection))
 				{
 					ThisExtension.DFM.SetDataBase(editBox1, settings.LengthA);
 				}
-				if (!data.FillDimensionCombo(editBox2, data.Elements.fiF3XKMLc(), settings.SecondaryDimensionSelection))
+				if (!data.FillDimensionCombo(editBox2, data.Elements.Dimensions(), settings.SecondaryDimensionSelection))
 				{
 					ThisExtension.DFM.SetDataBase(editBox2, settings.LengthB);
 				}
 			}
-			binder.yNkyMxKJK("lM", true, 0.0);
-			binder.yNkyMxKJK("lS", true, 0.0);
-			binder.yNkyMxKJK("count1", true, 0.0);
-			binder.yNkyMxKJK("count2", true, 0.0);
+			binder.SetMinimumLimit("lM", true, 0.0);
+			binder.SetMinimumLimit("lS", true, 0.0);
+			binder.SetMinimumLimit("count1", true, 0.0);
+			binder.SetMinimumLimit("count2", true, 0.0);
 			// A negative stored length is replaced with data.DefaultOffset before the limits are
 			// computed.
 			if (settings.StartLength < 0.0)
 			{
 				settings.StartLength = data.DefaultOffset;
 			}
-			if (settings.f4diLibs1 < 0.0)
+			if (settings.EndLength < 0.0)
 			{
-				settings.f4diLibs1 = data.DefaultOffset;
+				settings.EndLength = data.DefaultOffset;
 			}
-			if (data.Offset.DbYhOMvsx != null)
+			if (data.Offset.Dimension != null)
 			{
-				UpdateLengthLimits(data.Offset.DbYhOMvsx.Distance, settings.f4diLibs1, settings.StartLength);
+				UpdateLengthLimits(data.Offset.Dimension.Distance, settings.EndLength, settings.StartLength);
 			}
 			else
 			{
-				UpdateLengthLimits(data.Offset.pmOcOAbW1, settings.f4diLibs1, settings.StartLength);
+				UpdateLengthLimits(data.Offset.Offset, settings.EndLength, settings.StartLength);
 			}
 		}
 
@@ -912,8 +912,8 @@ namespace WallCornerReinforcementUI
 		{
 			if (binder != null)
 			{
-				double mainLength = binder.dX3Caw6T8("lM");
-				double secondaryLength = binder.dX3Caw6T8("lS");
+				double mainLength = binder.GetValue("lM");
+				double secondaryLength = binder.GetValue("lS");
 				UpdateLengthLimits(offset, secondaryLength, mainLength);
 			}
 		}
@@ -929,35 +929,35 @@ namespace WallCornerReinforcementUI
 		{
 			WallCornerData.CornerBarSettings settings = data.CornerBars;
 			double maxMainLength = ((settings.StartCornerAdjustment() - offset > 0.0) ? (settings.StartCornerAdjustment() - offset) : 0.0);
-			double maxSecondaryLength = ((settings.MEGC0wZXy() - offset > 0.0) ? (settings.MEGC0wZXy() - offset) : 0.0);
-			binder.ivvnZLcpF("lM", true, maxMainLength);
-			binder.ivvnZLcpF("lS", true, maxSecondaryLength);
+			double maxSecondaryLength = ((settings.EndCornerAdjustment() - offset > 0.0) ? (settings.EndCornerAdjustment() - offset) : 0.0);
+			binder.SetMaximumLimit("lM", true, maxMainLength);
+			binder.SetMaximumLimit("lS", true, maxSecondaryLength);
 			BarEntry bar = settings.WallLayout;
-			double value = bar.gfaHal3SA();
+			double value = bar.GetDiameter();
 			// This divides before the zero check below, so a zero value gives an infinite or NaN
 			// count limit.
-			binder.ivvnZLcpF("count1", true, maxMainLength / value);
+			binder.SetMaximumLimit("count1", true, maxMainLength / value);
 			// When the value is 0, value stays 0, so the count becomes 0 and the length written
 			// back becomes 0.
 			if (value != 0.0)
 			{
 				value = ((!(mainLength / value > maxMainLength / value)) ? (mainLength / value) : (maxMainLength / value));
 			}
-			binder.knRxQj01D("count1", value);
+			binder.SetValue("count1", value);
 			// Writing the length back as count times value keeps lM consistent with count1, even
 			// after the count was clamped.
-			value *= bar.gfaHal3SA();
-			binder.knRxQj01D("lM", value);
+			value *= bar.GetDiameter();
+			binder.SetValue("lM", value);
 			bar = settings.SecondaryWallLayout;
-			value = bar.gfaHal3SA();
-			binder.ivvnZLcpF("count2", true, maxSecondaryLength / value);
+			value = bar.GetDiameter();
+			binder.SetMaximumLimit("count2", true, maxSecondaryLength / value);
 			if (value != 0.0)
 			{
 				value = ((!(secondaryLength / value > maxSecondaryLength / value)) ? (secondaryLength / value) : (maxSecondaryLength / value));
 			}
-			binder.knRxQj01D("count2", value);
-			value *= bar.gfaHal3SA();
-			binder.knRxQj01D("lS", value);
+			binder.SetValue("count2", value);
+			value *= bar.GetDiameter();
+			binder.SetValue("lS", value);
 		}
 
 		private void FillLists()
@@ -969,34 +969,34 @@ namespace WallCornerReinforcementUI
 			// and selectedType indexes into whichever list is active.
 			if (data.Geometry.LowThan60)
 			{
-				imageList1.Images.Add(REX.DReinfWallCorner.Resources.Other.Images.ComboShapeL1_1());
+				imageList1.Images.Add(REX.DReinfWallCorner.Resources.Other.Images.ComboShapeL1_1);
 			}
 			else
 			{
-				imageList1.Images.Add(REX.DReinfWallCorner.Resources.Other.Images.ComboShapeL1());
-				imageList1.Images.Add(REX.DReinfWallCorner.Resources.Other.Images.UTcKubrIrt());
-				imageList1.Images.Add(REX.DReinfWallCorner.Resources.Other.Images.ComboShapeL3());
-				imageList1.Images.Add(REX.DReinfWallCorner.Resources.Other.Images.ComboShapeL4());
+				imageList1.Images.Add(REX.DReinfWallCorner.Resources.Other.Images.ComboShapeL1);
+				imageList1.Images.Add(REX.DReinfWallCorner.Resources.Other.Images.ComboShapeL2);
+				imageList1.Images.Add(REX.DReinfWallCorner.Resources.Other.Images.ComboShapeL3);
+				imageList1.Images.Add(REX.DReinfWallCorner.Resources.Other.Images.ComboShapeL4);
 			}
-			imageList2.Images.Add(REX.DReinfWallCorner.Resources.Other.Images.ComboShapeT1());
-			imageList2.Images.Add(REX.DReinfWallCorner.Resources.Other.Images.ComboShapeT2());
-			imageList2.Images.Add(REX.DReinfWallCorner.Resources.Other.Images.ComboShapeT3());
-			imageList3.Images.Add(REX.DReinfWallCorner.Resources.Other.Images.ComboShapeCross1());
+			imageList2.Images.Add(REX.DReinfWallCorner.Resources.Other.Images.ComboShapeT1);
+			imageList2.Images.Add(REX.DReinfWallCorner.Resources.Other.Images.ComboShapeT2);
+			imageList2.Images.Add(REX.DReinfWallCorner.Resources.Other.Images.ComboShapeT3);
+			imageList3.Images.Add(REX.DReinfWallCorner.Resources.Other.Images.ComboShapeCross1);
 			comboBoxImage1.Items.Clear();
 			switch (data.Geometry.typeJoint)
 			{
 			default:
-				comboBoxImage1.Cp0439kZG(imageList1);
+				comboBoxImage1.SetImageList(imageList1);
 				break;
 			case TypeShape.T_SHAPE:
-				comboBoxImage1.Cp0439kZG(imageList2);
+				comboBoxImage1.SetImageList(imageList2);
 				break;
 			case TypeShape.CROSS:
-				comboBoxImage1.Cp0439kZG(imageList3);
+				comboBoxImage1.SetImageList(imageList3);
 				break;
 			}
 			// There is one combo item per image, carrying only the image index.
-			for (int index = 0; index < comboBoxImage1.ElMKyEIw4().Images.Count; index++)
+			for (int index = 0; index < comboBoxImage1.GetImageList().Images.Count; index++)
 			{
 				comboBoxImage1.Items.Add(new REX.Common.Engine.Controls.ImageComboItem(index));
 			}
@@ -1004,35 +1004,35 @@ namespace WallCornerReinforcementUI
 			comboBox2.Items.Clear();
 			comboBox3.Items.Clear();
 			comboBox4.Items.Clear();
-			System.Collections.ObjectModel.ReadOnlyCollection<BarEntry> bars = data.Elements.MEGC0wZXy();
-			comboBox1.zl(bars);
-			comboBox3.zl(bars);
+			System.Collections.ObjectModel.ReadOnlyCollection<BarEntry> bars = data.Elements.Layouts();
+			comboBox1.AddBarItems(bars);
+			comboBox3.AddBarItems(bars);
 		}
 
 		/// <summary>
 		/// Refills the geometry list for the bar currently selected in barCombo. It writes that
-		/// bar's gfaHal3SA value, or 0 when data.Elements.AMlRG4hlr() is 0, to parameterName. It
+		/// bar's gfaHal3SA value, or 0 when data.Elements.LayoutCount() is 0, to parameterName. It
 		/// then reselects the previous geometry if possible and otherwise falls back to the first
 		/// entry. A null bar leaves the list empty and the parameter untouched.
 		/// </summary>
 		private void FillGeometryCombo(ReinforcementComboBox barCombo, ReinforcementComboBox geometryCombo, BarGeometry geometry, string parameterName)
 		{
-			BarEntry bar = barCombo.XocXwVWIh() as BarEntry;
+			BarEntry bar = barCombo.GetSelectedItem() as BarEntry;
 			geometryCombo.Items.Clear();
 			if (bar != null)
 			{
 				double value = 0.0;
-				if (data.Elements.AMlRG4hlr() > 0)
+				if (data.Elements.LayoutCount() > 0)
 				{
-					value = bar.gfaHal3SA();
-					geometryCombo.ocMaef73W(bar.Rq2swNkl1());
+					value = bar.GetDiameter();
+					geometryCombo.AddGeometryItems(bar.GetGeometries());
 				}
-				binder.knRxQj01D(parameterName, value);
+				binder.SetValue(parameterName, value);
 				if (geometry != null && geometryCombo.Items.Count > 0)
 				{
-					geometryCombo.ibBupGn5s(geometry);
+					geometryCombo.SelectItem(geometry);
 				}
-				if (geometryCombo.XocXwVWIh() == null && geometryCombo.Items.Count > 0)
+				if (geometryCombo.GetSelectedItem() == null && geometryCombo.Items.Count > 0)
 				{
 					geometryCombo.SelectedIndex = 0;
 				}
@@ -1057,7 +1057,7 @@ namespace WallCornerReinforcementUI
 			{
 				if (comboBox1.Items.Count > 0)
 				{
-					comboBox1.ibBupGn5s(mainBar);
+					comboBox1.SelectItem(mainBar);
 				}
 			}
 			else
@@ -1074,52 +1074,52 @@ namespace WallCornerReinforcementUI
 			switch (data.Geometry.typeJoint)
 			{
 			case TypeShape.CORNER:
-				pictureBox1.BackgroundImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain1();
+				pictureBox1.BackgroundImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain1;
 				if (GetReinforcementType() == TypeReinf.TYPE_1 && data.Geometry.LowThan60)
 				{
-					barsImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain1BarsType1_1();
+					barsImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain1BarsType1_1;
 				}
 				else if (GetReinforcementType() == TypeReinf.TYPE_1)
 				{
-					barsImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain1BarsType1();
+					barsImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain1BarsType1;
 				}
 				else if (GetReinforcementType() == TypeReinf.TYPE_2)
 				{
-					barsImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain1BarsType2();
+					barsImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain1BarsType2;
 				}
 				else if (GetReinforcementType() == TypeReinf.TYPE_3)
 				{
-					barsImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain1BarsType3();
+					barsImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain1BarsType3;
 				}
 				else if (GetReinforcementType() == TypeReinf.TYPE_4)
 				{
-					barsImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain1BarsType4();
+					barsImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain1BarsType4;
 				}
 				break;
 			case TypeShape.T_SHAPE:
-				pictureBox1.BackgroundImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain2();
+				pictureBox1.BackgroundImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain2;
 				if (GetReinforcementType() == TypeReinf.TYPE_1)
 				{
-					barsImage = REX.DReinfWallCorner.Resources.Other.Images.f4diLibs1();
+					barsImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain2BarsType1;
 				}
 				else if (GetReinforcementType() == TypeReinf.TYPE_2)
 				{
-					barsImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain2BarsType2();
+					barsImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain2BarsType2;
 				}
 				else if (GetReinforcementType() == TypeReinf.TYPE_3)
 				{
-					barsImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain2BarsType3();
+					barsImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain2BarsType3;
 				}
 				break;
 			case TypeShape.CROSS:
-				pictureBox1.BackgroundImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain3();
+				pictureBox1.BackgroundImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain3;
 				if (GetReinforcementType() == TypeReinf.TYPE_1)
 				{
-					barsImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain3BarsType1();
+					barsImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain3BarsType1;
 				}
 				break;
 			default:
-				pictureBox1.BackgroundImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain1();
+				pictureBox1.BackgroundImage = REX.DReinfWallCorner.Resources.Other.Images.BmpMain1;
 				break;
 			}
 			// The bars are drawn onto a fresh bitmap the size of the picture box, which is laid
@@ -1138,7 +1138,7 @@ namespace WallCornerReinforcementUI
 			}
 			pictureBox1.Image = picture;
 			WallCornerExtension extension = ThisExtension as WallCornerExtension;
-			ReinfWallCornerPanel panel = extension.MEGC0wZXy();
+			ReinfWallCornerPanel panel = extension.GetCornerPanel();
 			panel.SetReinforcementType(GetReinforcementType());
 		}
 
@@ -1154,40 +1154,40 @@ namespace WallCornerReinforcementUI
 			case 3:
 			{
 				BarEntry bar = mainBar;
-				double value = bar.gfaHal3SA();
-				value *= binder.dX3Caw6T8("count1");
-				binder.knRxQj01D("lM", value);
+				double value = bar.GetDiameter();
+				value *= binder.GetValue("count1");
+				binder.SetValue("lM", value);
 				break;
 			}
 			case 4:
 			{
 				BarEntry bar = mainBar;
-				double value = bar.gfaHal3SA();
+				double value = bar.GetDiameter();
 				// A zero value leaves the count at 0 instead of dividing by zero.
 				if (value != 0.0)
 				{
-					value = binder.dX3Caw6T8("lM") / value;
+					value = binder.GetValue("lM") / value;
 				}
-				binder.knRxQj01D("count1", value);
+				binder.SetValue("count1", value);
 				break;
 			}
 			case 5:
 			{
 				BarEntry bar = secondaryBar;
-				double value = bar.gfaHal3SA();
-				value *= binder.dX3Caw6T8("count2");
-				binder.knRxQj01D("lS", value);
+				double value = bar.GetDiameter();
+				value *= binder.GetValue("count2");
+				binder.SetValue("lS", value);
 				break;
 			}
 			case 6:
 			{
 				BarEntry bar = secondaryBar;
-				double value = bar.gfaHal3SA();
+				double value = bar.GetDiameter();
 				if (value != 0.0)
 				{
-					value = binder.dX3Caw6T8("lS") / value;
+					value = binder.GetValue("lS") / value;
 				}
-				binder.knRxQj01D("count2", value);
+				binder.SetValue("count2", value);
 				break;
 			}
 			}
@@ -1205,19 +1205,19 @@ namespace WallCornerReinforcementUI
 			case 5:
 			{
 				BarEntry bar = mainBar;
-				double value = bar.gfaHal3SA();
-				binder.ivvnZLcpF("count1", true, data.CornerBars.StartCornerAdjustment() / value);
-				value *= binder.dX3Caw6T8("count1");
-				binder.knRxQj01D("lM", value);
+				double value = bar.GetDiameter();
+				binder.SetMaximumLimit("count1", true, data.CornerBars.StartCornerAdjustment() / value);
+				value *= binder.GetValue("count1");
+				binder.SetValue("lM", value);
 				break;
 			}
 			case 7:
 			{
 				BarEntry bar = secondaryBar;
-				double value = bar.gfaHal3SA();
-				binder.ivvnZLcpF("count2", true, data.CornerBars.MEGC0wZXy() / value);
-				value *= binder.dX3Caw6T8("count2");
-				binder.knRxQj01D("lS", value);
+				double value = bar.GetDiameter();
+				binder.SetMaximumLimit("count2", true, data.CornerBars.EndCornerAdjustment() / value);
+				value *= binder.GetValue("count2");
+				binder.SetValue("lS", value);
 				break;
 			}
 			}
@@ -1237,7 +1237,7 @@ namespace WallCornerReinforcementUI
 		{
 			if (comboBox1.SelectedIndex >= 0)
 			{
-				mainBar = (comboBox1.XocXwVWIh() as BarEntry);
+				mainBar = (comboBox1.GetSelectedItem() as BarEntry);
 			}
 			FillGeometryCombo(comboBox1, comboBox2, mainBarGeometry, "fi1");
 			// The limit handler runs after the geometry combo is refilled, so lM is rescaled with
@@ -1249,7 +1249,7 @@ namespace WallCornerReinforcementUI
 		{
 			if (comboBox3.SelectedIndex >= 0)
 			{
-				secondaryBar = (comboBox3.XocXwVWIh() as BarEntry);
+				secondaryBar = (comboBox3.GetSelectedItem() as BarEntry);
 			}
 			FillGeometryCombo(comboBox3, comboBox4, secondaryBarGeometry, "fi2");
 			OnParameterLimitChanged(editBox8, 7);
@@ -1259,7 +1259,7 @@ namespace WallCornerReinforcementUI
 		{
 			if (comboBox2.SelectedIndex >= 0)
 			{
-				mainBarGeometry = (comboBox2.XocXwVWIh() as BarGeometry);
+				mainBarGeometry = (comboBox2.GetSelectedItem() as BarGeometry);
 			}
 		}
 
@@ -1267,7 +1267,7 @@ namespace WallCornerReinforcementUI
 		{
 			if (comboBox4.SelectedIndex >= 0)
 			{
-				secondaryBarGeometry = (comboBox4.XocXwVWIh() as BarGeometry);
+				secondaryBarGeometry = (comboBox4.GetSelectedItem() as BarGeometry);
 			}
 		}
 
@@ -1275,7 +1275,7 @@ namespace WallCornerReinforcementUI
 		{
 			if (!editBox1.TextBoxMode && editBox1.SelectedIndex >= 0)
 			{
-				mainDimension = data.Elements.tBuE0C9yB(editBox1.SelectedIndex);
+				mainDimension = data.Elements.GetDimension(editBox1.SelectedIndex);
 			}
 		}
 
@@ -1305,7 +1305,7 @@ namespace WallCornerReinforcementUI
 		{
 			if (!editBox2.TextBoxMode && editBox2.SelectedIndex >= 0)
 			{
-				secondaryDimension = data.Elements.tBuE0C9yB(editBox2.SelectedIndex);
+				secondaryDimension = data.Elements.GetDimension(editBox2.SelectedIndex);
 			}
 		}
 

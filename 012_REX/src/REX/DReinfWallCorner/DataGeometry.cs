@@ -304,7 +304,7 @@ namespace REX.DReinfWallCorner
 
                 // With no walls, both indices are out of range, so both orientations are the zero
                 // vectors of new DataWall objects.
-                return GeometryMath.SignedAngle( indexFirst.wallOrient,
+                return GeometryMath.AngleBetween( indexFirst.wallOrient,
                                                  indexSecond.wallOrient);
             }
         }

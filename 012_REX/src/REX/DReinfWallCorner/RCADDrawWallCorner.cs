@@ -84,8 +84,8 @@ namespace REX.DReinfWallCorner
             _unitLoc = EUnit.MM;
             // Every thing is generated in this extension object(command) is redaly Metric!
             _sys.Pref.Unit.User = _unitLoc;
-            _sys.Database.Settings().LengthUnit = unit;
-            _sys.Database.Settings().MassUnit = massunit;
+            _sys.Database.GetStore().Unit = unit;
+            _sys.Database.GetStore().MassUnit = massunit;
 
             _geomData = (DataGeometry)listpar[PAR.RNF_WALLCORNER_GEOM_PARAM];
             _steelElemData_logitud = (BarCatalog)listpar[PAR.RNF_WALLCORNER_STEEL_ELEM_PARAM];
@@ -121,59 +121,59 @@ namespace REX.DReinfWallCorner
             {
                 if (stepnum == 1)
                 {
-                    _prog.Step(RCADTXT.ProgressStage1());
+                    _prog.Step(RCADTXT.STEPFormwork);
                 }
                 else if (stepnum == 2)
                 {
-                    _prog.Step(RCADTXT.ProgressStage2());
+                    _prog.Step(RCADTXT.STEPStirrups);
                 }
                 else if (stepnum == 3)
                 {
-                    _prog.Step(RCADTXT.ProgressStage3());
+                    _prog.Step(RCADTXT.STEPDistributionStirrups);
                 }
                 else if (stepnum == 4)
                 {
-                    _prog.Step(RCADTXT.ProgressStage4());
+                    _prog.Step(RCADTXT.STEPBarMain);
                 }
                 else if (stepnum == 5)
                 {
-                    _prog.Step(RCADTXT.ProgressStage5());
+                    _prog.Step(RCADTXT.STEPBarDowels);
                 }
                 else if (stepnum == 6)
                 {
-                    _prog.Step(RCADTXT.ProgressStage6());
+                    _prog.Step(RCADTXT.STEPDistributionMain);
                 }
                 else if (stepnum == 7)
                 {
-                    _prog.Step(RCADTXT.ProgressStage7());
+                    _prog.Step(RCADTXT.STEPDimensions);
                 }
                 else if (stepnum == 8)
                 {
-                    _prog.Step(RCADTXT.ProgressStage8());
+                    _prog.Step(RCADTXT.STEPInitDescriptionManager);
                 }
                 else if (stepnum == 9)
                 {
-                    _prog.Step(RCADTXT.ProgressStage9());
+                    _prog.Step(RCADTXT.STEPDescriptions);
                 }
                 else if (stepnum == 10)
                 {
-                    _prog.Step(RCADTXT.ProgressStage10());
+                    _prog.Step(RCADTXT.STEPTable);
                 }
                 else if (stepnum == 11)
                 {
-                    _prog.Step(RCADTXT.ProgressStage11());
+                    _prog.Step(RCADTXT.STEPArrange);
                 }
                 else if (stepnum == 12)
                 {
-                    _prog.Step(RCADTXT.ProgressStage12());
+                    _prog.Step(RCADTXT.STEPOnScreenPosition);
                 }
                 else if (stepnum == 13)
                 {
-                    _prog.Step(RCADTXT.ProgressStage13());
+                    _prog.Step(RCADTXT.STEPPulledBars);
                 }
                 else if (stepnum == 14)
                 {
-                    _prog.Step(RCADTXT.ProgressStage14());
+                    _prog.Step(RCADTXT.STEPElement);
                 }
 
             }
@@ -187,7 +187,7 @@ namespace REX.DReinfWallCorner
 
         public void Draw()
         {
-            _sys.Database.Settings().SetDBase(_barBase);
+            _sys.Database.GetStore().SetBarList(_barBase);
             // Quantity below 1 is treated as 1, so an element quantity of 0 still multiplies
             // positions by 1.
             _sys.Rcad.PositionMultiplier = Math.Max(_drawData.ElementQuantity, 1);
@@ -241,7 +241,7 @@ namespace REX.DReinfWallCorner
             String elName = _drawData.ElementName;
             if (_drawData.AddElem)
             {
-                elName = _sys.Tool.ElementStructure.WriteMark(elName);
+                elName = _sys.Tool.engine.MakeUniqueName(elName);
             }
             CreateBarMarks(elName, distMarkScetch);
 
@@ -276,7 +276,7 @@ namespace REX.DReinfWallCorner
             //normalized base vectors
             for (int bb = 0; bb < 2; bb++)
             {
-                DataWall wall = _geomData.get_DataWall(_indxWalls[bb]);
+                DataWall wall = _geomData.DataWall(_indxWalls[bb]);
                 _xAxis[bb] = (new RCADVector(wall.wallOrient)).Unitary;
             }
 
@@ -286,7 +286,7 @@ namespace REX.DReinfWallCorner
         private void ContourLines()
         {
             _origin = new RCADPoint(0, 0, 0);
-            RCADPoint ptCenterWall = new RCADPoint(this._sys.Pref.Convert(_geomData.get_DataWall(_geomData.IndxFisrtElem).ptCross, _unit, _unitLoc));
+            RCADPoint ptCenterWall = new RCADPoint(this._sys.Pref.Convert(_geomData.DataWall(_geomData.IndxFisrtElem).ptCross, _unit, _unitLoc));
             ptCenterWall.Z = 0;
             // The shared crossing point is moved to Z=0, and this vector from it to the origin is
             // added to every bar point later, so all geometry is drawn relative to the junction at
@@ -309,7 +309,7 @@ namespace REX.DReinfWallCorner
             }
 
             //Show it on acad!
-            _contour.Draw();
+            _contour.DrawEntities();
         }
 
         /// <summary>
@@ -347,7 +347,7 @@ namespace REX.DReinfWallCorner
         private void contour_T_Shape(RCADFormwork tline)
         {
             // The wall flagged as long runs through the junction; the other one only starts at it.
-            int indexLong = (_geomData.get_DataWall(_indxWalls[0]).IsLong) ? 0 : 1;
+            int indexLong = (_geomData.DataWall(_indxWalls[0]).IsLong) ? 0 : 1;
             int indexThin = 1 - indexLong;
 
             //we need vectors along thicknesses to define new lines!
@@ -448,8 +448,8 @@ namespace REX.DReinfWallCorner
             _lineBars = new RCADRnfBar[_reinforcement.LineBars.Count];
             for (int bb = 0; bb < _lineBars.Length; bb++)
             {
-                BarPath stElem = _reinforcement.LineBars[bb].Path;
-                int dtableindx = stElem.BarIndex;
+                BarPath stElem = _reinforcement.LineBars[bb].Position;
+                int dtableindx = stElem.CatalogIndex;
 
                 // Bar points are converted to millimetres, flattened to the plan and shifted into
                 // the junction-centred frame before drawing.
@@ -466,12 +466,12 @@ namespace REX.DReinfWallCorner
                 // The point order is reversed after the shift, so the start hook angle applies to
                 // what was the last input point.
                 pts.Reverse();
-                list.Add("HOOKANGLES", new int[] { stElem.HookAngleStart, stElem.HookAngleEnd });
+                list.Add("HOOKANGLES", new int[] { stElem.StartHookAngle, stElem.EndHookAngle });
                 list.Add("POINTS", pts);
                 list.Add("ONAXIS", true);
                 _lineBars[bb] = _sys.Rcad.Bar(list, AREA.PLAN);
 
-                _lineBars[bb].Draw();
+                _lineBars[bb].DrawEntity();
             }
         }
 
@@ -487,7 +487,7 @@ namespace REX.DReinfWallCorner
             _barMarks = new RCADRnfDistrPtFree[1];
 
             //Bar diameter
-            int dtableindx = _reinforcement.PointBars[0].Path.BarIndex;
+            int dtableindx = _reinforcement.PointBars[0].Position.CatalogIndex;
             double diam = _barBase[dtableindx].Diameter;
             //scetch
             RCADPointArray pts = new RCADPointArray();
@@ -496,12 +496,12 @@ namespace REX.DReinfWallCorner
             double length = 0;
             for (int max = 0; max < _reinforcement.PointBars.Count; max++)
             {
-                BarPath steelElem = _reinforcement.PointBars[max].Path;
+                BarPath steelElem = _reinforcement.PointBars[max].Position;
 
                 RCADPointArray leadSeg = new RCADPointArray(_sys.Pref.Convert(steelElem.Points, _unit, _unitLoc));
 
                 if (max == 0)
-                    length = _sys.Pref.Convert(_reinforcement.PointBars[max].Path.Length, _unit, _unitLoc);
+                    length = _sys.Pref.Convert(_reinforcement.PointBars[max].Position.Length, _unit, _unitLoc);
 
                 //z-axis diameter
                 double diam1 = _sys.Pref.Convert(steelElem.Diameter, _unit, _unitLoc);
@@ -510,7 +510,7 @@ namespace REX.DReinfWallCorner
                 // the bar lies.
                 double diamPlus = 0.5 * (_sys.Rcad.RealPtDiameter(diam1) - diam1);
 
-                RCADVector ptOr = new RCADVector(steelElem.Orientation);
+                RCADVector ptOr = new RCADVector(steelElem.Normal);
                 leadSeg.AddVal(diamPlus * ptOr.ToPoint());
 
                 // Only the first point of each path marks the bar in plan.
@@ -529,7 +529,7 @@ namespace REX.DReinfWallCorner
 
             //create a barmark 
             _barMarks[0] = _sys.Rcad.PointDistrFree(list, AREA.PLAN);
-            _barMarks[0].Draw();
+            _barMarks[0].DrawEntity();
         }
 
         //Function used to create description:
@@ -546,11 +546,11 @@ namespace REX.DReinfWallCorner
                 }
                 if (_drawData.Position.Length > 0)
                 {
-                    lst.Add(RCADTXT.PositionLabel() + _drawData.Position);
+                    lst.Add(RCADTXT.INFPosition + _drawData.Position);
                 }
                 if (_drawData.ElementQuantity > 0)
                 {
-                    lst.Add(RCADTXT.QuantityLabel() + _drawData.ElementQuantity.ToString());
+                    lst.Add(RCADTXT.INFElemNum + _drawData.ElementQuantity.ToString());
                 }
             }
             catch
@@ -570,10 +570,10 @@ namespace REX.DReinfWallCorner
                 }
             }
 
-            RCADBoundary ExtBLock = _sys.Tool.Boundary(_sys.Trash.GetArea(AREA.PLAN));
+            RCADBoundary ExtBLock = _sys.Tool.Boundary(_sys.Trash.GetIdArrayOfArea(AREA.PLAN));
             // The title is centred over the outline and placed above everything already drawn in
             // the plan area, raised by the given offset plus a fixed 37.5.
-            RCADPoint pt = new RCADPoint(_contour.GetBoundary().Min.X + 0.5 * _contour.LenX(), ExtBLock.Max.Y + 37.5 + varDraw, ExtBLock.Max.Z);
+            RCADPoint pt = new RCADPoint(_contour.GetBoundary().Min.X + 0.5 * _contour.GetWidth(), ExtBLock.Max.Y + 37.5 + varDraw, ExtBLock.Max.Z);
 
             SortedList list = new SortedList();
             list.Add("TEXT", (string[])lst.ToArray(typeof(string)));
@@ -584,7 +584,7 @@ namespace REX.DReinfWallCorner
             list.Add("FONT", "Arial");
             list.Add("COLOR", (ESelrozoAcadColor)1);
             _T = _sys.Acad.Text(list, AREA.PLAN);
-            _T.Draw();
+            _T.DrawEntities();
         }
 
         private void createDescriptions() //of bars and bar marker
@@ -596,7 +596,7 @@ namespace REX.DReinfWallCorner
             //Fill Parameters:
             SortedList lst = new SortedList();
             string str = AREA.PLAN;
-            RCADBoundary BBG = _sys.Tool.Boundary(_sys.Trash.GetArea(str));
+            RCADBoundary BBG = _sys.Tool.Boundary(_sys.Trash.GetIdArrayOfArea(str));
             lst.Add("XRIGHT", BBG.Max.X); //max x
             lst.Add("UPRIGHT", BBG.Max.Y); //max y    
             lst.Add("UPLEFT", BBG.Max.Y + 0.25 * _varDraw1);
@@ -641,8 +641,8 @@ namespace REX.DReinfWallCorner
 
                     sgPoses.Add(_lineBars[b].ID, segPos);
 
-                    BarPathCalculator rcadBar = new BarPathCalculator(_sys, _lineBars[b].ID);
-                    RCADPoint ptMarker = rcadBar.GetPoint(0, segPos);
+                    RebarEntities.RebarEntity rcadBar = new RebarEntities.RebarEntity(_sys, _lineBars[b].ID);
+                    RCADPoint ptMarker = rcadBar.GetPointOnSegment(0, segPos);
 
                     //Because y can be the same for two crossings
                     while (yCrds.ContainsKey(ptMarker.Y))
@@ -655,7 +655,7 @@ namespace REX.DReinfWallCorner
                     // out in Y order, so a label's number follows the bar, not its height.
                     positions.Add(_lineBars[b].ID, pos++);
 
-                    sgNormFirst.Add(_lineBars[b].ID, rcadBar.GetNormal(i));
+                    sgNormFirst.Add(_lineBars[b].ID, rcadBar.GetSegmentAngle(i));
                 }
                 //Now sorted by y and assign renumbering:
                 for (int bb = 0; bb < yCrds.Count; bb++)
@@ -685,10 +685,10 @@ namespace REX.DReinfWallCorner
                     // The bar group index ind is the index in LineBars, which matches _lineBars
                     // because BarsLine filled both in the same order.
                     BarGroupInfo cell = (BarGroupInfo)(object)this._reinforcement.LineBars[ind];
-                    int stlIndex = cell.Layers[0].SteelIndex;
+                    int stlIndex = cell.Position.CatalogIndex;
                     RCADDescriptionManager.SetCommonParam(ref markValue, true, positions[lineID], RCADDescriptionManager.TablePosition(place), true, true, stlIndex, true, false, 0, true);
                     //Add distance of consecutive bars
-                    double distance = _sys.Pref.Convert(cell.Layers[0].Spacing, _unit, _unitLoc);
+                    double distance = _sys.Pref.Convert(cell.Spacings[0].Spacing, _unit, _unitLoc);
                     markValue.Add("SPACE", distance);
                     markValue.Add("SPACEHAVE", true);
                     _descManager.Create(EDescObj.BAR, markValue);
@@ -738,9 +738,9 @@ namespace REX.DReinfWallCorner
 
         private void pullBars(double offset)
         {
-            _sys.Trash.GetArea(AREA.PLAN);
+            _sys.Trash.GetIdArrayOfArea(AREA.PLAN);
             String str = AREA.PLAN;
-            RCADBoundary Onormal = _sys.Tool.Boundary(_sys.Trash.GetArea(str));
+            RCADBoundary Onormal = _sys.Tool.Boundary(_sys.Trash.GetIdArrayOfArea(str));
 
             if (_lineBars != null)
             {
@@ -761,9 +761,9 @@ namespace REX.DReinfWallCorner
 
                     //create a pulled bar 
                     RCADRnfPullBar Rec = _sys.Rcad.PullBar(lstPullBars, str);
-                    Rec.Draw();
+                    Rec.DrawEntity();
 
-                    Onormal = new RCADBoundary(Rec.DescriptionBoundary().Min, Rec.DescriptionBoundary().Max);
+                    Onormal = new RCADBoundary(Rec.GetBoundary().Min, Rec.GetBoundary().Max);
                 }
             }
         }
@@ -771,7 +771,7 @@ namespace REX.DReinfWallCorner
         private void Table(double dist9, out RCADPoint pt1)
         {
             //area
-            long[] objagni = _sys.Trash.GetArea(AREA.PLAN);
+            long[] objagni = _sys.Trash.GetIdArrayOfArea(AREA.PLAN);
             RCADBoundary Oplan = _sys.Tool.Boundary(objagni);
 
             // The table corner is set right of the whole plan area at the height of the top of the
@@ -816,21 +816,21 @@ namespace REX.DReinfWallCorner
             }
 
             _rnfTable = _sys.Rcad.Table(lst1NameRnfHole, AREA.PLAN);
-            _rnfTable.Draw();
+            _rnfTable.DrawEntity();
         }
 
 
 
         private int CreateDBLabel(string elName)
         {
-            int label = _sys.Tool.ElementStructure.AddNote(elName, _drawData.ElementQuantity);
+            int label = _sys.Tool.engine.CreateNamedElement(elName, _drawData.ElementQuantity);
             // A zero label means no entry was made; it is returned as is and the caller treats it
             // as absent.
             if (label == 0) return label;
-            _sys.Tool.ElementStructure.SelectProperties(new int[] { label });
+            _sys.Tool.engine.ClearElements(new int[] { label });
 
             //Add created table to element
-            _sys.Tool.ElementStructure.SetItems(label, _sys.Trash.GetObjects());
+            _sys.Tool.engine.AddMembers(label, _sys.Trash.GetAllIds());
 
             return label;
         }

@@ -42,8 +42,8 @@ namespace Robotics.Materials
                 SetFactor(Material.GetFactor());
                 Stiffness = Material.Stiffness;
                 SetGrade(Material.GetGrade());
-                Status = Material.GetStatus();
-                SetLabel(Material.GetLabel());
+                Status = Material.Status;
+                SetName(Material.GetName());
                 Thickness = Material.Thickness;
             }
         }

@@ -65,15 +65,15 @@ namespace REX.DReinfWallCorner.Resources.Dialogs
             WallCornerExtension extension = (WallCornerExtension)this.ThisExtension;
             this.m_Data = extension.GetDataStore();
             dgvArbitrary.Rows.Clear();
-            for (int i = 0; i < this.m_Data.History.m_ListRebarDataArbitrary.Count; i++)
+            for (int i = 0; i < this.m_Data.History.Entries.Count; i++)
             {
                 dgvArbitrary.Rows.Add();
-                this.dgvArbitrary.Rows[i].Cells[0].Value = this.m_Data.History.m_ListRebarDataArbitrary[i].m_sTypeLeftVal;
-                this.dgvArbitrary.Rows[i].Cells[1].Value = this.m_Data.History.m_ListRebarDataArbitrary[i].m_sMaterial;
-                this.dgvArbitrary.Rows[i].Cells[2].Value = this.m_Data.History.m_ListRebarDataArbitrary[i].m_sRebarSpec;
-                this.dgvArbitrary.Rows[i].Cells[3].Value = this.m_Data.History.m_ListRebarDataArbitrary[i].m_sDiameter;
-                this.dgvArbitrary.Rows[i].Cells[4].Value = this.m_Data.History.m_ListRebarDataArbitrary[i].m_iQuantity.ToString();
-                this.dgvArbitrary.Rows[i].Cells[5].Value = extension.Units.DisplayTextFromBase(this.m_Data.History.m_ListRebarDataArbitrary[i].m_dSpacing, REXUnits.EnumUnits.Dimensions_SectionDim, true);
+                this.dgvArbitrary.Rows[i].Cells[0].Value = this.m_Data.History.Entries[i].Title;
+                this.dgvArbitrary.Rows[i].Cells[1].Value = this.m_Data.History.Entries[i].Description;
+                this.dgvArbitrary.Rows[i].Cells[2].Value = this.m_Data.History.Entries[i].Name;
+                this.dgvArbitrary.Rows[i].Cells[3].Value = this.m_Data.History.Entries[i].Height;
+                this.dgvArbitrary.Rows[i].Cells[4].Value = this.m_Data.History.Entries[i].Precision.ToString();
+                this.dgvArbitrary.Rows[i].Cells[5].Value = extension.Units.DisplayTextFromBase(this.m_Data.History.Entries[i].Width, REXUnits.EnumUnits.Dimensions_SectionDim, true);
             }
         }
 
