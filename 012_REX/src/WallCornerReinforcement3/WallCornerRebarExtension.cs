@@ -969,7 +969,7 @@ namespace WallCornerReinforcement3
             if (diameter != 0d)
             {
                 BarTypeInfo typeInfo = Builder.GetBarTypeInfo(barType);
-                // Only the section diameter is rounded, to 3 decimals. The coefficient and
+                // Only the section diameter is converted, to millimetres (3 decimals). The coefficient and
                 // force-per-length units pass through unchanged, and any other unit name yields 0.
                 dbBar.Diameter = ConvertUnit(diameter, "UC_SectionDiam");
                 dbBar.BarBendFormerDiam = ConvertUnit(Builder.GetBendDiameter(barType, style), "UC_Coeff");
@@ -1082,7 +1082,7 @@ namespace WallCornerReinforcement3
             switch (unit)
             {
                 case "UC_SectionDiam":
-                    return Math.Round(value, 3);
+                    return Math.Round(value * 1000.0, 3);
                 case "UC_Coeff":
                     return value;
                 case "UC_ForceDistLen":

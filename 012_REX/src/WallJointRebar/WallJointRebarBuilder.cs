@@ -98,6 +98,9 @@ namespace WallJointRebar
                 AddGroup(placement, shape, counters.SecondCount, bars.EndOffset, mainShapes.Count > 0 ? 0.5 * (d1 + d2) : 0.0);
             if (data.Offset.IsEnabled)
                 AddLongitudinalBars(placement);
+            // The plan drawing cuts each wall a little past the bars' reach along it.
+            geometry.Len1 = Extent(placement, u1, first);
+            geometry.Len2 = Extent(placement, u2, second);
             placement.LineBars.AddRange(placement.Groups);
             placement.PointBars.AddRange(placement.SingleBars);
             return placement;
@@ -206,6 +209,17 @@ namespace WallJointRebar
             double joint = sin > Tolerance ? other.thickness / 2.0 / sin : other.thickness / 2.0;
             double reach = joint + Math.Max(0.0, anchorage);
             return wall.length > 0.0 ? Math.Min(reach, Math.Max(joint, wall.length - endCover)) : reach;
+        }
+
+        /// <summary>Farthest reach of the bars along the wall from the crossing, and half the wall's thickness on.</summary>
+        private double Extent(BarPlacementSet placement, double[] u, DataWall wall)
+        {
+            double reach = 0.0;
+            foreach (JointState state in placement.Groups)
+                for (int i = 0; i + 2 < state.Position.Points.Length; i += 3)
+                    reach = Math.Max(reach, Math.Abs(Dot(Sub(Point(state.Position.Points, i), cross), u)));
+            reach += wall.thickness / 2.0;
+            return wall.length > 0.0 ? Math.Min(reach, wall.length) : reach;
         }
 
         private BarDbRecord Record(int index)

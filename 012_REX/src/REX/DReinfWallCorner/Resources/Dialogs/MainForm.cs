@@ -86,6 +86,9 @@ namespace REX.DReinfWallCorner.Resources.Dialogs
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // A close started by the apply button goes through with its OK result.
+            if (this.DialogResult == DialogResult.OK)
+                return;
             // Cancel is the default result for any close not started by the apply button,
             // including the title bar close box.
             this.DialogResult = DialogResult.Cancel;
