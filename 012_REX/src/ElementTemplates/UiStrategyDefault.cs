@@ -23,8 +23,10 @@ namespace ElementTemplates
             return true;
         }
 
+        /// <summary>The settings are checked against the lists and limits before the pages show them.</summary>
         public virtual void OnSetDialogs()
         {
+            OnDataBack();
         }
 
         public virtual void OnRun()
