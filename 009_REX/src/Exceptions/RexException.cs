@@ -22,7 +22,7 @@ namespace Exceptions
         public RexException(string message)
             : base(message)
         {
-            Code = ExportFormat.UNKNOWN;
+            Code = default(ExportFormat);
         }
 
         /// <summary>

@@ -4,7 +4,9 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Autodesk.Revit.Geometry;
-using GeometryHelper = GeometryUtils.GeometryHelper;
+using fOmEgeGIJr0BneOEJgx;
+using Stee6SGg6btUIHgvLqQ;
+using GeometryHelper = App.Geometry.GeometryMath;
 
 namespace GeometryHelpers
 {
@@ -207,11 +209,11 @@ namespace GeometryHelpers
             {
                 // Converting into the frame of ta first makes the rotation turn about that frame's
                 // axes through its origin rather than about the global axes.
-                XYZ ptA = GeometryHelper.ToLocal(pt, ta);
+                XYZ ptA = GeometryHelper.InverseTransformPoint(pt, ta);
 
                 XYZ ptRemo = RotatePoint(ptA, mpAxisFlg, angle);
 
-                XYZ ptFinal = GeometryHelper.ToGlobal(ptRemo, ta);
+                XYZ ptFinal = GeometryHelper.TransformPoint(ptRemo, ta);
 
                 resultArray.Append(ptFinal);
             }
@@ -278,15 +280,15 @@ namespace GeometryHelpers
         {
             // The local origin is rotated together with the point and then subtracted, so the
             // frame's translation cancels out and only the rotated direction remains.
-            XYZ pt1 = GeometryHelper.ToLocal(pt, ta);
+            XYZ pt1 = GeometryHelper.InverseTransformPoint(pt, ta);
 
-            XYZ pt3 = GeometryHelper.ToLocal(new XYZ(0, 0, 0), ta);
+            XYZ pt3 = GeometryHelper.InverseTransformPoint(new XYZ(0, 0, 0), ta);
 
             pt1 = RotatePointByAxis(pt1, axisFlg, angle);
             pt3 = RotatePointByAxis(pt3, axisFlg, angle);
 
-            pt1 = GeometryHelper.ToGlobal(pt1, ta);
-            pt3 = GeometryHelper.ToGlobal(pt3, ta);
+            pt1 = GeometryHelper.TransformPoint(pt1, ta);
+            pt3 = GeometryHelper.TransformPoint(pt3, ta);
 
             XYZ result = GeometryHelper.Subtract(pt1, pt3);
 
@@ -530,14 +532,14 @@ namespace GeometryHelpers
 
 
         /// <summary>
-        /// Light appends to inputArray itself and returns that same instance. None builds a new
+        /// Dark appends to inputArray itself and returns that same instance. None builds a new
         /// array with xyz first, followed by the original points. Any other value returns
         /// inputArray untouched.
         /// </summary>
         public static XYZArray InsertPoint(XYZArray inputArray, XYZ xyz, ThemeKind RemoArrayFlg)
         {
             // 順序指定の追加
-            if (RemoArrayFlg == ThemeKind.Light)
+            if (RemoArrayFlg == ThemeKind.Dark)
             {
                 inputArray.Append(xyz);
                 return inputArray;

@@ -174,9 +174,9 @@ namespace ModuleInfo
 			if(File.Exists(strAssemblyName))
 			{
 				// Assembly-Filter setzen
-				if(!q.ExtensionRegistry.ExtensionDirectories.Contains(strAssemblyFolder))
+				if(!AssemblyResolution.ExtensionRegistry.ExtraSearchPaths.Contains(strAssemblyFolder))
 				{
-					q.ExtensionRegistry.ExtensionDirectories.Add(strAssemblyFolder);
+					AssemblyResolution.ExtensionRegistry.ExtraSearchPaths.Add(strAssemblyFolder);
 				}
 
 				// Anwendung starten
@@ -273,7 +273,7 @@ namespace ModuleInfo
 						// %vern and %verc in the text are replaced by the version name and the
 						// assembly version, and literal "\n" sequences by line breaks.
 						explanationMessage = explanationMessage.Replace("%vern", app.GetVersion(REXVersionType.NAME));
-						explanationMessage = explanationMessage.Replace("%verc", jSBvr5G2Dtr9uicp6qo.VersionFormatter.eRKfXj9w4(app.GetType().Assembly.GetName().Version, true));
+						explanationMessage = explanationMessage.Replace("%verc", VersionFormatting.VersionText.FormatVersionParts(app.GetType().Assembly.GetName().Version, true));
 						explanationMessage = explanationMessage.Replace("\\n", "\n");
 						MessageBox.Show(context.Control.Parent, explanationMessage, app.GetText("REX_ModuleDescription"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 					}
@@ -334,7 +334,7 @@ namespace ModuleInfo
 					if (strMsg != null)
 					{
 						strMsg = strMsg.Replace("%verp", proSettingsContext.MinVersion);
-						strMsg = strMsg.Replace("%vere", jSBvr5G2Dtr9uicp6qo.VersionFormatter.eRKfXj9w4(context.Product.Version, true));
+						strMsg = strMsg.Replace("%vere", VersionFormatting.VersionText.FormatVersionParts(context.Product.Version, true));
 						strMsg = strMsg.Replace("\\n", "\n");
 						MessageBox.Show(context.Control.Parent, strMsg, app.GetText("REX_ModuleDescription"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 					}

@@ -31,8 +31,8 @@ namespace RebarShapes
             // RebarSpacings, under the field names as they stand.
             this.Path.RebarAreas = new double[_dDistributionDir.Length];
             _dDistributionDir.CopyTo(this.Path.RebarAreas, 0);
-            this.Path.hookStartDir = new double[_dHookDirStart.Length];
-            _dHookDirStart.CopyTo(this.Path.hookStartDir, 0);
+            this.Path.RebarDiameters = new double[_dHookDirStart.Length];
+            _dHookDirStart.CopyTo(this.Path.RebarDiameters, 0);
             this.Path.RebarSpacings = new double[_dHookDirEnd.Length];
             _dHookDirEnd.CopyTo(this.Path.RebarSpacings, 0);
             this.Path.CornerCount = _hookStart;

@@ -73,8 +73,8 @@ namespace RevitUnitSettings
 			}
 			catch(Exception ex)
 			{
-				wgeB4s8hqjeJULyQkSa.ZCxSq587nsnFKnj1mhY.Y5h9eNtmN("");
-				wgeB4s8hqjeJULyQkSa.ZCxSq587nsnFKnj1mhY.D8FjGwSt5(wgeB4s8hqjeJULyQkSa.ZCxSq587nsnFKnj1mhY.oA2s668QrfmpIWNwTt7.mT0ObKgTV, "Setting unit exception!: " + e.Name, ex);
+				Logging.Logger.ConfigureSource("");
+				Logging.Logger.LogAtException(Logging.Logger.LogLevel.Error, "Setting unit exception!: " + e.Name, ex);
 			}
 		}
 

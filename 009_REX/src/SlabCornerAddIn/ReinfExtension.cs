@@ -43,6 +43,8 @@ internal sealed class ReinfExtension : REXExtension
 
     public TsZKbCvGdCFGaRbXZEW.RunController RunController;
 
+    public REX.DReinfSlabCorner.Main.Structure Structure;
+
     public ReinfExtension(REXApplication App)
         : base(App)
     {
@@ -77,6 +79,7 @@ internal sealed class ReinfExtension : REXExtension
         base.OnCreate();
         SlabGeom = new REX.DReinfSlabCorner.Main.SlabGeom(this, 0);
         InterfaceManager = new REX.DReinfSlabCorner.Main.REXInterfaceMenager(this);
+        Structure = new REX.DReinfSlabCorner.Main.Structure(this);
         RunController = new TsZKbCvGdCFGaRbXZEW.RunController(this);
         if (ThisApplication.Context2.Product.Type == Autodesk.REX.Common.REXInterfaceType.Revit)
         {

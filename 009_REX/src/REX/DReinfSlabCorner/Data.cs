@@ -546,7 +546,7 @@ namespace REX.DReinfSlabCorner
                 for (int c = 0; c < glBarsCnt; c++)
                 {
                     id = Data.ReadInt32();
-                    if (((global::v.ReinfExtension)ThisExtension).XNEK67e1m.gcwOpoe1n(id, this.cHostId))
+                    if (((global::SlabCornerAddIn.ReinfExtension)ThisExtension).RunController.gcwOpoe1n(id, this.cHostId))
                         RebarToDeleteIDs.Add(id);
                 }
             }

@@ -73,7 +73,7 @@ namespace REX.DReinfSlabCorner.Main
 		{
 			get
 			{
-				return ((v.ReinforcementExtension)ThisExtension).theCurModel;
+				return ((SlabCornerAddIn.ReinfExtension)ThisExtension).SlabGeom;
 			}
 		}
 
@@ -87,7 +87,7 @@ namespace REX.DReinfSlabCorner.Main
 
 		public void InitDrawing()
 		{
-			_viewer = ((v.ReinforcementExtension)ThisExtension).GetDrawingControl();
+			_viewer = ((SlabCornerAddIn.ReinfExtension)ThisExtension).GetDrawingControl();
 			CreateDrawingResources();
 			_viewer.EventMouseClick += DrawingControlMouseClick;
 			_viewer.EventMouseMove += DrawingControlMouseMove;
@@ -226,7 +226,7 @@ namespace REX.DReinfSlabCorner.Main
 				// filled white over the grey main fill.
 				if (!c.Special)
 				{
-					if (c.ContourType == EContourType.Main || c.ContourType == EContourType.Internal)
+					if (c.ContourType == EContourType.Main || c.ContourType == EContourType.Contour)
 					{
 						c.DrawMe(_viewer, "InterContour", null, _greyBrush, true, true, true);
 					}
@@ -348,18 +348,18 @@ namespace REX.DReinfSlabCorner.Main
 			// Saves the dialog values into the corner that was active until now, before ActCorner
 			// moves, so edits to the previous corner are kept; this also runs when the selection
 			// is cleared.
-			int lastCorner = ((v.ReinforcementExtension)ThisExtension).GetCornerTabControl().ActCorner;
-			((v.ReinforcementExtension)ThisExtension).BottomReinfDesign.GetDataFromDialog(lastCorner, RnfPlacement.Down);
-			((v.ReinforcementExtension)ThisExtension).TopReinfDesign.GetDataFromDialog(lastCorner, RnfPlacement.Up);
+			int lastCorner = ((SlabCornerAddIn.ReinfExtension)ThisExtension).GetSlabData().ActCorner;
+			((SlabCornerAddIn.ReinfExtension)ThisExtension).DownReinfControl.GetDataFromDialog(lastCorner, RnfPlacement.Down);
+			((SlabCornerAddIn.ReinfExtension)ThisExtension).UpReinfControl.GetDataFromDialog(lastCorner, RnfPlacement.Up);
 			if (_selectedSlabElement == null)
 			{
 				return;
 			}
-			((v.ReinforcementExtension)ThisExtension).GetCornerTabControl().ActCorner = _selectedSlabElement.CornerNumber - 1;
-			((v.ReinforcementExtension)ThisExtension).BottomReinfDesign.PutDataToDialog(((v.ReinforcementExtension)ThisExtension).GetCornerTabControl().ActCorner, RnfPlacement.Down);
-			((v.ReinforcementExtension)ThisExtension).TopReinfDesign.PutDataToDialog(((v.ReinforcementExtension)ThisExtension).GetCornerTabControl().ActCorner, RnfPlacement.Up);
-			((v.ReinforcementExtension)ThisExtension).BottomReinfDesign.SetNumber(_selectedSlabElement.CornerNumber);
-			((v.ReinforcementExtension)ThisExtension).TopReinfDesign.SetNumber(_selectedSlabElement.CornerNumber);
+			((SlabCornerAddIn.ReinfExtension)ThisExtension).GetSlabData().ActCorner = _selectedSlabElement.CornerNumber - 1;
+			((SlabCornerAddIn.ReinfExtension)ThisExtension).DownReinfControl.PutDataToDialog(((SlabCornerAddIn.ReinfExtension)ThisExtension).GetSlabData().ActCorner, RnfPlacement.Down);
+			((SlabCornerAddIn.ReinfExtension)ThisExtension).UpReinfControl.PutDataToDialog(((SlabCornerAddIn.ReinfExtension)ThisExtension).GetSlabData().ActCorner, RnfPlacement.Up);
+			((SlabCornerAddIn.ReinfExtension)ThisExtension).DownReinfControl.SetNumber(_selectedSlabElement.CornerNumber);
+			((SlabCornerAddIn.ReinfExtension)ThisExtension).UpReinfControl.SetNumber(_selectedSlabElement.CornerNumber);
 		}
 
 		/// <summary>
@@ -377,7 +377,7 @@ namespace REX.DReinfSlabCorner.Main
 				SlabGeomNodes curNode = se.GetParent() as SlabGeomNodes;
 				if (curNode != null)
 				{
-					double curDist = Geometry2.GeometryMath.Distance(curNode.Coords.getDblArray(), pt.getDblArray());
+					double curDist = App.Geometry.GeometryMath.Distance(curNode.Coords.getDblArray(), pt.getDblArray());
 					if (curDist < firstDist || firstRound)
 					{
 						firstDist = curDist;

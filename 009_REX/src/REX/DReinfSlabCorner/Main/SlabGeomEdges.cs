@@ -98,7 +98,7 @@ namespace REX.DReinfSlabCorner.Main
             int i;
             for (i = 0; i < NodesList.Count - 1; i++)
             {
-                if (GeometryUtils.GeometryHelper.PointOnLine(NodesList[i].Coords.getDblArray(), NodesList[i + 1].Coords.getDblArray(), pt.getDblArray()))
+                if (App.Geometry.GeometryMath.IsPointOnSegment(NodesList[i].Coords.getDblArray(), NodesList[i + 1].Coords.getDblArray(), pt.getDblArray()))
                 {
                     return true;
                 }
@@ -115,7 +115,7 @@ namespace REX.DReinfSlabCorner.Main
             double[] PtMatch = new double[3];
             for (int i = 0; i < NodesList.Count - 1; i++)
             {
-                if (GeometryUtils.GeometryHelper.LineCross(NodesList[i].Coords.getDblArray(), NodesList[i + 1].Coords.getDblArray(), argPt1.getDblArray(),argPt2.getDblArray(), true, out PtMatch)) 
+                if (App.Geometry.GeometryMath.IntersectLines2D(NodesList[i].Coords.getDblArray(), NodesList[i + 1].Coords.getDblArray(), argPt1.getDblArray(),argPt2.getDblArray(), true, out PtMatch)) 
                 {
                     CrossPoint = new XYdbl(PtMatch[0], PtMatch[1]);
                     return true;
@@ -135,7 +135,7 @@ namespace REX.DReinfSlabCorner.Main
             List<InterSectXYZ> lst = new List<InterSectXYZ>();
             for (int i = 0; i < NodesList.Count - 1; i++)
             {
-                if (GeometryUtils.GeometryHelper.LineCross(NodesList[i].Coords.getDblArray(), NodesList[i + 1].Coords.getDblArray(), argPt1.getDblArray(), argPt2.getDblArray(), true, out Pt))
+                if (App.Geometry.GeometryMath.IntersectLines2D(NodesList[i].Coords.getDblArray(), NodesList[i + 1].Coords.getDblArray(), argPt1.getDblArray(), argPt2.getDblArray(), true, out Pt))
                 {
                     XYdbl xy = new XYdbl(Pt[0], Pt[1]);
                     XYdbl xy0 = NodesList[i].Coords.getMyCopy();
@@ -168,7 +168,7 @@ namespace REX.DReinfSlabCorner.Main
             {
                 for (i = 0; i < NodesList.Count - 1; i++)
                 {
-                    if (GeometryUtils.GeometryHelper.LineCross(NodesList[i].Coords.getDblArray(), NodesList[i + 1].Coords.getDblArray(), argPt1.getDblArray(),argPt2.getDblArray(), true, out PtMatch)) 
+                    if (App.Geometry.GeometryMath.IntersectLines2D(NodesList[i].Coords.getDblArray(), NodesList[i + 1].Coords.getDblArray(), argPt1.getDblArray(),argPt2.getDblArray(), true, out PtMatch)) 
                     {
                         return true;
                     }
@@ -183,7 +183,7 @@ namespace REX.DReinfSlabCorner.Main
         public XYdbl GetVersor()
         {
             XYdbl xy = new XYdbl(NodeEnd.Coords.X - NodeStart.Coords.X, NodeEnd.Coords.Y - NodeStart.Coords.Y);
-            double[] ver = GeometryUtils.GeometryHelper.Unit(xy.getDblArray());
+            double[] ver = App.Geometry.GeometryMath.Normalize(xy.getDblArray());
             return new XYdbl(ver[0], ver[1]);
         }
 
@@ -202,7 +202,7 @@ namespace REX.DReinfSlabCorner.Main
             {
                  xy = new XYdbl(NodeStart.Coords.X - NodeEnd.Coords.X, NodeStart.Coords.Y - NodeEnd.Coords.Y);
             }
-            double[] ver = GeometryUtils.GeometryHelper.Unit(xy.getDblArray());
+            double[] ver = App.Geometry.GeometryMath.Normalize(xy.getDblArray());
             return new XYdbl(ver[0], ver[1]);
         }
         /// <summary>
@@ -279,11 +279,11 @@ namespace REX.DReinfSlabCorner.Main
                 double[] ver1 = (new XYdbl(NodeEnd.Coords.X - NodeStart.Coords.X, NodeEnd.Coords.Y - NodeStart.Coords.Y)).getDblArray();
                 double[] ver2 = new double[3];
 
-                ver2 = GeometryUtils.GeometryHelper.Rotate(ver1, Math.PI / 2);
-                ver2 = GeometryUtils.GeometryHelper.Unit(ver2);
+                ver2 = App.Geometry.GeometryMath.RotateZ(ver1, Math.PI / 2);
+                ver2 = App.Geometry.GeometryMath.Normalize(ver2);
                 if (Radius < 0)
                 {
-                    ver2 = GeometryUtils.GeometryHelper.ClarROra(ver2, -1);
+                    ver2 = App.Geometry.GeometryMath.Scale(ver2, -1);
                 }
                 return new XYdbl(NodeEnd.Coords.X + ver2[0], NodeEnd.Coords.Y + ver2[1]);
             }
@@ -298,7 +298,7 @@ namespace REX.DReinfSlabCorner.Main
             double result = 0;
             for (int i = 0; i < NodesList.Count - 1; i++)
             {
-                result = result + GeometryUtils.GeometryHelper.Distance(NodesList[i].Coords.getDblArray(), NodesList[i+1].Coords.getDblArray());
+                result = result + App.Geometry.GeometryMath.Distance(NodesList[i].Coords.getDblArray(), NodesList[i+1].Coords.getDblArray());
             }
 
             return result;
@@ -334,7 +334,7 @@ namespace REX.DReinfSlabCorner.Main
 
             for (i = 0; i < NodesList.Count - 1; i++)
             {
-                disttemp = GeometryUtils.GeometryHelper.DistanceFromSegment(NodesList[i].Coords.getDblArray(), NodesList[i + 1].Coords.getDblArray(), argPt.getDblArray());
+                disttemp = App.Geometry.GeometryMath.DistancePointToLine(NodesList[i].Coords.getDblArray(), NodesList[i + 1].Coords.getDblArray(), argPt.getDblArray());
                 if (disttemp < dist || i == 0)
                 {
                     dist = disttemp;

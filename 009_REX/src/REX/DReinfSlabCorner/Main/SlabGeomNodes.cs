@@ -104,7 +104,7 @@ namespace REX.DReinfSlabCorner.Main
             vud1 = ParentEdgesList[0].GetVersor(this);
             vud2 = ParentEdgesList[1].GetVersor(this);
             vudres = new XYdbl((-(vud2.X + vud1.X)), -(vud2.Y + vud1.Y));
-            double[] res = GeometryUtils.GeometryHelper.Unit(vudres.getDblArray());
+            double[] res = App.Geometry.GeometryMath.Normalize(vudres.getDblArray());
             return new XYdbl(res[0], res[1]);
         }
 
@@ -135,8 +135,8 @@ namespace REX.DReinfSlabCorner.Main
                             vY = ParentEdgesList[1].GetVersor(this);
 
                             double[] ver0ver = GetResultant(vX, vY).getDblArray();
-                            ver = GeometryUtils.GeometryHelper.Unit(ver0ver);
-                            ver0 = GeometryUtils.GeometryHelper.ClarROra(ver, 1.0);
+                            ver = App.Geometry.GeometryMath.Normalize(ver0ver);
+                            ver0 = App.Geometry.GeometryMath.Scale(ver, 1.0);
                             testPT = new XYdbl(Coords.X + ver0[0], Coords.Y + ver0[1]);
                             // A test point one unit along the bisector must be inside the contour,
                             // or the corner is reflex and is skipped.
@@ -144,7 +144,7 @@ namespace REX.DReinfSlabCorner.Main
 
                             if (isInside)
                             {
-                                ang = GeometryUtils.GeometryHelper.AngV2D(vX.getDblArray(), vY.getDblArray());
+                                ang = App.Geometry.GeometryMath.AngleBetween(vX.getDblArray(), vY.getDblArray());
                                 anggiro = GeometryHelpers.GeometryUtils.ToDegrees(ang);
                                 ParentContourList[0].GetOrient();
 
@@ -178,10 +178,10 @@ namespace REX.DReinfSlabCorner.Main
         /// </summary>
         public bool CalculateReinfArea(ref double Ls0)
         {
-            int m = (int)GeometryHelpers.GeometryUtils.RoundToMultiple((Lmax0 - Lmin0) / LengthStep, 1, RoundingModes.ZoomLevel.Actual);
+            int m = (int)GeometryHelpers.GeometryUtils.RoundToPitch((Lmax0 - Lmin0) / LengthStep, 1, RoundingModes.ZoomLevel.Actual);
             // The square starts a small distance inside both edges so its sides do not touch the
             // corner edges and count as crossing.
-            double d0 = GeometryUtils.GeometryHelper.Tolerance * 10;
+            double d0 = App.Geometry.GeometryMath.Tolerance * 10;
             XYdbl pt0 = this.Coords;
             XYdbl pt1 = XYmove(pt0, VerX, d0);
             pt1 = XYmove(pt1, VerY, d0);
@@ -254,7 +254,7 @@ namespace REX.DReinfSlabCorner.Main
                 if (LineCrossInside == false)
                 {
                     // The stored length leaves out the corner offset: L = 2.1 gives 2.0.
-                    Ls0 = GeometryHelpers.GeometryUtils.RoundToMultiple(L - CornerOffset, LengthStep, RoundingModes.ZoomLevel.Actual);
+                    Ls0 = GeometryHelpers.GeometryUtils.RoundToPitch(L - CornerOffset, LengthStep, RoundingModes.ZoomLevel.Actual);
                     return true;
                 }
             }
@@ -333,15 +333,15 @@ namespace REX.DReinfSlabCorner.Main
 
             if(reinf== RnfPlacement.Unknown)return null;
             List<RebarElem> rb = new List<RebarElem>();
-            ParentSlab.Extension.Structure.SetLayout(RebarEnums.SyncMode.Full, ParentSlab.Extension.SelectedLanguage, reinf, this);
-            foreach (var c in ParentSlab.Extension.GetResultData().ListRebarCoords)
+            ParentSlab.Extension.Structure.SetLayout(RebarEnums.SyncMode.Manual, ParentSlab.Extension.ThisApplication.Context2.Control.Language, reinf, this);
+            foreach (var c in ParentSlab.Extension.GetSlabData().ListRebarCoords)
             {
                 RebarElem r = new RebarElem(c.x1, c.y1, c.x2, c.y2);
                 rb.Add(r);
             }
 
             XYdbl p;
-            foreach (var c in ParentSlab.Extension.GetResultData().ListRegionCoords)
+            foreach (var c in ParentSlab.Extension.GetSlabData().ListRegionCoords)
             {
                 p = new XYdbl(c.x0, c.y0);
                 pts.Add(p);
@@ -367,7 +367,7 @@ namespace REX.DReinfSlabCorner.Main
 
         public bool CompareWithMe(XYdbl argPt)
         {
-            return GeometryUtils.GeometryHelper.PointsMatch(argPt.getDblArray(), Coords.getDblArray());
+            return App.Geometry.GeometryMath.IsZero(App.Geometry.GeometryMath.Distance(argPt.getDblArray(), Coords.getDblArray()));
         }
     }
 }

@@ -12,6 +12,8 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
     using REX.DReinfSlabCorner.Main;
     using REX.DReinfSlabCorner.Resources.Other;
     using REX.DReinfSlabCorner.Resources.Strings;
+    using OwnerDrawImageCombo;
+    using SlabCornerAddIn;
 
     /// <summary>
     /// Control of the first required user control. Secund for "upper" and "lower" reinforcement.
@@ -135,7 +137,7 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
 
             // Set native extension reference and load pointer to data
             this.extension2 = (ReinfExtension)this.ThisExtension;
-            this.myData = this.extension2.App();
+            this.myData = this.extension2.GetSlabData();
 
             //defining Engine
             this.eng = new DialogBinder((REX.Common.REXExtension)this.extension2, 9, this.extension2.ThisApplication.Context2.Product.Type);
@@ -263,7 +265,7 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
             // Uses this panel's own placement, so the top panel writes only Reinf1Up and the
             // bottom panel writes only Reinf2Down.
             this.GetDataFromDialog(actCorner, this.placement);
-            ((ReinfExtension)this.ThisExtension).drwExt.RedrawViewer(false, true);
+            ((ReinfExtension)this.ThisExtension).InterfaceManager.RedrawViewer(false, true);
         }
         #endregion
         
@@ -284,26 +286,26 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
             // Only Up and Down add images; any other placement leaves both combos empty.
             if (a == RnfPlacement.Up)
             {
-                this.imageListShape.Images.Add(Images.rebar1UP());
-                this.imageListShape.Images.Add(Images.rebar2UP());
-                this.imageListShape.Images.Add(Images.rebar3UP());
+                this.imageListShape.Images.Add(Images.ComboUpBar1());
+                this.imageListShape.Images.Add(Images.ComboUpBar2());
+                this.imageListShape.Images.Add(Images.ComboUpBar3());
                 
-                this.imageListArr.Images.Add(Images.reinfU1());
-                this.imageListArr.Images.Add(Images.reinfU2());
-                this.imageListArr.Images.Add(Images.reinfU3());
-                this.imageListArr.Images.Add(Images.reinfU4());
+                this.imageListArr.Images.Add(Images.ComboUpArr1());
+                this.imageListArr.Images.Add(Images.ComboUpArr2());
+                this.imageListArr.Images.Add(Images.ComboUpArr3());
+                this.imageListArr.Images.Add(Images.ComboUpArr4());
             }
 
             if (a == RnfPlacement.Down)
             {
-                this.imageListShape.Images.Add(Images.rebar1DOWN());
-                this.imageListShape.Images.Add(Images.rebar2DOWN());
-                this.imageListShape.Images.Add(Images.rebar3DOWN());
+                this.imageListShape.Images.Add(Images.ComboDownBar1());
+                this.imageListShape.Images.Add(Images.ComboDownBar2());
+                this.imageListShape.Images.Add(Images.ComboDownBar3());
                 
-                this.imageListArr.Images.Add(Images.reinfD1());
-                this.imageListArr.Images.Add(Images.reinfD2());
-                this.imageListArr.Images.Add(Images.reinfD3());
-                this.imageListArr.Images.Add(Images.reinfD4());
+                this.imageListArr.Images.Add(Images.ComboDownArr1());
+                this.imageListArr.Images.Add(Images.ComboDownArr2());
+                this.imageListArr.Images.Add(Images.ComboDownArr3());
+                this.imageListArr.Images.Add(Images.ComboDownArr4());
             }
 
             this.comboImgBoxShape.SetImageList(this.imageListShape);
@@ -528,7 +530,7 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
                     // FillBarTypeCombo fills the list and selects the stored size; when it returns
                     // false the stored distance is written directly, and a missing size item falls
                     // back to the plain number kept on the reinforcement.
-                    if (this.myData.FillBarTypeCombo(this.eB_c, this.myData.InfoData.GetBarSizes(), reinf.MainSizeItem) == false) //meaning was not even editied
+                    if (this.myData.FillBarTypeCombo(this.eB_c, this.myData.InfoData.GetItems(), reinf.MainSizeItem) == false) //meaning was not even editied
                     {
                         if (reinf.MainSizeItem != null) 
                         {
@@ -539,7 +541,7 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
                             this.ThisExtension.DFM.SetDataBase(this.eB_c, reinf.EdgeC);
                         }
                     }
-                    if (this.myData.FillBarTypeCombo(this.eB_Cx, this.myData.InfoData.GetBarSizes(), reinf.SideSizeItem) == false) 
+                    if (this.myData.FillBarTypeCombo(this.eB_Cx, this.myData.InfoData.GetItems(), reinf.SideSizeItem) == false) 
                     {
                         if (reinf.SideSizeItem != null)
                         {
@@ -550,7 +552,7 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
                             this.ThisExtension.DFM.SetDataBase(this.eB_Cx, reinf.Cx);
                         }
                     }
-                    if (this.myData.FillBarTypeCombo(this.eB_Cy, this.myData.InfoData.GetBarSizes(), reinf.CoverSizeItem) == false)
+                    if (this.myData.FillBarTypeCombo(this.eB_Cy, this.myData.InfoData.GetItems(), reinf.CoverSizeItem) == false)
                     {
                         if (reinf.CoverSizeItem != null)
                         {
@@ -722,9 +724,9 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
                     reinf.EdgeC = C.Distance;
                     reinf.Cx    = Cx.Distance;
                     reinf.Cy    = Cy.Distance;
-                    reinf.MainSizeName  = C.GetName();
-                    reinf.SideSizeName  = Cx.GetName();
-                    reinf.CoverSizeName = Cy.GetName();
+                    reinf.MainSizeName  = C.no();
+                    reinf.SideSizeName  = Cx.no();
+                    reinf.CoverSizeName = Cy.no();
                 }
 
                 reinf.MainSizeItem  = C;
@@ -761,7 +763,7 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
         /// <returns>index of the size in the list</returns>
         private int IndexInSizeList(Measurements.NamedDistance size)
         {
-            return this.myData.InfoData.IndexOfSize(size);
+            return this.myData.InfoData.IndexOf(size);
         }
         #endregion
 
@@ -971,14 +973,14 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
                     this.ThisExtension.DFM.SetDataBase(this.eB_Cy.EditBox, cyUp.Distance);
                 }
                 else { 
-                    if (this.myData.FillBarTypeCombo(this.eB_c, this.myData.InfoData.GetBarSizes(), cUp) == false && cUp != null)
+                    if (this.myData.FillBarTypeCombo(this.eB_c, this.myData.InfoData.GetItems(), cUp) == false && cUp != null)
                         this.ThisExtension.DFM.SetDataBase(this.eB_c, cUp.Distance);
 
-                    if (this.myData.FillBarTypeCombo(this.eB_Cx, this.myData.InfoData.GetBarSizes(), cxUp) == false && cxUp != null)
+                    if (this.myData.FillBarTypeCombo(this.eB_Cx, this.myData.InfoData.GetItems(), cxUp) == false && cxUp != null)
                         this.ThisExtension.DFM.SetDataBase(this.eB_Cx, cxUp.Distance);
 
 
-                    if (this.myData.FillBarTypeCombo(this.eB_Cy, this.myData.InfoData.GetBarSizes(), cyUp) == false && cyUp != null)
+                    if (this.myData.FillBarTypeCombo(this.eB_Cy, this.myData.InfoData.GetItems(), cyUp) == false && cyUp != null)
                         this.ThisExtension.DFM.SetDataBase(this.eB_Cy, cyUp.Distance);
                 }
 
@@ -1131,34 +1133,34 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
                     // preview is cleared.
                     if (listIndex == -1) //if nothing is selected
                         return null;
-                    if (listIndex == 0) grfx.DrawImage(Images.piktogram21(), this.pointRfnShape);//rfnshp1
-                    if (listIndex == 1) grfx.DrawImage(Images.piktogram22(), this.pointRfnShape);//rfnshp2
-                    if (listIndex == 2) grfx.DrawImage(Images.piktogram23(), this.pointRfnShape);//rfnshp3
+                    if (listIndex == 0) grfx.DrawImage(Images.BmpUpBar1(), this.pointRfnShape);//rfnshp1
+                    if (listIndex == 1) grfx.DrawImage(Images.BmpUpBar2(), this.pointRfnShape);//rfnshp2
+                    if (listIndex == 2) grfx.DrawImage(Images.BmpUpBar3(), this.pointRfnShape);//rfnshp3
 
 
                     // The arrangement index is checked separately; -1 draws nothing for the
                     // arrangement but keeps the shape picture.
                     listIndex = this.comboImgBoxArr.SelectedIndex;
-                    if (listIndex == 0) grfx.DrawImage(Images.pikto21(), this.pointRfnArr);
-                    if (listIndex == 1) grfx.DrawImage(Images.pikto22(), this.pointRfnArr);
-                    if (listIndex == 2) grfx.DrawImage(Images.pikto23(), this.pointRfnArr);
-                    if (listIndex == 3) grfx.DrawImage(Images.pikto24(), this.pointRfnArr);
+                    if (listIndex == 0) grfx.DrawImage(Images.BmpUpReinf1(), this.pointRfnArr);
+                    if (listIndex == 1) grfx.DrawImage(Images.BmpUpReinf2(), this.pointRfnArr);
+                    if (listIndex == 2) grfx.DrawImage(Images.BmpUpReinf3(), this.pointRfnArr);
+                    if (listIndex == 3) grfx.DrawImage(Images.BmpUpReinf4(), this.pointRfnArr);
                     break;
                 
                 case RnfPlacement.Down:
                     listIndex = this.comboImgBoxShape.SelectedIndex;
                     if (listIndex == -1) //if nothing is selected
                         return null;
-                    if (listIndex == 0) grfx.DrawImage(Images.d01(), this.pointRfnShape);
-                    if (listIndex == 1) grfx.DrawImage(Images.d02(), this.pointRfnShape);
-                    if (listIndex == 2) grfx.DrawImage(Images.d03(), this.pointRfnShape);
+                    if (listIndex == 0) grfx.DrawImage(Images.BmpDownBar1(), this.pointRfnShape);
+                    if (listIndex == 1) grfx.DrawImage(Images.BmpDownBar2(), this.pointRfnShape);
+                    if (listIndex == 2) grfx.DrawImage(Images.BmpDownBar3(), this.pointRfnShape);
 
 
                     listIndex = this.comboImgBoxArr.SelectedIndex;
-                    if (listIndex == 0) grfx.DrawImage(Images.d04(), this.pointRfnArr);
-                    if (listIndex == 1) grfx.DrawImage(Images.d05(), this.pointRfnArr);
-                    if (listIndex == 2) grfx.DrawImage(Images.d06(), this.pointRfnArr);
-                    if (listIndex == 3) grfx.DrawImage(Images.d07(), this.pointRfnArr);                    
+                    if (listIndex == 0) grfx.DrawImage(Images.BmpDownReinf1(), this.pointRfnArr);
+                    if (listIndex == 1) grfx.DrawImage(Images.BmpDownReinf2(), this.pointRfnArr);
+                    if (listIndex == 2) grfx.DrawImage(Images.BmpDownReinf3(), this.pointRfnArr);
+                    if (listIndex == 3) grfx.DrawImage(Images.BmpDownReinf4(), this.pointRfnArr);                    
                     break;
             }
 
@@ -1203,8 +1205,8 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
             // GetCorner is then given the 1-based number again.
             int NumUpDownValue = (int)this.numCorner.Value - 1;
 
-            SlabGeomNodes corner = ((ReinfExtension)this.ThisExtension).SlabGeometry.GetCorner(NumUpDownValue + 1);
-            ((ReinfExtension)this.ThisExtension).drwExt.SetSelectedElement(corner, false);
+            SlabGeomNodes corner = ((ReinfExtension)this.ThisExtension).SlabGeom.GetCorner(NumUpDownValue + 1);
+            ((ReinfExtension)this.ThisExtension).InterfaceManager.SetSelectedElement(corner, false);
             this.SetIsNotSettingMODE();
         }
 
@@ -1222,7 +1224,7 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
             if (this.isSettingMODE != true) 
             {
                 this.GetDataFromDialog(actcorner, this.placement);
-                ((ReinfExtension)this.ThisExtension).drwExt.RedrawViewer(false, true);
+                ((ReinfExtension)this.ThisExtension).InterfaceManager.RedrawViewer(false, true);
             }
         }
 
@@ -1277,8 +1279,8 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
                 if (this.eB_Cx.SelectedIndex >= 0) 
                 {
                     if (this.placement == RnfPlacement.Up)
-                        this.usrLstCxUp[this.myData.ActCorner] = this.myData.InfoData.GetSizeAt(this.eB_Cx.SelectedIndex);
-                    else this.usrLstCxDown[this.myData.ActCorner] = this.myData.InfoData.GetSizeAt(this.eB_Cx.SelectedIndex);
+                        this.usrLstCxUp[this.myData.ActCorner] = this.myData.InfoData.GetItem(this.eB_Cx.SelectedIndex);
+                    else this.usrLstCxDown[this.myData.ActCorner] = this.myData.InfoData.GetItem(this.eB_Cx.SelectedIndex);
                 }
             }
         }
@@ -1321,8 +1323,8 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
                 if (this.eB_Cy.SelectedIndex >= 0)
                 {
                     if (this.placement == RnfPlacement.Up)
-                        this.usrLstCyUp[this.myData.ActCorner] = this.myData.InfoData.GetSizeAt(this.eB_Cy.SelectedIndex);
-                    else this.usrLstCyDown[this.myData.ActCorner] = this.myData.InfoData.GetSizeAt(this.eB_Cy.SelectedIndex);
+                        this.usrLstCyUp[this.myData.ActCorner] = this.myData.InfoData.GetItem(this.eB_Cy.SelectedIndex);
+                    else this.usrLstCyDown[this.myData.ActCorner] = this.myData.InfoData.GetItem(this.eB_Cy.SelectedIndex);
                 }
             }
         }
@@ -1363,8 +1365,8 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
                 if (this.eB_c.SelectedIndex >= 0)
                 {
                     if (this.placement == RnfPlacement.Up)
-                        this.usrLstCUp[this.myData.ActCorner] = this.myData.InfoData.GetSizeAt(this.eB_c.SelectedIndex);
-                    else this.usrLstCDown[this.myData.ActCorner] = this.myData.InfoData.GetSizeAt(this.eB_c.SelectedIndex);
+                        this.usrLstCUp[this.myData.ActCorner] = this.myData.InfoData.GetItem(this.eB_c.SelectedIndex);
+                    else this.usrLstCDown[this.myData.ActCorner] = this.myData.InfoData.GetItem(this.eB_c.SelectedIndex);
                 }
             }
         }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using REX.Common;
 using Autodesk.REX.Common;
 using REX.Common.Engine.Controls;
-using REX.Common.REXUnits;
+using static REX.Common.REXUnits;
 using REX.Common.Engine;
 using Autodesk.Common.AResourcesControl;
 using ViewSelectionDialog;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using REX.Common.Engine.Controls;
 using REX.Common;
 using REX.Common.Engine.Interfaces;
-using REX.Common.REXUnits;
+using static REX.Common.REXUnits;
 using REX.Common.Engine;
 
 namespace REX.DReinfSlabCorner.Resources.Dialogs

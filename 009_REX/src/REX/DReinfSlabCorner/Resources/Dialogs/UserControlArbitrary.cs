@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using REX.Common.Engine.Controls;
 using REX.Common;
-using REX.Common.REXUnits;
+using static REX.Common.REXUnits;
 using REX.Common.Engine;
 using REX.Common.Engine.Interfaces;
 using SlabCornerAddIn;
