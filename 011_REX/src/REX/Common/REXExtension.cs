@@ -381,6 +381,11 @@ namespace REX.Common
                 this.GetForm().DialogResult = DialogResult.None;
                 return false;
             }
+            if (CommandStruct.Command == REXCommandType.REXCommandClearDialogData)
+            {
+                // The dialog is left without a run: the answer tells whether it may close.
+                return this.OnCanClose(REXCanCloseType.Close);
+            }
             if (CommandStruct.Command == REXCommandType.CommandRun)
             {
                 this.Run();
