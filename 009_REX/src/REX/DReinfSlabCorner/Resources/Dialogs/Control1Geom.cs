@@ -37,7 +37,7 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
             Controls.Add(listCorners);
             Controls.Add(labelSlab);
             Name = "Control1Geom";
-            Size = new Size(360, 300);
+            Size = new Size(600, 170);
             ResumeLayout(false);
         }
 

@@ -1,6 +1,8 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Autodesk.REX.Controls.CREXToolbox;
+using Autodesk.REX.Common;
 using REX.Common;
 
 namespace REX.DReinfSlabCorner.Resources.Dialogs
@@ -43,7 +45,9 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
             toolMenu.Items.Add(new ToolStripSeparator { Name = "ToolStripSeparatorBPrint" });
             toolMenu.Items.Add(new ToolStripButton("Print") { Name = "ToolStripMenuItemPrint" });
             toolBar = new ToolStrip { Name = REXUI.NameToolBar, Dock = DockStyle.None };
-            toolBar.Items.Add(new ToolStripButton("Calculate") { Name = "ToolStripButtonCalc" });
+            ToolStripButton calculate = new ToolStripButton("Calculate") { Name = "ToolStripButtonCalc" };
+            calculate.Click += Calculate_Click;
+            toolBar.Items.Add(calculate);
             toolBar.Items.Add(new ToolStripSeparator { Name = "toolStripSeparator7" });
             toolBarInner = new ToolStrip { Name = REXUI.NameToolBarInner };
             status = new StatusStrip { Name = REXUI.NameStatus };
@@ -89,6 +93,13 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
             Size = new Size(760, 560);
             vSplit.SplitterDistance = 150;
             ResumeLayout(false);
+        }
+
+        /// <summary>The tool bar's Calculate runs the extension (generates the corner bars).</summary>
+        private void Calculate_Click(object sender, EventArgs e)
+        {
+            REXCommand command = new REXCommand(REXCommandType.CommandRun);
+            ThisExtension.Command(ref command);
         }
     }
 }

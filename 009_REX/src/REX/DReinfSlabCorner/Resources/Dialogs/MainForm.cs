@@ -28,6 +28,7 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
         private LinkLabel About;
         private Panel MainPanel;
         private CheckBox chkSetRebarVisible;
+        private Button btnSelectViews;
 
         public MainForm()
         {
@@ -114,6 +115,7 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
             this.Help = new LinkLabel();
             this.ButtonClose = new Button();
             this.MainPanel = new Panel();
+            this.btnSelectViews = new Button();
             this.Buttons.SuspendLayout();
             this.SuspendLayout();
             resources.ApplyResources(ButtonApply, "ButtonApply");
@@ -124,6 +126,7 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
             this.ButtonCancel.DialogResult = DialogResult.Cancel;
             this.ButtonCancel.Name = "ButtonCancel";
             this.ButtonCancel.UseVisualStyleBackColor = true;
+            this.Buttons.Controls.Add(this.btnSelectViews);
             this.Buttons.Controls.Add(this.chkSetRebarVisible);
             this.Buttons.Controls.Add(this.About);
             this.Buttons.Controls.Add(this.Help);
@@ -147,6 +150,10 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
             this.ButtonClose.Name = "ButtonClose";
             this.ButtonClose.UseVisualStyleBackColor = true;
             this.ButtonClose.Click += new EventHandler(this.btnCancel_Click);
+            resources.ApplyResources(btnSelectViews, "btnSelectViews");
+            this.btnSelectViews.Name = "btnSelectViews";
+            this.btnSelectViews.UseVisualStyleBackColor = true;
+            this.btnSelectViews.Click += new EventHandler(this.btnSelectViews_Click);
             resources.ApplyResources(MainPanel, "MainPanel");
             this.MainPanel.Name = "MainPanel";
             resources.ApplyResources(this, "$this");
