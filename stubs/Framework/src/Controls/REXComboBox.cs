@@ -15,6 +15,12 @@ namespace Autodesk.REX.Controls
         private readonly EditBox editBox = new EditBox();
         private string textBeforeDisable;
 
+        public REXComboBox()
+        {
+            // A value written into the edit box (as a typed-text box, TextBoxMode) shows in the combo box.
+            editBox.TextChanged += delegate { if (DropDownStyle != ComboBoxStyle.DropDownList && Text != editBox.Text) Text = editBox.Text; };
+        }
+
         /// <summary>The value settings of the combo box (and the checker of its text).</summary>
         public EditBox EditBox
         {
