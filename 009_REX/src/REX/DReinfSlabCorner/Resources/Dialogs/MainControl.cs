@@ -9,8 +9,8 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
 {
     /// <summary>
     /// Main control of the dialog: the menu, tool bars and status bar, the list of pages on the
-    /// left and, on the right, the containers the framework puts the current page in. The
-    /// controls carry the names the framework's layout looks them up by.
+    /// left and, on the right, the view (the slab viewer) over the current page, in the containers
+    /// the framework puts them in. The controls carry the names the framework's layout looks them up by.
     /// </summary>
     public class MainControl : REXExtensionMainControl
     {
@@ -66,19 +66,21 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
             tabControl.TabPages.Add(new TabPage("View") { Name = REXUI.NameTabView });
             tabControl.TabPages.Add(new TabPage("Note") { Name = REXUI.NameTabNote });
 
-            hSplit = new SplitContainer { Name = REXUI.NameHSplit, Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
-            hSplit.Panel1.Controls.Add(tabControl);
-            hSplit.Panel1.Controls.Add(viewContainer);
-            hSplit.Panel1.Controls.Add(noteContainer);
-            hSplit.Panel2.Controls.Add(dialogContainer);
-
+            // The view area (top) is the inner tool strip container: its content panel holds the view, the tabs or
+            // the note; the page sits under it.
             rightContainer = new ToolStripContainer { Name = REXUI.NameRightContainer, Dock = DockStyle.Fill };
             rightContainer.TopToolStripPanel.Controls.Add(toolBarInner);
-            rightContainer.ContentPanel.Controls.Add(hSplit);
+            rightContainer.ContentPanel.Controls.Add(tabControl);
+            rightContainer.ContentPanel.Controls.Add(viewContainer);
+            rightContainer.ContentPanel.Controls.Add(noteContainer);
+
+            hSplit = new SplitContainer { Name = REXUI.NameHSplit, Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
+            hSplit.Panel1.Controls.Add(rightContainer);
+            hSplit.Panel2.Controls.Add(dialogContainer);
 
             vSplit = new SplitContainer { Name = REXUI.NameVSplit, Dock = DockStyle.Fill, Orientation = Orientation.Vertical };
             vSplit.Panel1.Controls.Add(toolbox);
-            vSplit.Panel2.Controls.Add(rightContainer);
+            vSplit.Panel2.Controls.Add(hSplit);
 
             Panel strips = new Panel { Dock = DockStyle.Top, Height = 25 };
             strips.Controls.Add(toolMenu);
@@ -91,6 +93,9 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
             Controls.Add(status);
             Name = "MainControl";
             Size = new Size(760, 560);
+            // The page list keeps its width and the page (at the bottom) its height when the dialog is resized.
+            vSplit.FixedPanel = FixedPanel.Panel1;
+            hSplit.FixedPanel = FixedPanel.Panel2;
             vSplit.SplitterDistance = 150;
             ResumeLayout(false);
         }

@@ -153,13 +153,20 @@ namespace REX.Common.Engine.Controls
             return description;
         }
 
+        /// <summary>A resized viewer keeps the centre of the view and shows at least what it showed before.</summary>
         protected override void OnResize(EventArgs e)
         {
             // The base constructor sizes the control before the settings exist.
-            if (settings != null)
-                settings.SetNewControlSize(Math.Max(Height, 1), Math.Max(Width, 1));
+            if (settings != null && settings.width > 0 && settings.ControlWidth > 0)
+            {
+                double scale = settings.ControlWidth / settings.width * settings.Zoom;
+                double viewWidth = settings.ControlWidth / scale, viewHeight = settings.ControlHeight / scale;
+                XYdbl centre = new XYdbl(settings.ZoomOrigin.X + viewWidth / 2, settings.ZoomOrigin.Y + viewHeight / 2);
+                double w = Math.Max(Width, 1), h = Math.Max(Height, 1);
+                double frame = Math.Max(viewHeight, viewWidth * h / w);
+                Zoom(new XYdbl(centre.X - frame * w / h / 2, centre.Y - frame / 2), frame);
+            }
             base.OnResize(e);
-            Invalidate();
         }
 
         protected override void OnPaint(PaintEventArgs e)
