@@ -75,10 +75,10 @@ namespace SlabOpeningReinforcement
 
                 // Short description for Item
                 string sShortDesc = "";
-                double h = ThisExtension.Units.I2D(data.SectH, "UC_SectionDim", ThisApplication.Context2.Product.Type);
-                double b = ThisExtension.Units.I2D(data.SectB, "UC_SectionDim", ThisApplication.Context2.Product.Type);
-                double g = ThisExtension.Units.I2D(data.SectG, "UC_SectionDim", ThisApplication.Context2.Product.Type);
-                double r = ThisExtension.Units.I2D(data.SectR, "UC_SectionDim", ThisApplication.Context2.Product.Type);
+                double h = ThisExtension.Units.Display(data.SectH, "UC_SectionDim");
+                double b = ThisExtension.Units.Display(data.SectB, "UC_SectionDim");
+                double g = ThisExtension.Units.Display(data.SectG, "UC_SectionDim");
+                double r = ThisExtension.Units.Display(data.SectR, "UC_SectionDim");
 
                 string sSectionDimUnitsName = ThisExtension.Units.DisplayName(REXUnits.EnumUnits.Dimensions_SectionDim);
                 // A dimension that converts to exactly zero is left out of the description, so an
@@ -183,7 +183,7 @@ namespace SlabOpeningReinforcement
                     if (sExtensionNames.Contains(ThisApplication.Context2.Extension.Name) == true)
                     {
                         // Preconditions for SlabOpening
-                        extension.GetDataStore().HostID = host.Id.Value;
+                        extension.GetDataStore().TertiaryItemIndex = host.Id.Value;
                         if (extension.Revit.Parameters.LoadFromHost(host) == true)
                             if (extension.GetDataStore().Status == REXExtensionData.OperationStatus.OperationStatusOK)
                                 CollectRebarsFromIds(host, extension);
@@ -208,7 +208,7 @@ namespace SlabOpeningReinforcement
                         // hostTypeIndices and openingSlots are indexed in parallel with openings
                         // and must be at least as long.
                         for (int i = 0; i < openings.Count; i++)
-                            extension.GetDataStore().CreateItem(hostTypeIndices[i], openingSlots[i], Anchor.End);
+                            extension.GetDataStore().StoreCurrentEntry(hostTypeIndices[i], openingSlots[i], Anchor.End);
                         this.OnRun();
                         Finished -= new SlabOpeningRebarTool.FinishedHandler(ProgressHandler);
                         // This tops up the bar even after a successful run, in case fewer Finished
@@ -234,8 +234,8 @@ namespace SlabOpeningReinforcement
             ReinforcementExtension.SlabOpeningExtension extension = (ReinforcementExtension.SlabOpeningExtension)ThisExtension;
             // The shared data store is cleared first so that openings from a previous selection
             // are not mixed into this run.
-            extension.GetDataStore().ClearCollization();
-            extension.GetDataStore().SelectedHostrelatedOpeningElements.Clear();
+            extension.GetDataStore().Groups.Clear();
+            extension.GetDataStore().Indices.Clear();
             List<Int32> op = new List<Int32>();
             if (IsOwner(a) && rebarHelper.IsEnabled())
             {
@@ -256,7 +256,7 @@ namespace SlabOpeningReinforcement
                         if (sExtensionNames.Contains(ThisApplication.Context2.Extension.Name) == true)
                         {
                             // Preconditions for SlabOpening
-                            extension.GetDataStore().HostID = host.Id.Value;
+                            extension.GetDataStore().TertiaryItemIndex = host.Id.Value;
                             if (extension.Revit.Parameters.LoadFromHost(host) == true)
                                 if (extension.GetDataStore().Status == REXExtensionData.OperationStatus.OperationStatusOK)
                                     this.CollectRebarsFromIds(host, extension);
@@ -277,19 +277,19 @@ namespace SlabOpeningReinforcement
                     // Needed to start processing of the model
                     this.Finished += new SlabOpeningRebarTool.FinishedHandler(ProgressHandler);
                     for (int i = 0; i < openings.Count; i++)
-                        extension.GetDataStore().CreateItem(hostTypeIndices[i], openingSlots[i], Anchor.End);
+                        extension.GetDataStore().StoreCurrentEntry(hostTypeIndices[i], openingSlots[i], Anchor.End);
                     this.OnRun();
                     this.Finished -= new SlabOpeningRebarTool.FinishedHandler(ProgressHandler);
                 }
 
                 this.UpdateProgress();
                 // The selection is cleared on both exits so that the next call starts empty.
-                extension.GetDataStore().SelectedHostrelatedOpeningElements.Clear();
+                extension.GetDataStore().Indices.Clear();
                 return new List<string>();
             }
             List<string> Results = OpeningResults(extension);
             this.UpdateProgress();
-            extension.GetDataStore().SelectedHostrelatedOpeningElements.Clear();
+            extension.GetDataStore().Indices.Clear();
 
             // This code defines the estimation output names for a given element
 
@@ -302,7 +302,7 @@ namespace SlabOpeningReinforcement
 
             if (extension.System.LoadFromFile(strTemplatePath) == true)
                 if (extension.GetDataStore().Status == REXExtensionData.OperationStatus.OperationStatusOK)
-                    return (extension.GetDataStore().EndOfGeometry == (data as DataGeometry));
+                    return (extension.GetDataStore().Geometry == (data as DataGeometry));
             return false;
         }
 
