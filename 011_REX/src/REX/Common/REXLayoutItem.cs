@@ -13,6 +13,19 @@ namespace REX.Common
 			Group  = 1,
 			Layout = 2
 		}
+
+		/// <summary>
+		/// Commands a layout offers, in the option bits above the parts of the layout
+		/// (REXUI.SetupOptions); All is every part and every command.
+		/// </summary>
+		[System.Flags]
+		public enum LayoutOptions : long
+		{
+			MenuFile = 0x20000,
+			Update = 0x40000,
+			ExtrasSettings = 0x80000,
+			All = 0xFFFFF
+		}
 		
 		public bool Visible;
 		public string GroupName;
