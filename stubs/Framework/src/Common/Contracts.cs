@@ -104,6 +104,7 @@ namespace Autodesk.REX.Common
         int Steps { get; set; }
         int Position { get; set; }
         void Show(int Steps);
+        void Show(IWin32Window Parent);
         void Show(IWin32Window Parent, int Steps);
         void Step();
         void Step(string Text);

@@ -188,6 +188,12 @@ namespace Autodesk.REX.Common
             if (bar != null) bar.Visible = true;
         }
 
+        /// <summary>Shows the progress with the steps it has (the caller sets them after).</summary>
+        public void Show(IWin32Window Parent)
+        {
+            Show(steps);
+        }
+
         public void Show(IWin32Window Parent, int Steps)
         {
             Show(Steps);
