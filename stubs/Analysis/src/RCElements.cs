@@ -22,6 +22,19 @@ namespace AnalysisStub
 
         public object Reinforcement { get { return reinforcement; } }
 
+        /// <summary>True once the module's calculation has been asked for.</summary>
+        public bool Calculated { get; private set; }
+
+        /// <summary>
+        /// The module's calculation. The design itself is not part of the stand-in: it records the
+        /// request and reports success; the reinforcement stays as the parts set it.
+        /// </summary>
+        public bool Calculate(bool createReinforcement)
+        {
+            Calculated = true;
+            return true;
+        }
+
         protected static NotSupportedException NotSupported()
         {
             return new NotSupportedException("The analysis program stand-in does not run the RC module's calculations.");
@@ -62,7 +75,6 @@ namespace AnalysisStub
         public bbm.RCBeamLinearLoad get_LinearLoad(short nNo) { throw NotSupported(); }
         public void Activate() { throw NotSupported(); }
         public int Verify(bool showErrors) { throw NotSupported(); }
-        public bool Calculate(bool createReinforcement) { throw NotSupported(); }
         public bool GenerateSpliceBars() { throw NotSupported(); }
         public int VerifySpan(bool showErrors, short nSpanNo) { throw NotSupported(); }
         public bool CreateFromBars(string selText) { throw NotSupported(); }
@@ -200,7 +212,6 @@ namespace AnalysisStub
         public void SetAccessCode(string pass, bool bCalc) { throw NotSupported(); }
         public void Activate() { throw NotSupported(); }
         public int Verify(bool showErrors) { throw NotSupported(); }
-        public bool Calculate(bool CreateReinforcement) { throw NotSupported(); }
         public bool CreateFromNodes(string selText) { throw NotSupported(); }
     }
 

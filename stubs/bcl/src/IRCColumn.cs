@@ -19,5 +19,8 @@ namespace bcl
         object Reinforcement { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
 
         IRCColumnGeometry Geometry { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        /// <summary>Runs the column's design; CreateReinforcement also generates the bars.</summary>
+        bool Calculate([In] bool CreateReinforcement);
     }
 }
