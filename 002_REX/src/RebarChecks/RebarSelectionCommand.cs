@@ -64,7 +64,7 @@ namespace RebarChecks
 		/// </summary>
 		public void ResetState()
 		{
-			rebarProcessor.gV6Ppt6CI();
+			rebarProcessor.Clear();
 			rebarBuffer.Clear();
 			rebarBuffer2.Clear();
 		}
@@ -101,7 +101,7 @@ namespace RebarChecks
 			}
 			// The processor is cleared before feeding, so footings from an earlier call are not
 			// mixed into this run.
-			rebarProcessor.gV6Ppt6CI();
+			rebarProcessor.Clear();
 			foreach (object Myobject in selectedElements)
 			{
 				Autodesk.Revit.Elements.FamilyInstance TemplateFamilyInstance = Myobject as Autodesk.Revit.Elements.FamilyInstance;
@@ -152,9 +152,9 @@ namespace RebarChecks
             {
                 RobotReinforcementExtension.RobotDesignExtension thisExtension = (RobotReinforcementExtension.RobotDesignExtension)this.ThisExtension;
                 // The extension context chain is checked link by link because RunContext is read
-                // just below.
+                // just below (the control is a value, never null).
                 if (this._Revit_Document == null || footingList.Count == 0 ||
-                    thisExtension.ExtensionContext == null || thisExtension.ExtensionContext.Control == null || thisExtension.ExtensionContext.Control.RunContext == null)
+                    thisExtension.ExtensionContext == null || thisExtension.ExtensionContext.Control.RunContext == null)
                 {
                     return false;   // Не осталось ни одного примитива (ошибка BDP1095439)
                 }
@@ -166,7 +166,7 @@ namespace RebarChecks
 					// material filter.
 					if (IsReinforcingMaterial(footingList[footingIndex]))
                     {
-                        rebarProcessor.hLpE86KHg(footingList[footingIndex]);
+                        rebarProcessor.AddElement(footingList[footingIndex]);
                         // The ids are appended to the caller's list; existing entries are kept.
                         int findex = footingList[footingIndex].Id.Value;
                         elementids.Add(findex);
@@ -176,22 +176,22 @@ namespace RebarChecks
                         elementtype = footingList[footingIndex].Symbol.get_Parameter((Autodesk.Revit.Parameters.BuiltInParameter)Autodesk.Revit.Parameters.BuiltInParameter.SYMBOL_FAMILY_NAME_PARAM);
                         if (elementtype != null)
                         {
-                            thisExtension.GetDataStore().lo.DSPcM36yg.ElementNames.Add(elementtype.AsString());
+                            thisExtension.GetDataStore().RobotData.RobotSettings.ElementNames.Add(elementtype.AsString());
                         }
                     }
                 }
 
                 // A zero count from s0sPuKOyc5 means the processor kept no footing, for example
                 // when its geometry was rejected.
-                if (rebarProcessor.s0sPuKOyc5() != 0)
+                if (rebarProcessor.GetElementCount() != 0)
                 {
                     // Re-read after processing, because the processor call can change the
                     // document's bar and hook types.
                     hasRebarTypes = _Revit_Document.RebarBarTypes.Size > 0 && _Revit_Document.RebarHookTypes.Size > 0;
-                    bool result = rebarProcessor.NOlkVEOwy7(true, ie83W2PeR2Qd344yr5l.PlacementMode.WpGcOaDLW)
+                    bool result = rebarProcessor.Process(true, ie83W2PeR2Qd344yr5l.PlacementMode.WpGcOaDLW)
                         && hasRebarTypes;
-                    thisExtension.ShowErrors(rebarProcessor.MgQEc8Lle7());
-                    thisExtension.ShowErrors(rebarProcessor.MgQEc8Lle7());
+                    thisExtension.ShowErrors(rebarProcessor.GetErrors());
+                    thisExtension.ShowErrors(rebarProcessor.GetErrors());
                     return result;
                 }
                 else

@@ -7,6 +7,9 @@ using Autodesk.Revit;
 using Autodesk.Revit.Parameters;
 using REX.Common;
 using RobotReinforcementExtension;
+using aLhRkBPcBg8KjvEHj8y;
+using KFm8UgPwAWveVvNC2Au;
+using ie83W2PeR2Qd344yr5l;
 
 namespace RebarTools
 {
@@ -177,7 +180,7 @@ namespace RebarTools
                     // earlier contents.
                     if (HasReinforcingMaterial(BEAM_LIST[i]))
                     {
-                        _BeamSupport.AddMember(BEAM_LIST[i]);
+                        _BeamSupport.AddElement(BEAM_LIST[i]);
                         int id = BEAM_LIST[i].Id.Value;
                         ARRAY_IDS.Add(id);
 
@@ -186,11 +189,11 @@ namespace RebarTools
                         Parameter p = BEAM_LIST[i].Symbol.get_Parameter(BuiltInParameter.SYMBOL_FAMILY_NAME_PARAM);
                         if (p != null)
                         {
-                            ((RobotDesignExtension)ThisExtension).GetDataStore().Data.Selection.ElementNames.Add(p.AsString());
+                            ((RobotDesignExtension)ThisExtension).GetDataStore().RobotData.RobotSettings.ElementNames.Add(p.AsString());
                         }
                     }
                 }
-                if (_BeamSupport.GetMemberCount() != 0)
+                if (_BeamSupport.GetElementCount() != 0)
                 {
                     // Bar and hook types are checked again just before the calculation. The result
                     // is true only when the calculation succeeds and at least one bar type and one
@@ -198,7 +201,7 @@ namespace RebarTools
                     BARTYPES_EXISTS = _Doc.RebarBarTypes.Size > 0 && _Doc.RebarHookTypes.Size > 0;
                     // The calculation runs only when at least one member was registered. With no
                     // members the method returns false without showing errors.
-                    bool GetResults = _BeamSupport.CalculateResults(true, PlacementMode.LONG) && BARTYPES_EXISTS;
+                    bool GetResults = _BeamSupport.Process(true, PlacementMode.LONG) && BARTYPES_EXISTS;
                     ((RobotDesignExtension)ThisExtension).ShowErrors(_BeamSupport.GetErrors());
                     ((RobotDesignExtension)ThisExtension).ShowErrors(_BeamSupport.GetErrors());
                     return GetResults;

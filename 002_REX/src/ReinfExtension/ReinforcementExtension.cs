@@ -357,8 +357,8 @@ namespace ReinfExtension
             }
             catch (Exception exception)
             {
-                ErrorLogger.SaveErrorToFile("");
-                ErrorLogger.SaveMessage(ErrorLogger.LogLevel.Error, "Error connection to ROBOT Millennium!", exception);
+                Logging.Logger.ConfigureSource("");
+                Logging.Logger.LogAtException(Logging.Logger.LogLevel.Error, "Error connection to ROBOT Millennium!", exception);
                 return false;
             }
         }
@@ -451,8 +451,8 @@ namespace ReinfExtension
             }
             catch (Exception exception)
             {
-                ErrorLogger.SaveErrorToFile("");
-                ErrorLogger.SaveCategoryMessage(MessageCategory.ModuleError, exception);
+                Logging.Logger.ConfigureSource("");
+                Logging.Logger.LogException(RexErrors2.ErrorCatalog.Element2.ExtensionExecutionFailed, exception);
             }
             // Any failure, or a missing module, clears the loaded instance, so LoadModuleInstance
             // has to run again.
@@ -488,8 +488,8 @@ namespace ReinfExtension
             }
             catch (Exception exception)
             {
-                ErrorLogger.SaveErrorToFile("");
-                ErrorLogger.SaveCategoryMessage(MessageCategory.ModuleError, exception);
+                Logging.Logger.ConfigureSource("");
+                Logging.Logger.LogException(RexErrors2.ErrorCatalog.Element2.ExtensionExecutionFailed, exception);
                 return false;
             }
         }
@@ -513,8 +513,8 @@ namespace ReinfExtension
             }
             catch (Exception exception)
             {
-                ErrorLogger.SaveErrorToFile("");
-                ErrorLogger.SaveCategoryMessage(MessageCategory.ModuleError, exception);
+                Logging.Logger.ConfigureSource("");
+                Logging.Logger.LogException(RexErrors2.ErrorCatalog.Element2.ExtensionExecutionFailed, exception);
             }
             this.moduleInstance = null;
             return false;

@@ -3,6 +3,9 @@ using System.Collections.Generic;
 
 using RobotReinforcementExtension;
 using Autodesk.Revit.Parameters;
+using aLhRkBPcBg8KjvEHj8y;
+using KFm8UgPwAWveVvNC2Au;
+using ie83W2PeR2Qd344yr5l;
 
 namespace Resources2
 {
@@ -461,7 +464,7 @@ namespace RebarSelection
                         if (null != nameParameter)
                         {
                             
-                            (ThisExtension as RobotDesignExtension).GetDataStore().Data.General.ElementNames.Add(
+                            (ThisExtension as RobotDesignExtension).GetDataStore().RobotData.RobotSettings.ElementNames.Add(
                             nameParameter.AsString());
                         }
                     }

@@ -94,7 +94,7 @@ namespace RobotReinforcementExtension {
 			}
 			if (!extension.HasRevitSelection()) {
 				System.SystemBase.Errors.AddError("ErrCreate");
-				MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgNothingSelected()), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+				MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgNothingSelected), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
 			}
 			// A selection that is already reinforced but could not be restored is rejected. Only
@@ -102,21 +102,21 @@ namespace RobotReinforcementExtension {
 			IsReinforced = extension.TryPickSelection(ref ElementIds, ref IsRestored, out multipleElements, out noElements);
 			if (IsReinforced && !IsRestored) {
 				System.SystemBase.Errors.AddError("ErrCreate");
-				MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgNotRobotSupported()), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+				MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgNotRobotSupported), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
 			}
 			if (!IsReinforced) {
 				moduleName = extension.ResolveModuleNameFromSelection(out selectionValid, ref ElementIds);
 				if (!selectionValid) {
 					System.SystemBase.Errors.AddError("ErrCreate");
-					MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.ErrorTypeReinfHook()), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+					MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.ErrorTypeReinfHook), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription, MessageBoxButtons.OK, MessageBoxIcon.Information);
 					return;
 				}
 				// "Diffrent" is the marker returned for a selection that mixes element types. It
 				// must match the resolver's spelling exactly, so leave it as it is.
 				if (moduleName == "Diffrent") {
 					System.SystemBase.Errors.AddError("ErrCreate");
-					MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.ErrorCheckGeom()), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+					MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.ErrorCheckGeom), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription, MessageBoxButtons.OK, MessageBoxIcon.Information);
 					return;
 				}
 				// An empty module name with no errors recorded means the element type is
@@ -125,11 +125,11 @@ namespace RobotReinforcementExtension {
 				if ((moduleName == null) || (moduleName == "")) {
 					if (System.SystemBase.Errors.Count == 0) {
 						System.SystemBase.Errors.AddError("ErrCreate");
-						MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgNotRobotSupported()), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+						MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgNotRobotSupported), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription, MessageBoxButtons.OK, MessageBoxIcon.Information);
 						return;
 					} else {
 						System.SystemBase.Errors.AddError("ErrCreate");
-						MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.ErrorCheckGeom()), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+						MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.ErrorCheckGeom), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription, MessageBoxButtons.OK, MessageBoxIcon.Information);
 						return;
 					}
 				}
@@ -152,60 +152,60 @@ namespace RobotReinforcementExtension {
 			// Four Step calls follow: module load, verify, connect and execute. Change this count
 			// if steps are added or removed.
 			Prog.Steps = 4;
-			Prog.Step(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.RunStepExtInst()));
+			Prog.Step(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.RunStepExtInst));
 			if (!extension.LoadModuleInstance()) {
 				Prog.Hide();
 				System.SystemBase.Errors.AddError("ErrCreate");
-				MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgExtNotInstalled()), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+				MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgExtNotInstalled), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
 			}
-			Prog.Step(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.RunStepVerify()));
+			Prog.Step(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.RunStepVerify));
 			bool versionOk;
 			string moduleVersion = "";
 			string requiredVersion = "";
 			if (!extension.CheckModuleVersion(out versionOk, out moduleVersion, out requiredVersion)) {
 				Prog.Hide();
 				System.SystemBase.Errors.AddError("ErrCreate");
-				MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgNotSupported()), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+				MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgNotSupported), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
 			}
 			if (!versionOk) {
 				Prog.Hide();
 				System.SystemBase.Errors.AddError("ErrCreate");
-				string versionMessage = extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgModuleBadVersion());
+				string versionMessage = extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgModuleBadVersion);
 				// The template uses %v1 for the installed module version and %v2 for the required
 				// version.
 				versionMessage = versionMessage.Replace("%v1", moduleVersion);
 				versionMessage = versionMessage.Replace("%v2", requiredVersion);
-				MessageBox.Show(GetWindowForParent(), versionMessage, REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+				MessageBox.Show(GetWindowForParent(), versionMessage, REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
 			}
-			Prog.Step(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.RunStepConnRobot()));
+			Prog.Step(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.RunStepConnRobot));
 			if (!extension.ConnectToRobot()) {
 				Prog.Hide();
 				System.SystemBase.Errors.AddError("ErrCreate");
-				MessageBox.Show(GetWindowForParent(), REX.DReinfDesign.Resources.Strings.Texts.MsgErrorConnRobot(), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(GetWindowForParent(), REX.DReinfDesign.Resources.Strings.Texts.MsgErrorConnRobot, REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
-			Prog.Step(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.RunStepExeExt()));
+			Prog.Step(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.RunStepExeExt));
 			if (!extension.ExecuteCreate(false)) {
 				Prog.Hide();
 				return;
 			}
 			// ExecuteCreate can restore a stored reinforced state, so IsReinforced is re-read here
 			// from the data store.
-			IsReinforced = data.lo.RobotSettings.IsReinfObject;
+			IsReinforced = data.RobotData.RobotSettings.IsReinfObject;
 			// When the selection was non-empty but resolution left no ids, the ids are copied from
 			// the settings that ExecuteCreate filled.
 			if (!noElements && (ElementIds.Count == 0)) {
-				for (int i = 0; i < GetDataStore().lo.RobotSettings.ElementIDs.Count; i++) {
-					ElementIds.Add(GetDataStore().lo.RobotSettings.ElementIDs[i]);
+				for (int i = 0; i < GetDataStore().RobotData.RobotSettings.ElementIDs.Count; i++) {
+					ElementIds.Add(GetDataStore().RobotData.RobotSettings.ElementIDs[i]);
 				}
 			}
 
 			if (!extension.IsRobotProjectOpen()) {
 				System.SystemBase.Errors.AddError("ErrCreate");
-				MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgNoLicenceForRobot()), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+				MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgNoLicenceForRobot), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
 			}
 			try {
@@ -233,9 +233,9 @@ namespace RobotReinforcementExtension {
 				System.SystemBase.Errors.AddError("ErrCreate");
 				// The resource text stores literal backslash-n sequences, so they are turned into
 				// real newlines here.
-				string robotMessage = REX.DReinfDesign.Resources.Strings.Texts.MsgWrongRobotVersion().Replace("%s", robotVersion).Replace("\\n", "\n");
-				robotMessage = robotMessage + "\n" + REX.DReinfDesign.Resources.Strings.Texts.MsgErrorConnRobot3();
-				MessageBox.Show(GetWindowForParent(), robotMessage, REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+				string robotMessage = REX.DReinfDesign.Resources.Strings.Texts.MsgWrongRobotVersion.Replace("%s", robotVersion).Replace("\\n", "\n");
+				robotMessage = robotMessage + "\n" + REX.DReinfDesign.Resources.Strings.Texts.MsgErrorConnRobot3;
+				MessageBox.Show(GetWindowForParent(), robotMessage, REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				try {
 					RobotApp.Quit(RobotOM.IRobotQuitOption.I_QO_DISCARD_CHANGES);
 				} catch {
@@ -246,7 +246,7 @@ namespace RobotReinforcementExtension {
 			// The user is asked before an existing project of another kind, or for other elements,
 			// is replaced. Answering No aborts start-up.
 			if (ProjectWillBeOverwritten(RequestedProjectType)) {
-				if (MessageBox.Show(GetWindowForParent(), REX.DReinfDesign.Resources.Strings.Texts.MsgRobotProjectOverwritten(), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
+				if (MessageBox.Show(GetWindowForParent(), REX.DReinfDesign.Resources.Strings.Texts.MsgRobotProjectOverwritten, REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
 					Prog.Hide();
 					System.SystemBase.Errors.AddError("ErrCreate");
 					RobotApp.Interactive = 1;
@@ -266,11 +266,11 @@ namespace RobotReinforcementExtension {
 						string selectedModule;
 						if ((selectedModule = moduleName) != null) {
 							if (selectedModule == "DReinfBeam") {
-								MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgBeamErrorSelectType()), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+								MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgBeamErrorSelectType), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription, MessageBoxButtons.OK, MessageBoxIcon.Information);
 							} else if (selectedModule == "DReinfColumn") {
-								MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgColumnErrorSelectType()), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+								MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgColumnErrorSelectType), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription, MessageBoxButtons.OK, MessageBoxIcon.Information);
 							} else if (selectedModule == "DReinfFootingSpread") {
-								MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgFootingSpreadErrorSelectType()), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+								MessageBox.Show(GetWindowForParent(), extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgFootingSpreadErrorSelectType), REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription, MessageBoxButtons.OK, MessageBoxIcon.Information);
 							}
 						}
 					}
@@ -295,8 +295,8 @@ namespace RobotReinforcementExtension {
 					}
 					RobotSettings.RobotReinfData gPR = SnapshotStore.jd(gUID_PR);
 					if (gPR != null) {
-						GetDataStore().lo.SecondaryLabel = gPR.SecondaryLabel;
-						GetDataStore().lo.RobotSettings.Set(gPR.RobotSettings);
+						GetDataStore().RobotData.SecondaryLabel = gPR.SecondaryLabel;
+						GetDataStore().RobotData.RobotSettings.Set(gPR.RobotSettings);
 					}
 					return;
 				} else {
@@ -330,18 +330,18 @@ namespace RobotReinforcementExtension {
 		bool CheckSelection() {
 			moduleName = extension.ResolveModuleNameForList(out selectionValid, ref ElementIds);
 			if (!selectionValid) {
-				Messages.Add(REX.DReinfDesign.Resources.Strings.Texts.ErrorTypeReinfHook());
+				Messages.Add(REX.DReinfDesign.Resources.Strings.Texts.ErrorTypeReinfHook);
 				return false;
 			}
 			if (moduleName == "Diffrent") {
-				Messages.Add(REX.DReinfDesign.Resources.Strings.Texts.ErrorCheckGeom());
+				Messages.Add(REX.DReinfDesign.Resources.Strings.Texts.ErrorCheckGeom);
 				return false;
 			}
 			if ((moduleName == null) || (moduleName == "")) {
 				if (System.SystemBase.Errors.Count == 0) {
-					Messages.Add(REX.DReinfDesign.Resources.Strings.Texts.MsgNotRobotSupported());
+					Messages.Add(REX.DReinfDesign.Resources.Strings.Texts.MsgNotRobotSupported);
 				} else {
-					Messages.Add(REX.DReinfDesign.Resources.Strings.Texts.ErrorCheckGeom());
+					Messages.Add(REX.DReinfDesign.Resources.Strings.Texts.ErrorCheckGeom);
 				}
 				return false;
 			}
@@ -397,29 +397,29 @@ namespace RobotReinforcementExtension {
 		/// </summary>
 		bool InitializeRobot() {
 			if (!extension.LoadModuleInstance()) {
-				Messages.Add(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgNotSupported()));
+				Messages.Add(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgNotSupported));
 				return false;
 			}
 			bool versionOk;
 			string moduleVersion = "";
 			string requiredVersion = "";
 			if (!extension.CheckModuleVersion(out versionOk, out moduleVersion, out requiredVersion)) {
-				Messages.Add(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgNotSupported()));
+				Messages.Add(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgNotSupported));
 				return false;
 			}
 			if (!versionOk) {
-				string versionMessage = extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgModuleBadVersion());
+				string versionMessage = extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgModuleBadVersion);
 				versionMessage = versionMessage.Replace("%v1", moduleVersion);
 				versionMessage = versionMessage.Replace("%v2", requiredVersion);
 				Messages.Add(versionMessage);
 				return false;
 			}
 			if (!extension.ConnectToRobot()) {
-				Messages.Add(REX.DReinfDesign.Resources.Strings.Texts.MsgErrorConnRobot());
+				Messages.Add(REX.DReinfDesign.Resources.Strings.Texts.MsgErrorConnRobot);
 				return false;
 			}
 			if (!extension.IsRobotProjectOpen()) {
-				Messages.Add(REX.DReinfDesign.Resources.Strings.Texts.MsgNoLicenceForRobot());
+				Messages.Add(REX.DReinfDesign.Resources.Strings.Texts.MsgNoLicenceForRobot);
 				return false;
 			}
 			try {
@@ -436,7 +436,7 @@ namespace RobotReinforcementExtension {
 			}
 
 			if (!extension.IsSupportedVersion(ref robotVersion) || robotError) {
-				string robotMessage = REX.DReinfDesign.Resources.Strings.Texts.MsgWrongRobotVersion().Replace("%s", robotVersion).Replace("\\n", "\n");
+				string robotMessage = REX.DReinfDesign.Resources.Strings.Texts.MsgWrongRobotVersion.Replace("%s", robotVersion).Replace("\\n", "\n");
 				Messages.Add(robotMessage);
 				RobotApp = null;
 				return false;
@@ -452,13 +452,13 @@ namespace RobotReinforcementExtension {
 			while (ElementIds.Count > 1) {
 				ElementIds.RemoveAt(ElementIds.Count - 1);
 			}
-			GetDataStore().lo.RobotSettings.ElementIDs = ElementIds;
-			GetDataStore().lo.RobotSettings.DontUseSelecton = true;
+			GetDataStore().RobotData.RobotSettings.ElementIDs = ElementIds;
+			GetDataStore().RobotData.RobotSettings.DontUseSelecton = true;
 			if (!extension.ExecuteCreate(true)) {
-				Messages.Add(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgErrorExeExt()));
+				Messages.Add(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgErrorExeExt));
 				return false;
 			}
-			IsReinforced = data.lo.RobotSettings.IsReinfObject;
+			IsReinforced = data.RobotData.RobotSettings.IsReinfObject;
 			return true;
 		}
 
@@ -470,18 +470,18 @@ namespace RobotReinforcementExtension {
 			REX.DReinfDesign.Resources.Dialogs.MainForm2 form = new REX.DReinfDesign.Resources.Dialogs.MainForm2(this);
 			form.LoadFromExtension(ref extension);
 			form.SetData();
-			GetDataStore().lo.RobotSettings.ElementIDs = ElementIds;
-			GetDataStore().lo.RobotSettings.FromRobot = true;
-			GetDataStore().lo.RobotSettings.IsFreezed = false;
+			GetDataStore().RobotData.RobotSettings.ElementIDs = ElementIds;
+			GetDataStore().RobotData.RobotSettings.FromRobot = true;
+			GetDataStore().RobotData.RobotSettings.IsFreezed = false;
 			if (!extension.CreateWithOptions(true, true)) {
 				string selectedModule;
 				if ((selectedModule = moduleName) != null) {
 					if (selectedModule == "DReinfBeam") {
-						Messages.Add(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgBeamErrorSelectType()));
+						Messages.Add(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgBeamErrorSelectType));
 					} else if (selectedModule == "DReinfColumn") {
-						Messages.Add(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgColumnErrorSelectType()));
+						Messages.Add(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgColumnErrorSelectType));
 					} else if (selectedModule == "DReinfFootingSpread") {
-						Messages.Add(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgFootingSpreadErrorSelectType()));
+						Messages.Add(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgFootingSpreadErrorSelectType));
 					}
 				}
 				return false;
@@ -493,18 +493,18 @@ namespace RobotReinforcementExtension {
 			REX.DReinfDesign.Resources.Dialogs.MainForm2 form = new REX.DReinfDesign.Resources.Dialogs.MainForm2(this);
 			form.LoadFromExtension(ref extension);
 			form.SetData();
-			GetDataStore().lo.RobotSettings.ElementIDs = ElementIds;
-			GetDataStore().lo.RobotSettings.FromRobot = false;
-			GetDataStore().lo.RobotSettings.IsFreezed = false;
+			GetDataStore().RobotData.RobotSettings.ElementIDs = ElementIds;
+			GetDataStore().RobotData.RobotSettings.FromRobot = false;
+			GetDataStore().RobotData.RobotSettings.IsFreezed = false;
 			if (!extension.CreateWithOptions(true, true)) {
 				string selectedModule;
 				if ((selectedModule = moduleName) != null) {
 					if (selectedModule == "DReinfBeam") {
-						Messages.Add(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgBeamErrorSelectType()));
+						Messages.Add(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgBeamErrorSelectType));
 					} else if (selectedModule == "DReinfColumn") {
-						Messages.Add(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgColumnErrorSelectType()));
+						Messages.Add(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgColumnErrorSelectType));
 					} else if (selectedModule == "DReinfFootingSpread") {
-						Messages.Add(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgFootingSpreadErrorSelectType()));
+						Messages.Add(extension.FormatMessage(REX.DReinfDesign.Resources.Strings.Texts.MsgFootingSpreadErrorSelectType));
 					}
 				}
 				return false;
@@ -518,8 +518,8 @@ namespace RobotReinforcementExtension {
 
 		public override void OnCreateLayout() {
 			base.OnCreateLayout();
-			Layout.ConstOptions = (long)(Autodesk.REX.Common.REXLayoutItem.LayoutOptions.MenuFile | Autodesk.REX.Common.REXLayoutItem.LayoutOptions.Update | Autodesk.REX.Common.REXLayoutItem.LayoutOptions.ExtrasSettings);
-			Layout.AddLayout(new REX.Common.REXLayoutItem(REX.Common.REXLayoutItem.LayoutType.Layout, "L1", "", "", (long)Autodesk.REX.Common.REXLayoutItem.LayoutOptions.All));
+			Layout.ConstOptions = (long)(REX.Common.REXLayoutItem.LayoutOptions.MenuFile | REX.Common.REXLayoutItem.LayoutOptions.Update | REX.Common.REXLayoutItem.LayoutOptions.ExtrasSettings);
+			Layout.AddLayout(new REX.Common.REXLayoutItem(REX.Common.REXLayoutItem.LayoutType.Layout, "L1", "", "", (long)REX.Common.REXLayoutItem.LayoutOptions.All));
 			System.SetCaption();
 		}
 
@@ -619,9 +619,9 @@ namespace RobotReinforcementExtension {
 
 		public override string OnGetText(string Text) {
 			if (Text ==	"REX_ModuleDescription") {
-				return REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription();
+				return REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription;
 			} else if (Text == "REX_VersionInfo") {
-				return REX.DReinfDesign.Resources.Strings.Texts.VersionInfo();
+				return REX.DReinfDesign.Resources.Strings.Texts.VersionInfo;
 			} else {
 				// Any other key is looked up in the resources and can return null when it is
 				// missing.
@@ -857,14 +857,14 @@ namespace RobotReinforcementExtension {
 				if ((RobotApp.Project.Type == RobotOM.IRobotProjectType.I_PT_UNKNOWN) || (RobotApp.Project.Type == RobotOM.IRobotProjectType.I_PT_SHELL)) {
 					return false;
 				} else {
-					CodeConverter converter = new CodeConverter(RobotApp, GetDataStore().lo.RobotSettings);
+					CodeConverter converter = new CodeConverter(RobotApp, GetDataStore().RobotData.RobotSettings);
 					switch (kind) {
 							case ElementKind.Beam:
 							if ((RobotApp.Project.Type != RobotOM.IRobotProjectType.I_PT_CONCRETE_COLUMN) && (RobotApp.Project.Type != RobotOM.IRobotProjectType.I_PT_CONCRETE_BEAM)) {
 								return true;
 							} else {
 								if (FindActiveBeam() != null) {
-									if (converter.AkZXiwIe5(ElementIds) == false) {
+									if (converter.CanImport(ElementIds) == false) {
 										return true;
 									} else {
 										return false;
@@ -878,7 +878,7 @@ namespace RobotReinforcementExtension {
 								return true;
 							} else {
 								if (FindActiveColumn() != null) {
-									if (converter.AkZXiwIe5(ElementIds) == false) {
+									if (converter.CanImport(ElementIds) == false) {
 										return true;
 									} else {
 										return false;
@@ -892,7 +892,7 @@ namespace RobotReinforcementExtension {
 								return true;
 							} else {
 								if (FindActiveFooting() != null) {
-									if (converter.AkZXiwIe5(ElementIds) == false) {
+									if (converter.CanImport(ElementIds) == false) {
 										return true;
 									} else {
 										return false;
@@ -914,7 +914,7 @@ namespace RobotReinforcementExtension {
 		/// </summary>
 		bool PrepareRobotProject(ElementKind kind) {
 			if (RobotApp != null) {
-				new CodeConverter(RobotApp, GetDataStore().lo.RobotSettings);
+				new CodeConverter(RobotApp, GetDataStore().RobotData.RobotSettings);
 				switch (kind) {
 						case ElementKind.Beam:
 						if ((RobotApp.Project.Type != RobotOM.IRobotProjectType.I_PT_CONCRETE_COLUMN) && (RobotApp.Project.Type != RobotOM.IRobotProjectType.I_PT_CONCRETE_BEAM)) {
@@ -1004,7 +1004,7 @@ namespace RobotReinforcementExtension {
 					string levelName = RobotApp.Project.ComponentMngr.GetLevelName(level);
 					RobotOM.IRobotCollection components = RobotApp.Project.ComponentMngr.Get(RobotOM.IRobotProjectComponentType.I_PCT_BEAM, levelName);
 					for (int index = 1; index <= components.Count; index++) {
-						beam = (bbm.RCBeam)components.Get(index).Data;
+						beam = (bbm.RCBeam)((RobotOM.IRobotProjectComponent)components.Get(index)).Data;
 						if (beam.IsActive) {
 							return beam;
 						}
@@ -1028,7 +1028,7 @@ namespace RobotReinforcementExtension {
 					string levelName = RobotApp.Project.ComponentMngr.GetLevelName(level);
 					RobotOM.IRobotCollection components = RobotApp.Project.ComponentMngr.Get(RobotOM.IRobotProjectComponentType.I_PCT_COLUMN, levelName);
 					for (int index = 1; index <= components.Count; index++) {
-						column = (bcl.RCColumn)components.Get(index).Data;
+						column = (bcl.RCColumn)((RobotOM.IRobotProjectComponent)components.Get(index)).Data;
 						if (column.IsActive) {
 							return column;
 						}
@@ -1052,7 +1052,7 @@ namespace RobotReinforcementExtension {
 					string levelName = RobotApp.Project.ComponentMngr.GetLevelName(level);
 					RobotOM.IRobotCollection components = RobotApp.Project.ComponentMngr.Get(RobotOM.IRobotProjectComponentType.I_PCT_FOOT_SPREAD, levelName);
 					for (int index = 1; index <= components.Count; index++) {
-						footing = (bsf.RCFoot)components.Get(index).Data;
+						footing = (bsf.RCFoot)((RobotOM.IRobotProjectComponent)components.Get(index)).Data;
 						if (footing.IsActive) {
 							return footing;
 						}
@@ -1088,21 +1088,21 @@ namespace RobotReinforcementExtension {
 		public bool GetErrorText(ReinfExceptions.ModuleException exception, out string Message) {
 			switch (exception.ErrorType) {
 					case ErrorKind.ReinfHook:
-					Message = REX.DReinfDesign.Resources.Strings.Texts.ErrorTypeReinfHook();
+					Message = REX.DReinfDesign.Resources.Strings.Texts.ErrorTypeReinfHook;
 					return true;
 					case ErrorKind.CheckGeometry:
-					Message = REX.DReinfDesign.Resources.Strings.Texts.ErrorCheckGeom();
+					Message = REX.DReinfDesign.Resources.Strings.Texts.ErrorCheckGeom;
 					Message = Message + exception.Message;
 					return false;
 					case ErrorKind.ReinfShape:
-					Message = REX.DReinfDesign.Resources.Strings.Texts.ErrorTypeReinfShape();
+					Message = REX.DReinfDesign.Resources.Strings.Texts.ErrorTypeReinfShape;
 					return true;
 					case ErrorKind.ElementSpan:
-					Message = REX.DReinfDesign.Resources.Strings.Texts.ErrorElementSpan();
+					Message = REX.DReinfDesign.Resources.Strings.Texts.ErrorElementSpan;
 					Message = Message + exception.Message;
 					return false;
 					case ErrorKind.ReinfHookAlternate:
-					Message = REX.DReinfDesign.Resources.Strings.Texts.ErrorTypeReinfHook();
+					Message = REX.DReinfDesign.Resources.Strings.Texts.ErrorTypeReinfHook;
 					return true;
 			}
 			Message = "";
@@ -1118,7 +1118,7 @@ namespace RobotReinforcementExtension {
 					// are only logged, and errors after it are not processed.
 					if (GetErrorText(error, out text)) {
 						System.SystemBase.Errors.AddError("MyError", text, null, Autodesk.REX.Common.REXErrorLevel.Error);
-						MessageBox.Show(ThisApplication.GetExtension().GetWindowForParent(), text, REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription(), MessageBoxButtons.OK);
+						MessageBox.Show(ThisApplication.GetExtension().GetWindowForParent(), text, REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription, MessageBoxButtons.OK);
 						ExtensionContext.Control.ShowErrorsDialog = false;
 						return;
 					}
@@ -1131,7 +1131,7 @@ namespace RobotReinforcementExtension {
 			if (ExtensionContext.Control.NoUI == false) {
 				System.SystemBase.Errors.AddError("MyError", message, null, level);
 				if (level == Autodesk.REX.Common.REXErrorLevel.Error) {
-					MessageBox.Show(ThisApplication.GetExtension().GetWindowForParent(), message, REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription(), MessageBoxButtons.OK);
+					MessageBox.Show(ThisApplication.GetExtension().GetWindowForParent(), message, REX.DReinfDesign.Resources.Strings.Texts.ModuleDescription, MessageBoxButtons.OK);
 					ExtensionContext.Control.ShowErrorsDialog = false;
 				} else {
 					// An empty warning message suppresses the errors dialog.

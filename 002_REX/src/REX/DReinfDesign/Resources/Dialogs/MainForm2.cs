@@ -574,7 +574,7 @@ namespace REX.DReinfDesign.Resources.Dialogs
             // The window is refreshed only when the form is already on screen.
             if( Visible )
             {
-                MainWindowController.Refresh( true );
+                WindowHost.WindowHelper.BringMainWindowToFront( true );
             }
         }
 
@@ -586,48 +586,48 @@ namespace REX.DReinfDesign.Resources.Dialogs
         {
             DesignData data = ((RobotDesignExtension)ThisExtension).GetDataStore();
 
-            data.Project.ReinfData.IsReinfObject = extension.IsReinforced;
+            data.RobotData.RobotSettings.IsReinfObject = extension.IsReinforced;
 
             // The three actions are encoded in two flags. Design is neither, verification is
             // IsFreezed, and import is FromRobot. The else branch also covers the case where no
             // radio is checked.
             if (rdoDesign.Checked)
             {
-                data.Project.ReinfData.FromRobot = false;
-                data.Project.ReinfData.IsFreezed = false;
+                data.RobotData.RobotSettings.FromRobot = false;
+                data.RobotData.RobotSettings.IsFreezed = false;
             }
             else if (rdoVerification.Checked)
             {
-                data.Project.ReinfData.FromRobot = false;
-                data.Project.ReinfData.IsFreezed = true;
+                data.RobotData.RobotSettings.FromRobot = false;
+                data.RobotData.RobotSettings.IsFreezed = true;
             }
             else
             {
-                data.Project.ReinfData.FromRobot = true;
-                data.Project.ReinfData.IsFreezed = false;
+                data.RobotData.RobotSettings.FromRobot = true;
+                data.RobotData.RobotSettings.IsFreezed = false;
             }
 
-            data.Project.ReinfData.ReinfCode = cboCode.Text;
+            data.RobotData.RobotSettings.ReinfCode = cboCode.Text;
 
             if (rdoLongRibbed.Checked)
             {
-                data.Project.ReinfData.IsLongSteelRibbed = true;
+                data.RobotData.RobotSettings.IsLongSteelRibbed = true;
             }
             else
             {
-                data.Project.ReinfData.IsLongSteelRibbed = false;
+                data.RobotData.RobotSettings.IsLongSteelRibbed = false;
             }
 
             if (rdoTranRibbed.Checked)
             {
-                data.Project.ReinfData.IsTranSteelRibbed = true;
+                data.RobotData.RobotSettings.IsTranSteelRibbed = true;
             }
             else
             {
-                data.Project.ReinfData.IsTranSteelRibbed = false;
+                data.RobotData.RobotSettings.IsTranSteelRibbed = false;
             }
 
-            data.Project.ReinfData.LongSteelName = cboLongSteel.Text;
+            data.RobotData.RobotSettings.LongSteelName = cboLongSteel.Text;
 
             RCSteel steel = null;
             // Any project type other than beam or foot is treated as a column.
@@ -665,13 +665,13 @@ namespace REX.DReinfDesign.Resources.Dialogs
             {
                 if (m == cboLongSteelStrength.SelectedIndex)
                 {
-                    data.Project.ReinfData.LongSteelStrength = i;
+                    data.RobotData.RobotSettings.LongSteelStrength = i;
                     break;
                 }
                 ++m;
             }
 
-            data.Project.ReinfData.TranSteelName = cboTranSteel.Text;
+            data.RobotData.RobotSettings.TranSteelName = cboTranSteel.Text;
 
             m = 0;
 
@@ -688,58 +688,58 @@ namespace REX.DReinfDesign.Resources.Dialogs
             {
                 if( m == cboTranSteelStrength.SelectedIndex )
                 {
-                    data.Project.ReinfData.TranSteelStrength = i;
+                    data.RobotData.RobotSettings.TranSteelStrength = i;
                     break;
                 }
                 ++m;
             }
 
-            data.Project.ReinfData.IsReinfObject = extension.IsReinforced;
+            data.RobotData.RobotSettings.IsReinfObject = extension.IsReinforced;
 
             // The active code is only written when it differs from the chosen one. This avoids
             // needless changes to Robot preferences.
             string activeCode = extension.RobotApp.Project.Preferences.GetActiveCode(IRobotCodeType.I_CT_RC_REAL_REINF);
 
-            if( data.Project.ReinfData.ReinfCode != activeCode )
+            if( data.RobotData.RobotSettings.ReinfCode != activeCode )
             {
                 CodeConverter converter = new CodeConverter();
-                extension.RobotApp.Project.Preferences.SetActiveCodeNumber(IRobotCodeType.I_CT_RC_REAL_REINF, converter.GetCodeNumber(data.Project.ReinfData.ReinfCode));
+                extension.RobotApp.Project.Preferences.SetActiveCodeNumber(IRobotCodeType.I_CT_RC_REAL_REINF, converter.GetCodeNumber(data.RobotData.RobotSettings.ReinfCode));
             }
 
             // The strength is written only when it differs by more than 1000 base units, so small
             // floating-point differences do not trigger a model change. Supported Robot versions
             // take the strength directly; older ones take the steel name and derive the strength
             // themselves.
-            if( System.Math.Abs( steel.get_CharacteristicStrength( IRCSteelType.I_RCST_TRANSVERSAL ) - data.Project.ReinfData.TranSteelStrength ) > 1000 )
+            if( System.Math.Abs( steel.get_CharacteristicStrength( IRCSteelType.I_RCST_TRANSVERSAL ) - data.RobotData.RobotSettings.TranSteelStrength ) > 1000 )
             {
                 if( isRobotVersionSupported )
                 {
-                    steel.set_CharacteristicStrength(IRCSteelType.I_RCST_TRANSVERSAL, data.Project.ReinfData.TranSteelStrength);
+                    steel.set_CharacteristicStrength(IRCSteelType.I_RCST_TRANSVERSAL, data.RobotData.RobotSettings.TranSteelStrength);
                 }
                 else
                 {
-                    steel.set_SelectedName(IRCSteelType.I_RCST_TRANSVERSAL, data.Project.ReinfData.TranSteelName);
+                    steel.set_SelectedName(IRCSteelType.I_RCST_TRANSVERSAL, data.RobotData.RobotSettings.TranSteelName);
                 }
             }
 
-            if( System.Math.Abs( steel.get_CharacteristicStrength( IRCSteelType.I_RCST_LONGITUDINAL ) - data.Project.ReinfData.LongSteelStrength ) > 1000 )
+            if( System.Math.Abs( steel.get_CharacteristicStrength( IRCSteelType.I_RCST_LONGITUDINAL ) - data.RobotData.RobotSettings.LongSteelStrength ) > 1000 )
             {
                 if( isRobotVersionSupported )
                 {
-                    steel.set_CharacteristicStrength(IRCSteelType.I_RCST_LONGITUDINAL, data.Project.ReinfData.LongSteelStrength);
+                    steel.set_CharacteristicStrength(IRCSteelType.I_RCST_LONGITUDINAL, data.RobotData.RobotSettings.LongSteelStrength);
                 }
                 else
                 {
-                    steel.set_SelectedName(IRCSteelType.I_RCST_LONGITUDINAL, data.Project.ReinfData.LongSteelName);
+                    steel.set_SelectedName(IRCSteelType.I_RCST_LONGITUDINAL, data.RobotData.RobotSettings.LongSteelName);
                 }
             }
 
-            data.Project.ReinfData.ElementIDs = extension.ElementIds;
+            data.RobotData.RobotSettings.ElementIDs = extension.ElementIds;
 
             // Import reads existing bars from Robot, so no calculation runs for it.
             if (rdoDesign.Checked || rdoVerification.Checked)
             {
-                CodeConverter calculator = new CodeConverter(extension.RobotApp, data.Project.ReinfData);
+                CodeConverter calculator = new CodeConverter(extension.RobotApp, data.RobotData.RobotSettings);
                 calculator.Calculate(extension.ElementIds);
             }
 
@@ -757,18 +757,18 @@ namespace REX.DReinfDesign.Resources.Dialogs
         internal void RefreshFromModel()
         {
             DesignData data = ((RobotDesignExtension)ThisExtension).GetDataStore();
-            if (data.Project.ReinfData.ElementNames.Count > 0)
+            if (data.RobotData.RobotSettings.ElementNames.Count > 0)
             {
                 // Only the first element name is shown. With no elements the box is cleared.
-                txtElement.Text = data.Project.ReinfData.ElementNames[0];
+                txtElement.Text = data.RobotData.RobotSettings.ElementNames[0];
             }
             else
             {
                 txtElement.Text = "";
             }
 
-            bool from_robot = data.Project.ReinfData.FromRobot;
-            bool is_freezed = data.Project.ReinfData.IsFreezed;
+            bool from_robot = data.RobotData.RobotSettings.FromRobot;
+            bool is_freezed = data.RobotData.RobotSettings.IsFreezed;
 
             if (!from_robot && !is_freezed)
             {
@@ -803,7 +803,7 @@ namespace REX.DReinfDesign.Resources.Dialogs
                     break;
             }
 
-            CodeConverter converter = new CodeConverter(extension.RobotApp, extension.GetDataStore().Project.ReinfData);
+            CodeConverter converter = new CodeConverter(extension.RobotApp, extension.GetDataStore().RobotData.RobotSettings);
             // Existing importable bars take priority over the stored action. The dialog switches
             // to import even if design or verification was saved.
             if (reinforcement.Bars.Count > 0 && converter.CanImport(extension.ElementIds))
@@ -941,7 +941,7 @@ namespace REX.DReinfDesign.Resources.Dialogs
 
             int index = 0;
             DesignData data = ((RobotDesignExtension)ThisExtension).GetDataStore();
-            CodeConverter converter = new CodeConverter(extension.RobotApp, data.Project.ReinfData);
+            CodeConverter converter = new CodeConverter(extension.RobotApp, data.RobotData.RobotSettings);
             foreach (string item in cboCode.Items)
             {
                 // The match uses the name Robot reports for the active code number and ignores

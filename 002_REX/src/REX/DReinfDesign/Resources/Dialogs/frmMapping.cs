@@ -153,7 +153,7 @@ namespace REX.DReinfDesign.Resources.Dialogs
             // diameters, the grid stays empty and the combo list is not filled.
             DesignData aExtX = ( DesignData )ThisExtension.GetData();
 
-            List<double> diameters = aExtX.Parameters.DiameterMapping.REXdiams;
+            List<double> diameters = aExtX.RobotData.RobotSettings.REXdiams;
             dgvDiameters.Rows.Clear();
             if (diameters.Count > 0)
             {
@@ -221,7 +221,7 @@ namespace REX.DReinfDesign.Resources.Dialogs
         {
             DesignData aExtX = ( DesignData )ThisExtension.GetData();
 
-            aExtX.Parameters.DiameterMapping.ROBOTdiams.Clear();
+            aExtX.RobotData.RobotSettings.ROBOTdiams.Clear();
             for (int i = 0; i < dgvDiameters.Rows.Count; i++)
             {
                 double D = 0;
@@ -243,7 +243,7 @@ namespace REX.DReinfDesign.Resources.Dialogs
                 double.TryParse(StringValue, out D);
                 // This converts back to metres with one entry per grid row, so ROBOTdiams lines up
                 // by index with REXdiams.
-                aExtX.Parameters.DiameterMapping.ROBOTdiams.Add(D / 1000.0);
+                aExtX.RobotData.RobotSettings.ROBOTdiams.Add(D / 1000.0);
             }
 
         }
