@@ -86,8 +86,10 @@ namespace REX.Common
 			{
 				try
 				{
+					// As the RobotApplication property: an application handed in by the context is
+					// adopted before a new one is created.
 					if (COMRobot.Object == null)
-						COMRobot.Create("Robot.Application");
+						COMRobot.Object = RobotApplication;
 				}
 				catch (Exception ExceptVal)
 				{
