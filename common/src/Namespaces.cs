@@ -13,3 +13,10 @@ namespace REX.Common.Data { internal class NamespaceData { } }
 namespace REX.Common.Compatibility.Front { internal class NamespaceFront { } }
 namespace REX.Common.RevitAccess.Geometry { internal class NamespaceRevitAccessGeometry { } }
 namespace REX.Common.RevitAccess.Parameters { internal class NamespaceRevitAccessParameters { } }
+namespace REX.Common.Engine.Arithmetics { internal class NamespaceArithmetics { } }
+namespace REX.Common.Engine.Interfaces { internal class NamespaceInterfaces { } }
+namespace REX.Common.Messages { internal class NamespaceMessages { } }
+namespace REX.Common.Elements { internal class NamespaceElements { } }
+namespace REX.Common.Reinforcement { internal class NamespaceReinforcement { } }
+namespace REX.Common.Geometry.Revit { internal class NamespaceRevit { } }
+namespace REX.ContentGenerator { internal class NamespaceContentGenerator { } }

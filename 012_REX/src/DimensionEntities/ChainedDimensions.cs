@@ -35,7 +35,7 @@ namespace DimensionEntities {
     /// Any failure, including fewer than one point or a null array, is swallowed and reported as
     /// null.
     /// </summary>
-    internal override long[] DrawDimensions() {
+    internal override long[] DrawEntities() {
       try {
         RCADPointArray pointArray = rcSys.Pref.Convert(points);
         RCADVector vector = new RCADVector(pointArray[0], pointArray[pointArray.Count - 1]);
@@ -54,7 +54,7 @@ namespace DimensionEntities {
           // Each ID is recorded before the next dimension is added so earlier ones stay tracked
           // for this area.
           objID.Add((object)(long)val.ObjectID);
-          rcSys.Trash.oCyKMoPtQ(sAreaName, val.ObjectID, EAcadObjectType.DIMALIGNED);
+          rcSys.Trash.AddAcadObject(sAreaName, val.ObjectID, EAcadObjectType.DIMALIGNED);
         }
         SetBoundary();
         bIsDrawn = true;

@@ -2,8 +2,6 @@ using Rcad;
 using Rcad.Common;
 
 using REX.Common;
-using V839bc98x2xSJWJkmXp;
-using REX.Common.ContentGenerator;
 using System.Windows.Forms;
 using REX.DReinfWallCorner;
 using WallCornerReinforcement4;
@@ -26,7 +24,7 @@ namespace WallCornerPlugin
            : base(Extension)
         {
             m_Rcad = new RCADSystem
-                ("RBCR", ThisExtension.RCAD.RCad, ThisExtension.RCAD.AutoCAD);
+                ("RBCR", (DrasaRex.SelrozoRcad)ThisExtension.RCAD.RCad, (DrasaRex.SelrozoAutoCAD)ThisExtension.RCAD.AutoCAD);
 
         }
         #endregion
@@ -131,10 +129,10 @@ namespace WallCornerPlugin
             WallCornerReinforcement.WallCornerExtension rext = (WallCornerReinforcement.WallCornerExtension)ThisExtension;
 
             WallCornerData f = rext.GetDataStore();
-            f.General.Bw5sUZF0Lx();
-            f.CornerBars.Bw5sUZF0Lx();
+            f.General.Validate();
+            f.CornerBars.Validate();
             
-            f.Offset.Bw5sUZF0Lx();
+            f.Offset.Validate();
         }
     }
 }
