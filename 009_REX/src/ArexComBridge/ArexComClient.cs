@@ -1,7 +1,7 @@
 using Autodesk.REX.Common;
 using REX.Common;
 using System.Diagnostics;
-using wgeB4s8hqjeJULyQkSa;
+using ErrorReporter = Logging.Logger;
 
 namespace ArexComBridge;
 
@@ -145,8 +145,8 @@ internal class ArexComClient
                 process.WaitForExit();
                 if (!comServer.Create("AREX.Application"))
                 {
-                    ErrorReporter.Y5h9eNtmN("Engine");
-                    ErrorReporter.XNEK67e1m(ErrorReporter.ErrorLevel.Error, "Can't create AREX.Application COM server!");
+                    ErrorReporter.ConfigureSource("Engine");
+                    ErrorReporter.LogAt(ErrorReporter.LogLevel.Error, "Can't create AREX.Application COM server!");
                 }
             }
         }

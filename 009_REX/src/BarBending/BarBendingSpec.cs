@@ -1,9 +1,7 @@
 using System;
 using Autodesk.REX.Common;
-using KkltpnG4EX5k6xRqm2b;
-using ENt8cNGupyCbOEhgZQU;
-using j;
-using hfnnlmG546Pu3l8TDyU;
+using MaterialModel;
+using MaterialCatalog;
 
 namespace BarBending
 {

@@ -1,6 +1,8 @@
 #pragma warning disable 1591
 
 using System;
+using CLsPFgGAnEDuENZhmfD;
+using MaterialModel;
 
 namespace MaterialCatalog
 {

@@ -3,6 +3,7 @@
 namespace MaterialModel
 {
     using System;
+    using CLsPFgGAnEDuENZhmfD;
 
     /// <summary>
     /// Adds seven values to BarMaterial, compared within an absolute tolerance of 1e-5.

@@ -4,7 +4,7 @@ using PO2nudIuBfHYt8uCme;
 using HY2ySplpOjDMg2VoRa;
 using ShapeModel;
 
-namespace Rebar
+namespace RebarShapes
 {
 	/// <summary>
 	/// Builds the drawn bar outline by moving each outline point by cover plus half the bar

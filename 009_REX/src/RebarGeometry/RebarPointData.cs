@@ -3,6 +3,7 @@
 namespace RebarGeometry
 {
     using Autodesk.Revit.Geometry;
+    using ugVCHEk5NEfYQOgR4Hv;
 
     /// <summary>
     /// Value type, so assignment copies every field and edits to a copy never reach the original.

@@ -3,6 +3,7 @@ namespace RebarHookHelpers
     using System;
 
     using Autodesk.Revit.Structural.Enums;
+    using aItttYkuLKcBVGUWPOQ;
 
     internal class RebarBarShape : BarsShape
     {

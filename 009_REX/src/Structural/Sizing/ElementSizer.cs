@@ -4,6 +4,9 @@ using System.Linq;
 using Autodesk.Revit.Elements;
 using Autodesk.Revit.Geometry;
 using REX.Common.Revit.Geometry;
+using L4rHjBklOLDfF2pYRE5;
+using wc4oyckguM7GKyMJVkU;
+using PlacementAxis = bRD7tjkHJ628jeyMxwA.SearchScope;
 
 namespace Structural.Sizing
 {
@@ -494,7 +497,7 @@ namespace Structural.Sizing
                             return item;
                         if (item == NavTarget.Parent)
                             horizontal = true;
-                        else if (item == NavTarget.Child)
+                        else if (item == NavTarget.Back)
                             n = true;
                         else if (item == NavTarget.Forward)
                             vertical = true;
@@ -508,7 +511,7 @@ namespace Structural.Sizing
                         // Child is reported only when no Forward flag was seen. Forward suppresses
                         // Child, while Parent is added independently of both.
                         if (n)
-                            resultBypass |= NavTarget.Child;
+                            resultBypass |= NavTarget.Back;
                     }
                     // Приоритет проекции элемента на ось y состваляет x=0;
                     if (horizontal)
@@ -540,7 +543,7 @@ namespace Structural.Sizing
                                 return item;
                             if (item == NavTarget.Parent)
                                 horizontal = true;
-                            else if (item == NavTarget.Child)
+                            else if (item == NavTarget.Back)
                                 n = true;
                             else if (item == NavTarget.Forward)
                                 vertical = true;
@@ -555,7 +558,7 @@ namespace Structural.Sizing
                         // As in CombineFlags, Forward hides Child, and Parent is combined with
                         // whichever of the two remains.
                         if (n)
-                            resultBypass |= NavTarget.Child;
+                            resultBypass |= NavTarget.Back;
                     }
                     // Приоритет проекции элемента на ось y состваляет x=0;
                     if (horizontal)
@@ -773,7 +776,7 @@ namespace Structural.Sizing
                             otvetPlace |= LayerFlags.Frozen;
                     }
 
-                    if ((placeElement & PlacementAxis.Normal) != 0)
+                    if ((placeElement & PlacementAxis.Content) != 0)
                     {
                         if ((proectionPlase & LayerFlags.Visible) != 0)
                             otvetPlace |= LayerFlags.Visible;
@@ -879,7 +882,7 @@ namespace Structural.Sizing
                     int _typePosElement = 0;
                     // When the reference element's direction type is 2, no group member is
                     // measured and 0 is returned.
-                    int t = GeometryUtils.GeometryHelper.GetDirectionType(a.rvtStartPoint, a.rvtEndPoint);
+                    int t = App.Geometry.GeometryMath.DominantAxis(a.rvtStartPoint, a.rvtEndPoint);
                     if (t != 2)
                         for (int i = 0; i < Elements.Count; i++)
                         {
@@ -888,7 +891,7 @@ namespace Structural.Sizing
                                 REXElement placeAdded = Elements[i];
                                 if (placeAdded.sectionBase != null)
                                 {
-                                    _typePosElement = GeometryUtils.GeometryHelper.GetDirectionType(placeAdded.rvtStartPoint, placeAdded.rvtEndPoint);
+                                    _typePosElement = App.Geometry.GeometryMath.DominantAxis(placeAdded.rvtStartPoint, placeAdded.rvtEndPoint);
                                     // Members whose direction type is not 2 are measured by their
                                     // footprint crossing the reference element. Type-2 members use
                                     // their own section width, or the diameter for a circular
@@ -923,7 +926,7 @@ namespace Structural.Sizing
                     if (a != null)
                     {
                         // КЕ элемента со всех сторон представляется к контуре
-                        XYZArray ppArray = GeometryUtils.GeometryHelper.GetBoundingBox(a.rvtContourFaceCoord);
+                        XYZArray ppArray = App.Geometry.GeometryMath.BoundingBox(a.rvtContourFaceCoord);
                         // Reading indices 0 and 1 assumes a non-empty bounding box holds two
                         // corner points. The width is the difference of their X values, so it is
                         // measured along the global X axis, not along the section's own axes.
@@ -960,18 +963,18 @@ namespace Structural.Sizing
                     pntB01.Z = 0;
                     pntB02.Z = 0;
 
-                    XYZ vPriviosePlpeendA = GeometryUtils.GeometryHelper.Normalize(GeometryUtils.GeometryHelper.Subtract(pntA02, pntA01));
+                    XYZ vPriviosePlpeendA = App.Geometry.GeometryMath.Normalize(App.Geometry.GeometryMath.Subtract(pntA02, pntA01));
                     // Rotating the axis direction by a quarter turn gives its plan normal. The two
                     // edge lines of element a lie at ±b/2 along this normal.
-                    vPriviosePlpeendA = GeometryUtils.GeometryHelper.RotateVector(vPriviosePlpeendA, Math.PI / 2);
-                    pntA01 = GeometryUtils.GeometryHelper.AddVector(pntA01, GeometryUtils.GeometryHelper.ScaleVector(vPriviosePlpeendA, sizeWidth / 2));
-                    pntA02 = GeometryUtils.GeometryHelper.AddVector(pntA02, GeometryUtils.GeometryHelper.ScaleVector(vPriviosePlpeendA, sizeWidth / 2));
+                    vPriviosePlpeendA = App.Geometry.GeometryMath.RotateZ(vPriviosePlpeendA, Math.PI / 2);
+                    pntA01 = App.Geometry.GeometryMath.Add(pntA01, App.Geometry.GeometryMath.Scale(vPriviosePlpeendA, sizeWidth / 2));
+                    pntA02 = App.Geometry.GeometryMath.Add(pntA02, App.Geometry.GeometryMath.Scale(vPriviosePlpeendA, sizeWidth / 2));
 
                     // The normal is flipped, and stepping a full width b from the first edge
                     // reaches the opposite edge.
-                    vPriviosePlpeendA = GeometryUtils.GeometryHelper.RotateVector(vPriviosePlpeendA, Math.PI);
-                    XYZ pntA11 = GeometryUtils.GeometryHelper.AddVector(pntA01, GeometryUtils.GeometryHelper.ScaleVector(vPriviosePlpeendA,sizeWidth));
-                    XYZ pntA12 = GeometryUtils.GeometryHelper.AddVector(pntA02, GeometryUtils.GeometryHelper.ScaleVector(vPriviosePlpeendA,sizeWidth));
+                    vPriviosePlpeendA = App.Geometry.GeometryMath.RotateZ(vPriviosePlpeendA, Math.PI);
+                    XYZ pntA11 = App.Geometry.GeometryMath.Add(pntA01, App.Geometry.GeometryMath.Scale(vPriviosePlpeendA,sizeWidth));
+                    XYZ pntA12 = App.Geometry.GeometryMath.Add(pntA02, App.Geometry.GeometryMath.Scale(vPriviosePlpeendA,sizeWidth));
                     XYZ pntCor01 = new XYZ();
                     XYZ pntCor02 = new XYZ();
 
@@ -979,20 +982,20 @@ namespace Structural.Sizing
                     // Element b's axis is intersected with both edges of a, and both lines are
                     // treated as unbounded. This gives the two points where b's centreline crosses
                     // a's strip.
-                    GeometryUtils.GeometryHelper.IntersectLines(pntB01, pntB02, pntA01, pntA02, false, out pntCor01);
-                    GeometryUtils.GeometryHelper.IntersectLines(pntB01, pntB02, pntA11, pntA12, false, out pntCor02);
+                    App.Geometry.GeometryMath.IntersectLines(pntB01, pntB02, pntA01, pntA02, false, out pntCor01);
+                    App.Geometry.GeometryMath.IntersectLines(pntB01, pntB02, pntA11, pntA12, false, out pntCor02);
 
-                    vPriviosePlpeendA = GeometryUtils.GeometryHelper.Normalize(GeometryUtils.GeometryHelper.Subtract(pntCor02, pntCor01));
+                    vPriviosePlpeendA = App.Geometry.GeometryMath.Normalize(App.Geometry.GeometryMath.Subtract(pntCor02, pntCor01));
                     // The normal to the segment between the crossings is used to widen b's
                     // centreline by its height h, half to each side.
-                    vPriviosePlpeendA = GeometryUtils.GeometryHelper.RotateVector(vPriviosePlpeendA, Math.PI / 2);
+                    vPriviosePlpeendA = App.Geometry.GeometryMath.RotateZ(vPriviosePlpeendA, Math.PI / 2);
 
-                    pntB01 = GeometryUtils.GeometryHelper.AddVector(pntCor01, GeometryUtils.GeometryHelper.ScaleVector(vPriviosePlpeendA, sizeHigh / 2));
-                    pntB02 = GeometryUtils.GeometryHelper.AddVector(pntCor02, GeometryUtils.GeometryHelper.ScaleVector(vPriviosePlpeendA, sizeHigh / 2));
-                    vPriviosePlpeendA = GeometryUtils.GeometryHelper.RotateVector(vPriviosePlpeendA, Math.PI);
+                    pntB01 = App.Geometry.GeometryMath.Add(pntCor01, App.Geometry.GeometryMath.Scale(vPriviosePlpeendA, sizeHigh / 2));
+                    pntB02 = App.Geometry.GeometryMath.Add(pntCor02, App.Geometry.GeometryMath.Scale(vPriviosePlpeendA, sizeHigh / 2));
+                    vPriviosePlpeendA = App.Geometry.GeometryMath.RotateZ(vPriviosePlpeendA, Math.PI);
 
-                    XYZ pntB03 = GeometryUtils.GeometryHelper.AddVector(pntB01, GeometryUtils.GeometryHelper.ScaleVector(vPriviosePlpeendA, sizeHigh));
-                    XYZ pntB04 = GeometryUtils.GeometryHelper.AddVector(pntB02, GeometryUtils.GeometryHelper.ScaleVector(vPriviosePlpeendA, sizeHigh));
+                    XYZ pntB03 = App.Geometry.GeometryMath.Add(pntB01, App.Geometry.GeometryMath.Scale(vPriviosePlpeendA, sizeHigh));
+                    XYZ pntB04 = App.Geometry.GeometryMath.Add(pntB02, App.Geometry.GeometryMath.Scale(vPriviosePlpeendA, sizeHigh));
 
                     // The four corners outline the piece of b that lies over a. The result is the
                     // X span of that piece's bounding box, measured along global X.
@@ -1001,7 +1004,7 @@ namespace Structural.Sizing
                     pArray.Append(pntB03);
                     pArray.Append(pntB02);
                     pArray.Append(pntB04);
-                    XYZArray cordirnata = GeometryUtils.GeometryHelper.GetBoundingBox(pArray);
+                    XYZArray cordirnata = App.Geometry.GeometryMath.BoundingBox(pArray);
                     // Example: a strip 0.3 wide along Y, crossed by a member running along X with
                     // h 0.4, gives crossings 0.3 apart on X. The corners then span 0.3 on X, so
                     // the width returned is 0.3.
