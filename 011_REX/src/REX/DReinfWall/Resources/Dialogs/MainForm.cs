@@ -63,11 +63,11 @@ namespace REX.DReinfWall.Resources.Dialogs
 
         private void ButtonApply_Click(object sender, EventArgs e)
         {
-            // DialogResult is set before the apply command runs so it is already OK whatever the
-            // extension does with the form during the command.
-            this.DialogResult = DialogResult.OK;
+            // The run comes first and the dialog result after it: a result set before the run
+            // ends the dialog's modal loop, and the message boxes the run shows close at once.
             REXCommand Cmd = new REXCommand(REXCommandType.REX_Command_Apply);
             this.ThisExtension.Command(ref Cmd);
+            this.DialogResult = DialogResult.OK;
         }
 
         private void ButtonCancel_Click(object sender, EventArgs e)
@@ -86,8 +86,10 @@ namespace REX.DReinfWall.Resources.Dialogs
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancel is the default result for any close not started by the apply button,
-            // including the title bar close box.
+            // A close after OK (the run is done) goes through; Cancel is the default result for
+            // any other close, including the title bar close box.
+            if (this.DialogResult == DialogResult.OK)
+                return;
             this.DialogResult = DialogResult.Cancel;
             REXCommand Cmd1 = new REXCommand(REXCommandType.REX_Command_Close);
             Cmd1.CommandObject = (object)true;
