@@ -12,7 +12,7 @@ using REX.Common.Engine.Controls;
 using REX.DReinfSlabCorner;
 using REX.DReinfSlabCorner.Main;
 using Xunit;
-using ReinfExtension = SlabCornerAddIn.ReinfExtension;
+using CornerExtension = SlabCornerAddIn.ReinfExtension;
 
 namespace Scientific.Tests.SlabCorner
 {
@@ -100,7 +100,7 @@ namespace Scientific.Tests.SlabCorner
         {
             Document document;
             ExternalCommandData data = Open(Sample, out document);
-            ReinfExtension extension = (ReinfExtension)Create(data, document).GetExtension();
+            CornerExtension extension = (CornerExtension)Create(data, document).GetExtension();
             REXDrawingControl2D viewer = extension.GetDrawingControl();
             DrawPolygon outline = (DrawPolygon)viewer.GetLayer("InterContour").ElementList.Single();
             Assert.Equal(6, outline.PointTab.Count);
@@ -116,7 +116,7 @@ namespace Scientific.Tests.SlabCorner
         {
             Document document;
             ExternalCommandData data = Open(Sample, out document);
-            ReinfExtension extension = (ReinfExtension)Create(data, document).GetExtension();
+            CornerExtension extension = (CornerExtension)Create(data, document).GetExtension();
             extension.Layout.SelectLayout("L2");
             // a click inside corner 3's (8, 4) bars picks it
             REXDrawingControl2D viewer = extension.GetDrawingControl();
@@ -145,7 +145,7 @@ namespace Scientific.Tests.SlabCorner
             // five corners, top and bottom, two directions of seven bars 0.15 apart over 1 m
             Assert.Equal(140, rebars.Count);
             Assert.All(rebars, r => Assert.Equal(900, r.Host.Id.Value));
-            ReinfExtension reader = (ReinfExtension)Create(data, document, "OperationClear").GetExtension();
+            CornerExtension reader = (CornerExtension)Create(data, document, "OperationClear").GetExtension();
             ElementId floor = new ElementId(900);
             Assert.True(reader.Revit.Parameters.LoadFromHost(document.get_Element(ref floor)));
             Assert.Equal(rebars.Select(r => r.Id.Value).OrderBy(i => i), reader.GetSlabData().RebarToDeleteIDs.OrderBy(i => i));
@@ -183,12 +183,12 @@ namespace Scientific.Tests.SlabCorner
             Document document;
             ExternalCommandData data = Open(Sample, out document);
             string file = Path.Combine(Path.GetTempPath(), "slab-corner-" + Guid.NewGuid().ToString("N") + ".rtd");
-            ReinfExtension first = (ReinfExtension)Create(data, document).GetExtension();
+            CornerExtension first = (CornerExtension)Create(data, document).GetExtension();
             first.GetSlabData().Corners[3].Reinf2Down.Sx = 0.2;
             first.GetSlabData().Corners[4].Reinf1Up.RfnArr = RnfArr.Lines;
             Assert.True(first.System.SaveToFile(file));
 
-            ReinfExtension second = (ReinfExtension)Create(data, document).GetExtension();
+            CornerExtension second = (CornerExtension)Create(data, document).GetExtension();
             Assert.Equal(0.15, second.GetSlabData().Corners[3].Reinf2Down.Sx, 6);
             Assert.True(second.System.LoadFromFile(file));
             Assert.Equal(0.2, second.GetSlabData().Corners[3].Reinf2Down.Sx, 6);
@@ -197,7 +197,7 @@ namespace Scientific.Tests.SlabCorner
             // another slab's corners do not take it
             Document other;
             ExternalCommandData otherData = Open("slab_with_opening.xml", out other);
-            ReinfExtension third = (ReinfExtension)Create(otherData, other, null, 1000).GetExtension();
+            CornerExtension third = (CornerExtension)Create(otherData, other, null, 1000).GetExtension();
             Assert.False(third.System.LoadFromFile(file));
             Assert.Equal(0.15, third.GetSlabData().Corners[3].Reinf2Down.Sx, 6);
             File.Delete(file);
@@ -208,7 +208,7 @@ namespace Scientific.Tests.SlabCorner
         {
             Document document;
             ExternalCommandData data = Open(Sample, out document);
-            ReinfExtension extension = (ReinfExtension)Create(data, document).GetExtension();
+            CornerExtension extension = (CornerExtension)Create(data, document).GetExtension();
             using (ViewSelectionDialog.ViewSelectionForm form = new ViewSelectionDialog.ViewSelectionForm(extension))
             {
                 form.Show();

@@ -7,7 +7,7 @@ using Autodesk.Revit.Elements;
 using REX.DReinfSlabCorner;
 using REX.DReinfSlabCorner.Main;
 using Xunit;
-using ReinfExtension = SlabCornerAddIn.ReinfExtension;
+using CornerExtension = SlabCornerAddIn.ReinfExtension;
 
 namespace Scientific.Tests.SlabCorner
 {
@@ -20,7 +20,7 @@ namespace Scientific.Tests.SlabCorner
     {
         private const double Foot = 0.3048;
 
-        private static ReinfExtension Create(string model, int floor, out Document document)
+        private static CornerExtension Create(string model, int floor, out Document document)
         {
             string dir = Path.GetDirectoryName(typeof(SlabCornerRulesTests).Assembly.Location);
             while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "models")))
@@ -37,14 +37,14 @@ namespace Scientific.Tests.SlabCorner
             new DirectRevitAccess().PresetContext(ref data, ref message, ref selection, ref context);
             REX.DReinfSlabCorner.Application application = new REX.DReinfSlabCorner.Application();
             Assert.True(new REXEnvironment("2010").LoadEngine(ref context) && application.Create(ref context));
-            return (ReinfExtension)application.GetExtension();
+            return (CornerExtension)application.GetExtension();
         }
 
         [Fact]
         public void AHoleNearACorner_ShortensTheBarsThatFitThere()
         {
             Document document;
-            ReinfExtension extension = Create("slab_with_opening.xml", 1000, out document);
+            CornerExtension extension = Create("slab_with_opening.xml", 1000, out document);
             List<SlabGeomNodes> corners = extension.SlabGeom.GetCorners();
             Assert.Equal(4, corners.Count);
             // the 1.2 x 0.8 m opening starts 2 m from the corner at (0, 0): the square of bars stops before it
@@ -59,7 +59,7 @@ namespace Scientific.Tests.SlabCorner
         public void Arrangement_LaysTheBarsAlongTheEdgesOrTheBisector()
         {
             Document document;
-            ReinfExtension extension = Create("slab_with_corners.xml", 900, out document);
+            CornerExtension extension = Create("slab_with_corners.xml", 900, out document);
             Data data = extension.GetSlabData();
             SlabGeomNodes corner = extension.SlabGeom.GetCorner(1);
             Data.DataRfn top = data.Corners[0].Reinf1Up;
@@ -92,7 +92,7 @@ namespace Scientific.Tests.SlabCorner
         public void BentBars_TurnTheirLegsIntoTheSlabNoDeeperThanItAllows()
         {
             Document document;
-            ReinfExtension extension = Create("slab_with_corners.xml", 900, out document);
+            CornerExtension extension = Create("slab_with_corners.xml", 900, out document);
             Data data = extension.GetSlabData();
             foreach (Data.DataCorner c in data.Corners)
                 c.Reinf2Down.IsReinf = false;
