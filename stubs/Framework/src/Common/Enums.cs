@@ -127,9 +127,10 @@ namespace Autodesk.REX.Common
         Close = 4, CommandEndExtension = Close, REXCommandCloseDialog = Close, REX_Command_Close = Close,
         CommandRun = 5, CommandApply = CommandRun, REX_Command_Apply = CommandRun,
         CommandRunAndClose = 6,
-        CommandRunContext = 7,
+        // The design link (002) asks a module to run in a run context ("Robot") by the name OpenProject.
+        CommandRunContext = 7, OpenProject = CommandRunContext,
         ExtensionInterface = 8, APPINTERFACE = ExtensionInterface,
-        SETTINGSINTERFACE = 9, OpenProject = 10, REXCommandClearDialogData = 11
+        SETTINGSINTERFACE = 9, REXCommandClearDialogData = 11
     }
 
     /// <summary>Events sent to an application.</summary>
