@@ -467,10 +467,11 @@ namespace REX.DReinfDesign.Resources.Dialogs
         /// </summary>
         private void ButtonApply_Click(object sender, EventArgs e)
         {
-            DialogResult = DialogResult.OK;
             REXCommand Command = new REXCommand(REXCommandType.CommandApply);
             this.Hide();
             ThisExtension.Command(ref Command);
+            // Set once the command has run: this toolkit closes a modal dialog as soon as its result is set.
+            DialogResult = DialogResult.OK;
         }
 
         private void ButtonClose_Click(object sender, EventArgs e)
@@ -488,6 +489,11 @@ namespace REX.DReinfDesign.Resources.Dialogs
         /// </summary>
         private void Close(object sender, FormClosingEventArgs e)
         {
+            // An applied dialog closes with its result: the extension has run, and the project stays.
+            if (this.DialogResult == DialogResult.OK)
+            {
+                return;
+            }
             this.DialogResult = DialogResult.Cancel;
             REXCommand Command = new REXCommand(REXCommandType.CommandEndExtension);
             Command.CommandObject = true;
