@@ -9,6 +9,7 @@
 //     <coverType id name distance/>        (without any of these, a default list is offered)
 //     <column id family type [material] [level] base="x y z" height [angle] (b h [h1 l1 [l2]] | d)/>
 //       (with h1 and l1 an L section, with l2 too a T section: legs of width l1 (and l2), h1 above the flange)
+//     <beam id family type [material] [level] start="x y z" end="x y z" b h/>   (the line is the beam's top axis)
 //     <footing id family type top="x y z" width length thickness [angle]/>     (an isolated footing)
 //     <pileCap id family type top="x y z" width length thickness [angle]> <pile id family type x y length d/> </pileCap>
 //     <pile id family type top="x y z" length (d | b)/>
@@ -137,6 +138,7 @@ namespace Autodesk.Revit
                 switch (x.Name.LocalName)
                 {
                     case "column": e = Column(x); break;
+                    case "beam": e = Beam(x); break;
                     case "footing": e = Footing(x); break;
                     case "pileCap": e = PileCap(x); break;
                     case "pile": e = Pile(x, parent); break;
@@ -312,6 +314,22 @@ namespace Autodesk.Revit
                 c.SetStored(BuiltInParameter.FAMILY_TOP_LEVEL_PARAM, null, StorageType.ElementId, (top ?? lv).Id, false);
                 c.SetStored(BuiltInParameter.FAMILY_TOP_LEVEL_OFFSET_PARAM, null, StorageType.Double, b.Z + height - (top ?? lv).Elevation, false);
                 return c;
+            }
+
+            private FamilyInstance Beam(XElement x)
+            {
+                XYZ s = Pt(x, "start"), e = Pt(x, "end");
+                double bw = Len(x, "b", 0.3), h = Len(x, "h", 0.5);
+                FamilySymbol type = TypeOf(x, "Concrete-Rectangular-Beam", () => new FamilySymbol());
+                type.SetStored(0, "b", StorageType.Double, bw, false);
+                type.SetStored(0, "h", StorageType.Double, h, false);
+                FamilyInstance f = Keep(x, new FamilyInstance { Name = type.Name, Symbol = type, StructuralType = StructuralType.Beam, Material = MaterialOf(x) });
+                f.Category = doc.Settings.Categories.get_Item(BuiltInCategory.OST_StructuralFraming);
+                f.Location = new LocationCurve(new Line(s, e));
+                f.Shape = Shape.Beam(s, e, bw, h);
+                Level lv = LevelOf(x, s.Z);
+                LevelParams(f, lv, s.Z, BuiltInParameter.INSTANCE_REFERENCE_LEVEL_PARAM, BuiltInParameter.INSTANCE_ELEVATION_PARAM);
+                return f;
             }
 
             private FamilyInstance Foundation(XElement x, FamilySymbol type, Shape shape, XYZ top)

@@ -202,6 +202,20 @@ namespace Autodesk.Revit
             return s;
         }
 
+        /// <summary>A beam: section b×h hanging below its top axis start→end, extruded along the axis.</summary>
+        internal static Shape Beam(XYZ start, XYZ end, double b, double h)
+        {
+            XYZ dir = XYZ.Sub(end, start).Unit();
+            XYZ across = new XYZ(-dir.Y, dir.X, 0);
+            Shape s = new Shape
+            {
+                Frame = new Transform(start, across, dir.Cross(across), dir),
+                Depth = start.Distance(end), AsInstance = true, Analytic = AnalyticalKind.Frame, Axis = new Line(start, end)
+            };
+            s.Loops.Add(Rect(-b / 2, -h, b / 2, 0));
+            return s;
+        }
+
         /// <summary>A vertical member of the given section outline (in the member's frame) from base up by height.</summary>
         internal static Shape Profiled(XYZ basePoint, double height, double angle, List<XYZ> outline)
         {
