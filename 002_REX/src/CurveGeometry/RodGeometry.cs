@@ -6,12 +6,12 @@ namespace CurveGeometry
 {
     /// <summary>
     /// Builds point grids and per-point direction vectors for reinforcing bars. All point arrays
-    /// are flat x,y,z triples, and the ArrayOps helpers address them by 1-based point index.
+    /// are flat x,y,z triples, and the array helpers address them by 1-based point index.
     /// </summary>
     class RodGeometry
     {
         static Geometry2.GeometryMath geometry = new Geometry2.GeometryMath();
-        static ArrayOps arrays = new ArrayOps();
+        static VectorArrays.VectorArrayMath arrays = new VectorArrays.VectorArrayMath();
 
         //Пространственное построение арматурного стержня в форме кольца
         public int BuildCircle(ref double[] ppoints, ref double[] pvectors, double[] pcenter, double[] pnormal, double pradius, double pthickness, int nPoints, double prt, bool fAnticlockwise)
@@ -36,8 +36,8 @@ namespace CurveGeometry
             // These are the X and Y components of the normalised normal, captured once. Every
             // point rotates these same values, so the rotation does not build up from one step to
             // the next.
-            D_y = arrays.GetX(dNormToCenter, 1);
-            D_z = arrays.GetY(dNormToCenter, 1);
+            D_y = arrays.GetPointX(dNormToCenter, 1);
+            D_z = arrays.GetPointY(dNormToCenter, 1);
 
             for (int i = 0; i < nPoints; i++)
             {
@@ -87,8 +87,8 @@ namespace CurveGeometry
 
             // The last corner point is dropped, because the span loop that follows begins with
             // that same node.
-            allPoints = arrays.AppendPoints(allPoints, arrays.TakePoints(coord11, coord11.Length / 3 - 1));
-            allVectors = arrays.AppendPoints(allVectors, arrays.TakePoints(coord12, coord12.Length / 3 - 1));
+            allPoints = arrays.ConcatPoints(allPoints, arrays.ClonePoints(coord11, coord11.Length / 3 - 1));
+            allVectors = arrays.ConcatPoints(allVectors, arrays.ClonePoints(coord12, coord12.Length / 3 - 1));
 
             SamplePoints(ref pt2, ref vt2, ax[1], prt);
 
@@ -96,8 +96,8 @@ namespace CurveGeometry
             // as a span.
             for (i = 2; i < ax[1].PointCount - (fInterruptedFrame ? 2 : 1); i++)
             {
-                allPoints = arrays.AppendPoints(allPoints, arrays.GetPoint(pt2, i));
-                allVectors = arrays.AppendPoints(allVectors, arrays.GetPoint(vt2, i));
+                allPoints = arrays.ConcatPoints(allPoints, arrays.GetPoint(pt2, i));
+                allVectors = arrays.ConcatPoints(allVectors, arrays.GetPoint(vt2, i));
 
                 // The span count of node i is found at offset axNums[0] - 2 + i, so spans of ax[1]
                 // follow the first corner's number directly.
@@ -107,8 +107,8 @@ namespace CurveGeometry
                 // node list, so appending them here would duplicate them.
                 for (s = 1; s <= strCounts[axNums[0] - 2 + i] - 2; s++)
                 {
-                    allPoints = arrays.AppendPoints(allPoints, arrays.GetPoint(sectionPoints, s));
-                    allVectors = arrays.AppendPoints(allVectors, arrays.GetPoint(sectionVectors, s));
+                    allPoints = arrays.ConcatPoints(allPoints, arrays.GetPoint(sectionPoints, s));
+                    allVectors = arrays.ConcatPoints(allVectors, arrays.GetPoint(sectionVectors, s));
                 }
             }
 
@@ -116,8 +116,8 @@ namespace CurveGeometry
 
             ModifyPointStraightFull(ref coord11, ref coord12, ref crd31, ref crd32, points0, vectors0, points1, vectors1, strCounts[axNums[1] - 1]);
 
-            allPoints = arrays.AppendPoints(allPoints, arrays.TakePoints(coord11, coord11.Length / 3 - 1));
-            allVectors = arrays.AppendPoints(allVectors, arrays.TakePoints(coord12, coord12.Length / 3 - 1));
+            allPoints = arrays.ConcatPoints(allPoints, arrays.ClonePoints(coord11, coord11.Length / 3 - 1));
+            allVectors = arrays.ConcatPoints(allVectors, arrays.ClonePoints(coord12, coord12.Length / 3 - 1));
 
             // On an interrupted frame, nodes 1 to 3 of ax[0] were already used by the corners (see
             // CornerAxisSection), so the walk starts at node 4.
@@ -127,8 +127,8 @@ namespace CurveGeometry
 
             for (i = xEffAB1; i < xEffAB2; i++)
             {
-                allPoints = arrays.AppendPoints(allPoints, arrays.GetPoint(pt2, i));
-                allVectors = arrays.AppendPoints(allVectors, arrays.GetPoint(vt2, i));
+                allPoints = arrays.ConcatPoints(allPoints, arrays.GetPoint(pt2, i));
+                allVectors = arrays.ConcatPoints(allVectors, arrays.GetPoint(vt2, i));
 
                 // This wraps to the start of strCounts when the numbering runs past the last span
                 // of a closed frame.
@@ -139,8 +139,8 @@ namespace CurveGeometry
 
                 for (s = 1; s <= strCounts[ksB - 1] - 2; s++)
                 {
-                    allPoints = arrays.AppendPoints(allPoints, arrays.GetPoint(sectionPoints, s));
-                    allVectors = arrays.AppendPoints(allVectors, arrays.GetPoint(sectionVectors, s));
+                    allPoints = arrays.ConcatPoints(allPoints, arrays.GetPoint(sectionPoints, s));
+                    allVectors = arrays.ConcatPoints(allVectors, arrays.GetPoint(sectionVectors, s));
                 }
             }
 
@@ -408,10 +408,10 @@ namespace CurveGeometry
             double[] cornerPoints = new double[12];
             double[] cornerVectors = new double[12];
 
-            arrays.SetPoint(cornerPoints, 1, arrays.GetX(preCalculatedCoordPoints, 1), arrays.GetY(preCalculatedCoordPoints, 1), 0);
-            arrays.SetPoint(cornerPoints, 2, arrays.GetX(preCalculatedIncrementEdge, 1), arrays.GetY(preCalculatedIncrementEdge, 1), 0);
-            arrays.SetPoint(cornerPoints, 3, arrays.GetX(preCalculatedCoordPoints, 3), arrays.GetY(preCalculatedCoordPoints, 3), 0);
-            arrays.SetPoint(cornerPoints, 4, arrays.GetX(preCalculatedIncrementEdge, 3), arrays.GetY(preCalculatedIncrementEdge, 3), 0);
+            arrays.SetPoint(cornerPoints, 1, arrays.GetPointX(preCalculatedCoordPoints, 1), arrays.GetPointY(preCalculatedCoordPoints, 1), 0);
+            arrays.SetPoint(cornerPoints, 2, arrays.GetPointX(preCalculatedIncrementEdge, 1), arrays.GetPointY(preCalculatedIncrementEdge, 1), 0);
+            arrays.SetPoint(cornerPoints, 3, arrays.GetPointX(preCalculatedCoordPoints, 3), arrays.GetPointY(preCalculatedCoordPoints, 3), 0);
+            arrays.SetPoint(cornerPoints, 4, arrays.GetPointX(preCalculatedIncrementEdge, 3), arrays.GetPointY(preCalculatedIncrementEdge, 3), 0);
 
             arrays.CopyPoint(cornerVectors, 1, preCalculatedCoordVector, 1);
             arrays.CopyPoint(cornerVectors, 2, preCalculatedIncrementLength, 1);
@@ -499,14 +499,14 @@ namespace CurveGeometry
 
             double[] dUpSidePlateIncrement = new double[3]
             {
-                arrays.GetX(preCalculatedCoordPoints, 2),
-                arrays.GetY(preCalculatedCoordPoints, 2),
+                arrays.GetPointX(preCalculatedCoordPoints, 2),
+                arrays.GetPointY(preCalculatedCoordPoints, 2),
                 0.0
             };
             double[] dDownSidePlateIncrement = new double[3]
             {
-                arrays.GetX(preCalculatedIncrementEdge, 2),
-                arrays.GetY(preCalculatedIncrementEdge, 2),
+                arrays.GetPointX(preCalculatedIncrementEdge, 2),
+                arrays.GetPointY(preCalculatedIncrementEdge, 2),
                 0.0
             };
 
@@ -548,18 +548,18 @@ namespace CurveGeometry
             double[] vTurnCircle = new double[9];
 
             arrays.SetPoint(vTurnCircle, 1,
-                arrays.GetX(pt1, 1),
-                arrays.GetY(pt1, 1),
+                arrays.GetPointX(pt1, 1),
+                arrays.GetPointY(pt1, 1),
                 0);
 
             arrays.SetPoint(vTurnCircle, 2,
-                arrays.GetX(pt2, 1),
-                arrays.GetY(pt2, 1),
+                arrays.GetPointX(pt2, 1),
+                arrays.GetPointY(pt2, 1),
                 0);
 
             arrays.SetPoint(vTurnCircle, 3,
-                arrays.GetX(pt1, 3),
-                arrays.GetY(pt1, 3),
+                arrays.GetPointX(pt1, 3),
+                arrays.GetPointY(pt1, 3),
                 0);
 
             bool isRightOrder = geometry.Length(geometry.Subtract(arrays.GetPoint(vTurnCircle, 1), arrays.GetPoint(vTurnCircle, 3))) > geometry.Length(geometry.Subtract(arrays.GetPoint(vTurnCircle, 1), arrays.GetPoint(vTurnCircle, 2)));
@@ -885,8 +885,8 @@ namespace CurveGeometry
                             for (j = 0; j < strCounts[i]; j++)
                             {
                                 p1 = geometry.Add(p1, step);
-                                ppoints[i] = arrays.AppendPoints(ppoints[i], p1);
-                                pvectors[i] = arrays.AppendPoints(pvectors[i], vp1);
+                                ppoints[i] = arrays.ConcatPoints(ppoints[i], p1);
+                                pvectors[i] = arrays.ConcatPoints(pvectors[i], vp1);
                             }
                         }
                     }
