@@ -1,7 +1,10 @@
 // Stand-in for the analysis program (not the real program): the application object the parts
 // reach through its interop declarations (015). It holds one project and answers the version,
-// interactive flag, interface language and quit calls the parts make.
+// interactive flag, interface language and quit calls the parts make, and writes out, after a run, the
+// state the parts left in it.
+using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Runtime.InteropServices;
 using RobotOM;
 
@@ -20,7 +23,11 @@ namespace AnalysisStub
         public AnalysisApplication()
         {
             Interactive = 1;
+            Current = this;
         }
+
+        /// <summary>The program last started (the start writes its state out after a run).</summary>
+        public static AnalysisApplication Current { get; private set; }
 
         /// <summary>Release of the program; the parts accept 22.8 and later.</summary>
         public string ProgramVersion { get { return "23.0.0.0"; } }
@@ -40,6 +47,22 @@ namespace AnalysisStub
         {
             project.Close();
             HasQuit = true;
+        }
+
+        /// <summary>
+        /// Writes the state of the program: the open project's type, its RC code, its components
+        /// (calculated or not, steel, reinforcement) and the printout variables.
+        /// </summary>
+        public void WriteReport(string path)
+        {
+            List<string> lines = new List<string>
+            {
+                "Analysis program (stand-in), version " + ProgramVersion + (HasQuit ? ", quit (changes discarded)" : ""),
+                "Project: " + project.Type,
+                "RC code: " + project.Preferences.GetActiveCode(IRobotCodeType.I_CT_RC_REAL_REINF)
+            };
+            lines.AddRange(project.Report());
+            File.WriteAllLines(path, lines.ToArray());
         }
     }
 

@@ -45,6 +45,25 @@ namespace AnalysisStub
             }
         }
 
+        /// <summary>One line per component and per printout variable.</summary>
+        internal IEnumerable<string> Report()
+        {
+            foreach (ProjectComponent component in components.All)
+            {
+                RCElement rc = (RCElement)component.Data;
+                Steel steel = (Steel)rc.Steel;
+                ReinforcementData reinforcement = (ReinforcementData)rc.Reinforcement;
+                yield return string.Format(System.Globalization.CultureInfo.InvariantCulture,
+                    "Component {0} ({1}): {2}, longitudinal steel {3} ({4:0} MPa), transversal steel {5} ({6:0} MPa), {7} bar(s){8}",
+                    component.Name, component.Type, rc.Calculated ? "calculated" : "not calculated",
+                    steel.SelectedName(butl.IRCSteelType.I_RCST_LONGITUDINAL), steel.get_CharacteristicStrength(butl.IRCSteelType.I_RCST_LONGITUDINAL) / 1e6,
+                    steel.SelectedName(butl.IRCSteelType.I_RCST_TRANSVERSAL), steel.get_CharacteristicStrength(butl.IRCSteelType.I_RCST_TRANSVERSAL) / 1e6,
+                    reinforcement.Bars.Count, reinforcement.Frozen ? ", frozen" : "");
+            }
+            foreach (KeyValuePair<string, string> variable in ((Variables)printEngine.PageSetup.Variables).Values)
+                yield return "Variable " + variable.Key + " = " + variable.Value;
+        }
+
         /// <summary>Closes the project without saving: no project type and no components remain.</summary>
         public void Close()
         {

@@ -26,6 +26,8 @@ namespace AnalysisStub
             return new ObjectCollection(components.FindAll(c => c.Type == cmpnt_type && c.Level == level_name));
         }
 
+        internal IEnumerable<ProjectComponent> All { get { return components; } }
+
         internal void Add(IRobotProjectComponentType type, string name, object data)
         {
             components.Add(new ProjectComponent(type, name, levels[0], data));
