@@ -16,11 +16,16 @@
 //             Clear: the part's Application in the CAD host, asked to clear what it made (run context OperationClear).
 //             Automation: the part's automation interface (ExtensionAPI.Automation) in the CAD host: the selected
 //             elements described and reinforced from the --script template, as a calling program does.
+//             For the design link (002) the calling program is the analysis program: its RC project of the
+//             selected element's kind open, it asks through the link's interface (IReinforcementDesign) whether
+//             the element is reinforced, then exports it to the project and imports it back, each run in the
+//             run context Robot, and the status and messages of each request are reported.
 // --run       the framework engine presses Run/OK once the dialog is shown (no person needed).
 // --script    an extension data file (template) the framework hands to the part to edit: loaded into the dialog,
 //             saved back by Run.
 // --out       folder of document.txt (CAD host report), drawing.txt (detailing program), messages.txt (errors and
-//             warnings reported) and the model saved with what the run stored in it (default: out).
+//             warnings reported), analysis.txt (the analysis program's state, when the part had it) and the model
+//             saved with what the run stored in it (default: out).
 using System;
 using System.IO;
 using System.Reflection;
@@ -139,7 +144,8 @@ namespace Host
                     ok = result == IExternalCommand.Result.Succeeded;
                 }
                 else if (context == "Automation")
-                    ok = RunAutomation(assembly.GetType(assemblyName + ".Application", true), commandData, selection, ref message, script);
+                    ok = assemblyName == AnalysisPart ? RunDesignRequests(assembly.GetType(assemblyName + ".Application", true), commandData, selection, ref message)
+                        : RunAutomation(assembly.GetType(assemblyName + ".Application", true), commandData, selection, ref message, script);
                 else
                     ok = RunApplication(assembly.GetType(assemblyName + ".Application", true), context, commandData, selection, ref message,
                         script, assemblyName == AnalysisPart);
@@ -159,6 +165,8 @@ namespace Host
             }
             if (Detailing.Stub.DetailingApplication.Current != null)
                 Detailing.Stub.DetailingApplication.Current.WriteDrawing(Path.Combine(outDir, "drawing.txt"));
+            if (AnalysisStub.AnalysisApplication.Current != null)
+                AnalysisStub.AnalysisApplication.Current.WriteReport(Path.Combine(outDir, "analysis.txt"));
             // A run succeeds when the part says so, the framework got no error and the base logged no fatal failure.
             ok = ok && !REXEnvironment.Messages.Exists(m => m.StartsWith("Error") || m.StartsWith("Fatal"))
                 && !(File.Exists(messages) && File.ReadAllText(messages).Contains(" - [F] - "));
@@ -202,6 +210,69 @@ namespace Host
             System.Collections.Generic.List<string> errors = api.Automation.Execute(elements, script == null ? "" : Path.GetFullPath(script), false);
             REXEnvironment.Messages.Add("Automation: " + (errors.Count == 0 ? "template applied" : "not applied: " + string.Join("; ", errors.ToArray())));
             return errors.Count == 0;
+        }
+
+        /// <summary>
+        /// The analysis program's use of the design link's interface: the RC project of the first selected element's
+        /// kind open in the program, the link asked (a new Application each time, in the run context Robot) whether the
+        /// element is reinforced, to export it to the project's component and to import it back.
+        /// </summary>
+        private static bool RunDesignRequests(Type type, ExternalCommandData commandData, ElementSet selection, ref string message)
+        {
+            AnalysisStub.AnalysisApplication robot = new AnalysisStub.AnalysisApplication();
+            int id = 0;
+            foreach (Element element in selection)
+            {
+                Autodesk.Revit.Elements.FamilyInstance instance = element as Autodesk.Revit.Elements.FamilyInstance;
+                if (instance == null)
+                    continue;
+                id = element.Id.Value;
+                if (instance.StructuralType == Autodesk.Revit.Structural.Enums.StructuralType.Beam)
+                    robot.Project.New(RobotOM.IRobotProjectType.I_PT_CONCRETE_BEAM);
+                else if (instance.StructuralType == Autodesk.Revit.Structural.Enums.StructuralType.Footing)
+                    robot.Project.New(RobotOM.IRobotProjectType.I_PT_CONCRETE_SPREAD_FOOTING);
+                else
+                    robot.Project.New(RobotOM.IRobotProjectType.I_PT_CONCRETE_COLUMN);
+                break;
+            }
+            object component = null;
+            foreach (RobotOM.IRobotProjectComponentType kind in new[] { RobotOM.IRobotProjectComponentType.I_PCT_BEAM, RobotOM.IRobotProjectComponentType.I_PCT_COLUMN, RobotOM.IRobotProjectComponentType.I_PCT_FOOT })
+                if (component == null && robot.Project.ComponentMngr.Get(kind, "1").Count > 0)
+                    component = ((RobotOM.IRobotProjectComponent)robot.Project.ComponentMngr.Get(kind, "1").Get(1)).Data;
+            bool ok = true;
+            foreach (string request in new[] { "IsElementWithRexReinf", "ExportFromRST2RSA", "ImportFromRSA2RST" })
+            {
+                REXContext rexContext = new REXContext();
+                rexContext.Control.Mode = REXMode.Dialog;
+                rexContext.Control.ControlMode = REXControlMode.Form;
+                new REX.Common.REXDirectRevitAccess().PresetContext(ref commandData, ref message, ref selection, ref rexContext);
+                rexContext.Extension.References["REX_RunContext"] = "Robot";
+                rexContext.Product.Objects["RobotApplication"] = robot;
+                IREXApplication2 application = (IREXApplication2)Activator.CreateInstance(type);
+                if (!new REXEnvironment("2010").LoadEngine(ref rexContext) || !application.Create(ref rexContext))
+                    return false;
+                REX.API.IExtensionAPI api = ((REX.Common.REXApplication)application).GetExtension().GetAPI() as REX.API.IExtensionAPI;
+                REX.API.Interfaces.IReinforcementDesign design = api == null || api.Reinforcement == null ? null
+                    : api.Reinforcement.Definition as REX.API.Interfaces.IReinforcementDesign;
+                if (design == null)
+                {
+                    REXEnvironment.Messages.Add("Error: the part offers no design interface");
+                    return false;
+                }
+                if (request == "IsElementWithRexReinf")
+                    design.IsElementWithRexReinf(id);
+                else if (request == "ExportFromRST2RSA")
+                    design.ExportFromRST2RSA(id, component, false);
+                else
+                    design.ImportFromRSA2RST(id, component);
+                REXCommand run = new REXCommand(REXCommandType.CommandRunContext, "Robot");
+                application.Command(ref run);
+                REXEnvironment.Messages.Add("Automation: " + request + "(" + id + "): status " + design.GetOperationStatus()
+                    + (design.GetErrorMessages().Count > 0 ? "; " + string.Join("; ", design.GetErrorMessages().ToArray()) : ""));
+                if (request != "IsElementWithRexReinf")
+                    ok = ok && design.GetOperationStatus();
+            }
+            return ok;
         }
 
         private static bool RunApplication(Type type, string context, ExternalCommandData commandData, ElementSet selection,
