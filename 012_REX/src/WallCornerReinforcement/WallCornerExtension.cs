@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using REX.API;
-using REX.API.Common;
 using REX.Common;
-using REX.Common.UserTypes;
 using Autodesk.Common.Units;
 using REX.DReinfWallCorner.Resources.Strings;
 using Autodesk.REX.Common;
@@ -14,6 +12,7 @@ using App.UI;
 using Configuration;
 using ReinforcementCornerUI;
 using WallCornerReinforcement2;
+using ElementTemplates;
 using WallCornerReinforcement4;
 using WallCornerReinforcementUI;
 
@@ -246,7 +245,7 @@ namespace WallCornerReinforcement
 
 		public override bool OnCanRun()
 		{
-			return RunQuestion(Texts.MessageBoxRunQuestion(), Texts.MessageBoxErrorQuestion());
+			return RunQuestion(Texts.MessageBoxCaptionQuestion(), Texts.MessageBoxErrorQuestion());
 		}
 
 		public override void OnRun()

@@ -11,7 +11,7 @@
 //       (with h1 and l1 an L section, with l2 too a T section: legs of width l1 (and l2), h1 above the flange)
 //     <beam id family type [material] [level] start="x y z" end="x y z" b h/>   (the line is the beam's top axis)
 //     <footing id family type top="x y z" width length thickness [angle]/>     (an isolated footing)
-//     <pileCap id family type top="x y z" width length thickness [angle]> <pile id family type x y length d/> </pileCap>
+//     <pileCap id family type top="x y z" width length thickness [angle]> [<outline>x y, ...</outline>] <pile id family type x y length (d | b)/> </pileCap>
 //     <pile id family type top="x y z" length (d | b)/>
 //     <wall id family type start="x y z" end="x y z" height width [level]> <opening id along sill width height/> </wall>
 //       (or, for a wall of another section: <profile>across up, across up, ...</profile>, across to the left of the line)
@@ -62,6 +62,9 @@ namespace Autodesk.Revit
                     doc.Reserve(id);
             }
             Reader r = new Reader(doc);
+            // Elements the document and the reader make themselves (project information, types, rebar shapes) take ids
+            // above those of the file.
+            doc.ReserveIds(root.Descendants().Select(x => Int(x, "id", 0)).DefaultIfEmpty(0).Max());
             r.ReadTypes(root);
             foreach (XElement x in root.Elements()) r.ReadElement(x, null);
             r.ReadLater(root);
@@ -126,6 +129,10 @@ namespace Autodesk.Revit
                         doc.Add(new RebarCoverType { Name = "Cover " + mm + " mm", CoverDistance = mm / 1000.0 * FeetPerMetre });
                 foreach (XElement x in covers)
                     Params(x, Keep(x, new RebarCoverType { Name = Att(x, "name") ?? "cover", CoverDistance = Len(x, "distance", 0.03) }));
+                // Like a project template, the document offers the usual bar shapes from the start (named as
+                // Create names the shapes it adds: S/T for standard/stirrup-tie and the number of segments).
+                foreach (string name in new[] { "S01", "S02", "S03", "T04" })
+                    doc.Add(new RebarShape { Name = name, RebarStyle = name[0] == 'T' ? RebarStyle.StirrupTie : RebarStyle.Standard });
                 foreach (XElement x in root.Elements("material"))
                     Params(x, Keep(x, Att(x, "kind") == "Steel" ? (Elements.Material)new MaterialSteel { Name = Att(x, "name") } : new MaterialConcrete { Name = Att(x, "name") }));
                 XElement info = root.Element("projectInfo");
@@ -358,6 +365,9 @@ namespace Autodesk.Revit
             private FamilyInstance PileCap(XElement x)
             {
                 FamilyInstance cap = Footing(x);
+                // a cap of another plan shape: its outline, from its centre
+                if (x.Element("outline") != null)
+                    cap.Shape = Shape.Pad(Pt(x, "top"), Deg(x, "angle"), Outline(x.Element("outline")), Len(x, "thickness", 0.5));
                 cap.Symbol.Family.NestedInstances.Clear();
                 return cap;
             }
