@@ -297,12 +297,12 @@ namespace App.Geometry.Fillets
             if (task.FrontHooked)
             {
                 // первоначальные точки полосы;
-                trimPoints[0] = ComputeCornerPoint(points[aux.BackEdgeIndex], points[aux.BackToeIndex],
-                    points[aux.BackBaseIndex], c + b[0], 0.0, h, a[0], false);
-                trimPoints[1] = ComputeCornerPointAlt(points[aux.BackToeIndex], points[aux.FrontToeIndex],
-                    points[aux.BackEdgeIndex], c + b[0], d, 0.0, h, a[0], false);
+                trimPoints[0] = ComputeCornerPoint(points[aux.FrontEdgeIndex], points[aux.FrontToeIndex],
+                    points[aux.FrontBaseIndex], c + b[0], 0.0, h, a[0], false);
+                trimPoints[1] = ComputeCornerPointAlt(points[aux.FrontToeIndex], points[aux.BackToeIndex],
+                    points[aux.FrontEdgeIndex], c + b[0], d, 0.0, h, a[0], false);
                 // построение полосы с пересечением
-                r = SampleOffsetAlongSpanWithNormal(points[aux.BackEdgeIndex], points[aux.BackToeIndex],
+                r = SampleOffsetAlongSpanWithNormal(points[aux.FrontEdgeIndex], points[aux.FrontToeIndex],
                     trimPoints[0], trimPoints[1], task.Cover, b[0], h, a[0], auxInputDTD.Spacing3,
                     false, false, ref rcadV);
                 // n is appended to and not cleared, so its count matches r only if it comes in

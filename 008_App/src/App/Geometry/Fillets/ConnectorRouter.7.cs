@@ -49,66 +49,66 @@ namespace App.Geometry.Fillets
 						// Key points 0 to 9 are built here. Index 2 or 5 holds null when its
 						// corner is merged, which keeps indices 3, 4 and 6 to 9 fixed for the
 						// sampling code below.
-						result.Add(ComputeCornerPointAlt(points[index.FrontToeIndex], points[index.BackToeIndex], points[index.FrontEdgeIndex], startOffset, baseOffset, 0, diameter, spacings[2], false));
-						result.Add(ComputeCornerPointAlt(points[index.FrontEdgeIndex], points[index.FrontToeIndex], points[index.FrontBaseIndex], topOffset, startOffset, 0, diameter, spacings[1], false));
-						if (!index.Corner3Merged)
-						result.Add(OffsetMidpoint(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], true, topOffset, diameter));
+						result.Add(ComputeCornerPointAlt(points[index.BackToeIndex], points[index.FrontToeIndex], points[index.BackEdgeIndex], startOffset, baseOffset, 0, diameter, spacings[2], false));
+						result.Add(ComputeCornerPointAlt(points[index.BackEdgeIndex], points[index.BackToeIndex], points[index.BackBaseIndex], topOffset, startOffset, 0, diameter, spacings[1], false));
+						if (!index.Corner4Merged)
+						result.Add(OffsetMidpoint(points[index.BackBaseIndex], points[index.BackEdgeIndex], true, topOffset, diameter));
 						else result.Add(null);
 						// When a corner is merged, the adjacent reference point is used instead of
 						// the corner's own. This must stay in step with the Corner3Merged and
 						// Corner4Merged checks that add null at indices 2 and 5.
-						result.Add(IntersectWidthOffsetLines(referencePoints[5], referencePoints[2], index.Corner3Merged ? referencePoints[11] : referencePoints[12], index.Corner4Merged ? referencePoints[14] : referencePoints[13], widths[0], widths[1], diameter, true, false));
+						result.Add(IntersectWidthOffsetLines(referencePoints[5], referencePoints[2], index.Corner4Merged ? referencePoints[11] : referencePoints[12], index.Corner3Merged ? referencePoints[14] : referencePoints[13], widths[0], widths[1], diameter, true, false));
 						// The junctions are taken as soon as they are added, while result[3] and
 						// result[4] still hold these exact points and no sampled points have been
 						// appended yet.
 						startJunction = result[3];
-						result.Add(IntersectWidthOffsetLines(referencePoints[26], referencePoints[22], index.Corner3Merged ? referencePoints[11] : referencePoints[12], index.Corner4Merged ? referencePoints[14] : referencePoints[13], widths[2], widths[1], diameter, false, false));
+						result.Add(IntersectWidthOffsetLines(referencePoints[26], referencePoints[22], index.Corner4Merged ? referencePoints[11] : referencePoints[12], index.Corner3Merged ? referencePoints[14] : referencePoints[13], widths[2], widths[1], diameter, false, false));
 						endJunction = result[4];
-						if (!index.Corner4Merged)
-						result.Add(OffsetMidpoint(points[index.BackBaseIndex], points[index.BackEdgeIndex], false, topOffset, diameter));
+						if (!index.Corner3Merged)
+						result.Add(OffsetMidpoint(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], false, topOffset, diameter));
 						else result.Add(null);
-						result.Add(ComputeCornerPointAlt(points[index.BackEdgeIndex], points[index.BackToeIndex], points[index.BackBaseIndex], topOffset, endOffset, 0, diameter, spacings[1], false));
-						result.Add(ComputeCornerPointAlt(points[index.BackToeIndex], points[index.FrontToeIndex], points[index.BackEdgeIndex], endOffset, baseOffset, 0, diameter, spacings[0], false));
-						result.Add(ComputeCornerPointAlt(referencePoints[21], points[index.TopLeftIndex], points[index.FrontToeIndex], baseOffset, outerOffset, 0, diameter, spacings[2], false));
-						result.Add(ComputeCornerPointAlt(referencePoints[1], points[index.BackToeIndex], points[index.TopRightIndex], cover + widths[0], baseOffset, 0, diameter, spacings[0], false));
+						result.Add(ComputeCornerPointAlt(points[index.FrontEdgeIndex], points[index.FrontToeIndex], points[index.FrontBaseIndex], topOffset, endOffset, 0, diameter, spacings[1], false));
+						result.Add(ComputeCornerPointAlt(points[index.FrontToeIndex], points[index.BackToeIndex], points[index.FrontEdgeIndex], endOffset, baseOffset, 0, diameter, spacings[0], false));
+						result.Add(ComputeCornerPointAlt(referencePoints[21], points[index.TopRightIndex], points[index.BackToeIndex], baseOffset, outerOffset, 0, diameter, spacings[2], false));
+						result.Add(ComputeCornerPointAlt(referencePoints[1], points[index.FrontToeIndex], points[index.TopLeftIndex], cover + widths[0], baseOffset, 0, diameter, spacings[0], false));
 						// Each span is sampled only when its end points are more than one step
 						// apart, so a short span adds no intermediate points.
-						if (this.PointDistance(result[0], result[1]) > step) {result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontToeIndex], points[index.FrontEdgeIndex], result[0], result[1], startOffset, 0, diameter, spacings[0], step, false, true));}
+						if (this.PointDistance(result[0], result[1]) > step) {result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.BackEdgeIndex], result[0], result[1], startOffset, 0, diameter, spacings[0], step, false, true));}
 						// A merged corner has null at index 2, so the span runs straight from
 						// index 1 to the junction at index 3.
-						if (index.Corner3Merged) {
-							if (this.PointDistance(result[1], result[3]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontEdgeIndex], points[index.FrontBaseIndex], result[1], result[3], topOffset, 0, diameter, spacings[1], step, false, true));
-						}
-						else if (this.PointDistance(result[1], result[2]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontEdgeIndex], points[index.FrontBaseIndex], result[1], result[2], topOffset, 0, diameter, spacings[1], step, false, true));
-						if (this.PointDistance(result[3], result[4]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.BackBaseIndex], result[3], result[4], topOffset, 0, diameter, spacings[1], step, false, true));
 						if (index.Corner4Merged) {
+							if (this.PointDistance(result[1], result[3]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackEdgeIndex], points[index.BackBaseIndex], result[1], result[3], topOffset, 0, diameter, spacings[1], step, false, true));
+						}
+						else if (this.PointDistance(result[1], result[2]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackEdgeIndex], points[index.BackBaseIndex], result[1], result[2], topOffset, 0, diameter, spacings[1], step, false, true));
+						if (this.PointDistance(result[3], result[4]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.FrontBaseIndex], result[3], result[4], topOffset, 0, diameter, spacings[1], step, false, true));
+						if (index.Corner3Merged) {
 							// With an opening, the top span is split around it. No points are
 							// sampled between openingPoints[1] and [2], which leaves a gap for the
 							// opening in the bar.
 							if (hasOpening) {
-								if (this.PointDistance(result[4], openingPoints[1]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[4], openingPoints[1], topOffset, 0, diameter, spacings[1], step, false, true));
-								if (this.PointDistance(openingPoints[2], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.BackEdgeIndex], openingPoints[2], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
+								if (this.PointDistance(result[4], openingPoints[1]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[4], openingPoints[1], topOffset, 0, diameter, spacings[1], step, false, true));
+								if (this.PointDistance(openingPoints[2], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], openingPoints[2], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
 							}
-							else if (this.PointDistance(result[4], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[4], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
+							else if (this.PointDistance(result[4], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[4], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
 						}
 						else if (hasOpening) {
-							if (this.PointDistance(result[5], openingPoints[1]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[5], openingPoints[1], topOffset, 0, diameter, spacings[1], step, false, true));
-							if (this.PointDistance(openingPoints[2], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.BackEdgeIndex], openingPoints[2], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
+							if (this.PointDistance(result[5], openingPoints[1]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[5], openingPoints[1], topOffset, 0, diameter, spacings[1], step, false, true));
+							if (this.PointDistance(openingPoints[2], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], openingPoints[2], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
 						}
-						else if (this.PointDistance(result[5], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[5], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
-						if (this.PointDistance(result[6], result[7]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackEdgeIndex], points[index.BackToeIndex], result[6], result[7], endOffset, 0, diameter, spacings[1], step, false, true));
+						else if (this.PointDistance(result[5], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[5], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
+						if (this.PointDistance(result[6], result[7]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontEdgeIndex], points[index.FrontToeIndex], result[6], result[7], endOffset, 0, diameter, spacings[1], step, false, true));
 						// The base span is split at openingPoints[4] and [5]. Unlike the top span,
 						// this layout also samples the stretch between those two opening points.
 						if (hasOpening) {
-							if (this.PointDistance(result[7], openingPoints[4]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontToeIndex], points[index.BackToeIndex], result[7], openingPoints[4], baseOffset, 0, diameter, spacings[0], step, false, true));
-							if (this.PointDistance(openingPoints[4], openingPoints[5]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontToeIndex], points[index.BackToeIndex], openingPoints[4], openingPoints[5], baseOffset, 0, diameter, spacings[0], step, false, true));
-							if (this.PointDistance(openingPoints[5], result[8]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontToeIndex], points[index.BackToeIndex], openingPoints[5], result[8], baseOffset, 0, diameter, spacings[0], step, false, true));
+							if (this.PointDistance(result[7], openingPoints[4]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.FrontToeIndex], result[7], openingPoints[4], baseOffset, 0, diameter, spacings[0], step, false, true));
+							if (this.PointDistance(openingPoints[4], openingPoints[5]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.FrontToeIndex], openingPoints[4], openingPoints[5], baseOffset, 0, diameter, spacings[0], step, false, true));
+							if (this.PointDistance(openingPoints[5], result[8]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.FrontToeIndex], openingPoints[5], result[8], baseOffset, 0, diameter, spacings[0], step, false, true));
 						}
-						else if (this.PointDistance(result[7], result[8]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontToeIndex], points[index.BackToeIndex], result[7], result[8], baseOffset, 0, diameter, spacings[0], step, false, true));
-						if (this.PointDistance(result[8], result[9]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontToeIndex], points[index.BackToeIndex], result[8], result[9], baseOffset, 0, diameter, spacings[0], step, false, true));
+						else if (this.PointDistance(result[7], result[8]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.FrontToeIndex], result[7], result[8], baseOffset, 0, diameter, spacings[0], step, false, true));
+						if (this.PointDistance(result[8], result[9]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.FrontToeIndex], result[8], result[9], baseOffset, 0, diameter, spacings[0], step, false, true));
 						// The last span leads back to result[0], which closes the outline, so
 						// isClosed is true.
-						if (this.PointDistance(result[9], result[0]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontToeIndex], points[index.BackToeIndex], result[9], result[0], baseOffset, 0, diameter, spacings[0], step, false, true));
+						if (this.PointDistance(result[9], result[0]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.FrontToeIndex], result[9], result[0], baseOffset, 0, diameter, spacings[0], step, false, true));
 						break;
 					}
 				case 2:
@@ -120,22 +120,22 @@ namespace App.Geometry.Fillets
 						double topOffset = cover + Math.Max(model.Catalog.GetBarGroup(model.MainBars.FrontBarIndex).GetDiameter(), model.Catalog.GetBarGroup(model.DistributionBars.BarIndex5).GetDiameter());
 						double baseOffset = cover + Math.Max(model.Catalog.GetBarGroup(model.MainBars.HeelBarIndex).GetDiameter(), model.Catalog.GetBarGroup(model.MainBars.FrontBarIndex).GetDiameter());
 						double outerOffset = parameters.FrontHooked ? cover + Math.Max(model.Catalog.GetBarGroup(model.MainBars.HeelBarIndex).GetDiameter(), model.Catalog.GetBarGroup(model.MainBars.FrontBarIndex).GetDiameter()) : cover + model.Catalog.GetBarGroup(model.MainBars.FrontBarIndex).GetDiameter();
-						result.Add(ComputeCornerPointAlt(points[index.FrontToeIndex], points[index.FrontEdgeIndex], points[index.BackToeIndex], startOffset, baseOffset, 0, diameter, spacings[1], false));
-						result.Add(ComputeCornerPointAlt(points[index.FrontEdgeIndex], points[index.FrontBaseIndex], points[index.FrontToeIndex], topOffset, startOffset, 0, diameter, spacings[1], false));
-						if (!index.Corner3Merged)
-						result.Add(OffsetMidpoint(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], true, topOffset, diameter));
-						else result.Add(null);
-						result.Add(IntersectWidthOffsetLines(referencePoints[5], referencePoints[2], index.Corner3Merged ? referencePoints[17] : referencePoints[18], index.Corner4Merged ? referencePoints[20] : referencePoints[19], widths[0], widths[1], diameter, true, false));
-						startJunction = result[3];
-						result.Add(IntersectWidthOffsetLines(referencePoints[15], referencePoints[11], index.Corner3Merged ? referencePoints[17] : referencePoints[18], index.Corner4Merged ? referencePoints[20] : referencePoints[19], widths[1], widths[1], diameter, false, false));
-						endJunction = result[4];
+						result.Add(ComputeCornerPointAlt(points[index.BackToeIndex], points[index.BackEdgeIndex], points[index.FrontToeIndex], startOffset, baseOffset, 0, diameter, spacings[1], false));
+						result.Add(ComputeCornerPointAlt(points[index.BackEdgeIndex], points[index.BackBaseIndex], points[index.BackToeIndex], topOffset, startOffset, 0, diameter, spacings[1], false));
 						if (!index.Corner4Merged)
-						result.Add(OffsetMidpoint(points[index.BackBaseIndex], points[index.BackEdgeIndex], false, topOffset, diameter));
+						result.Add(OffsetMidpoint(points[index.BackBaseIndex], points[index.BackEdgeIndex], true, topOffset, diameter));
 						else result.Add(null);
-						result.Add(ComputeCornerPointAlt(points[index.BackEdgeIndex], points[index.BackToeIndex], points[index.BackBaseIndex], endOffset, topOffset, 0, diameter, spacings[1], false));
+						result.Add(IntersectWidthOffsetLines(referencePoints[5], referencePoints[2], index.Corner4Merged ? referencePoints[17] : referencePoints[18], index.Corner3Merged ? referencePoints[20] : referencePoints[19], widths[0], widths[1], diameter, true, false));
+						startJunction = result[3];
+						result.Add(IntersectWidthOffsetLines(referencePoints[15], referencePoints[11], index.Corner4Merged ? referencePoints[17] : referencePoints[18], index.Corner3Merged ? referencePoints[20] : referencePoints[19], widths[1], widths[1], diameter, false, false));
+						endJunction = result[4];
+						if (!index.Corner3Merged)
+						result.Add(OffsetMidpoint(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], false, topOffset, diameter));
+						else result.Add(null);
+						result.Add(ComputeCornerPointAlt(points[index.FrontEdgeIndex], points[index.FrontToeIndex], points[index.FrontBaseIndex], endOffset, topOffset, 0, diameter, spacings[1], false));
 						// Only the bar cover is passed here, not a face cover, and the spacing is
 						// 0.
-						result.Add(ComputeCornerPointAlt(points[index.BackToeIndex], points[index.FrontToeIndex], points[index.BackEdgeIndex], cover, endOffset, 0, diameter, 0, false));
+						result.Add(ComputeCornerPointAlt(points[index.FrontToeIndex], points[index.BackToeIndex], points[index.FrontEdgeIndex], cover, endOffset, 0, diameter, 0, false));
 						// vectors[2] is turned into a line so that reference points can be
 						// projected onto it and compared by X. The projections are stored in
 						// referencePoints[30] and [31], which later code may read.
@@ -153,40 +153,40 @@ namespace App.Geometry.Fillets
 							// half a bar width plus half a diameter off the reference point. For
 							// example, width 20 with diameter 12 gives 16. These results are
 							// stored back into the shared vectors array.
-							vectors[14] = new Rcad.Common.RCADVector(points[index.FrontToeIndex], points[index.BackToeIndex]).Unitary * 0.5 * diameter;
+							vectors[14] = new Rcad.Common.RCADVector(points[index.BackToeIndex], points[index.FrontToeIndex]).Unitary * 0.5 * diameter;
 							vectors[15] = -vectors[14].Normal.Unitary * (0.5 * (widths[0] + diameter));
 							result.Add(new Rcad.Common.RCADPoint(referencePoints[3] + vectors[15] - vectors[14]));
 							hasExtraPoint = true;
 						}
 						else result.Add(null);
-						result.Add(ComputeCornerPointAlt(referencePoints[10], points[index.FrontToeIndex], points[index.TopLeftIndex], outerOffset, baseOffset, 0, diameter, spacings[1], false));
-						result.Add(ComputeCornerPointAlt(referencePoints[1], points[index.TopRightIndex], points[index.BackToeIndex], cover + widths[0], baseOffset, 0, diameter, spacings[0], false));
-						if (this.PointDistance(result[0], result[1]) > step) {result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontToeIndex], points[index.FrontEdgeIndex], result[0], result[1], startOffset, 0, diameter, spacings[1], step, false, true));}
-						if (index.Corner3Merged) {
-							if (this.PointDistance(result[1], result[3]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontEdgeIndex], points[index.FrontBaseIndex], result[1], result[3], topOffset, 0, diameter, spacings[1], step, false, true));
-						}
-						else if (this.PointDistance(result[1], result[2]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontEdgeIndex], points[index.FrontBaseIndex], result[1], result[2], topOffset, 0, diameter, spacings[1], step, false, true));
-						if (this.PointDistance(result[3], result[4]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.BackBaseIndex], result[3], result[4], topOffset, 0, diameter, spacings[1], step, false, true));
+						result.Add(ComputeCornerPointAlt(referencePoints[10], points[index.BackToeIndex], points[index.TopRightIndex], outerOffset, baseOffset, 0, diameter, spacings[1], false));
+						result.Add(ComputeCornerPointAlt(referencePoints[1], points[index.TopLeftIndex], points[index.FrontToeIndex], cover + widths[0], baseOffset, 0, diameter, spacings[0], false));
+						if (this.PointDistance(result[0], result[1]) > step) {result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.BackEdgeIndex], result[0], result[1], startOffset, 0, diameter, spacings[1], step, false, true));}
 						if (index.Corner4Merged) {
+							if (this.PointDistance(result[1], result[3]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackEdgeIndex], points[index.BackBaseIndex], result[1], result[3], topOffset, 0, diameter, spacings[1], step, false, true));
+						}
+						else if (this.PointDistance(result[1], result[2]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackEdgeIndex], points[index.BackBaseIndex], result[1], result[2], topOffset, 0, diameter, spacings[1], step, false, true));
+						if (this.PointDistance(result[3], result[4]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.FrontBaseIndex], result[3], result[4], topOffset, 0, diameter, spacings[1], step, false, true));
+						if (index.Corner3Merged) {
 							if (hasOpening) {
-								if (this.PointDistance(result[4], openingPoints[1]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[4], openingPoints[1], topOffset, 0, diameter, spacings[1], step, false, true));
-								if (this.PointDistance(openingPoints[2], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.BackEdgeIndex], openingPoints[2], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
+								if (this.PointDistance(result[4], openingPoints[1]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[4], openingPoints[1], topOffset, 0, diameter, spacings[1], step, false, true));
+								if (this.PointDistance(openingPoints[2], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], openingPoints[2], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
 							}
-							else if (this.PointDistance(result[4], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[4], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
+							else if (this.PointDistance(result[4], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[4], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
 						}
 						else if (hasOpening) {
-							if (this.PointDistance(result[5], openingPoints[1]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[5], openingPoints[1], topOffset, 0, diameter, spacings[1], step, false, true));
-							if (this.PointDistance(openingPoints[2], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.BackEdgeIndex], openingPoints[2], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
+							if (this.PointDistance(result[5], openingPoints[1]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[5], openingPoints[1], topOffset, 0, diameter, spacings[1], step, false, true));
+							if (this.PointDistance(openingPoints[2], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], openingPoints[2], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
 						}
-						else if (this.PointDistance(result[5], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[5], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
-						if (this.PointDistance(result[6], result[7]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackEdgeIndex], points[index.BackToeIndex], result[6], result[7], endOffset, 0, diameter, spacings[1], step, false, true));
+						else if (this.PointDistance(result[5], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[5], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
+						if (this.PointDistance(result[6], result[7]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontEdgeIndex], points[index.FrontToeIndex], result[6], result[7], endOffset, 0, diameter, spacings[1], step, false, true));
 						// The span from index 8 to index 9 exists only when the extra point was
 						// added. Otherwise result[8] is null.
-						if (hasExtraPoint && this.PointDistance(result[8], result[9]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.FrontToeIndex], result[8], result[9], baseOffset, 0, diameter, spacings[0], step, false, true));
-						if (this.PointDistance(result[9], result[10]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.FrontToeIndex], result[9], result[10], baseOffset, 0, diameter, spacings[0], step, false, true));
+						if (hasExtraPoint && this.PointDistance(result[8], result[9]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontToeIndex], points[index.BackToeIndex], result[8], result[9], baseOffset, 0, diameter, spacings[0], step, false, true));
+						if (this.PointDistance(result[9], result[10]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontToeIndex], points[index.BackToeIndex], result[9], result[10], baseOffset, 0, diameter, spacings[0], step, false, true));
 						// This closing span uses spacings[1], while the two base spans before it
 						// use spacings[0].
-						if (this.PointDistance(result[10], result[0]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.FrontToeIndex], result[10], result[0], baseOffset, 0, diameter, spacings[1], step, false, true));
+						if (this.PointDistance(result[10], result[0]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontToeIndex], points[index.BackToeIndex], result[10], result[0], baseOffset, 0, diameter, spacings[1], step, false, true));
 						break;
 					}
 				case 3:
@@ -199,54 +199,54 @@ namespace App.Geometry.Fillets
 						// because this corner meets all three faces.
 						double baseOffset = cover + Math.Max(model.Catalog.GetBarGroup(model.MainBars.HeelBarIndex).GetDiameter(), Math.Max(model.Catalog.GetBarGroup(model.MainBars.FrontBarIndex).GetDiameter(), model.Catalog.GetBarGroup(model.MainBars.BackBarIndex).GetDiameter()));
 						double outerOffset = parameters.FrontHooked ? cover + Math.Max(model.Catalog.GetBarGroup(model.MainBars.HeelBarIndex).GetDiameter(), model.Catalog.GetBarGroup(model.MainBars.BackBarIndex).GetDiameter()) : cover + model.Catalog.GetBarGroup(model.MainBars.BackBarIndex).GetDiameter();
-						result.Add(ComputeCornerPointAlt(points[index.FrontToeIndex], points[index.FrontEdgeIndex], points[index.BackToeIndex], startOffset, baseOffset, 0, diameter, spacings[1], false));
-						result.Add(ComputeCornerPointAlt(points[index.FrontEdgeIndex], points[index.FrontBaseIndex], points[index.FrontToeIndex], topOffset, startOffset, 0, diameter, spacings[1], false));
-						if (!index.Corner3Merged)
-						result.Add(OffsetMidpoint(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], true, topOffset, diameter));
-						else result.Add(null);
-						result.Add(IntersectWidthOffsetLines(referencePoints[5], referencePoints[2], index.Corner3Merged ? referencePoints[6] : referencePoints[7], index.Corner4Merged ? referencePoints[9] : referencePoints[8], widths[0], 2d * widths[1], diameter, true, false));
-						startJunction = result[3];
-						result.Add(IntersectWidthOffsetLines(referencePoints[17], referencePoints[13], index.Corner3Merged ? referencePoints[6] : referencePoints[7], index.Corner4Merged ? referencePoints[9] : referencePoints[8], widths[2], 2d * widths[1], diameter, false, false));
-						endJunction = result[4];
+						result.Add(ComputeCornerPointAlt(points[index.BackToeIndex], points[index.BackEdgeIndex], points[index.FrontToeIndex], startOffset, baseOffset, 0, diameter, spacings[1], false));
+						result.Add(ComputeCornerPointAlt(points[index.BackEdgeIndex], points[index.BackBaseIndex], points[index.BackToeIndex], topOffset, startOffset, 0, diameter, spacings[1], false));
 						if (!index.Corner4Merged)
-						result.Add(OffsetMidpoint(points[index.BackBaseIndex], points[index.BackEdgeIndex], false, topOffset, diameter));
+						result.Add(OffsetMidpoint(points[index.BackBaseIndex], points[index.BackEdgeIndex], true, topOffset, diameter));
 						else result.Add(null);
-						result.Add(ComputeCornerPointAlt(points[index.BackEdgeIndex], points[index.BackToeIndex], points[index.BackBaseIndex], endOffset, topOffset, 0, diameter, spacings[1], false));
-						result.Add(ComputeCornerPointAlt(points[index.BackToeIndex], points[index.FrontToeIndex], points[index.BackEdgeIndex], baseOffset, endOffset, 0, diameter, spacings[1], false));
+						result.Add(IntersectWidthOffsetLines(referencePoints[5], referencePoints[2], index.Corner4Merged ? referencePoints[6] : referencePoints[7], index.Corner3Merged ? referencePoints[9] : referencePoints[8], widths[0], 2d * widths[1], diameter, true, false));
+						startJunction = result[3];
+						result.Add(IntersectWidthOffsetLines(referencePoints[17], referencePoints[13], index.Corner4Merged ? referencePoints[6] : referencePoints[7], index.Corner3Merged ? referencePoints[9] : referencePoints[8], widths[2], 2d * widths[1], diameter, false, false));
+						endJunction = result[4];
+						if (!index.Corner3Merged)
+						result.Add(OffsetMidpoint(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], false, topOffset, diameter));
+						else result.Add(null);
+						result.Add(ComputeCornerPointAlt(points[index.FrontEdgeIndex], points[index.FrontToeIndex], points[index.FrontBaseIndex], endOffset, topOffset, 0, diameter, spacings[1], false));
+						result.Add(ComputeCornerPointAlt(points[index.FrontToeIndex], points[index.BackToeIndex], points[index.FrontEdgeIndex], baseOffset, endOffset, 0, diameter, spacings[1], false));
 						// Indices 8 and 11 are placeholders set to null so that this layout's key
 						// point indices match the other closed layouts. The sampling below skips
 						// index 8.
 						result.Add(null);
-						result.Add(ComputeCornerPointAlt(referencePoints[12], points[index.FrontToeIndex], points[index.TopLeftIndex], baseOffset, outerOffset, 0, diameter, spacings[2], false));
-						result.Add(ComputeCornerPointAlt(referencePoints[1], points[index.TopRightIndex], points[index.BackToeIndex], cover + widths[0], baseOffset, 0, diameter, spacings[0], false));
+						result.Add(ComputeCornerPointAlt(referencePoints[12], points[index.BackToeIndex], points[index.TopRightIndex], baseOffset, outerOffset, 0, diameter, spacings[2], false));
+						result.Add(ComputeCornerPointAlt(referencePoints[1], points[index.TopLeftIndex], points[index.FrontToeIndex], cover + widths[0], baseOffset, 0, diameter, spacings[0], false));
 						result.Add(null);
 
-						if (this.PointDistance(result[0], result[1]) > step) {result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontToeIndex], points[index.FrontEdgeIndex], result[0], result[1], startOffset, 0, diameter, spacings[1], step, false, true));}
-						if (index.Corner3Merged) {
-							if (this.PointDistance(result[1], result[3]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontEdgeIndex], points[index.FrontBaseIndex], result[1], result[3], topOffset, 0, diameter, spacings[1], step, false, true));
-						}
-						else if (this.PointDistance(result[1], result[2]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontEdgeIndex], points[index.FrontBaseIndex], result[1], result[2], topOffset, 0, diameter, spacings[1], step, false, true));
-						if (this.PointDistance(result[3], result[4]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.BackBaseIndex], result[3], result[4], topOffset, 0, diameter, spacings[1], step, false, true));
+						if (this.PointDistance(result[0], result[1]) > step) {result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.BackEdgeIndex], result[0], result[1], startOffset, 0, diameter, spacings[1], step, false, true));}
 						if (index.Corner4Merged) {
+							if (this.PointDistance(result[1], result[3]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackEdgeIndex], points[index.BackBaseIndex], result[1], result[3], topOffset, 0, diameter, spacings[1], step, false, true));
+						}
+						else if (this.PointDistance(result[1], result[2]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackEdgeIndex], points[index.BackBaseIndex], result[1], result[2], topOffset, 0, diameter, spacings[1], step, false, true));
+						if (this.PointDistance(result[3], result[4]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.FrontBaseIndex], result[3], result[4], topOffset, 0, diameter, spacings[1], step, false, true));
+						if (index.Corner3Merged) {
 							if (hasOpening) {
-								if (this.PointDistance(result[4], openingPoints[1]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[4], openingPoints[1], topOffset, 0, diameter, spacings[1], step, false, true));
-								if (this.PointDistance(openingPoints[2], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.BackEdgeIndex], openingPoints[2], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
+								if (this.PointDistance(result[4], openingPoints[1]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[4], openingPoints[1], topOffset, 0, diameter, spacings[1], step, false, true));
+								if (this.PointDistance(openingPoints[2], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], openingPoints[2], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
 							}
-							else if (this.PointDistance(result[4], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[4], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
+							else if (this.PointDistance(result[4], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[4], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
 						}
 						else if (hasOpening) {
-							if (this.PointDistance(result[5], openingPoints[1]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[5], openingPoints[1], topOffset, 0, diameter, spacings[1], step, false, true));
-							if (this.PointDistance(openingPoints[2], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.BackEdgeIndex], openingPoints[2], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
+							if (this.PointDistance(result[5], openingPoints[1]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[5], openingPoints[1], topOffset, 0, diameter, spacings[1], step, false, true));
+							if (this.PointDistance(openingPoints[2], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], openingPoints[2], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
 						}
-						else if (this.PointDistance(result[5], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[5], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
-						if (this.PointDistance(result[6], result[7]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackEdgeIndex], points[index.BackToeIndex], result[6], result[7], endOffset, 0, diameter, spacings[1], step, false, true));
+						else if (this.PointDistance(result[5], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[5], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
+						if (this.PointDistance(result[6], result[7]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontEdgeIndex], points[index.FrontToeIndex], result[6], result[7], endOffset, 0, diameter, spacings[1], step, false, true));
 						if (hasOpening) {
-							if (this.PointDistance(result[7], openingPoints[4]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.FrontToeIndex], result[7], openingPoints[4], baseOffset, 0, diameter, spacings[1], step, false, true));
-							if (this.PointDistance(openingPoints[5], result[9]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.FrontToeIndex], openingPoints[5], result[9], baseOffset, 0, diameter, spacings[1], step, false, true));
+							if (this.PointDistance(result[7], openingPoints[4]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontToeIndex], points[index.BackToeIndex], result[7], openingPoints[4], baseOffset, 0, diameter, spacings[1], step, false, true));
+							if (this.PointDistance(openingPoints[5], result[9]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontToeIndex], points[index.BackToeIndex], openingPoints[5], result[9], baseOffset, 0, diameter, spacings[1], step, false, true));
 						}
-						else if (this.PointDistance(result[7], result[9]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.FrontToeIndex], result[7], result[9], baseOffset, 0, diameter, spacings[1], step, false, true));
-						if (this.PointDistance(result[9], result[10]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.FrontToeIndex], result[9], result[10], baseOffset, 0, diameter, spacings[0], step, false, true));
-						if (this.PointDistance(result[10], result[0]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.FrontToeIndex], result[10], result[0], baseOffset, 0, diameter, spacings[1], step, false, true));
+						else if (this.PointDistance(result[7], result[9]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontToeIndex], points[index.BackToeIndex], result[7], result[9], baseOffset, 0, diameter, spacings[1], step, false, true));
+						if (this.PointDistance(result[9], result[10]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontToeIndex], points[index.BackToeIndex], result[9], result[10], baseOffset, 0, diameter, spacings[0], step, false, true));
+						if (this.PointDistance(result[10], result[0]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontToeIndex], points[index.BackToeIndex], result[10], result[0], baseOffset, 0, diameter, spacings[1], step, false, true));
 						break;
 					}
 			}
@@ -262,76 +262,76 @@ namespace App.Geometry.Fillets
 						double topOffset = cover + Math.Max(model.Catalog.GetBarGroup(model.MainBars.FrontBarIndex).GetDiameter(), model.Catalog.GetBarGroup(model.DistributionBars.BarIndex5).GetDiameter());
 						double baseOffset = cover + Math.Max(model.Catalog.GetBarGroup(model.MainBars.HeelBarIndex).GetDiameter(), Math.Max(model.Catalog.GetBarGroup(model.MainBars.FrontBarIndex).GetDiameter(), model.Catalog.GetBarGroup(model.MainBars.BackBarIndex).GetDiameter()));
 						double outerOffset = parameters.FrontHooked ? cover + Math.Max(model.Catalog.GetBarGroup(model.MainBars.HeelBarIndex).GetDiameter(), model.Catalog.GetBarGroup(model.MainBars.BackBarIndex).GetDiameter()) : cover + model.Catalog.GetBarGroup(model.MainBars.BackBarIndex).GetDiameter();
-						vectors[10] = new Rcad.Common.RCADVector(points[index.FrontToeIndex], points[index.FrontEdgeIndex]).Unitary * 0.5 * diameter;
+						vectors[10] = new Rcad.Common.RCADVector(points[index.BackToeIndex], points[index.BackEdgeIndex]).Unitary * 0.5 * diameter;
 						// For the end caps, mirroring flips the sideways offset so that the cap
 						// stays on the inner side of the width.
 						vectors[11] = vectors[10].Normal.Unitary * (0.5 * (widths[1] + diameter)) * (isMirrored ? -1d : 1d);
 						result.Add(new Rcad.Common.RCADPoint(referencePoints[4] + vectors[10] + vectors[11]));
 						normals.Add(vectors[11].Unitary);
-						result.Add(ComputeCornerPointAltWithNormal(points[index.FrontEdgeIndex], points[index.FrontBaseIndex], points[index.FrontToeIndex], topOffset, cover + widths[1], 0, diameter, spacings[1], false, ref normal));
+						result.Add(ComputeCornerPointAltWithNormal(points[index.BackEdgeIndex], points[index.BackBaseIndex], points[index.BackToeIndex], topOffset, cover + widths[1], 0, diameter, spacings[1], false, ref normal));
 						normals.Add(normal);
-						result.Add(ComputeCornerPointAltWithNormal(points[index.BackEdgeIndex], points[index.BackToeIndex], points[index.BackBaseIndex], cover + widths[1], topOffset, 0, diameter, spacings[1], false, ref normal));
+						result.Add(ComputeCornerPointAltWithNormal(points[index.FrontEdgeIndex], points[index.FrontToeIndex], points[index.FrontBaseIndex], cover + widths[1], topOffset, 0, diameter, spacings[1], false, ref normal));
 						normals.Add(normal);
-						vectors[12] = new Rcad.Common.RCADVector(points[index.BackToeIndex], points[index.BackEdgeIndex]).Unitary * 0.5 * diameter;
+						vectors[12] = new Rcad.Common.RCADVector(points[index.FrontToeIndex], points[index.FrontEdgeIndex]).Unitary * 0.5 * diameter;
 						vectors[13] = -vectors[12].Normal.Unitary * (0.5 * (widths[1] + diameter)) * (isMirrored ? -1d : 1d);
 						result.Add(new Rcad.Common.RCADPoint(referencePoints[9] + vectors[13] + vectors[12]));
 						normals.Add(vectors[13].Unitary);
-						result.Add(ComputeCornerPointAltWithNormal(referencePoints[1], points[index.TopRightIndex], points[index.BackToeIndex], cover + widths[0], baseOffset, 0, diameter, spacings[0], false, ref normal));
+						result.Add(ComputeCornerPointAltWithNormal(referencePoints[1], points[index.TopLeftIndex], points[index.FrontToeIndex], cover + widths[0], baseOffset, 0, diameter, spacings[0], false, ref normal));
 						normals.Add(normal);
-						result.Add(ComputeCornerPointAltWithNormal(referencePoints[11], points[index.FrontToeIndex], points[index.TopLeftIndex], baseOffset, outerOffset, 0, diameter, spacings[2], false, ref normal));
+						result.Add(ComputeCornerPointAltWithNormal(referencePoints[11], points[index.BackToeIndex], points[index.TopRightIndex], baseOffset, outerOffset, 0, diameter, spacings[2], false, ref normal));
 						normals.Add(normal);
-						result.Add(IntersectWidthOffsetLinesWithNormal(referencePoints[0], referencePoints[2], index.Corner3Merged ? referencePoints[5] : referencePoints[6], index.Corner4Merged ? referencePoints[8] : referencePoints[7], widths[0], widths[1], diameter, true, false, ref normal));
+						result.Add(IntersectWidthOffsetLinesWithNormal(referencePoints[0], referencePoints[2], index.Corner4Merged ? referencePoints[5] : referencePoints[6], index.Corner3Merged ? referencePoints[8] : referencePoints[7], widths[0], widths[1], diameter, true, false, ref normal));
 						normals.Add(normal);
 						// Index 6 is the start junction and index 7 the end junction. Indices 8
 						// and 9 are the cap points, and 10 and 11 are the optional corner
 						// midpoints.
 						startJunction = result[6];
-						result.Add(IntersectWidthOffsetLinesWithNormal(index.Corner3Merged ? referencePoints[5] : referencePoints[6], index.Corner4Merged ? referencePoints[8] : referencePoints[7], referencePoints[10], referencePoints[12], widths[1], widths[2], diameter, false, false, ref normal));
+						result.Add(IntersectWidthOffsetLinesWithNormal(index.Corner4Merged ? referencePoints[5] : referencePoints[6], index.Corner3Merged ? referencePoints[8] : referencePoints[7], referencePoints[10], referencePoints[12], widths[1], widths[2], diameter, false, false, ref normal));
 						endJunction = result[7];
 						normals.Add(normal);
-						vectors[14] = new Rcad.Common.RCADVector(points[index.FrontToeIndex], points[index.BackToeIndex]).Unitary * 0.5 * diameter;
+						vectors[14] = new Rcad.Common.RCADVector(points[index.BackToeIndex], points[index.FrontToeIndex]).Unitary * 0.5 * diameter;
 						vectors[15] = -vectors[14].Normal.Unitary * (0.5 * (widths[0] + diameter)) * (isMirrored ? -1d : 1d);
 						result.Add(new Rcad.Common.RCADPoint(referencePoints[3] + vectors[15] - vectors[14]));
 						normals.Add(vectors[15].Unitary);
-						vectors[16] = new Rcad.Common.RCADVector(points[index.BackToeIndex], points[index.FrontToeIndex]).Unitary * 0.5 * diameter;
+						vectors[16] = new Rcad.Common.RCADVector(points[index.FrontToeIndex], points[index.BackToeIndex]).Unitary * 0.5 * diameter;
 						vectors[17] = vectors[16].Normal.Unitary * (0.5 * (widths[2] + diameter)) * (isMirrored ? -1d : 1d);
 						result.Add(new Rcad.Common.RCADPoint(referencePoints[13] + vectors[17] - vectors[16]));
 						normals.Add(vectors[17].Unitary);
-						if (!index.Corner3Merged)
+						if (!index.Corner4Merged)
 						{
-							result.Add(OffsetMidpointWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], true, topOffset, diameter, ref normal));
+							result.Add(OffsetMidpointWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], true, topOffset, diameter, ref normal));
 							normals.Add(normal);
 						}
 						else { result.Add(null); normals.Add(null); }
-						if (!index.Corner4Merged)
+						if (!index.Corner3Merged)
 						{
-							result.Add(OffsetMidpointWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], false, topOffset, diameter, ref normal));
+							result.Add(OffsetMidpointWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], false, topOffset, diameter, ref normal));
 							normals.Add(normal);
 						}
 						else { result.Add(null); normals.Add(null); }
 						if (this.PointDistance(result[0], result[1]) > step)
 						{
-							segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontToeIndex], points[index.FrontEdgeIndex], result[0], result[1], cover, widths[1], diameter, spacings[1], step, false, true, ref normal);
+							segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackToeIndex], points[index.BackEdgeIndex], result[0], result[1], cover, widths[1], diameter, spacings[1], step, false, true, ref normal);
 							result.AddRange(segment);
 							// The call returns a single normal for the whole segment, so every
 							// sampled point on it gets that same normal.
 							for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 						}
-						if (index.Corner3Merged)
+						if (index.Corner4Merged)
 						{
 							if (this.PointDistance(result[1], result[6]) > step)
 							{
 								// Passing topOffset minus width 1, together with width 1, keeps
 								// the total offset equal to topOffset. This assumes
 								// SampleOffsetAlongSpanWithNormal adds the two.
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontEdgeIndex], points[index.FrontBaseIndex], result[1], result[6], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackEdgeIndex], points[index.BackBaseIndex], result[1], result[6], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
 						}
 						else if (this.PointDistance(result[1], result[10]) > step)
 						{
-							segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontEdgeIndex], points[index.FrontBaseIndex], result[1], result[10], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+							segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackEdgeIndex], points[index.BackBaseIndex], result[1], result[10], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 							result.AddRange(segment);
 							for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 						}
@@ -344,26 +344,26 @@ namespace App.Geometry.Fillets
 							result.AddRange(segment);
 							for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 						}
-						if (index.Corner4Merged)
+						if (index.Corner3Merged)
 						{
 							if (hasOpening)
 							{
 								if (this.PointDistance(result[7], openingPoints[1]) > step)
 								{
-									segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[7], openingPoints[1], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+									segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[7], openingPoints[1], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 									result.AddRange(segment);
 									for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 								}
 								if (this.PointDistance(openingPoints[2], result[2]) > step)
 								{
-									segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], openingPoints[2], result[2], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+									segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], openingPoints[2], result[2], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 									result.AddRange(segment);
 									for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 								}
 							}
 							else if (this.PointDistance(result[7], result[2]) > step)
 							{
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[7], result[2], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[7], result[2], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
@@ -372,38 +372,38 @@ namespace App.Geometry.Fillets
 						{
 							if (this.PointDistance(result[11], openingPoints[1]) > step)
 							{
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[11], openingPoints[1], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[11], openingPoints[1], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
 							if (this.PointDistance(openingPoints[2], result[2]) > step)
 							{
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], openingPoints[2], result[2], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], openingPoints[2], result[2], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
 						}
 						else if (this.PointDistance(result[11], result[2]) > step)
 						{
-							segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[11], result[2], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+							segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[11], result[2], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 							result.AddRange(segment);
 							for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 						}
 						if (this.PointDistance(result[2], result[3]) > step)
 						{
-							segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackEdgeIndex], points[index.BackToeIndex], result[2], result[3], cover, widths[1], diameter, spacings[1], step, false, true, ref normal);
+							segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontEdgeIndex], points[index.FrontToeIndex], result[2], result[3], cover, widths[1], diameter, spacings[1], step, false, true, ref normal);
 							result.AddRange(segment);
 							for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 						}
 						if (this.PointDistance(result[6], result[4]) > step)
 						{
-							segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], referencePoints[1], result[6], result[4], cover, widths[0], diameter, spacings[0], step, true, true, ref normal);
+							segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], referencePoints[1], result[6], result[4], cover, widths[0], diameter, spacings[0], step, true, true, ref normal);
 							result.AddRange(segment);
 							for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 						}
 						if (this.PointDistance(result[7], result[5]) > step)
 						{
-							segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], referencePoints[11], result[7], result[5], outerOffset - widths[2], widths[2], diameter, spacings[2], step, false, true, ref normal);
+							segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], referencePoints[11], result[7], result[5], outerOffset - widths[2], widths[2], diameter, spacings[2], step, false, true, ref normal);
 							result.AddRange(segment);
 							for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 						}
@@ -477,35 +477,35 @@ namespace App.Geometry.Fillets
 						vectors[11] = -vectors[0].Unitary * 0.5 * diameter;
 						result.Add(new Rcad.Common.RCADPoint(referencePoints[1] + vectors[10] + vectors[11]));
 						normals.Add(vectors[11].Unitary);
-						result.Add(ComputeCornerPointAltWithNormal(points[index.FrontToeIndex], points[index.FrontEdgeIndex], points[index.BackToeIndex], cover + widths[1], baseOffset, 0, diameter, spacings[1], false, ref normal));
+						result.Add(ComputeCornerPointAltWithNormal(points[index.BackToeIndex], points[index.BackEdgeIndex], points[index.FrontToeIndex], cover + widths[1], baseOffset, 0, diameter, spacings[1], false, ref normal));
 						normals.Add(normal);
-						result.Add(ComputeCornerPointAltWithNormal(points[index.FrontEdgeIndex], points[index.FrontBaseIndex], points[index.FrontToeIndex], topOffset, cover + widths[1], 0, diameter, spacings[1], false, ref normal));
+						result.Add(ComputeCornerPointAltWithNormal(points[index.BackEdgeIndex], points[index.BackBaseIndex], points[index.BackToeIndex], topOffset, cover + widths[1], 0, diameter, spacings[1], false, ref normal));
 						normals.Add(normal);
-						if (!index.Corner3Merged)
-						{
-							result.Add(OffsetMidpointWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], true, topOffset, diameter, ref normal));
-							normals.Add(normal);
-						}
-						else { result.Add(null); normals.Add(null); }
 						if (!index.Corner4Merged)
 						{
-							result.Add(OffsetMidpointWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], false, topOffset, diameter, ref normal));
+							result.Add(OffsetMidpointWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], true, topOffset, diameter, ref normal));
 							normals.Add(normal);
 						}
 						else { result.Add(null); normals.Add(null); }
-						result.Add(ComputeCornerPointAltWithNormal(points[index.BackEdgeIndex], points[index.BackToeIndex], points[index.BackBaseIndex], cover + widths[1], topOffset, 0, diameter, spacings[1], false, ref normal));
+						if (!index.Corner3Merged)
+						{
+							result.Add(OffsetMidpointWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], false, topOffset, diameter, ref normal));
+							normals.Add(normal);
+						}
+						else { result.Add(null); normals.Add(null); }
+						result.Add(ComputeCornerPointAltWithNormal(points[index.FrontEdgeIndex], points[index.FrontToeIndex], points[index.FrontBaseIndex], cover + widths[1], topOffset, 0, diameter, spacings[1], false, ref normal));
 						normals.Add(normal);
 						// IntersectOffsetsWithFlip returns no normal, so the base direction
 						// vectors[0] is used for this point.
-						result.Add(IntersectOffsetsWithFlip(points[index.BackToeIndex], points[index.BackEdgeIndex], points[index.FrontToeIndex], cover + 0.5 * diameter + widths[1], cover + 0.5 * diameter, false));
+						result.Add(IntersectOffsetsWithFlip(points[index.FrontToeIndex], points[index.FrontEdgeIndex], points[index.BackToeIndex], cover + 0.5 * diameter + widths[1], cover + 0.5 * diameter, false));
 						normals.Add(vectors[0].Unitary);
-						result.Add(ComputeCornerPointAltWithNormal(referencePoints[10], points[index.FrontToeIndex], points[index.BackBaseIndex], baseOffset, cover + widths[2], 0, diameter, spacings[2], false, ref normal));
+						result.Add(ComputeCornerPointAltWithNormal(referencePoints[10], points[index.BackToeIndex], points[index.FrontBaseIndex], baseOffset, cover + widths[2], 0, diameter, spacings[2], false, ref normal));
 						normals.Add(normal);
-						vectors[12] = new Rcad.Common.RCADVector(points[index.BackToeIndex], points[index.FrontToeIndex]).Unitary * 0.5 * diameter;
+						vectors[12] = new Rcad.Common.RCADVector(points[index.FrontToeIndex], points[index.BackToeIndex]).Unitary * 0.5 * diameter;
 						vectors[13] = vectors[12].Normal.Unitary * (0.5 * (widths[2] + diameter)) * (isMirrored ? -1d : 1d);
 						result.Add(new Rcad.Common.RCADPoint(referencePoints[12] + vectors[13] - vectors[12]));
 						normals.Add(vectors[13].Unitary);
-						result.Add(IntersectWidthOffsetLinesWithNormal(index.Corner3Merged ? referencePoints[2] : referencePoints[3], index.Corner4Merged ? referencePoints[5] : referencePoints[4], referencePoints[9], referencePoints[11], widths[1], widths[2], diameter, false, false, ref normal));
+						result.Add(IntersectWidthOffsetLinesWithNormal(index.Corner4Merged ? referencePoints[2] : referencePoints[3], index.Corner3Merged ? referencePoints[5] : referencePoints[4], referencePoints[9], referencePoints[11], widths[1], widths[2], diameter, false, false, ref normal));
 						normals.Add(normal);
 						endJunction = result[9];
 						startJunction = null;
@@ -521,12 +521,12 @@ namespace App.Geometry.Fillets
 						bool dropEndCap = false;
 						if (!isMirrored && referencePoints[23].X < referencePoints[24].X || isMirrored && referencePoints[23].X > referencePoints[24].X) {
 							if (this.PointDistance(result[0], result[1]) > step) {
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackToeIndex], points[index.FrontToeIndex], result[0], result[1], baseOffset, 0, diameter, spacings[1], step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontToeIndex], points[index.BackToeIndex], result[0], result[1], baseOffset, 0, diameter, spacings[1], step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
 							if (this.PointDistance(result[7], result[8]) > step) {
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontToeIndex], points[index.BackToeIndex], result[7], result[8], baseOffset, 0, diameter, spacings[2], step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackToeIndex], points[index.FrontToeIndex], result[7], result[8], baseOffset, 0, diameter, spacings[2], step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
@@ -540,7 +540,7 @@ namespace App.Geometry.Fillets
 						}
 						if (!isMirrored && referencePoints[23].X > referencePoints[25].X + diameter || isMirrored && referencePoints[23].X < referencePoints[25].X + diameter) {
 							if (this.PointDistance(result[7], result[0]) > step) {
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontToeIndex], points[index.BackToeIndex], result[7], result[0], baseOffset, 0, diameter, 0, step, true, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackToeIndex], points[index.FrontToeIndex], result[7], result[0], baseOffset, 0, diameter, 0, step, true, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
@@ -548,7 +548,7 @@ namespace App.Geometry.Fillets
 						else if (crossed) dropStartCap = true;
 						if (!isMirrored && referencePoints[24].X < referencePoints[22].X - diameter || isMirrored && referencePoints[24].X > referencePoints[22].X - diameter) {
 							if (this.PointDistance(result[7], result[8]) > step) {
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackToeIndex], points[index.FrontToeIndex], result[7], result[8], baseOffset, 0, diameter, 0, step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontToeIndex], points[index.BackToeIndex], result[7], result[8], baseOffset, 0, diameter, 0, step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
@@ -556,14 +556,14 @@ namespace App.Geometry.Fillets
 						else if (crossed) dropEndCap = true;
 						// This span from index 1 to index 2 has no distance check, so it is always
 						// sampled, even when the two points coincide.
-						segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontToeIndex], points[index.FrontEdgeIndex], result[1], result[2], cover, widths[1], diameter, 0, step, false, true, ref normal);
+						segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackToeIndex], points[index.BackEdgeIndex], result[1], result[2], cover, widths[1], diameter, 0, step, false, true, ref normal);
 						result.AddRange(segment);
 						for (int k = 0; k < segment.Count; k++) normals.Add(normal);
-						if (index.Corner3Merged)
+						if (index.Corner4Merged)
 						{
 							if (this.PointDistance(result[2], result[9]) > step)
 							{
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontEdgeIndex], points[index.FrontBaseIndex], result[2], result[9], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackEdgeIndex], points[index.BackBaseIndex], result[2], result[9], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
@@ -572,37 +572,37 @@ namespace App.Geometry.Fillets
 						{
 							if (this.PointDistance(result[2], result[3]) > step)
 							{
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontEdgeIndex], points[index.FrontBaseIndex], result[2], result[3], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackEdgeIndex], points[index.BackBaseIndex], result[2], result[3], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
 							if (this.PointDistance(result[3], result[9]) > step)
 							{
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.BackBaseIndex], result[3], result[9], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.FrontBaseIndex], result[3], result[9], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
 						}
-						if (index.Corner4Merged)
+						if (index.Corner3Merged)
 						{
 							if (hasOpening)
 							{
 								if (this.PointDistance(result[9], openingPoints[1]) > step)
 								{
-									segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[9], openingPoints[1], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+									segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[9], openingPoints[1], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 									result.AddRange(segment);
 									for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 								}
 								if (this.PointDistance(openingPoints[2], result[5]) > step)
 								{
-									segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], openingPoints[2], result[5], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+									segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], openingPoints[2], result[5], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 									result.AddRange(segment);
 									for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 								}
 							}
 							else if (this.PointDistance(result[9], result[5]) > step)
 							{
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[9], result[5], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[9], result[5], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
@@ -611,32 +611,32 @@ namespace App.Geometry.Fillets
 						{
 							if (this.PointDistance(result[4], openingPoints[1]) > step)
 							{
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[4], openingPoints[1], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[4], openingPoints[1], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
 							if (this.PointDistance(openingPoints[2], result[5]) > step)
 							{
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], openingPoints[2], result[5], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], openingPoints[2], result[5], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
 						}
 						else if (this.PointDistance(result[4], result[5]) > step)
 						{
-							segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[4], result[5], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+							segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[4], result[5], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 							result.AddRange(segment);
 							for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 						}
 						if (this.PointDistance(result[5], result[6]) > step)
 						{
-							segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackEdgeIndex], points[index.BackToeIndex], result[5], result[6], cover, widths[1], diameter, spacings[1], step, false, true, ref normal);
+							segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontEdgeIndex], points[index.FrontToeIndex], result[5], result[6], cover, widths[1], diameter, spacings[1], step, false, true, ref normal);
 							result.AddRange(segment);
 							for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 						}
 						if (this.PointDistance(result[9], result[7]) > step)
 						{
-							segment = this.SampleOffsetAlongSpanWithNormal(points[index.TopLeftIndex], points[index.BackBaseIndex], result[9], result[7], cover, widths[2], diameter, spacings[2], step, false, true, ref normal);
+							segment = this.SampleOffsetAlongSpanWithNormal(points[index.TopRightIndex], points[index.FrontBaseIndex], result[9], result[7], cover, widths[2], diameter, spacings[2], step, false, true, ref normal);
 							result.AddRange(segment);
 							for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 						}
@@ -658,63 +658,63 @@ namespace App.Geometry.Fillets
 						// widths choose width 2.
 						if (widths[1] > widths[2])
 						{
-							result.Add(IntersectWidthOffsetLinesWithNormal(index.Corner3Merged ? referencePoints[6] : referencePoints[7], index.Corner4Merged ? referencePoints[9] : referencePoints[8], referencePoints[3], referencePoints[1], widths[1], widths[1], diameter, false, false, ref normal));
+							result.Add(IntersectWidthOffsetLinesWithNormal(index.Corner4Merged ? referencePoints[6] : referencePoints[7], index.Corner3Merged ? referencePoints[9] : referencePoints[8], referencePoints[3], referencePoints[1], widths[1], widths[1], diameter, false, false, ref normal));
 							normals.Add(normal);
 						}
 						else
 						{
-							result.Add(IntersectWidthOffsetLinesWithNormal(index.Corner3Merged ? referencePoints[15] : referencePoints[16], index.Corner4Merged ? referencePoints[18] : referencePoints[17], referencePoints[12], referencePoints[13], widths[2], widths[2], diameter, false, false, ref normal));
+							result.Add(IntersectWidthOffsetLinesWithNormal(index.Corner4Merged ? referencePoints[15] : referencePoints[16], index.Corner3Merged ? referencePoints[18] : referencePoints[17], referencePoints[12], referencePoints[13], widths[2], widths[2], diameter, false, false, ref normal));
 							normals.Add(normal);
 						}
 						endJunction = result[0];
 						startJunction = null;
 						// Spacing for the key corner points uses the larger of the two spacings.
 						double maxSpacing = Math.Max(spacings[1], spacings[2]);
-						result.Add(ComputeCornerPointWithNormal(referencePoints[0], points[index.FrontToeIndex], points[index.BackBaseIndex], baseOffset, 0, diameter, maxSpacing, false, ref normal));
+						result.Add(ComputeCornerPointWithNormal(referencePoints[0], points[index.BackToeIndex], points[index.FrontBaseIndex], baseOffset, 0, diameter, maxSpacing, false, ref normal));
 						normals.Add(normal);
-						result.Add(ComputeCornerPointWithNormal(points[index.FrontToeIndex], points[index.FrontEdgeIndex], points[index.BackToeIndex], baseOffset, 0, diameter, maxSpacing, false, ref normal));
+						result.Add(ComputeCornerPointWithNormal(points[index.BackToeIndex], points[index.BackEdgeIndex], points[index.FrontToeIndex], baseOffset, 0, diameter, maxSpacing, false, ref normal));
 						normals.Add(normal);
-						result.Add(ComputeCornerPointAltWithNormal(points[index.FrontEdgeIndex], points[index.FrontBaseIndex], points[index.FrontToeIndex], topOffset, startOffset, 0, diameter, maxSpacing, false, ref normal));
+						result.Add(ComputeCornerPointAltWithNormal(points[index.BackEdgeIndex], points[index.BackBaseIndex], points[index.BackToeIndex], topOffset, startOffset, 0, diameter, maxSpacing, false, ref normal));
 						normals.Add(normal);
-						if (!index.Corner3Merged)
-						{
-							result.Add(OffsetMidpointWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], true, topOffset, diameter, ref normal));
-							normals.Add(normal);
-						}
-						else { result.Add(null); normals.Add(null); }
 						if (!index.Corner4Merged)
 						{
-							result.Add(OffsetMidpointWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], false, topOffset, diameter, ref normal));
+							result.Add(OffsetMidpointWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], true, topOffset, diameter, ref normal));
 							normals.Add(normal);
 						}
 						else { result.Add(null); normals.Add(null); }
-						result.Add(ComputeCornerPointAltWithNormal(points[index.BackEdgeIndex], points[index.BackToeIndex], points[index.BackBaseIndex], endOffset, topOffset, 0, diameter, maxSpacing, false, ref normal));
+						if (!index.Corner3Merged)
+						{
+							result.Add(OffsetMidpointWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], false, topOffset, diameter, ref normal));
+							normals.Add(normal);
+						}
+						else { result.Add(null); normals.Add(null); }
+						result.Add(ComputeCornerPointAltWithNormal(points[index.FrontEdgeIndex], points[index.FrontToeIndex], points[index.FrontBaseIndex], endOffset, topOffset, 0, diameter, maxSpacing, false, ref normal));
 						normals.Add(normal);
-						result.Add(IntersectOffsetsWithFlip(points[index.BackToeIndex], points[index.BackEdgeIndex], points[index.FrontToeIndex], endOffset + 0.5 * diameter, cover + 0.5 * diameter, false));
+						result.Add(IntersectOffsetsWithFlip(points[index.FrontToeIndex], points[index.FrontEdgeIndex], points[index.BackToeIndex], endOffset + 0.5 * diameter, cover + 0.5 * diameter, false));
 						normals.Add(vectors[0].Unitary);
 						if (this.PointDistance(result[0], result[1]) > step)
 						{
-							segment = this.SampleOffsetAlongSpanWithNormal(points[index.TopLeftIndex], points[index.BackBaseIndex], result[0], result[1], baseOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+							segment = this.SampleOffsetAlongSpanWithNormal(points[index.TopRightIndex], points[index.FrontBaseIndex], result[0], result[1], baseOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 							result.AddRange(segment);
 							for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 						}
 						if (this.PointDistance(result[1], result[2]) > step)
 						{
-							segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackToeIndex], points[index.FrontToeIndex], result[1], result[2], baseOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+							segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontToeIndex], points[index.BackToeIndex], result[1], result[2], baseOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 							result.AddRange(segment);
 							for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 						}
 						if (this.PointDistance(result[2], result[3]) > step)
 						{
-							segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontToeIndex], points[index.FrontEdgeIndex], result[2], result[3], baseOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+							segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackToeIndex], points[index.BackEdgeIndex], result[2], result[3], baseOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 							result.AddRange(segment);
 							for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 						}
-						if (index.Corner3Merged)
+						if (index.Corner4Merged)
 						{
 							if (this.PointDistance(result[3], result[0]) > step)
 							{
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontEdgeIndex], points[index.FrontBaseIndex], result[3], result[0], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackEdgeIndex], points[index.BackBaseIndex], result[3], result[0], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
@@ -723,18 +723,18 @@ namespace App.Geometry.Fillets
 						{
 							if (this.PointDistance(result[3], result[4]) > step)
 							{
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontEdgeIndex], points[index.FrontBaseIndex], result[3], result[4], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackEdgeIndex], points[index.BackBaseIndex], result[3], result[4], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
 							if (this.PointDistance(result[4], result[0]) > step)
 							{
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.BackBaseIndex], result[4], result[0], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.FrontBaseIndex], result[4], result[0], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
 						}
-						if (index.Corner4Merged)
+						if (index.Corner3Merged)
 						{
 							if (hasOpening)
 							{
@@ -743,20 +743,20 @@ namespace App.Geometry.Fillets
 									// Unlike the neighbouring spans, this one passes topOffset
 									// without subtracting width 1, so its total offset is larger
 									// by widths[1].
-									segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[0], openingPoints[1], topOffset, widths[1], diameter, spacings[1], step, false, true, ref normal);
+									segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[0], openingPoints[1], topOffset, widths[1], diameter, spacings[1], step, false, true, ref normal);
 									result.AddRange(segment);
 									for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 								}
 								if (this.PointDistance(openingPoints[2], result[6]) > step)
 								{
-									segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], openingPoints[2], result[6], topOffset, widths[1], diameter, spacings[1], step, false, true, ref normal);
+									segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], openingPoints[2], result[6], topOffset, widths[1], diameter, spacings[1], step, false, true, ref normal);
 									result.AddRange(segment);
 									for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 								}
 							}
 							else if (this.PointDistance(result[0], result[6]) > step)
 							{
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[0], result[6], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[0], result[6], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
@@ -765,26 +765,26 @@ namespace App.Geometry.Fillets
 						{
 							if (this.PointDistance(result[5], openingPoints[1]) > step)
 							{
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[5], openingPoints[1], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[5], openingPoints[1], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
 							if (this.PointDistance(openingPoints[2], result[6]) > step)
 							{
-								segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], openingPoints[2], result[6], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+								segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], openingPoints[2], result[6], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 								result.AddRange(segment);
 								for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 							}
 						}
 						else if (this.PointDistance(result[5], result[6]) > step)
 						{
-							segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackBaseIndex], points[index.BackEdgeIndex], result[5], result[6], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+							segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[5], result[6], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 							result.AddRange(segment);
 							for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 						}
 						if (this.PointDistance(result[6], result[7]) > step)
 						{
-							segment = this.SampleOffsetAlongSpanWithNormal(points[index.BackEdgeIndex], points[index.BackToeIndex], result[6], result[7], endOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
+							segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontEdgeIndex], points[index.FrontToeIndex], result[6], result[7], endOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 							result.AddRange(segment);
 							for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 						}

@@ -62,7 +62,7 @@ namespace App.Geometry.Fillets
             // equals 1, otherwise +1. AddSegmentsToList uses the same condition to flip segment Z
             // values, so the two must stay in step.
             layerOffsets = new double[3] { 0, 0, pointIndex.UsesAlongSection && pointIndex.Orientation == 1 ? -1 : 1 };
-            isMirrored = pointIndex.IsMirrored;
+            isMirrored = pointIndex.IsCounterClockwise;
         }
 
         /// <summary>
