@@ -137,6 +137,11 @@ internal sealed class RetainingWallExtension : REXExtension
 	public override void OnSetData()
 	{
 		base.OnSetData();
+		// A clear run shows no pages, so they have nothing to copy back (they were never loaded).
+		if (ExtensionContext.Control.StandardRunContext == REXExtensionContext.REXStandardRunContext.OperationClear)
+		{
+			return;
+		}
 		Autodesk.REX.Common.REXInterfaceType type = ThisApplication.Context2.Product.Type;
 		if (type != Autodesk.REX.Common.REXInterfaceType.Steel)
 		{
