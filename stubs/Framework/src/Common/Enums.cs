@@ -10,16 +10,16 @@ namespace Autodesk.REX.Common
     {
         // Mono names a value by a binary search over the members in declared order (values ascending, so no sort):
         // the plain spelling must sit where that search lands. With the counts below it lands on the 2nd name of 0,
-        // the 6th of 1, the 1st of 2, the 1st of 4 and the 2nd of 5; adding or removing a member moves these places.
+        // the 6th of 1, the 1st of 2, the 1st of 4 and the 3rd of 5; adding or removing a member moves these places.
         REXInterfaceAutoCAD = 0, AutoCAD = 0, REX_INTERFACE_TYPE_AUTOCAD = 0, ACD = 0,
         // The parts cast 1 for the CAD host's interface (its units, its product type); its text is the run context
-        // the base compares with. 008 calls the CAD host product Steel (its bars made in the host) and the
-        // framework's own program Concrete (input pages only).
+        // the base compares with. 008 names its two products Steel (the CAD host's: bars made in the host) and
+        // Concrete (input pages only; its concrete-only page saves under REXInstance).
         RevitDlls = 1, REXInterfaceRevit = 1, REX_INTERFACE_TYPE_REVIT = 1, REX_for_Revit = 1, OrganizerAPI = 1, Revit = 1,
         Steel = 1,
         Robot = 2, REXInterfaceTypeREXAnalysis = 2, RobotBIM = 3,
-        REX = 4, REX_IT_REX = 4, REXInterfaceTypeBaseRex = 4, REX_REXX = 4, Concrete = 4,
-        REXInterfaceTypeRE = 5, REXInstance = 5,
+        REX = 4, REX_IT_REX = 4, REXInterfaceTypeBaseRex = 4, REX_REXX = 4,
+        REXInterfaceTypeRE = 5, Concrete = 5, REXInstance = 5,
         RCADOR = 6, ASD = 7, REX_Bridge = 9, BRIDGE = 10, CIVIL = 11, ACADCivil3D = 12,
         IFC = 13, RFEM = 14, Structural = 17, Metric = 18, Finder = 19,
         APPLICATION = 20, CONTEXTWORK = 21, Internal = 22, RIFRUA = 23, UNDEFINED = 24, REX_IF_CUSTOM = 25,
