@@ -37,9 +37,9 @@ internal sealed class RetainingWallExtension : REXExtension
 	{
 		base.OnCreate();
 		this.rebarExtension = new RebarExtension(this);
-		// Rebar parameter states are checked only for the Steel product, and not when the run is a
-		// clear operation.
-		if (ThisApplication.Context2.Product.Type == Autodesk.REX.Common.REXInterfaceType.Steel && ExtensionContext.Control.StandardRunContext != REXExtensionContext.REXStandardRunContext.OperationClear)
+		// Rebar parameter states are checked for the Steel and Concrete products (the pages of both
+		// read the bar catalog this fills from the host), and not when the run is a clear operation.
+		if ((ThisApplication.Context2.Product.Type == Autodesk.REX.Common.REXInterfaceType.Steel || ThisApplication.Context2.Product.Type == Autodesk.REX.Common.REXInterfaceType.Concrete) && ExtensionContext.Control.StandardRunContext != REXExtensionContext.REXStandardRunContext.OperationClear)
 		{
 			this.rebarExtension.CheckParameterStates();
 		}
@@ -119,12 +119,13 @@ internal sealed class RetainingWallExtension : REXExtension
 		this.System.SetCaption();
 	}
 	/// <summary>
-	/// For Steel, footing data is applied to the rebar extension before the pages reload from data.
+	/// For Steel and Concrete, footing data is applied to the rebar extension before the pages reload
+	/// from data (both products' pages read the bar catalog it fills).
 	/// </summary>
 	public override void OnSetDialogs()
 	{
 		base.OnSetDialogs();
-		if (ThisApplication.Context2.Product.Type == Autodesk.REX.Common.REXInterfaceType.Steel && this.rebarExtension != null)
+		if ((ThisApplication.Context2.Product.Type == Autodesk.REX.Common.REXInterfaceType.Steel || ThisApplication.Context2.Product.Type == Autodesk.REX.Common.REXInterfaceType.Concrete) && this.rebarExtension != null)
 		{
 			this.rebarExtension.ApplyFootingData();
 		}
