@@ -5,7 +5,7 @@
 // DirectRevitAccess command) or through its Application (Create, then Show), and writes out what the run produced.
 //
 //   Host.exe <part> [--model <file>] [--select <id,id,...>] [--context Revit|RCad|Robot|Standalone|Clear|Automation]
-//            [--run] [--script <file>] [--out <dir>]
+//            [--run] [--script <file>] [--out <dir>] [--product <type>]
 //
 // <part>      folder number or name (1, 001, 001_REX, REX.DReinfColumn or DReinfColumn).
 // --model     CAD host stand-in model file (needed in the Revit context); --select replaces the selection it holds.
@@ -19,6 +19,9 @@
 // --run       the framework engine presses Run/OK once the dialog is shown (no person needed).
 // --script    an extension data file (template) the framework hands to the part to edit: loaded into the dialog,
 //             saved back by Run.
+// --product   the framework's product type the part is started in (a REXInterfaceType name, e.g. Concrete):
+//             the part's Application is then started in the run context (the CAD host's, as its command does)
+//             with that product instead of the command's own.
 // --out       folder of document.txt (CAD host report), drawing.txt (detailing program), messages.txt (errors and
 //             warnings reported) and the model saved with what the run stored in it (default: out).
 using System;
@@ -56,7 +59,7 @@ namespace Host
         [STAThread]
         private static int Main(string[] args)
         {
-            string part = null, model = null, select = null, context = "Revit", script = null, outDir = "out";
+            string part = null, model = null, select = null, context = "Revit", script = null, outDir = "out", product = null;
             bool run = false;
             for (int i = 0; i < args.Length; i++)
             {
@@ -73,6 +76,7 @@ namespace Host
                         case "--context": context = v; break;
                         case "--script": script = v; break;
                         case "--out": outDir = v; break;
+                        case "--product": product = v; break;
                         default: return Usage("unknown option " + a);
                     }
                 }
@@ -131,7 +135,7 @@ namespace Host
                 Type command = assembly.GetType(assemblyName + ".DirectRevitAccess");
                 if (run)
                     REXEnvironment.AutoRun = true;
-                if (context == "Revit" && command != null && script == null && assemblyName != AnalysisPart)
+                if (context == "Revit" && command != null && script == null && product == null && assemblyName != AnalysisPart)
                 {
                     // The CAD host path: the command gets the command data, a message and the selection.
                     IExternalCommand.Result result = ((IExternalCommand)Activator.CreateInstance(command)).Execute(commandData, ref message, selection);
@@ -142,7 +146,7 @@ namespace Host
                     ok = RunAutomation(assembly.GetType(assemblyName + ".Application", true), commandData, selection, ref message, script);
                 else
                     ok = RunApplication(assembly.GetType(assemblyName + ".Application", true), context, commandData, selection, ref message,
-                        script, assemblyName == AnalysisPart);
+                        script, assemblyName == AnalysisPart, product);
             }
             catch (Exception e)
             {
@@ -205,7 +209,7 @@ namespace Host
         }
 
         private static bool RunApplication(Type type, string context, ExternalCommandData commandData, ElementSet selection,
-            ref string message, string script, bool analysis)
+            ref string message, string script, bool analysis, string product)
         {
             REXContext rexContext = new REXContext();
             rexContext.Control.Mode = REXMode.Dialog;
@@ -218,6 +222,8 @@ namespace Host
                 rexContext.Product.Type = context == "RCad" ? (Array.IndexOf(DetailingAsAsd, type.Namespace) >= 0 ? REXInterfaceType.ASD : REXInterfaceType.AutoCAD)
                     : context == "Robot" ? REXInterfaceType.Robot : REXInterfaceType.REX;
             }
+            if (product != null)
+                rexContext.Product.Type = (REXInterfaceType)Enum.Parse(typeof(REXInterfaceType), product);
             if (context == "Clear")
                 rexContext.Extension.References["REX_RunContext"] = "OperationClear";
             if (context == "RCad" || context == "Robot")
@@ -251,7 +257,7 @@ namespace Host
         {
             Console.Error.WriteLine("Host: " + error);
             Console.Error.WriteLine("usage: Host.exe <part 001..012> [--model <file>] [--select <id,id,...>] "
-                + "[--context Revit|RCad|Robot|Standalone|Clear|Automation] [--run] [--script <file>] [--out <dir>]");
+                + "[--context Revit|RCad|Robot|Standalone|Clear|Automation] [--run] [--script <file>] [--out <dir>] [--product <type>]");
             return 2;
         }
     }
