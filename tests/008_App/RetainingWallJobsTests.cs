@@ -1,0 +1,262 @@
+using System.Collections.Generic;
+using System.IO;
+using Autodesk.REX.Common;
+using Autodesk.Revit;
+using Autodesk.Revit.Elements;
+using Drawing.Styles;
+using Xunit;
+using Element = Autodesk.Revit.Element;
+
+namespace Scientific.Tests.RetainingWall
+{
+    /// <summary>
+    /// The retaining wall reinforcement jobs, run as the CAD host and the start run them (the framework's automatic run
+    /// presses the dialog's OK), on the start's sample of a 3.5 m stem (300 wide) on a 2.4 m x 0.5 m footing.
+    /// </summary>
+    [Collection("Extension framework")]
+    public class RetainingWallJobsTests
+    {
+        private static string Model(string name)
+        {
+            string dir = Path.GetDirectoryName(typeof(RetainingWallJobsTests).Assembly.Location);
+            while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "models")))
+                dir = Path.GetDirectoryName(dir);
+            return Path.Combine(dir, "stubs", "Host", "models", name);
+        }
+
+        private static ExternalCommandData Open(out Document document)
+        {
+            document = Document.Open(Model("retaining_wall.xml"));
+            return new ExternalCommandData(new Autodesk.Revit.Application(document));
+        }
+
+        private static ElementSet Selection(Document document)
+        {
+            ElementSet set = new ElementSet();
+            foreach (Element e in document.Selection.Elements)
+                set.Insert(e);
+            return set;
+        }
+
+        private static List<Rebar> Rebars(Document document)
+        {
+            List<Rebar> list = new List<Rebar>();
+            ElementIterator elements = document.Elements;
+            while (elements.MoveNext())
+                if (elements.Current is Rebar)
+                    list.Add((Rebar)elements.Current);
+            return list;
+        }
+
+        private static IExternalCommand.Result Execute(ExternalCommandData data, Document document)
+        {
+            REXEnvironment.AutoRun = true;
+            string message = "";
+            return new REX.DReinfRetainingWall.DirectRevitAccess().Execute(data, ref message, Selection(document));
+        }
+
+        /// <summary>The part's Application in the CAD host, in the run context and product given, as the start makes it.</summary>
+        private static REX.DReinfRetainingWall.Application Create(ExternalCommandData data, Document document, string runContext,
+            REXMode mode, REXInterfaceType product = REXInterfaceType.Steel, bool detailing = true)
+        {
+            REXContext context = new REXContext();
+            context.Control.Mode = mode;
+            context.Control.ControlMode = mode == REXMode.SERIAL ? REXControlMode.SERIAL : REXControlMode.Form;
+            string message = "";
+            ElementSet selection = Selection(document);
+            new REX.DReinfRetainingWall.DirectRevitAccess().PresetContext(ref data, ref message, ref selection, ref context);
+            context.Product.Type = product;
+            if (runContext != null)
+                context.Extension.References["REX_RunContext"] = runContext;
+            if (runContext == "RCad" && detailing)
+                context.Product.Objects["RCadRoot"] = new Detailing.Stub.DetailingApplication();
+            REX.DReinfRetainingWall.Application application = new REX.DReinfRetainingWall.Application();
+            Assert.True(new REXEnvironment("2010").LoadEngine(ref context) && application.Create(ref context));
+            return application;
+        }
+
+        private static WallData Data(REX.DReinfRetainingWall.Application application)
+        {
+            return ((global::RetainingWallExtension)application.GetExtension()).Data();
+        }
+
+        [Fact]
+        public void OpenDialog_SteelShowsTheFootingsPagesWithItsBars()
+        {
+            Document document;
+            ExternalCommandData data = Open(out document);
+            REX.DReinfRetainingWall.Application application = Create(data, document, null, REXMode.SERIAL);
+            application.GetExtension().Setup();
+            Assert.NotNull(application.GetExtension().Layout.GetItem("L1"));
+            Assert.NotNull(application.GetExtension().Layout.GetItem("L6"));
+            Assert.Null(application.GetExtension().Layout.GetItem("L4"));
+            Assert.True(Data(application).Catalog.BarGroupCount() > 0);
+            Assert.NotNull(application.GetExtension().GetForm());
+        }
+
+        [Fact]
+        public void OpenDialog_ConcreteAddsTheMaterialsPage()
+        {
+            Document document;
+            ExternalCommandData data = Open(out document);
+            REX.DReinfRetainingWall.Application application = Create(data, document, null, REXMode.SERIAL, REXInterfaceType.Concrete);
+            application.GetExtension().Setup();
+            Assert.NotNull(application.GetExtension().Layout.GetItem("L1"));
+            Assert.NotNull(application.GetExtension().Layout.GetItem("L4"));
+            Assert.True(Data(application).Catalog.BarGroupCount() > 0);
+        }
+
+        [Fact]
+        public void ReadSection_FindsTheToeTheHeelAndTheStem()
+        {
+            Document document;
+            ExternalCommandData data = Open(out document);
+            REX.DReinfRetainingWall.Application application = Create(data, document, null, REXMode.SERIAL);
+            application.GetExtension().Setup();
+            global::Parameters.WallParameters wall = Data(application).WallGeometry.Wall;
+            Assert.Equal(2.4, wall.Width, 3);
+            Assert.Equal(4.0, wall.Height, 3);
+            Assert.Equal(10.0, wall.TopOffset, 3);
+            Assert.Equal(0.3, wall.BottomOffset, 3);
+            Assert.Equal(1.05, wall.Spacing, 3);
+            Assert.Equal(1.35, wall.Friction, 3);
+            Assert.Equal(1.35, wall.Cohesion, 3);
+        }
+
+        [Fact]
+        public void Generate_LaysTheBarsInsideTheConcreteAndStoresThemOnTheFooting()
+        {
+            Document document;
+            ExternalCommandData data = Open(out document);
+            Assert.Equal(IExternalCommand.Result.Succeeded, Execute(data, document));
+            List<Rebar> rebars = Rebars(document);
+            Assert.Equal(54, rebars.Count);
+            // The CAD host's report gives each bar's lines in metres: every end lies in the footing or in the stem.
+            string report = Path.GetTempFileName();
+            document.WriteReport(report);
+            int ends = 0;
+            foreach (string line in File.ReadAllLines(report))
+                foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(
+                    line.StartsWith("  line ") ? line : "", @"\(([-\d.]+), ([-\d.]+), ([-\d.]+)\)"))
+                {
+                    double y = double.Parse(m.Groups[2].Value, System.Globalization.CultureInfo.InvariantCulture);
+                    double z = double.Parse(m.Groups[3].Value, System.Globalization.CultureInfo.InvariantCulture);
+                    bool inFooting = z <= 0.0 && z >= -0.5 && System.Math.Abs(y) <= 1.2;
+                    bool inStem = z >= 0.0 && z <= 3.5 && System.Math.Abs(y) <= 0.15;
+                    Assert.True(inFooting || inStem, "bar point " + y + ", " + z + " outside the concrete");
+                    ends++;
+                }
+            File.Delete(report);
+            Assert.True(ends > 100);
+            ElementId footing = new ElementId(801);
+            List<Element> hosts = new List<Element>();
+            REX.DReinfRetainingWall.Application reader = Create(data, document, "OperationClear", REXMode.SERIAL);
+            Assert.Contains("REX.DReinfRetainingWall", reader.GetExtension().Revit.Parameters.GetExtensionsIdFromElement(document.get_Element(ref footing), ref hosts));
+        }
+
+        [Fact]
+        public void Generate_AgainReplacesTheBarsOfTheFirstRun()
+        {
+            Document document;
+            ExternalCommandData data = Open(out document);
+            Execute(data, document);
+            int first = Rebars(document).Count;
+            Execute(data, document);
+            Assert.Equal(first, Rebars(document).Count);
+        }
+
+        [Fact]
+        public void Draw_SendsTheSectionBarsAndDimensionsToTheDetailingProgram()
+        {
+            Document document;
+            ExternalCommandData data = Open(out document);
+            REXEnvironment.AutoRun = true;
+            Create(data, document, "RCad", REXMode.Dialog).Show();
+            StringWriter drawing = new StringWriter();
+            Detailing.Stub.DetailingApplication.Current.Drawing.Write(drawing);
+            string text = drawing.ToString();
+            Assert.Contains("AcDbPolyline", text);
+            Assert.Contains("BAR ", text);
+            Assert.Contains("DISTRIBUTION ", text);
+            Assert.Contains("AcDbAlignedDimension", text);
+            Assert.Empty(Rebars(document));
+        }
+
+        [Fact]
+        public void Clear_DeletesTheBarsTheRunMade()
+        {
+            Document document;
+            ExternalCommandData data = Open(out document);
+            Execute(data, document);
+            Assert.NotEmpty(Rebars(document));
+            REX.DReinfRetainingWall.Application application = Create(data, document, "OperationClear", REXMode.SERIAL);
+            application.Show();
+            Assert.Empty(Rebars(document));
+            Assert.Equal(REXResultType.ClearPerformed, application.Context2.Extension.Result);
+        }
+
+        [Fact]
+        public void SaveAndLoad_TheFileGivesBackTheSettings()
+        {
+            Document document;
+            ExternalCommandData data = Open(out document);
+            string file = Path.Combine(Path.GetTempPath(), "retaining-wall-" + System.Guid.NewGuid().ToString("N") + ".rtd");
+            REX.DReinfRetainingWall.Application first = Create(data, document, null, REXMode.SERIAL);
+            first.GetExtension().Setup();
+            WallData saved = Data(first);
+            saved.MainBars.FrontSpacing = 0.2;
+            saved.MainBars.FrontHooked = !saved.MainBars.FrontHooked;
+            bool hooked = saved.MainBars.FrontHooked;
+            // The bar settings page holds these: saving copies the pages back into the data, so it reloads them first.
+            ((RetainingWallRebar.RebarSettingsControl)first.GetExtension().Layout.GetItem("L3").Dialog).LoadSettings();
+            Assert.True(first.GetExtension().System.SaveToFile(file));
+            REX.DReinfRetainingWall.Application second = Create(data, document, null, REXMode.SERIAL);
+            second.GetExtension().Setup();
+            Assert.True(second.GetExtension().System.LoadFromFile(file));
+            WallData loaded = Data(second);
+            Assert.Equal(0.2, loaded.MainBars.FrontSpacing, 3);
+            Assert.Equal(hooked, loaded.MainBars.FrontHooked);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void Create_RefusesASelectionWithoutAFooting()
+        {
+            Document document;
+            ExternalCommandData data = Open(out document);
+            ElementId wall = new ElementId(800);
+            ElementSet selection = new ElementSet();
+            selection.Insert(document.get_Element(ref wall));
+            document.Selection.Elements.Clear();
+            document.Selection.Elements.Insert(document.get_Element(ref wall));
+            REXEnvironment.AutoRun = true;
+            string message = "";
+            new REX.DReinfRetainingWall.DirectRevitAccess().Execute(data, ref message, selection);
+            Assert.Empty(Rebars(document));
+            Assert.Contains(REXEnvironment.Messages, m => m.Contains("not supported"));
+        }
+
+        [Fact]
+        public void Draw_WithoutTheDetailingProgramDrawsNothing()
+        {
+            Document document;
+            ExternalCommandData data = Open(out document);
+            REXEnvironment.AutoRun = true;
+            Detailing.Stub.DetailingApplication before = Detailing.Stub.DetailingApplication.Current;
+            string drawn = Drawing(before);
+            Create(data, document, "RCad", REXMode.Dialog, REXInterfaceType.Steel, false).Show();
+            Assert.Same(before, Detailing.Stub.DetailingApplication.Current);
+            Assert.Equal(drawn, Drawing(before));
+            Assert.Empty(Rebars(document));
+        }
+
+        private static string Drawing(Detailing.Stub.DetailingApplication application)
+        {
+            if (application == null)
+                return "";
+            StringWriter drawing = new StringWriter();
+            application.Drawing.Write(drawing);
+            return drawing.ToString();
+        }
+    }
+}
