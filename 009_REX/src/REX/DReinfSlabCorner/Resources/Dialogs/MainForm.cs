@@ -63,7 +63,9 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.DialogResult = DialogResult.Cancel;
+            // A dialog closed any other way than by Apply (which set OK) is cancelled.
+            if (this.DialogResult != DialogResult.OK)
+                this.DialogResult = DialogResult.Cancel;
             REXCommand rexCommand = new REXCommand(REXCommandType.REXCommandClearDialogData);
             rexCommand.CommandObject = (object) true;
             // Closing goes on only when the extension answers true. The reply must be a bool or
