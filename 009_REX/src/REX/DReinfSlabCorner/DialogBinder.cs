@@ -17,15 +17,14 @@ namespace REX.DReinfSlabCorner
 
         private readonly REXExtension extension;
         private readonly EditBox[] boxes;
-        private readonly REXInterfaceType interfaceType;
         /// <summary>Set while the binder writes a box itself, so that no change is reported.</summary>
         private bool updating;
 
+        /// <summary>The interface type is the product's; the boxes show display units whatever it is.</summary>
         public DialogBinder(REXExtension extension, int count, REXInterfaceType interfaceType)
         {
             this.extension = extension;
             this.boxes = new EditBox[count];
-            this.interfaceType = interfaceType;
         }
 
         public void SetTextBox(int index, EditBox box)

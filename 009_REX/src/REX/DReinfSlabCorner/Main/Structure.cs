@@ -19,7 +19,8 @@ namespace REX.DReinfSlabCorner.Main
         /// (VerY). Cross lays bars along both edges (spaced Sy and Sx), Horizontal along the first edge only
         /// (spaced Sy), Vertical along the second only (spaced Sx); Lines lays them, spaced Sx, across the corner's
         /// bisector at the top and along it at the bottom (a square of side Lx there). A switched-off
-        /// reinforcement, or a synchronisation of None, leaves both lists empty.
+        /// reinforcement, or a synchronisation of None, leaves both lists empty. The layout does not depend on the
+        /// dialog's language.
         /// </summary>
         internal void SetLayout(RebarEnums.SyncMode mode, int language, RnfPlacement placement, SlabGeomNodes node)
         {
