@@ -10,8 +10,8 @@ using Autodesk.Revit.Structural.Enums;
 using Autodesk.REX.Common;
 using REX.Common;
 using REX.Common.Geometry;
-using REX.ContentGenerator.Converters;
-using REX.ContentGenerator.Families;
+using Autodesk.REX.ContentGenerator.Converters;
+using Autodesk.REX.ContentGenerator.Families;
 using Workflow.Phases;
 using S1iX3LChVfcKalospjC;
 

@@ -9,11 +9,11 @@ using Autodesk.Revit.Elements;
 using Autodesk.Revit.Geometry;
 using Autodesk.Revit.Structural.Enums;
 using Autodesk.Revit.Symbols;
-using REX.ContentGenerator.Families;
+using Autodesk.REX.ContentGenerator.Families;
 
-namespace REX.ContentGenerator.Converters
+namespace Autodesk.REX.ContentGenerator.Converters
 {
-    public enum EDBAccess { Local }
+    public enum EDBAccess { Local = 0, file = 0 }
 
     public class REXFamilyConverterSettings
     {
@@ -76,6 +76,8 @@ namespace REX.ContentGenerator.Converters
         private Autodesk.Revit.Application application;
 
         public RVTFamilyConverter(Autodesk.Revit.Application application, bool useTransactions) { this.application = application; }
+
+        public RVTFamilyConverter(Autodesk.Revit.ExternalCommandData commandData, bool useTransactions) : this(commandData.Application, useTransactions) { }
 
         /// <summary>The rebar in the host, or null when the document has no bar type of that size or the bar has no length.</summary>
         public Rebar CreateRebar(REXFamilyType_Rebar rebar, Autodesk.Revit.Element host)

@@ -3,13 +3,14 @@
 // converter makes a CAD host element of it.
 using System.Collections.Generic;
 
-namespace REX.ContentGenerator.Families
+namespace Autodesk.REX.ContentGenerator.Families
 {
-    public enum ECategoryType { Structural_Rebar }
-    public enum EElementType { Family }
-    public enum EMaterial { Concrete }
-    public enum EHookAngles { _0_deg_, D90, D135, D180 }
-    public enum EHookOrient { Normal, Reverse }
+    // The parts spell the members two ways (008 and 011): each value carries both names.
+    public enum ECategoryType { Structural_Rebar = 0, Rebar = 0 }
+    public enum EElementType { Family = 0 }
+    public enum EMaterial { Concrete = 0 }
+    public enum EHookAngles { _0_deg_ = 0, e0 = 0, D90 = 1, e90 = 1, D135 = 2, e135 = 2, D180 = 3, e180 = 3 }
+    public enum EHookOrient { Normal = 0, eLeft = 0, Reverse = 1, eRight = 1 }
 
     /// <summary>Catalogue data of one bar: steel grade, size name, diameter and bend diameters.</summary>
     public class REXRebarBarTypeDescription
