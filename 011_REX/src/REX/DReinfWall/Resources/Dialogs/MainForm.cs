@@ -52,7 +52,7 @@ namespace REX.DReinfWall.Resources.Dialogs
         {
             // set caption
             this.ThisExtension.System.SetCaption();
-            // hide REVIEW button when it is run outside Revit
+            // hide REVIEW button when it is run outside the CAD host
             if (this.ThisExtension.ThisApplication.Context2.Product.Type == REXInterfaceType.REX_Bridge)
             {
                 // Under the REX_Bridge product type the review button is hidden; in every other
