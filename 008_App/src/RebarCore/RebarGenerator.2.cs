@@ -129,7 +129,7 @@ namespace RebarCore
         }
 
         /// <summary>
-        /// A set of count bars at spacing, laid back from offset, starts that many spacings lower.
+        /// A set of count bars at spacing, laid back from offset, starts count - 1 spacings lower.
         /// For example offset 1.0, spacing 0.2 and 4 bars start at 0.4.
         /// </summary>
         private static double ReversedOffset(double offset, double spacing, int count)
