@@ -1011,7 +1011,7 @@ namespace WallCornerReinforcementUI
 
 		/// <summary>
 		/// Refills the geometry list for the bar currently selected in barCombo. It writes that
-		/// bar's gfaHal3SA value, or 0 when data.Elements.LayoutCount() is 0, to parameterName. It
+		/// bar's GetDiameter() value, or 0 when data.Elements.LayoutCount() is 0, to parameterName. It
 		/// then reselects the previous geometry if possible and otherwise falls back to the first
 		/// entry. A null bar leaves the list empty and the parameter untouched.
 		/// </summary>
