@@ -1,23 +1,26 @@
 using System;
 
 /// <summary>
-/// Small vector helpers on 3-component arrays, and the key of a picture by its two choices.
+/// Small vector helpers on 3-component arrays (through the section geometry's VectorMath), and the key of a
+/// picture by its two choices.
 /// </summary>
 internal static class GeometryOps
 {
+    private static readonly SectionGeometry.VectorMath Vectors = new SectionGeometry.VectorMath();
+
     public static double[] Add(double[] a, double[] b)
     {
-        return new double[] { a[0] + b[0], a[1] + b[1], a[2] + b[2] };
+        return Vectors.Add(a, b);
     }
 
     public static double[] Subtract(double[] a, double[] b)
     {
-        return new double[] { a[0] - b[0], a[1] - b[1], a[2] - b[2] };
+        return Vectors.Subtract(a, b);
     }
 
     public static double[] Scale(double[] a, double factor)
     {
-        return new double[] { a[0] * factor, a[1] * factor, a[2] * factor };
+        return Vectors.Scale(a, factor);
     }
 
     /// <summary>
@@ -25,10 +28,7 @@ internal static class GeometryOps
     /// </summary>
     public static double[] Normalize(double[] a)
     {
-        double length = Math.Sqrt(a[0] * a[0] + a[1] * a[1] + a[2] * a[2]);
-        if (length == 0)
-            return new double[3];
-        return Scale(a, 1.0 / length);
+        return Vectors.Unit(a);
     }
 
     /// <summary>
