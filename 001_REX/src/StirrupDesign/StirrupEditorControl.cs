@@ -673,7 +673,7 @@ namespace StirrupDesign
 		{
 			if (isLoaded)
 			{
-				RebarColumnData obj = _ = ((ColumnCore.ColumnExtension)ThisExtension).ColumnData;
+				RebarColumnData obj = ((ColumnCore.ColumnExtension)ThisExtension).ColumnData;
 				double num = obj.Section.Height - obj.Section.H_slab;
 				if (chkRnfUpToBeam.Checked)
 				{
