@@ -19,6 +19,7 @@
 //       (a wall made as a family instance of the walls category)
 //     <floor id family type top thickness [level]> <outline>x y, x y, ...</outline> <opening id><outline>...</outline></opening> </floor>
 //     <contFooting id family type wall="wall id" width thickness/>
+//       (or, for a footing of another section, e.g. with a key: <profile>across up, ...</profile> from the wall's base line)
 //     <group id name members="id id ..."/>   <material id name kind="Concrete|Steel"/>   <projectInfo>params</projectInfo>
 //   Any element may hold <param (name=".." | builtin=".." | guid=".." name="..") (m|mm|deg|double|int|id|text)="value"/>
 //   and cover="cover type id" (sets the cover types of all its faces).
@@ -497,7 +498,9 @@ namespace Autodesk.Revit
                 ContFootingType type = TypeOf(x, "Wall Foundation", () => new ContFootingType());
                 ContFooting f = Keep(x, new ContFooting { Name = type.Name, ObjectType = type, Wall = wall });
                 f.Location = new LocationCurve(l);
-                f.Shape = Shape.Strip(l.get_EndPoint(0), l.get_EndPoint(1), w, t);
+                XElement profile = x.Element("profile");
+                f.Shape = profile != null ? Shape.ProfiledWall(l.get_EndPoint(0), l.get_EndPoint(1), Outline(profile)) : Shape.Strip(l.get_EndPoint(0), l.get_EndPoint(1), w, t);
+                f.Shape.Analytic = AnalyticalKind.Footing3D;
                 return f;
             }
 
