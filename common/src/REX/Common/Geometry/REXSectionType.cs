@@ -28,11 +28,12 @@ namespace REX.Common.Geometry
         TShape = IS_CREST,
         T_Shape = IS_CREST,
         SectionHPerpendTubB = IS_CREST,
+        /// <summary>A level footing with a key under it (the retaining wall reads it beside the trapezium).</summary>
+        CIRCLE_REINF2 = IS_CREST,
 
         /// <summary>Any other polygon.</summary>
         IS_POLYGON = 5,
         RailOut = IS_POLYGON,
-        CIRCLE_REINF2 = IS_POLYGON,
 
         /// <summary>Wide bottom, narrower flat top, sloped (or vertical then sloped) sides.</summary>
         IS_TRAPEZIUM = 6,
