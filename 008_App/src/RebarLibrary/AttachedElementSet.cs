@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using App.Geometry;
+using Autodesk.Revit.Geometry;
 using REX.Common.Revit.Geometry;
 
 /// <summary>
@@ -9,8 +11,11 @@ internal class AttachedElementSet
 {
 	private readonly List<List<REXElement>> hosts = new List<List<REXElement>>();
 
-	public void Add(List<REXElement> elements)
+	private readonly List<REXElement> hostElements = new List<REXElement>();
+
+	public void Add(REXElement host, List<REXElement> elements)
 	{
+		hostElements.Add(host);
 		hosts.Add(elements ?? new List<REXElement>());
 	}
 
@@ -45,10 +50,25 @@ internal class AttachedElementSet
 	}
 
 	/// <summary>
-	/// The cut of the first element on host number; null when there is none.
+	/// The cut of the first element on host number, its contour given in the host's frame (the
+	/// caller joins it to the host's own cut); null when there is none.
 	/// </summary>
 	public ParamSection GetSection(int number, REXSectionTypeCut cut)
 	{
-		return RebarElementList.SectionOf(GetElement(number), cut);
+		REXElement element = GetElement(number);
+		ParamSection section = RebarElementList.SectionOf(element, cut);
+		if (section == null)
+		{
+			return null;
+		}
+		REXElement host = hostElements[number - 1];
+		XYZArray contour = new XYZArray();
+		foreach (XYZ p in section.rvtContourFaceCoord)
+		{
+			contour.Append(GeometryMath.InverseTransformPoint(GeometryMath.TransformPoint(p, element.rvtTransform), host.rvtTransform));
+		}
+		ParamSection inHost = new ParamSection(section);
+		inHost.rvtContour = contour;
+		return inHost;
 	}
 }

@@ -144,7 +144,7 @@ internal class RebarElementList : REXExtensionObject
 			attached = new AttachedElementSet();
 			foreach (REXElement entry in entries)
 			{
-				attached.Add(FindWalls(entry.familyInst));
+				attached.Add(entry, FindWalls(entry.familyInst));
 			}
 		}
 		return attached;
