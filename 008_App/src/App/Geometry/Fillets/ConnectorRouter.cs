@@ -62,7 +62,10 @@ namespace App.Geometry.Fillets
             // equals 1, otherwise +1. AddSegmentsToList uses the same condition to flip segment Z
             // values, so the two must stay in step.
             layerOffsets = new double[3] { 0, 0, pointIndex.UsesAlongSection && pointIndex.Orientation == 1 ? -1 : 1 };
-            isMirrored = pointIndex.IsCounterClockwise;
+            // The builders turn their offsets by this flag as the section's frame was drawn: the
+            // mirror image of the reader's plane (see GeometryHelper.IsCounterClockwise), so a section
+            // the analysis did not mirror is a mirrored one to them.
+            isMirrored = !pointIndex.IsMirrored;
         }
 
         /// <summary>
