@@ -24,9 +24,9 @@ namespace Scientific.Tests.RetainingWall
             return Path.Combine(dir, "stubs", "Host", "models", name);
         }
 
-        private static ExternalCommandData Open(out Document document)
+        private static ExternalCommandData Open(out Document document, string model = "retaining_wall.xml")
         {
-            document = Document.Open(Model("retaining_wall.xml"));
+            document = Document.Open(Model(model));
             return new ExternalCommandData(new Autodesk.Revit.Application(document));
         }
 
@@ -124,13 +124,40 @@ namespace Scientific.Tests.RetainingWall
         }
 
         [Fact]
-        public void Generate_LaysTheBarsInsideTheConcreteAndStoresThemOnTheFooting()
+        public void ReadSection_AnUnevenWallWithAShelfOnAFootingWithAKey()
+        {
+            // The stem stands off the footing's middle (toe 0.6 m, heel 2 m): the wall's cut is read in the footing's frame.
+            Document document;
+            ExternalCommandData data = Open(out document, "retaining_wall_key_shelf.xml");
+            REX.DReinfRetainingWall.Application application = Create(data, document, null, REXMode.SERIAL);
+            application.GetExtension().Setup();
+            WallData.ConnectorStyle section = Data(application).WallGeometry;
+            Assert.Equal(3.0, section.Wall.Width, 3);
+            Assert.Equal(0.4, section.Wall.BottomOffset, 3);
+            Assert.Equal(0.6, section.Wall.Spacing, 3);
+            Assert.Equal(2.4, section.Wall.Cohesion, 3);
+            // the key under the footing: width, depth and distance from the heel's end
+            Assert.True(section.Wall.HasDrainage);
+            Assert.Equal(0.4, section.Wall.MomentY, 3);
+            Assert.Equal(0.4, section.Wall.MomentZ, 3);
+            Assert.Equal(0.5, section.Wall.SurchargeLoad, 3);
+            // one shelf on the stem's back face: its reach, its thickness and its depth under the top
+            Assert.Equal(1, section.Options.Mode);
+            Assert.Equal(0.8, section.Options.Gain, 3);
+            Assert.Equal(0.3, section.Options.Offset, 3);
+            Assert.Equal(1.4, section.Options.Threshold, 3);
+        }
+
+        [Theory]
+        [InlineData("retaining_wall.xml", -1.2, 1.2, 0.15, 54)]
+        [InlineData("retaining_wall_uneven.xml", -2.4, 0.6, 0.2, 59)]
+        public void Generate_LaysTheBarsInsideTheConcreteAndStoresThemOnTheFooting(string model, double toe, double heel, double stem, int count)
         {
             Document document;
-            ExternalCommandData data = Open(out document);
+            ExternalCommandData data = Open(out document, model);
             Assert.Equal(IExternalCommand.Result.Succeeded, Execute(data, document));
             List<Rebar> rebars = Rebars(document);
-            Assert.Equal(54, rebars.Count);
+            Assert.Equal(count, rebars.Count);
             // The CAD host's report gives each bar's lines in metres: every end lies in the footing or in the stem.
             string report = Path.GetTempFileName();
             document.WriteReport(report);
@@ -141,8 +168,8 @@ namespace Scientific.Tests.RetainingWall
                 {
                     double y = double.Parse(m.Groups[2].Value, System.Globalization.CultureInfo.InvariantCulture);
                     double z = double.Parse(m.Groups[3].Value, System.Globalization.CultureInfo.InvariantCulture);
-                    bool inFooting = z <= 0.0 && z >= -0.5 && System.Math.Abs(y) <= 1.2;
-                    bool inStem = z >= 0.0 && z <= 3.5 && System.Math.Abs(y) <= 0.15;
+                    bool inFooting = z <= 0.0 && z >= -0.5 && y >= toe && y <= heel;
+                    bool inStem = z >= 0.0 && z <= 3.5 && System.Math.Abs(y) <= stem;
                     Assert.True(inFooting || inStem, "bar point " + y + ", " + z + " outside the concrete");
                     ends++;
                 }
