@@ -278,7 +278,7 @@ namespace TsZKbCvGdCFGaRbXZEW
                     extension.Structure.SetLayout(RebarEnums.SyncMode.Manual, extension.ThisApplication.Context2.Control.Language, placement, corners[i]);
                     foreach (Data.RebarCoors bar in data.ListRebarCoords)
                     {
-                        Rebar rebar = NewBar(bar, r, placement, type);
+                        Rebar rebar = NewBar(bar, r, placement, type, corners[i]);
                         if (rebar != null)
                             data.AddBarToGenBars(floor, rebar.Id.Value);
                     }
@@ -290,16 +290,19 @@ namespace TsZKbCvGdCFGaRbXZEW
         }
 
         /// <summary>
-        /// One bar: the plan segment at its layer's height; a two-segment bar gets leg a at its start, a
-        /// three-segment bar also leg b at its end, both turned into the slab and no longer than its depth allows.
+        /// One bar: the plan segment at its layer's height (a cross's bars along the corner's second edge one
+        /// diameter further in than those along the first, as a mat is laid); a two-segment bar gets leg a at its
+        /// start, a three-segment bar also leg b at its end, both turned into the slab and no longer than its
+        /// depth allows.
         /// </summary>
-        private Rebar NewBar(Data.RebarCoors bar, Data.DataRfn r, RnfPlacement placement, RebarBarType type)
+        private Rebar NewBar(Data.RebarCoors bar, Data.DataRfn r, RnfPlacement placement, RebarBarType type, SlabGeomNodes node)
         {
             double d = type.BarDiameter;
             double cover = r.EdgeC * FeetPerMetre;
             bool up = placement == RnfPlacement.Up;
-            double z = up ? top - cover - d / 2 : bottom + cover + d / 2;
-            double depth = System.Math.Max(0, top - bottom - 2 * cover - d);
+            double inner = r.RfnArr == RnfArr.Cross && System.Math.Abs((bar.x2 - bar.x1) * node.VerX.Y - (bar.y2 - bar.y1) * node.VerX.X) > 1e-6 ? d : 0;
+            double z = up ? top - cover - d / 2 - inner : bottom + cover + d / 2 + inner;
+            double depth = System.Math.Max(0, top - bottom - 2 * cover - d - inner);
             double legDir = up ? -1 : 1;
             XYZ start = new XYZ(bar.x1 * FeetPerMetre, bar.y1 * FeetPerMetre, z);
             XYZ end = new XYZ(bar.x2 * FeetPerMetre, bar.y2 * FeetPerMetre, z);
