@@ -185,7 +185,7 @@ namespace REX.DReinfSlabOpening.Resources.Dialogs
 			comboBoxImage1.Items.Clear();
 			comboBoxImage1.Items.Add(new ImageComboItem(0));
 			comboBoxImage1.Items.Add(new ImageComboItem(1));
-			// comboBox1 is not cleared first, so calling this twice would list every group twice.
+			comboBox1.Items.Clear();
 			for (int i = 0; i < slabData.Lists.BarCount(); i++)
 			{
 				comboBox1.Items.Add(slabData.Lists.GetBar(i).GetName());
