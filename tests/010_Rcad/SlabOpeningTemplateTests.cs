@@ -33,7 +33,7 @@ namespace Scientific.Tests.SlabOpening
         }
 
         [Fact]
-        public void TemplateLoadedAndSavedInTheDialog_KeepsItsCornerBars()
+        public void TemplateLoadedAndSavedInTheDialog_KeepsItsCornerAndMainBars()
         {
             string dir = Path.GetDirectoryName(typeof(SlabOpeningTemplateTests).Assembly.Location);
             while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "models")))
@@ -57,6 +57,11 @@ namespace Scientific.Tests.SlabOpening
                 if (elements.Current is Rebar)
                     rebars.Add((Rebar)elements.Current);
             Assert.Equal(36, rebars.Count);
+            // the main bars keep their diameter's length past the opening (0.8 m, stopping at its edges, with a 0 diameter)
+            string report = template + ".txt";
+            document.WriteReport(report);
+            Assert.Equal(8, System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(report), @"bar length \(without hooks\): 1\.4\r?\n").Count);
+            File.Delete(report);
         }
     }
 }

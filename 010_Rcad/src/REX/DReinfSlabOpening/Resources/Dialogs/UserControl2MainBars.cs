@@ -217,6 +217,7 @@ this.tertiaryItem=data.TertiaryItem;
 private void LoadShapes()
 {
 int i=0;
+this.comboBox1.Items.Clear();
 for (i=0;i<data.Lists.BarCount();i++) this.comboBox1.Items.Add(data.Lists.GetBar(i).GetName());
 this.selectedShapeIndex=data.FindItemIndex(data.ShapeLabel,this.comboBox1);
 this.profileIndex=0;
