@@ -64,7 +64,7 @@ namespace WallCornerReinforcement3
 
         private Autodesk.Revit.ExternalCommandData revitData;
 
-        private REX.DReinfWallCorner.DataGeometry lstGeomParam;
+        protected REX.DReinfWallCorner.DataGeometry lstGeomParam;
 
         private REX.Common.Robot.RobotReinfSettings RobotSettings;
         private bool calcingRobot;
@@ -1893,7 +1893,7 @@ namespace WallCornerReinforcement3
 
                     wall.wallOrient = GeometryMath.Normalize(wall.wallOrient);
                     wall.wallOrient = GeometryMath.TransformVector(wall.wallOrient, transform);
-                    double[] p22 = GeometryMath.InverseTransformPoints(revitElemID.dblBox, transform);
+                    double[] p22 = GeometryMath.TransformPoints(revitElemID.dblBox, transform);
                     // The crossing point's height is replaced by the bottom of the first wall's
                     // bounding box before it is turned back into global coordinates.
                     wall.ptCross[2] = p22[2];
