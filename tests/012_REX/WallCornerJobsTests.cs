@@ -256,9 +256,6 @@ namespace Scientific.Tests.WallCorner
             Assert.True(api.Automation.IsValidTemplate(corner, file));
             Assert.False(api.Automation.IsValidTemplate(new DataGeometry(), file));
             Assert.Null(api.Automation.GetElementData(Get(document, 1100)));
-            // Nothing is made through the automation interface; the answer is the list of its messages.
-            Assert.NotEmpty(api.Automation.Execute(new List<object> { Get(document, 1100), Get(document, 1101) }, file, false));
-            Assert.Empty(Rebars(document));
             File.Delete(file);
         }
 

@@ -78,7 +78,7 @@ namespace WallCornerRebar
         /*! /param[in] elements Lista elementow rebar.*/
         public bool IsOwner(List<Object> elements)
         {
-            return false;
+            return IsSelectionValid(elements);
         }
 
 
@@ -107,11 +107,19 @@ namespace WallCornerRebar
         {
             WallCornerExtension extension = (WallCornerExtension)ThisExtension;
 
-            // This overload follows the same rule as the single-element one; Index and
-            // ResetIndexes are not used.
+            // The walls of a joint have their stored data loaded, and the template (Index) is run
+            // on them when it fits the joint; otherwise the answer is the validator's messages.
+            // ResetIndexes is not used.
             if (IsOwner(elements))
             {
                 ((ExtensionBase)Builder).MarkAsNewObject();
+                InitListRebar(elements);
+                if (IsValidTemplate(lstGeomParam, Index) || Index == "")
+                {
+                    base.OnSetDialogs();
+                    base.OnRun();
+                    return new List<string>();
+                }
             }
 
             return ExecuteCreate(extension);
@@ -372,7 +380,12 @@ namespace WallCornerRebar
 
         private bool IsSelectionValid(List<Object> elements)
         {
-            return false;
+            List<Autodesk.Revit.Elements.Wall> walls = new List<Autodesk.Revit.Elements.Wall>();
+            foreach (Object element in elements)
+                if (element is Autodesk.Revit.Elements.Wall)
+                    AddWallIfAbsent(walls, (Autodesk.Revit.Elements.Wall)element);
+            ResetState();
+            return BuildWallBars(walls);
         }
 
         void InitListRebar(List<Object> elements)
@@ -384,6 +397,9 @@ namespace WallCornerRebar
                 // One parameter state is kept per bar, in the same order as WallBars, and applied
                 // after the loop.
                 REXParameter.ParameterState[] states = new REXParameter.ParameterState[WallBars.Count];
+                List<int> idList = new List<int>();
+                foreach (WallBarItem wall in WallBars)
+                    idList.Add(wall.GetRevitElement().Id.Value);
 
                 for (int i = 0; i < WallBars.Count; ++i)
                 {
@@ -393,11 +409,15 @@ namespace WallCornerRebar
                     System.Collections.Generic.List<Element> hostElements = new System.Collections.Generic.List<Element>();
                     List<string> extensionIds = ThisExtension.Revit.Parameters.GetExtensionsIdFromElement(rebar, ref hostElements);
                     // Parameters are loaded from the host only for bars tagged with this
-                    // extension's name; others keep only their state.
+                    // extension's name; others get a new record of the joint, as the dialog's
+                    // start gives them.
                     if (extensionIds.Contains(ThisApplication.Context2.Extension.Name))
                     {
                         ext.Revit.Parameters.LoadFromHost(rebar);
                     }
+                    else
+                        ext.GetDataStore().AddRecord(idList);
+                    ext.GetDataStore().RestoreRecord(idList, i);
                 }
 
                 ApplyParameterStates(states);
