@@ -77,6 +77,8 @@ namespace FootingReinforcement
         public override void OnCreateLayout()
         {
             base.OnCreateLayout();
+            Layout.ConstOptions = 2049L;
+            Layout.ConstOptions |= 49216L;
             geometryPage.OpenPanel();
             mainBarsPage.OpenEditor();
             barsPage.RegisterControl();
