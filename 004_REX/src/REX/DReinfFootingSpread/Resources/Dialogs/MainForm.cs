@@ -74,16 +74,16 @@ namespace REX.DReinfFootingSpread.Resources.Dialogs
             ButtonCancel.Location = new Point(525, 8);
             ButtonCancel.DialogResult = DialogResult.Cancel;
             ButtonCancel.Click += new EventHandler(ButtonCancel_Click);
+            Buttons.Size = new Size(610, 40);
             Buttons.Controls.Add(ButtonApply);
             Buttons.Controls.Add(ButtonCancel);
             Buttons.Dock = DockStyle.Bottom;
-            Buttons.Height = 40;
             Buttons.Name = "Buttons";
             MainPanel.Dock = DockStyle.Fill;
             MainPanel.Name = "MainPanel";
             AcceptButton = ButtonApply;
             CancelButton = ButtonCancel;
-            ClientSize = new Size(610, 520);
+            ClientSize = new Size(760, 520);
             Controls.Add(MainPanel);
             Controls.Add(Buttons);
             Name = "MainForm";
