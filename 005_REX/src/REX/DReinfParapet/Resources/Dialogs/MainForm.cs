@@ -40,7 +40,7 @@ namespace REX.DReinfParapet.Resources.Dialogs
         private void InitializeComponent()
         {
             mainPanel = new Panel { Name = REXUI.NameMainPanel, Dock = DockStyle.Fill };
-            buttons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
+            buttons = new Panel { Dock = DockStyle.Bottom, Size = new Size(760, 40) };
             buttonOK = new Button { Name = "ButtonApply", Text = "OK", Size = new Size(90, 26), Anchor = AnchorStyles.Right | AnchorStyles.Bottom };
             buttonCancel = new Button { Name = "ButtonCancel", Text = "Cancel", Size = new Size(90, 26), Anchor = AnchorStyles.Right | AnchorStyles.Bottom };
             buttonOK.Location = new Point(560, 7);
