@@ -132,6 +132,7 @@ namespace Host
             }
 
             string assemblyName = Assemblies[index];
+            REXEnvironment.ExtensionName = assemblyName.Substring(4); // the name the framework registers the part under
             bool ok = false;
             string message = "";
             try

@@ -47,6 +47,9 @@ namespace Autodesk.REX.Common
         /// <summary>Every error, warning and message the engine got, in order (the start writes them out after a run).</summary>
         public static readonly System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
 
+        /// <summary>Name the framework registers the started extension under (set by the start); LoadEngine gives it to a context that has none.</summary>
+        public static string ExtensionName;
+
         private static string documentsFolder;
 
         private readonly string version;
@@ -69,6 +72,8 @@ namespace Autodesk.REX.Common
             if (Context == null)
                 return false;
             REXEngine.Load(Context);
+            if (string.IsNullOrEmpty(Context.Extension.Name))
+                Context.Extension.Name = ExtensionName;
             Context.Control.EngineVersion = version;
             Context.Extension.Result = REXResultType.Exit;
             return true;
