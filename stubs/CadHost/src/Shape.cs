@@ -38,7 +38,7 @@ namespace Autodesk.Revit
             {
                 Geometry.Element symbol = new Geometry.Element();
                 symbol.Objects.Append(local);
-                g.Objects.Append(new Instance(symbol, Frame));
+                g.Objects.Append(new Instance(symbol, new Transform(new XYZ(Frame.Origin), new XYZ(Frame.BasisX), new XYZ(Frame.BasisY), new XYZ(Frame.BasisZ))));
             }
             else g.Objects.Append(local.Transformed(Frame));
             return g;
