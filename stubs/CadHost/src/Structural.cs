@@ -48,6 +48,7 @@ namespace Autodesk.Revit.Structural.Enums
     /// <summary>Structural material of an instance; several spellings of precast are one value.</summary>
     public enum Material
     {
+        Steel = 1,
         Concrete = 2,
         Other = 4,
         PrecastConcrete = 5,
