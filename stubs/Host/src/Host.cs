@@ -195,6 +195,7 @@ namespace Host
             rexContext.Control.ControlMode = REXControlMode.SERIAL;
             new REX.Common.REXDirectRevitAccess().PresetContext(ref commandData, ref message, ref selection, ref rexContext);
             rexContext.Extension.References["REX_RunContext"] = rexContext.Product.Type.ToString();
+            rexContext.Extension.References["REX_NoUI"] = true; // a calling program: the part reports, it shows no message box
             IREXApplication2 application = (IREXApplication2)Activator.CreateInstance(type);
             if (!new REXEnvironment("2010").LoadEngine(ref rexContext) || !application.Create(ref rexContext))
                 return false;
