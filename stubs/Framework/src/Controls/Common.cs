@@ -34,9 +34,9 @@ namespace Autodesk.REX.Controls.Common
     /// <summary>What an edit control does with its value when it is disabled.</summary>
     public enum EOnDisable
     {
-        KeepValue = 0, NoAction = KeepValue, ODA_NONE = KeepValue, EOD_NONE = KeepValue, DoNothing = KeepValue, Nothing = KeepValue, NoChange = KeepValue, eOnDisableKeepValue = KeepValue, IgnoreChanges = KeepValue, RetainColor = KeepValue, eodNone = KeepValue, Normal = KeepValue, EODStandard = KeepValue, StandardText = KeepValue, DisableButSave = KeepValue, Original = KeepValue, Total = KeepValue, DisableWithColorChange = KeepValue, DisableWithoutColorChange = KeepValue, ChangeColorAndDisabled = KeepValue, ChangeColor = KeepValue, eodGray = KeepValue, SetGrey = KeepValue, SetWhite = KeepValue, Disable = KeepValue, eShowValue = KeepValue, TAG_IN_TOOLTIP = KeepValue, CrossOut = KeepValue, InvalidEntry = KeepValue, CORRECTVALUE = KeepValue, CorrectValue = KeepValue, ResetToLastCorrect = KeepValue, ResetValuePreviousErrors = KeepValue,
+        KeepValue = 0, NoAction = KeepValue, ODA_NONE = KeepValue, EOD_NONE = KeepValue, DoNothing = KeepValue, Nothing = KeepValue, NoChange = KeepValue, eOnDisableKeepValue = KeepValue, IgnoreChanges = KeepValue, RetainColor = KeepValue, eodNone = KeepValue, Normal = KeepValue, EODStandard = KeepValue, StandardText = KeepValue, DisableButSave = KeepValue, Original = KeepValue, Total = KeepValue, DisableWithColorChange = KeepValue, DisableWithoutColorChange = KeepValue, ChangeColorAndDisabled = KeepValue, ChangeColor = KeepValue, eodGray = KeepValue, SetGrey = KeepValue, SetWhite = KeepValue, Disable = KeepValue, eShowValue = KeepValue, TAG_IN_TOOLTIP = KeepValue, CrossOut = KeepValue, InvalidEntry = KeepValue, CORRECTVALUE = KeepValue, CorrectValue = KeepValue, ResetToLastCorrect = KeepValue, ResetValuePreviousErrors = KeepValue, emODSetVisible = KeepValue,
         Clear = 1, ClearText = Clear, Empty = Clear, OED_Empty = Clear, SETEMPTY = Clear, Blank = Clear, eClearValue = Clear, ClearData = Clear, OED_LeaveEmpty = Clear,
-        Hide = 2, emODSetVisible = Hide,
+        Hide = 2,
         Zero = 3, SetZero = Zero,
         Default = 4, ShowDefault = Default, DisplayDefault = Default, ResetToDefaut = Default, DefaultValueNotChange = Default, ResetValue = Default, SetToSelectedFieldValue = Default,
     }
