@@ -74,12 +74,13 @@ namespace REX.DReinfPileCap.Resources.Dialogs
             ButtonCancel.Location = new Point(525, 8);
             ButtonCancel.DialogResult = DialogResult.Cancel;
             ButtonCancel.Click += new EventHandler(ButtonCancel_Click);
+            Buttons.Size = new Size(610, 40);
             Buttons.Controls.Add(ButtonApply);
             Buttons.Controls.Add(ButtonCancel);
             Buttons.Dock = DockStyle.Bottom;
-            Buttons.Height = 40;
             Buttons.Name = "Buttons";
             MainPanel.Dock = DockStyle.Fill;
+            MainPanel.Size = new Size(610, 480);
             MainPanel.Name = "MainPanel";
             AcceptButton = ButtonApply;
             CancelButton = ButtonCancel;
