@@ -188,20 +188,20 @@ namespace REX.DReinfRetainingWall.Resources.Dialogs
             note.Name = REXUI.NameNote;
             note.Dock = DockStyle.Fill;
 
-            SplitContainer hSplit = new SplitContainer();
-            hSplit.Name = REXUI.NameHSplit;
-            hSplit.Orientation = Orientation.Horizontal;
-            hSplit.Dock = DockStyle.Fill;
-            hSplit.Panel1.Controls.Add(tabs);
-            hSplit.Panel1.Controls.Add(dialog);
-            hSplit.Panel1.Controls.Add(view);
-            hSplit.Panel1.Controls.Add(note);
-
             ToolStripContainer inner = new ToolStripContainer();
             inner.Name = REXUI.NameRightContainer;
             inner.Dock = DockStyle.Fill;
             inner.TopToolStripPanel.Controls.Add(toolBarInner);
-            inner.ContentPanel.Controls.Add(hSplit);
+            inner.ContentPanel.Controls.Add(tabs);
+            inner.ContentPanel.Controls.Add(view);
+            inner.ContentPanel.Controls.Add(note);
+
+            SplitContainer hSplit = new SplitContainer();
+            hSplit.Name = REXUI.NameHSplit;
+            hSplit.Orientation = Orientation.Horizontal;
+            hSplit.Dock = DockStyle.Fill;
+            hSplit.Panel1.Controls.Add(inner);
+            hSplit.Panel2.Controls.Add(dialog);
 
             SplitContainer vSplit = new SplitContainer();
             vSplit.Name = REXUI.NameVSplit;
@@ -211,15 +211,15 @@ namespace REX.DReinfRetainingWall.Resources.Dialogs
             vSplit.Dock = DockStyle.Fill;
             vSplit.Panel1.Controls.Add(toolbox);
             vSplit.Panel1.Controls.Add(list);
-            vSplit.Panel2.Controls.Add(inner);
+            vSplit.Panel2.Controls.Add(hSplit);
 
             ToolStripContainer outer = new ToolStripContainer();
             outer.Name = "ToolStripContainerOuter";
             outer.Dock = DockStyle.Fill;
             outer.ContentPanel.Controls.Add(vSplit);
+            outer.TopToolStripPanel.Controls.Add(menu);
             outer.TopToolStripPanel.Controls.Add(toolBar);
             outer.TopToolStripPanel.Controls.Add(toolMenu);
-            outer.TopToolStripPanel.Controls.Add(menu);
             outer.BottomToolStripPanel.Controls.Add(status);
 
             Controls.Add(outer);

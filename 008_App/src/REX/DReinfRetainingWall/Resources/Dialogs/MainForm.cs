@@ -61,6 +61,7 @@ namespace REX.DReinfRetainingWall.Resources.Dialogs
             SuspendLayout();
             MainPanel.Name = "MainPanel";
             MainPanel.Dock = DockStyle.Fill;
+            MainPanel.Size = new Size(1000, 480);
             Buttons.Name = "Buttons";
             Buttons.Dock = DockStyle.Bottom;
             Buttons.Size = new Size(1000, 40);
