@@ -71,17 +71,17 @@ namespace REX.DReinfWall.Resources.Dialogs
             tabControl.TabPages.Add(new TabPage("Dialog") { Name = REXUI.NameTabDialog });
             tabControl.TabPages.Add(new TabPage("View") { Name = REXUI.NameTabView });
             tabControl.TabPages.Add(new TabPage("Note") { Name = REXUI.NameTabNote });
-            hSplit = new SplitContainer { Name = REXUI.NameHSplit, Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
-            hSplit.Panel1.Controls.Add(tabControl);
-            hSplit.Panel1.Controls.Add(viewContainer);
-            hSplit.Panel1.Controls.Add(noteContainer);
-            hSplit.Panel2.Controls.Add(dialogContainer);
             rightContainer = new ToolStripContainer { Name = REXUI.NameRightContainer, Dock = DockStyle.Fill };
             rightContainer.TopToolStripPanel.Controls.Add(toolBarInner);
-            rightContainer.ContentPanel.Controls.Add(hSplit);
+            rightContainer.ContentPanel.Controls.Add(tabControl);
+            rightContainer.ContentPanel.Controls.Add(viewContainer);
+            rightContainer.ContentPanel.Controls.Add(noteContainer);
+            hSplit = new SplitContainer { Name = REXUI.NameHSplit, Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
+            hSplit.Panel1.Controls.Add(rightContainer);
+            hSplit.Panel2.Controls.Add(dialogContainer);
             vSplit = new SplitContainer { Name = REXUI.NameVSplit, Dock = DockStyle.Fill, Orientation = Orientation.Vertical };
             vSplit.Panel1.Controls.Add(toolbox);
-            vSplit.Panel2.Controls.Add(rightContainer);
+            vSplit.Panel2.Controls.Add(hSplit);
             Panel strips = new Panel { Dock = DockStyle.Top, Height = 25 };
             strips.Controls.Add(toolMenu);
             strips.Controls.Add(toolBar);
@@ -92,6 +92,7 @@ namespace REX.DReinfWall.Resources.Dialogs
             Controls.Add(status);
             Name = "MainControl";
             Size = new Size(760, 560);
+            vSplit.FixedPanel = FixedPanel.Panel1;
             vSplit.SplitterDistance = 150;
             ResumeLayout(false);
         }

@@ -47,19 +47,19 @@ namespace REX.DReinfWallCorner.Resources.Dialogs
             tabControl.TabPages.Add(new TabPage("View") { Name = REXUI.NameTabView });
             tabControl.TabPages.Add(new TabPage("Note") { Name = REXUI.NameTabNote });
 
-            SplitContainer hSplit = new SplitContainer { Name = REXUI.NameHSplit, Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
-            hSplit.Panel1.Controls.Add(tabControl);
-            hSplit.Panel1.Controls.Add(viewContainer);
-            hSplit.Panel1.Controls.Add(noteContainer);
-            hSplit.Panel2.Controls.Add(dialogContainer);
-
             ToolStripContainer rightContainer = new ToolStripContainer { Name = REXUI.NameRightContainer, Dock = DockStyle.Fill };
             rightContainer.TopToolStripPanel.Controls.Add(toolBarInner);
-            rightContainer.ContentPanel.Controls.Add(hSplit);
+            rightContainer.ContentPanel.Controls.Add(tabControl);
+            rightContainer.ContentPanel.Controls.Add(viewContainer);
+            rightContainer.ContentPanel.Controls.Add(noteContainer);
+
+            SplitContainer hSplit = new SplitContainer { Name = REXUI.NameHSplit, Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
+            hSplit.Panel1.Controls.Add(rightContainer);
+            hSplit.Panel2.Controls.Add(dialogContainer);
 
             SplitContainer vSplit = new SplitContainer { Name = REXUI.NameVSplit, Dock = DockStyle.Fill, Orientation = Orientation.Vertical };
             vSplit.Panel1.Controls.Add(toolbox);
-            vSplit.Panel2.Controls.Add(rightContainer);
+            vSplit.Panel2.Controls.Add(hSplit);
 
             Panel strips = new Panel { Dock = DockStyle.Top, Height = 25 };
             strips.Controls.Add(toolMenu);
@@ -72,6 +72,7 @@ namespace REX.DReinfWallCorner.Resources.Dialogs
             Controls.Add(status);
             Name = "MainControl";
             Size = new Size(760, 560);
+            vSplit.FixedPanel = FixedPanel.Panel1;
             vSplit.SplitterDistance = 150;
             ResumeLayout(false);
         }
