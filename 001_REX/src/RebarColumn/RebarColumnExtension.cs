@@ -63,16 +63,21 @@ namespace RebarColumn
         #region IExtensionCallbacks
 
         /// <summary>
-        /// Takes the concrete columns of the selection. Data stored on a column by an earlier run
-        /// is loaded (newer data only when the user agrees); the dialog shows the geometry of the
-        /// first column.
+        /// Takes the concrete columns of the selection, or those the design link names when it
+        /// says not to use the selection. Data stored on a column by an earlier run is loaded
+        /// (newer data only when the user agrees); the dialog shows the geometry of the first
+        /// column. The link is told whether a column holds this module's reinforcement and which
+        /// bar diameters the module has.
         /// </summary>
         public virtual void OnCreate()
         {
             ColumnExtension ex = Column;
+            LoadRobotSettings();
             List<object> selection = new List<object>();
             foreach (Element element in document.Selection.Elements)
                 selection.Add(element);
+            if (robotSettings.DontUseSelecton)
+                selection = LinkElements();
             ex.SelectedElements = selection;
             hostManager.Clear();
             foreach (object item in selection)
@@ -94,6 +99,7 @@ namespace RebarColumn
                 return;
             }
             REXParameter.ParameterState[] states = new REXParameter.ParameterState[hostManager.Count()];
+            robotSettings.IsReinfObject = false;
             for (int i = 0; i < hostManager.Count(); i++)
             {
                 Element host = hostManager.GetElement(i);
@@ -102,6 +108,7 @@ namespace RebarColumn
                 List<string> ids = ex.Revit.Parameters.GetExtensionsIdFromElement(host, ref owners);
                 if (!ids.Contains(ThisApplication.Context2.Extension.Name))
                     continue;
+                robotSettings.IsReinfObject = true;
                 bool loaded = ex.Revit.Parameters.LoadFromHost(host);
                 if (!loaded && ex.ColumnData.Status == REXExtensionData.OperationStatus.OperationStatusNewExtension && ex.RejectNewerData())
                 {
@@ -110,6 +117,7 @@ namespace RebarColumn
                 }
             }
             ProcessParameters(states);
+            SaveSettingsToRobot();
         }
 
         /// <summary>
@@ -339,6 +347,37 @@ namespace RebarColumn
             robotSettings = new REX.Common.Robot.RobotReinfSettings();
             if (IsLinkedToAnalysis())
                 LoadSettingsFromRobot();
+        }
+
+        /// <summary>
+        /// Hands the design link back, in the context, the settings with what this run found: the
+        /// reinforced flag and the diameters of the document's bar types.
+        /// </summary>
+        private void SaveSettingsToRobot()
+        {
+            if (!IsLinkedToAnalysis())
+                return;
+            robotSettings.REXdiams.Clear();
+            foreach (RebarBarType t in document.RebarBarTypes)
+                robotSettings.REXdiams.Add(t.BarDiameter * RebarCatalog.MetresPerFoot);
+            REXContext context = ThisApplication.Context2;
+            robotSettings.Write(ref context);
+        }
+
+        /// <summary>
+        /// The elements of the document whose ids the design link gives.
+        /// </summary>
+        private List<object> LinkElements()
+        {
+            List<object> elements = new List<object>();
+            foreach (int id in robotSettings.ElementIDs)
+            {
+                ElementId elementId = new ElementId(id);
+                Element element = document.get_Element(ref elementId);
+                if (element != null)
+                    elements.Add(element);
+            }
+            return elements;
         }
 
         protected void ClearRebarLists()

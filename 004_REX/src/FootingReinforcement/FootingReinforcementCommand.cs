@@ -47,6 +47,11 @@ namespace FootingReinforcement
         private ExternalCommandData commandData;
 
         /// <summary>
+        /// Settings the analysis program's design link hands in the context.
+        /// </summary>
+        private REX.Common.Robot.RobotReinfSettings robotSettings = new REX.Common.Robot.RobotReinfSettings();
+
+        /// <summary>
         /// Bars of an earlier run of this extension on the selected footings: deleted before new
         /// bars are made.
         /// </summary>
@@ -79,11 +84,22 @@ namespace FootingReinforcement
             return ((FootingSpreadExtension)ThisExtension).ExtensionData();
         }
 
+        /// <summary>
+        /// Takes the footings of the selection, or those the design link names when it says not
+        /// to use the selection, and loads the data stored on them. The link is told whether a
+        /// footing holds this module's reinforcement and which bar diameters the module has.
+        /// </summary>
         public override void OnCreate()
         {
             FootingSpreadExtension extension = Extension();
+            REXContext context = ThisApplication.Context2;
+            robotSettings = new REX.Common.Robot.RobotReinfSettings();
+            if (IsLinkedToAnalysis())
+            {
+                robotSettings.Read(ref context);
+            }
             List<FamilyInstance> selected = new List<FamilyInstance>();
-            foreach (Element element in commandData.Application.ActiveDocument.Selection.Elements)
+            foreach (Element element in RunElements())
             {
                 FamilyInstance instance = element as FamilyInstance;
                 if (instance != null)
@@ -98,6 +114,7 @@ namespace FootingReinforcement
                 return;
             }
             ParameterState[] states = new ParameterState[FootingModel.GetElementCount()];
+            robotSettings.IsReinfObject = false;
             for (int i = 0; i < FootingModel.GetElementCount(); i++)
             {
                 Element footing = FootingModel.GetElement(i);
@@ -106,6 +123,7 @@ namespace FootingReinforcement
                 List<string> ids = ThisExtension.Revit.Parameters.GetExtensionsIdFromElement(footing, ref hosts);
                 if (ids.Contains(ThisApplication.Context2.Extension.Name))
                 {
+                    robotSettings.IsReinfObject = true;
                     if (extension.Revit.Parameters.LoadFromHost(footing))
                     {
                         CollectRebarsForHost(footing, extension);
@@ -129,6 +147,15 @@ namespace FootingReinforcement
                 }
             }
             ApplyParameterStates(states);
+            if (IsLinkedToAnalysis())
+            {
+                robotSettings.REXdiams.Clear();
+                foreach (RebarBarType type in Document.RebarBarTypes)
+                {
+                    robotSettings.REXdiams.Add(type.BarDiameter * FootingModel.FeetToMeters);
+                }
+                robotSettings.Write(ref context);
+            }
         }
 
         public override void OnSetDialogs()
@@ -350,6 +377,37 @@ namespace FootingReinforcement
         /// Bars of the analysis program's settings: the same document types, with the names the
         /// data already holds kept.
         /// </summary>
+        private bool IsLinkedToAnalysis()
+        {
+            return ThisExtension.ExtensionContext.Control.RunContext == "Robot";
+        }
+
+        /// <summary>
+        /// The document's selection, or the elements whose ids the design link gives.
+        /// </summary>
+        private List<Element> RunElements()
+        {
+            List<Element> elements = new List<Element>();
+            if (!robotSettings.DontUseSelecton)
+            {
+                foreach (Element element in Document.Selection.Elements)
+                {
+                    elements.Add(element);
+                }
+                return elements;
+            }
+            foreach (int id in robotSettings.ElementIDs)
+            {
+                ElementId elementId = new ElementId(id);
+                Element element = Document.get_Element(ref elementId);
+                if (element != null)
+                {
+                    elements.Add(element);
+                }
+            }
+            return elements;
+        }
+
         protected void LoadRobotSettingsLists()
         {
             BarCatalog.Fill(Document);
