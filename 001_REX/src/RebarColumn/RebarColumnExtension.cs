@@ -369,15 +369,7 @@ namespace RebarColumn
         /// </summary>
         private List<object> LinkElements()
         {
-            List<object> elements = new List<object>();
-            foreach (int id in robotSettings.ElementIDs)
-            {
-                ElementId elementId = new ElementId(id);
-                Element element = document.get_Element(ref elementId);
-                if (element != null)
-                    elements.Add(element);
-            }
-            return elements;
+            return robotSettings.ElementIDs.ConvertAll(id => { ElementId elementId = new ElementId(id); return (object)document.get_Element(ref elementId); });
         }
 
         protected void ClearRebarLists()

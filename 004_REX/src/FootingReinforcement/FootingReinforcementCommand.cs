@@ -49,7 +49,7 @@ namespace FootingReinforcement
         /// <summary>
         /// Settings the analysis program's design link hands in the context.
         /// </summary>
-        private REX.Common.Robot.RobotReinfSettings robotSettings = new REX.Common.Robot.RobotReinfSettings();
+        private REX.Common.Robot.RobotReinfSettings robotSettings;
 
         /// <summary>
         /// Bars of an earlier run of this extension on the selected footings: deleted before new
@@ -373,41 +373,33 @@ namespace FootingReinforcement
             }
         }
 
-        /// <summary>
-        /// Bars of the analysis program's settings: the same document types, with the names the
-        /// data already holds kept.
-        /// </summary>
         private bool IsLinkedToAnalysis()
         {
             return ThisExtension.ExtensionContext.Control.RunContext == "Robot";
         }
 
         /// <summary>
-        /// The document's selection, or the elements whose ids the design link gives.
+        /// The document's selection, or the elements whose ids the design link gives when it
+        /// says not to use the selection.
         /// </summary>
         private List<Element> RunElements()
         {
             List<Element> elements = new List<Element>();
-            if (!robotSettings.DontUseSelecton)
+            foreach (Element element in Document.Selection.Elements)
             {
-                foreach (Element element in Document.Selection.Elements)
-                {
-                    elements.Add(element);
-                }
-                return elements;
+                elements.Add(element);
             }
-            foreach (int id in robotSettings.ElementIDs)
+            if (robotSettings.DontUseSelecton)
             {
-                ElementId elementId = new ElementId(id);
-                Element element = Document.get_Element(ref elementId);
-                if (element != null)
-                {
-                    elements.Add(element);
-                }
+                elements = robotSettings.ElementIDs.ConvertAll(id => { ElementId elementId = new ElementId(id); return Document.get_Element(ref elementId); });
             }
             return elements;
         }
 
+        /// <summary>
+        /// Bars of the analysis program's settings: the same document types, with the names the
+        /// data already holds kept.
+        /// </summary>
         protected void LoadRobotSettingsLists()
         {
             BarCatalog.Fill(Document);
