@@ -114,6 +114,17 @@ namespace Scientific.Tests.Design
             Assert.True(Request(document, robot, false));
         }
 
+        [Theory]
+        [InlineData("001", "column_rect.xml", 100)]
+        [InlineData("004", "footing_spread_with_column.xml", 400)]
+        public void Check_FromTheStartAnswersTrueForAnElementTheModuleReinforcedItself(string part, string model, int element)
+        {
+            string module = Start.Start.Out(), design = Start.Start.Out();
+            Assert.Equal(0, Start.Start.Run(part, "--model", Start.Start.Model(model), "--run", "--out", module));
+            Start.Start.Run("002", "--model", Path.Combine(module, model), "--context", "Automation", "--out", design);
+            Assert.Contains("IsElementWithRexReinf(" + element + "): status True", File.ReadAllText(Path.Combine(design, "messages.txt")));
+        }
+
         [Fact]
         public void Dialog_OffersVerifyOnAReinforcedColumnAndTheMappingListsTheModulesDiameters()
         {
