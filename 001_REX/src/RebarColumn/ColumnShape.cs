@@ -12,9 +12,9 @@ namespace RebarColumn
     /// <summary>
     /// The geometry of a column of the CAD host, in metres: section type (2 rectangle, 3 L,
     /// 4 T, 7 circle) and dimensions read from the column's type (b, h; d stored as b for a round
-    /// column; h1, l1 and l2 for L and T sections), height and base level from its levels, and the
-    /// depth of the beams and slab framing into its top. The section lies centred on the
-    /// column's location point, turned by its rotation.
+    /// column, whose width and depth are then its diameter; h1, l1 and l2 for L and T sections),
+    /// height and base level from its levels, and the depth of the beams and slab framing into
+    /// its top. The section lies centred on the column's location point, turned by its rotation.
     /// </summary>
     internal class ColumnShape
     {
@@ -58,6 +58,8 @@ namespace RebarColumn
             {
                 s.SectType = 7;
                 s.Radius = 0.5 * b;
+                s.Width = b;
+                s.Depth = b;
             }
             else
             {
