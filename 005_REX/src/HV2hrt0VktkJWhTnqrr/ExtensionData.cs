@@ -222,7 +222,8 @@ namespace HV2hrt0VktkJWhTnqrr
 
             /// <summary>
             /// Picks the types from the catalogue: by the stored name, else by the stored index,
-            /// else the first one; the cover by name, else by its distance.
+            /// else the first one; the cover by name, else by its distance. Data neither loaded
+            /// nor naming a cover keeps the cover preselected from the element's cover type.
             /// </summary>
             public void Update()
             {
@@ -239,6 +240,8 @@ namespace HV2hrt0VktkJWhTnqrr
                     LongitudinalBarName = LongitudinalBar.GetName();
                 if (TransversalHook != null)
                     HookName = TransversalHook.GetName();
+                if (Cover != null && CoverName == "" && !owner.eDfdGg8d9)
+                    return;
                 Cover = null;
                 foreach (CoverDescriptor cover in catalogue.Wg18i2gxJ())
                 {

@@ -445,7 +445,7 @@ namespace REX.DReinfParapet.Resources.Dialogs
             this.editBox01_g2.RoundingFractional = Autodesk.REX.Controls.CREXEditbox.EFractialRound.RND_0_TO_0;
             this.editBox01_g2.RoundingIncrement = 0.01;
             this.editBox01_g2.Separator = ".";
-            this.editBox01_g2.Tag = "UC_StructureDim";
+            this.editBox01_g2.Tag = "UC_SectionDim";
             // 
             // label9
             // 
