@@ -65,7 +65,7 @@ namespace FootingReinforcement
 
         /// <summary>
         /// Analyses every footing; with findDependences and the full mode also the walls standing
-        /// on it. False when a footing cannot be read or its section differs from the first one.
+        /// on it. False when a footing cannot be read or its section or length differs from the first one.
         /// </summary>
         public bool LoadGeometry(bool findDependences, SectionLoadMode mode)
         {
@@ -86,7 +86,7 @@ namespace FootingReinforcement
                 int kind = footing is ContFooting ? 2 : (walls.Count > 0 ? 3 : 1);
                 geometries.Add(new ElementSectionInfo(element, walls, kind));
             }
-            // Bars are laid out once for all footings, so every footing must have the section of the first.
+            // Bars are laid out once for all footings, so every footing must have the section and length of the first.
             for (int i = 1; ok && i < geometries.Count; i++)
             {
                 if (!SameSection(geometries[0].Element, geometries[i].Element))
@@ -359,7 +359,8 @@ namespace FootingReinforcement
         private static bool SameSection(REXElement a, REXElement b)
         {
             ParamSection sa = a.sectionWidth, sb = b.sectionWidth;
-            return sa.type == sb.type && System.Math.Abs(sa.Dimens.b - sb.Dimens.b) < 0.00001 && System.Math.Abs(sa.Dimens.h - sb.Dimens.h) < 0.00001;
+            return sa.type == sb.type && System.Math.Abs(sa.Dimens.b - sb.Dimens.b) < 0.00001 && System.Math.Abs(sa.Dimens.h - sb.Dimens.h) < 0.00001
+                && System.Math.Abs(a.sectionBase.Dimens.b - b.sectionBase.Dimens.b) < 0.00001;
         }
     }
 }
