@@ -46,10 +46,10 @@ namespace FootingRebarExtension
 			{
 				REX.DReinfFootingCont.DataGeometry geometry = BuildDataGeometry();
 				String description = "";
-				double height = ThisExtension.Units.I2D(geometry.SectH, "UC_SectionDim", ThisApplication.Context2.Product.Type);
-				double width = ThisExtension.Units.I2D(geometry.SectBBottom, "UC_SectionDim", ThisApplication.Context2.Product.Type);
-				double wallLength = ThisExtension.Units.I2D(geometry.SectLWall, "UC_SectionDim", ThisApplication.Context2.Product.Type);
-				double radius = ThisExtension.Units.I2D(geometry.SectRad, "UC_SectionDim", ThisApplication.Context2.Product.Type);
+				double height = ThisExtension.Units.Display(geometry.SectH, "UC_SectionDim");
+				double width = ThisExtension.Units.Display(geometry.SectBBottom, "UC_SectionDim");
+				double wallLength = ThisExtension.Units.Display(geometry.SectLWall, "UC_SectionDim");
+				double radius = ThisExtension.Units.Display(geometry.SectRad, "UC_SectionDim");
 				String unitName = ThisExtension.Units.DisplayName(REXUnits.EnumUnits.Dimensions_SectionDim);
 				description = "h = " + ThisExtension.Units.FormatDisplayValue("UC_SectionDim", height) + " " + unitName + "\n";
 				description = description + "b = " + ThisExtension.Units.FormatDisplayValue("UC_SectionDim", width) + " " +

@@ -51,17 +51,17 @@ namespace ParapetReinforcement
                 DataGeometry geometry = BuildParapetGeometry();
                 string description = "";
 
-                // Internal values are converted to display units of the section-dimension category
-                // for the current product before formatting.
-                double length = this.ThisExtension.Units.I2D(geometry.Length, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-                double height = this.ThisExtension.Units.I2D(geometry.Height, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-                double baseHeight = this.ThisExtension.Units.I2D(geometry.BaseHeight, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-                double firstGap = this.ThisExtension.Units.I2D(geometry.FirstGap, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-                double secondGap = this.ThisExtension.Units.I2D(geometry.SecondGap, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-                double width = this.ThisExtension.Units.I2D(geometry.Width, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-                double firstBevel = this.ThisExtension.Units.I2D(geometry.FirstBevel, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-                double secondBevel = this.ThisExtension.Units.I2D(geometry.SecondBevel, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
-                double allowance = this.ThisExtension.Units.I2D(geometry.Allowance, "UC_SectionDim", this.ThisApplication.Context2.Product.Type);
+                // The geometry's lengths, in base units, are converted to display units of the
+                // section-dimension category before formatting.
+                double length = this.ThisExtension.Units.Display(geometry.Length, "UC_SectionDim");
+                double height = this.ThisExtension.Units.Display(geometry.Height, "UC_SectionDim");
+                double baseHeight = this.ThisExtension.Units.Display(geometry.BaseHeight, "UC_SectionDim");
+                double firstGap = this.ThisExtension.Units.Display(geometry.FirstGap, "UC_SectionDim");
+                double secondGap = this.ThisExtension.Units.Display(geometry.SecondGap, "UC_SectionDim");
+                double width = this.ThisExtension.Units.Display(geometry.Width, "UC_SectionDim");
+                double firstBevel = this.ThisExtension.Units.Display(geometry.FirstBevel, "UC_SectionDim");
+                double secondBevel = this.ThisExtension.Units.Display(geometry.SecondBevel, "UC_SectionDim");
+                double allowance = this.ThisExtension.Units.Display(geometry.Allowance, "UC_SectionDim");
 
                 string unitName = this.ThisExtension.Units.DisplayName(REXUnits.EnumUnits.Dimensions_SectionDim);
 

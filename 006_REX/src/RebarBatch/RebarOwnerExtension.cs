@@ -53,12 +53,12 @@ namespace RebarBatch
             {
                 DataGeometry data = BuildDataGeometry();
                 string error = "";
-                // Each dimension is converted from internal to display units before formatting, so
+                // Each dimension is converted from base to display units before formatting, so
                 // the zero tests below are made on display values.
-                double H = ThisExtension.Units.I2D(data.SectH, "UC_SectionDim", ThisApplication.Context2.Product.Type);
-                double B = ThisExtension.Units.I2D(data.SectB, "UC_SectionDim", ThisApplication.Context2.Product.Type);
-                double D = ThisExtension.Units.I2D(data.SectD, "UC_SectionDim", ThisApplication.Context2.Product.Type);
-                double L = ThisExtension.Units.I2D(data.SectL, "UC_SectionDim", ThisApplication.Context2.Product.Type);
+                double H = ThisExtension.Units.Display(data.SectH, "UC_SectionDim");
+                double B = ThisExtension.Units.Display(data.SectB, "UC_SectionDim");
+                double D = ThisExtension.Units.Display(data.SectD, "UC_SectionDim");
+                double L = ThisExtension.Units.Display(data.SectL, "UC_SectionDim");
                 string unit = ThisExtension.Units.DisplayName(REXUnits.EnumUnits.Dimensions_SectionDim);
                 if (H != 0)
                 {
