@@ -12,8 +12,7 @@ using Xunit;
 namespace Scientific.Tests.Dialogs
 {
     /// <summary>
-    /// The main dialogs of the pile cap (007), retaining wall (008), slab opening (010), wall (011) and wall joint (012),
-    /// opened as the CAD host opens them through the part's command on the start's sample (no automatic run): the
+    /// The main dialogs of the parts, opened as the CAD host opens them through the part's command on the start's sample (no automatic run): the
     /// framework lays the selected page over the page area, where the user sees it, and OK/Cancel sit inside the form.
     /// </summary>
     [Collection("Extension framework")]
@@ -98,18 +97,19 @@ namespace Scientific.Tests.Dialogs
         }
 
         [Theory]
-        [InlineData("007", "pilecap_with_piles.xml", new int[0])]
-        [InlineData("008", "retaining_wall.xml", new[] { 800, 801 })]
-        [InlineData("010", "slab_with_opening.xml", new int[0])]
-        [InlineData("011", "wall.xml", new int[0])]
-        [InlineData("012", "walls_corner.xml", new int[0])]
+        [InlineData("REX.DReinfColumn", "column_rect.xml", new int[0])]
+        [InlineData("REX.DReinfFootingCont", "footing_cont_with_wall.xml", new int[0])]
+        [InlineData("REX.DReinfFootingSpread", "footing_spread_with_column.xml", new int[0])]
+        [InlineData("REX.DReinfParapet", "parapet.xml", new int[0])]
+        [InlineData("REX.DReinfPile", "pile.xml", new int[0])]
+        [InlineData("REX.DReinfPileCap", "pilecap_with_piles.xml", new int[0])]
+        [InlineData("REX.DReinfRetainingWall", "retaining_wall.xml", new[] { 800, 801 })]
+        [InlineData("REX.DReinfSlabOpening", "slab_with_opening.xml", new int[0])]
+        [InlineData("REX.DReinfWall", "wall.xml", new int[0])]
+        [InlineData("REX.DReinfWallCorner", "walls_corner.xml", new int[0])]
         public void Dialog_ShowsTheSelectedPageInThePageArea_AndItsButtonsInTheForm(string part, string model, int[] select)
         {
-            IExternalCommand command =
-                part == "007" ? new REX.DReinfPileCap.DirectRevitAccess() :
-                part == "008" ? new REX.DReinfRetainingWall.DirectRevitAccess() :
-                part == "010" ? new REX.DReinfSlabOpening.DirectRevitAccess() :
-                part == "011" ? (IExternalCommand)new REX.DReinfWall.DirectRevitAccess() : new REX.DReinfWallCorner.DirectRevitAccess();
+            IExternalCommand command = (IExternalCommand)Activator.CreateInstance(Type.GetType(part + ".DirectRevitAccess, " + part, true));
             WhileShown(command, model, select, dialog =>
             {
                 Control first = AssertPageInPageArea(dialog);
