@@ -1926,7 +1926,8 @@ namespace ParapetRebar
     }
 
     /// <summary>
-    /// Known keys pass the value through unchanged; anything else gives 0.
+    /// Section diameters go from metres to the millimetres of the bar database; the other known
+    /// keys pass the value through unchanged; anything else gives 0.
     /// </summary>
     private double ConvertUnits(double value, string key)
     {
@@ -1936,7 +1937,7 @@ namespace ParapetRebar
       switch (str)
       {
         case "UC_SectionDiam":
-          return value;
+          return value * 1000.0;
         case "UC_Coeff":
           return value;
         case "UC_ForceDistLen":
