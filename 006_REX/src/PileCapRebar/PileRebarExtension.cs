@@ -1686,7 +1686,7 @@ namespace PileCapRebar
             switch (unitName)
             {
                 case "UC_SectionDiam":
-                    return Math.Round(value, 3);
+                    return Math.Round(value * 1000.0, 3);
                 case "UC_Coeff":
                     return value;
                 case "UC_ForceDistLen":
