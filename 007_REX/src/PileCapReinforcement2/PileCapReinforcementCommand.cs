@@ -1488,7 +1488,8 @@ namespace PileCapReinforcement2
             if (diameter != 0)
             {
                 SteelMaterialData elt = ((IRebarQuery)RebarModel).GetSteelGrade(kitRebarType);
-                // Only the diameter is rounded, to 3 decimals; the "UC_Coeff" and
+                // Only the diameter is converted, from metres to the millimetres of the bar
+                // database, and rounded to 3 decimals; the "UC_Coeff" and
                 // "UC_ForceDistLen" keys pass values through unchanged.
                 param.Diameter = RoundByUnit(diameter, "UC_SectionDiam");
                 param.BarBendFormerDiam = RoundByUnit(RebarModel.GetBendFormerDiameter(kitRebarType, kitRebarStyle), "UC_Coeff");
@@ -1636,7 +1637,7 @@ namespace PileCapReinforcement2
             switch (constParam)
             {
                 case "UC_SectionDiam":
-                    return Math.Round(desDiad, 3);
+                    return Math.Round(desDiad * 1000.0, 3);
                 case "UC_Coeff":
                     return desDiad;
                 case "UC_ForceDistLen":
