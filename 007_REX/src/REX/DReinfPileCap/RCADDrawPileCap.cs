@@ -960,6 +960,8 @@ namespace REX.DReinfPileCap
 				{
                     xU = new SortedList();
      	            xU.Add("POINTS", ppar);
+     	            xU.Add("DIAMETER", Bs[i].Diameter);
+     	            xU.Add("STEEL", Bs[i].Steel);
 		            Rcad.Common.Reinforcement.RCADRnfDistrPtFree rdp = m_sys.Rcad.PointDistrFree(xU, "SECTION1");
 			        rdp.DrawEntity();
 				}
