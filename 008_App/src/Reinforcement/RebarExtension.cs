@@ -953,7 +953,8 @@ namespace Reinforcement
 		}
 
 		/// <summary>
-		/// Section diameters are rounded to three decimals; the other two codes pass through
+		/// Section diameters go from metres to the millimetres of the drafting bar database,
+		/// rounded to three decimals; the other two codes pass through
 		/// unchanged. Any other code yields 0.
 		/// </summary>
 		private double ConvertValue(double value, string codeName)
@@ -961,7 +962,7 @@ namespace Reinforcement
 			switch (codeName)
 			{
 			case "UC_SectionDiam":
-				return Math.Round(value, 3);
+				return Math.Round(value * 1000.0, 3);
 			case "UC_Coeff":
 				return value;
 			case "UC_ForceDistLen":
