@@ -493,7 +493,7 @@ namespace SlabOpeningRebar
                 switch (unitKey)
                 {
                     case "UC_SectionDiam":
-                        return value;
+                        return value * 1000.0;
                     case "UC_Coeff":
                         return value / 1000.0;
                     case "UC_ForceDistLen":
