@@ -1464,14 +1464,15 @@ namespace QKbwD66y1ju1QY8R8fN {
         }
 
         /// <summary>
-        /// Section diameters are rounded to three decimals, and the two coefficient units pass
+        /// Section diameters go from metres to the millimetres of the bar database, rounded to
+        /// three decimals, and the two coefficient units pass
         /// through unchanged. Any other unit string, or null, yields 0.
         /// </summary>
         private double ConvertUnitValue(double pValue, string pUnit) {
             if (pUnit != null) {
                 switch (pUnit) {
                     case "UC_SectionDiam":
-                        return Math.Round(pValue, 3);
+                        return Math.Round(pValue * 1000.0, 3);
                     case "UC_Coeff":
                         return pValue;
                     case "UC_ForceDistLen":
