@@ -19,7 +19,7 @@ namespace BarNormDatabase
         {
             if (barNormDbCtrl == null || string.IsNullOrEmpty(diameterName))
                 return 0.0;
-            return barNormDbCtrl.GetDiamRealFromDiamName(diameterName);
+            return rcadSystem.Pref.Convert(barNormDbCtrl.GetDiamRealFromDiamName(diameterName), rcadSystem.Pref.Unit.Work, EUnit.MM);
         }
     }
 }
