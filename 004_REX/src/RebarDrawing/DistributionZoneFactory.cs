@@ -58,8 +58,9 @@ namespace RebarDrawing
 
         /// <summary>
         /// A bar of the given size (its name is the steel) in the diameter named diameterName,
-        /// with the bend diameters the bar norms give for a stirrup or a plain bar (metres) and
-        /// its hook angles in whole degrees. Without a size or a norm record the bends stay 0.
+        /// with the diameter and bend diameters the bar norms give for a stirrup or a plain bar
+        /// (metres) and its hook angles in whole degrees. Without a norm record the diameter is
+        /// the size's own and the bends stay 0.
         /// </summary>
         public static SingleReinforceData CreateSingleReinforceData(RCADSystem system, string diameterName, RebarShapes.BarSize bar, Geometry.PolarVector hookStart, Geometry.PolarVector hookEnd, bool isStirrup)
         {
@@ -82,6 +83,7 @@ namespace RebarDrawing
             }
             if (record != null)
             {
+                result.Diameter = system.Pref.Convert(record.Diam, system.Pref.Unit.Work, EUnit.M);
                 result.BendDiameter = system.Pref.Convert(isStirrup ? record.StirrupBendDiam : record.BarBendDiam, system.Pref.Unit.Work, EUnit.M);
                 result.HookBendDiameter = system.Pref.Convert(isStirrup ? record.StirrupHookBendDiam : record.BarHookBendDiam, system.Pref.Unit.Work, EUnit.M);
             }
