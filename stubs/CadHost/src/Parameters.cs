@@ -115,10 +115,10 @@ namespace Autodesk.Revit.Parameters
         public ParameterType ParameterType { get; protected set; }
     }
 
-    /// <summary>A parameter defined by the host itself (built-in or from the model file).</summary>
+    /// <summary>A parameter defined by the host itself (built-in or from the model file); the bar type's material is of the material type.</summary>
     internal class InternalDefinition : Definition
     {
-        internal InternalDefinition(string name) { Name = name; ParameterType = ParameterType.Text; }
+        internal InternalDefinition(string name) { Name = name; ParameterType = name == BuiltInParameter.REBAR_BAR_MATERIAL.ToString() ? ParameterType.Material : ParameterType.Text; }
     }
 
     /// <summary>A shared parameter: name and GUID from a shared-parameter file.</summary>
