@@ -7,9 +7,9 @@ using REX.Common;
 namespace UnitBinding
 {
     /// <summary>
-    /// Binds a page's edit boxes to keys (or slots) and reads and writes their values in internal
-    /// units. The unit of each box comes from its Tag ("UC_SectionDim", "UC_Number", ...), the
-    /// conversion from the extension's unit system for the given interface type. Typing in a box
+    /// Binds a page's edit boxes to keys (or slots) and reads and writes their values in base
+    /// units. The unit of each box comes from its Tag ("UC_SectionDim", "UC_Number", ...); the boxes
+    /// show display units whatever the interface type is, as the data holds base units. Typing in a box
     /// raises ValueChanged, leaving it raises EditFinished, both with the box's slot.
     /// </summary>
     internal class EditUnitBinder
@@ -35,8 +35,6 @@ namespace UnitBinding
 
         private REXExtension extension;
 
-        private REXInterfaceType interfaceType;
-
         private Binding[] slots;
 
         private int nextSlot;
@@ -49,7 +47,6 @@ namespace UnitBinding
         public EditUnitBinder(REXExtension extension, int count, REXInterfaceType interfaceType)
         {
             this.extension = extension;
-            this.interfaceType = interfaceType;
             slots = new Binding[Math.Max(count, 0)];
             nextSlot = 0;
         }
@@ -161,7 +158,7 @@ namespace UnitBinding
             {
                 return value;
             }
-            return extension.Units.I2D(value, binding.UnitName, (double)binding.Decimals, interfaceType);
+            return extension.Units.Display(value, binding.UnitName, (double)binding.Decimals);
         }
 
         private double FromDisplay(Binding binding, double value)
@@ -170,7 +167,7 @@ namespace UnitBinding
             {
                 return value;
             }
-            return extension.Units.D2I(value, binding.UnitName, (double)binding.Decimals, interfaceType);
+            return extension.Units.Base(value, binding.UnitName, (double)binding.Decimals);
         }
 
         public void SetValue(string name, double value)
