@@ -532,7 +532,11 @@ namespace REX.Common
 
 			if (LayoutItem != null && LayoutItem.Dialog != null)
 			{
+				// A page in the page area keeps its own size: the dialog container scrolls it when the area is smaller.
+				if ((Options & 16L) == 0L && LayoutItem.Dialog.Dock != DockStyle.Fill)
+					LayoutItem.Dialog.MinimumSize = LayoutItem.Dialog.Size;
 				SetControl(DialogControl, LayoutItem.Dialog, true);
+				DialogControl.AutoScrollMinSize = LayoutItem.Dialog.MinimumSize;
 				if ((Options & 16L) != 0L)
 				{
 					// The dialog pane height is taken from the layout item, e.g. HSplit height 600
