@@ -217,9 +217,9 @@ namespace REX.DReinfPile.Resources.Dialogs
             outer.Name = "ToolStripContainerOuter";
             outer.Dock = DockStyle.Fill;
             outer.ContentPanel.Controls.Add(vSplit);
+            outer.TopToolStripPanel.Controls.Add(menu);
             outer.TopToolStripPanel.Controls.Add(toolBar);
             outer.TopToolStripPanel.Controls.Add(toolMenu);
-            outer.TopToolStripPanel.Controls.Add(menu);
             outer.BottomToolStripPanel.Controls.Add(status);
 
             Controls.Add(outer);
