@@ -534,8 +534,8 @@ namespace RebarColumn2
                 if (Cover.Count > 0)
                 {
                     int itemIndex = -1;
-                    double rangeMin = base.ThisExtension.Units.Base(ComboBox.RangeMin, REXUnits.EnumUnits.Dimensions_CoverChar);
-                    double rangeMax = base.ThisExtension.Units.Base(ComboBox.RangeMax, REXUnits.EnumUnits.Dimensions_CoverChar);
+                    double rangeMin = base.ThisExtension.Units.Base(ComboBox.RangeMin, REXUnits.EnumUnits.Dimensions_SectionDim);
+                    double rangeMax = base.ThisExtension.Units.Base(ComboBox.RangeMax, REXUnits.EnumUnits.Dimensions_SectionDim);
                     for (int i = 0; i < Cover.Count; i++)
                     {
                         if ((Cover[i].Distance >= rangeMin) && (Cover[i].Distance <= rangeMax))
