@@ -224,6 +224,23 @@ internal class RebarElementList : REXExtensionObject
 		return element != null && element.ObjectType != null ? element.ObjectType.Name ?? "" : "";
 	}
 
+	/// <summary>
+	/// The level the wall on the first element stands on (its base constraint); empty when no wall
+	/// stands on it.
+	/// </summary>
+	public string GetLevelName()
+	{
+		List<REXElement> walls = ((AttachedElementSet)GetAttachedElements()).GetElements(1);
+		Parameter parameter = walls.Count > 0 ? walls[0].familyInst.get_Parameter(BuiltInParameter.WALL_BASE_CONSTRAINT) : null;
+		if (parameter == null)
+		{
+			return "";
+		}
+		ElementId id = parameter.AsElementId();
+		Level level = document.get_Element(ref id) as Level;
+		return level != null ? level.Name : "";
+	}
+
 	public string GetCategory()
 	{
 		Element element = GetElement(0);

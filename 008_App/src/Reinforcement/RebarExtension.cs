@@ -1143,6 +1143,7 @@ namespace Reinforcement
 				item.Name = Strings.Texts.FamilyNameRetainingWall();
 			}
 			item.Label = this.elements.GetTypeName();
+			item.Level = this.elements.GetLevelName();
 			item.Length = this.elements.GetLength();
 			item.Diameter = this.elements.GetWidth();
 			item.Height = this.elements.GetHeight();
