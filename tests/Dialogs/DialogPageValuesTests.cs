@@ -1,0 +1,149 @@
+using System;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Autodesk.REX.Common;
+using Autodesk.REX.Controls;
+using Autodesk.REX.Controls.CREXEditbox;
+using Autodesk.Revit;
+using REX.Common;
+using Xunit;
+
+namespace Scientific.Tests.Dialogs
+{
+    /// <summary>
+    /// The main dialogs of the parts, opened by the part's command on the start's sample (no automatic run), show the
+    /// element's values where the user reads them, and their menu.
+    /// </summary>
+    [Collection("Extension framework")]
+    public class DialogPageValuesTests
+    {
+        private static string Model(string name)
+        {
+            string dir = Path.GetDirectoryName(typeof(DialogPageValuesTests).Assembly.Location);
+            while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "models")))
+                dir = Path.GetDirectoryName(dir);
+            return Path.Combine(dir, "stubs", "Host", "models", name);
+        }
+
+        /// <summary>Runs the command on the model's selection (or the given ids), hands its dialog to look once shown,
+        /// then cancels it.</summary>
+        private static void WhileShown(IExternalCommand command, string model, int[] select, Action<Form> look)
+        {
+            Document document = Document.Open(Model(model));
+            ElementSet selection = new ElementSet();
+            foreach (int id in select)
+            {
+                ElementId elementId = new ElementId(id);
+                selection.Insert(document.get_Element(ref elementId));
+            }
+            if (select.Length == 0)
+                foreach (Element e in document.Selection.Elements)
+                    selection.Insert(e);
+            Exception failure = null;
+            bool shown = false;
+            bool autoRun = REXEnvironment.AutoRun;
+            REXEnvironment.AutoRun = false;
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += delegate
+                {
+                    Form dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    shown = true;
+                    try { look(dialog); }
+                    catch (Exception e) { failure = e; }
+                    dialog.DialogResult = DialogResult.Cancel;
+                };
+                timer.Start();
+                string message = "";
+                try { command.Execute(new ExternalCommandData(new Autodesk.Revit.Application(document)), ref message, selection); }
+                finally { REXEnvironment.AutoRun = autoRun; }
+            }
+            Assert.True(shown);
+            if (failure != null)
+                throw new Exception("dialog: " + failure.Message, failure);
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return parent.Controls.Find(name, true).OfType<T>().First();
+        }
+
+        /// <summary>The visible control the user meets at a point of the screen (the topmost child, down the tree).</summary>
+        private static Control At(Control parent, Point screen)
+        {
+            foreach (Control child in parent.Controls)
+                if (child.Visible && parent.RectangleToScreen(child.Bounds).Contains(screen))
+                    return At(child, screen);
+            return parent;
+        }
+
+        [Fact]
+        public void WallGeometryPage_ShowsTheWallsThicknessBesideTheThicknessTheUserReads()
+        {
+            WhileShown(new REX.DReinfWall.DirectRevitAccess(), "wall.xml", new int[0], dialog =>
+            {
+                Control page = Find<Panel>(dialog, REXUI.NameDialog).Controls[0];
+                Label[] seen = Descendants(page).OfType<Label>().Where(l => l.Text == "Thickness" && At(dialog, Centre(l)) == l).ToArray();
+                Assert.NotEmpty(seen);
+                foreach (Label label in seen)
+                {
+                    EditBox box = label.Parent.Controls.OfType<EditBox>().First(b => Math.Abs(b.Top - label.Top) < 8);
+                    Assert.Equal(25.0, double.Parse(box.Text, CultureInfo.InvariantCulture)); // 250 mm in the section unit, cm
+                }
+            });
+        }
+
+        [Fact]
+        public void RetainingWallGeometryPage_ShowsTheLevelTheWallStandsOn()
+        {
+            WhileShown(new REX.DReinfRetainingWall.DirectRevitAccess(), "retaining_wall.xml", new[] { 800, 801 }, dialog =>
+                Assert.Equal("Foundation", Find<EditBox>(dialog, "editLevel").Text));
+        }
+
+        [Fact]
+        public void ColumnStirrupPage_ListsTheCoversWithTheColumnsOneSelected()
+        {
+            WhileShown(new REX.DReinfColumn.DirectRevitAccess(), "column_rect.xml", new int[0], dialog =>
+            {
+                ((REXExtensionForm)dialog).ThisExtension.Layout.SelectLayout("L2");
+                REXComboBox cover = Find<REXComboBox>(Find<Panel>(dialog, REXUI.NameDialog), "editBox2");
+                Assert.Equal(2, cover.Items.Count);
+                Assert.StartsWith("Column cover 30 mm", cover.Text);
+            });
+        }
+
+        [Fact]
+        public void PileDialog_ShowsItsMenu()
+        {
+            WhileShown(new REX.DReinfPile.DirectRevitAccess(), "pile.xml", new int[0], dialog =>
+            {
+                MenuStrip menu = Find<MenuStrip>(dialog, REXUI.NameMenu);
+                ToolStripItem file = menu.Items["MenuItemFile"];
+                Rectangle bounds = menu.RectangleToScreen(file.Bounds);
+                Assert.Same(menu, At(dialog, new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2)));
+            });
+        }
+
+        private static Point Centre(Control c)
+        {
+            Rectangle r = c.Parent.RectangleToScreen(c.Bounds);
+            return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control c in Descendants(child))
+                    yield return c;
+            }
+        }
+    }
+}
