@@ -260,6 +260,52 @@ namespace Scientific.Tests.WallCorner
         }
 
         [Fact]
+        public void Generate_WallsAboveTheirLevel_BarsStandInTheWalls()
+        {
+            Document document;
+            ExternalCommandData data = Open("walls_corner_raised.xml", out document);
+            Assert.Equal(IExternalCommand.Result.Succeeded, Execute(data, document));
+            List<Rebar> rebars = Rebars(document);
+            Assert.Equal(5, rebars.Count);
+            // The walls stand from 0.5 to 3.5 m.
+            foreach (Rebar r in rebars)
+                for (int end = 0; end < 2; end++)
+                    Assert.InRange(r.DistributionPath.get_EndPoint(end).Z * 0.3048, 0.5, 3.5);
+        }
+
+        /// <summary>A template saved from the dialog of the model's joint, with the given bar spacing.</summary>
+        private static string Template(string model, double spacing)
+        {
+            Document document;
+            REX.DReinfWallCorner.Application application = Create(Open(model, out document), document, null, REXMode.SERIAL);
+            application.GetExtension().Setup();
+            SetSpacing(Extension(application), spacing);
+            string file = Path.Combine(Path.GetTempPath(), "wallcorner-" + System.Guid.NewGuid().ToString("N") + ".rxd");
+            Assert.True(application.GetExtension().System.SaveToFile(file));
+            return file;
+        }
+
+        [Fact]
+        public void Automation_ReinforcesTheJointFromItsTemplateAndRefusesOneOfAnother()
+        {
+            string corner = Template("walls_corner.xml", 0.25), tee = Template("walls_t.xml", 0.25);
+            Document document;
+            ExternalCommandData data = Open("walls_corner.xml", out document);
+            IExtensionAPI api = (IExtensionAPI)Create(data, document, "Revit", REXMode.SERIAL).GetExtension().GetAPI();
+            List<object> walls = new List<object>();
+            foreach (Element e in document.Selection.Elements)
+                walls.Add(e);
+            Assert.NotEmpty(api.Automation.Execute(walls, tee, false));
+            Assert.Empty(Rebars(document));
+            Assert.Empty(api.Automation.Execute(walls, corner, false));
+            Assert.Equal(5, Rebars(document).Count);
+            Assert.All(Rebars(document).FindAll(r => r.RebarShape.Name != "S01"),
+                r => Assert.Equal(0.25 / 0.3048, r.get_Parameter(Autodesk.Revit.Parameters.BuiltInParameter.REBAR_ELEM_BAR_SPACING).AsDouble(), 4));
+            File.Delete(corner);
+            File.Delete(tee);
+        }
+
+        [Fact]
         public void Create_RefusesASelectionThatIsNoJoint()
         {
             Document document;
