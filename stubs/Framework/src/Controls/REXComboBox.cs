@@ -104,6 +104,16 @@ namespace Autodesk.REX.Controls
             base.OnDropDown(e);
         }
 
+        /// <summary>Owner drawn, the box draws its item's text itself; DrawItem handlers draw over it.</summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
+
         /// <summary>Applies OnDisableAction as the edit box does.</summary>
         protected override void OnEnabledChanged(EventArgs e)
         {
