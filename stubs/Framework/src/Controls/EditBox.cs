@@ -256,10 +256,10 @@ namespace Autodesk.REX.Controls.CREXEditbox
         #endregion
 
         #region Unit object
-        /// <summary>The control's name, or a name made up for it when it has none.</summary>
+        /// <summary>A name of this box alone (boxes of one name on several pages are different fields).</summary>
         public string GetUniqueName()
         {
-            return string.IsNullOrEmpty(Name) ? uniqueName : Name;
+            return uniqueName;
         }
 
         public void SetUserValidation(UserValidation Validation)

@@ -90,7 +90,7 @@ namespace Autodesk.REX.Controls
             Text = editBox.Text;
         }
 
-        public string GetUniqueName() { return string.IsNullOrEmpty(Name) ? editBox.GetUniqueName() : Name; }
+        public string GetUniqueName() { return editBox.GetUniqueName(); }
         public void SetUserValidation(UserValidation Validation) { editBox.SetUserValidation(Validation); }
         public void SetUserValidationComplex(UserValidationComplex Validation) { editBox.SetUserValidationComplex(Validation); }
         public void AddTextChangedHandler(EventHandler Handler) { TextChanged += Handler; }
