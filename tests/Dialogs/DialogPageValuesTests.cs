@@ -130,6 +130,40 @@ namespace Scientific.Tests.Dialogs
             });
         }
 
+        [Fact]
+        public void ColumnStirrupPage_PaintsTheSelectedCoverInItsOwnerDrawnList()
+        {
+            WhileShown(new REX.DReinfColumn.DirectRevitAccess(), "column_rect.xml", new int[0], dialog =>
+            {
+                ((REXExtensionForm)dialog).ThisExtension.Layout.SelectLayout("L2");
+                REXComboBox cover = Find<REXComboBox>(Find<Panel>(dialog, REXUI.NameDialog), "editBox2");
+                cover.Refresh();
+                Rectangle text = cover.RectangleToScreen(new Rectangle(2, 2, cover.Width - 24, cover.Height - 4));
+                using (Bitmap shot = new Bitmap(text.Width, text.Height))
+                {
+                    using (Graphics g = Graphics.FromImage(shot))
+                        g.CopyFromScreen(text.Location, Point.Empty, text.Size);
+                    int dark = 0;
+                    for (int x = 0; x < shot.Width; x++)
+                        for (int y = 0; y < shot.Height; y++)
+                            if (shot.GetPixel(x, y).GetBrightness() < 0.3f)
+                                dark++;
+                    Assert.True(dark > 20, "the cover's text is not painted");
+                }
+            });
+        }
+
+        [Fact]
+        public void PileGeometryPage_ShowsThePilesDiameterAndLength()
+        {
+            WhileShown(new REX.DReinfPile.DirectRevitAccess(), "pile.xml", new int[0], dialog =>
+            {
+                Control page = Find<Panel>(dialog, REXUI.NameDialog).Controls[0];
+                Assert.Equal(60.0, double.Parse(Find<EditBox>(page, "editBox6").Text, CultureInfo.InvariantCulture)); // 0.6 m in cm
+                Assert.Equal(12.0, double.Parse(Find<EditBox>(page, "editBox5").Text, CultureInfo.InvariantCulture)); // in m
+            });
+        }
+
         private static Point Centre(Control c)
         {
             Rectangle r = c.Parent.RectangleToScreen(c.Bounds);
