@@ -90,7 +90,7 @@ namespace Autodesk.REX.Controls
             Text = editBox.Text;
         }
 
-        public string GetUniqueName() { return string.IsNullOrEmpty(Name) ? editBox.GetUniqueName() : Name; }
+        public string GetUniqueName() { return editBox.GetUniqueName(); }
         public void SetUserValidation(UserValidation Validation) { editBox.SetUserValidation(Validation); }
         public void SetUserValidationComplex(UserValidationComplex Validation) { editBox.SetUserValidationComplex(Validation); }
         public void AddTextChangedHandler(EventHandler Handler) { TextChanged += Handler; }
@@ -102,6 +102,16 @@ namespace Autodesk.REX.Controls
             if (DropDownWidthLimit > 0 && DropDownWidth > DropDownWidthLimit)
                 DropDownWidth = DropDownWidthLimit;
             base.OnDropDown(e);
+        }
+
+        /// <summary>Owner drawn, the box draws its item's text itself; DrawItem handlers draw over it.</summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
         }
 
         /// <summary>Applies OnDisableAction as the edit box does.</summary>
