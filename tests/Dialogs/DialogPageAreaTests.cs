@@ -16,11 +16,11 @@ namespace Scientific.Tests.Dialogs
     /// framework lays the selected page over the page area, where the user sees it, and OK/Cancel sit inside the form.
     /// </summary>
     [Collection("Extension framework")]
-    public class DialogPageAreaTests
+    public partial class DialogTests
     {
         private static string Model(string name)
         {
-            string dir = Path.GetDirectoryName(typeof(DialogPageAreaTests).Assembly.Location);
+            string dir = Path.GetDirectoryName(typeof(DialogTests).Assembly.Location);
             while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "models")))
                 dir = Path.GetDirectoryName(dir);
             return Path.Combine(dir, "stubs", "Host", "models", name);
@@ -69,7 +69,35 @@ namespace Scientific.Tests.Dialogs
 
         private static T Find<T>(Control parent, string name) where T : Control
         {
-            return (T)parent.Controls.Find(name, true).First();
+            return parent.Controls.Find(name, true).OfType<T>().First();
+        }
+
+        /// <summary>Runs the command on the model's selection, hands the page in the page area to look once the dialog is
+        /// shown (after picking the given page, if any), then cancels it.</summary>
+        private static void WhileShown(IExternalCommand command, string model, string layout, Action<Control> look)
+        {
+            WhileShown(command, model, new int[0], dialog =>
+            {
+                if (layout != null)
+                    ((REXExtensionForm)dialog).ThisExtension.Layout.SelectLayout(layout);
+                look(Find<Panel>(dialog, REXUI.NameDialog).Controls[0]);
+            });
+        }
+
+        private static Point Centre(Control c)
+        {
+            Rectangle r = c.Parent.RectangleToScreen(c.Bounds);
+            return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control c in Descendants(child))
+                    yield return c;
+            }
         }
 
         /// <summary>The visible control the user meets at a point of the screen (the topmost child, down the tree).</summary>

@@ -17,72 +17,8 @@ namespace Scientific.Tests.Dialogs
     /// The main dialogs of the parts, opened by the part's command on the start's sample (no automatic run), show the
     /// element's values where the user reads them, and their menu.
     /// </summary>
-    [Collection("Extension framework")]
-    public class DialogPageValuesTests
+    public partial class DialogTests
     {
-        private static string Model(string name)
-        {
-            string dir = Path.GetDirectoryName(typeof(DialogPageValuesTests).Assembly.Location);
-            while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "models")))
-                dir = Path.GetDirectoryName(dir);
-            return Path.Combine(dir, "stubs", "Host", "models", name);
-        }
-
-        /// <summary>Runs the command on the model's selection (or the given ids), hands its dialog to look once shown,
-        /// then cancels it.</summary>
-        private static void WhileShown(IExternalCommand command, string model, int[] select, Action<Form> look)
-        {
-            Document document = Document.Open(Model(model));
-            ElementSet selection = new ElementSet();
-            foreach (int id in select)
-            {
-                ElementId elementId = new ElementId(id);
-                selection.Insert(document.get_Element(ref elementId));
-            }
-            if (select.Length == 0)
-                foreach (Element e in document.Selection.Elements)
-                    selection.Insert(e);
-            Exception failure = null;
-            bool shown = false;
-            bool autoRun = REXEnvironment.AutoRun;
-            REXEnvironment.AutoRun = false;
-            using (Timer timer = new Timer { Interval = 300 })
-            {
-                timer.Tick += delegate
-                {
-                    Form dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                    if (dialog == null)
-                        return;
-                    timer.Stop();
-                    shown = true;
-                    try { look(dialog); }
-                    catch (Exception e) { failure = e; }
-                    dialog.DialogResult = DialogResult.Cancel;
-                };
-                timer.Start();
-                string message = "";
-                try { command.Execute(new ExternalCommandData(new Autodesk.Revit.Application(document)), ref message, selection); }
-                finally { REXEnvironment.AutoRun = autoRun; }
-            }
-            Assert.True(shown);
-            if (failure != null)
-                throw new Exception("dialog: " + failure.Message, failure);
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return parent.Controls.Find(name, true).OfType<T>().First();
-        }
-
-        /// <summary>The visible control the user meets at a point of the screen (the topmost child, down the tree).</summary>
-        private static Control At(Control parent, Point screen)
-        {
-            foreach (Control child in parent.Controls)
-                if (child.Visible && parent.RectangleToScreen(child.Bounds).Contains(screen))
-                    return At(child, screen);
-            return parent;
-        }
-
         [Fact]
         public void WallGeometryPage_ShowsTheWallsThicknessBesideTheThicknessTheUserReads()
         {
@@ -162,22 +98,6 @@ namespace Scientific.Tests.Dialogs
                 Assert.Equal(60.0, double.Parse(Find<EditBox>(page, "editBox6").Text, CultureInfo.InvariantCulture)); // 0.6 m in cm
                 Assert.Equal(12.0, double.Parse(Find<EditBox>(page, "editBox5").Text, CultureInfo.InvariantCulture)); // in m
             });
-        }
-
-        private static Point Centre(Control c)
-        {
-            Rectangle r = c.Parent.RectangleToScreen(c.Bounds);
-            return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control c in Descendants(child))
-                    yield return c;
-            }
         }
     }
 }

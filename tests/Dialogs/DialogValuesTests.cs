@@ -17,62 +17,8 @@ namespace Scientific.Tests.Dialogs
     /// the pages show the element's values in the display unit, and the user reaches every control of a page taller than the
     /// page area.
     /// </summary>
-    [Collection("Extension framework")]
-    public class DialogValuesTests
+    public partial class DialogTests
     {
-        private static string Model(string name)
-        {
-            string dir = Path.GetDirectoryName(typeof(DialogValuesTests).Assembly.Location);
-            while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "models")))
-                dir = Path.GetDirectoryName(dir);
-            return Path.Combine(dir, "stubs", "Host", "models", name);
-        }
-
-        /// <summary>Runs the part's command on the model's selection, hands the page in the page area to look once the
-        /// dialog is shown (after picking the given page, if any), then cancels it.</summary>
-        private static void WhileShown(IExternalCommand command, string model, string layout, Action<Control> look)
-        {
-            Document document = Document.Open(Model(model));
-            ElementSet selection = new ElementSet();
-            foreach (Element e in document.Selection.Elements)
-                selection.Insert(e);
-            Exception failure = null;
-            bool shown = false;
-            bool autoRun = REXEnvironment.AutoRun;
-            REXEnvironment.AutoRun = false;
-            using (Timer timer = new Timer { Interval = 300 })
-            {
-                timer.Tick += delegate
-                {
-                    Form dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                    if (dialog == null)
-                        return;
-                    timer.Stop();
-                    shown = true;
-                    try
-                    {
-                        if (layout != null)
-                            ((REXExtensionForm)dialog).ThisExtension.Layout.SelectLayout(layout);
-                        look(Find<Panel>(dialog, REXUI.NameDialog).Controls[0]);
-                    }
-                    catch (Exception e) { failure = e; }
-                    dialog.DialogResult = DialogResult.Cancel;
-                };
-                timer.Start();
-                string message = "";
-                try { command.Execute(new ExternalCommandData(new Autodesk.Revit.Application(document)), ref message, selection); }
-                finally { REXEnvironment.AutoRun = autoRun; }
-            }
-            Assert.True(shown);
-            if (failure != null)
-                throw new Exception("dialog: " + failure.Message, failure);
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).First();
-        }
-
         [Fact]
         public void SpreadFootingGeometryPage_ShowsTheFootingsSizesInCentimetres()
         {
@@ -105,16 +51,6 @@ namespace Scientific.Tests.Dialogs
                 foreach (Control c in all.Where(c => c is Label || c is GroupBox || c is CheckBox))
                     Assert.False(string.IsNullOrEmpty(c.Text), c.GetType().Name + " " + c.Name + " has no text");
             });
-        }
-
-        private static IEnumerable<Control> Descendants(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control c in Descendants(child))
-                    yield return c;
-            }
         }
 
         [Fact]
