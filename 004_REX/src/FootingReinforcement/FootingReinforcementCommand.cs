@@ -384,14 +384,14 @@ namespace FootingReinforcement
         /// </summary>
         private List<Element> RunElements()
         {
+            if (robotSettings.DontUseSelecton)
+            {
+                return robotSettings.ElementIDs.ConvertAll(id => { ElementId elementId = new ElementId(id); return Document.get_Element(ref elementId); });
+            }
             List<Element> elements = new List<Element>();
             foreach (Element element in Document.Selection.Elements)
             {
                 elements.Add(element);
-            }
-            if (robotSettings.DontUseSelecton)
-            {
-                elements = robotSettings.ElementIDs.ConvertAll(id => { ElementId elementId = new ElementId(id); return Document.get_Element(ref elementId); });
             }
             return elements;
         }
