@@ -19,6 +19,8 @@ namespace Scientific.Tests.Dialogs
         [InlineData("REX.DReinfPile", "pile.xml", new int[0])]
         [InlineData("REX.DReinfRetainingWall", "retaining_wall.xml", new[] { 800, 801 })]
         [InlineData("REX.DReinfSlabOpening", "slab_with_opening.xml", new int[0])]
+        [InlineData("REX.DReinfWall", "wall_with_opening.xml", new int[0])]
+        [InlineData("REX.DReinfWallCorner", "walls_corner.xml", new int[0])]
         public void DialogPages_LabelsHaveTextAndNoControlIsStackedOrOutside(string part, string model, int[] select)
         {
             IExternalCommand command = (IExternalCommand)Activator.CreateInstance(Type.GetType(part + ".DirectRevitAccess, " + part, true));
