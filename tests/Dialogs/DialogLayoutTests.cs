@@ -15,6 +15,7 @@ namespace Scientific.Tests.Dialogs
         /// <summary>On every page of the dialog each shown label has a text, and no shown control lies on another or
         /// outside its group or page.</summary>
         [Theory]
+        [InlineData("REX.DReinfColumn", "column_rect.xml", new int[0])]
         [InlineData("REX.DReinfFootingCont", "footing_cont_with_wall.xml", new int[0])]
         [InlineData("REX.DReinfPile", "pile.xml", new int[0])]
         [InlineData("REX.DReinfRetainingWall", "retaining_wall.xml", new[] { 800, 801 })]

@@ -270,7 +270,7 @@ namespace LongitudinalBars
             SuspendLayout();
 
             groupBars.Text = "Longitudinal bars";
-            groupBars.SetBounds(8, 8, 420, 190);
+            groupBars.SetBounds(8, 8, 420, 216);
             int y = 22;
             AddRow(groupBars, "Bar type", comboBarType, ref y);
             AddRow(groupBars, "Material", comboBarPlacement, ref y);
@@ -290,7 +290,7 @@ namespace LongitudinalBars
             numberCircle.Maximum = 100;
 
             groupTop.Text = "Bars at the top of the column";
-            groupTop.SetBounds(8, 206, 420, 290);
+            groupTop.SetBounds(8, 232, 420, 270);
             y = 22;
             comboTopType.DropDownStyle = ComboBoxStyle.DropDownList;
             comboTopType.ItemHeight = 34;
@@ -317,7 +317,7 @@ namespace LongitudinalBars
             editCrankStart.Name = "editCrankStart";
             editCrankOffset.Name = "editCrankOffset";
 
-            pictureTop.SetBounds(440, 214, 96, 96);
+            pictureTop.SetBounds(440, 240, 96, 96);
             pictureTop.SizeMode = PictureBoxSizeMode.Zoom;
 
             comboBarType.SelectedIndexChanged += comboBarType_SelectedIndexChanged;
