@@ -9,7 +9,8 @@ namespace REX.DReinfDesign.Resources.Dialogs
     /// Main control of the design link, in the layout the framework looks its parts up by name:
     /// menu, tool bars and status bar (the framework's progress shows there), the list of layouts
     /// on the left and, on the right, the containers of the current layout. The link's own choices
-    /// are all on its dialog (MainForm2).
+    /// are all on its dialog (MainForm2), whose panel the framework puts this control in: it stays
+    /// hidden there, so it lies under none of the dialog's own controls.
     /// </summary>
     public class MainControl : REXExtensionMainControl
     {
@@ -57,6 +58,7 @@ namespace REX.DReinfDesign.Resources.Dialogs
             Controls.Add(status);
             Name = "MainControl";
             Size = new Size(420, 440);
+            Visible = false;
             vSplit.SplitterDistance = 120;
             ResumeLayout(false);
         }
