@@ -17,6 +17,7 @@ namespace Scientific.Tests.Dialogs
         [Theory]
         [InlineData("REX.DReinfFootingCont", "footing_cont_with_wall.xml", new int[0])]
         [InlineData("REX.DReinfPile", "pile.xml", new int[0])]
+        [InlineData("REX.DReinfPile", "pile_square.xml", new int[0])]
         [InlineData("REX.DReinfPileCap", "pilecap_with_piles.xml", new int[0])]
         [InlineData("REX.DReinfRetainingWall", "retaining_wall.xml", new[] { 800, 801 })]
         [InlineData("REX.DReinfSlabOpening", "slab_with_opening.xml", new int[0])]
