@@ -1,6 +1,7 @@
 // Stand-in for the extension framework (not the real product): the combo box and the edit box of the controls
 // namespace. The combo box keeps a list of given values and takes a typed value the way the edit box does; its
-// EditBox holds the value settings (kind, range, rounding, separators) and checks the text.
+// EditBox holds the value settings (kind, range, rounding, separators) and checks the text; a value its list lacks
+// stays in the EditBox and shows in an owner-drawn list.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -15,7 +16,8 @@ namespace Autodesk.REX.Controls
         private readonly EditBox editBox = new EditBox();
         private string textBeforeDisable;
 
-        /// <summary>In text box mode the edit box is the combo box's text: a value written into it shows in the combo box.</summary>
+        /// <summary>A value written into the edit box shows in the combo box (a list takes only its items); a text typed
+        /// or an item chosen in the combo box goes into the edit box.</summary>
         public REXComboBox()
         {
             editBox.TextChanged += delegate { if (Text != editBox.Text) Text = editBox.Text; };
@@ -24,7 +26,19 @@ namespace Autodesk.REX.Controls
         /// <summary>The value settings of the combo box (and the checker of its text).</summary>
         public EditBox EditBox
         {
-            get { editBox.Text = Text; return editBox; }
+            get { return editBox; }
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            editBox.Text = Text;
+            base.OnTextChanged(e);
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            editBox.Text = Text;
+            base.OnSelectedIndexChanged(e);
         }
 
         /// <summary>When true, the box takes typed text; when false only the listed values can be chosen.</summary>
@@ -108,8 +122,8 @@ namespace Autodesk.REX.Controls
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             e.DrawBackground();
-            if (e.Index >= 0)
-                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+            string text = e.Index >= 0 ? GetItemText(Items[e.Index]) : (e.State & DrawItemState.ComboBoxEdit) != 0 ? editBox.Text : "";
+            TextRenderer.DrawText(e.Graphics, text, e.Font, e.Bounds, e.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
             e.DrawFocusRectangle();
             base.OnDrawItem(e);
         }
