@@ -7,9 +7,10 @@ namespace EditBoxSupport
 {
     /// <summary>
     /// A page's edit boxes under slot numbers: values go in and out in base units and are shown in
-    /// the display unit of the box's Tag ("UC_StructureDim", "UC_Coeff", ...); a box whose Tag names
-    /// no unit shows the value as it is. A value read back from a box the user has not changed is
-    /// the value written into it, not its rounded display. Also writes plain text into a box.
+    /// the display unit of the box's Tag ("UC_StructureDim", "UC_Coeff", ...), a whole-number length
+    /// box in millimetres; a box whose Tag names no unit shows the value as it is. A value read back
+    /// from a box the user has not changed is the value written into it, not its rounded display.
+    /// Also writes plain text into a box.
     /// </summary>
     internal class EditBoxGroup
     {
@@ -50,7 +51,7 @@ namespace EditBoxSupport
             string unit = UnitOf(box);
             if (unit != "")
             {
-                box.UnitSymbol = extension.Units.DisplayName(unit, 1.0);
+                box.UnitSymbol = InMillimetres(box) ? "mm" : extension.Units.DisplayName(unit, 1.0);
             }
         }
 
@@ -64,6 +65,19 @@ namespace EditBoxSupport
             return box == null || box.Tag == null ? "" : box.Tag.ToString();
         }
 
+        /// <summary>A whole-number box of a structure dimension (the corner bars' diameter and spacing) shows
+        /// millimetres: no bar or spacing is a whole number of metres.</summary>
+        private static bool InMillimetres(EditBox box)
+        {
+            return UnitOf(box) == "UC_StructureDim" && box.DataType == Autodesk.REX.Controls.Common.EControlType.INTEGER;
+        }
+
+        private double Display(EditBox box, double value)
+        {
+            string unit = UnitOf(box);
+            return InMillimetres(box) ? extension.Units.CalculateFromBase(value, 1.0, "mm") : unit == "" ? value : extension.Units.Display(value, unit, 1.0);
+        }
+
         /// <summary>Shows the base value in the box's display unit.</summary>
         public void SetValue(int slot, double value)
         {
@@ -72,8 +86,7 @@ namespace EditBoxSupport
             {
                 return;
             }
-            string unit = UnitOf(box);
-            box.SetValue(unit == "" ? value : extension.Units.Display(value, unit, 1.0));
+            box.SetValue(Display(box, value));
             written[slot] = value;
             shown[slot] = box.Text;
         }
@@ -92,7 +105,7 @@ namespace EditBoxSupport
             }
             string unit = UnitOf(box);
             double value = box.GetValue();
-            return unit == "" ? value : extension.Units.Base(value, unit, 1.0);
+            return InMillimetres(box) ? extension.Units.CalculateToBase(value, 1.0, "mm") : unit == "" ? value : extension.Units.Base(value, unit, 1.0);
         }
 
         public void SetText(int slot, string text)
@@ -112,9 +125,8 @@ namespace EditBoxSupport
             {
                 return;
             }
-            string unit = UnitOf(box);
             box.RangeMinCheck = check;
-            box.RangeMin = unit == "" ? value : extension.Units.Display(value, unit, 1.0);
+            box.RangeMin = Display(box, value);
         }
     }
 }
