@@ -10,7 +10,7 @@ namespace ReinforcementBars
 {
     /// <summary>
     /// Page of the bars that run along the footing: the bars across the width at the bottom, the
-    /// bars inside the stirrups at the top and at the sides, how far they reach past the footing
+    /// bars inside the stirrups at the corners and at the sides, how far they reach past the footing
     /// ends and how many there are. Each bar group takes a size, a variant and a hook.
     /// </summary>
     internal class ReinforcementBarsControl : REXExtensionControl
@@ -131,7 +131,7 @@ namespace ReinforcementBars
         }
 
         /// <summary>
-        /// The bars inside the stirrups (second and third group) exist only where a wall stands on
+        /// The bars inside the stirrups (first and second group) exist only where a wall stands on
         /// the footing; a footing that is not reinforced leaves the whole page off.
         /// </summary>
         public void RefreshForFootingType()
@@ -139,9 +139,9 @@ namespace ReinforcementBars
             FootingKind kind = ((ExtensionHost)ThisExtension).GetFootingKind();
             bool any = kind != FootingKind.NotReinforced;
             bool wall = kind == FootingKind.ConstantWall || kind == FootingKind.VariableWall || kind == FootingKind.ArcWall;
-            groups[0].Enabled = any;
+            groups[0].Enabled = any && wall;
             groups[1].Enabled = any && wall;
-            groups[2].Enabled = any && wall;
+            groups[2].Enabled = any;
             countXBox.Enabled = any && wall;
             countYBox.Enabled = any && wall;
         }
@@ -176,7 +176,7 @@ namespace ReinforcementBars
 
         private void InitializeComponent()
         {
-            string[] titles = { "Bars across the width", "Top bars in the stirrups", "Side bars in the stirrups" };
+            string[] titles = { "Side bars in the stirrups", "Corner bars in the stirrups", "Bars across the width" };
             SuspendLayout();
             for (int i = 0; i < 3; i++)
             {
