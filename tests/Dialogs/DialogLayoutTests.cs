@@ -16,6 +16,7 @@ namespace Scientific.Tests.Dialogs
         /// outside its group or page.</summary>
         [Theory]
         [InlineData("REX.DReinfFootingCont", "footing_cont_with_wall.xml", new int[0])]
+        [InlineData("REX.DReinfFootingSpread", "footing_spread_with_column.xml", new int[0])]
         [InlineData("REX.DReinfPile", "pile.xml", new int[0])]
         [InlineData("REX.DReinfRetainingWall", "retaining_wall.xml", new[] { 800, 801 })]
         [InlineData("REX.DReinfSlabOpening", "slab_with_opening.xml", new int[0])]
