@@ -17,6 +17,7 @@ namespace Scientific.Tests.Dialogs
         [Theory]
         [InlineData("REX.DReinfColumn", "column_rect.xml", new int[0])]
         [InlineData("REX.DReinfFootingCont", "footing_cont_with_wall.xml", new int[0])]
+        [InlineData("REX.DReinfFootingSpread", "footing_spread_with_column.xml", new int[0])]
         [InlineData("REX.DReinfParapet", "parapet.xml", new int[0])]
         [InlineData("REX.DReinfPile", "pile.xml", new int[0])]
         [InlineData("REX.DReinfPile", "pile_square.xml", new int[0])]
