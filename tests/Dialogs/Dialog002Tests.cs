@@ -28,6 +28,7 @@ namespace Scientific.Tests.Dialogs
             context.Product.Objects["RobotApplication"] = new AnalysisStub.AnalysisApplication();
             REX.DReinfDesign.Application application = new REX.DReinfDesign.Application();
             Assert.True(new REXEnvironment("2010").LoadEngine(ref context) && application.Create(ref context));
+            REXEnvironment.AutoRun = false; // shown for the user, not pressed by the framework
             List<string> faults = null;
             using (Timer timer = new Timer { Interval = 300 })
             {
