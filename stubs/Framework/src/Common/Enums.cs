@@ -126,9 +126,9 @@ namespace Autodesk.REX.Common
         ShowAbout = 1, CommandAbout = ShowAbout, REXCommandAbout = ShowAbout, REX_Command_About = ShowAbout,
         ShowHelp = 2, Help = ShowHelp, CommandHelp = ShowHelp, REXCommandHelp = ShowHelp, REX_Command_Help = ShowHelp, rhUserHelp = ShowHelp,
         Status = 3,
-        Close = 4, CommandEndExtension = Close, REXCommandCloseDialog = Close, REX_Command_Close = Close,
+        Close = 4, CommandEndExtension = Close, REX_Command_Close = Close,
         CommandRun = 5, CommandApply = CommandRun, REX_Command_Apply = CommandRun,
-        CommandRunAndClose = 6,
+        CommandRunAndClose = 6, REXCommandCloseDialog = CommandRunAndClose,
         // The design link (002) asks a module to run in a run context ("Robot") by the name OpenProject.
         CommandRunContext = 7, OpenProject = CommandRunContext,
         ExtensionInterface = 8, APPINTERFACE = ExtensionInterface,

@@ -178,7 +178,7 @@ namespace Autodesk.REX.Common
                 if (b != null && b.Visible && b.Enabled)
                     found.Add(b);
                 ToolStrip strip = child as ToolStrip;
-                if (strip != null)
+                if (strip != null && strip.Visible)
                     foreach (ToolStripItem i in strip.Items)
                         if (i.Available && i.Enabled && !(i is ToolStripSeparator) && !(i is ToolStripMenuItem))
                             found.Add(i);
