@@ -31,10 +31,12 @@ namespace Scientific.Tests
             return Document.Open(path);
         }
 
-        /// <summary>The framework context of the run context RCad, over the document's selection when there is one.</summary>
-        private static REXContext Context(Document document, REXInterfaceType product, Detailing.Stub.DetailingApplication program)
+        /// <summary>The framework context of the run context RCad, over the document's selection when there is one, for the
+        /// application's part under the name the start registers it under (its assembly's name without "REX.").</summary>
+        private static REXContext Context(Document document, REXInterfaceType product, Detailing.Stub.DetailingApplication program, IREXApplication2 application)
         {
             REXContext context = new REXContext();
+            context.Extension.Name = application.GetType().Assembly.GetName().Name.Substring(4);
             context.Control.Mode = REXMode.Dialog;
             context.Control.ControlMode = REXControlMode.Form;
             if (document != null)
@@ -61,7 +63,7 @@ namespace Scientific.Tests
         private static string[] Draw(IREXApplication2 application, Document document, REXInterfaceType product = REXInterfaceType.AutoCAD)
         {
             Detailing.Stub.DetailingApplication program = new Detailing.Stub.DetailingApplication();
-            REXContext context = Context(document, product, program);
+            REXContext context = Context(document, product, program, application);
             REXEnvironment.AutoRun = true;
             Assert.True(application.Create(ref context) && application.Show());
             StringWriter drawing = new StringWriter();
@@ -82,12 +84,12 @@ namespace Scientific.Tests
         [Fact]
         public void Column001_TheMainBarsOfTheLastRunAreDrawnWithTheirDiameter()
         {
-            string last = Path.Combine(new REXEnvironment("2010").GetUserLocation(), "REX.DReinfColumn_LastSettings.rxd");
+            string last = Path.Combine(new REXEnvironment("2010").GetUserLocation(), "DReinfColumn_LastSettings.rxd");
             File.Delete(last);
             try
             {
                 REX.DReinfColumn.Application setup = new REX.DReinfColumn.Application();
-                REXContext context = Context(null, REXInterfaceType.ASD, new Detailing.Stub.DetailingApplication());
+                REXContext context = Context(null, REXInterfaceType.ASD, new Detailing.Stub.DetailingApplication(), setup);
                 Assert.True(setup.Create(ref context));
                 setup.GetExtension().Setup();
                 ColumnCore.ColumnExtension column = (ColumnCore.ColumnExtension)setup.GetExtension();
@@ -104,12 +106,12 @@ namespace Scientific.Tests
         [Fact]
         public void FootingSpread004_TheTopBarsOfTheLastRunAreDrawnWithTheirDiameter()
         {
-            string defaults = Path.Combine(new REXEnvironment("2010").GetUserLocation(), "REX.DReinfFootingSpread_Defaults.rxd");
+            string defaults = Path.Combine(new REXEnvironment("2010").GetUserLocation(), "DReinfFootingSpread_Defaults.rxd");
             File.Delete(defaults);
             try
             {
                 REX.DReinfFootingSpread.Application setup = new REX.DReinfFootingSpread.Application();
-                REXContext context = Context(null, REXInterfaceType.AutoCAD, new Detailing.Stub.DetailingApplication());
+                REXContext context = Context(null, REXInterfaceType.AutoCAD, new Detailing.Stub.DetailingApplication(), setup);
                 Assert.True(setup.Create(ref context));
                 setup.GetExtension().Setup();
                 ((FootingSpreadReinforcement.FootingSpreadExtension)setup.GetExtension()).ExtensionData().TopParams.InstanceName = "16";

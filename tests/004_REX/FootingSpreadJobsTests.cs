@@ -19,8 +19,13 @@ namespace Scientific.Tests.FootingSpread
     /// model, or the Application in a framework context (detailing program, clear, automation).
     /// </summary>
     [Collection("004")]
-    public class FootingSpreadJobsTests
+    public class FootingSpreadJobsTests : IDisposable
     {
+        /// <summary>Each test starts the part under the name the start registers it under (REXEnvironment.ExtensionName).</summary>
+        public FootingSpreadJobsTests() { REXEnvironment.ExtensionName = "DReinfFootingSpread"; }
+
+        public void Dispose() { REXEnvironment.ExtensionName = null; }
+
         internal static string Model()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
@@ -169,7 +174,7 @@ namespace Scientific.Tests.FootingSpread
         [Fact]
         public void TheDetailingProgramGetsTheDesignedDrawing()
         {
-            string defaults = Path.Combine(new REXEnvironment("2010").GetUserLocation(), "REX.DReinfFootingSpread_Defaults.rxd");
+            string defaults = Path.Combine(new REXEnvironment("2010").GetUserLocation(), "DReinfFootingSpread_Defaults.rxd");
             File.Delete(defaults);
             REXContext context;
             REX.DReinfFootingSpread.Application application = Create(null, null, "RCad", out context);

@@ -18,12 +18,17 @@ namespace Scientific.Tests.SlabCorner
 {
     /// <summary>
     /// The slab corner reinforcement jobs, run as the CAD host and the start run them (the framework's automatic run
-    /// presses Calculate and closes the dialog), on the start's sample model: an L-shaped floor 250 thick with five
-    /// corners that take the reinforcement (the re-entrant one does not).
+    /// presses the dialog's OK, which runs and closes it), on the start's sample model: an L-shaped floor 250 thick
+    /// with five corners that take the reinforcement (the re-entrant one does not).
     /// </summary>
     [Collection("Extension framework")]
-    public class SlabCornerJobsTests
+    public class SlabCornerJobsTests : IDisposable
     {
+        /// <summary>Each test starts the part under the name the start registers it under (REXEnvironment.ExtensionName).</summary>
+        public SlabCornerJobsTests() { REXEnvironment.ExtensionName = "DReinfSlabCorner"; }
+
+        public void Dispose() { REXEnvironment.ExtensionName = null; }
+
         private const string Sample = "slab_with_corners.xml";
 
         private static string Model(string name)

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -10,8 +11,13 @@ namespace Scientific.Tests.SlabCorner
 {
     /// <summary>The two directions of a corner's top or bottom bars laid as a mat, run as the CAD host runs the part.</summary>
     [Collection("Extension framework")]
-    public class SlabCornerLayerTests
+    public class SlabCornerLayerTests : IDisposable
     {
+        /// <summary>Each test starts the part under the name the start registers it under (REXEnvironment.ExtensionName).</summary>
+        public SlabCornerLayerTests() { REXEnvironment.ExtensionName = "DReinfSlabCorner"; }
+
+        public void Dispose() { REXEnvironment.ExtensionName = null; }
+
         [Fact]
         public void Generate_LaysTheSecondDirectionOneDiameterFurtherIn()
         {

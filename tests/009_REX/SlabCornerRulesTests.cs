@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -16,8 +17,13 @@ namespace Scientific.Tests.SlabCorner
     /// the bent bars' legs.
     /// </summary>
     [Collection("Extension framework")]
-    public class SlabCornerRulesTests
+    public class SlabCornerRulesTests : IDisposable
     {
+        /// <summary>Each test starts the part under the name the start registers it under (REXEnvironment.ExtensionName).</summary>
+        public SlabCornerRulesTests() { REXEnvironment.ExtensionName = "DReinfSlabCorner"; }
+
+        public void Dispose() { REXEnvironment.ExtensionName = null; }
+
         private const double Foot = 0.3048;
 
         private static CornerExtension Create(string model, int floor, out Document document)
