@@ -18,6 +18,7 @@ namespace Scientific.Tests.Dialogs
         [InlineData("REX.DReinfFootingCont", "footing_cont_with_wall.xml", new int[0])]
         [InlineData("REX.DReinfPile", "pile.xml", new int[0])]
         [InlineData("REX.DReinfRetainingWall", "retaining_wall.xml", new[] { 800, 801 })]
+        [InlineData("REX.DReinfSlabCorner", "slab_with_corners.xml", new int[0])]
         [InlineData("REX.DReinfSlabOpening", "slab_with_opening.xml", new int[0])]
         public void DialogPages_LabelsHaveTextAndNoControlIsStackedOrOutside(string part, string model, int[] select)
         {
