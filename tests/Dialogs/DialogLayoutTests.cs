@@ -23,6 +23,7 @@ namespace Scientific.Tests.Dialogs
         [InlineData("REX.DReinfPile", "pile_square.xml", new int[0])]
         [InlineData("REX.DReinfPileCap", "pilecap_with_piles.xml", new int[0])]
         [InlineData("REX.DReinfRetainingWall", "retaining_wall.xml", new[] { 800, 801 })]
+        [InlineData("REX.DReinfSlabCorner", "slab_with_corners.xml", new int[0])]
         [InlineData("REX.DReinfSlabOpening", "slab_with_opening.xml", new int[0])]
         [InlineData("REX.DReinfWall", "wall_with_opening.xml", new int[0])]
         [InlineData("REX.DReinfWallCorner", "walls_corner.xml", new int[0])]
