@@ -27,6 +27,7 @@ namespace Scientific.Tests.Column
         /// </summary>
         public static IExternalCommand.Result Command(Document doc, out ColumnCore.ColumnExtension extension)
         {
+            REXEnvironment.ExtensionName = "DReinfColumn";
             REXEnvironment.AutoRun = true;
             ExternalCommandData data = new ExternalCommandData(new Autodesk.Revit.Application(doc));
             ElementSet set = new ElementSet();
@@ -46,6 +47,7 @@ namespace Scientific.Tests.Column
         /// </summary>
         public static REX.DReinfColumn.Application Create(Document doc, string runContext)
         {
+            REXEnvironment.ExtensionName = "DReinfColumn";
             REXEnvironment.AutoRun = true;
             ExternalCommandData data = new ExternalCommandData(new Autodesk.Revit.Application(doc));
             ElementSet set = new ElementSet();

@@ -58,6 +58,7 @@ namespace Scientific.Tests.Column
         {
             Detailing.Stub.DetailingApplication program = new Detailing.Stub.DetailingApplication();
             REXEnvironment.AutoRun = true;
+            REXEnvironment.ExtensionName = "DReinfColumn";
             REXContext context = new REXContext();
             context.Control.Mode = REXMode.NotSilent;
             context.Control.ControlMode = REXControlMode.Form;

@@ -34,6 +34,7 @@ namespace Scientific.Tests.Design
         /// <summary>The Application created in the run context (null: the CAD host's), over the analysis program given.</summary>
         private static REX.DReinfDesign.Application Create(ExternalCommandData data, Document document, AnalysisApplication robot, string runContext, out bool created)
         {
+            REXEnvironment.ExtensionName = "DReinfDesign";
             REXContext context = new REXContext();
             context.Control.Mode = REXMode.Dialog;
             context.Control.ControlMode = REXControlMode.Form;

@@ -41,6 +41,7 @@ namespace Scientific.Tests.Design
         /// <summary>The link's Application over the analysis program, in the run context given (null: the CAD host's).</summary>
         private static REX.DReinfDesign.Application Create(Document document, AnalysisApplication robot, string runContext)
         {
+            REXEnvironment.ExtensionName = "DReinfDesign";
             ExternalCommandData data = new ExternalCommandData(new Autodesk.Revit.Application(document));
             REXContext context = new REXContext();
             context.Control.Mode = REXMode.Dialog;

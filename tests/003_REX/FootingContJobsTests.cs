@@ -37,7 +37,7 @@ namespace Scientific.Tests.FootingCont
             Assert.Equal(IExternalCommand.Result.Succeeded, FootingContRun.RunCommand(doc));
             Element footing = FootingContRun.Footing(doc);
             Assert.True(FootingContRun.RebarsOn(doc, footing) >= 3);
-            Assert.StartsWith("REX.DReinfFootingCont", FootingContRun.Parameter(footing, "Extensions.Extensions"));
+            Assert.StartsWith("DReinfFootingCont", FootingContRun.Parameter(footing, "Extensions.Extensions"));
         }
 
         [Fact]

@@ -29,6 +29,7 @@ namespace Scientific.Tests.FootingCont
         /// <summary>The CAD host command, its dialog run by the framework's automatic run.</summary>
         public static IExternalCommand.Result RunCommand(Document document)
         {
+            REXEnvironment.ExtensionName = "DReinfFootingCont";
             REXEnvironment.AutoRun = true;
             string message = "";
             ElementSet selection = new ElementSet();
@@ -40,6 +41,7 @@ namespace Scientific.Tests.FootingCont
         /// <summary>The Application created in the run context (Show is left to the caller).</summary>
         public static REX.DReinfFootingCont.Application Create(Document document, string runContext, out REXContext context)
         {
+            REXEnvironment.ExtensionName = "DReinfFootingCont";
             REXEnvironment.AutoRun = true;
             context = new REXContext();
             context.Control.Mode = REXMode.Dialog;

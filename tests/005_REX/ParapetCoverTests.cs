@@ -40,6 +40,7 @@ namespace Scientific.Tests.Parapet
         public void Generate_LaysTheBarsAtTheCoverOfTheParapetsCoverType()
         {
             Document document = Open("0.035");
+            REXEnvironment.ExtensionName = "DReinfParapet";
             REXEnvironment.AutoRun = true;
             string message = "";
             Assert.Equal(IExternalCommand.Result.Succeeded, new DirectRevitAccess().Execute(new ExternalCommandData(new Autodesk.Revit.Application(document)), ref message, Selection(document)));
@@ -57,6 +58,7 @@ namespace Scientific.Tests.Parapet
         {
             Document document = Open("0.025");
             ExternalCommandData data = new ExternalCommandData(new Autodesk.Revit.Application(document));
+            REXEnvironment.ExtensionName = "DReinfParapet";
             REXContext context = new REXContext();
             context.Control.Mode = REXMode.SERIAL;
             context.Control.ControlMode = REXControlMode.SERIAL;

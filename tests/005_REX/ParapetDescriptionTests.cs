@@ -24,6 +24,7 @@ namespace Scientific.Tests.Parapet
             ExternalCommandData data = new ExternalCommandData(new Autodesk.Revit.Application(document));
             ElementId id = new ElementId(702);
             Element parapet = document.get_Element(ref id);
+            REXEnvironment.ExtensionName = "DReinfParapet";
             REXContext context = new REXContext();
             context.Control.Mode = REXMode.SERIAL;
             context.Control.ControlMode = REXControlMode.SERIAL;

@@ -65,6 +65,7 @@ namespace Scientific.Tests.Parapet
         /// <summary>The CAD host's command, with the framework pressing the buttons once the dialog shows.</summary>
         private static IExternalCommand.Result Execute(ExternalCommandData data, Document document)
         {
+            REXEnvironment.ExtensionName = "DReinfParapet";
             REXEnvironment.AutoRun = true;
             string message = "";
             return new DirectRevitAccess().Execute(data, ref message, Selection(document));
@@ -73,6 +74,7 @@ namespace Scientific.Tests.Parapet
         /// <summary>The part's Application in the CAD host in the given run context, as the start makes it.</summary>
         private static REX.DReinfParapet.Application Create(ExternalCommandData data, Document document, string runContext, List<object> objects = null)
         {
+            REXEnvironment.ExtensionName = "DReinfParapet";
             REXContext context = new REXContext();
             context.Control.Mode = REXMode.SERIAL;
             context.Control.ControlMode = REXControlMode.SERIAL;

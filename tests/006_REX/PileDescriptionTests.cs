@@ -19,6 +19,7 @@ namespace Scientific.Tests.Pile
                 dir = System.IO.Path.GetDirectoryName(dir);
             Document document = Document.Open(System.IO.Path.Combine(dir, "stubs", "Host", "models", "pile.xml"));
             ExternalCommandData data = new ExternalCommandData(new Autodesk.Revit.Application(document));
+            REXEnvironment.ExtensionName = "DReinfPile";
             REXContext context = new REXContext();
             context.Control.Mode = REXMode.SERIAL;
             context.Control.ControlMode = REXControlMode.SERIAL;

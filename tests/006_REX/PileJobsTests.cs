@@ -51,6 +51,7 @@ namespace Scientific.Tests.Pile
         /// <summary>The CAD host's command, with the framework pressing OK once the dialog shows.</summary>
         private static IExternalCommand.Result Execute(ExternalCommandData data, Document document)
         {
+            REXEnvironment.ExtensionName = "DReinfPile";
             REXEnvironment.AutoRun = true;
             string message = "";
             return new REX.DReinfPile.DirectRevitAccess().Execute(data, ref message, Selection(document));
@@ -59,6 +60,7 @@ namespace Scientific.Tests.Pile
         /// <summary>The part's Application in the CAD host in the given run context, as the start makes it.</summary>
         private static REX.DReinfPile.Application Create(ExternalCommandData data, Document document, string runContext, REXMode mode)
         {
+            REXEnvironment.ExtensionName = "DReinfPile";
             REXContext context = new REXContext();
             context.Control.Mode = mode;
             context.Control.ControlMode = mode == REXMode.SERIAL ? REXControlMode.SERIAL : REXControlMode.Form;
@@ -102,7 +104,7 @@ namespace Scientific.Tests.Pile
             ElementId cap = new ElementId(600);
             List<Element> hosts = new List<Element>();
             REX.DReinfPile.Application reader = Create(data, document, "OperationClear", REXMode.SERIAL);
-            Assert.Contains("REX.DReinfPile", reader.GetExtension().Revit.Parameters.GetExtensionsIdFromElement(document.get_Element(ref cap), ref hosts));
+            Assert.Contains("DReinfPile", reader.GetExtension().Revit.Parameters.GetExtensionsIdFromElement(document.get_Element(ref cap), ref hosts));
         }
 
         [Fact]
@@ -191,6 +193,7 @@ namespace Scientific.Tests.Pile
             Document document;
             ExternalCommandData data = Open("pile.xml", out document);
             document.Selection.Elements.Clear();
+            REXEnvironment.ExtensionName = "DReinfPile";
             REXContext context = new REXContext();
             context.Control.Mode = REXMode.SERIAL;
             context.Control.ControlMode = REXControlMode.SERIAL;

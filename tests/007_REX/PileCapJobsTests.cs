@@ -60,6 +60,7 @@ namespace Scientific.Tests.PileCap
         /// <summary>The CAD host's command, with the framework pressing OK once the dialog shows.</summary>
         private static IExternalCommand.Result Execute(ExternalCommandData data, Document document)
         {
+            REXEnvironment.ExtensionName = "DReinfPileCap";
             REXEnvironment.AutoRun = true;
             string message = "";
             return new REX.DReinfPileCap.DirectRevitAccess().Execute(data, ref message, Selection(document));
@@ -68,6 +69,7 @@ namespace Scientific.Tests.PileCap
         /// <summary>The part's Application in the CAD host in the given run context, as the start makes it.</summary>
         private static REX.DReinfPileCap.Application Create(ExternalCommandData data, Document document, string runContext, REXMode mode)
         {
+            REXEnvironment.ExtensionName = "DReinfPileCap";
             REXContext context = new REXContext();
             context.Control.Mode = mode;
             context.Control.ControlMode = mode == REXMode.SERIAL ? REXControlMode.SERIAL : REXControlMode.Form;

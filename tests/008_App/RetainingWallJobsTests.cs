@@ -50,6 +50,7 @@ namespace Scientific.Tests.RetainingWall
 
         private static IExternalCommand.Result Execute(ExternalCommandData data, Document document)
         {
+            REXEnvironment.ExtensionName = "DReinfRetainingWall";
             REXEnvironment.AutoRun = true;
             string message = "";
             return new REX.DReinfRetainingWall.DirectRevitAccess().Execute(data, ref message, Selection(document));
@@ -59,6 +60,7 @@ namespace Scientific.Tests.RetainingWall
         private static REX.DReinfRetainingWall.Application Create(ExternalCommandData data, Document document, string runContext,
             REXMode mode, REXInterfaceType product = REXInterfaceType.Steel, bool detailing = true)
         {
+            REXEnvironment.ExtensionName = "DReinfRetainingWall";
             REXContext context = new REXContext();
             context.Control.Mode = mode;
             context.Control.ControlMode = mode == REXMode.SERIAL ? REXControlMode.SERIAL : REXControlMode.Form;
@@ -178,7 +180,7 @@ namespace Scientific.Tests.RetainingWall
             ElementId footing = new ElementId(801);
             List<Element> hosts = new List<Element>();
             REX.DReinfRetainingWall.Application reader = Create(data, document, "OperationClear", REXMode.SERIAL);
-            Assert.Contains("REX.DReinfRetainingWall", reader.GetExtension().Revit.Parameters.GetExtensionsIdFromElement(document.get_Element(ref footing), ref hosts));
+            Assert.Contains("DReinfRetainingWall", reader.GetExtension().Revit.Parameters.GetExtensionsIdFromElement(document.get_Element(ref footing), ref hosts));
         }
 
         [Fact]
@@ -256,6 +258,7 @@ namespace Scientific.Tests.RetainingWall
             selection.Insert(document.get_Element(ref wall));
             document.Selection.Elements.Clear();
             document.Selection.Elements.Insert(document.get_Element(ref wall));
+            REXEnvironment.ExtensionName = "DReinfRetainingWall";
             REXEnvironment.AutoRun = true;
             string message = "";
             new REX.DReinfRetainingWall.DirectRevitAccess().Execute(data, ref message, selection);

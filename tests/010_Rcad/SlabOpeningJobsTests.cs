@@ -55,6 +55,7 @@ namespace Scientific.Tests.SlabOpening
 
         private static IExternalCommand.Result Execute(ExternalCommandData data, Document document)
         {
+            REXEnvironment.ExtensionName = "DReinfSlabOpening";
             REXEnvironment.AutoRun = true;
             string message = "";
             return new DirectRevitAccess().Execute(data, ref message, Selection(document));
@@ -63,6 +64,7 @@ namespace Scientific.Tests.SlabOpening
         /// <summary>The part's Application in the CAD host in the given run context, as the start makes it.</summary>
         private static REX.DReinfSlabOpening.Application Create(ExternalCommandData data, Document document, string runContext)
         {
+            REXEnvironment.ExtensionName = "DReinfSlabOpening";
             REXContext context = new REXContext();
             context.Control.Mode = REXMode.SERIAL;
             context.Control.ControlMode = REXControlMode.SERIAL;
@@ -190,7 +192,7 @@ namespace Scientific.Tests.SlabOpening
             Assert.Equal(REXResultType.ClearPerformed, application.Context2.Extension.Result);
             ElementId floorId = new ElementId(1000);
             List<Element> related = new List<Element>();
-            Assert.DoesNotContain("REX.DReinfSlabOpening", application.GetExtension().Revit.Parameters.GetExtensionsIdFromElement(document.get_Element(ref floorId), ref related));
+            Assert.DoesNotContain("DReinfSlabOpening", application.GetExtension().Revit.Parameters.GetExtensionsIdFromElement(document.get_Element(ref floorId), ref related));
         }
 
         [Fact]

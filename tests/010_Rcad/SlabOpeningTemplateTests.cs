@@ -15,6 +15,7 @@ namespace Scientific.Tests.SlabOpening
     {
         private static REX.DReinfSlabOpening.Application Create(Document document, REXMode mode, string runContext, string template)
         {
+            REXEnvironment.ExtensionName = "DReinfSlabOpening";
             ExternalCommandData data = new ExternalCommandData(new Autodesk.Revit.Application(document));
             ElementSet selection = new ElementSet();
             foreach (Element e in document.Selection.Elements)

@@ -25,6 +25,7 @@ namespace Scientific.Tests.Wall
         /// <summary>The CAD host command on the model's selection, the dialog pressed automatically.</summary>
         public static IExternalCommand.Result Command(Document doc, out WallReinforcementExtension extension)
         {
+            REXEnvironment.ExtensionName = "DReinfWall";
             REXEnvironment.AutoRun = true;
             ExternalCommandData data = new ExternalCommandData(new Autodesk.Revit.Application(doc));
             ElementSet set = Selection(doc);
@@ -42,6 +43,7 @@ namespace Scientific.Tests.Wall
         /// </summary>
         public static REX.DReinfWall.Application Create(Document doc, string runContext, object detailing = null, List<object> objects = null)
         {
+            REXEnvironment.ExtensionName = "DReinfWall";
             REXEnvironment.AutoRun = true;
             ExternalCommandData data = new ExternalCommandData(new Autodesk.Revit.Application(doc));
             ElementSet set = Selection(doc);

@@ -50,7 +50,7 @@ namespace Scientific.Tests.Wall
             List<int> ids = Enumerable.Range(0, ext.WallData().Units.IdCount()).Select(i => ext.WallData().Units.GetId(i)).ToList();
             Assert.Equal(rebars.Select(r => r.Id.Value).OrderBy(i => i), ids.OrderBy(i => i));
             Element wall = doc.Selection.Elements.Cast<Element>().First();
-            Assert.Contains(wall.Parameters.Cast<Parameter>(), p => p.StorageType == StorageType.String && (p.AsString() ?? "").StartsWith("REX.DReinfWall<data>"));
+            Assert.Contains(wall.Parameters.Cast<Parameter>(), p => p.StorageType == StorageType.String && (p.AsString() ?? "").StartsWith("DReinfWall<data>"));
 
             // A second run on the stored data replaces the rebars instead of adding to them.
             WallHost.Command(doc, out ext);

@@ -60,6 +60,7 @@ namespace Scientific.Tests.WallCorner
         /// <summary>The CAD host's command, with the framework pressing OK once the dialog shows.</summary>
         private static IExternalCommand.Result Execute(ExternalCommandData data, Document document)
         {
+            REXEnvironment.ExtensionName = "DReinfWallCorner";
             REXEnvironment.AutoRun = true;
             string message = "";
             return new REX.DReinfWallCorner.DirectRevitAccess().Execute(data, ref message, Selection(document));
@@ -68,6 +69,7 @@ namespace Scientific.Tests.WallCorner
         /// <summary>The part's Application in the CAD host in the given run context, as the start makes it.</summary>
         private static REX.DReinfWallCorner.Application Create(ExternalCommandData data, Document document, string runContext, REXMode mode)
         {
+            REXEnvironment.ExtensionName = "DReinfWallCorner";
             REXContext context = new REXContext();
             context.Control.Mode = mode;
             context.Control.ControlMode = mode == REXMode.SERIAL ? REXControlMode.SERIAL : REXControlMode.Form;
@@ -126,7 +128,7 @@ namespace Scientific.Tests.WallCorner
             Assert.All(rebars, r => Assert.Equal(1100, r.Host.Id.Value));
             List<Element> hosts = new List<Element>();
             REX.DReinfWallCorner.Application reader = Create(data, document, "OperationClear", REXMode.SERIAL);
-            Assert.Contains("REX.DReinfWallCorner", reader.GetExtension().Revit.Parameters.GetExtensionsIdFromElement(Get(document, 1101), ref hosts));
+            Assert.Contains("DReinfWallCorner", reader.GetExtension().Revit.Parameters.GetExtensionsIdFromElement(Get(document, 1101), ref hosts));
         }
 
         [Fact]
@@ -312,6 +314,7 @@ namespace Scientific.Tests.WallCorner
             ExternalCommandData data = Open("walls_corner.xml", out document);
             document.Selection.Elements.Clear();
             document.Selection.Elements.Insert(Get(document, 1100));
+            REXEnvironment.ExtensionName = "DReinfWallCorner";
             REXContext context = new REXContext();
             context.Control.Mode = REXMode.SERIAL;
             context.Control.ControlMode = REXControlMode.SERIAL;

@@ -17,6 +17,7 @@ namespace Scientific.Tests.Dialogs
         {
             Document document = Document.Open(Model("column_rect.xml"));
             ExternalCommandData data = new ExternalCommandData(new Autodesk.Revit.Application(document));
+            REXEnvironment.ExtensionName = "DReinfDesign";
             REXContext context = new REXContext();
             context.Control.Mode = REXMode.Dialog;
             context.Control.ControlMode = REXControlMode.Form;

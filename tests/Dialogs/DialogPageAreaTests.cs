@@ -44,6 +44,7 @@ namespace Scientific.Tests.Dialogs
             bool shown = false;
             bool autoRun = REXEnvironment.AutoRun;
             REXEnvironment.AutoRun = false;
+            REXEnvironment.ExtensionName = command.GetType().Assembly.GetName().Name.Substring(4); // the name the start registers the part under
             using (Timer timer = new Timer { Interval = 300 })
             {
                 timer.Tick += delegate
