@@ -70,8 +70,8 @@ namespace Scientific.Tests.Design
             return null;
         }
 
-        /// <summary>Presses the button of the design dialog once it shows (as a person does).</summary>
-        private static void PressWhenShown(string button)
+        /// <summary>Presses the button of the design dialog once it shows (as a person does); the timer stops when disposed.</summary>
+        private static Timer PressWhenShown(string button)
         {
             Timer timer = new Timer { Interval = 300 };
             timer.Tick += delegate
@@ -85,6 +85,7 @@ namespace Scientific.Tests.Design
                     }
             };
             timer.Start();
+            return timer;
         }
 
         [Theory]
@@ -129,8 +130,9 @@ namespace Scientific.Tests.Design
             Document document = Open("column_rect.xml", out data);
             AnalysisApplication robot = new AnalysisApplication();
             bool created;
-            PressWhenShown("ButtonCancel");
-            Assert.False(Create(data, document, robot, null, out created).Show());
+            REXEnvironment.AutoRun = false;
+            using (PressWhenShown("ButtonCancel"))
+                Assert.False(Create(data, document, robot, null, out created).Show());
             Assert.True(robot.HasQuit);
             Assert.Equal(IRobotProjectType.I_PT_UNKNOWN, robot.Project.Type);
             Assert.Empty(Rebars(document, 100));
@@ -140,8 +142,8 @@ namespace Scientific.Tests.Design
             REXEnvironment.AutoRun = true;
             Create(data, document, robot, null, out created).Show();
             REXEnvironment.AutoRun = false;
-            PressWhenShown("ButtonCancel");
-            Create(data, document, robot, null, out created).Show();
+            using (PressWhenShown("ButtonCancel"))
+                Create(data, document, robot, null, out created).Show();
             Assert.False(robot.HasQuit);
             Assert.Equal(IRobotProjectType.I_PT_CONCRETE_COLUMN, robot.Project.Type);
         }
