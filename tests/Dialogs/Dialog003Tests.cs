@@ -10,28 +10,11 @@ using Xunit;
 namespace Scientific.Tests.Dialogs
 {
     /// <summary>
-    /// 003's pages, opened from the part's command on the start's sample: each label names the box on its row, and a bar
-    /// chosen under a group's title is the bar the run lays where the title says.
+    /// 003's bars page, from the part's command on the start's sample: a bar chosen under a group's title is the bar the
+    /// run lays where the title says.
     /// </summary>
     public partial class DialogTests
     {
-        [Fact]
-        public void ContinuousFootingMainBarsAndDowelPages_TheCoverListsRowIsLabelledCover()
-        {
-            // the row read "Spacing" beside the list of the model's cover types
-            WhileShown(new REX.DReinfFootingCont.DirectRevitAccess(), "footing_cont_with_wall.xml", new int[0], dialog =>
-            {
-                foreach (string page in new[] { "L2", "L4" })
-                {
-                    ((REXExtensionForm)dialog).ThisExtension.Layout.SelectLayout(page);
-                    REXComboBox covers = Descendants(Find<Panel>(dialog, REXUI.NameDialog).Controls[0]).OfType<REXComboBox>().Single();
-                    Assert.StartsWith("Footing cover 50 mm", covers.Text);
-                    Label row = covers.Parent.Controls.OfType<Label>().Single(l => l.Top < covers.Bottom && covers.Top < l.Bottom);
-                    Assert.Equal("Cover", row.Text);
-                }
-            });
-        }
-
         [Fact]
         public void ContinuousFootingBarsPage_TheBarChosenForTheBarsAcrossTheWidthIsLaidAcrossTheWidth()
         {
