@@ -70,8 +70,9 @@ namespace Scientific.Tests.Design
             return null;
         }
 
-        /// <summary>Presses the button of the design dialog once it shows (as a person does); the timer stops when disposed.</summary>
-        private static Timer PressWhenShown(string button)
+        /// <summary>Presses the button of the design dialog once it shows (as a person does), after handing it to look at
+        /// if asked; the timer stops when disposed.</summary>
+        private static Timer PressWhenShown(string button, System.Action<Form> look = null)
         {
             Timer timer = new Timer { Interval = 300 };
             timer.Tick += delegate
@@ -80,6 +81,7 @@ namespace Scientific.Tests.Design
                     if (form is REX.DReinfDesign.Resources.Dialogs.MainForm2 && form.Visible)
                     {
                         timer.Stop();
+                        look?.Invoke(form);
                         ((Button)form.Controls.Find(button, true)[0]).PerformClick();
                         return;
                     }
@@ -146,6 +148,29 @@ namespace Scientific.Tests.Design
                 Create(data, document, robot, null, out created).Show();
             Assert.False(robot.HasQuit);
             Assert.Equal(IRobotProjectType.I_PT_CONCRETE_COLUMN, robot.Project.Type);
+        }
+
+        /// <summary>The link's dialog as the start opens it: in its panel no shown control lies on another or outside it.</summary>
+        [Fact]
+        public void Dialog_ShowsNoControlOnAnotherInItsPanel()
+        {
+            ExternalCommandData data;
+            Document document = Open("column_rect.xml", out data);
+            bool created;
+            REX.DReinfDesign.Application application = Create(data, document, new AnalysisApplication(), null, out created);
+            Assert.True(created);
+            REXEnvironment.AutoRun = false;
+            List<string> faults = null;
+            using (PressWhenShown("ButtonCancel", form =>
+            {
+                Panel panel = (Panel)form.Controls.Find("MainPanel", true)[0];
+                List<Control> shown = panel.Controls.Cast<Control>().Where(c => c.Visible).ToList();
+                faults = shown.Where(c => !panel.ClientRectangle.Contains(c.Bounds)).Select(c => c.Name + " outside")
+                    .Concat(shown.SelectMany((c, i) => shown.Skip(i + 1).Where(x => x.Bounds.IntersectsWith(c.Bounds)).Select(x => c.Name + " on " + x.Name))).ToList();
+            }))
+                application.Show();
+            Assert.NotNull(faults);
+            Assert.True(faults.Count == 0, string.Join("\n", faults));
         }
 
         [Theory]
