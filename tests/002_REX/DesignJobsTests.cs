@@ -32,7 +32,7 @@ namespace Scientific.Tests.Design
         }
 
         /// <summary>The Application created in the run context (null: the CAD host's), over the analysis program given.</summary>
-        private static REX.DReinfDesign.Application Create(ExternalCommandData data, Document document, AnalysisApplication robot, string runContext, out bool created)
+        internal static REX.DReinfDesign.Application Create(ExternalCommandData data, Document document, AnalysisApplication robot, string runContext, out bool created)
         {
             REXEnvironment.ExtensionName = "DReinfDesign";
             REXContext context = new REXContext();

@@ -41,21 +41,9 @@ namespace Scientific.Tests.Design
         /// <summary>The link's Application over the analysis program, in the run context given (null: the CAD host's).</summary>
         private static REX.DReinfDesign.Application Create(Document document, AnalysisApplication robot, string runContext)
         {
-            REXEnvironment.ExtensionName = "DReinfDesign";
-            ExternalCommandData data = new ExternalCommandData(new Autodesk.Revit.Application(document));
-            REXContext context = new REXContext();
-            context.Control.Mode = REXMode.Dialog;
-            context.Control.ControlMode = REXControlMode.Form;
-            string message = "";
-            ElementSet selection = new ElementSet();
-            foreach (Element e in document.Selection.Elements)
-                selection.Insert(e);
-            new REX.Common.REXDirectRevitAccess().PresetContext(ref data, ref message, ref selection, ref context);
-            if (runContext != null)
-                context.Extension.References["REX_RunContext"] = runContext;
-            context.Product.Objects["RobotApplication"] = robot;
-            REX.DReinfDesign.Application application = new REX.DReinfDesign.Application();
-            Assert.True(new REXEnvironment("2010").LoadEngine(ref context) && application.Create(ref context));
+            bool created;
+            REX.DReinfDesign.Application application = DesignJobsTests.Create(new ExternalCommandData(new Autodesk.Revit.Application(document)), document, robot, runContext, out created);
+            Assert.True(created);
             return application;
         }
 

@@ -20,20 +20,9 @@ namespace Scientific.Tests.Parapet
         /// <summary>The sample model, its cover type's distance replaced.</summary>
         private static Document Open(string distance)
         {
-            string dir = Path.GetDirectoryName(new Uri(typeof(ParapetCoverTests).Assembly.CodeBase).LocalPath);
-            while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "models")))
-                dir = Path.GetDirectoryName(dir);
             string path = Path.Combine(Path.GetTempPath(), "parapet-" + Guid.NewGuid().ToString("N") + ".xml");
-            File.WriteAllText(path, File.ReadAllText(Path.Combine(dir, "stubs", "Host", "models", "parapet.xml")).Replace("distance=\"0.025\"", "distance=\"" + distance + "\""));
+            File.WriteAllText(path, File.ReadAllText(ParapetJobsTests.Model("parapet.xml")).Replace("distance=\"0.025\"", "distance=\"" + distance + "\""));
             return Document.Open(path);
-        }
-
-        private static ElementSet Selection(Document document)
-        {
-            ElementSet set = new ElementSet();
-            foreach (Element e in document.Selection.Elements)
-                set.Insert(e);
-            return set;
         }
 
         [Fact]
@@ -43,7 +32,7 @@ namespace Scientific.Tests.Parapet
             REXEnvironment.ExtensionName = "DReinfParapet";
             REXEnvironment.AutoRun = true;
             string message = "";
-            Assert.Equal(IExternalCommand.Result.Succeeded, new DirectRevitAccess().Execute(new ExternalCommandData(new Autodesk.Revit.Application(document)), ref message, Selection(document)));
+            Assert.Equal(IExternalCommand.Result.Succeeded, new DirectRevitAccess().Execute(new ExternalCommandData(new Autodesk.Revit.Application(document)), ref message, ParapetJobsTests.Selection(document)));
             // The longitudinal bars start at the cover from the parapet's end (x = 0).
             ElementIterator elements = document.Elements;
             double first = double.MaxValue;
@@ -57,16 +46,7 @@ namespace Scientific.Tests.Parapet
         public void OpenDialog_ShowsTheSlabThicknessInCentimetres()
         {
             Document document = Open("0.025");
-            ExternalCommandData data = new ExternalCommandData(new Autodesk.Revit.Application(document));
-            REXEnvironment.ExtensionName = "DReinfParapet";
-            REXContext context = new REXContext();
-            context.Control.Mode = REXMode.SERIAL;
-            context.Control.ControlMode = REXControlMode.SERIAL;
-            string message = "";
-            ElementSet selection = Selection(document);
-            new DirectRevitAccess().PresetContext(ref data, ref message, ref selection, ref context);
-            REX.DReinfParapet.Application application = new REX.DReinfParapet.Application();
-            Assert.True(new REXEnvironment("2010").LoadEngine(ref context) && application.Create(ref context));
+            REX.DReinfParapet.Application application = ParapetJobsTests.Create(new ExternalCommandData(new Autodesk.Revit.Application(document)), document, null);
             application.GetExtension().Setup();
             Control slab = application.GetExtension().GetForm().Controls.Find("editBox01_g2", true).Single();
             Assert.Equal(20.0.ToString("F1"), slab.Text);

@@ -1,9 +1,5 @@
 using System.Collections.Generic;
-using System.IO;
-using Autodesk.REX.Common;
 using Autodesk.Revit;
-using Extension;
-using REX.DReinfParapet;
 using Xunit;
 
 namespace Scientific.Tests.Parapet
@@ -17,25 +13,10 @@ namespace Scientific.Tests.Parapet
         [Fact]
         public void Automation_DescribesTheParapetInItsRealDimensions()
         {
-            string dir = Path.GetDirectoryName(new System.Uri(typeof(ParapetDescriptionTests).Assembly.CodeBase).LocalPath);
-            while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "models")))
-                dir = Path.GetDirectoryName(dir);
-            Document document = Document.Open(Path.Combine(dir, "stubs", "Host", "models", "parapet_precast.xml"));
-            ExternalCommandData data = new ExternalCommandData(new Autodesk.Revit.Application(document));
+            Document document = Document.Open(ParapetJobsTests.Model("parapet_precast.xml"));
             ElementId id = new ElementId(702);
             Element parapet = document.get_Element(ref id);
-            REXEnvironment.ExtensionName = "DReinfParapet";
-            REXContext context = new REXContext();
-            context.Control.Mode = REXMode.SERIAL;
-            context.Control.ControlMode = REXControlMode.SERIAL;
-            string message = "";
-            ElementSet selection = new ElementSet();
-            selection.Insert(parapet);
-            new DirectRevitAccess().PresetContext(ref data, ref message, ref selection, ref context);
-            context.Extension.References["REX_RunContext"] = context.Product.Type.ToString();
-            REX.DReinfParapet.Application application = new REX.DReinfParapet.Application();
-            ((ParapetExtension)application.GetExtension()).SetExtraObjects(new List<object> { parapet });
-            Assert.True(new REXEnvironment("2010").LoadEngine(ref context) && application.Create(ref context));
+            REX.DReinfParapet.Application application = ParapetJobsTests.Create(new ExternalCommandData(new Autodesk.Revit.Application(document)), document, "API", new List<object> { parapet });
             REX.API.IExtensionAPI api = (REX.API.IExtensionAPI)application.GetExtension().GetAPI();
             string description = api.Automation.GetElementData(parapet).GetShortDescription();
             Assert.StartsWith("l = " + 1000.0.ToString("F1") + " cm\nH = " + 130.0.ToString("F1") + " cm\n", description);

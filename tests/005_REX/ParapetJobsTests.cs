@@ -24,7 +24,7 @@ namespace Scientific.Tests.Parapet
         private const int Wall = 701;
         private const int Slab = 700;
 
-        private static string Model(string name)
+        internal static string Model(string name)
         {
             string dir = Path.GetDirectoryName(new System.Uri(typeof(ParapetJobsTests).Assembly.CodeBase).LocalPath);
             while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "models")))
@@ -38,7 +38,7 @@ namespace Scientific.Tests.Parapet
             return new ExternalCommandData(new Autodesk.Revit.Application(document));
         }
 
-        private static ElementSet Selection(Document document)
+        internal static ElementSet Selection(Document document)
         {
             ElementSet set = new ElementSet();
             foreach (Element e in document.Selection.Elements)
@@ -72,7 +72,7 @@ namespace Scientific.Tests.Parapet
         }
 
         /// <summary>The part's Application in the CAD host in the given run context, as the start makes it.</summary>
-        private static REX.DReinfParapet.Application Create(ExternalCommandData data, Document document, string runContext, List<object> objects = null)
+        internal static REX.DReinfParapet.Application Create(ExternalCommandData data, Document document, string runContext, List<object> objects = null)
         {
             REXEnvironment.ExtensionName = "DReinfParapet";
             REXContext context = new REXContext();

@@ -24,7 +24,7 @@ namespace Scientific.Tests.Pile
             return Path.Combine(dir, "stubs", "Host", "models", name);
         }
 
-        private static ExternalCommandData Open(string model, out Document document)
+        internal static ExternalCommandData Open(string model, out Document document)
         {
             document = Document.Open(Model(model));
             return new ExternalCommandData(new Autodesk.Revit.Application(document));
@@ -58,7 +58,7 @@ namespace Scientific.Tests.Pile
         }
 
         /// <summary>The part's Application in the CAD host in the given run context, as the start makes it.</summary>
-        private static REX.DReinfPile.Application Create(ExternalCommandData data, Document document, string runContext, REXMode mode)
+        internal static REX.DReinfPile.Application Create(ExternalCommandData data, Document document, string runContext, REXMode mode)
         {
             REXEnvironment.ExtensionName = "DReinfPile";
             REXContext context = new REXContext();

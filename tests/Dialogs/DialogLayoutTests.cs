@@ -29,9 +29,8 @@ namespace Scientific.Tests.Dialogs
         [InlineData("REX.DReinfWallCorner", "walls_corner.xml", new int[0])]
         public void DialogPages_LabelsHaveTextAndNoControlIsStackedOrOutside(string part, string model, int[] select)
         {
-            IExternalCommand command = (IExternalCommand)Activator.CreateInstance(Type.GetType(part + ".DirectRevitAccess, " + part, true));
             List<string> faults = new List<string>();
-            WhileShown(command, model, select, dialog =>
+            WhileShown(Command(part), model, select, dialog =>
             {
                 REXLayout layout = ((REXExtensionForm)dialog).ThisExtension.Layout;
                 var items = (List<REXLayoutItem>)typeof(REXLayout).GetField("Items", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(layout);
@@ -83,8 +82,7 @@ namespace Scientific.Tests.Dialogs
         [InlineData("REX.DReinfWall", "wall.xml", "L4", "comboBox1=Bar type;editBox1=Diameter;comboBox2=Bar;editBox8=Length;editBox9=Hook length")]
         public void DialogPage_EachBoxStandsBesideTheLabelNamingIt(string part, string model, string layout, string rows)
         {
-            IExternalCommand command = (IExternalCommand)Activator.CreateInstance(Type.GetType(part + ".DirectRevitAccess, " + part, true));
-            WhileShown(command, model, layout, page =>
+            WhileShown(Command(part), model, layout, page =>
             {
                 foreach (string[] row in rows.Split(';').Select(r => r.Split('=')))
                 {

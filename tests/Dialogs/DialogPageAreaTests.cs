@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Autodesk.REX.Common;
@@ -18,19 +17,17 @@ namespace Scientific.Tests.Dialogs
     [Collection("Extension framework")]
     public partial class DialogTests
     {
-        private static string Model(string name)
+        /// <summary>The part's command, as the CAD host creates it from the part's assembly.</summary>
+        private static IExternalCommand Command(string part)
         {
-            string dir = Path.GetDirectoryName(typeof(DialogTests).Assembly.Location);
-            while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "models")))
-                dir = Path.GetDirectoryName(dir);
-            return Path.Combine(dir, "stubs", "Host", "models", name);
+            return (IExternalCommand)Activator.CreateInstance(Type.GetType(part + ".DirectRevitAccess, " + part, true));
         }
 
         /// <summary>Runs the part's command on the model's selection (or the given ids), hands its dialog to look once it
         /// is shown, then cancels it.</summary>
         private static void WhileShown(IExternalCommand command, string model, int[] select, Action<Form> look)
         {
-            Document document = Document.Open(Model(model));
+            Document document = Document.Open(Scientific.Tests.Start.Start.Model(model));
             ElementSet selection = new ElementSet();
             foreach (int id in select)
             {
@@ -138,8 +135,7 @@ namespace Scientific.Tests.Dialogs
         [InlineData("REX.DReinfWallCorner", "walls_corner.xml", new int[0])]
         public void Dialog_ShowsTheSelectedPageInThePageArea_AndItsButtonsInTheForm(string part, string model, int[] select)
         {
-            IExternalCommand command = (IExternalCommand)Activator.CreateInstance(Type.GetType(part + ".DirectRevitAccess, " + part, true));
-            WhileShown(command, model, select, dialog =>
+            WhileShown(Command(part), model, select, dialog =>
             {
                 Control first = AssertPageInPageArea(dialog);
                 Rectangle form = dialog.RectangleToScreen(dialog.ClientRectangle);
