@@ -92,6 +92,20 @@ namespace Scientific.Tests.Pile
             Assert.NotNull(application.GetExtension().GetForm());
         }
 
+        [Theory]
+        [InlineData("pile.xml", 0.0, false)]
+        [InlineData("pilecap_with_piles.xml", -0.9, true)]
+        public void OpenDialog_ThePileTopOffsetIsTheTopLessItsLevelOrTheCapsTop(string model, double offset, bool isFixed)
+        {
+            Document document;
+            ExternalCommandData data = Open(model, out document);
+            REX.DReinfPile.Application application = Create(data, document, null, REXMode.SERIAL);
+            application.GetExtension().Setup();
+            PileData2 pile = (PileData2)application.GetExtension().GetData();
+            Assert.Equal(offset, ((PileData2.ExtendedDataSet)pile.CollectionData).Scale, 3);
+            Assert.Equal(isFixed, ((PileData2.ExtendedDataSet)pile.CollectionData).IsFixed);
+        }
+
         [Fact]
         public void Generate_PlacesTheBarsInEveryPileOfTheCapAndStoresThemOnTheCap()
         {

@@ -7,6 +7,7 @@ using Autodesk.Revit.Parameters;
 using Autodesk.Revit.Symbols;
 using Covers;
 using FlagSets;
+using GeometryOps;
 using Phases;
 using REX.Common;
 using REX.Common.Geometry;
@@ -162,14 +163,14 @@ namespace HostTools
             {
                 return 0.0;
             }
-            double top = Math.Max(first.rvtStartPoint.Z, first.rvtEndPoint.Z);
+            double top = Math.Max(PointMath.ToGlobal(first.rvtStartPoint, first.rvtTransform).Z, PointMath.ToGlobal(first.rvtEndPoint, first.rvtTransform).Z);
             FamilyInstance instance = (FamilyInstance)first.familyInst;
             if (instance.SuperComponent != null)
             {
                 REXElement cap = analyser.GetElem(instance.SuperComponent);
                 if (cap != null)
                 {
-                    return top - Math.Max(cap.rvtStartPoint.Z, cap.rvtEndPoint.Z);
+                    return top - Math.Max(PointMath.ToGlobal(cap.rvtStartPoint, cap.rvtTransform).Z, PointMath.ToGlobal(cap.rvtEndPoint, cap.rvtTransform).Z);
                 }
             }
             Level level = LevelOf(instance);
