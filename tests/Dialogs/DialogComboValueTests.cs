@@ -7,7 +7,8 @@ namespace Scientific.Tests.Dialogs
 {
     /// <summary>
     /// From the part's command on the start's sample, the boxes show the values the part writes into them: covers listed
-    /// by their distance, a stored cover the list lacks, the corner bars' diameter and spacing.
+    /// by their distance, a stored cover the list lacks, the corner bars' diameter and spacing, the stirrup zones the part
+    /// fills while their boxes are disabled.
     /// </summary>
     public partial class DialogTests
     {
@@ -40,6 +41,19 @@ namespace Scientific.Tests.Dialogs
             {
                 Assert.Equal("6", Find<EditBox>(page, "editBox1").Text); // the sample's 6 mm bar
                 Assert.Equal("200", Find<EditBox>(page, "editBox3").Text); // 0.2 m
+            });
+        }
+
+        [Fact]
+        public void PileStirrupPage_TwoZones_ShowsEachZonesSpacingAndLength()
+        {
+            // the sample's pile is 12 m long: zone 1 takes half of it, zone 2 (30 cm spacing) the rest
+            WhileShown(new REX.DReinfPile.DirectRevitAccess(), "pile.xml", "L3", page =>
+            {
+                Find<System.Windows.Forms.ComboBox>(page, "comboBoxImage2").SelectedIndex = 1; // two zones
+                Assert.Equal("600.0", Find<EditBox>(page, "editBox4").Text);
+                Assert.Equal("30.0", Find<EditBox>(page, "editBox5").Text);
+                Assert.Equal("600.0", Find<EditBox>(page, "editBox6").Text);
             });
         }
     }

@@ -306,6 +306,8 @@ namespace Autodesk.REX.Controls.CREXEditbox
         {
             if (Enabled)
                 BackColor = GetState() == Common.EControlState.NotValid ? Color.MistyRose : colorStandard;
+            else
+                textBeforeDisable = null; // a text written while disabled stays when the box is enabled
             base.OnTextChanged(e);
         }
 
@@ -336,21 +338,23 @@ namespace Autodesk.REX.Controls.CREXEditbox
             base.OnLeave(e);
         }
 
-        /// <summary>Applies OnDisableAction when the box is disabled and restores the entry when it is enabled again.</summary>
+        /// <summary>Applies OnDisableAction when the box is disabled and restores the entry when it is enabled again, unless a
+        /// text was written into the box meanwhile.</summary>
         protected override void OnEnabledChanged(EventArgs e)
         {
             if (!Enabled)
             {
                 BackColor = colorDisabled;
-                textBeforeDisable = Text;
+                string text = Text;
                 switch (OnDisableAction)
                 {
                     case Common.EOnDisable.Clear: Text = ""; break;
                     case Common.EOnDisable.Zero: Text = IsText ? "" : Format(0); break;
                     case Common.EOnDisable.Default: Text = CorrectValue ?? ""; break;
                     case Common.EOnDisable.Hide: hiddenByDisable = true; Visible = false; break;
-                    default: textBeforeDisable = null; break;
+                    default: text = null; break;
                 }
+                textBeforeDisable = text;
             }
             else
             {
