@@ -11,7 +11,7 @@ namespace Scientific.Tests.Dialogs
 {
     /// <summary>
     /// 003's bars page, from the part's command on the start's sample: a bar chosen under a group's title is the bar the
-    /// run lays where the title says.
+    /// run lays where the title says, and a count of bars is the count the run lays.
     /// </summary>
     public partial class DialogTests
     {
@@ -28,12 +28,38 @@ namespace Scientific.Tests.Dialogs
             bar.SelectedIndex = bar.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf("20");
             host.OnSetData();
             host.OnRun();
+            // nine bars along the footing, 10 cm apart across its 90 cm width
+            Assert.Equal(9, BarsOfType(doc, "20"));
+        }
+
+        [Fact]
+        public void ContinuousFootingBarsPage_TheTopBarsCountLaysThatManyBarsOnTheStirrupsTopAndBottomEdges()
+        {
+            // the count was put where nothing laid it: only the side bars came between the corners
+            Document doc = FootingContRun.OpenModel();
+            REXContext context;
+            FootingReinforcement.ExtensionHost host = FootingContRun.Host(FootingContRun.Create(doc, null, out context));
+            host.Setup();
+            // main bars page: the layout with stirrups round the wall head and bars along the footing inside them
+            ((ComboBox)host.Layout.GetItem("L2").Dialog.Controls.Find("comboBoxImage1", true).Single()).SelectedIndex = 1;
+            Control page = host.GetBarsControl();
+            page.Controls.Find("editBoxCountX", true).Single().Text = "5";
+            GroupBox between = page.Controls.OfType<GroupBox>().Single(g => g.Text == "Side bars in the stirrups");
+            ComboBox bar = between.Controls.OfType<ComboBox>().First();
+            bar.SelectedIndex = bar.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf("20");
+            host.OnSetData();
+            host.OnRun();
+            // five on the top edge and five on the bottom edge, three on each side
+            Assert.Equal(2 * 5 + 2 * 3, BarsOfType(doc, "20"));
+        }
+
+        private static int BarsOfType(Document doc, string name)
+        {
             int bars = 0;
             for (ElementIterator all = doc.Elements; all.MoveNext(); )
-                if (all.Current is Autodesk.Revit.Elements.Rebar && ((Autodesk.Revit.Elements.Rebar)all.Current).BarType.Name == "20")
+                if (all.Current is Autodesk.Revit.Elements.Rebar && ((Autodesk.Revit.Elements.Rebar)all.Current).BarType.Name == name)
                     bars++;
-            // nine bars along the footing, 10 cm apart across its 90 cm width
-            Assert.Equal(9, bars);
+            return bars;
         }
     }
 }

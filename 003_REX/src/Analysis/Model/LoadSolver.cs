@@ -10,9 +10,9 @@ namespace Analysis
 
         /// <summary>
         /// counts holds pairs per edge direction: the bars on the edges along X and the number of
-        /// such edges, then the same for Y. Row 0 of positions gets the corner bars, row 1 the bars
-        /// on the X edges and row 2 the bars on the Y edges; directions point into the section.
-        /// The extra rows are left empty.
+        /// such edges, then the same for Y. Row 0 of positions gets the corner bars and row 2 the
+        /// bars between them, those on the X edges and those on the Y edges, as the caller lays
+        /// rows 0 and 2; directions point into the section. Row 1 and the extra rows are left empty.
         /// </summary>
         public void GenerateBars(ref double[][] positions, ref double[][] directions, ref double[][] extraPositions,
             ref double[][] extraDirections, Layer contour, int[] counts, double diameter)
@@ -45,10 +45,8 @@ namespace Analysis
 
             int countX = counts.Length > 0 ? counts[0] : 0;
             int countY = counts.Length > 2 ? counts[2] : 0;
-            System.Collections.Generic.List<double> xBars = new System.Collections.Generic.List<double>();
-            System.Collections.Generic.List<double> xDirs = new System.Collections.Generic.List<double>();
-            System.Collections.Generic.List<double> yBars = new System.Collections.Generic.List<double>();
-            System.Collections.Generic.List<double> yDirs = new System.Collections.Generic.List<double>();
+            System.Collections.Generic.List<double> bars = new System.Collections.Generic.List<double>();
+            System.Collections.Generic.List<double> dirs = new System.Collections.Generic.List<double>();
             for (int i = 1; i <= n; i++)
             {
                 int j = i % n + 1;
@@ -63,16 +61,14 @@ namespace Analysis
                 for (int k = 1; k <= count; k++)
                 {
                     double t = (double)k / (count + 1);
-                    System.Collections.Generic.List<double> bars = alongX ? xBars : yBars;
-                    System.Collections.Generic.List<double> dirs = alongX ? xDirs : yDirs;
                     bars.AddRange(new double[] { a[0] + t * (b[0] - a[0]), a[1] + t * (b[1] - a[1]), a[2] + t * (b[2] - a[2]) });
                     dirs.AddRange(new double[] { nx, ny, 0.0 });
                 }
             }
-            positions[1] = xBars.ToArray();
-            directions[1] = xDirs.ToArray();
-            positions[2] = yBars.ToArray();
-            directions[2] = yDirs.ToArray();
+            positions[1] = new double[0];
+            directions[1] = new double[0];
+            positions[2] = bars.ToArray();
+            directions[2] = dirs.ToArray();
         }
     }
 }
