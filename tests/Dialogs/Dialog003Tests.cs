@@ -44,7 +44,7 @@ namespace Scientific.Tests.Dialogs
             ((ComboBox)host.Layout.GetItem("L2").Dialog.Controls.Find("comboBoxImage1", true).Single()).SelectedIndex = 1;
             Control page = host.GetBarsControl();
             page.Controls.Find("editBoxCountX", true).Single().Text = "5";
-            GroupBox between = page.Controls.OfType<GroupBox>().Single(g => g.Text == "Side bars in the stirrups");
+            GroupBox between = page.Controls.OfType<GroupBox>().Single(g => g.Text == "Bars between the corners of the stirrups");
             ComboBox bar = between.Controls.OfType<ComboBox>().First();
             bar.SelectedIndex = bar.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf("20");
             host.OnSetData();

@@ -176,7 +176,7 @@ namespace ReinforcementBars
 
         private void InitializeComponent()
         {
-            string[] titles = { "Side bars in the stirrups", "Corner bars in the stirrups", "Bars across the width" };
+            string[] titles = { "Bars between the corners of the stirrups", "Corner bars in the stirrups", "Bars across the width" };
             SuspendLayout();
             for (int i = 0; i < 3; i++)
             {
