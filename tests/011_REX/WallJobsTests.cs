@@ -75,6 +75,35 @@ namespace Scientific.Tests.Wall
         }
 
         [Fact]
+        public void DemoLevel_PinsAndSeismicBarsOnInTheWallsData_TheRunMakesNoneAndStoresThemOff()
+        {
+            Document doc = WallHost.Open("wall.xml");
+            Element wall = doc.Selection.Elements.Cast<Element>().First();
+            WallReinforcementExtension ext;
+            WallHost.Command(doc, out ext);
+            // Pins and seismic bars on in the wall's stored data, as a run with them ticked left it.
+            ext.WallData().Mesh.IsEnabled = ext.WallData().Loads.IsEnabled = true;
+            ext.Revit.Parameters.SaveToHost(wall);
+
+            // The dialog opens with them ticked; OK shows the demo message and runs.
+            REXEnvironment.Messages.Clear();
+            WallHost.Command(doc, out ext);
+            Assert.Contains(REXEnvironment.Messages, m => m.StartsWith("Message: ") && m.Contains("pins"));
+            Assert.Equal(4, WallHost.Rebars(doc).Count);
+            ext.Revit.Parameters.LoadFromHost(wall);
+            Assert.False(ext.WallData().Mesh.IsEnabled);
+            Assert.False(ext.WallData().Loads.IsEnabled);
+        }
+
+        [Fact]
+        public void Dialog_OnAWallWithADoorAtItsFoot_ShowsTheWholeWallsLength()
+        {
+            WallReinforcementExtension ext;
+            WallHost.Command(WallHost.Open("wall_with_door.xml"), out ext);
+            Assert.Equal(5.4, ext.WallData().WallGeometry.GeomL, 6);
+        }
+
+        [Fact]
         public void Clear_DeletesTheRebarsTheModuleMade()
         {
             Document doc = WallHost.Open("wall.xml");

@@ -256,6 +256,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                 }
                 val1.ClearIncluded(false);
                 val2.ClearEnabled(false);
+                vDataBase.WallData().Mesh.IsEnabled = vDataBase.WallData().Loads.IsEnabled = false;
             }
 
             new SuspendUpdating(Document);

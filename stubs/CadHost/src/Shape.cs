@@ -4,6 +4,7 @@
 // analytical model derived from the same data.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.Geometry;
 using Autodesk.Revit.Structural;
 
@@ -258,8 +259,14 @@ namespace Autodesk.Revit
                 Frame = new Transform(XYZ.Sub(start, XYZ.Mul(normal, width / 2)), dir, new XYZ(0, 0, 1), normal),
                 Depth = width, Analytic = AnalyticalKind.Wall, Axis = new Line(start, end)
             };
-            s.Loops.Add(Rect(0, 0, length, height));
-            foreach (double[] o in openings) s.Loops.Add(Rect(o[0], o[1], o[0] + o[2], o[1] + o[3]));
+            // An opening standing on the base (a door, sill 0) cuts the base: the outline goes around it as a
+            // notch, left to right along the base; the other openings are holes.
+            List<XYZ> outline = new List<XYZ> { new XYZ(0, 0, 0) };
+            foreach (double[] o in openings.FindAll(o => o[1] <= 0).OrderBy(o => o[0]))
+                outline.AddRange(new[] { new XYZ(o[0], 0, 0), new XYZ(o[0], o[1] + o[3], 0), new XYZ(o[0] + o[2], o[1] + o[3], 0), new XYZ(o[0] + o[2], 0, 0) });
+            outline.AddRange(new[] { new XYZ(length, 0, 0), new XYZ(length, height, 0), new XYZ(0, height, 0) });
+            s.Loops.Add(outline);
+            foreach (double[] o in openings) if (o[1] > 0) s.Loops.Add(Rect(o[0], o[1], o[0] + o[2], o[1] + o[3]));
             return s;
         }
 

@@ -516,6 +516,10 @@ namespace REX.Common.Revit.Geometry
                             List<XYZArray> newlist = GetSectionListForSolid(Faceslist, m_Box, m_transform, isLiniaFace);
                             if (newlist.Count >= 4)
                             {
+                                // A door at the wall's foot cuts the base into pieces, of which the
+                                // merge keeps one; the base rectangle spans the box's whole length.
+                                newlist[0].Append(new XYZ(m_Box[0].X, newlist[0][0].Y, 0));
+                                newlist[0].Append(new XYZ(m_Box[1].X, newlist[0][0].Y, 0));
                                 newlist[0] = ObrGrawBase(newlist[0]);
                                 newlist[1] = ObrGrawBase(newlist[1]);
                                 if (newlist[2].Size == 0)
