@@ -23,9 +23,7 @@ namespace Scientific.Tests.Dialogs
             REXContext context;
             FootingReinforcement.ExtensionHost host = FootingContRun.Host(FootingContRun.Create(doc, null, out context));
             host.Setup();
-            GroupBox across = host.GetBarsControl().Controls.OfType<GroupBox>().Single(g => g.Text == "Bars across the width");
-            ComboBox bar = across.Controls.OfType<ComboBox>().First();
-            bar.SelectedIndex = bar.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf("20");
+            ChooseBar(host.GetBarsControl(), "Bars across the width", "20");
             host.OnSetData();
             host.OnRun();
             // nine bars along the footing, 10 cm apart across its 90 cm width
@@ -44,13 +42,17 @@ namespace Scientific.Tests.Dialogs
             ((ComboBox)host.Layout.GetItem("L2").Dialog.Controls.Find("comboBoxImage1", true).Single()).SelectedIndex = 1;
             Control page = host.GetBarsControl();
             page.Controls.Find("editBoxCountX", true).Single().Text = "5";
-            GroupBox between = page.Controls.OfType<GroupBox>().Single(g => g.Text == "Bars between the corners of the stirrups");
-            ComboBox bar = between.Controls.OfType<ComboBox>().First();
-            bar.SelectedIndex = bar.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf("20");
+            ChooseBar(page, "Bars between the corners of the stirrups", "20");
             host.OnSetData();
             host.OnRun();
             // five on the top edge and five on the bottom edge, three on each side
             Assert.Equal(2 * 5 + 2 * 3, BarsOfType(doc, "20"));
+        }
+
+        private static void ChooseBar(Control page, string groupTitle, string name)
+        {
+            ComboBox bar = page.Controls.OfType<GroupBox>().Single(g => g.Text == groupTitle).Controls.OfType<ComboBox>().First();
+            bar.SelectedIndex = bar.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf(name);
         }
 
         private static int BarsOfType(Document doc, string name)
