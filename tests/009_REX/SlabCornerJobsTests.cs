@@ -141,6 +141,24 @@ namespace Scientific.Tests.SlabCorner
         }
 
         [Fact]
+        public void ToggleReinforcement_OffAndOnAgainKeepsTheCornersValues()
+        {
+            Document document;
+            ExternalCommandData data = Open(Sample, out document);
+            CornerExtension extension = (CornerExtension)Create(data, document).GetExtension();
+            foreach (object page in new object[] { extension.UpReinfControl, extension.DownReinfControl })
+            {
+                Field<CheckBox>(page, "checkBox1").Checked = false;
+                Field<CheckBox>(page, "checkBox1").Checked = true;
+                Assert.Equal(0, Field<ComboBox>(page, "comboBoxMat").SelectedIndex);
+            }
+            Data.DataCorner corner = extension.GetSlabData().Corners[0];
+            Assert.True(corner.Reinf1Up.IsReinf && corner.Reinf2Down.IsReinf);
+            Assert.Equal(0.03, corner.Reinf1Up.EdgeC, 6);
+            Assert.Equal(0.03, corner.Reinf2Down.EdgeC, 6);
+        }
+
+        [Fact]
         public void Generate_PlacesTheCornerBarsInTheFloorAndKeepsTheirIdsOnIt()
         {
             Document document;

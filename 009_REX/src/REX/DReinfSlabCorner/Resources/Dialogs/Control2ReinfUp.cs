@@ -966,11 +966,10 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
                 //this is also need to be update
                 if (this.isREXforRST) 
                 {
-                    // In Revit the stored items are read without a null check; elsewhere a null
-                    // item leaves its box as FillBarTypeCombo left it.
-                    this.ThisExtension.DFM.SetDataBase(this.eB_c.EditBox, cUp.Distance);
-                    this.ThisExtension.DFM.SetDataBase(this.eB_Cx.EditBox, cxUp.Distance);
-                    this.ThisExtension.DFM.SetDataBase(this.eB_Cy.EditBox, cyUp.Distance);
+                    // A null item (nothing typed yet) leaves its box with the value it had.
+                    if (cUp != null) this.ThisExtension.DFM.SetDataBase(this.eB_c.EditBox, cUp.Distance);
+                    if (cxUp != null) this.ThisExtension.DFM.SetDataBase(this.eB_Cx.EditBox, cxUp.Distance);
+                    if (cyUp != null) this.ThisExtension.DFM.SetDataBase(this.eB_Cy.EditBox, cyUp.Distance);
                 }
                 else { 
                     if (this.myData.FillBarTypeCombo(this.eB_c, this.myData.InfoData.GetItems(), cUp) == false && cUp != null)
