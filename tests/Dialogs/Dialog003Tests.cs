@@ -49,6 +49,34 @@ namespace Scientific.Tests.Dialogs
             Assert.Equal(2 * 5 + 2 * 3, BarsOfType(doc, "20"));
         }
 
+        [Fact]
+        public void ContinuousFootingBarsPage_BarsThinnerThanTheCornerBarsTouchTheStirrup()
+        {
+            // 8 mm bars between 12 mm corner bars sat 11 mm inside the stirrup's centre line, not 1/2 (6 + 8)
+            Document doc = FootingContRun.OpenModel();
+            REXContext context;
+            FootingReinforcement.ExtensionHost host = FootingContRun.Host(FootingContRun.Create(doc, null, out context));
+            host.Setup();
+            ((ComboBox)host.Layout.GetItem("L2").Dialog.Controls.Find("comboBoxImage1", true).Single()).SelectedIndex = 1;
+            Control page = host.GetBarsControl();
+            ChooseBar(page, "Bars between the corners of the stirrups", "8");
+            ChooseBar(page, "Corner bars in the stirrups", "12");
+            host.OnSetData();
+            host.OnRun();
+            // the stirrup's centre line is 53 mm inside the wall's sides and the footing's top and bottom; 8 mm bars 7 mm more
+            int onEdges = 0, onSides = 0;
+            for (ElementIterator all = doc.Elements; all.MoveNext(); )
+            {
+                Autodesk.Revit.Elements.Rebar r = all.Current as Autodesk.Revit.Elements.Rebar;
+                if (r == null || r.BarType.Name != "8")
+                    continue;
+                Autodesk.Revit.Geometry.XYZ p = r.DistributionPath.get_EndPoint(0);
+                if (System.Math.Abs(System.Math.Abs(p.Z * 0.3048 + 0.2) - 0.14) < 1e-6) onEdges++;
+                if (System.Math.Abs(System.Math.Abs(p.Y * 0.3048) - 0.09) < 1e-6) onSides++;
+            }
+            Assert.Equal(new[] { 6, 6 }, new[] { onEdges, onSides });
+        }
+
         private static void ChooseBar(Control page, string groupTitle, string name)
         {
             ComboBox bar = page.Controls.OfType<GroupBox>().Single(g => g.Text == groupTitle).Controls.OfType<ComboBox>().First();

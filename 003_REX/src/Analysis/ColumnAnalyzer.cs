@@ -145,9 +145,9 @@ namespace Analysis
 
             loadSolver.GenerateBars(ref positions, ref directions, ref extraPositions, ref extraDirections, result.Contours[0], counts, sections.Records[reinforcement.LayerBarIndex].Thickness);
 
-            // Moves each inner bar along its direction by half the thickness difference, so it
-            // lies against the layer bars.
-            double shift = 0.5 * (sections.Records[reinforcement.LayerBarIndex].Thickness - sections.Records[reinforcement.InnerBarIndex].Thickness);
+            // Moves each inner bar along its direction (into the section) by half the thickness
+            // difference, so it lies against the contour bar as the layer bars do.
+            double shift = 0.5 * (sections.Records[reinforcement.InnerBarIndex].Thickness - sections.Records[reinforcement.LayerBarIndex].Thickness);
             for (int index = 0; index < positions[2].Length / 3; index++)
             {
                 interpolator.CopyPoint(positions[2], index + 1, solver.Add(interpolator.GetPoint(positions[2], index + 1), solver.Scale(interpolator.GetPoint(directions[2], index + 1), shift)), 1);
