@@ -15,7 +15,8 @@
 //             Standalone: the part's Application in the framework's own program, without a CAD host.
 //             Clear: the part's Application in the CAD host, asked to clear what it made (run context OperationClear).
 //             Automation: the part's automation interface (ExtensionAPI.Automation) in the CAD host: the selected
-//             elements described and reinforced from the --script template, as a calling program does.
+//             elements described, the --script template checked against each (IsValidTemplate) and each compared
+//             with the first (Compare), then reinforced from the template, as a calling program does.
 //             For the design link (002) the calling program is the analysis program: its RC project of the
 //             selected element's kind open, it asks through the link's interface (IReinforcementDesign) whether
 //             the element is reinforced, then exports it to the project and imports it back, each run in the
@@ -186,7 +187,8 @@ namespace Host
         /// </summary>
         /// <summary>
         /// A calling program's use of the part's automation interface: the Application created in the CAD host's own run
-        /// context (the API context, no dialog), then each selected element described and the template applied to them.
+        /// context (the API context, no dialog), then each selected element described, the template checked against it and
+        /// the element compared with the first, and the template applied to them.
         /// </summary>
         private static bool RunAutomation(Type type, ExternalCommandData commandData, ElementSet selection, ref string message, string script)
         {
@@ -206,14 +208,19 @@ namespace Host
                 return false;
             }
             System.Collections.Generic.List<object> elements = new System.Collections.Generic.List<object>();
+            REX.API.REXElementData first = null;
+            string template = script == null ? "" : Path.GetFullPath(script);
             foreach (Element element in selection)
             {
                 elements.Add(element);
                 REX.API.REXElementData data = api.Automation.GetElementData(element);
+                first = elements.Count == 1 ? data : first;
                 REXEnvironment.Messages.Add("Automation: element " + element.Id.Value + ": "
                     + (data == null ? "not handled" : (data.GetShortDescription() ?? "").Replace("\n", "; ")));
+                REXEnvironment.Messages.Add("Automation: element " + element.Id.Value + ": the template " + (api.Automation.IsValidTemplate(data, template) ? "fits" : "does not fit")
+                    + (elements.Count == 1 ? "" : "; compared with element " + ((Element)elements[0]).Id.Value + ": " + (api.Automation.Compare(first, data) == 0 ? "alike" : "different")));
             }
-            System.Collections.Generic.List<string> errors = api.Automation.Execute(elements, script == null ? "" : Path.GetFullPath(script), false);
+            System.Collections.Generic.List<string> errors = api.Automation.Execute(elements, template, false);
             REXEnvironment.Messages.Add("Automation: " + (errors.Count == 0 ? "template applied" : "not applied: " + string.Join("; ", errors.ToArray())));
             return errors.Count == 0;
         }
