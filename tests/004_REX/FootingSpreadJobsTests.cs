@@ -208,6 +208,7 @@ namespace Scientific.Tests.FootingSpread
             DataGeometry geometry = (DataGeometry)api.Automation.GetElementData(footing);
             Assert.Equal(2.0, geometry.L_Bottom, 6);
             Assert.Contains("l = ", geometry.GetShortDescription());
+            Assert.Equal(0, api.Automation.Compare(geometry, api.Automation.GetElementData(footing)));
             Assert.Empty(api.Automation.Execute(footing, ""));
             Assert.Equal(11, Rebars(document).Count(r => r.Host == footing));
             Assert.Null(api.Automation.GetElementData(document.ProjectInformation));
