@@ -20,9 +20,7 @@ namespace Scientific.Tests.Dialogs
         {
             // the group so titled fed the side bars in the stirrups; the bars across the width took the third group's bar
             Document doc = FootingContRun.OpenModel();
-            REXContext context;
-            FootingReinforcement.ExtensionHost host = FootingContRun.Host(FootingContRun.Create(doc, null, out context));
-            host.Setup();
+            FootingReinforcement.ExtensionHost host = SetUp(doc);
             ChooseBar(host.GetBarsControl(), "Bars across the width", "20");
             host.OnSetData();
             host.OnRun();
@@ -35,9 +33,7 @@ namespace Scientific.Tests.Dialogs
         {
             // the count was put where nothing laid it: only the side bars came between the corners
             Document doc = FootingContRun.OpenModel();
-            REXContext context;
-            FootingReinforcement.ExtensionHost host = FootingContRun.Host(FootingContRun.Create(doc, null, out context));
-            host.Setup();
+            FootingReinforcement.ExtensionHost host = SetUp(doc);
             // main bars page: the layout with stirrups round the wall head and bars along the footing inside them
             ((ComboBox)host.Layout.GetItem("L2").Dialog.Controls.Find("comboBoxImage1", true).Single()).SelectedIndex = 1;
             Control page = host.GetBarsControl();
@@ -54,9 +50,7 @@ namespace Scientific.Tests.Dialogs
         {
             // 8 mm bars between 12 mm corner bars sat 11 mm inside the stirrup's centre line, not 1/2 (6 + 8)
             Document doc = FootingContRun.OpenModel();
-            REXContext context;
-            FootingReinforcement.ExtensionHost host = FootingContRun.Host(FootingContRun.Create(doc, null, out context));
-            host.Setup();
+            FootingReinforcement.ExtensionHost host = SetUp(doc);
             ((ComboBox)host.Layout.GetItem("L2").Dialog.Controls.Find("comboBoxImage1", true).Single()).SelectedIndex = 1;
             Control page = host.GetBarsControl();
             ChooseBar(page, "Bars between the corners of the stirrups", "8");
@@ -65,11 +59,8 @@ namespace Scientific.Tests.Dialogs
             host.OnRun();
             // the stirrup's centre line is 53 mm inside the wall's sides and the footing's top and bottom; 8 mm bars 7 mm more
             int onEdges = 0, onSides = 0;
-            for (ElementIterator all = doc.Elements; all.MoveNext(); )
+            foreach (Autodesk.Revit.Elements.Rebar r in Rebars(doc, "8"))
             {
-                Autodesk.Revit.Elements.Rebar r = all.Current as Autodesk.Revit.Elements.Rebar;
-                if (r == null || r.BarType.Name != "8")
-                    continue;
                 Autodesk.Revit.Geometry.XYZ p = r.DistributionPath.get_EndPoint(0);
                 if (System.Math.Abs(System.Math.Abs(p.Z * 0.3048 + 0.2) - 0.14) < 1e-6) onEdges++;
                 if (System.Math.Abs(System.Math.Abs(p.Y * 0.3048) - 0.09) < 1e-6) onSides++;
@@ -83,13 +74,24 @@ namespace Scientific.Tests.Dialogs
             bar.SelectedIndex = bar.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf(name);
         }
 
+        private static FootingReinforcement.ExtensionHost SetUp(Document doc)
+        {
+            REXContext context;
+            FootingReinforcement.ExtensionHost host = FootingContRun.Host(FootingContRun.Create(doc, null, out context));
+            host.Setup();
+            return host;
+        }
+
         private static int BarsOfType(Document doc, string name)
         {
-            int bars = 0;
+            return Rebars(doc, name).Count();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Autodesk.Revit.Elements.Rebar> Rebars(Document doc, string name)
+        {
             for (ElementIterator all = doc.Elements; all.MoveNext(); )
                 if (all.Current is Autodesk.Revit.Elements.Rebar && ((Autodesk.Revit.Elements.Rebar)all.Current).BarType.Name == name)
-                    bars++;
-            return bars;
+                    yield return (Autodesk.Revit.Elements.Rebar)all.Current;
         }
     }
 }
