@@ -307,9 +307,6 @@ namespace FootingReinforcement
                     geometry.typeColumn = TypeColumn.OTHER;
                 }
             }
-            // The column's section: x, y of its corners about its centre; none for a round column or without one.
-            geometry.secionColumn = geometry.typeColumn == TypeColumn.RECTANGLE ? new double[] { -0.5 * geometry.L_Column, -0.5 * geometry.B_Column,
-                0.5 * geometry.L_Column, -0.5 * geometry.B_Column, 0.5 * geometry.L_Column, 0.5 * geometry.B_Column, -0.5 * geometry.L_Column, 0.5 * geometry.B_Column } : new double[0];
             // The column (or the pier centre) is placed by its distances to the footing edges:
             // Xt from its +x face to the footing's +x edge, Yt from the footing's -y edge to its
             // -y face; Xc and Yc are the pier margins on the -x and +y sides, a pier being centred
@@ -329,6 +326,9 @@ namespace FootingReinforcement
                 geometry.Xc = 0.5 * (geometry.L_Top - lc);
                 geometry.Yc = 0.5 * (geometry.B_Top - bc);
             }
+            // The column's section: x, y of its corners about its centre; none for a round column or without one.
+            geometry.secionColumn = geometry.typeColumn == TypeColumn.RECTANGLE
+                ? new double[] { -0.5 * lc, -0.5 * bc, 0.5 * lc, -0.5 * bc, 0.5 * lc, 0.5 * bc, -0.5 * lc, 0.5 * bc } : new double[0];
             return geometry;
         }
     }
