@@ -872,8 +872,8 @@ namespace ColumnRebarDrawing
                         break;
                     case PolygonalSection:
                     case CompositeSection:
-                        // For these shapes no stirrup is created and the array keeps its null
-                        // entries.
+                        // For these shapes no stirrup is created and the array is left empty.
+                        stirrups = new RCADRnfStir[0];
                         return;
                     default:
                         return;
