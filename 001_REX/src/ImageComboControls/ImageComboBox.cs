@@ -22,6 +22,7 @@ namespace ImageComboControls
 		
 		protected override void OnDrawItem(System.Windows.Forms.DrawItemEventArgs e)
 		{
+			e.DrawBackground();
 			// A negative index draws the edit-area text, shifted right by one image width so it
 			// lines up with list items.
 			if (e.Index < 0)
