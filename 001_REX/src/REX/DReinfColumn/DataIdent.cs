@@ -162,12 +162,16 @@ namespace REX.DReinfColumn
         /// <returns>TRUE - if both instances have the same data</returns>
         public static bool operator ==(DataIdent cntr1, DataIdent cntr2)
         {
-            // Only null-ness is compared; any two non-null instances count as equal whatever their
-            // fields hold.
+            // Two null instances are equal; two non-null instances are equal when all their fields
+            // match.
             if ((object)cntr1 != null && (object)cntr2 == null) return false;
             if ((object)cntr2 != null && (object)cntr1 == null) return false;
+            if ((object)cntr1 == null) return true;
 
-            return true;
+            return cntr1.Name == cntr2.Name && cntr1.Position == cntr2.Position &&
+                cntr1.Count == cntr2.Count && cntr1.AddElement == cntr2.AddElement &&
+                cntr1.AddReinf == cntr2.AddReinf && cntr1.RevitID == cntr2.RevitID &&
+                cntr1.RobotID == cntr2.RobotID && cntr1.AsdID == cntr2.AsdID;
         }
         /// <summary>
         /// Checks if the data records as, the instances of (!=)
