@@ -164,7 +164,7 @@ namespace RebarColumn2
                         base.Status = REXExtensionData.OperationStatus.OperationStatusDiffrentParams;
                         return false;
                     }
-                    if (this.Identity != ident)
+                    if ((base.VersionLoaded >= 9L) && (this.Identity != ident))
                     {
                         base.Status = REXExtensionData.OperationStatus.OperationStatusErrorData;
                         return false;
