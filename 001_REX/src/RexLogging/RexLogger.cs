@@ -271,6 +271,7 @@ namespace RexLogging
 			levelLabels[RexLogger.LogLevel.Info] = "[N]";
 			levelLabels[RexLogger.LogLevel.Warning] = "[W]";
 			levelLabels[RexLogger.LogLevel.Error] = "[E]";
+			levelLabels[RexLogger.LogLevel.Fatal] = "[F]";
 			SetFormat("{date} {time} - {level} - {message}");
 		}
 
@@ -404,8 +405,8 @@ namespace RexLogging
 					string time = DateTime.Now.ToShortTimeString();
 					line = line.Replace("{date}", date);
 					line = line.Replace("{time}", time);
-					// This assumes a label exists for every level that gets this far. Fatal and
-					// None have no label, so they throw here. The catch below then records a
+					// This assumes a label exists for every level that gets this far. None has
+					// no label, so it throws here. The catch below then records a
 					// generic event-log error instead of the line.
 					line = line.Replace("{level}", levelLabels[logLevel]);
 					line = line.Replace("{message}", message);
