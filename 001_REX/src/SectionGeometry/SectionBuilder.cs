@@ -301,7 +301,8 @@ namespace SectionGeometry
             }
 
             // Second pass: the same search on the reversed vertex order, for contours stored in
-            // the opposite direction. The returned index then refers to the reversed order.
+            // the opposite direction. The returned index then refers to the reversed order, which
+            // becomes the working contour.
             points.Reverse();
 
             for (int j = 0; j < points.Count; j++)
@@ -324,7 +325,8 @@ namespace SectionGeometry
                 if (found)
                 {
                     SegmentIndex = j;
-                    IsFlipped = false;
+                    IsFlipped = true;
+                    calcPar.ControlPoints = points.ToArray();
                     return true;
                 }
             }
@@ -354,7 +356,7 @@ namespace SectionGeometry
                 arrayMath.CopyPoint(calcPar.ControlPoints, count - i + 2, pts1, 1);
             }
 
-            for (int i = 0; i < count; i++)
+            for (int i = 0; i < count / 2; i++)
             {
                 int r = calcPar.Indices[i];
                 calcPar.Indices[i] = calcPar.Indices[count - i - 1];
@@ -1031,7 +1033,7 @@ namespace SectionGeometry
                     // The lap bar sits beside the main bar, offset along the inward direction by
                     // half the sum of both diameters, so the two bars touch. For example, with
                     // diameters 20 and 16, the offset is 18.
-                    p1 = vectorMath.Add(arrayMath.GetPoint(pp, 1), vectorMath.Scale(vec.ToArray(), 0.5 * (fittingPar.Points[calcPar.SegmentCount].Diameter + fittingPar.Points[calcPar.LayerIndex].Diameter)));
+                    p1 = vectorMath.Add(arrayMath.GetPoint(pp, 1), vectorMath.Scale(vec.Unitary.ToArray(), 0.5 * (fittingPar.Points[calcPar.SegmentCount].Diameter + fittingPar.Points[calcPar.LayerIndex].Diameter)));
 
                     arrayMath.SetPoint(pp, 1, arrayMath.GetX(p1, 1), arrayMath.GetY(p1, 1), k1);
                     arrayMath.SetPoint(pp, 2, arrayMath.GetX(p1, 1), arrayMath.GetY(p1, 1), k2);
