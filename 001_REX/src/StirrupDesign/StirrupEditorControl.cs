@@ -179,8 +179,7 @@ namespace StirrupDesign
 				ThisExtension.DFM.SetBaseMinValue(editBox2, true, layout.MinCover());
 			}
 			// This edit box is never added to Controls. It only gives dimension slot 0 a box to
-			// hold a value, and UpdateSectionLimits and UpdateHeightLimits read slot 0 as the
-			// cover.
+			// hold a value, and UpdateHeightLimits reads slot 0 as the cover.
 			Autodesk.REX.Controls.CREXEditbox.EditBox editBox = new Autodesk.REX.Controls.CREXEditbox.EditBox
 			{
 				Name = "temp1"
@@ -400,7 +399,7 @@ namespace StirrupDesign
 			double num3;
 			if (isTextCoverMode)
 			{
-				num3 = dimensions.MjmsHpX0y(0);
+				num3 = ThisExtension.DFM.GetDataBase(editBox2.EditBox);
 			}
 			else if (cover != null)
 			{
