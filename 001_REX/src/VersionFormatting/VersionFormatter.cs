@@ -25,7 +25,7 @@ namespace VersionFormatting
             string text;
             int major = version.Major;
             text = major.ToString() + "." + version.Minor.ToString();
-            if (version.Build != 0)
+            if (version.Build != 0 || (includeRevision && version.Revision != 0))
             {
                 text = text + "." + version.Build;
             }
