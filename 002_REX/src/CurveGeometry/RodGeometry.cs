@@ -428,8 +428,8 @@ namespace CurveGeometry
                 arrays.SwapPoints(cornerVectors, 2, 3);
             }
 
-            ppointsAllEdges = new double[3 * Math.Max(4, strCounts)];
-            pvectorsAllEdges = new double[3 * Math.Max(4, strCounts)];
+            ppointsAllEdges = new double[3 * Math.Max(4, strCounts + (isRightOrder ? 0 : strCounts % 2))];
+            pvectorsAllEdges = new double[3 * Math.Max(4, strCounts + (isRightOrder ? 0 : strCounts % 2))];
 
             double[] dVectorLength = new double[4];
 
