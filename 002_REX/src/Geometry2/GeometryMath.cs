@@ -223,13 +223,13 @@ namespace Geometry2
         }
 
         /// <summary>
-        /// The step length is the dot product of (point minus origin) with the normal, added to the
-        /// origin.
+        /// The step length is the dot product of (point minus origin) with the normal, subtracted
+        /// along the normal from the point.
         /// </summary>
         public double[] ProjectOntoPlane(double[] point, double[] origin, double[] normal)
         {
             double[] a = this.Normalize(normal);
-            return this.Add(origin, this.Scale(a, this.DotProduct(this.Subtract(origin, point), a)));
+            return this.Subtract(this.Scale(a, this.DotProduct(this.Subtract(origin, point), a)), point);
         }
     }
 }
