@@ -33,6 +33,7 @@ namespace REX.DReinfDesign
             oApp.ElementIds.Clear();
             oApp.ElementIds.Add(ElementID);
             oApp.ComponentObject = RsaReinfProject;
+            oApp.IsSkipped = Freeze;
         }
 
         public void ExportFromRST2RSA(int ElementID, object RsaReinfProject, bool Freeze)
