@@ -531,7 +531,10 @@ namespace REX.DReinfDesign.Resources.Dialogs
         private void btnPref_Click(object sender, EventArgs e)
         {
             // mappingForm is null until LoadFromExtension has run with Robot attached.
-            mappingForm.ShowDialog(this);
+            if (mappingForm != null)
+            {
+                mappingForm.ShowDialog(this);
+            }
         }
 
         internal void SetPreferencesEnabled(bool enabled)
