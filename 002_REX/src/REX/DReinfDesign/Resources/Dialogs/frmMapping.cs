@@ -230,7 +230,7 @@ namespace REX.DReinfDesign.Resources.Dialogs
                 // reads the value, so "12,5" becomes "12.5" under a "." culture.
                 string a = (2.4).ToString();
                 string point = a.Substring(1, 1);
-                string StringValue = dgvDiameters[1, i].Value.ToString();
+                string StringValue = System.Convert.ToString(dgvDiameters[1, i].Value);
                 if (point == ".")
                 {
                     StringValue = StringValue.Replace(',', '.');
