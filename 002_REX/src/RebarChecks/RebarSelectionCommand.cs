@@ -70,8 +70,7 @@ namespace RebarChecks
 		}
         public void SetSelectionIds(System.Collections.Generic.List<System.Int32> ElementIDs)
 		{
-			// Can set selectedElements to null if the lookup throws, and HasSelection would then
-			// fail on .Size.
+			// Sets an empty selection if the lookup throws.
 			selectedElements = GetElementsByIds(ElementIDs);
 		}
 		public bool HasSelection()
@@ -238,8 +237,8 @@ namespace RebarChecks
 			}
 		}
 		/// <summary>
-		/// Walks every document element and matches ids against elementids[0]. Returns null if the
-		/// walk throws, and throws on an empty list.
+		/// Walks every document element and matches ids against elementids. Returns an empty set
+		/// if the walk throws.
 		/// </summary>
 		private Autodesk.Revit.ElementSet GetElementsByIds(System.Collections.Generic.List<System.Int32> elementids)
 		{
@@ -252,7 +251,7 @@ namespace RebarChecks
 				while (iterator.MoveNext())
 				{
 					Autodesk.Revit.Element SelectedObject = iterator.Current as Autodesk.Revit.Element;
-					if (SelectedObject != null && SelectedObject.Id.Value == elementids[0])
+					if (SelectedObject != null && elementids.Contains(SelectedObject.Id.Value))
 					{
 						selectedelement.Insert(SelectedObject);
 					}
@@ -260,7 +259,7 @@ namespace RebarChecks
 			}
 			catch (Exception )
 			{
-				return null;
+				return new Autodesk.Revit.ElementSet();
 			}
 			return selectedelement;
 		}
