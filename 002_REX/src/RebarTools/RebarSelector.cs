@@ -243,14 +243,13 @@ namespace RebarTools
 
         /// <summary>
         /// Elements are matched by id against the whole active document, scanning every element.
-        /// Only the first entry of the list is compared.
+        /// Every entry of the list is compared.
         /// </summary>
         private ElementSet CollectElements(List<int> AddElementIDs)
         {
             ElementSet set = null;
 
-            // Any exception during the scan, including one from an empty id list, returns null
-            // instead of a set.
+            // Any exception during the scan returns null instead of a set.
             try
             {
                 set = new ElementSet();
@@ -263,7 +262,7 @@ namespace RebarTools
 
                     if (e != null)
                     {
-                        if (e.Id.Value == AddElementIDs[0])
+                        if (AddElementIDs.Contains(e.Id.Value))
                         {
                             set.Insert(e);
                         }
