@@ -467,22 +467,30 @@ namespace ReinfExtension
 
         /// <summary>
         /// Needs ExecuteCreate to have run first, since it reuses moduleApplication and its
-        /// context. VerifySelection is stored under REX_NoMessageForOverwrite and NoAlertMessage
-        /// under REX_VerifySelection.
+        /// context. NoAlertMessage is stored under REX_NoMessageForOverwrite and REX_NoUI, and
+        /// VerifySelection under REX_VerifySelection.
         /// </summary>
         public bool CreateWithOptions(bool NoAlertMessage, bool VerifySelection)
         {
             try
             {
                 this.context.Product.Objects.Remove("REX_NoMessageForOverwrite");
-                this.context.Product.Objects.Add("REX_NoMessageForOverwrite", VerifySelection);
-                if (this.context.Extension.References.ContainsKey("REX_VerifySelection"))
+                this.context.Product.Objects.Add("REX_NoMessageForOverwrite", NoAlertMessage);
+                if (this.context.Extension.References.ContainsKey("REX_NoUI"))
                 {
-                    this.context.Extension.References["REX_VerifySelection"] = NoAlertMessage;
+                    this.context.Extension.References["REX_NoUI"] = NoAlertMessage;
                 }
                 else
                 {
-                    this.context.Extension.References.Add("REX_VerifySelection", NoAlertMessage);
+                    this.context.Extension.References.Add("REX_NoUI", NoAlertMessage);
+                }
+                if (this.context.Extension.References.ContainsKey("REX_VerifySelection"))
+                {
+                    this.context.Extension.References["REX_VerifySelection"] = VerifySelection;
+                }
+                else
+                {
+                    this.context.Extension.References.Add("REX_VerifySelection", VerifySelection);
                 }
                 return this.moduleApplication.Create(ref this.context);
             }
