@@ -227,6 +227,10 @@ namespace RebarGeometry
                 {
                     return false;
                 }
+                if (Math.Abs(l.GetBendStirrupDiameter() - r.GetBendStirrupDiameter()) > 1e-05)
+                {
+                    return false;
+                }
                 if (l.GetMaterial() != r.GetMaterial())
                 {
                     return false;
