@@ -68,6 +68,24 @@ namespace Scientific.Tests.Dialogs
             Assert.Equal(new[] { 6, 6 }, new[] { onEdges, onSides });
         }
 
+        [Fact]
+        public void ContinuousFootingDowelsPage_TwoSeparateDowelsThickerThanTheMainBarsReachTheSameHeight()
+        {
+            // the second dowel's top ignored the first's shift by the main bars' less the dowels' thickness (6 - 16 mm)
+            Document doc = FootingContRun.OpenModel();
+            FootingReinforcement.ExtensionHost host = SetUp(doc);
+            Control page = host.Layout.GetItem("L4").Dialog;
+            ((CheckBox)page.Controls.Find("checkBox1", true).Single()).Checked = true;
+            ((ComboBox)page.Controls.Find("comboBoxImage1", true).Single()).SelectedIndex = 1; // two separate dowels
+            ComboBox bar = (ComboBox)page.Controls.Find("comboBox1", true).Single();
+            bar.SelectedIndex = bar.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf("16");
+            host.OnSetData();
+            host.OnRun();
+            double[] tops = Rebars(doc, "16").Select(r => r.DistributionPath.get_EndPoint(0).Z).ToArray();
+            Assert.Equal(2, tops.Length);
+            Assert.Equal(tops[0], tops[1], 6);
+        }
+
         private static void ChooseBar(Control page, string groupTitle, string name)
         {
             ComboBox bar = page.Controls.OfType<GroupBox>().Single(g => g.Text == groupTitle).Controls.OfType<ComboBox>().First();

@@ -323,7 +323,7 @@ namespace Analysis
             points = new double[pointCount * 3];
 
             // The mirrored L starts at the far column face and turns its leg back in negative X.
-            interpolator.SetPoint(points, 1, originX + geometry.ColumnOffset + geometry.ColumnWidth - endOffset, originY + geometry.Height + geometry.PedestalHeight + reinforcement.StarterLength, originZ);
+            interpolator.SetPoint(points, 1, originX + geometry.ColumnOffset + geometry.ColumnWidth - endOffset, baseY + geometry.Height + geometry.PedestalHeight + reinforcement.StarterLength, originZ);
             interpolator.SetPoint(points, 2, interpolator.GetX(points, 1), baseY + cover, originZ);
             interpolator.SetPoint(points, 3, interpolator.GetX(points, 1) - reinforcement.StarterLegLength, interpolator.GetY(points, 2), originZ);
             firstDirection = new double[] { -1, 0, 0 };
