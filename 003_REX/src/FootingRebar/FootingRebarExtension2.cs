@@ -236,7 +236,8 @@ namespace FootingRebar
             ExtensionHost ThisExtensionCas = (ExtensionHost)ThisExtension;
             // Revit updating is suspended for the whole run while many bars are deleted and
             // created.
-            Autodesk.Revit.SuspendUpdating sus = new Autodesk.Revit.SuspendUpdating(document);
+            using (Autodesk.Revit.SuspendUpdating sus = new Autodesk.Revit.SuspendUpdating(document))
+            {
 
             // In the RCad context nothing is deleted here. The data goes to the external module
             // and the existing bars stay in the model.
@@ -293,6 +294,7 @@ namespace FootingRebar
             if (showProgress == true)
             {
                 ThisExtensionCas.System.SystemBase.Tools.Prograss.Hide();
+            }
             }
         }
 
