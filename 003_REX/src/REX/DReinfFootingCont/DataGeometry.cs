@@ -229,6 +229,7 @@ namespace REX.DReinfFootingCont
                     if (Math.Abs(cntr1.SectType - cntr2.SectType) > ACCURACY) { return false; }
                     if (Math.Abs(cntr1.SectTypeWall - cntr2.SectTypeWall) > ACCURACY) { return false; }
                     if (Math.Abs(cntr1.SectCurveType - cntr2.SectCurveType) > ACCURACY) { return false; }
+                    if (Math.Abs(cntr1.SectTypeFooting - cntr2.SectTypeFooting) > ACCURACY) { return false; }
                     if (Math.Abs(cntr1.SectXc - cntr2.SectXc) > ACCURACY) { return false; }
                     if (Math.Abs(cntr1.SectXt - cntr2.SectXt) > ACCURACY) { return false; }
                     if (Math.Abs(cntr1.SectYc - cntr2.SectYc) > ACCURACY) { return false; }
@@ -246,6 +247,8 @@ namespace REX.DReinfFootingCont
                     if (Math.Abs(cntr1.SectLBottom - cntr2.SectLBottom) > ACCURACY) { return false; }
                     if (Math.Abs(cntr1.SectLTop - cntr2.SectLTop) > ACCURACY) { return false; }
                     if (Math.Abs(cntr1.SectH - cntr2.SectH) > ACCURACY) { return false; }
+                    if (Math.Abs(cntr1.SectBWall - cntr2.SectBWall) > ACCURACY) { return false; }
+                    if (Math.Abs(cntr1.SectLWall - cntr2.SectLWall) > ACCURACY) { return false; }
                 }
                 
             }
