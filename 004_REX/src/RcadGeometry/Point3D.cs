@@ -47,7 +47,8 @@ namespace RcadGeometry
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // Equality is tolerance-based and not transitive, so every point shares one hash code.
+            return 0;
         }
 
         public double GetX()
