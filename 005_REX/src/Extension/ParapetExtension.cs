@@ -68,7 +68,7 @@ namespace Extension
 				else
 					this.operation = new ParapetRebar.ParapetRebarExtension(this);
 			}
-			else if (!this.ExtensionContext.Control.APIContext)
+			else
 			{
 				if(this.ExtensionContext.Control.APIContext)
 					this.operation = new AcadOperation(this);
@@ -76,8 +76,7 @@ namespace Extension
 					this.operation = new BatchOperation(this);
 			}
 
-			// OnCreate is skipped for a clear run. Outside Revit with an API context, operation
-			// stays null here.
+			// OnCreate is skipped for a clear run.
 			if ((this.ExtensionContext.Control.StandardRunContext != REXExtensionContext.REXStandardRunContext.OperationClear))
 				this.operation.OnCreate();
 		}
