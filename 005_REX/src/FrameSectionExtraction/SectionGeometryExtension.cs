@@ -101,11 +101,11 @@ namespace FrameSectionExtraction
         public bool Validate()
         {
             bool bRetVal=false;
-            // Entries are checked in list order; the message is reset per entry, so only a failure
-            // from the last failing entry survives to the log call below.
+            // Entries are checked in list order; the message is reset once before the loop, so a
+            // passing entry does not clear the failure text of an earlier one.
+            message = "";
             for (int j = 0; j <= entries.Count - 1; j++)
             {
-                message = "";
                 //Структура данных.
                 SectionData sData = entries[j].Data; 
 
@@ -421,7 +421,7 @@ namespace FrameSectionExtraction
                                 if (computeEdges) oArrRes = GetEdgePoints(oLine, oSolids, oTransform, data.Kind, data.Params.Dimens); 
                                 else oArrRes = GetLinePoints(oLine);
 
-                                TransformRvt oTransformRes = new TransformRvt();
+                                TransformRvt oTransformRes = oTransform;
 
                                 // The entry is marked valid and its points stored before the
                                 // section type check, so a non-rectangular, non-round section
@@ -433,9 +433,8 @@ namespace FrameSectionExtraction
                                 // and end.
                                 data.StartPoint = oArrRes[0];
                                 data.EndPoint = oArrRes[1];
-                                // AlignTransform receives a freshly created transform, so its
-                                // basis and origin come from TransformRvt defaults rather than
-                                // from the instance transform found above.
+                                // AlignTransform receives the instance transform found above, so
+                                // its basis and origin follow the element's placement.
                                 data.Transform = AlignTransform(oTransformRes, oArrRes);
 
                                 // With edge computation on, only rectangular or circular sections
