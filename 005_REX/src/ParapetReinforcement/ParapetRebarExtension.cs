@@ -411,9 +411,9 @@ namespace ParapetReinforcement
             // The lengths are truncated to int on storing. They are left unchanged when no
             // transversal bar is set.
             if (extension.GetReinforcement().BarTransversal != null)
-                extension.GetDataStore().Reinforcement.LengthInPlate = (int)(extension.GetReinforcement().BarLengthInPlate * extension.GetReinforcement().BarTransversal.Diameter);
+                extension.GetDataStore().Reinforcement.LengthInPlate = (int)(extension.GetReinforcement().BarLengthInPlate / extension.GetReinforcement().BarTransversal.Diameter);
             if (extension.GetReinforcement().BarTransversal != null)
-                extension.GetDataStore().Reinforcement.LengthInParapet = (int)(extension.GetReinforcement().BarLengthInParapet * extension.GetReinforcement().BarTransversal.Diameter);
+                extension.GetDataStore().Reinforcement.LengthInParapet = (int)(extension.GetReinforcement().BarLengthInParapet / extension.GetReinforcement().BarTransversal.Diameter);
 
 
             // This is the reverse of the integer mapping in OnCreate. Keep both in the same order.
