@@ -53,12 +53,16 @@ namespace Quantities
 		}
 
 		/// <summary>
-		/// Keeps the default hash; equal measurements with different values may still hash
-		/// differently.
+		/// Hashes only the dimension and unit text, since values within the tolerance compare
+		/// equal.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				return ((this.dimension == null ? 0 : this.dimension.GetHashCode()) * 31)
+					+ (this.unit == null ? 0 : this.unit.GetHashCode());
+			}
 		}
 	}
 }
