@@ -458,13 +458,31 @@ namespace REX.Common.Math
 
             REXMatrix Mat = this.getCopy();
             double m;
+            double sign = 1;
 
             for (int i = 0; i < Mat.m_rows - 1; i++)
             {
+                int p = i;
+                for (int r = i + 1; r < Mat.m_rows; r++)
+                {
+                    if (System.Math.Abs(Mat[r, i]) > System.Math.Abs(Mat[p, i]))
+                    {
+                        p = r;
+                    }
+                }
+                if (Mat[p, i] == 0)
+                {
+                    return 0;
+                }
+                if (p != i)
+                {
+                    Mat.InterchangeRow(i, p);
+                    sign = -sign;
+                }
                 for (int j = i + 1; j < Mat.m_rows; j++)
                 {
-                    // There is no pivoting, so a zero on the diagonal gives Infinity or NaN. Row
-                    // swaps are never made, so the sign of the result needs no correction.
+                    // Partial pivoting above keeps the diagonal nonzero. Each row swap flips the
+                    // sign of the result.
                     m = Mat[j, i] / Mat[i, i];
                     for (int k = 0; k < Mat.m_rows; k++)
                     {
@@ -472,7 +490,7 @@ namespace REX.Common.Math
                     }
                 }
             }
-            double det = 1;
+            double det = sign;
             for (int i = 0; i < Mat.m_rows; i++)
             {
                 det *= Mat[i, i];
@@ -620,10 +638,9 @@ namespace REX.Common.Math
 
             for (int i = 0; i < mNew.m_rows; i++)
             {
-                // This compares the signed value, so any diagonal below Epsilon is rejected or
-                // replaced by 1.0, including a negative one and not only a near-zero one. No row
-                // interchange is done.
-                if (mNew[i, i] < Epsilon)
+                // This compares the magnitude, so only a near-zero diagonal is rejected or
+                // replaced by 1.0. No row interchange is done.
+                if (System.Math.Abs(mNew[i, i]) < Epsilon)
                 {
                     if (in_1onDiagIf0)
                     {
@@ -643,7 +660,7 @@ namespace REX.Common.Math
                 {
                     // This is checked again inside the loop, because eliminating earlier rows can
                     // drive row i's pivot near zero after the first pass.
-                    if (mNew[i, i] < Epsilon)
+                    if (System.Math.Abs(mNew[i, i]) < Epsilon)
                     {
                         if (in_1onDiagIf0)
                         {
@@ -667,7 +684,7 @@ namespace REX.Common.Math
             // is checked once more before back substitution divides by it.
             for (int i = 0; i < mNew.m_rows; i++)
             {
-                if (mNew[i, i] < Epsilon)
+                if (System.Math.Abs(mNew[i, i]) < Epsilon)
                 {
                     if (in_1onDiagIf0)
                     {
@@ -746,8 +763,8 @@ namespace REX.Common.Math
             int i, j, k;
             for (i = 0; i < mNew.Count; i++)
             {
-                // The check here uses the absolute value. The checks later in this method compare
-                // the signed diagonal, so a negative pivot fails them or gets replaced.
+                // The check here uses the absolute value. The checks later in this method do the
+                // same.
                 if (System.Math.Abs(mNew[i][0]) < Epsilon)
                 {
                     if (in_1onDiagIf0)
@@ -789,7 +806,7 @@ namespace REX.Common.Math
                     // column j at offset j - i. So for j = i + 2, m is mNew[i][2].
                     m = mNew[i][index];
 
-                    if (mNew[i][0] < Epsilon)
+                    if (System.Math.Abs(mNew[i][0]) < Epsilon)
                     {
                         if (in_1onDiagIf0)
                         {
@@ -824,7 +841,7 @@ namespace REX.Common.Math
 
             for (i = 0; i < mNew.Count; i++)
             {
-                if (mNew[i][0] < Epsilon)
+                if (System.Math.Abs(mNew[i][0]) < Epsilon)
                 {
                     if (in_1onDiagIf0)
                     {
