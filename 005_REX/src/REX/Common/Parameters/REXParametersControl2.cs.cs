@@ -330,8 +330,8 @@ namespace REX.Common.Parameters
 
       if (!ValidParameter(Element, REXParameter.ParameterType.Extensions))
       {
-        // Here the two arguments are passed in the opposite order from the call above.
-        return base.SetHostId(Element, HostElement);
+        // Here the two arguments are passed in the same order as the call above.
+        return base.SetHostId(HostElement, Element);
       }
 
       //Get Extensions
@@ -524,8 +524,8 @@ namespace REX.Common.Parameters
       bool Res = OnSaveToString(ref Data, Operation, DataModeSet);
       if (Res)
       {
-        // Only one to four strings are taken and copying stops at the first empty one; a failed or
-        // out-of-range result still returns true with nothing appended.
+        // Only one to four strings are taken and copying stops at the first empty one; a failed
+        // save returns false, an out-of-range result still returns true with nothing appended.
         if ((Data.Length > 0) && (Data.Length < 5))
         {
           string Bffer = "";
@@ -545,7 +545,7 @@ namespace REX.Common.Parameters
           }
         }
       }
-      return true;
+      return Res;
     }
 
     /// <summary>
