@@ -163,13 +163,15 @@ namespace REX.DReinfParapet.Resources.Dialogs
 			{
 				shapeIndex = 0;
 			}
-			// Setting SelectedIndex raises comboBoxImage1_SelectedIndexChanged, which resets the
-			// geometry to its defaults before LoadValues reads it. The defaults are what the boxes
-			// show, not the previously stored dimensions.
+			// The change handler is detached while the stored index is selected, so the stored
+			// geometry is kept for LoadValues instead of being reset to its defaults.
 			if (comboBoxImage1.Items.Count > 0)
 			{
+				comboBoxImage1.SelectedIndexChanged -= comboBoxImage1_SelectedIndexChanged;
 				comboBoxImage1.SelectedIndex = shapeIndex;
+				comboBoxImage1.SelectedIndexChanged += comboBoxImage1_SelectedIndexChanged;
 			}
+			UpdatePanels();
 			LoadValues();
 			checkBox1.Checked = extensionData.Settings.FirstOption;
 			checkBox2.Checked = extensionData.Settings.SecondOption;
@@ -263,14 +265,14 @@ namespace REX.DReinfParapet.Resources.Dialogs
 			binder.SetMinimum("g1", true, extensionData.MinimalDimension * 2.0);
 			binder.SetMinimum("g2", true, extensionData.MinimalDimension * 2.0);
 			binder.SetMinimum("w", true, extensionData.MinimalDimension * 2.0);
-			// From here the limit applied is a maximum of the same size, not a minimum.
-			binder.SetMaximum("w_1", true, extensionData.MinimalDimension * 2.0);
-			binder.SetMaximum("h0_1", true, extensionData.MinimalDimension * 2.0);
-			binder.SetMaximum("b1", true, extensionData.MinimalDimension * 2.0);
-			binder.SetMaximum("b2", true, extensionData.MinimalDimension * 2.0);
-			binder.SetMaximum("a", true, extensionData.MinimalDimension * 2.0);
-			binder.SetMaximum("b1_1", true, extensionData.MinimalDimension * 2.0);
-			binder.SetMaximum("b2_1", true, extensionData.MinimalDimension * 2.0);
+			// The remaining boxes get the same minimum.
+			binder.SetMinimum("w_1", true, extensionData.MinimalDimension * 2.0);
+			binder.SetMinimum("h0_1", true, extensionData.MinimalDimension * 2.0);
+			binder.SetMinimum("b1", true, extensionData.MinimalDimension * 2.0);
+			binder.SetMinimum("b2", true, extensionData.MinimalDimension * 2.0);
+			binder.SetMinimum("a", true, extensionData.MinimalDimension * 2.0);
+			binder.SetMinimum("b1_1", true, extensionData.MinimalDimension * 2.0);
+			binder.SetMinimum("b2_1", true, extensionData.MinimalDimension * 2.0);
 		}
 
 		private void FillShapeCombo()
