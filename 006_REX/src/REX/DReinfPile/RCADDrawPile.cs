@@ -600,12 +600,12 @@ namespace REX.DReinfPile
             }
             // The distributing bar goes below the last stiffener that exists, or else below the
             // one before it. If neither exists, _startBarVectorPos stays unset. A one-element
-            // array whose entry is null makes the Length - 2 index negative.
+            // array has no entry before the last, so only the last is checked.
             if (_sideAxisVectorsPos[_sideAxisVectorsPos.Length - 1] != null)
             {
                 _startBarVectorPos = _sideAxisVectorsPos[_sideAxisVectorsPos.Length - 1] - new RCADVector(new RCADPoint(0, 3 * _elemHalfWidth, 0));
             }
-            else if (_sideAxisVectorsPos[_sideAxisVectorsPos.Length - 2] != null)
+            else if (_sideAxisVectorsPos.Length > 1 && _sideAxisVectorsPos[_sideAxisVectorsPos.Length - 2] != null)
             {
                 _startBarVectorPos = _sideAxisVectorsPos[_sideAxisVectorsPos.Length - 2] - new RCADVector(new RCADPoint(0, 3 * _elemHalfWidth, 0));
             }
@@ -1546,11 +1546,11 @@ namespace REX.DReinfPile
                         paramsPile.Add("BENDING", textSize);
                         if (j == 0)
                         {
-                            // Only one stiffener may take each key. A second non-null stiffener
-                            // after index 0 would add STIFFENERSMALL again, and Add would throw.
+                            // Only one stiffener may take each key. A later non-null stiffener
+                            // after index 0 keeps the STIFFENERSMALL key already stored.
                             positions.Add("STIFFENERBIG", position);
                         }
-                        else
+                        else if (!positions.ContainsKey("STIFFENERSMALL"))
                         {
                             positions.Add("STIFFENERSMALL", position);
                         }
