@@ -332,7 +332,7 @@ namespace SectionBars
 
 		public string SelectedSectionDetailText()
 		{
-			return comboBox2.SelectedText;
+			return comboBox2.Text;
 		}
 
 		public int SelectedBarIndex()
@@ -342,7 +342,7 @@ namespace SectionBars
 
 		public string SelectedBarDetailText()
 		{
-			return comboBox4.SelectedText;
+			return comboBox4.Text;
 		}
 
 		/// <summary>
