@@ -1547,6 +1547,8 @@ namespace StirrupPlugin
 			// Keeps the zone lengths summing to SectL. Editing zone 1 or zone 3 caps each of them
 			// at SectL minus the other and gives the remainder to zone 2. For example, L = 10,
 			// zone 1 = 3 and zone 3 = 2 give zone 2 = 5.
+			if (isUpdatingZones)
+				return;
 			double dimL = pileData.Geometry.SectL;
 			int choice = index;
 			switch (choice)
