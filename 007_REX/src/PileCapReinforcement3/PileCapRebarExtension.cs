@@ -187,14 +187,14 @@ namespace PileCapReinforcement3
           base.OnSetDialogs();
           base.OnRun();
           this.RebarModel.RebarCreated -= new RebarLibrary.RebarCreatedHandler(this.OnRebarCreated);
-          // Only the progress is completed here. The rebar model, host list and rebar lists are
-          // not reset in this overload.
-          this.CompleteProgress();
+          // The progress is completed and the rebar model, host list and rebar lists are reset,
+          // as in the single-element overload.
+          this.FinishExecution();
           return new List<string>();
         }
       }
       List<string> stringList = this.CollectMessages(thisExtension);
-      this.CompleteProgress();
+      this.FinishExecution();
       return stringList;
     }
 
