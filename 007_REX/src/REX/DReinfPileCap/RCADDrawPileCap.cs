@@ -381,7 +381,7 @@ namespace REX.DReinfPileCap
 			{
                 // Only the first two stirrups are compared.
                 double[] zs = new double[2];
-	            for (int i = 0; i < listcount; i++)
+	            for (int i = 0; i < 2; i++)
                 {
                     object item = oremp.Stirrups[i];
                     Rcad.Common.RCADPointArray pCr = null;
@@ -726,6 +726,16 @@ namespace REX.DReinfPileCap
 				// CreateSection can change m: it sets m to 1 for a line parallel to X, and
 				// otherwise fills slot m with a new section along the bar.
 				CreateSection(ref m, pr);
+				if (m == 1)
+				{
+					for (int i = 0; i < pr.Count; i++)
+					{
+						pr[i].X = rectpoints.LenY - pr[i].Y;
+						pr[i].Y = pr[i].Z;
+					}
+				}
+				else
+				{
                 Rcad.Common.RCADVector vr;
 				vr = new Rcad.Common.RCADVector(Vr[m]);
 				double ru = vr.Angle();
@@ -739,6 +749,7 @@ namespace REX.DReinfPileCap
 					pr[i].Y = pr[i].Z;
 				}
 				pr.Reverse();
+				}
 			}
 			else if (cmr.Side == BarSide.VRF_LAT_UPP || cmr.Side == BarSide.VRF_LAT_LOW)
 			{
@@ -1114,14 +1125,14 @@ namespace REX.DReinfPileCap
             p2D.AddVal(Sp[m].ToPoint());
             p2D.Z = 0;
             Rcad.Common.Reinforcement.RCADDistrZone[] zones = DistrZoneBuilder.Create(gel.Distribution, m_sys, 0, InputUnit, OutputUnit);
+            // Only the starting points are walked. Marks added inside the loop are appended
+            // after them.
+            int n_1 = (int)p2D.Count;
             for (int i = 0; i < zones.Length; i++)
             {
                 // Polygonal layouts ignore the zone start offset for point marks.
                 if (gremp.Layout == LayoutType.USER_POLYGONAL)
                     zones[i].dOffsetBeg = 0;
-                // Only the starting points are walked. Marks added inside the loop are appended
-                // after them.
-                int n_1 = (int)p2D.Count;
                 for (int j = 0; j < n_1; j++)
                 {
                     for (int nr = 0; nr < zones[i].nBar; nr++)
