@@ -1565,6 +1565,7 @@ namespace StructuralSections
 					contour.Add(pointArrays.GetPoint(offsetContour, i + 1));
 				}
 				contour.Add(point);
+				lastIndex = index;
 			}
 			lastSide = side;
 		}
