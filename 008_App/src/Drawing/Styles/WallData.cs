@@ -732,7 +732,7 @@ namespace Drawing.Styles
                             num4 = num6 - 2.0 * num5 - num3;
                             if (FrontSpacing < num3 || FrontSpacing > num4)
                             {
-                                FrontSpacing = ((num3 < num7) ? num7 : num3);
+                                FrontSpacing = ((a.DefaultSpacing > num4) ? num4 : a.DefaultSpacing);
                             }
                             num7 = a.WallGeometry.Wall.Friction - 2.0 * num5;
                             if (FrontLength <= 0.0 || FrontLength > num7)
@@ -1065,8 +1065,8 @@ namespace Drawing.Styles
                 {
                     Count = 6;
                 }
-                // The second bar name is filled from the same group index as the first bar.
-                SecondBarName = a.Catalog.GetBarGroup(BarIndex).GetName();
+                // The second bar name is filled from the second bar's own group index.
+                SecondBarName = a.Catalog.GetBarGroup(SecondBarIndex).GetName();
                 if (SecondLength <= 0.0)
                 {
                     SecondLength = 6.096;
