@@ -397,7 +397,12 @@ namespace Geometry.Curves
                 {
                     // When not crossed, extras go to the first and third gaps in equal halves, and
                     // an odd count is rounded up.
-                    if (count % 2 > 0) count++;
+                    if (count % 2 > 0)
+                    {
+                        count++;
+                        points = new double[3 * (count + 4)];
+                        normals = new double[3 * (count + 4)];
+                    }
                     extra[0] = count / 2;
                     extra[2] = count - extra[0];
                 }
@@ -538,7 +543,8 @@ namespace Geometry.Curves
                     if (curve.IsSorted || !isEnd || keepEnds)
                     {
                         double radius = isEnd ? curve.Threshold : curve.Limit;
-                        normal = vectorMath.Normalize(vectorMath.Add(previous, next));
+                        double[] bisector = vectorMath.Add(previous, next);
+                        normal = vectorMath.Length(bisector) == 0 ? vectorMath.Perpendicular(next) : vectorMath.Normalize(bisector);
                         halfSine = Math.Sin(vectorMath.Angle(previous, next) / 2);
                         // For almost straight vertices the bisector formula would divide by nearly
                         // zero, so only half the tolerance is used. A zero bisector falls back to
