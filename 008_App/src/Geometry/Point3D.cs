@@ -54,7 +54,8 @@ namespace Geometry
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // Equality allows a tolerance, so any points that compare equal must share one hash.
+            return 0;
         }
 
         public double GetX()
