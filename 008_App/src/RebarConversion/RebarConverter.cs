@@ -606,7 +606,7 @@ namespace RebarConversion
                             // just below even when it falls slightly short of 2π.
                             if (isLlike && bar.Segments.Count == 2)
                             {
-                                if (Math.Abs(bar.Segments[i].GetX() - 2.0 * Math.PI) < 0.1)
+                                if (Math.Abs(pang - 2.0 * Math.PI) < 0.1)
                                 {
                                     pang = pang + 0.1;
                                 }
