@@ -214,6 +214,8 @@ namespace RebarLengths
         // the direction change. Example: a 90 degree corner with radius 0.1 adds 0.1 * pi/2, about
         // 0.157.
         length += 6.283185307179586 * radius * (2.0 * angle) / 6.283185307179586;
+        // следующий перегиб начинается со следующей точки
+        arcIndex -= 3;
       }
       // объект траектория арматурного стержня может являться дугой окружности
       REX.Common.Revit.Geometry.REXElement element = elementList.FirstElement();
