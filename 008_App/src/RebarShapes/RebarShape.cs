@@ -146,6 +146,7 @@ namespace RebarShapes
                     // The edited data only reaches the bar once the editor is set back on it.
                     // Directions, position and span are set after this call.
                     rCReinforcingBar.SetROBarEditor(robarEditor);
+                    robarEditor.Close();
                     rCReinforcingBar.SetDirections(this.DistributionDirection.GetX(), this.DistributionDirection.GetY(),
                         this.DistributionDirection.GetZ(), this.LocalAxisX.GetX(), this.LocalAxisX.GetY(), this.LocalAxisX.GetZ());
                     rCReinforcingBar.Position.X = position.GetX();
@@ -274,7 +275,7 @@ namespace RebarShapes
                             selrozoData.SetAttributeNumber("RBCR_ATT_BOUNDARYSEGMENT", 1);
                             selrozoAttribute = selrozoData.GetAttribute("RBCR_ATT_BOUNDARYSEGMENT", 0);
                             selrozoAttribute.SetLongValue("RBCR_PAR_BOUNDARYSEGMENT_TYPE", 2, -1);
-                            double radius = 0.5 * this.Parameters[0].GetValue();
+                            double radius = this.Parameters[0].GetValue();
                             // The centre sits one radius below the local origin, so the circle
                             // passes through the origin.
                             Point3D center =
@@ -545,7 +546,7 @@ namespace RebarShapes
                             default(BarModifier);
                         lapParameter.SetName("LAPSPLICE");
                         selrozoAttribute = selrozoData.GetAttribute("RBCR_ATT_BAR_DEFPARAM", -1);
-                        lapParameter.SetValue(selrozoAttribute.GetDoubleValue("RBCR_PAR_BAR_LAP", -1));
+                        lapParameter.SetValue(selrozoAttribute.GetDoubleValue("RBCR_PAR_BAR_LAP", -1) / 1000.0);
                         lapParameter.SetUnit("m");
                         this.Parameters.Add(lapParameter);
                         // The lap length is turned into an angle by GetLapAngleFactor. Half of it
@@ -796,6 +797,12 @@ namespace RebarShapes
             return result;
         }
 
+        private static int GetPolylinePointCount(RebarShape shape, int index)
+        {
+            System.Collections.Generic.List<Point3D> polyline = shape.GetPolyline(index);
+            return polyline == null ? 0 : polyline.Count;
+        }
+
         /// <summary>
         /// Two shapes compare equal when the base data, code, diameter, grade, steel type and point
         /// count of polyline 0 all match; every segment length agrees within 0.002 m; and the first
@@ -809,7 +816,7 @@ namespace RebarShapes
                 (BarCodeSource)left ==
                 (BarCodeSource)right && left.GetBarCode() == right.GetBarCode() &&
                 left.GetDiameter() == right.GetDiameter() && left.GetGrade() == right.GetGrade() && left.GetSteelType() == right.GetSteelType() &&
-                checked(left.GetPolyline(0).Count == right.GetPolyline(0).Count))
+                checked(GetPolylinePointCount(left, 0) == GetPolylinePointCount(right, 0)))
             {
                 double tolerance = 0.002;
                 // Transversal bars whose first X positions coincide within tolerance are never
@@ -822,7 +829,7 @@ namespace RebarShapes
                 {
                     checked
                     {
-                        for (int i = 0; i < left.GetPolyline(0).Count - 1; i++)
+                        for (int i = 0; i < GetPolylinePointCount(left, 0) - 1; i++)
                         {
                             double leftSegmentLength =
                                 GeometryHelper
@@ -892,12 +899,12 @@ namespace RebarShapes
                 (BarCodeSource)first ==
                 (BarCodeSource)second && first.GetBarCode() == second.GetBarCode() &&
                 first.GetDiameter() == second.GetDiameter() && first.GetGrade() == second.GetGrade() && first.GetSteelType() == second.GetSteelType() &&
-                checked(first.GetPolyline(0).Count == second.GetPolyline(0).Count))
+                checked(GetPolylinePointCount(first, 0) == GetPolylinePointCount(second, 0)))
             {
                 double tolerance = 0.002;
                 checked
                 {
-                    for (int i = 0; i < first.GetPolyline(0).Count - 1; i++)
+                    for (int i = 0; i < GetPolylinePointCount(first, 0) - 1; i++)
                     {
                         double firstSegmentLength =
                             GeometryHelper.Distance(
