@@ -310,7 +310,7 @@ namespace UnitTextBoxes
 			{
 				// Validate also colours the box and, when its checks pass, stores the parsed value
 				// or the text.
-				if (!this.Validate(num))
+				if (this.Validate(num))
 				{
 					if (this.valueChangedHandler != null)
 					{
@@ -386,7 +386,7 @@ namespace UnitTextBoxes
 					if (cell.hasMin)
 					{
 						// Both limit comparisons are inclusive.
-						if (num <= cell.min)
+						if (num >= cell.min)
 						{
 							array[0] = true;
 						}
@@ -397,7 +397,7 @@ namespace UnitTextBoxes
 					}
 					if (cell.hasMax)
 					{
-						if (num >= cell.max)
+						if (num <= cell.max)
 						{
 							array[1] = true;
 						}
