@@ -572,9 +572,9 @@ namespace GeometryHelpers
         {
             XYZ ptResult = new XYZ(ptB.X - ptA.X, ptB.Y - ptA.Y, ptB.Z - ptA.Z);
 
-            // When singleUnitVector is true the raw difference ptB − ptA is returned. When it is
-            // false the difference is normalized.
-            if (singleUnitVector == false)
+            // When singleUnitVector is false the raw difference ptB − ptA is returned. When it is
+            // true the difference is normalized.
+            if (singleUnitVector == true)
             {
                 ptResult = GeometryHelper.Normalize(ptResult);
             }
