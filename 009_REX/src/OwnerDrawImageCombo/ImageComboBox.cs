@@ -31,6 +31,7 @@ namespace OwnerDrawImageCombo
 
         protected override void OnDrawItem(DrawItemEventArgs ef)
         {
+            ef.DrawBackground();
             // A negative index means no list item is being drawn, so the control text is shown,
             // indented one image width to line up with item text.
             if (ef.Index < 0) 
