@@ -109,8 +109,10 @@ namespace REX.Common.Engine.Controls
             {
                 point = _Settings.GetScreenCoord(_PointStart);
                 // The text height is given in model units, so it is scaled by zoom. A result below
-                // 1 makes the Font constructor throw here, outside the try block.
+                // 1 is too small to show, so nothing is drawn.
                 hight = _Settings.GetLength(_height);
+                if (hight < 1)
+                    return;
             }
             else
             {
