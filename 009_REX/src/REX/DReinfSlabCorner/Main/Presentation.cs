@@ -49,8 +49,8 @@ namespace REX.DReinfSlabCorner
 
         public InterSectListXYZ(XYdbl argPtCross, XYdbl argPt1, XYdbl argPt2)
         {
-            // The argPtCross argument is not stored, so the list always starts empty.
-            ptCrossList = new List<XYdbl> { };
+            // The list starts with the argPtCross argument.
+            ptCrossList = new List<XYdbl> { argPtCross };
             this.pt1 = argPt1;
             this.pt2 = argPt2;
         }
