@@ -50,14 +50,12 @@ namespace REX.DReinfSlabCorner.Main
         }
 
         /// <summary>
-        /// NodesList is replaced by a new empty list on the next line, so the passed list is not
-        /// kept and the edge starts with no nodes.
+        /// NodesList is filled with the nodes of the passed list.
         /// </summary>
         public SlabGeomEdges(SlabGeomContour argContour, int argMarker,List<SlabGeomNodes> argNodesList): base(argContour.ParentSlab, argContour.Enable, argMarker)
         {
             ParentContour = argContour;
-            NodesList = argNodesList;
-            NodesList = new List<SlabGeomNodes>();
+            NodesList = new List<SlabGeomNodes>(argNodesList);
             ElType = EElementType.edge;
             radius_ok = false;
             ModelMarkerList = new List<int>();
