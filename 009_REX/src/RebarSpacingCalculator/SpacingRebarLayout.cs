@@ -106,11 +106,26 @@ namespace RebarSpacingCalculator
             if (isGap(gap))
             {
                 double sum = GetPosition(gap);
-                // Position minus half the sizes at indices gap and gap + 1. For example, 5 - 0.4/2
-                // - 0.6/2 = 4.5.
-                return sum - this.GetGroupSize(gap) / 2 - this.GetGroupSize(gap + 1) / 2;
+                // Position minus half the sizes of the two visible groups bounding the gap. For
+                // example, 5 - 0.4/2 - 0.6/2 = 4.5.
+                return sum - this.GetGroupSize(VisibleGroupIndex(gap)) / 2 - this.GetGroupSize(VisibleGroupIndex(gap + 1)) / 2;
             }
             return 0.0;
+        }
+
+        private int VisibleGroupIndex(int k)
+        {
+            int cnt = -1;
+            for (int i = 0; i < this.GroupCount(); i++)
+            {
+                if (MatchesFilterAt(i))
+                {
+                    cnt++;
+                    if (cnt == k)
+                        return i;
+                }
+            }
+            return -1;
         }
 
         bool isGap(int n)
