@@ -381,14 +381,15 @@ namespace REX.DReinfSlabOpening
 				// xstart is the distance the bars reach past each side of the opening. For
 				// example, a bar span of 1400 against an opening of 1000 gives xstart = 0.5 *
 				// (1400 - 1000) = 200.
-				xstart = 0.5*(sys.Pref.Convert(xstart, outunit, inunit) - openingwidth);
+				if (slabOpeningReinfData.MainBars[0] != null || slabOpeningReinfData.MainBars[2] != null)
+					xstart = 0.5*(sys.Pref.Convert(xstart, outunit, inunit) - openingwidth);
 			}
 
 			RCADPointArray pntArr = new RCADPointArray();
 			// The top line is extended past the opening by xstart only on sides 3 and 1 where main
-			// bars exist. This index requires MainBars to be non-null.
-			pntArr.Add(pntRefSection + new RCADPoint(slabOpeningReinfData.MainBars[3]!=null ? -xstart : 0.0, 0, 0));
-			pntArr.Add(pntRefSection + new RCADPoint(openingwidth + (slabOpeningReinfData.MainBars[1]!=null ? xstart : 0.0), 0, 0));
+			// bars exist. Without any main bars the line is not extended.
+			pntArr.Add(pntRefSection + new RCADPoint(slabOpeningReinfData.MainBars != null && slabOpeningReinfData.MainBars[3]!=null ? -xstart : 0.0, 0, 0));
+			pntArr.Add(pntRefSection + new RCADPoint(openingwidth + (slabOpeningReinfData.MainBars != null && slabOpeningReinfData.MainBars[1]!=null ? xstart : 0.0), 0, 0));
 
 			frmwSection.AddPolyline(pntArr);
 
@@ -1221,8 +1222,10 @@ namespace REX.DReinfSlabOpening
 				{
 					prmt2.Clear();
 					// If a side has no bars, the opposite side (i + 2) is used instead. If both
-					// are null, the index throws.
+					// are null, the side is skipped.
 					int str = (rnfMainBarPlanArr[i] == null) ? i + 2 : i;
+					if (rnfMainBarPlanArr[str] == null)
+						continue;
 					prmt2.Add("ID", 
 						(int)rnfMainBarPlanArr[str][rnfMainBarPlanArr[str].Length-1].ID);
 					prmt2.Add("POSITION", (i == 0) ? (int)prmt[DescriptionKeys.MainWidth] : (int)prmt[DescriptionKeys.MainHeight]);
