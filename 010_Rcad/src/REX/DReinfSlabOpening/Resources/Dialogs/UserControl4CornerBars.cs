@@ -197,10 +197,10 @@ namespace REX.DReinfSlabOpening.Resources.Dialogs
 			barIndex = ((-1 != barIndex) ? barIndex : slabData.SpanMode);
 			spanIndex = ((-1 != spanIndex) ? spanIndex : slabData.SpanCode);
 			// Clamps to the first group so that setting SelectedIndex below cannot throw. If the
-			// list is empty, this still yields 0.
+			// list is empty, this yields -1.
 			if (barIndex >= comboBox1.Items.Count || barIndex < 0)
 			{
-				barIndex = 0;
+				barIndex = (comboBox1.Items.Count > 0) ? 0 : -1;
 			}
 			cornerTypeIndex = slabData.PrimaryOption;
 			// Setting the index raises comboBox1_SelectedIndexChanged, which fills comboBox2.
@@ -271,7 +271,7 @@ namespace REX.DReinfSlabOpening.Resources.Dialogs
 				// which refill comboBox2 and the picture.
 				comboBox1.SelectedIndex = barIndex;
 				comboBoxImage1.SelectedIndex = cornerTypeIndex;
-				comboBox2.SelectedIndex = 0;
+				comboBox2.SelectedIndex = (comboBox2.Items.Count > 0) ? 0 : -1;
 				editBox1.OnDisableAction = Autodesk.REX.Controls.CREXEditbox.EditBox.EOnDisable.ClearData;
 			}
 			else
