@@ -2175,7 +2175,7 @@ namespace RebarCoverRules
                                 return Levels.Depth.Deep;
                             }
                         }
-                        if ((start.Z < top || Math.Abs(end.Z - top) < DistanceTolerance) && (axisEnd.Z > bottom || Math.Abs(end.Z - bottom) < DistanceTolerance))
+                        if ((end.Z < top || Math.Abs(end.Z - top) < DistanceTolerance) && (axisEnd.Z > bottom || Math.Abs(end.Z - bottom) < DistanceTolerance))
                         {
                             origin = end;
                             return Levels.Depth.Bedrock;
@@ -2985,6 +2985,10 @@ namespace RebarCoverRules
         /// </summary>
         private bool AreContoursEqual(XYZArray first, XYZArray second)
         {
+            if (first != null && second != null && first.Size != second.Size)
+            {
+                return false;
+            }
             if (first != null && second != null && first.Size == second.Size && first.Size != 0)
             {
                 int startIndex = 0;
