@@ -71,8 +71,8 @@ namespace SlabOpeningExtension
         /// </summary>
         public int GroupBarCount = -1;
         /// <summary>
-        /// These are the working indices for the current entry. StoreCurrentEntry hands this same
-        /// list instance to the entry.
+        /// These are the working indices for the current entry. StoreCurrentEntry hands a copy of
+        /// this list to the entry.
         /// </summary>
         public List<int> Indices = new List<int>();
 
@@ -336,9 +336,8 @@ namespace SlabOpeningExtension
             groups[groupIndex].Entries[entryIndex].BarCount = BarCount;
             groups[groupIndex].Entries[entryIndex].BarSize = BarSize;
 
-            // This is guarded by the loaded version. When the data came from a file older than
-            // version 4, the entry keeps its old item fields.
-            if (VersionLoaded >= 4)
+            // The item fields are copied whatever version was loaded, because OnSave always
+            // writes them in the current format.
             {
                 groups[groupIndex].Entries[entryIndex].PrimaryItemIndex = PrimaryItemIndex;
                 groups[groupIndex].Entries[entryIndex].SecondaryItemIndex = ExtraLimit;
@@ -387,9 +386,9 @@ namespace SlabOpeningExtension
 
             if (anchor == Anchors.Anchor.Start)
             {
-                // This assigns the list instance itself. Later changes to Indices show up in this
-                // entry until AddEntry clears it. AddEntry would clear this entry's list too.
-                groups[groupIndex].Entries[entryIndex].Indices = Indices;
+                // This assigns a copy of the list, so later changes to Indices, including
+                // AddEntry clearing it, do not touch this entry.
+                groups[groupIndex].Entries[entryIndex].Indices = new List<int>(Indices);
             }
 
         }
@@ -639,8 +638,7 @@ namespace SlabOpeningExtension
 
         public void AddEntry(int groupIndex)
         {
-            // Clears the working indices for the new entry. The list may still be shared with an
-            // entry stored under the Start anchor.
+            // Clears the working indices for the new entry. Stored entries hold their own copies.
             Groups[groupIndex].Entries.Add(new OpeningEntry());
             Indices.Clear();
         }
