@@ -1072,7 +1072,7 @@ aaa.GetUpperBound(0));
             double a = Math.Cos(radang);
             double b = Math.Sin(radang);
 
-            Autodesk.Revit.Geometry.XYZ turnPoint = new Autodesk.Revit.Geometry.XYZ(a * p.X + b * p.Y,
+            Autodesk.Revit.Geometry.XYZ turnPoint = new Autodesk.Revit.Geometry.XYZ(a * p.X - b * p.Y,
                 b * p.X + a * p.Y, 0);
             return turnPoint;
         }
@@ -2859,8 +2859,8 @@ aaa.GetUpperBound(0));
             }
             else
             {
-                res = res + 1;
-                b = b + res * a;
+                b = b - res * a;
+                if (b < 0) b = b + a;
             }
             if (b < 0)
             {
