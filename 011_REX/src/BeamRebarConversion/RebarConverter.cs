@@ -117,7 +117,7 @@ namespace BeamRebarConversion
         {
             ushort shapeCode = group.GetShapeCode();
 
-            if (shapeCode == 800 ||
+            if (shapeCode == 8000 ||
                 shapeCode == 8001 ||
                 shapeCode == 8002 ||
                 shapeCode == 9930 ||
