@@ -401,8 +401,8 @@ namespace CurvedPanels
             }
 
             // Divide.
-            POSITIONS = new double[3 * Math.Max(4, nV)];
-            POSITIONS_D = new double[3 * Math.Max(4, nV)];
+            POSITIONS = new double[3 * Math.Max(4, (!diagonal && nV % 2 > 0) ? nV + 1 : nV)];
+            POSITIONS_D = new double[3 * Math.Max(4, (!diagonal && nV % 2 > 0) ? nV + 1 : nV)];
 
             double[] di = new double[4];
             int[] barsPerSide = new int[4];
