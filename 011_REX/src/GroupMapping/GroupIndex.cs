@@ -75,9 +75,9 @@ namespace GroupMapping
 		) {
 
 			object key = FindKey(wallNumber);
-			// FindKey returns a boxed 0 when nothing is found, so a real key equal to 0 is treated
-			// as absent and its walls cannot be removed.
-			if ((key == null) || key.Equals(0)) {
+			// FindKey returns a boxed 0 when nothing is found, so a key equal to 0 is only used
+			// when the wall is actually mapped.
+			if ((key == null) || (key.Equals(0) && !ContainsValue(wallNumber))) {
 				return;
 			}
 			ArrayList numbers = (ArrayList) map[key];
