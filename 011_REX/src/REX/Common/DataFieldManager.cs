@@ -1332,6 +1332,11 @@ namespace REX.Common
                     unitObj.DataType = EControlType.Text;
                 }
 
+                if ((aktUControll.unitName == "") || (aktUControll.unitName == "UC_Text"))
+                {
+                    unitObj.DataType = EControlType.Text;
+                }
+
                 unitObj.Separator = ThisExtension.Units.UnitsBase.DecimalSeparatorDisplay;
                 string einh_Name = ThisExtension.Units.DisplayName(aktUControll.unitName, aktUControll.power);
 
