@@ -94,12 +94,12 @@ namespace REX.Common.Parameters
             // save data to extensions
             if (SaveData)
             {
-                // Overrides may replace the array; only lengths 1 to 4 are accepted below.
+                // Overrides may replace the array; only lengths 1 to 5 are accepted below.
                 string[] data = new string[1];
                 ok = OnSaveToString(ref data, OperationType);
-                // Five or more strings, or an empty array, rejects the whole save, since only five
+                // More than five strings, or an empty array, rejects the whole save, since only five
                 // data slots exist and the loop writes all five.
-                if (ok == true && data.Length > 0 && data.Length < 5)
+                if (ok == true && data.Length > 0 && data.Length <= 5)
                 {
                     string str;
 
@@ -121,9 +121,8 @@ namespace REX.Common.Parameters
                             break;
                         }
                     }
-                    // This resets ok to true after the loop, so a read-back mismatch still counts
-                    // as success. Any slots after the mismatched one are left as they were.
-                    ok = true;
+                    // A read-back mismatch leaves ok false, so the save fails. Any slots after the
+                    // mismatched one are left as they were.
                 }
                 else
                     ok = false;
@@ -203,9 +202,9 @@ namespace REX.Common.Parameters
                     string[] data_str = strings.ToArray();
 
                     // If every slot is empty, nothing is passed on but the load still counts as
-                    // success. The stored OperationType is ignored and Data is always passed.
+                    // success. The given OperationType is passed on.
                     if (data_str.Length > 0)
-                        return OnLoadFromString(ref data_str, REXSystem.DataOperationType.Data);
+                        return OnLoadFromString(ref data_str, OperationType);
 
                     return true;
                 }
