@@ -382,17 +382,13 @@ namespace REX.Common.Parameters
                 return base.GetHostId(Element);
             }
 
-            // The old Id parameter comes first. Because the save paths write the element's own id
-            // there, a module's Id is used only when that value is missing or not an integer.
-            int id = base.GetHostId(Element);
+            // This add-in's module comes first, since the save paths write the element's own id
+            // into the old Id parameter; that parameter is used only when no module exists.
+            REXExtensionModule mod = GetExtensionModule(Element, ExtensionName);
+            if (mod != null)
+                return mod.Id;
 
-            if (id == -1)
-            {
-                // find extension in extension list
-                REXExtensionModule mod = GetExtensionModule(Element, ExtensionName);
-                if (mod != null)
-                    return mod.Id;
-            }
+            int id = base.GetHostId(Element);
 
             return id;
         }
@@ -523,7 +519,7 @@ namespace REX.Common.Parameters
                         if (i < data.Length)
                             str = data[i];
 
-                        if (str == "")
+                        if (str == null || str == "")
                             break;
 
                         List<char> data_cur = new List<char>(str);
@@ -534,9 +530,9 @@ namespace REX.Common.Parameters
                 }
             }
 
-            // Always reports success, including when OnSaveToString fails, which then leaves a
-            // module of zero length.
-            return true;
+            // Reports the result of OnSaveToString, so a failed save leaves the stored data as it
+            // was.
+            return ok;
         }
 
         /// <summary>
