@@ -4,8 +4,8 @@ namespace REX.Common
     using System.Windows.Forms;
 
     /// <summary>
-    /// Navigate runs on a new plain thread that is not STA and has no message loop, so Browser has
-    /// to be created and usable from that thread.
+    /// Start runs on a new STA thread, and Navigate is marshalled to the thread that created Browser
+    /// when needed.
     /// </summary>
     public class REXWebBrowser
     {
@@ -17,10 +17,23 @@ namespace REX.Common
         {
             System.Threading.ThreadStart start = new System.Threading.ThreadStart(this.StartThread);
             this.ThreadRef = new System.Threading.Thread(start);
+            this.ThreadRef.SetApartmentState(System.Threading.ApartmentState.STA);
             this.ThreadRef.Start();
         }
 
         public void StartThread()
+        {
+            if (this.Browser.InvokeRequired)
+            {
+                this.Browser.Invoke(new MethodInvoker(this.NavigateBrowser));
+            }
+            else
+            {
+                this.NavigateBrowser();
+            }
+        }
+
+        private void NavigateBrowser()
         {
             this.Browser.Navigate(this.URL);
         }
