@@ -361,14 +361,17 @@ namespace REX.Common
 
         /// <summary>
         /// Power is passed as a double to both the formatter and the label so the label matches the
-        /// scaled value. UnitsBase is dereferenced here without a null check, so this overload
-        /// needs an engine set.
+        /// scaled value. Without an engine set, the value is formatted by plain ToString in the
+        /// current culture.
         /// </summary>
         public string DisplayText(double DisplayValue, string UnitName, int Power, bool Unit)
         {
             string str = DisplayValue.ToString();
-            this.UnitsBase.DisplayType(UnitName);
-            str = this.FormatDisplayValue(UnitName, DisplayValue, (double) Power);
+            if (this.unitsBase != null)
+            {
+                this.UnitsBase.DisplayType(UnitName);
+                str = this.FormatDisplayValue(UnitName, DisplayValue, (double) Power);
+            }
             if (Unit)
             {
                 str = str + " " + this.DisplayName(UnitName, (double) Power);
