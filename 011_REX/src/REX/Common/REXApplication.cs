@@ -471,7 +471,7 @@ namespace REX.Common
 								REXCommand Command3		= new REXCommand(REXCommandType.Custom, "REX_InteractiveCommandCall");
 								if((bool)GetExtension().Command(ref Command3))
 								{
-									Show();
+									Res	= Show();
 								}
 							}
 						}
