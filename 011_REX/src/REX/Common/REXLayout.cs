@@ -197,7 +197,7 @@ namespace REX.Common
 			// bottom dialog first, then right dialog.
 			Items.Add(new REXLayoutItem(REXLayoutItem.LayoutType.Layout,
 				Name, GroupName, Description,
-				655L,
+				669L,
 				BottomDialog, Dialog,
 				LayoutImage));
 		}
@@ -246,9 +246,8 @@ namespace REX.Common
             toolbox.ItemSelectBorderColor = System.Drawing.Color.FromArgb((int)(System.Drawing.SystemColors.Control.R * 0.8), (int)(System.Drawing.SystemColors.Control.G * 0.8), (int)(System.Drawing.SystemColors.Control.B * 0.8));
             toolbox.BorderColor = toolbox.ItemSelectBorderColor;
 
-            // The first registered entry becomes current even when it is a group or hidden; the
-            // toolbox selection below then applies the first visible item's options without
-            // changing this field.
+            // The first registered entry becomes current for now; the toolbox selection below
+            // then applies the first visible item's options and makes that item current.
             if (Count > 0)
                 CurrentItem = Items[0];
             for (int i = 0; i < Count; i++)
@@ -338,7 +337,10 @@ namespace REX.Common
                 {
                     REXLayoutItem RSI = (REXLayoutItem)tamp.Tag;
                     if (RSI != null)
+                    {
                         REX.SetupControl(RSI.Options | ConstOptions, RSI);
+                        CurrentItem = RSI;
+                    }
                 }
             }
             else
@@ -409,20 +411,19 @@ namespace REX.Common
             var toolbox = REX.GetToolbox();
             if (toolbox == null)
                 return;
-			// Removing from the collection being enumerated may throw if a name matches; names are
-			// expected to be unique.
+			// Items are walked backwards by index so that matching ones can be removed in place.
 			foreach (Autodesk.REX.Controls.CREXToolbox.Toolbox.Tab tab in toolbox.Categories)
 			{
-				foreach (Autodesk.REX.Controls.CREXToolbox.Toolbox.Item ti in tab.Items)
+				for (int j = tab.Items.Count - 1; j >= 0; j--)
 				{
-					if (ti.Name == Name)
-						tab.Items.Remove(ti);
+					if (tab.Items[j].Name == Name)
+						tab.Items.Remove(tab.Items[j]);
 				}
 			}
-			foreach (Autodesk.REX.Controls.CREXToolbox.Toolbox.Item ti in toolbox.Items)
+			for (int j = toolbox.Items.Count - 1; j >= 0; j--)
 			{
-				if (ti.Name == Name)
-					toolbox.Items.Remove(ti);
+				if (toolbox.Items[j].Name == Name)
+					toolbox.Items.Remove(toolbox.Items[j]);
 			}
 		}
     	
