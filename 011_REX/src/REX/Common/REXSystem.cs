@@ -475,6 +475,9 @@ namespace REX.Common
                 }
             }
 
+            if (BaseString.Count == 0)
+                BaseString.Add("");
+
             //Merge strings.
             int SpaceLeft = 0;
             for (int i = 0; i < AddString.Length; i++)
