@@ -806,6 +806,10 @@ namespace REX.Common
 			{
 				lastLayoutItemName = LayoutItem.Name;
 			}
+			else
+			{
+				lastLayoutItemName = "";
+			}
 			// Only the tab bits are stored, which lets the next call compare tab sets alone.
 			PreviousOptions = order;
 		}
