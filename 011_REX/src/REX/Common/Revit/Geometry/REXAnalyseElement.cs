@@ -589,6 +589,10 @@ namespace REX.Common.Revit.Geometry
                                 {
                                     newlist[2] = CreateGrawRectangle(newlist[0], newlist[1]);
                                 }
+                                if (newlist.Count == 3)
+                                {
+                                    newlist.Add(new XYZArray());
+                                }
                                 newlist[3] = GetREXListPoint(newlist[0], newlist[2]);
 
                                 if (CreateGeomSection(newlist[0], REXSectionTypeCut.BASE)
@@ -2044,7 +2048,10 @@ namespace REX.Common.Revit.Geometry
                                 && CreateGeomSection(newlist[1], REXSectionTypeCut.TOP))
                                 {
                                     CreateGeomSection(newlist[2], REXSectionTypeCut.WIDTH);
-                                    CreateGeomSection(newlist[3], REXSectionTypeCut.ALONG);
+                                    if (newlist.Count >= 4)
+                                    {
+                                        CreateGeomSection(newlist[3], REXSectionTypeCut.ALONG);
+                                    }
 
                                     // replay start-end point
                                     m_StartPoint = SetPointTransformForReplay(ra.get_EndPoint(0), m_transform);
@@ -2333,13 +2340,16 @@ namespace REX.Common.Revit.Geometry
                 }
                 if (rexElem.typeCurveObj == REXCurveType.IS_ARC)
                 {
-                    // Only the arc length and centre are set on the new arc here. The centre is
-                    // moved into the new frame while m_transform still holds the source frame.
+                    // The arc length, radius, side orientation and centre are set on the new arc
+                    // here. The centre is moved into the new frame while m_transform still holds
+                    // the source frame.
                     REXElementArc sourceArc = (REXElementArc)rexElem;
                     XYZ centerPoint = TransformPointTo(sourceArc.rvtCenterPoint, transform);
                     m_transform = transform;
                     REXElementArc rarc = new REXElementArc(this);
                     rarc.Length = sourceArc.Length;
+                    rarc.radius = sourceArc.radius;
+                    rarc.sideOrient = sourceArc.sideOrient;
                     rarc.rvtCenterPoint = centerPoint;
                     return rarc;
                 }
