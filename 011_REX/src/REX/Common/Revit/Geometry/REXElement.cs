@@ -602,9 +602,10 @@ namespace REX.Common.Revit.Geometry
                             if ((GeometryMath.PointsEqual(start, end1) && GeometryMath.PointsEqual(start1, end))
                                 || GeometryMath.PointsEqual(start, end) && GeometryMath.PointsEqual(start1, end1))
                             {
+                                bool reversed = !(GeometryMath.PointsEqual(start, end1) && GeometryMath.PointsEqual(start1, end));
                                 for (int j = 1; j < sectionBegin.Size; j++)
                                 {
-                                    Autodesk.Revit.Geometry.XYZ point = sectionBegin[j];
+                                    Autodesk.Revit.Geometry.XYZ point = sectionBegin[reversed ? sectionBegin.Size - 1 - j : j];
                                     AddPt(point, sectionTemp, false);
                                 }
                                 listArray.RemoveAt(beginIndex);
@@ -2131,7 +2132,10 @@ namespace REX.Common.Revit.Geometry
             m_sectionWidth = null;
 
             m_familyInst.Dispose();
-            m_Box.Dispose();
+            if (m_Box != null)
+            {
+                m_Box.Dispose();
+            }
             m_EndPoint = null;
             m_StartPoint = null;
             m_transform = null;
