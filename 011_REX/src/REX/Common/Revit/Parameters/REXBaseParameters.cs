@@ -50,13 +50,14 @@ namespace REX.Common.Revit.Parameters
                 -2000450, -2008057
             };
 
-            // The binding uses only the fixed category ids above. A repeated id still matches its
-            // category only once per category in BuildCategories.
+            // The binding uses the fixed category ids above plus any added by subscribers. A
+            // repeated id still matches its category only once per category in BuildCategories.
             List<int> ListCategory = new List<int>(Categories);
             if (QueryCategories != null)
             {
                 List<int> CategoryList = new List<int>();
                 QueryCategories(CategoryList);
+                ListCategory.AddRange(CategoryList);
             }
 
             return Setup(RevitApp, ExtensionName, ListCategory);
