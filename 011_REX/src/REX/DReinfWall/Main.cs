@@ -201,9 +201,9 @@ namespace REX.DReinfWall
 				// match.
 				if (cntr1.NumberOpening > 0 && (cntr1.OutlineWindow.Count == cntr2.OutlineWindow.Count))
 				{
-					// Walks NumberOpening entries, so each window list must hold at least that
-					// many arrays or the indexer throws.
-					for (int i = 0; i < cntr1.NumberOpening; i++)
+					// Walks every entry of the window lists, which have the same length here; a
+					// loaded geometry has an opening count but no windows.
+					for (int i = 0; i < cntr1.OutlineWindow.Count; i++)
 					{
 						double[] temp1 = (double[])(cntr1.OutlineWindow[i]);
 						double[] temp2 = (double[])(cntr2.OutlineWindow[i]);
