@@ -1807,6 +1807,7 @@ namespace REX.DReinfWall
                     if (matRnfWallData.innerPoints[i].Policy == VisibilityState.Hidden)
                     {
                         i--;
+                        if (i < 0) break;
                     }
                     if (matRnfWallData.innerPoints[i] != null && horMinusArr[i] != null)
                     {
@@ -1845,6 +1846,7 @@ namespace REX.DReinfWall
                     if (matRnfWallData.outerPoints[i].Policy == VisibilityState.Hidden)
                     {
                         i--;
+                        if (i < 0) break;
                     }
                     if (matRnfWallData.outerPoints[i] != null && horPlusArr[i] != null)
                     {
@@ -2560,14 +2562,14 @@ namespace REX.DReinfWall
                 }
                 RCADBoundary bars = GetInnerHorBarsBoundary();
                 // The chain is widened to take in inner bars that stick out beyond the outline.
-                if (bars.Min.Y < bound.Min.Y)
+                if (bars != null && bars.Min.Y < bound.Min.Y)
                 {
                     dimension.Add(bars.Min);
                 }
                 dimension.Add(bound.Min);
                 // The outline's full extent.
                 dimension.Add(bound.Max);
-                if (bars.Max.Y > bound.Max.Y)
+                if (bars != null && bars.Max.Y > bound.Max.Y)
                 {
                     dimension.Add(bars.Max);
                 }
@@ -2606,14 +2608,14 @@ namespace REX.DReinfWall
                 }
                 RCADBoundary bars = GetOuterBarsBoundary();
                 // Same widening with the outer bars, along X.
-                if (bars.Min.X < bound.Min.X)
+                if (bars != null && bars.Min.X < bound.Min.X)
                 {
                     dimension.Add(bars.Min);
                 }
                 dimension.Add(bound.Min);
                 // The outline's full extent.
                 dimension.Add(bound.Max);
-                if (bars.Max.X > bound.Max.X)
+                if (bars != null && bars.Max.X > bound.Max.X)
                 {
                     dimension.Add(bars.Max);
                 }
@@ -2643,6 +2645,7 @@ namespace REX.DReinfWall
         {
             // Assumes every outer bar slot is filled. Grouped entries leave null slots, and this
             // would throw on them.
+            if (horPlusArr == null) return null;
             long[] ids = new long[horPlusArr.Length];
             for (int i = 0; i < horPlusArr.Length; i++)
             {
@@ -2656,6 +2659,7 @@ namespace REX.DReinfWall
         private RCADBoundary GetInnerHorBarsBoundary()
         {
             // Same null-slot assumption for the inner bars.
+            if (horMinusArr == null) return null;
             long[] ids = new long[horMinusArr.Length];
             for (int i = 0; i < horMinusArr.Length; i++)
             {
