@@ -391,7 +391,7 @@ namespace Rcad.Common.Acad
                                           xRight - point.X - offset * System.Math.Sin(angle), yUpRight - point.Y - offset * System.Math.Cos(angle), 0 };
                                         if (lastLenHave)
                                         {
-                                            coords[6] = coords[3] - lastLen;
+                                            coords[6] = coords[3] + lastLen;
                                         }
                                     }
                                 }
