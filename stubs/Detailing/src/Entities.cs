@@ -161,6 +161,7 @@ namespace Detailing.Stub
 
         public override string ObjectName { get { return "AcDbText"; } }
         public ESelrozoAcAlignment Alignment { get; set; }
+        public string StyleName { get; set; }
 
         /// <summary>The point the text is aligned on when its alignment is not left.</summary>
         public object TextAlignmentPoint

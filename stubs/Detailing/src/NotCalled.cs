@@ -300,7 +300,6 @@ namespace Detailing.Stub
 
     public partial class TextEntity
     {
-        string ISelrozoAcadText.StyleName { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         double ISelrozoAcadText.Rotation { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         double ISelrozoAcadText.ObliqueAngle { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
     }

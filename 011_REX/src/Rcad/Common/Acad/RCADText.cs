@@ -112,6 +112,7 @@ namespace Rcad.Common.Acad
             for (int i = 0; i < TextArray.Length; i++)
             {
                 DrasaRex.ISelrozoAcadText pText = Model.AddText(TextArray[i], pt.ToArray(), height);
+                pText.StyleName = TextStyleName;
                 pText.Alignment = Alignment;
                 // With a non-left alignment the alignment point, not the insertion point, sets
                 // where the text lands.
