@@ -523,8 +523,8 @@ namespace Rcad.Common.Acad
 			ProfileEntityId = CreateSteelProfile(IdProfile, IdMaterial);
 			Entities.Add(ProfileEntityId);
 
-			// When NumView is above 0, ViewArea and ViewAngle must also be set, because index 0 of
-			// both is read below.
+			// ViewArea and ViewAngle may be left unset, and then the defaults below are used for
+			// every view, the mark and the section.
 			if (NumView > 0) viewEntityId = new int[NumView];
 			for (int i = 0; i < NumView; i++)
 			{
@@ -562,7 +562,7 @@ namespace Rcad.Common.Acad
 				RCADPoint es = ss + new RCADPoint(1.5 * ent, 0, 0);
 				RCADVector tp = new RCADVector(0.0, -0.3 * ent, 0.0);
 
-				sectionMarkEntityId = CreateSteelEntitySectionMark(viewEntityId[0], ss, es, tp, ViewArea[0]);
+				sectionMarkEntityId = CreateSteelEntitySectionMark(viewEntityId[0], ss, es, tp, ViewArea != null ? ViewArea[0] : sAreaName);
 				Entities.Add(sectionMarkEntityId);
 			}
 
@@ -570,7 +570,7 @@ namespace Rcad.Common.Acad
 			// then no section is made.
 			if (sectionMarkEntityId != 0)
 			{
-				sectionEntityId = CreateSteelEntitySection(ProfileEntityId, sectionMarkEntityId, SectionPt, ViewAngle[0], SectionArea);
+				sectionEntityId = CreateSteelEntitySection(ProfileEntityId, sectionMarkEntityId, SectionPt, ViewAngle != null ? ViewAngle[0] : 3, SectionArea);
 				Entities.Add(sectionEntityId);
 			}
 
