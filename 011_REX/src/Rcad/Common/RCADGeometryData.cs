@@ -189,9 +189,14 @@ namespace Rcad.Common
         }
         public override int GetHashCode()
         {
-            // The hash stays per reference while equality goes by value, so equal points can hash
-            // differently in hashed collections.
-            return base.GetHashCode();
+            // The hash goes by value like equality, so equal points hash alike in hashed collections.
+            unchecked
+            {
+                int h = X.GetHashCode();
+                h = (h * 397) ^ Y.GetHashCode();
+                h = (h * 397) ^ Z.GetHashCode();
+                return h;
+            }
         }
         public static bool operator !=(RCADPoint pt1, RCADPoint pt2)
         {
