@@ -463,9 +463,9 @@ namespace Rcad.Common {
                 for (int j = 0; j < list.Count; j++) {
                     RCADPointArray bartmp = (RCADPointArray)ptaBar[(int)list[j]];
                     if (Math.Abs(ptaBar[i][0].X - bartmp[0].X) < 2 * _diam[i]) {
-                        // Bar i is farther from the middle than the kept bar, so i may replace it;
+                        // Bar i is closer to the middle than the kept bar, so i may replace it;
                         // otherwise i is dropped and the scan stops.
-                        if (Math.Abs(_mid.X - ((RCADPointArray)ptaBar[i])[0].X) > Math.Abs(_mid.X - ((RCADPointArray)bartmp)[0].X))
+                        if (Math.Abs(_mid.X - ((RCADPointArray)ptaBar[i])[0].X) < Math.Abs(_mid.X - ((RCADPointArray)bartmp)[0].X))
                             remswitch = j;
                         else {
                             remswitch = -1;
