@@ -107,15 +107,15 @@ namespace Rcad.Common
 
         public static double      Angle(RCADVector _U, RCADVector _V)
         {   double _sp = ProductScalar(_U, _V);
-            // Rounding can push _tsp slightly outside [-1, 1], and then the square root below
-            // yields NaN.
+            // Rounding can push _tsp slightly outside [-1, 1]; such values are treated as the
+            // bounds so the square root below is never taken of a negative number.
             double _tsp = _sp / (_U.Length * _V.Length);
             double _t;
 
             // по формуле arctg(x) = arctg(-x) + pi/2   -.5*pi <= x< .5*pi
-            if (1 == _tsp)
+            if (_tsp >= 1)
                 _t = 0;
-            else if (-1 == _tsp)
+            else if (_tsp <= -1)
                 _t = Math.PI;
             else
                 _t = Math.Atan(-_tsp / Math.Sqrt(1 - _tsp * _tsp)) + 2 * Math.Atan(1);
