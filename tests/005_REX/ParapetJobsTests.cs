@@ -213,7 +213,7 @@ namespace Scientific.Tests.Parapet
         }
 
         [Fact]
-        public void Draw_PutsTheSectionAndItsBarsIntoTheDetailingProgram()
+        public void Draw_PutsTheSectionAndItsBarsIntoTheDetailingProgram_DescribedAsTheProgramsStyleAsks()
         {
             Document document;
             ExternalCommandData data = Open(out document);
@@ -226,6 +226,11 @@ namespace Scientific.Tests.Parapet
             File.Delete(file);
             Assert.Equal(2, lines.Count(l => l.StartsWith("BAR ") && l.Contains("RBCR_ATT_BOUNDARYSEGMENT")));
             Assert.Single(lines.Where(l => l.StartsWith("DISTRIBUTION ")));
+            // the descriptions give the spacing; the bar shape only where the program's description style asks for it
+            string[] barDescriptions = lines.Where(l => l.StartsWith("DESCRIPTION ") && l.Contains("type=OT_SHAPE_DESCR")).ToArray();
+            Assert.Equal(2, barDescriptions.Length);
+            Assert.All(barDescriptions, l => Assert.Contains("HAVESPACE=1", l));
+            Assert.All(barDescriptions, l => Assert.Contains("HAVESHAPE=0", l));
             Assert.Contains(lines, l => l.StartsWith("TABLE "));
             Assert.Empty(Rebars(document));
         }

@@ -37,9 +37,9 @@ namespace Rcad.Common.Reinforcement
       par.bHaveComment = par.sComment.Length>0;
       par.bHaveLength = param.ContainsKey("LENGTHHAVE")?(bool)param["LENGTHHAVE"]:false;
       par.bHaveSteel = param.ContainsKey("STEELHAVE")?(bool)param["STEELHAVE"]:false;
-      // The shape flag reads the SPACEHAVE key, the same one used for the spacing flag, and falls
+      // The shape flag reads the SHAPEHAVE key and falls
       // back to the BarShape preference only when that key is absent.
-      par.bHaveShape = param.ContainsKey("SPACEHAVE")?(bool)param["SPACEHAVE"]:rcSys.Pref.RBCR.BarShape;
+      par.bHaveShape = param.ContainsKey("SHAPEHAVE")?(bool)param["SHAPEHAVE"]:rcSys.Pref.RBCR.BarShape;
       par.bForceBarNum = param.ContainsKey("FORCENUM")?(bool)param["FORCENUM"]:false;
       par.bFalseDescription = param.ContainsKey("FALSEDESC")?(bool)param["FALSEDESC"]:false;
       par.iTabTextPosition = param.ContainsKey("TEXTPOSITION")?(int)param["TEXTPOSITION"]:(int)(EDescTextPosition.Auto);
