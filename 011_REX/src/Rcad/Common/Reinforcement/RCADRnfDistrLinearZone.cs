@@ -221,15 +221,17 @@ namespace Rcad.Common.Reinforcement
 
             RCADPointArray ptaPoints = new RCADPointArray();
             RCADVector vecSegment = new RCADVector(ptaBoundary[0], ptaBoundary[1]).Unitary;
+            double dZoneBeg = 0;
 
             for (int i = 0; i < this.rdzZone.Length; i++)
             {
                 for (int j = 0; j < this.rdzZone[i].nBar; j++)
                 {
                     RCADPoint ptBar = ptaBoundary[0] +
-                                      (rdzZone[i].dOffsetBeg + ((double)j * (double)this.rdzZone[i].dSpace)) * vecSegment;
+                                      (dZoneBeg + rdzZone[i].dOffsetBeg + ((double)j * (double)this.rdzZone[i].dSpace)) * vecSegment;
                     ptaPoints.Add(ptBar);
                 }
+                dZoneBeg = (double)this.rdzZone[i].dEnd;
             }
 
             return ptaPoints;
