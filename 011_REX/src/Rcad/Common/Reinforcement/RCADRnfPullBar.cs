@@ -357,9 +357,9 @@ namespace Rcad.Common.Reinforcement
                     pAtt.SetLongValue("RBCR_PAR_DESCPOSITION", 1);
                     pAtt.SetDoubleValue("RBCR_PAR_TABLETANGLE", dblDirAngle);
                     // The description point is moved 0.75 tab size along the tablet angle.
-                    // dblDirAngle is already in degrees yet goes into Math.Cos and Math.Sin.
-                    pnt += rcSys.Pref.Convert(new RCADPoint(0.75 * rcSys.Pref.Pull.TabSize * rcSys.Pref.Scale * Math.Cos(dblDirAngle)
-                        , 0.75 * rcSys.Pref.Pull.TabSize * rcSys.Pref.Scale * Math.Sin(dblDirAngle), 0), rcSys.Pref.Unit.Work, EUnit.MM);
+                    // dblDirAngle is in degrees and is converted to radians for Math.Cos and Math.Sin.
+                    pnt += rcSys.Pref.Convert(new RCADPoint(0.75 * rcSys.Pref.Pull.TabSize * rcSys.Pref.Scale * Math.Cos(dblDirAngle * Math.PI / 180.0)
+                        , 0.75 * rcSys.Pref.Pull.TabSize * rcSys.Pref.Scale * Math.Sin(dblDirAngle * Math.PI / 180.0), 0), rcSys.Pref.Unit.Work, EUnit.MM);
 
                     pAtt = pData.GetAttribute("RBCR_ATT_DESCRIPTIONPOINT", -1);
                     pAtt.SetPoint3dValue("RBCR_PAR_POINT_POINT", rcSys.Pref.Convert(pnt.ToArray()));
