@@ -166,7 +166,7 @@ namespace RebarConversion3
             RebarModels.RebarShapeBuilder shape = bar;
             switch (((RebarEntries.RebarGroup)shape).GetShapeCode())
             {
-                case 800: break;
+                case 8000: break;
                 case 8001: break;
                 case 8002: break;
                 case 9930: break;
