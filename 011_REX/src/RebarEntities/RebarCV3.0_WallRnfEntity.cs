@@ -159,7 +159,7 @@ namespace RebarEntities
                 try/*определение величины нахлеста - только для стержня*/
                 {
                     this.pAtt = this.pData.GetAttribute("RBCR_ATT_BAR_DEFPARAM", -1);
-                    this.LapLength = this.pAtt.GetDoubleValue("RBCR_PAR_BAR_LAP");
+                    this.LapLength = rcSys.Pref.Convert(this.pAtt.GetDoubleValue("RBCR_PAR_BAR_LAP"), rcSys.Pref.Unit.Work, rcSys.Pref.Unit.User);
                 }
                 catch{this.LapLength = 0;}
             }
