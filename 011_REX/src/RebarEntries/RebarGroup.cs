@@ -241,10 +241,10 @@ namespace RebarEntries
                     aName++;
                 }
 
-                // b must be at least six characters long, or Substring throws. When this branch is
-                // taken, Attributes[0] must exist, or indexing throws. Example: position X 1.0 and
+                // b must be at least six characters long, or Substring throws. This branch is
+                // taken only when Attributes[0] exists. Example: position X 1.0 and
                 // first attribute 0.25 give a stored X of 1.25.
-                if (b.Substring(0, 6) == "20.1.3" && this.SteelType == IRCSteelType.asSteelIIIa && this.DirectionY.GetX() < -0.5)
+                if (b.Substring(0, 6) == "20.1.3" && this.SteelType == IRCSteelType.asSteelIIIa && this.DirectionY.GetX() < -0.5 && this.Attributes.Count > 0)
                     this.Positions.Add(new LinkModels.RobotPoint(a.Position.X + this.Attributes[0].GetValue(), a.Position.Y, a.Position.Z));
                 else
                     this.Positions.Add(new LinkModels.RobotPoint(a.Position.X, a.Position.Y, a.Position.Z));
