@@ -134,6 +134,7 @@ namespace RebarModels
 					TData.GetAttribute("RBCR_ATT_BAR_DEFPARAM", -1).SetDoubleValue("RBCR_PAR_BAR_HOOKL2", EndHook.GetLength() * 1000);
 
 					BreinforcingBar.SetROBarEditor(REditor);
+					REditor.Close();
 					BreinforcingBar.SetDirections(DirectionX.GetX(), DirectionX.GetY(), DirectionX.GetZ(), DirectionY.GetX(), DirectionY.GetY(), DirectionY.GetZ());
 					BreinforcingBar.Position.X = position.GetX();
 					BreinforcingBar.Position.Y = position.GetY();
@@ -203,7 +204,7 @@ namespace RebarModels
 					if (!isRoundStirrup && shapeName != "")
 					{
 						// Shape parameters are sent to data model
-						int numAttribute = TData.GetAttributeNumber("RBCR_ATT_BOUNDARYSEGMENT");
+						int numAttribute = TData.GetAttributeNumber("RBCR_ATT_BAR_TEMPLATE_PARAM");
 						foreach (UnitValueModel.BarAttribute segment in Attributes)
 						{
 							// This stops once the template runs out of parameters, so extra
