@@ -1411,13 +1411,12 @@ namespace RebarPlacement {
 			// set reinforce params
 			if (a.BarTypes[0] != null) {
 				ElementId barTypeId = new ElementId(), hookTypeId = new ElementId();
-				// barTypeId is filled from the hook type and hookTypeId from the bar type, and
-				// they are written to the BAR_TYPE and SPACING_TYPE parameters in that crossed
-				// order.
+				// barTypeId is filled from the bar type and hookTypeId from the hook type, and
+				// they are written to the BAR_TYPE and SPACING_TYPE parameters.
 				if (a.HookTypes[0] != null)
-					barTypeId = a.HookTypes[0].Id;
+					hookTypeId = a.HookTypes[0].Id;
 				if (a.BarTypes[0] != null)				
-					hookTypeId = a.BarTypes[0].Id;
+					barTypeId = a.BarTypes[0].Id;
 				
 				GeometryMath.SetParameterValue(rebar, 
 					BuiltInParameter.REBAR_SYSTEM_MAJOR_BAR_SPACING, 
@@ -1434,9 +1433,9 @@ namespace RebarPlacement {
 			if (a.BarTypes[1] != null) {
 				ElementId barTypeId = new ElementId(), hookTypeId = new ElementId();
 				if (a.HookTypes[1] != null)
-					barTypeId = a.HookTypes[1].Id;
+					hookTypeId = a.HookTypes[1].Id;
 				if (a.BarTypes[1] != null)				
-					hookTypeId = a.BarTypes[1].Id;
+					barTypeId = a.BarTypes[1].Id;
 				
 				GeometryMath.SetParameterValue(rebar, 
 					BuiltInParameter.REBAR_SYSTEM_MINOR_BAR_SPACING, 
@@ -1456,9 +1455,9 @@ namespace RebarPlacement {
 				if (a.BarTypes[0] != null) {
 					ElementId barTypeId = new ElementId(), hookTypeId = new ElementId();
 					if (a.HookTypes[0] != null)
-						barTypeId = a.HookTypes[0].Id;
+						hookTypeId = a.HookTypes[0].Id;
 					if (a.BarTypes[0] != null)				
-						hookTypeId = a.BarTypes[0].Id;
+						barTypeId = a.BarTypes[0].Id;
 					
 					GeometryMath.SetParameterValue(rebar, 
 						BuiltInParameter.REBAR_SYSTEM_MAJOR_BAR_SPACING2, 
@@ -1475,9 +1474,9 @@ namespace RebarPlacement {
 				if (a.BarTypes[1] != null) {
 					ElementId barTypeId = new ElementId(), hookTypeId = new ElementId();
 					if (a.HookTypes[1] != null)
-						barTypeId = a.HookTypes[1].Id;
+						hookTypeId = a.HookTypes[1].Id;
 					if (a.BarTypes[1] != null)				
-						hookTypeId = a.BarTypes[1].Id;
+						barTypeId = a.BarTypes[1].Id;
 					
 					GeometryMath.SetParameterValue(rebar, 
 						BuiltInParameter.REBAR_SYSTEM_MINOR_BAR_SPACING2, 
@@ -1772,9 +1771,8 @@ namespace RebarPlacement {
 				ReadOnlyCollection<RebarHookType> hooks = GetStandardHookTypes();
 				foreach(RebarHookType item in hooks) {
 					RebarHook hook = RebarCatalogHelper.ReadRebarHookData(item);
-					// The comparison uses the RebarHook == operator with the unconverted argument
-					// a, not the converted newArg.
-					if (hook == a)
+					// The comparison uses the RebarHook == operator with the converted newArg.
+					if (hook == newArg)
 						return item;
 				}
 				
