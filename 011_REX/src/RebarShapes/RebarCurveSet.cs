@@ -62,9 +62,9 @@ namespace RebarShapes
                     last[2] = curve.Offsets[curve.Offsets.Length - 1];
                     // Direction from the second point back to the first, negated, would shrink the
                     // bar; second minus first points inward, so adding its negation would be
-                    // needed to grow outward. The shift is taken as computed here.
-                    double[] startShift = App.Geometry.GeometryMath.Normalize(App.Geometry.GeometryMath.Subtract(second, first));
-                    double[] endShift = App.Geometry.GeometryMath.Normalize(App.Geometry.GeometryMath.Subtract(penultimate, last));
+                    // needed to grow outward. The shift is taken as that negation here.
+                    double[] startShift = App.Geometry.GeometryMath.Normalize(App.Geometry.GeometryMath.Subtract(first, second));
+                    double[] endShift = App.Geometry.GeometryMath.Normalize(App.Geometry.GeometryMath.Subtract(last, penultimate));
                     // With Ratio 0.2 and a unit direction, each end moves by 0.1.
                     startShift = App.Geometry.GeometryMath.Scale(startShift, curve.Ratio / 2.0);
                     endShift = App.Geometry.GeometryMath.Scale(endShift, curve.Ratio / 2.0);
