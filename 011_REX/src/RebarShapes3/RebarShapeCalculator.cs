@@ -170,6 +170,7 @@ namespace RebarShapes3
 				// Adds an arc of radius offset / 2 over the turning angle 2·(π/2 − half-angle).
 				// For a right angle that is π/2 · offset / 2.
 				num += 2.0 * Math.PI * a4 * (2.0 * num4) / (2.0 * Math.PI);
+				i -= 3;
 			}
 			// The group's geometry decides whether an arc correction and the hook lengths apply.
 			// When it returns null, only the straight estimate is returned, with no hook lengths.
@@ -182,12 +183,12 @@ namespace RebarShapes3
 				{
 					REX.Common.Revit.Geometry.REXElementArc rEXElementArc = rEXElement as REX.Common.Revit.Geometry.REXElementArc;
 					Autodesk.Revit.Geometry.XYZ xYZ = new Autodesk.Revit.Geometry.XYZ(a[0], a[1], a[2]);
-					Autodesk.Revit.Geometry.XYZ xYZ2 = new Autodesk.Revit.Geometry.XYZ(a[3], a[4], a[5]);
+					Autodesk.Revit.Geometry.XYZ xYZ2 = new Autodesk.Revit.Geometry.XYZ(a[a.Length - 3], a[a.Length - 2], a[a.Length - 1]);
 					double x = xYZ.X;
 					// The end's local X is measured from the far end of the first wall length,
 					// while the start's X is used as is.
 					double x2 = xYZ2.X - elementGroup.GetFirstLength();
-					Autodesk.Revit.Geometry.XYZ rvtCenterPoint = rEXElementArc.rvtCenterPoint;
+					Autodesk.Revit.Geometry.XYZ rvtCenterPoint = App.Geometry.GeometryMath.TransformPoint(rEXElementArc.rvtCenterPoint, rEXElement.rvtTransform);
 					xYZ = App.Geometry.GeometryMath.TransformPoint(xYZ, rEXElement.rvtTransform);
 					// The center is lifted to the bar's height so the radius is measured
 					// horizontally.
