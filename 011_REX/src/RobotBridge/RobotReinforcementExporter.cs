@@ -308,8 +308,8 @@ namespace RobotBridge
 
                 robotApp.Interactive = 0;
 
-                // Levels and collection items are 1-based in Robot. The break leaves only the
-                // inner loop, so the scan continues on the next level.
+                // Levels and collection items are 1-based in Robot. The scan stops at the first
+                // active beam found on any level.
                 for (int i = 1; i <= CompMngr.LevelCount; i++)
                 {
                     string lName = CompMngr.GetLevelName(i);
@@ -321,7 +321,8 @@ namespace RobotBridge
                         beam = (RCBeam)((IRobotProjectComponent)col.Get(j)).Data;
                         if (((IRCBeam)beam).IsActive)
                         {
-                            break;
+                            robotApp.Interactive = 1;
+                            return beam;
                         }
                     }
                 }
@@ -356,7 +357,8 @@ namespace RobotBridge
                         column = (RCColumn)((IRobotProjectComponent)col.Get(j)).Data;
                         if (((IRCColumn)column).IsActive)
                         {
-                            break;
+                            robotApp.Interactive = 1;
+                            return column;
                         }
                     }
                 }
@@ -391,7 +393,8 @@ namespace RobotBridge
                         foot = (RCFoot)((IRobotProjectComponent)col.Get(j)).Data;
                         if (((IRCFoot)foot).IsActive)
                         {
-                            break;
+                            robotApp.Interactive = 1;
+                            return foot;
                         }
                     }
                 }
