@@ -1628,10 +1628,10 @@ namespace RobotReinforcement
 		private static void ReadStart(RebarGroup group, out int startAngle, out double bendRadius, out double startLength)
 		{
 			// The hook angle is taken from the second segment, so this requires a group with at
-			// least two segments. The cast truncates toward zero rather than rounding: 1.5707 rad
-			// * 57.2957795131 = 89.997 becomes 89, which matches none of the 0/90/135/180 cases
+			// least two segments. The value is rounded to the nearest whole degree: 1.5707 rad
+			// * 57.2957795131 = 89.997 becomes 90, which matches the 0/90/135/180 cases
 			// used elsewhere.
-			startAngle = (int)(group.Segments[1].GetAngle() * RadiansToDegrees);
+			startAngle = (int)Math.Round(group.Segments[1].GetAngle() * RadiansToDegrees);
 			bendRadius = group.Segments[1].GetBendRadius();
 			startLength = group.Segments[0].GetLength();
 		}
@@ -1641,7 +1641,7 @@ namespace RobotReinforcement
 			// Uses the last segment for both angle and length; on a two-segment bar this is the
 			// same segment that ReadStart reads as the hook, so start and end then describe one
 			// bend.
-			endAngle = (int)(group.Segments[group.Segments.Count - 1].GetAngle() * RadiansToDegrees);
+			endAngle = (int)Math.Round(group.Segments[group.Segments.Count - 1].GetAngle() * RadiansToDegrees);
 			endLength = group.Segments[group.Segments.Count - 1].GetLength();
 		}
 
