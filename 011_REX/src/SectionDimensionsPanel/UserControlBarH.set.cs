@@ -267,7 +267,7 @@ namespace SectionDimensionsPanel
             {
                 ThisExtension.DFM.SetBaseMaxValue(sideCoverCombo, true, d.MaxSideCover());
                 ThisExtension.DFM.SetBaseMaxValue(bottomCoverCombo, true, d.MaxSideCover());
-                ThisExtension.DFM.SetBaseMaxValue(topCoverCombo, true, 0.02);
+                ThisExtension.DFM.SetBaseMaxValue(topCoverCombo, true, d.MaxTopCover());
 
                 ThisExtension.DFM.SetBaseMinValue(sideCoverCombo, true, d.MinSideCover());
                 ThisExtension.DFM.SetBaseMinValue(bottomCoverCombo, true, d.MinSideCover());
