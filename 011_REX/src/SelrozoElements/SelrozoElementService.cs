@@ -28,8 +28,8 @@ namespace SelrozoElements
 		}
 
 		/// <summary>
-		/// Names are compared trimmed and case-insensitively. If the iterator cannot be created the
-		/// name counts as taken, so callers that rename on a clash do not create a duplicate.
+		/// Names are compared trimmed and case-insensitively. If the iterator cannot be created an
+		/// exception is thrown, so callers that rename on a clash do not create a duplicate.
 		/// </summary>
 		internal bool ElementNameExists(string name)
 		{
@@ -42,9 +42,9 @@ namespace SelrozoElements
 			{
 				iterator = editService.CreateElementIterator();
 			}
-			catch
+			catch (System.Exception ex)
 			{
-				return true;
+				throw new System.Exception(Rcad.Common.RCADTXT.ERR + Rcad.Common.RCADTXT.ERRCantCreateElement, ex);
 			}
 			if (iterator == null)
 			{
@@ -64,7 +64,7 @@ namespace SelrozoElements
 				data = elementEditor.GetData();
 				attribute = data.GetAttribute("RBCR_GENERAL", -1);
 				elementName = attribute.GetStringValue("RBCR_PAR_NAME", -1).Trim();
-				found = elementName.ToUpper() == name.ToUpper();
+				found = elementName.ToUpper() == name.Trim().ToUpper();
 				elementEditor.Close();
 				// The editor is released on every pass, because each pass creates a new one.
 				ReleaseEditors();
@@ -148,6 +148,7 @@ namespace SelrozoElements
 					WriteColumnTable((Rcad.Common.Reinforcement.sRnfTableColumnPar[])table["ADD_DATA"]);
 					break;
 			}
+			ReleaseEditors();
 		}
 
 		internal void AddMembers(int elementId, long[] memberIds)
@@ -339,7 +340,7 @@ namespace SelrozoElements
 					// written, so the server sees no gaps.
 					for (; src < beams[row].BarId.Length; src++)
 					{
-						if (beams[row].BarId[src] >= 0)
+						if (beams[row].BarId[src] > 0)
 						{
 							attribute.SetObjectIdValue("RBCR_PAR_BAR_ID", beams[row].BarId[src], dst);
 							attribute.SetLongValue("RBCR_PAR_BAR_TYPE", beams[row].BarType[src], dst);
@@ -367,7 +368,7 @@ namespace SelrozoElements
 					int dst = 0;
 					for (; src < beams[row].StirId.Length; src++)
 					{
-						if (beams[row].StirId[src] >= 0)
+						if (beams[row].StirId[src] > 0)
 						{
 							attribute.SetObjectIdValue("RBCR_PAR_STIRRUP_ID", beams[row].StirId[src], dst);
 							attribute.SetLongValue("RBCR_PAR_STIRRUP_TYPE", beams[row].StirType[src], dst);
