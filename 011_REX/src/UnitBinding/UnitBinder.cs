@@ -809,9 +809,9 @@ namespace UnitBinding
                 int num = this.IndexOfEditBox(box);
                 if (0 <= num)
                 {
-                    // Fires valueChanged for any state except VALID, and valueEdited only when the
-                    // box is VALID.
-                    if ((box.GetState() != EControlState.VALID) || (box.GetState() == EControlState.INVALID))
+                    // Fires valueChanged when the box is VALID or INVALID, and valueEdited for any
+                    // other state.
+                    if ((box.GetState() == EControlState.VALID) || (box.GetState() == EControlState.INVALID))
                     {
                         if (this.valueChanged != null)
                         {
