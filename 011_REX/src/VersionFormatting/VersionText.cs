@@ -47,12 +47,12 @@ namespace VersionFormatting
         {
             string s = version.Major.ToString() + "." + version.Minor.ToString();
 
-            if (version.Build != 0)
+            if (version.Build > 0 || (includeRevision && version.Revision > 0))
                 s += "." + version.Build;
 
             if (includeRevision)
             {
-                if (version.Revision != 0)
+                if (version.Revision > 0)
                     s += "." + version.Revision;
             }
 
