@@ -246,6 +246,15 @@ namespace WallStudControls
 			// 0.4 allows 7 rows.
 			int maxRows = (int)(this.settingsData.WallGeometry.GeomH / dimensionBar.GetOffsetValue());
 			int maxColumns = (int)(this.settingsData.WallGeometry.GeomL / dimensionBar.GetPitchDiameterValue());
+			// The Primary pattern works in pairs, so its limits are rounded down to an even
+			// number. No limit is allowed below the control's current Minimum.
+			if (this.GetDistributionMode() == DisplayMode.Primary)
+			{
+				maxRows -= maxRows % 2;
+				maxColumns -= maxColumns % 2;
+			}
+			maxRows = Math.Max(maxRows, (int)this.numericUpDown1.Minimum);
+			maxColumns = Math.Max(maxColumns, (int)this.numericUpDown2.Minimum);
 			// Each Value is lowered before its Maximum. Assigning a Value above the current
 			// Maximum would throw, and lowering Maximum first would clamp the value without this
 			// explicit step.
