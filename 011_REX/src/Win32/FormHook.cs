@@ -109,12 +109,18 @@ namespace Win32
 					}
 					else if (keyCode == 27 && this.form != null && this.form.CancelButton != null) //ESCAPE
 					{
-						this.form.CancelButton.PerformClick();
+						if (msg == 0x0100) // WM_KEYDOWN
+							this.form.CancelButton.PerformClick();
 						return;
 					}
 					else if (keyCode == 13 && this.form != null && this.form.AcceptButton != null) //ENTER
 					{
-						this.form.AcceptButton.PerformClick();
+						if (msg == 0x0100) // WM_KEYDOWN
+							this.form.AcceptButton.PerformClick();
+						Marshal.WriteInt32(e.lParam, Marshal.OffsetOf(typeof(User32.MSG), "Msg").ToInt32(), 0);
+						Marshal.WriteInt32(e.lParam, Marshal.OffsetOf(typeof(User32.MSG), "wParam").ToInt32(), 0);
+						Marshal.WriteInt32(e.lParam, Marshal.OffsetOf(typeof(User32.MSG), "lParam").ToInt32(), 0);
+						return;
 					}
 				}
 			}
