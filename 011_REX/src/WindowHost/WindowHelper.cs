@@ -75,8 +75,7 @@ namespace WindowHost
 		public static void RedrawMainWindow()
 		{
 			IntPtr value = Process.GetCurrentProcess().MainWindowHandle;
-			Win32.User32.RECT _RECT = default(Win32.User32.RECT);
-			Win32.User32.RedrawWindow(value, ref _RECT, IntPtr.Zero, 385u);
+			Win32.User32.RedrawWindow(value, IntPtr.Zero, IntPtr.Zero, 385u);
 		}
 
 		public static IWW GetParentWindow()

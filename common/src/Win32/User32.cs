@@ -65,6 +65,9 @@ namespace Win32
 		public static extern bool RedrawWindow(IntPtr hWnd, ref RECT lprcUpdate, IntPtr hrgnUpdate, uint flags);
 
 		[DllImport("user32.dll")]
+		public static extern bool RedrawWindow(IntPtr hWnd, IntPtr lprcUpdate, IntPtr hrgnUpdate, uint flags);
+
+		[DllImport("user32.dll")]
 		public static extern bool IsWindow(IntPtr hWnd);
 
 		[DllImport("user32.dll")]
