@@ -334,7 +334,7 @@ namespace AutodeskRexLogging
 
                     line = line.Replace("{date}", date);
                     line = line.Replace("{time}", time);
-                    line = line.Replace("{level}", levelTags[level]);
+                    line = line.Replace("{level}", levelTags.ContainsKey(level) ? levelTags[level] : level.ToString());
                     line = line.Replace("{message}", message);
 
                     // The file is reopened and closed for every entry, so other processes can read
