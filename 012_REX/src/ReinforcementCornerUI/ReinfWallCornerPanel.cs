@@ -177,7 +177,7 @@ namespace ReinforcementCornerUI
                 }
                 if (this.coverAsTextBox)
                 {
-                    base.ThisExtension.DFM.SetDataBase(this.comboCover.EditBox, this.selectedCover.Distance);
+                    base.ThisExtension.DFM.SetDataBase(this.comboCover.EditBox, (this.selectedCover != null) ? this.selectedCover.Distance : this.data.Offset.Offset);
                 }
                 else
                 {
