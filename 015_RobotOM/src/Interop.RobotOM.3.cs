@@ -8,8 +8,8 @@ namespace RobotOM
 		I_DBCB2_AUTO = 0,
 		I_DBCB2_A = 1,
 		I_DBCB2_B = 2,
-		I_DBCB2_C = 2,
-		I_DBCB2_D = 2,
+		I_DBCB2_C = 3,
+		I_DBCB2_D = 4,
 	}
 
 	/// <summary>
