@@ -55,6 +55,7 @@ namespace ImageComboBoxes
 
 		protected override void OnDrawItem(DrawItemEventArgs e) {
 
+			e.DrawBackground();
 			// A negative index means the edit area with no item, so the control text is drawn at
 			// the same indent as the items.
 			if (e.Index < 0) {
