@@ -24,7 +24,7 @@ namespace Versioning
 		public static string FormatVersion(Version version, bool includeRevision)
 		{
 			string text = version.Major.ToString() + "." + version.Minor.ToString();
-			if (version.Build != 0)
+			if (version.Build != 0 || (includeRevision && version.Revision != 0))
 			{
 				text = text + "." + version.Build;
 			}

@@ -24,7 +24,7 @@ namespace App.Versioning
 		public static string FormatVersion(Version version, bool includeRevision)
 		{
 			string str = string.Concat(version.Major.ToString(), ".", version.Minor.ToString());
-			if (version.Build != 0)
+			if (version.Build != 0 || (includeRevision && version.Revision != 0))
 			{
 				str = string.Concat(str, ".", version.Build);
 			}
