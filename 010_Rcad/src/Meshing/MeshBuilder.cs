@@ -492,8 +492,8 @@ namespace Meshing
             }
 
             // Space is kept for at least the four corners, even when count is smaller.
-            points = new double[3 * Math.Max(4, count)];
-            normals = new double[3 * Math.Max(4, count)];
+            points = new double[3 * Math.Max(4, count + (crossed ? 0 : count % 2))];
+            normals = new double[3 * Math.Max(4, count + (crossed ? 0 : count % 2))];
 
             double[] sideLengths = new double[4];
             int[] sideCounts = new int[4] { 0, 0, 0, 0 };
