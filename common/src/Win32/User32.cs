@@ -45,24 +45,12 @@ namespace Win32
 			public POINT pt;
 		}
 
-		[StructLayout(LayoutKind.Sequential)]
-		public struct RECT
-		{
-			public int Left;
-			public int Top;
-			public int Right;
-			public int Bottom;
-		}
-
 		public delegate IntPtr HookProc(int code, IntPtr wParam, IntPtr lParam);
 
 		public static readonly IntPtr HWND_BOTTOM = new IntPtr(1);
 
 		[DllImport("user32.dll")]
 		public static extern bool SetForegroundWindow(IntPtr hWnd);
-
-		[DllImport("user32.dll")]
-		public static extern bool RedrawWindow(IntPtr hWnd, ref RECT lprcUpdate, IntPtr hrgnUpdate, uint flags);
 
 		[DllImport("user32.dll")]
 		public static extern bool RedrawWindow(IntPtr hWnd, IntPtr lprcUpdate, IntPtr hrgnUpdate, uint flags);

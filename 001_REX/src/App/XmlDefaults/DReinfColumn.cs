@@ -108,10 +108,8 @@ namespace App.WindowHandling {
         }
         public static void RedrawMainWindow() {
             IntPtr handle = Process.GetCurrentProcess().MainWindowHandle;
-            // A zeroed rectangle is passed by reference along with the flag value.
-            Win32.User32.RECT rect;
-            rect = default(Win32.User32.RECT);
-            Win32.User32.RedrawWindow(handle, ref rect, IntPtr.Zero, 385u);
+            // No update rectangle is passed, so the whole window is redrawn.
+            Win32.User32.RedrawWindow(handle, IntPtr.Zero, IntPtr.Zero, 385u);
         }
         public static IWin32Window GetWin32Owner() {
             return ResolveOwnerWindow(null);
