@@ -1318,7 +1318,8 @@ namespace PileCapRebar
             // AddArcBars may disable the cover link here. That happens after ComputeAnchors has
             // already used IsEnabled.
             AddArcBars();
-            new SuspendUpdating(document);
+            using (new SuspendUpdating(document))
+            {
             if (mainExtension.ExtensionContext.Control.RunContext != "RCad")
             {
                 PendingSteps = geometry.CountPaths();
@@ -1397,6 +1398,7 @@ namespace PileCapRebar
                 {
                     HideProgress();
                 }
+            }
             }
         }
 

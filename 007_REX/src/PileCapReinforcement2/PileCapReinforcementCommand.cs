@@ -224,7 +224,8 @@ namespace PileCapReinforcement2
                 }
             }
             // Created before any deletion or creation, so those model changes run inside it.
-            SuspendUpdating su = new SuspendUpdating(Document);
+            using (SuspendUpdating su = new SuspendUpdating(Document))
+            {
 
             //Delete not working hosted rebars and calculate how much to delete by parameters
             if (thisExtension.ExtensionContext.Control.RunContext != "RCad")
@@ -268,6 +269,7 @@ namespace PileCapReinforcement2
             { 
                 thisExtension.System.SystemBase.Tools.Prograss.Hide();
             } 
+            }
         }
 
         /// <summary>

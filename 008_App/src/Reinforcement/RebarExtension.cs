@@ -179,9 +179,9 @@ namespace Reinforcement
 		public void GenerateRebar()
 		{
 			RetainingWallExtension extension = (RetainingWallExtension)base.ThisExtension;
-			// The updating scope is created but not kept. Its effect depends entirely on its
-			// constructor.
-			new SuspendUpdating(this.document);
+			// Updating stays suspended for the whole generation pass and resumes when it ends.
+			using (new SuspendUpdating(this.document))
+			{
 			// In the drafting context existing model bars are left in place. Only the model run
 			// deletes before regenerating.
 			if (extension.ExtensionContext.Control.RunContext != "RCad")
@@ -227,6 +227,7 @@ namespace Reinforcement
 			extension.System.SystemBase.Tools.Prograss.Hide();
 			// Saving runs even when SkipRebar skipped the path checks.
 			this.SaveRebarData(extension);
+			}
 		}
 
 		/// <summary>

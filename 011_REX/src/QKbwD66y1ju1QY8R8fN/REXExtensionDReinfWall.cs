@@ -259,7 +259,8 @@ namespace QKbwD66y1ju1QY8R8fN {
                 vDataBase.WallData().Mesh.IsEnabled = vDataBase.WallData().Loads.IsEnabled = false;
             }
 
-            new SuspendUpdating(Document);
+            using (new SuspendUpdating(Document))
+            {
 
             // Earlier reinforcement is deleted before new bars are built, except in the drawing
             // module context. There the model is not changed.
@@ -297,6 +298,7 @@ namespace QKbwD66y1ju1QY8R8fN {
 
             SaveReinforcementIds(vDataBase);
             if (ShowProgress) vDataBase.System.SystemBase.Tools.Prograss.Hide();
+            }
         }
 
         /// <summary>

@@ -185,7 +185,8 @@ namespace WallCornerReinforcement3
         public virtual void OnRun()
         {
             WallCornerExtension extend = (WallCornerExtension)this.ThisExtension;
-            Autodesk.Revit.SuspendUpdating suspend = new Autodesk.Revit.SuspendUpdating(RevitDocument);
+            using (Autodesk.Revit.SuspendUpdating suspend = new Autodesk.Revit.SuspendUpdating(RevitDocument))
+            {
 
             // The external context keeps earlier rebars, because the bars go to the external
             // designer instead of the model.
@@ -227,6 +228,7 @@ namespace WallCornerReinforcement3
 
             if (ShowProgress)
                 extend.System.SystemBase.Tools.Prograss.Hide();
+            }
         }
 
         public virtual bool OnClear()
