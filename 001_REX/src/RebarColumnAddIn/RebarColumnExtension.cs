@@ -232,12 +232,12 @@ namespace RebarColumnAddIn
 					}
 				case REX.Common.Geometry.REXSectionType.L_Shape:
 					{
-						FillTShape(ref cols, data);
+						FillLShape(ref cols, data);
 						break;
 					}
 				case REX.Common.Geometry.REXSectionType.T_Shape:
 					{
-						FillLShape(ref cols, data);
+						FillTShape(ref cols, data);
 						break;
 					}
 			}
@@ -277,7 +277,7 @@ namespace RebarColumnAddIn
 			cols.ControlPoints = p.ToArray();
 		}
 
-		private void FillTShape(ref SectionModels.SectionProfile cols, ColumnCore.ColumnExtension data)
+		private void FillLShape(ref SectionModels.SectionProfile cols, ColumnCore.ColumnExtension data)
 		{
 			double bw = data.ColumnData.Section.Width;
 			double h = data.ColumnData.Section.Depth;
@@ -300,7 +300,7 @@ namespace RebarColumnAddIn
 			cols.Offsets = new double[] { h, bw - bflange, h1, bflange, h - h1, bw };
 		}
 
-		private void FillLShape(ref SectionModels.SectionProfile cols, ColumnCore.ColumnExtension data)
+		private void FillTShape(ref SectionModels.SectionProfile cols, ColumnCore.ColumnExtension data)
 		{
 			double bw = data.ColumnData.Section.Width;
 			double h = data.ColumnData.Section.Depth;
@@ -319,8 +319,8 @@ namespace RebarColumnAddIn
 			p.Add(new Rcad.Common.RCADPoint(0, h1, 0));
 
 			cols.ControlPoints = p.ToArray();
-			// Edge lengths match the eight points in order; with bw 800, l1 200, l2 200 the middle
-			// bottom span is 400.
+			// Edge lengths start at the edge from the second point, so the outline is matched from
+			// the flange's top-right corner; with bw 800, l1 200, l2 200 the web is 400 wide.
 			cols.Offsets = new double[] { h - h1, l2, h1, bw - l1 - l2, h1, l1, h - h1, bw };
 		}
 
