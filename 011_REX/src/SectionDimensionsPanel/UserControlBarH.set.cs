@@ -39,7 +39,7 @@ namespace SectionDimensionsPanel
         UnitBinding.UnitBinder unitBinder;
 
         /// <summary>
-        /// Copies the panel state into wallData.hFawa2lmN. Nothing happens until
+        /// Copies the panel state into wallData.Section. Nothing happens until
         /// InitializeFromExtension has set both wallData and unitBinder.
         /// </summary>
         public void SaveData()
@@ -244,7 +244,7 @@ namespace SectionDimensionsPanel
 
 
         /// <summary>
-        /// Pushes limits and stored values from wallData.hFawa2lmN into the controls. Ranges go in
+        /// Pushes limits and stored values from wallData.Section into the controls. Ranges go in
         /// before the values they bound. Requires wallData and unitBinder to be set.
         /// </summary>
         private void LoadValues()
