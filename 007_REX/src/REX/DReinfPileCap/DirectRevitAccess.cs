@@ -30,13 +30,13 @@ namespace REX.DReinfPileCap
 				{
 					this.application.Show();
 				}
-				// Ok or DataDefault means success, DataChanged reports Cancelled, and any other
+				// Ok or Exit means success, Cancel reports Cancelled, and any other
 				// result or an exception reports Failed with its message.
-				if (rEXContext.Extension.Result == REXResultType.Ok || rEXContext.Extension.Result == REXResultType.DataDefault)
+				if (rEXContext.Extension.Result == REXResultType.Ok || rEXContext.Extension.Result == REXResultType.Exit)
 				{
 					return IExternalCommand.Result.Succeeded;
 				}
-				if (rEXContext.Extension.Result == REXResultType.DataChanged)
+				if (rEXContext.Extension.Result == REXResultType.Cancel)
 				{
 					return IExternalCommand.Result.Cancelled;
 				}

@@ -47,12 +47,12 @@ namespace Autodesk.REX.Common
         /// <summary>Not set yet (the engine has not been loaded).</summary>
         NotSet = 0,
         /// <summary>Closed without a run.</summary>
-        Exit = 1, EXIT = Exit, RRF_EXIT = Exit, REX_RT_NONE = Exit, REXRESULT_None = Exit, INITIALIZED = Exit, DataDefault = Exit,
+        Exit = 1, EXIT = Exit, RRF_EXIT = Exit, REX_RT_NONE = Exit, REXRESULT_None = Exit, INITIALIZED = Exit,
         ExtArgs = Exit, ResultCancel = Exit, Canceled = Exit, REDO_LINKING = Exit,
         /// <summary>Run and closed.</summary>
         OK = 2, Ok = OK, RRF_RUN = OK, REXRESULT_Succeed = OK, REX_RT_DOCUMENT_CHANGED = OK, Succeeded = OK, ResultOK = OK,
         /// <summary>Cancelled by the user.</summary>
-        Cancel = 3, CANCEL = Cancel, RRF_CANCEL = Cancel, ExtCancel = Cancel, REXRESULT_Cancelled = Cancel, DataChanged = Cancel,
+        Cancel = 3, CANCEL = Cancel, RRF_CANCEL = Cancel, ExtCancel = Cancel, REXRESULT_Cancelled = Cancel,
         Failed = Cancel,
         /// <summary>Failed.</summary>
         REX_RT_ERROR = 4, ResultError = REX_RT_ERROR,
