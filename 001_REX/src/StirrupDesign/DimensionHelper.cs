@@ -12,12 +12,12 @@ namespace StirrupDesign
     /// </summary>
     internal class DimensionHelper
     {
-        public delegate void bE34jtcshT2qh9mZXJ(object sender, int slot, string name);
+        public delegate void ValueConfirmedHandler(object sender, int slot, string name);
 
         /// <summary>
         /// Raised when a value is confirmed in one of the bound boxes.
         /// </summary>
-        public event bE34jtcshT2qh9mZXJ YOZdPPHyk6;
+        public event ValueConfirmedHandler ValueConfirmed;
 
         private readonly REXExtension extension;
         private readonly EditBox[] boxes;
@@ -34,7 +34,7 @@ namespace StirrupDesign
         /// <summary>
         /// Binds the box to the slot as a section length.
         /// </summary>
-        public void NvqtKbr6h(int slot, EditBox box)
+        public void AddControl(int slot, EditBox box)
         {
             boxes[slot] = box;
             extension.DFM.AddUnitObject(box, REXUnits.EnumUnits.Dimensions_SectionDim, 1);
@@ -43,7 +43,7 @@ namespace StirrupDesign
         /// <summary>
         /// Upper limit of the slot, in base units.
         /// </summary>
-        public void mTUrAa5Bi(int slot, bool check, double value)
+        public void SetMaxValue(int slot, bool check, double value)
         {
             if (boxes[slot] != null)
                 extension.DFM.SetBaseMaxValue(boxes[slot], check, value);
@@ -52,7 +52,7 @@ namespace StirrupDesign
         /// <summary>
         /// Lower limit of the slot, in base units.
         /// </summary>
-        public void apqKT88KA(int slot, bool check, double value)
+        public void SetMinValue(int slot, bool check, double value)
         {
             if (boxes[slot] != null)
                 extension.DFM.SetBaseMinValue(boxes[slot], check, value);
@@ -61,7 +61,7 @@ namespace StirrupDesign
         /// <summary>
         /// Value of the slot in base units; 0 for a slot with no box.
         /// </summary>
-        public double MjmsHpX0y(int slot)
+        public double GetValue(int slot)
         {
             if (boxes[slot] == null)
                 return 0.0;
@@ -71,7 +71,7 @@ namespace StirrupDesign
         /// <summary>
         /// Sets the value of the slot in base units.
         /// </summary>
-        public void kj(int slot, double value)
+        public void SetValue(int slot, double value)
         {
             if (boxes[slot] != null)
                 extension.DFM.SetDataBase(boxes[slot], value);
@@ -79,13 +79,13 @@ namespace StirrupDesign
 
         private void OnUnitObjectOk(IUnitObject unitObject)
         {
-            if (YOZdPPHyk6 == null)
+            if (ValueConfirmed == null)
                 return;
             for (int i = 0; i < boxes.Length; i++)
             {
                 if (boxes[i] != null && ReferenceEquals(boxes[i], unitObject))
                 {
-                    YOZdPPHyk6(this, i, boxes[i].Name);
+                    ValueConfirmed(this, i, boxes[i].Name);
                     return;
                 }
             }

@@ -184,22 +184,22 @@ namespace StirrupDesign
 			{
 				Name = "temp1"
 			};
-			dimensions.NvqtKbr6h(0, editBox);
-			dimensions.NvqtKbr6h(1, editBox4);
-			dimensions.NvqtKbr6h(2, editBox6);
-			dimensions.NvqtKbr6h(3, editBox7);
-			dimensions.NvqtKbr6h(4, editBox3);
-			dimensions.NvqtKbr6h(5, editBox5);
-			dimensions.NvqtKbr6h(6, editBox1);
+			dimensions.AddControl(0, editBox);
+			dimensions.AddControl(1, editBox4);
+			dimensions.AddControl(2, editBox6);
+			dimensions.AddControl(3, editBox7);
+			dimensions.AddControl(4, editBox3);
+			dimensions.AddControl(5, editBox5);
+			dimensions.AddControl(6, editBox1);
 			// Each slot's static limits are set before its value is assigned below.
-			dimensions.mTUrAa5Bi(1, true, layout.MaxSpacing());
-			dimensions.mTUrAa5Bi(2, true, layout.MaxLinkGap());
-			dimensions.mTUrAa5Bi(3, true, layout.MaxEdgeOffset());
-			dimensions.mTUrAa5Bi(4, true, layout.MaxClearDistance());
-			dimensions.apqKT88KA(1, true, layout.MinSpacing());
-			dimensions.apqKT88KA(2, true, layout.MinLinkGap());
-			dimensions.apqKT88KA(3, true, layout.MinEdgeOffset());
-			dimensions.apqKT88KA(4, true, layout.MinClearDistance());
+			dimensions.SetMaxValue(1, true, layout.MaxSpacing());
+			dimensions.SetMaxValue(2, true, layout.MaxLinkGap());
+			dimensions.SetMaxValue(3, true, layout.MaxEdgeOffset());
+			dimensions.SetMaxValue(4, true, layout.MaxClearDistance());
+			dimensions.SetMinValue(1, true, layout.MinSpacing());
+			dimensions.SetMinValue(2, true, layout.MinLinkGap());
+			dimensions.SetMinValue(3, true, layout.MinEdgeOffset());
+			dimensions.SetMinValue(4, true, layout.MinClearDistance());
 			// In text mode the cover comes from the stored ClearDistance. In list mode the stored
 			// cover entry is selected first, and the raw distance is used only when that selection
 			// fails.
@@ -211,11 +211,11 @@ namespace StirrupDesign
 			{
 				ThisExtension.DFM.SetDataBase(editBox2, layout.ClearDistance);
 			}
-			dimensions.kj(4, layout.EdgeOffset);
-			dimensions.kj(1, layout.LinkSpacing);
-			dimensions.kj(2, layout.LinkGap);
-			dimensions.kj(3, layout.Offset);
-			dimensions.kj(5, ComputeZoneHeight());
+			dimensions.SetValue(4, layout.EdgeOffset);
+			dimensions.SetValue(1, layout.LinkSpacing);
+			dimensions.SetValue(2, layout.LinkGap);
+			dimensions.SetValue(3, layout.Offset);
+			dimensions.SetValue(5, ComputeZoneHeight());
 			InitializeCombos();
 			// Stored indices are used only when they fall inside the combos that were just filled.
 			// Otherwise the current field values stay, so a section shape with fewer tie types
@@ -252,7 +252,7 @@ namespace StirrupDesign
 			}
 			// The change handler is attached only after all slot values are set, so loading never
 			// triggers the limit and height recalculation in OnDimensionChanged.
-			dimensions.YOZdPPHyk6 += new DimensionHelper.bE34jtcshT2qh9mZXJ(OnDimensionChanged);
+			dimensions.ValueConfirmed += new DimensionHelper.ValueConfirmedHandler(OnDimensionChanged);
 			chkSpiral.Checked = columnData.Layout.IsRotated;
 			if (columnData.Layout.ShowLabels)
 			{
@@ -296,10 +296,10 @@ namespace StirrupDesign
 			{
 				layout.ClearDistance = cover.Distance;
 			}
-			layout.EdgeOffset = dimensions.MjmsHpX0y(4);
-			layout.LinkSpacing = dimensions.MjmsHpX0y(1);
-			layout.LinkGap = dimensions.MjmsHpX0y(2);
-			layout.Offset = dimensions.MjmsHpX0y(3);
+			layout.EdgeOffset = dimensions.GetValue(4);
+			layout.LinkSpacing = dimensions.GetValue(1);
+			layout.LinkGap = dimensions.GetValue(2);
+			layout.Offset = dimensions.GetValue(3);
 			layout.PositionMode = (int)GetPrimaryArrangement();
 			layout.AnchorMode = (int)GetSecondaryArrangement();
 			layout.SectionItem = layerGroup;
@@ -427,21 +427,21 @@ namespace StirrupDesign
 			}
 			// Values above the new cap are lowered before the maximum is raised or lowered, so no
 			// field is left holding a value beyond its limit.
-			if (dimensions.MjmsHpX0y(1) > num8)
+			if (dimensions.GetValue(1) > num8)
 			{
-				dimensions.kj(1, num8);
+				dimensions.SetValue(1, num8);
 			}
-			if (dimensions.MjmsHpX0y(2) > num9)
+			if (dimensions.GetValue(2) > num9)
 			{
-				dimensions.kj(2, num9);
+				dimensions.SetValue(2, num9);
 			}
-			if (dimensions.MjmsHpX0y(4) > num7)
+			if (dimensions.GetValue(4) > num7)
 			{
-				dimensions.kj(4, num7);
+				dimensions.SetValue(4, num7);
 			}
-			dimensions.mTUrAa5Bi(1, true, num8);
-			dimensions.mTUrAa5Bi(2, true, num9);
-			dimensions.mTUrAa5Bi(4, true, num7);
+			dimensions.SetMaxValue(1, true, num8);
+			dimensions.SetMaxValue(2, true, num9);
+			dimensions.SetMaxValue(4, true, num7);
 		}
 
 		/// <summary>
@@ -457,8 +457,8 @@ namespace StirrupDesign
 			{
 				double num2 = height * 0.4;
 				double num3 = height * 0.8;
-				double num4 = num2 - dimensions.MjmsHpX0y(0);
-				double num5 = num3 - dimensions.MjmsHpX0y(0);
+				double num4 = num2 - dimensions.GetValue(0);
+				double num5 = num3 - dimensions.GetValue(0);
 				if (num5 < 2.0 * columnData.DefaultCover)
 				{
 					num5 = 2.0 * columnData.DefaultCover;
@@ -471,28 +471,28 @@ namespace StirrupDesign
 				{
 					num2 = height * 0.01;
 				}
-				if (dimensions.MjmsHpX0y(3) > num2)
+				if (dimensions.GetValue(3) > num2)
 				{
-					dimensions.kj(3, height / 3.0);
+					dimensions.SetValue(3, height / 3.0);
 				}
-				if (dimensions.MjmsHpX0y(1) > num5)
+				if (dimensions.GetValue(1) > num5)
 				{
-					dimensions.kj(1, num3 / 10.0);
+					dimensions.SetValue(1, num3 / 10.0);
 				}
-				if (dimensions.MjmsHpX0y(2) > num4)
+				if (dimensions.GetValue(2) > num4)
 				{
-					dimensions.kj(2, num2 / 10.0);
+					dimensions.SetValue(2, num2 / 10.0);
 				}
-				dimensions.mTUrAa5Bi(1, true, num5);
-				dimensions.mTUrAa5Bi(2, true, num4);
-				dimensions.mTUrAa5Bi(3, true, num2);
+				dimensions.SetMaxValue(1, true, num5);
+				dimensions.SetMaxValue(2, true, num4);
+				dimensions.SetMaxValue(3, true, num2);
 			}
 			else
 			{
 				double num6 = height * 0.9;
 				double num7 = height * 0.9;
-				double num8 = num6 - dimensions.MjmsHpX0y(0);
-				double num9 = num7 - dimensions.MjmsHpX0y(0);
+				double num8 = num6 - dimensions.GetValue(0);
+				double num9 = num7 - dimensions.GetValue(0);
 				if (num9 < 2.0 * columnData.DefaultCover)
 				{
 					num9 = 2.0 * columnData.DefaultCover;
@@ -505,17 +505,17 @@ namespace StirrupDesign
 				{
 					num6 = height * 0.01;
 				}
-				if (dimensions.MjmsHpX0y(1) > num9)
+				if (dimensions.GetValue(1) > num9)
 				{
-					dimensions.kj(1, num7 / 10.0);
+					dimensions.SetValue(1, num7 / 10.0);
 				}
-				if (dimensions.MjmsHpX0y(2) > num8)
+				if (dimensions.GetValue(2) > num8)
 				{
-					dimensions.kj(2, num6 / 10.0);
+					dimensions.SetValue(2, num6 / 10.0);
 				}
-				dimensions.mTUrAa5Bi(1, true, num9);
-				dimensions.mTUrAa5Bi(2, true, num8);
-				dimensions.mTUrAa5Bi(3, true, num6);
+				dimensions.SetMaxValue(1, true, num9);
+				dimensions.SetMaxValue(2, true, num8);
+				dimensions.SetMaxValue(3, true, num6);
 			}
 		}
 
@@ -678,7 +678,7 @@ namespace StirrupDesign
 				{
 					num -= obj.Section.H_beam;
 				}
-				dimensions.kj(5, num);
+				dimensions.SetValue(5, num);
 			}
 		}
 
@@ -733,7 +733,7 @@ namespace StirrupDesign
 			}
 			UpdatePicture();
 			UpdateHeightLimits();
-			dimensions.kj(5, ComputeZoneHeight());
+			dimensions.SetValue(5, ComputeZoneHeight());
 		}
 
 		/// <summary>
@@ -753,7 +753,7 @@ namespace StirrupDesign
 					value = group.pd();
 					BLayer.ZoGGefT5x(group.pc());
 				}
-				dimensions.kj(ind, value);
+				dimensions.SetValue(ind, value);
 				if (BoldType != null && BLayer.Items.Count > 0)
 				{
 					BLayer.NycVAypmO(BoldType);
@@ -870,7 +870,7 @@ namespace StirrupDesign
 				UpdateSectionLimits();
 				break;
 			case 3:
-				dimensions.kj(5, ComputeZoneHeight());
+				dimensions.SetValue(5, ComputeZoneHeight());
 				break;
 			}
 		}
@@ -947,7 +947,7 @@ namespace StirrupDesign
 			double num = 0.0;
 			if (dimensions != null)
 			{
-				num = dimensions.MjmsHpX0y(3);
+				num = dimensions.GetValue(3);
 			}
 			double num2;
 			if (chkRnfUpToBeam.Checked)
@@ -980,7 +980,7 @@ namespace StirrupDesign
 
 		private void chkRnfUpToBeam_CheckedChanged(object sender, EventArgs e)
 		{
-			dimensions.kj(5, ComputeZoneHeight());
+			dimensions.SetValue(5, ComputeZoneHeight());
 		}
 
 		private void GB_RENF_4_Enter(object sender, EventArgs e)
