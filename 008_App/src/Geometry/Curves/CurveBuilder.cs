@@ -370,8 +370,8 @@ namespace Geometry.Curves
                 arrayMath.SwapVectors(corners, 2, 3);
                 arrayMath.SwapVectors(cornerNormals, 2, 3);
             }
-            points = new double[3 * Math.Max(4, count)];
-            normals = new double[3 * Math.Max(4, count)];
+            points = new double[3 * Math.Max(4, count + (crossed ? 0 : count % 2))];
+            normals = new double[3 * Math.Max(4, count + (crossed ? 0 : count % 2))];
             double[] lengths = new double[4];
             int[] extra = new int[] { 0, 0, 0, 0 };
             double spacing0, spacing1, nextSpacing0, nextSpacing1, totalLength;
@@ -397,12 +397,7 @@ namespace Geometry.Curves
                 {
                     // When not crossed, extras go to the first and third gaps in equal halves, and
                     // an odd count is rounded up.
-                    if (count % 2 > 0)
-                    {
-                        count++;
-                        points = new double[3 * (count + 4)];
-                        normals = new double[3 * (count + 4)];
-                    }
+                    if (count % 2 > 0) count++;
                     extra[0] = count / 2;
                     extra[2] = count - extra[0];
                 }
