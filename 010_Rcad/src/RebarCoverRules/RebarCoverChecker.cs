@@ -2989,7 +2989,7 @@ namespace RebarCoverRules
             {
                 return false;
             }
-            if (first != null && second != null && first.Size == second.Size && first.Size != 0)
+            if (first != null && second != null && first.Size != 0)
             {
                 int startIndex = 0;
                 XYZArray firstBox = GeometryMath.BoundingBox(first);
