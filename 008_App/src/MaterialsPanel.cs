@@ -659,7 +659,7 @@ internal class MaterialsPanel : REX.Common.REXExtensionControl
 
         chkRnfFabricLeft.Checked = data.StarterBars.IsEnabled;
 
-        // Both faces read the same layout flag. L1 and L2 are always opposite values here, so
+        // Each face reads its own layout flag. L1 and L2 are always opposite values here, so
         // exactly one radio button in each group is checked.
         rdoRnfFabricLeftL1.Checked = data.StarterBars.IsHooked;
         rdoRnfFabricLeftL2.Checked = !data.StarterBars.IsHooked;
@@ -669,8 +669,8 @@ internal class MaterialsPanel : REX.Common.REXExtensionControl
 
         chkRnfFabricRight.Checked = data.StarterBars.SecondEnabled;
 
-        rdoRnfFabricRightL1.Checked = data.StarterBars.IsHooked;
-        rdoRnfFabricRightL2.Checked = !data.StarterBars.IsHooked;
+        rdoRnfFabricRightL1.Checked = data.StarterBars.SecondHooked;
+        rdoRnfFabricRightL2.Checked = !data.StarterBars.SecondHooked;
 
         updnRnfFabricRightCount.Value = data.StarterBars.SecondCount;
 
@@ -719,9 +719,7 @@ internal class MaterialsPanel : REX.Common.REXExtensionControl
 
             data.StarterBars.SecondEnabled = chkRnfFabricRight.Checked;
 
-            // This overwrites the flag just taken from the left face. The right face's radio
-            // choice is the one that is stored.
-            data.StarterBars.IsHooked = rdoRnfFabricRightL1.Checked;
+            data.StarterBars.SecondHooked = rdoRnfFabricRightL1.Checked;
             data.StarterBars.SecondCount = (int)updnRnfFabricRightCount.Value;
 
             if (isTextBoxMode)

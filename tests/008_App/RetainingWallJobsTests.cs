@@ -280,6 +280,63 @@ namespace Scientific.Tests.RetainingWall
             Assert.Empty(Rebars(document));
         }
 
+        private static T Find<T>(System.Windows.Forms.Control page, string name) where T : System.Windows.Forms.Control
+        {
+            return (T)page.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void MaterialsPage_EachFaceKeepsItsOwnStarterBarLayout()
+        {
+            Document document;
+            ExternalCommandData data = Open(out document);
+            REX.DReinfRetainingWall.Application application = Create(data, document, null, REXMode.SERIAL, REXInterfaceType.Concrete);
+            application.GetExtension().Setup();
+            WallData wall = Data(application);
+            MaterialsPanel page = (MaterialsPanel)application.GetExtension().Layout.GetItem("L4").Dialog;
+            wall.StarterBars.IsHooked = true;
+            wall.StarterBars.SecondHooked = false;
+            page.UpdateGui();
+            Assert.True(Find<System.Windows.Forms.RadioButton>(page, "rdoRnfFabricRightL2").Checked);
+            Find<System.Windows.Forms.RadioButton>(page, "rdoRnfFabricLeftL2").Checked = true;
+            Find<System.Windows.Forms.RadioButton>(page, "rdoRnfFabricRightL1").Checked = true;
+            page.UpdateDatabase();
+            Assert.False(wall.StarterBars.IsHooked);
+            Assert.True(wall.StarterBars.SecondHooked);
+        }
+
+        [Fact]
+        public void Pages_LoadedAndSavedInTheCadHostKeepTheBarsMaterials()
+        {
+            // The material combos are filled from the chosen bars on loading, whichever product runs the pages.
+            Document document;
+            ExternalCommandData data = Open(out document);
+            REX.DReinfRetainingWall.Application application = Create(data, document, null, REXMode.SERIAL);
+            application.GetExtension().Setup();
+            WallData wall = Data(application);
+            RetainingWallEditor.ShelfKeyControl shelf = (RetainingWallEditor.ShelfKeyControl)application.GetExtension().Layout.GetItem("L6").Dialog;
+            shelf.LoadSettings();
+            shelf.SaveSettings();
+            Assert.NotEqual("", wall.Flange.FirstBarLabel);
+            Assert.Equal(wall.Catalog.GetBarGroup(wall.Flange.FirstBarIndex).GetEnd(0).GetSteel().GetName(), wall.Flange.FirstBarLabel);
+        }
+
+        [Fact]
+        public void DistributionPage_ASavedBarMissingFromTheDocumentFallsBackToTheFirstBar()
+        {
+            Document document;
+            ExternalCommandData data = Open(out document);
+            REX.DReinfRetainingWall.Application application = Create(data, document, null, REXMode.SERIAL);
+            application.GetExtension().Setup();
+            WallData wall = Data(application);
+            wall.DistributionBars.BarName1 = "none";
+            wall.DistributionBars.BarIndex1 = wall.Catalog.BarGroupCount() + 5;
+            ReinforcementDistribution.ReinforcementDistributionControl page =
+                (ReinforcementDistribution.ReinforcementDistributionControl)application.GetExtension().Layout.GetItem("L5").Dialog;
+            page.LoadFromDocument();
+            Assert.Equal(0, Find<System.Windows.Forms.ComboBox>(page, "cboRnfDistWallLeft").SelectedIndex);
+        }
+
         private static string Drawing(Detailing.Stub.DetailingApplication application)
         {
             if (application == null)

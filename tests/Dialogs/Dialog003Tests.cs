@@ -86,6 +86,22 @@ namespace Scientific.Tests.Dialogs
             Assert.Equal(tops[0], tops[1], 6);
         }
 
+        [Fact]
+        public void ContinuousFootingDowelsPage_TurnedOffAndOnWithNoCountChosenShowsTheStoredCount()
+        {
+            // with no chosen count the fallback read the missing choice's value and stopped
+            Document doc = FootingContRun.OpenModel();
+            FootingReinforcement.ExtensionHost host = SetUp(doc);
+            FootingReinforcement.FootingReinforcementData.LongitudinalRebar rebar = host.GetReinforcementData().LongitudinalRebarPart;
+            rebar.SelectedLayoutSpacing = null;
+            ReinforcedDowel.Controls.DowelSettingsControl page = (ReinforcedDowel.Controls.DowelSettingsControl)host.Layout.GetItem("L4").Dialog;
+            page.LoadSettings();
+            CheckBox dowels = (CheckBox)page.Controls.Find("checkBox1", true).Single();
+            dowels.Checked = false;
+            dowels.Checked = true;
+            Assert.Equal(rebar.MinDimension, host.DFM.GetDataBase((REXComboBox)page.Controls.Find("editBox6", true).Single()), 6);
+        }
+
         private static void ChooseBar(Control page, string groupTitle, string name)
         {
             ComboBox bar = page.Controls.OfType<GroupBox>().Single(g => g.Text == groupTitle).Controls.OfType<ComboBox>().First();

@@ -801,14 +801,14 @@ namespace ReinforcementDistribution
 			MyDistanceBarWallIndex = myRnfWData.FindComboIndex(myRnfWData.DistributionBars.BarName5, cboRnfDistDistanceBar);
 			MyShelfWallIndex = myRnfWData.FindComboIndex(myRnfWData.DistributionBars.BarName6, cboRnfDistShelf);
 
-			// A result of -1 means the name was not found, and the saved index is used instead.
-			// That index is not range-checked here before it goes into SelectedIndex.
-			MyWallLeftIndex = (MyWallLeftIndex == -1) ? myRnfWData.DistributionBars.BarIndex1 : MyWallLeftIndex;
-			MyWallRightIndex = (MyWallRightIndex == -1) ? myRnfWData.DistributionBars.BarIndex2 : MyWallRightIndex;
-			MyFootWallIndex = (MyFootWallIndex == -1) ? myRnfWData.DistributionBars.BarIndex3 : MyFootWallIndex;
-			MyKeyWallIndex = (MyKeyWallIndex == -1) ? myRnfWData.DistributionBars.BarIndex4 : MyKeyWallIndex;
-			MyDistanceBarWallIndex = (MyDistanceBarWallIndex == -1) ? myRnfWData.DistributionBars.BarIndex5 : MyDistanceBarWallIndex;
-			MyShelfWallIndex = (MyShelfWallIndex == -1) ? myRnfWData.DistributionBars.BarIndex6 : MyShelfWallIndex;
+			// A result of -1 means the name was not found, and the saved index is used instead,
+			// or 0 when it lies outside the bar groups.
+			MyWallLeftIndex = (MyWallLeftIndex == -1) ? myRnfWData.GetBarGroupIndex(myRnfWData.DistributionBars.BarName1, myRnfWData.DistributionBars.BarIndex1) : MyWallLeftIndex;
+			MyWallRightIndex = (MyWallRightIndex == -1) ? myRnfWData.GetBarGroupIndex(myRnfWData.DistributionBars.BarName2, myRnfWData.DistributionBars.BarIndex2) : MyWallRightIndex;
+			MyFootWallIndex = (MyFootWallIndex == -1) ? myRnfWData.GetBarGroupIndex(myRnfWData.DistributionBars.BarName3, myRnfWData.DistributionBars.BarIndex3) : MyFootWallIndex;
+			MyKeyWallIndex = (MyKeyWallIndex == -1) ? myRnfWData.GetBarGroupIndex(myRnfWData.DistributionBars.BarName4, myRnfWData.DistributionBars.BarIndex4) : MyKeyWallIndex;
+			MyDistanceBarWallIndex = (MyDistanceBarWallIndex == -1) ? myRnfWData.GetBarGroupIndex(myRnfWData.DistributionBars.BarName5, myRnfWData.DistributionBars.BarIndex5) : MyDistanceBarWallIndex;
+			MyShelfWallIndex = (MyShelfWallIndex == -1) ? myRnfWData.GetBarGroupIndex(myRnfWData.DistributionBars.BarName6, myRnfWData.DistributionBars.BarIndex6) : MyShelfWallIndex;
 
 			cboRnfDistWallLeft.SelectedIndex = MyWallLeftIndex;
 			cboRnfDistWallRight.SelectedIndex = MyWallRightIndex;
@@ -818,9 +818,8 @@ namespace ReinforcementDistribution
 			cboRnfDistShelf.SelectedIndex = MyShelfWallIndex;
 			
 			
-			// Material combos are disabled and filled here only for the RE product type. Outside
-			// it, the handlers stay silent while UpdatingPanel is true, so the material combos
-			// stay empty after loading until the user picks a bar group.
+			// Material combos are disabled here only for the RE product type. They are filled
+			// here in every product, since the handlers stay silent while UpdatingPanel is true.
 			if(( MyExtension.ThisApplication.Context2.Product.Type == Autodesk.REX.Common.REXInterfaceType.REXInterfaceTypeRE))
 			{
 				cboRnfDistWallLeftMat.Enabled = false;
@@ -829,14 +828,13 @@ namespace ReinforcementDistribution
 				cboRnfDistKeyMat.Enabled = false;
 				cboRnfDistDistanceBarMat.Enabled = false;
 				cboRnfDistShelfMat.Enabled = false;
-
-				UpdateMaterialinCombo(cboRnfDistWallLeft, cboRnfDistWallLeftMat);
-				UpdateMaterialinCombo(cboRnfDistWallRight, cboRnfDistWallRightMat);
-				UpdateMaterialinCombo(cboRnfDistFoot, cboRnfDistFootMat);
-				UpdateMaterialinCombo(cboRnfDistKey, cboRnfDistKeyMat);
-				UpdateMaterialinCombo(cboRnfDistDistanceBar, cboRnfDistDistanceBarMat);
-				UpdateMaterialinCombo(cboRnfDistShelf, cboRnfDistShelfMat);
 			}
+			UpdateMaterialinCombo(cboRnfDistWallLeft, cboRnfDistWallLeftMat);
+			UpdateMaterialinCombo(cboRnfDistWallRight, cboRnfDistWallRightMat);
+			UpdateMaterialinCombo(cboRnfDistFoot, cboRnfDistFootMat);
+			UpdateMaterialinCombo(cboRnfDistKey, cboRnfDistKeyMat);
+			UpdateMaterialinCombo(cboRnfDistDistanceBar, cboRnfDistDistanceBarMat);
+			UpdateMaterialinCombo(cboRnfDistShelf, cboRnfDistShelfMat);
 
 			// Limits are set last because get_dim reads the combo selections made above.
 			UpdateSEditBoxes();

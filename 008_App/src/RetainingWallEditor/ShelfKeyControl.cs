@@ -91,23 +91,22 @@ namespace RetainingWallEditor
 			keyIndex = data.FindComboIndex(data.Flange.SecondBarName, cboRnfKey);
 
 			//if indexes are incorrect
-			shelfIndex = -1 == shelfIndex ? data.Flange.FirstBarIndex : shelfIndex;
-			keyIndex = -1 == keyIndex ? data.Flange.SecondBarIndex : keyIndex;
+			shelfIndex = -1 == shelfIndex ? data.GetBarGroupIndex(data.Flange.FirstBarName, data.Flange.FirstBarIndex) : shelfIndex;
+			keyIndex = -1 == keyIndex ? data.GetBarGroupIndex(data.Flange.SecondBarName, data.Flange.SecondBarIndex) : keyIndex;
 
 			cboRnfShelf.SelectedIndex = shelfIndex;
 			cboRnfKey.SelectedIndex = keyIndex;
 
-			// In this product the material combos stay locked and are filled straight from the
-			// selected bars. The change handlers do not fill them during loading because isLoading
-			// is set.
+			// In this product the material combos stay locked. In every product they are filled
+			// straight from the selected bars, since the change handlers do not fill them during
+			// loading because isLoading is set.
 			if (extension.ThisApplication.Context2.Product.Type == Autodesk.REX.Common.REXInterfaceType.RCADOR)
 			{
 				cboRnfKeyMat.Enabled = false;
 				cboRnfShelfMat.Enabled = false;
-
-				UpdateMaterialCombo(cboRnfKey, cboRnfKeyMat);
-				UpdateMaterialCombo(cboRnfShelf, cboRnfShelfMat);
 			}
+			UpdateMaterialCombo(cboRnfKey, cboRnfKeyMat);
+			UpdateMaterialCombo(cboRnfShelf, cboRnfShelfMat);
 
 			UpdateSpacingRanges();
 

@@ -141,11 +141,11 @@ namespace RetainingWallRebar
 
 			// -1 means the stored bar name was not found in the current bar list. In that case the
 			// stored index is used, so a renamed or missing bar still selects a position.
-			m_iIndBar1 = -1 == m_iIndBar1 ? m_Data.MainBars.FrontBarIndex :
+			m_iIndBar1 = -1 == m_iIndBar1 ? m_Data.GetBarGroupIndex(m_Data.MainBars.FrontBarName, m_Data.MainBars.FrontBarIndex) :
 				m_iIndBar1;
-			m_iIndBar2 = -1 == m_iIndBar2 ? m_Data.MainBars.BackBarIndex :
+			m_iIndBar2 = -1 == m_iIndBar2 ? m_Data.GetBarGroupIndex(m_Data.MainBars.BackBarName, m_Data.MainBars.BackBarIndex) :
 				m_iIndBar2;
-			m_iIndBar3 = -1 == m_iIndBar3 ? m_Data.MainBars.HeelBarIndex :
+			m_iIndBar3 = -1 == m_iIndBar3 ? m_Data.GetBarGroupIndex(m_Data.MainBars.HeelBarName, m_Data.MainBars.HeelBarIndex) :
 				m_iIndBar3;
 
 			m_cboRnfVerBar1.SelectedIndex = m_iIndBar1;
@@ -158,13 +158,12 @@ namespace RetainingWallRebar
 				m_cboDiamRnfVerBar1Mat.Enabled = false;
 				m_cboDiamRnfVerBar2Mat.Enabled = false;
 				m_cboDiamRnfVerBar3Mat.Enabled = false;
-
-				// In the base product the material combos are read-only, so they are filled here
-				// from the selected bar rather than by user choice.
-				UpdateMaterialCombo(m_cboRnfVerBar1, m_cboDiamRnfVerBar1Mat);
-				UpdateMaterialCombo(m_cboRnfVerBar2, m_cboDiamRnfVerBar2Mat);
-				UpdateMaterialCombo(m_cboRnfVerBar3, m_cboDiamRnfVerBar3Mat);
 			}
+			// In the base product the material combos are read-only. In every product they are
+			// filled here from the selected bar, since the change handlers are muted while loading.
+			UpdateMaterialCombo(m_cboRnfVerBar1, m_cboDiamRnfVerBar1Mat);
+			UpdateMaterialCombo(m_cboRnfVerBar2, m_cboDiamRnfVerBar2Mat);
+			UpdateMaterialCombo(m_cboRnfVerBar3, m_cboDiamRnfVerBar3Mat);
 
 			// The current cover spec is seeded from project data. Later cover edits replace this
 			// reference, and StoreSettings writes it back.
@@ -1156,7 +1155,7 @@ namespace RetainingWallRebar
 				if (m_isCoverControlToFill)
 				{
 					ThisExtension.DFM.SetDataBase(m_cboRnfVer.EditBox,
-						m_currMaterial.Distance);
+						m_currMaterial != null ? m_currMaterial.Distance : m_Data.MainBars.Cover);
 				}
 				else if (!m_Data.FillCoverCombo(
 					m_cboRnfVer, m_Data.Catalog.GetCovers(), m_currMaterial))

@@ -3393,7 +3393,7 @@ namespace SlabOpeningRebar
             {
                 // A new type needs a name that no existing type uses, and it is created from the
                 // first existing cover type. With no cover types at all, null is returned.
-                coverage.SetName(this.GetUniqueCoverName(coverTypes, converted.GetName()));
+                converted.SetName(this.GetUniqueCoverName(coverTypes, converted.GetName()));
                 RebarCoverType created = RevitValueHelper.CreateCoverType(coverTypes[0], converted);
                 if (created != null)
                 {

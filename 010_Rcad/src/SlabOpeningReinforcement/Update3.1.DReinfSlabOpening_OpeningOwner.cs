@@ -50,9 +50,9 @@ namespace SlabOpeningReinforcement
             DataGeometry dga = a as DataGeometry;
             DataGeometry dgb = b as DataGeometry;
 
-            // This compares references after the casts, not geometry values, so two distinct
-            // blocks with equal dimensions count as different, and two blocks that are not
-            // DataGeometry both cast to null and count as equal.
+            // DataGeometry's != compares the shape and lengths, so two distinct blocks with equal
+            // dimensions count as the same; two blocks that are not DataGeometry both cast to
+            // null and count as equal.
             if (dga != dgb)
                 return false;
 

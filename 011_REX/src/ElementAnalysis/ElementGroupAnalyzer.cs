@@ -1810,9 +1810,7 @@ namespace ElementAnalysis {
                         return FlagSet.Third;
                     }
                     if ((columnStart.Z < otherEnd.Z || Math.Abs(columnStart.Z - otherEnd.Z) < Tolerance) && (columnStart.Z > otherStart.Z || Math.Abs(columnStart.Z - otherStart.Z) < Tolerance) && columnEnd.Z > otherEnd.Z && GeometryMath.IsPointInPolygon(topContour, columnStart)) {
-                        // This branch returns the head point with the Start flag. BuildSegments
-                        // later places the group at the head's station.
-                        point = columnEnd;
+                        point = columnStart;
                         return FlagSet.Second;
                     }
                 }

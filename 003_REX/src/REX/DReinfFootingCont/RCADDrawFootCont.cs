@@ -620,9 +620,9 @@ namespace REX.DReinfFootingCont
 			if (pilStirr == null) return pos;
 			SortedList descParams = new SortedList();
 			double onScrBExt = rcadSys.Tool.OnScreenLen(RCADDrawFootCont.BarExtrusion);
-			// descParams is not cleared inside this loop, so it can hold only one stirrup's keys;
-			// SortedList.Add throws on a repeated key.
 			for (int m=0; m<pilStirr.Length; m++) {
+				// Cleared on every pass so the same keys can be added again for the next stirrup.
+				descParams.Clear();
 				descParams.Add("ID", pilStirr[m].ID);
 				descParams.Add("SEGMENTNUMBER", 0);
 				descParams.Add("SEGMENTPOSITION", 0.7);

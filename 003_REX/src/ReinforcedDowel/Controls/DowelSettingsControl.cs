@@ -504,7 +504,7 @@ namespace ReinforcedDowel.Controls
                 else
                 {
                     if (!data.FillSpacingCombo(editBox6, data.Options.Spacings(), dowelCountValue))
-                        ThisExtension.DFM.SetDataBase(editBox6, dowelCountValue.Value);
+                        ThisExtension.DFM.SetDataBase(editBox6, dowelCountValue != null ? dowelCountValue.Value : rebar.MinDimension);
                 }
             }
             else

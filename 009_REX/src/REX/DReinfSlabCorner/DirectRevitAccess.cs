@@ -34,8 +34,8 @@ namespace REX.DReinfSlabCorner
                         App.Show();
                     }
                 }
-                // A user cancel still counts as success; an extension error maps to Cancelled, and
-                // any other result to Failed.
+                // ResultOK and ResultCancel map to Succeeded, ResultError maps to Cancelled, and
+                // any other result to Failed, as the other commands map their results.
                 if (Context.Extension.Result == REXResultType.ResultOK || Context.Extension.Result == REXResultType.ResultCancel)
                 {
                     return IExternalCommand.Result.Succeeded;

@@ -158,9 +158,9 @@ namespace App.Environment {
                 string text;
                 foreach (AssemblyName assemblyName2 in assemblyNames) {
                     text = assemblyName2.Name.ToLower();
-                    // Each library is compared with the next version in the list: common with
-                    // CONTROLS, controls with MATH, math with TOOLS; a mismatch here changes which
-                    // minimum applies.
+                    // CONTROLS, MATH and TOOLS name the application's first three version slots,
+                    // the common, controls and math versions, so each library meets its own
+                    // minimum.
                     if (text.Contains("autodesk.rex.common") && assemblyName2.Version < version1) {
                         if (validationDetail != null) {
                             validationDetail.Add(assemblyName2.FullName);

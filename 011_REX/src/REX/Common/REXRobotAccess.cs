@@ -327,7 +327,7 @@ namespace REX.Common
 			return res;
 		}
 
-		public static bool LoadFromString(ref string[] FromString, BinaryReader Data)
+		public static bool LoadFromString(ref string[] FromString, ref BinaryReader Data)
 		{
 			bool res = true;
 			// string buffer
@@ -355,8 +355,6 @@ namespace REX.Common
 				return false;
 			}
 			if (inStream == null) return false;
-			// Data is passed by value, so this new reader is not visible to the caller; only the
-			// success flag returns.
 			Data = new BinaryReader(inStream);
 			return res;
 		}

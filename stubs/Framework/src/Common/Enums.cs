@@ -53,9 +53,9 @@ namespace Autodesk.REX.Common
         OK = 2, Ok = OK, RRF_RUN = OK, REXRESULT_Succeed = OK, REX_RT_DOCUMENT_CHANGED = OK, Succeeded = OK, ResultOK = OK,
         /// <summary>Cancelled by the user.</summary>
         Cancel = 3, CANCEL = Cancel, RRF_CANCEL = Cancel, ExtCancel = Cancel, REXRESULT_Cancelled = Cancel,
-        Failed = Cancel,
+        Failed = Cancel, ResultError = Cancel,
         /// <summary>Failed.</summary>
-        REX_RT_ERROR = 4, ResultError = REX_RT_ERROR,
+        REX_RT_ERROR = 4,
         NoResult = 5, ClearPerformed = 6, ClearFailed = 7
     }
 

@@ -66,9 +66,7 @@ namespace REX.Common.Parameters
                             break;
                         }
                     }
-                    // Resets b to true after the loop, so a read-back mismatch that broke out of
-                    // the loop does not change the result.
-                    b = true;
+                    // A read-back mismatch leaves b false, so the save fails.
                 }
                 else
                 {

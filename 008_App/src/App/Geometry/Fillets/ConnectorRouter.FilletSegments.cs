@@ -192,11 +192,8 @@ namespace App.Geometry.Fillets
                     halfDiagonal, h, false, false));
                     if (PointDistance(tP, u[1]) > e)
                     {
-                        // This call returns no normal, so the points appended below get the
-                        // bracket normal from this layer, or the one left over from the first
-                        // layer's sampling.
-                        pts = SampleOffsetAlongSpan(cornerPoints[4], points[aux.KeyIndices[1][1]],
-                            tP, u[1], task.Cover, halfDiagonal, h, cover, e, true, true);
+                        pts = SampleOffsetAlongSpanWithNormal(cornerPoints[4], points[aux.KeyIndices[1][1]],
+                            tP, u[1], task.Cover, halfDiagonal, h, cover, e, true, true, ref rcadV);
                         x.AddRange(pts);
                         for (int k = 0; k < pts.Count; k++)
                             @as.Add(rcadV);

@@ -174,9 +174,9 @@ namespace App.Geometry.Fillets
 				referencePoints[22] = IntersectAsymmetricOffsets(referencePoints[21], points[index.TopLeftIndex], points[index.BackToeIndex], offsetBottom - diameter * .5, offsetSideBottom - diameter * .5);
 				vectors[6] = vectors[5].Normal * (isMirrored ? -1 : 1);
 				vectors[6] = vectors[6].Unitary;
-				// This uses offsetBottom rather than the bar's own centreline offset, so the
-				// extension also accounts for the closing block.
-				vectors[6] *= parameters.HeelLength + offsetBottom;
+				// The leg is measured to the bar's centreline, offsetBottom less half a bar, as the
+				// bar line below.
+				vectors[6] *= parameters.HeelLength + offsetBottom - diameter * .5;
 				referencePoints[23] = points[index.FrontBaseIndex] + vectors[6];
 				lines[5] = vectors[4].ToLine();
 				lines[6] = vectors[5].ToLine();

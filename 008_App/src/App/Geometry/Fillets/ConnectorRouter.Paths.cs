@@ -305,7 +305,7 @@ namespace App.Geometry.Fillets
             this.referencePoints[17] = OffsetMidpoint(points[face.FrontBaseIndex], points[face.FrontEdgeIndex], false, z - D, D);
             RCADPointArray.Add(this.referencePoints[17]);
             this.referencePoints[18] = IntersectAsymmetricOffsets(points[face.FrontEdgeIndex], points[face.FrontBaseIndex], points[face.FrontToeIndex],
-                                                            r - 0.5 * D, z - 0.5 * D);
+                                                            z - 0.5 * D, r - 0.5 * D);
             RCADPointArray.Add(this.referencePoints[18]);
             this.referencePoints[19] = IntersectAsymmetricOffsets(points[face.FrontToeIndex], points[face.FrontEdgeIndex], points[face.BackToeIndex],
                                                             r - 0.5 * D, k.Cover);

@@ -456,11 +456,10 @@ namespace App.Geometry.Fillets
 							}
 						}
 						else if (crossed) dropEndCap = true;
-						// Index 9 is removed before index 8, so removing 9 does not shift 8. This
-						// reorders the result without touching normals, which can leave the two
-						// lists out of step.
-						if (dropEndCap) result.RemoveAt(9);
-						if (dropStartCap) result.RemoveAt(8);
+						// Index 9 is removed before index 8, so removing 9 does not shift 8. The
+						// normals lose the same entries, so the two lists stay in step.
+						if (dropEndCap) { result.RemoveAt(9); normals.RemoveAt(9); }
+						if (dropStartCap) { result.RemoveAt(8); normals.RemoveAt(8); }
 						break;
 					}
 				case 2:

@@ -404,12 +404,12 @@ namespace App.Geometry.Fillets
 			horz = new RCADVector(referencePoints[10], referencePoints[12]);
 			if( objDir.FrontHooked )
 			{
+				wm = model.Catalog.GetBarGroup(model.MainBars.FrontBarIndex).GetDiameter();
+				h = objDir.Cover + 0.5 * wm;
 				p = new double[2];
 				double[] vertDir = new double[1] { objDir.FrontSpacing };
 				p[0] = z + h + model.Catalog.GetBarGroup(model.MainBars.FrontBarIndex).GetDiameter();
 				p[1] = z + objWall.Wall.TopOffset - h - model.Catalog.GetBarGroup(model.MainBars.HeelBarIndex).GetDiameter();
-				wm = model.Catalog.GetBarGroup(model.MainBars.FrontBarIndex).GetDiameter();
-				h = objDir.Cover + 0.5 * wm;
 				observer = new HatchData.CurveSource();
 				observer.Samples = new double[3];
 				layerOffsets.CopyTo(observer.Samples, 0);

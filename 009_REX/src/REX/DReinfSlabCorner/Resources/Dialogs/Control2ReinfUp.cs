@@ -718,15 +718,14 @@ namespace REX.DReinfSlabCorner.Resources.Dialogs
                 }
                 else
                 {
-                    // The size items in the lists may be null; this reads their Distance without a
-                    // check, so the lists must hold an entry for each corner with the
-                    // reinforcement on.
-                    reinf.EdgeC = C.Distance;
-                    reinf.Cx    = Cx.Distance;
-                    reinf.Cy    = Cy.Distance;
-                    reinf.MainSizeName  = C.no();
-                    reinf.SideSizeName  = Cx.no();
-                    reinf.CoverSizeName = Cy.no();
+                    // The size items in the lists may be null; a null item keeps the stored number
+                    // and name, as the dialog showed the stored number for it.
+                    reinf.EdgeC = C != null ? C.Distance : reinf.EdgeC;
+                    reinf.Cx    = Cx != null ? Cx.Distance : reinf.Cx;
+                    reinf.Cy    = Cy != null ? Cy.Distance : reinf.Cy;
+                    reinf.MainSizeName  = C != null ? C.no() : reinf.MainSizeName;
+                    reinf.SideSizeName  = Cx != null ? Cx.no() : reinf.SideSizeName;
+                    reinf.CoverSizeName = Cy != null ? Cy.no() : reinf.CoverSizeName;
                 }
 
                 reinf.MainSizeItem  = C;
