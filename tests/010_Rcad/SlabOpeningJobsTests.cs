@@ -110,6 +110,31 @@ namespace Scientific.Tests.SlabOpening
         }
 
         [Fact]
+        public void Generate_ACoverNamedAsAnotherOfTheDocumentsCoversGetsAName()
+        {
+            // the new cover took the taken name, and the stored cover the new one
+            string path = Path.Combine(Path.GetTempPath(), "slab-opening-covers-" + System.Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(path, File.ReadAllText(Model(Sample)).Replace("<coverType id=\"10\"",
+                "<coverType id=\"11\" name=\"REX_Cover_50\" distance=\"0.04\"/>\n  <coverType id=\"12\" name=\"REX_Cover_5\" distance=\"0.04\"/>\n  <coverType id=\"10\""));
+            Document document;
+            ExternalCommandData data = Open(path, out document);
+            File.Delete(path);
+            REX.DReinfSlabOpening.Application application = Create(data, document, null);
+            application.GetExtension().Setup();
+            Find<Control>(application, "L2", "editBox2").Text = "5";
+            application.GetExtension().OnSetData();
+            application.GetExtension().OnRun();
+            List<string> names = new List<string>();
+            ElementIterator elements = document.Elements;
+            while (elements.MoveNext())
+                if (elements.Current is Autodesk.Revit.Symbols.RebarCoverType)
+                    names.Add(((Autodesk.Revit.Symbols.RebarCoverType)elements.Current).Name);
+            Assert.Equal(4, names.Count);
+            Assert.Contains("REX_Cover_5(1)", names);
+            Assert.Equal(names.Count, new HashSet<string>(names).Count);
+        }
+
+        [Fact]
         public void EditInput_ThePagesWriteCoversCountsAndCornerBarsIntoTheData()
         {
             Document document;

@@ -92,9 +92,9 @@ namespace SlabOpeningExtension
 
         /// <summary>
         /// These are static, so every instance shares them. The last OnLoad on any instance sets
-        /// the scale the others see.
+        /// the scale the others see; before any load it is 1, as for current files.
         /// </summary>
-        public static double LengthScale, SavedVersion;
+        public static double LengthScale = 1, SavedVersion;
 
         /// <summary>
         /// Always applies the metric defaults, whatever units system the project uses.
