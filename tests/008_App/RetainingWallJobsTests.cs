@@ -337,6 +337,58 @@ namespace Scientific.Tests.RetainingWall
             Assert.Equal(0, Find<System.Windows.Forms.ComboBox>(page, "cboRnfDistWallLeft").SelectedIndex);
         }
 
+        /// <summary>Generates with the main bars page's layout, its first bar and bars or bars and fabric; gives each bar's bends (y z).</summary>
+        private static List<List<string>> GenerateWithLayout(int type, int firstBar, bool fabric)
+        {
+            Document document;
+            ExternalCommandData data = Open(out document);
+            REX.DReinfRetainingWall.Application application = Create(data, document, null, REXMode.SERIAL);
+            application.GetExtension().Setup();
+            System.Windows.Forms.Control page = application.GetExtension().Layout.GetItem("L3").Dialog;
+            Find<System.Windows.Forms.RadioButton>(page, "rdoBar").Checked = !fabric;
+            Find<System.Windows.Forms.ComboBox>(page, "cboimgRnfVerType").SelectedIndex = type;
+            Find<System.Windows.Forms.ComboBox>(page, "cboRnfVerBar1").SelectedIndex = firstBar;
+            application.GetExtension().OnSetData();
+            application.GetExtension().OnRun();
+            string report = Path.GetTempFileName();
+            document.WriteReport(report);
+            List<List<string>> bends = new List<List<string>>();
+            foreach (string line in File.ReadAllLines(report))
+                if (line.StartsWith("Rebar "))
+                    bends.Add(new List<string>());
+                else if (line.StartsWith("  line "))
+                {
+                    if (bends[bends.Count - 1].Count == 0)
+                        bends[bends.Count - 1].Add(Bend(line.Substring(7)));
+                    bends[bends.Count - 1].Add(Bend(line.Substring(line.IndexOf("->") + 3)));
+                }
+            File.Delete(report);
+            return bends;
+        }
+
+        private static string Bend(string point)
+        {
+            string[] xyz = point.Substring(1, point.IndexOf(')') - 1).Split(',');
+            return xyz[1].Trim() + " " + xyz[2].Trim();
+        }
+
+        [Fact]
+        public void Generate_TheInnerLayoutsTwoBarsTurnAtTheSameCornerOfTheToe()
+        {
+            // with a front bar (20 mm) thicker than the back bar (6 mm) the second bar's corner took the two covers the other way round
+            List<List<string>> inner = GenerateWithLayout(2, 6, false).FindAll(b => b.Count > 5);
+            Assert.Equal(2, inner.Count);
+            Assert.Equal(inner[0][inner[0].Count - 2], inner[1][inner[1].Count - 2]);
+        }
+
+        [Fact]
+        public void Generate_WithFabricTheSideAndBottomBarsLegsReachTheSameHeight()
+        {
+            // the bottom bar's leg was half a bar longer than the side bar's
+            List<List<string>> bars = GenerateWithLayout(0, 0, true);
+            Assert.Equal(bars[0][0].Split(' ')[1], bars[2][0].Split(' ')[1]);
+        }
+
         private static string Drawing(Detailing.Stub.DetailingApplication application)
         {
             if (application == null)
