@@ -34,8 +34,9 @@ namespace REX.DReinfSlabCorner
                         App.Show();
                     }
                 }
-                // ResultOK and ResultCancel map to Succeeded, ResultError maps to Cancelled, and
-                // any other result to Failed, as the other commands map their results.
+                // ResultCancel is the framework's close without a run and ResultError its user
+                // cancel: a run or a close maps to Succeeded, a cancel to Cancelled, and any other
+                // result, an error too, to Failed, as the other commands map them.
                 if (Context.Extension.Result == REXResultType.ResultOK || Context.Extension.Result == REXResultType.ResultCancel)
                 {
                     return IExternalCommand.Result.Succeeded;
