@@ -382,6 +382,26 @@ namespace Scientific.Tests.RetainingWall
         }
 
         [Fact]
+        public void Generate_TheInnerLayoutsBarsDoNotTakeTheSizeOfTheFrontBarItLeavesOut()
+        {
+            // the 20 mm front bar, greyed on the page for this layout, widened the covers of the inner layout's bars
+            Assert.Equal(GenerateWithLayout(2, 0, false).FindAll(b => b.Count > 5), GenerateWithLayout(2, 6, false).FindAll(b => b.Count > 5));
+        }
+
+        [Fact]
+        public void MainBarsPage_AStoredBarAndFabricLayoutLoadsWithItsRadioChecked()
+        {
+            Document document;
+            ExternalCommandData data = Open(out document);
+            REX.DReinfRetainingWall.Application application = Create(data, document, null, REXMode.SERIAL);
+            application.GetExtension().Setup();
+            Data(application).MainBars.UseAlternateLayout = true;
+            RetainingWallRebar.RebarSettingsControl page = (RetainingWallRebar.RebarSettingsControl)application.GetExtension().Layout.GetItem("L3").Dialog;
+            page.LoadSettings();
+            Assert.True(page.BarAndFabricChecked());
+        }
+
+        [Fact]
         public void Generate_WithFabricTheSideAndBottomBarsLegsReachTheSameHeight()
         {
             // the bottom bar's leg was half a bar longer than the side bar's

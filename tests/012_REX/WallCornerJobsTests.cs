@@ -308,6 +308,36 @@ namespace Scientific.Tests.WallCorner
         }
 
         [Fact]
+        public void Page_TheSecondaryWallsBarCountIsSavedAsItsOwn()
+        {
+            Document document;
+            ExternalCommandData data = Open("walls_corner.xml", out document);
+            REX.DReinfWallCorner.Application application = Create(data, document, null, REXMode.SERIAL);
+            application.GetExtension().Setup();
+            WallCornerData.CornerBarSettings bars = Extension(application).GetDataStore().CornerBars;
+            bars.EndLength = bars.StartLength / 2;
+            Extension(application).GetPrimaryPanel().ReloadFromData();
+            Extension(application).GetPrimaryPanel().SaveToData();
+            // the secondary wall's count was stored from the main wall's
+            Assert.Equal(bars.EndLength, bars.EndScale * bars.SecondaryWallLayout.GetDiameter(), 6);
+            Assert.NotEqual(bars.StartScale, bars.EndScale);
+        }
+
+        [Fact]
+        public void SaveToHost_WithNoRecordSetSelectedTheWallsDataLoadsAgain()
+        {
+            Document document;
+            ExternalCommandData data = Open("walls_corner.xml", out document);
+            REX.DReinfWallCorner.Application application = Create(data, document, null, REXMode.SERIAL);
+            application.GetExtension().Setup();
+            Extension(application).GetDataStore().SelectRecord(-1);
+            Element wall = Get(document, 1100);
+            Assert.True(application.GetExtension().Revit.Parameters.SaveToHost(wall));
+            // the stream ended after the layout flag and the record count was read past its end
+            Assert.True(application.GetExtension().Revit.Parameters.LoadFromHost(wall));
+        }
+
+        [Fact]
         public void Create_RefusesASelectionThatIsNoJoint()
         {
             Document document;

@@ -249,7 +249,7 @@ namespace RebarTools
         {
             ElementSet set = null;
 
-            // Any exception during the scan returns null instead of a set.
+            // Any exception during the scan returns an empty set, as the footing selector's does.
             try
             {
                 set = new ElementSet();
@@ -273,7 +273,7 @@ namespace RebarTools
             catch (Exception)
             {
 
-                return null;
+                return new ElementSet();
             }
 
             return set;

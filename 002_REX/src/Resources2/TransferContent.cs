@@ -544,8 +544,7 @@ namespace RebarSelection
         /// <returns></returns>
         private Autodesk.Revit.ElementSet GetElementSet(List<int> ElementIds)
         {
-            // Returns null if walking the document throws. Callers such as HasSelection then read
-            // Size on that result.
+            // Returns an empty set if walking the document throws, so HasSelection reads its Size.
             Autodesk.Revit.ElementSet ElementSet = null;
             try
             {
@@ -565,7 +564,7 @@ namespace RebarSelection
             }
             catch (Exception)
             {
-                return null;
+                return new Autodesk.Revit.ElementSet();
             }
             return ElementSet;
         }

@@ -3079,13 +3079,14 @@ namespace Reinforcement
 		}
 
 		/// <summary>
-		/// Queues every stored bar, but keeps the queue only if at least one is hosted by this
-		/// element. Otherwise the whole queue is cleared, including bars queued for earlier hosts.
+		/// Queues every stored bar, but keeps them only if at least one is hosted by this element.
+		/// Otherwise this element's bars leave the queue again; bars queued for earlier hosts stay.
 		/// </summary>
 		protected void RemoveStaleRebar(WallData wallData, Element element)
 		{
 			WallData.BarCatalog catalog = wallData.Catalog;
 			bool flag = false;
+			int queued = this.rebarsToDelete.Count;
 			for (int i = 0; i < catalog.NumberCount(); i++)
 			{
 				ElementId id = default(ElementId);
@@ -3102,7 +3103,7 @@ namespace Reinforcement
 			}
 			if (!flag)
 			{
-				this.rebarsToDelete.Clear();
+				this.rebarsToDelete.RemoveRange(queued, this.rebarsToDelete.Count - queued);
 			}
 		}
 

@@ -118,8 +118,10 @@ namespace RetainingWallRebar
 			m_Helper.SetValue(editRnfVerBar3Spacing, m_Data.MainBars.HeelSpacing);
 			m_Helper.SetValue(editRnfVerBar3Anchorage, m_Data.MainBars.HeelLength);
 			m_Helper.SetValue(editRnfVerBar3Dim, m_Data.MainBars.HeelAnchorage);
-			// The stored flag means "bar and mesh", so the bar-only radio gets its negation.
+			// The stored flag means "bar and mesh", so the bar-only radio gets its negation and the
+			// bar-and-mesh radio the flag itself.
 			rdoBar.Checked = !m_Data.MainBars.UseAlternateLayout;
+			rdoBarAndFabric.Checked = m_Data.MainBars.UseAlternateLayout;
 			chkRnfVerDistBar.Checked = m_Data.MainBars.FrontHooked;
 			DisableEmptyPanels(this.Controls);
 			LoadImageLists();

@@ -683,16 +683,17 @@ namespace Meshing
                     double extension = isEnd ? curve.EndOffset : curve.InnerOffset;
                     bisector = vectorMath.Normalize(vectorMath.Add(toPrevious, toNext));
                     halfSine = Math.Sin(vectorMath.AngleBetween(toPrevious, toNext) / 2);
+                    // In line with both neighbours the edges cancel; the bar then passes square to
+                    // them, on the side an open curve's start takes.
+                    if (vectorMath.Magnitude(bisector) == 0)
+                    {
+                        bisector = vectorMath.Perpendicular2D(toNext);
+                    }
 
-                    // Near-straight or folded-back corners would make the offset blow up, so these
-                    // use half the width. If the edges exactly oppose, the bisector falls back to
-                    // the reversed previous edge.
+                    // Folded-back corners would make the offset blow up, so these use half the
+                    // width.
                     if (Math.Abs(halfSine) < 0.001)
                     {
-                        if (vectorMath.Magnitude(bisector) == 0)
-                        {
-                            bisector = vectorMath.Scale(toPrevious, -1);
-                        }
                         offset = curve.Width / 2;
                     }
                     else

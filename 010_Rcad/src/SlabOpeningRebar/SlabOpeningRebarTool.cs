@@ -3145,7 +3145,7 @@ namespace SlabOpeningRebar
                     {
                         topProfile = GeometryMath.InverseTransformPoints(topProfile, transform);
                         this.FillCurveSpec(2, ref reinforcement.Stirrups[2], ref steelParameters, ref barDatabase, topProfile, directions, coverSide, rCAD_HOR_MAIN_REBAR_TYPE, rCAD_HOR_MAIN_REBAR_END_TYPE, isOpen);
-                        reinforcement.ZoneDirections[2] = GeometryMath.ToDoubleArray(axisY);
+                        reinforcement.ZoneDirections[2] = GeometryMath.ToDoubleArray(axisX);
                         reinforcement.Zones[2][0].Start = startAlongWidth;
                         reinforcement.Zones[2][0].Length = barSpacing * (countAlongWidth - 1);
                         reinforcement.Zones[2][0].Spacing = barSpacing;
@@ -3155,7 +3155,7 @@ namespace SlabOpeningRebar
                     {
                         leftProfile = GeometryMath.InverseTransformPoints(leftProfile, transform);
                         this.FillCurveSpec(3, ref reinforcement.Stirrups[3], ref steelParameters, ref barDatabase, leftProfile, directions, coverSide, rCAD_HOR_MAIN_REBAR_TYPE, rCAD_HOR_MAIN_REBAR_END_TYPE, isOpen);
-                        reinforcement.ZoneDirections[3] = GeometryMath.ToDoubleArray(axisX);
+                        reinforcement.ZoneDirections[3] = GeometryMath.ToDoubleArray(axisY);
                         reinforcement.Zones[3][0].Start = startAlongHeight;
                         reinforcement.Zones[3][0].Length = barSpacing * (countAlongHeight - 1);
                         reinforcement.Zones[3][0].Spacing = barSpacing;

@@ -1774,10 +1774,9 @@ namespace ElementAnalysis {
                             point = columnStart;
                             return FlagSet.Second;
                         }
-                        // Head test; the first operand repeats the foot height, and the head
-                        // height enters only through the flush checks and through the raised axis
-                        // end.
-                        if ((columnStart.Z < top || Math.Abs(columnEnd.Z - top) < 0.0001) && (axisEnd.Z > bottom || Math.Abs(columnEnd.Z - bottom) < 0.0001)) {
+                        // Head when the column head lies within the support's vertical extent;
+                        // the lower bound is tested with the raised axis end.
+                        if ((columnEnd.Z < top || Math.Abs(columnEnd.Z - top) < 0.0001) && (axisEnd.Z > bottom || Math.Abs(columnEnd.Z - bottom) < 0.0001)) {
                             point = columnEnd;
                             return FlagSet.Third;
                         }

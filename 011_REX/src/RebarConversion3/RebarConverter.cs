@@ -245,7 +245,7 @@ namespace RebarConversion3
                         {
                             case 400: kind = Level2.High; break;
                             case 420: kind = Level2.High; break;
-                            case 421: break;
+                            case 421: kind = Level2.High; break;
                             case 422: kind = Level2.High; break;
                             case 429: kind = Level2.High; break;
                             case 500: kind = Level2.Low; break;

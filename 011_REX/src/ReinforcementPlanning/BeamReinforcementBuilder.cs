@@ -185,11 +185,10 @@ namespace ReinforcementPlanning {
                 UnitScale * (i[1] - 0.5 * a.Ratio) + 0.5 * e
                 );
 
-            // The reordered point is shifted by the origin with the same axis permutation, but the
-            // Y shift adds origin X instead of subtracting it as AddLayoutPosition and ToLocal do.
-            // Any change to one of these shifts has to keep the sign each caller expects.
+            // The reordered point is shifted by the origin with the same axis permutation, as
+            // AddLayoutPosition and ToLocal do.
             w.SetX(w.GetX() - UnitScale * this.origin.GetZ());
-            w.SetY(w.GetY() + UnitScale * this.origin.GetX());
+            w.SetY(w.GetY() - UnitScale * this.origin.GetX());
             w.SetZ(w.GetZ() - UnitScale * this.origin.GetY());
             n.Positions.Add(w);
             return n;
@@ -255,7 +254,7 @@ namespace ReinforcementPlanning {
                 );
 
             f.SetX(f.GetX() - UnitScale * this.origin.GetZ());
-            f.SetY(f.GetY() + UnitScale * this.origin.GetX());
+            f.SetY(f.GetY() - UnitScale * this.origin.GetX());
             f.SetZ(f.GetZ() - UnitScale * this.origin.GetY());
             n.Positions.Add(f);
             return n;

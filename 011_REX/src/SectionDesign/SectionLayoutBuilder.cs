@@ -168,6 +168,8 @@ namespace SectionDesign
                         i++;
                         array[i] = pos;
                     }
+                    // A slot no touching end took is dropped, so no section stands at 0.
+                    Array.Resize(ref array, i + 1);
                 }
                 else
                 {
@@ -445,19 +447,19 @@ namespace SectionDesign
                 }
                 if (parameters.OffsetX != 0)
                 {
-                    beam = beam - parameters.OffsetX;
+                    column = column - parameters.OffsetX;
                 }
                 else
                 {
-                    beam = beam - parameters.Width;
+                    column = column - parameters.Width;
                 }
                 if (parameters.OffsetY != 0)
                 {
-                    beam = beam - parameters.OffsetY;
+                    column = column - parameters.OffsetY;
                 }
                 else
                 {
-                    beam = beam - parameters.Width;
+                    column = column - parameters.Width;
                 }
 
 

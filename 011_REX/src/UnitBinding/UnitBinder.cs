@@ -230,9 +230,7 @@ namespace UnitBinding
                 item.UnitName = unitName;
                 editBox.EngineeringFormat = this.extension.Units.UnitsBase.Exponential(unitName);
                 REXUnitsDisplayTypes types = this.extension.Units.UnitsBase.DisplayType(unitName);
-                // Decimals above 1 switch the box to integer entry, whatever display type the unit
-                // has.
-                if ((types == REXUnitsDisplayTypes.INTEGER) || (decimals > 1))
+                if (types == REXUnitsDisplayTypes.INTEGER)
                 {
                     editBox.DataType = EditBox.EControlType.INTEGER;
                 }

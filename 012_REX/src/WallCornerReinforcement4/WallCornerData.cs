@@ -1452,9 +1452,12 @@ namespace WallCornerReinforcement4
 					currentRecords.ElementList[num] = Elements;
 					currentRecords.ElementIndexLists[num] = ElementIndices;
 				}
-				// Nothing is written after the flag when no record set has been selected, and the
-				// loader must expect that shorter stream.
 				currentRecords.Save2(w);
+			}
+			else
+			{
+				// With no record set selected an empty one is written, so the loader finds its count.
+				new RecordSet(this).Save2(w);
 			}
 			return true;
 		}

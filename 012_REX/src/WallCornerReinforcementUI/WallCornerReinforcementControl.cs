@@ -758,9 +758,7 @@ namespace WallCornerReinforcementUI
 				data.CornerBars.StartOffset = binder.GetValue("spaceM");
 				data.CornerBars.EndOffset = binder.GetValue("spaceS");
 				data.CornerBars.StartScale = binder.GetValue("count1");
-				// EndScale is stored from count1, the same parameter as StartScale, and not from
-				// count2.
-				data.CornerBars.EndScale = binder.GetValue("count1");
+				data.CornerBars.EndScale = binder.GetValue("count2");
 				data.CornerBars.StartLength = binder.GetValue("lM");
 				data.CornerBars.EndLength = binder.GetValue("lS");
 				data.CornerBars.WallLayout = mainBar;

@@ -602,7 +602,7 @@ namespace REX.DReinfFootingCont
 				
 				// A spacing is shown only when the chosen dowel has exactly one distribution,
 				// since several distributions have no single spacing.
-				if (rebarSet.StarterDistributions[shift].Length == 1) {
+				if (rebarSet.StarterDistributions != null && rebarSet.StarterDistributions[shift].Length == 1) {
 					descParams.Add("SPACE", rcadSys.Pref.Convert(rebarSet.StarterDistributions[shift][0].Spacing, unit, unitElem));
 					descParams.Add("SPACEHAVE", true);
 				}
@@ -638,7 +638,7 @@ namespace REX.DReinfFootingCont
 					}
 				}
 				
-				if (rebarSet.ContourDistributions[m].Length == 1) {
+				if (rebarSet.ContourDistributions != null && rebarSet.ContourDistributions[m].Length == 1) {
 					descParams.Add("SPACE", rcadSys.Pref.Convert(rebarSet.ContourDistributions[m][0].Spacing, unit, unitElem));
 					descParams.Add("SPACEHAVE", true);
 				}
@@ -675,7 +675,7 @@ namespace REX.DReinfFootingCont
 					}
 				}
 				
-				if (rebarSet.MainBarDistributions[u].Length == 1) {
+				if (rebarSet.MainBarDistributions != null && rebarSet.MainBarDistributions[u].Length == 1) {
 					descParams.Add("SPACE", rcadSys.Pref.Convert(rebarSet.MainBarDistributions[u][0].Spacing, unit, unitElem));
 					descParams.Add("SPACEHAVE", true);
 				}

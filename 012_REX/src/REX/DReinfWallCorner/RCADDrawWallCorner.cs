@@ -463,10 +463,9 @@ namespace REX.DReinfWallCorner
                 list.Add("DIAMETER", diam);
                 list.Add("COVER", cover);
                 list.Add("STEEL", _barBase[dtableindx].Steel);
-                // The point order is reversed after the shift, so the start hook angle applies to
-                // what was the last input point.
+                // The point order is reversed after the shift, so the hook angles swap with it.
                 pts.Reverse();
-                list.Add("HOOKANGLES", new int[] { stElem.StartHookAngle, stElem.EndHookAngle });
+                list.Add("HOOKANGLES", new int[] { stElem.EndHookAngle, stElem.StartHookAngle });
                 list.Add("POINTS", pts);
                 list.Add("ONAXIS", true);
                 _lineBars[bb] = _sys.Rcad.Bar(list, AREA.PLAN);

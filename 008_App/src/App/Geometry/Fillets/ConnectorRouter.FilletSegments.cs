@@ -418,17 +418,19 @@ namespace App.Geometry.Fillets
         List<RCADPoint> ConnectPolylineSegments(double a, double b, RCADPoint c, RCADPoint d, double e, List<RCADPoint> h,
         RCADPoint i, bool m, RCADPoint n, ref List<RCADVector> p)
         {
-            // Same walk as ClipPolylineBelowLevel without the level cut. Here only the sampled
-            // points get normals in p, so r and p differ in length whenever m is set or h is not
-            // empty.
+            // Same walk as ClipPolylineBelowLevel without the level cut; every point gets its
+            // normal in p, starting with +X.
             List<RCADPoint> r = new List<RCADPoint>();
             RCADPoint pt = i;
             RCADPoint nxt = new RCADPoint(pt);
             List<RCADPoint> pts = null;
-            RCADVector rcadV = new RCADVector();
+            RCADVector rcadV = new RCADVector(1d, 0, 0);
 
             if (m)
+            {
                 r.Add(pt);
+                p.Add(rcadV);
+            }
 
             // With no layers the points of h are skipped, and only the start point and the stretch
             // to n are kept.
@@ -448,6 +450,7 @@ namespace App.Geometry.Fillets
                             p.Add(rcadV);
                     }
                     r.Add(new RCADPoint(nxt));
+                    p.Add(rcadV);
                     pt = new RCADPoint(nxt);
                 }
             }

@@ -178,7 +178,7 @@ namespace App.Geometry.Fillets
             PointIndexing.PointIndex face = pointIndex;
             double bzz = points[face.BackToeIndex].Z;
             double r = k.Cover + Math.Max(
-                this.model.Catalog.GetBarGroup(this.model.MainBars.FrontBarIndex).GetDiameter(),
+                this.model.Catalog.GetBarGroup(this.model.MainBars.BackBarIndex).GetDiameter(),
                 this.model.Catalog.GetBarGroup(this.model.MainBars.HeelBarIndex).GetDiameter());
             // The cover on these faces clears the largest of both bar diameters and, only when the
             // style flag is set, the extra diameter from gvk3It1sN.

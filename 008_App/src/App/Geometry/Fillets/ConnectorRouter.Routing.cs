@@ -640,9 +640,9 @@ namespace App.Geometry.Fillets
 							for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 						}
 						// Index 8 is removed before index 0 so that removing 0 does not shift
-						// index 8.
-						if (dropEndCap) result.RemoveAt(8);
-						if (dropStartCap) result.RemoveAt(0);
+						// index 8. The normals lose the same entries, so the two lists stay in step.
+						if (dropEndCap) { result.RemoveAt(8); normals.RemoveAt(8); }
+						if (dropStartCap) { result.RemoveAt(0); normals.RemoveAt(0); }
 						break;
 					}
 				case 3:
