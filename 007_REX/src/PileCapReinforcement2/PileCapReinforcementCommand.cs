@@ -980,6 +980,7 @@ namespace PileCapReinforcement2
             }
             catch
             {
+                thisApp.ReportMessage(REX.DReinfPileCap.Resources.Strings.Texts.ErrorBarsGenerText(), REXErrorLevel.catched);
             }
         }
         /// <summary>

@@ -133,19 +133,22 @@ namespace RebarCore
             // Everything from an earlier run is cleared first, so any index returned by an earlier
             // Add… call no longer refers to a stored path after this call.
             Clean_Collection();
+            // The folder found in the constructor, next to the selected regional database, is kept.
+            string directory = null;
             try
             {
+                directory = this.m_RDescr.Directory;
                 this.m_RDescr = new REXRebarBarTypeDescription(this.m_FamilyBarName); //Таблица арматуры
             }
             catch (Exception ex) { ErrorLogger.Log(ErrorLogger.ErrorLevel.Error, "Wrong database name for Content Generator!", ex); ThisExtension.SetCreateFail(); }
             //путь к таблице арматуры
             try
             {
-                this.m_RDescr.Directory = @"c:\Program Files\Common Files\Autodesk Shared\Structural\Common Data\Data\Reinf"; //Таблица арматуры
+                this.m_RDescr.Directory = directory; //Таблица арматуры
             }
             catch (Exception ex) { ErrorLogger.Log(ErrorLogger.ErrorLevel.Error, "Wrong database path for Content Generator!", ex); ThisExtension.SetCreateFail(); }
-            // The bar library is read only when the check passes; ReadDataFile appends to the
-            // hook-angle, steel and diameter lists, which Clean_Collection does not reset.
+            // The bar library is read only when the check passes; ReadDataFile fills the hook-angle,
+            // steel and diameter lists anew, which Clean_Collection does not reset.
             return CheckLibrary() && ReadDataFile(recreate);
         }
         public void TestUseCommand()
@@ -1465,7 +1468,7 @@ namespace RebarCore
 
             for (int x = 0; x < info.Count; x++)
             {
-                GeometryMath.RotateZ(infoSteel.Normal, direction * angle);
+                XYZ normal = GeometryMath.RotateZ(infoSteel.Normal, direction * angle);
                 curveArray.Clear();
                 REXCurvePoints.Clear();
 
@@ -1583,7 +1586,7 @@ namespace RebarCore
                         endHook.Parameters.Angle = EHookAngles._0_deg_;
                     }
 
-                    REXxyz centerPoint = new REXxyz(infoSteel.Normal.X, infoSteel.Normal.Y, infoSteel.Normal.Z);
+                    REXxyz centerPoint = new REXxyz(normal.X, normal.Y, normal.Z);
                     REXFamilyType_Rebar REXRebar = null;
                     if (bartype != null)
                     {
@@ -1620,6 +1623,8 @@ namespace RebarCore
 
             // for hooks
             List<REXxyz> REXCurvePoints = new List<REXxyz>();
+            REXxyz startPoint = new REXxyz();
+            double addLength = 0.0;
 
             bool straightAreaReinf = false;
             if (infoSteel.HookOrientation == HookOrientationKind.Straight)
@@ -1670,6 +1675,7 @@ namespace RebarCore
 
                 // Unlike PlaceRebarSet, this point is not offset along the normal.
                 XYZ point = infoSteel.Points[0];
+                startPoint = new REXxyz(point.X * FootToMeter, point.Y * FootToMeter, point.Z * FootToMeter);
 
                 double angle = bendDiameter / 2 + sectionRebar;
                 double d = 0;
@@ -1681,6 +1687,7 @@ namespace RebarCore
                     arcLength = infoSteel.EndOffset;
                     endArcAngle = infoSteel.StartOffset;
                 }
+                addLength = Math.Abs(endArcAngle - arcLength) * infoSteel.Inclination * FootToMeter;
                 if (infoSteel.Inclination != 0)
                 {
                     d = Math.Asin(angle / 2 / infoSteel.Inclination) * 2;
@@ -1719,13 +1726,13 @@ namespace RebarCore
             if (curveArray.Size == 0)
                 return false;
             Autodesk.Revit.Elements.Rebar rebar = null;
-            if (!straightAreaReinf)
+            // The bar type and hooks are found alike for a straight and an arc path.
             {
                 m_RDescr.Steel = infoSteel.Groups[0].GetSteel().GetName();
                 m_RDescr.BarSize = infoSteel.Segments[0].GetBarSize();
                 REXFamilyType REXBarType = m_FamilyConverter.GetFamily(m_RDescr, EElementType.Family, EMaterial.Concrete, ECategoryType.Structural_Rebar);
                 REXFamilyType_RebarBarType bartype = REXBarType as REXFamilyType_RebarBarType;
-                if (REXCurvePoints.Count > 1)
+                if (REXCurvePoints.Count > 1 || straightAreaReinf)
                 {
                     double tolerance = 0.001;
                     REXFamilyType_RebarHook startHook = new REXFamilyType_RebarHook();
@@ -1774,7 +1781,9 @@ namespace RebarCore
                     REXFamilyType_Rebar REXRebar = null;
                     if (bartype != null)
                     {
-                        REXRebar = m_FamilyConverter.GetRebar(REXCurvePoints, centerPoint, bartype, infoSteel.IsEnabled, startHook, endHook, m_TypeSteel_For_Short_Rebar);
+                        // As in PlaceRebarSet, an arc is given to REX by its start point, diameter and length.
+                        REXRebar = straightAreaReinf ? m_FamilyConverter.GetRoundRebar(startPoint, centerPoint, 2 * infoSteel.Inclination * FootToMeter, addLength, bartype, infoSteel.IsEnabled, startHook, endHook)
+                            : m_FamilyConverter.GetRebar(REXCurvePoints, centerPoint, bartype, infoSteel.IsEnabled, startHook, endHook, m_TypeSteel_For_Short_Rebar);
                     }
 
                     if (REXRebar == null)
@@ -2008,6 +2017,12 @@ namespace RebarCore
         /// </summary>
         private bool ReadDataFile(bool recreate)
         {
+            m_HookAngles.Clear();
+            m_AllRebarBarTypeDescription.Clear();
+            m_Diameters.Clear();
+            m_Steels.Clear();
+            m_Diameters_Round.Clear();
+            m_SteelNames.Clear();
             HookAngleOption hookAngle = new HookAngleOption("0", 0, 0.0);
             m_HookAngles.Add(hookAngle);
             hookAngle = new HookAngleOption("90", 90, 10.0);

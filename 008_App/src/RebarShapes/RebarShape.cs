@@ -864,9 +864,8 @@ namespace RebarShapes
 
         public static bool operator !=(RebarShape left, RebarShape right)
         {
-            // Returns false whenever either side is null, so both == and != are false when a null
-            // is involved.
-            return !System.Object.ReferenceEquals(left, null) && !System.Object.ReferenceEquals(right, null) && !(left == right);
+            // Two nulls are not unequal; a null and a shape are.
+            return !System.Object.ReferenceEquals(left, right) && !(left == right);
         }
 
         public override bool Equals(System.Object obj)

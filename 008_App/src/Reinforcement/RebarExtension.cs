@@ -1827,12 +1827,12 @@ namespace Reinforcement
 		}
 
 		/// <summary>
-		/// Lines count as parallel when their A coefficients match, or when both have |A| no larger
-		/// than about 1.
+		/// Lines count as parallel when their A coefficients match, or when both are vertical
+		/// (|A| within 1e-5 of 1), whichever way they run.
 		/// </summary>
 		private bool AreParallel(RCADLine line1, RCADLine line2)
 		{
-			return line1 != null && line2 != null && ((Math.Abs(line1.A) - 1.0 < 1E-05 && Math.Abs(line2.A) - 1.0 < 1E-05) || Math.Abs(line1.A - line2.A) < 1E-05);
+			return line1 != null && line2 != null && ((Math.Abs(Math.Abs(line1.A) - 1.0) < 1E-05 && Math.Abs(Math.Abs(line2.A) - 1.0) < 1E-05) || Math.Abs(line1.A - line2.A) < 1E-05);
 		}
 
 		private void Swap(ref int first, ref int second)

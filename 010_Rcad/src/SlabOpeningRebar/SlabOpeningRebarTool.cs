@@ -1468,12 +1468,12 @@ namespace SlabOpeningRebar
                 Opening opening = current as Opening;
                 if (opening != null)
                 {
-                    // For a scheduled trigger the host may be null and is tested first.
+                    // The host may be null and is tested first.
                     if (trigger != Trigger.Scheduled)
                     {
                         // Only openings whose host has this category id are kept; duplicates by
                         // element id are dropped.
-                        if (opening.Host.Category.Id.Value == -2000032)
+                        if (opening.Host != null && opening.Host.Category.Id.Value == -2000032)
                         {
                             this.AddUniqueOpening(this.openings, opening);
                         }
@@ -3805,6 +3805,7 @@ namespace SlabOpeningRebar
 
         public bool IsOpeningInsideFloor(Opening opening)
         {
+            this.hasPartialEdge = false;
             if (!this.TryLoadFloorGeometry(opening))
             {
                 return false;

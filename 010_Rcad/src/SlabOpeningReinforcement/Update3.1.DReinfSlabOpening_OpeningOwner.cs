@@ -242,11 +242,11 @@ namespace SlabOpeningReinforcement
                 for (int i = 0; i < a.Count; i++)
                 {
                     Opening opening = a[i] as Opening;
-                    // Every item must be an Opening with a host; a null here throws, because
-                    // IsOwner(a) is the only guard.
+                    // Every item must be an Opening; one without a host is skipped, as IsOwner
+                    // skips it.
                     Element host = opening.Host;
                     // Each host is loaded once, however many of its openings are selected.
-                    if (op.Contains(host.Id.Value) == false)
+                    if (host != null && op.Contains(host.Id.Value) == false)
                     {
                         op.Add(host.Id.Value);
 

@@ -691,7 +691,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                         GetBarTypes(pSteelParam, vGroup.Revision, out vBarType, out vStartHook, out vEndHook);
                         TrajectoryState vFirst = vGroup.Elements[0];
                         double[] vDirection = ((ComputationState) vGroup).Weights;
-                        _ = ((ComputationState) vGroup).DimensionSet[0];
+                        _ = ((ComputationState) vGroup).DimensionSet?[0];
                         int vPairStep = vGroup.Policy == VisibilityState.Visible ? 1 : 2;
                         if (((ComputationState) vGroup).DimensionSet == null) {
                             continue;
@@ -736,7 +736,7 @@ namespace QKbwD66y1ju1QY8R8fN {
                         GetBarTypes(pSteelParam, vGroup.Revision, out vBarType, out vStartHook, out vEndHook);
                         TrajectoryState vFirst = vGroup.Elements[0];
                         double[] vDirection = ((ComputationState) vGroup).Weights;
-                        _ = ((ComputationState) vGroup).DimensionSet[0];
+                        _ = ((ComputationState) vGroup).DimensionSet?[0];
                         int vPairStep = vGroup.Policy == VisibilityState.Visible ? 1 : 2;
                         if (((ComputationState) vGroup).DimensionSet == null) {
                             continue;
@@ -2167,8 +2167,8 @@ namespace QKbwD66y1ju1QY8R8fN {
                 for (int index=startIndex; index <=  endIndex; index++) {
                     arrayList[index1,index].IsRowMerged=true;
                 }
-                geom_2d.StartPoint=arrayList[index1,startIndex].StartPoint;
-                geom_2d.EndPoint=arrayList[index1,endIndex].EndPoint;
+                geom_2d.StartPoint=new XYZ(arrayList[index1,startIndex].StartPoint);
+                geom_2d.EndPoint=new XYZ(arrayList[index1,endIndex].EndPoint);
                 geom_2d.IsRowMerged=true;
                 if ((index1+1) <= arrayList.GetUpperBound(0) && !arrayList[index1+1,index3].IsRowMerged) {
                     MergeRowCells(geom_2d, arrayList, index1+1, index3); 
@@ -2222,8 +2222,8 @@ namespace QKbwD66y1ju1QY8R8fN {
                 for (int index=startIndex; index <=  endIndex; index++) {
                     arrayList[index,value1].IsColumnMerged=true;
                 }
-                geom_2d.StartPoint=arrayList[startIndex,value1].StartPoint;
-                geom_2d.EndPoint=arrayList[endIndex,value1].EndPoint;
+                geom_2d.StartPoint=new XYZ(arrayList[startIndex,value1].StartPoint);
+                geom_2d.EndPoint=new XYZ(arrayList[endIndex,value1].EndPoint);
                 geom_2d.IsColumnMerged=true;
                 if ((value1+1) <= arrayList.GetUpperBound(1) && !arrayList[value2,value1+1].IsColumnMerged) {
                     MergeColumnCells(geom_2d, arrayList, value2, value1+1); 

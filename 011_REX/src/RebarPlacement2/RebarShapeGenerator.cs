@@ -94,7 +94,7 @@ namespace RebarPlacement2
         public bool ReloadRebarTypes(bool a)
         {
             // Shapes, placed elements and issues are emptied before reloading. The hook, spec and
-            // grade lists are not touched here.
+            // grade lists are refilled by LoadRebarCatalog.
             ClearAll();
             try
             {
@@ -1085,7 +1085,7 @@ namespace RebarPlacement2
 
                     // An angle below −0.001 rad flips the side a second time. The magnitude of the
                     // angle alone then picks the hook type.
-                    if (band.Hooks[0].GetAngle() < -num11)
+                    if (HookAngle(band.Hooks[0]) < -num11)
                     {
                         if (rEXFamilyType_RebarHook.Parameters.HookOrient == Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight)
                         {
@@ -1099,15 +1099,15 @@ namespace RebarPlacement2
 
                     // The angle is matched within 0.001 rad to π/2, 3π/4 (2.356…) or π, giving
                     // 90°, 135° or 180°. Any other angle, including zero, maps to e0.
-                    if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - System.Math.PI / 2.0) < num11)
+                    if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[0])) - System.Math.PI / 2.0) < num11)
                     {
                         rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e90;
                     }
-                    else if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - 2.3561944901923448) < num11)
+                    else if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[0])) - 2.3561944901923448) < num11)
                     {
                         rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e135;
                     }
-                    else if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - System.Math.PI) < num11)
+                    else if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[0])) - System.Math.PI) < num11)
                     {
                         rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e180;
                     }
@@ -1121,7 +1121,7 @@ namespace RebarPlacement2
                     rEXFamilyType_RebarHook2.Parameters.Seismic = false;
                     rEXFamilyType_RebarHook2.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight : Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
 
-                    if (band.Hooks[1].GetAngle() < -num11)
+                    if (HookAngle(band.Hooks[1]) < -num11)
                     {
                         if (rEXFamilyType_RebarHook2.Parameters.HookOrient == Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight)
                         {
@@ -1133,15 +1133,15 @@ namespace RebarPlacement2
                         }
                     }
 
-                    if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - System.Math.PI / 2.0) < num11)
+                    if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[1])) - System.Math.PI / 2.0) < num11)
                     {
                         rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e90;
                     }
-                    else if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - 2.3561944901923448) < num11)
+                    else if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[1])) - 2.3561944901923448) < num11)
                     {
                         rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e135;
                     }
-                    else if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - System.Math.PI) < num11)
+                    else if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[1])) - System.Math.PI) < num11)
                     {
                         rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e180;
                     }
@@ -1186,7 +1186,7 @@ namespace RebarPlacement2
                 rEXFamilyType_RebarHook3.Parameters.Seismic = false;
                 rEXFamilyType_RebarHook3.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight : Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
 
-                if (band.Hooks[0].GetAngle() < -num13)
+                if (HookAngle(band.Hooks[0]) < -num13)
                 {
                     if (rEXFamilyType_RebarHook3.Parameters.HookOrient == Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight)
                     {
@@ -1198,15 +1198,15 @@ namespace RebarPlacement2
                     }
                 }
 
-                if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - System.Math.PI / 2.0) < num13)
+                if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[0])) - System.Math.PI / 2.0) < num13)
                 {
                     rEXFamilyType_RebarHook3.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e90;
                 }
-                else if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - 2.3561944901923448) < num13)
+                else if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[0])) - 2.3561944901923448) < num13)
                 {
                     rEXFamilyType_RebarHook3.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e135;
                 }
-                else if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - System.Math.PI) < num13)
+                else if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[0])) - System.Math.PI) < num13)
                 {
                     rEXFamilyType_RebarHook3.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e180;
                 }
@@ -1220,7 +1220,7 @@ namespace RebarPlacement2
                 rEXFamilyType_RebarHook4.Parameters.Seismic = false;
                 rEXFamilyType_RebarHook4.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight : Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
 
-                if (band.Hooks[1].GetAngle() < -num13)
+                if (HookAngle(band.Hooks[1]) < -num13)
                 {
                     if (rEXFamilyType_RebarHook4.Parameters.HookOrient == Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight)
                     {
@@ -1232,15 +1232,15 @@ namespace RebarPlacement2
                     }
                 }
 
-                if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - System.Math.PI / 2.0) < num13)
+                if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[1])) - System.Math.PI / 2.0) < num13)
                 {
                     rEXFamilyType_RebarHook4.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e90;
                 }
-                else if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - 2.3561944901923448) < num13)
+                else if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[1])) - 2.3561944901923448) < num13)
                 {
                     rEXFamilyType_RebarHook4.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e135;
                 }
-                else if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - System.Math.PI) < num13)
+                else if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[1])) - System.Math.PI) < num13)
                 {
                     rEXFamilyType_RebarHook4.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e180;
                 }
@@ -1413,7 +1413,7 @@ namespace RebarPlacement2
                     rEXFamilyType_RebarHook.Parameters.Seismic = false;
                     rEXFamilyType_RebarHook.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight : Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
 
-                    if (band.Hooks[0].GetAngle() < -num9)
+                    if (HookAngle(band.Hooks[0]) < -num9)
                     {
                         if (rEXFamilyType_RebarHook.Parameters.HookOrient == Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight)
                         {
@@ -1425,15 +1425,15 @@ namespace RebarPlacement2
                         }
                     }
 
-                    if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - System.Math.PI / 2.0) < num9)
+                    if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[0])) - System.Math.PI / 2.0) < num9)
                     {
                         rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e90;
                     }
-                    else if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - 2.3561944901923448) < num9)
+                    else if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[0])) - 2.3561944901923448) < num9)
                     {
                         rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e135;
                     }
-                    else if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - System.Math.PI) < num9)
+                    else if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[0])) - System.Math.PI) < num9)
                     {
                         rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e180;
                     }
@@ -1447,7 +1447,7 @@ namespace RebarPlacement2
                     rEXFamilyType_RebarHook2.Parameters.Seismic = false;
                     rEXFamilyType_RebarHook2.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight : Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
 
-                    if (band.Hooks[1].GetAngle() < -num9)
+                    if (HookAngle(band.Hooks[1]) < -num9)
                     {
                         if (rEXFamilyType_RebarHook2.Parameters.HookOrient == Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight)
                         {
@@ -1459,15 +1459,15 @@ namespace RebarPlacement2
                         }
                     }
 
-                    if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - System.Math.PI / 2.0) < num9)
+                    if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[1])) - System.Math.PI / 2.0) < num9)
                     {
                         rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e90;
                     }
-                    else if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - 2.3561944901923448) < num9)
+                    else if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[1])) - 2.3561944901923448) < num9)
                     {
                         rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e135;
                     }
-                    else if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - System.Math.PI) < num9)
+                    else if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[1])) - System.Math.PI) < num9)
                     {
                         rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e180;
                     }
@@ -1647,7 +1647,7 @@ namespace RebarPlacement2
                     rEXFamilyType_RebarHook.Parameters.Seismic = false;
                     rEXFamilyType_RebarHook.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight : Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
 
-                    if (band.Hooks[0].GetAngle() < -num11)
+                    if (HookAngle(band.Hooks[0]) < -num11)
                     {
                         if (rEXFamilyType_RebarHook.Parameters.HookOrient == Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight)
                         {
@@ -1659,15 +1659,15 @@ namespace RebarPlacement2
                         }
                     }
 
-                    if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - System.Math.PI / 2.0) < num11)
+                    if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[0])) - System.Math.PI / 2.0) < num11)
                     {
                         rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e90;
                     }
-                    else if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - 2.3561944901923448) < num11)
+                    else if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[0])) - 2.3561944901923448) < num11)
                     {
                         rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e135;
                     }
-                    else if (System.Math.Abs(System.Math.Abs(band.Hooks[0].GetAngle()) - System.Math.PI) < num11)
+                    else if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[0])) - System.Math.PI) < num11)
                     {
                         rEXFamilyType_RebarHook.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e180;
                     }
@@ -1681,7 +1681,7 @@ namespace RebarPlacement2
                     rEXFamilyType_RebarHook2.Parameters.Seismic = false;
                     rEXFamilyType_RebarHook2.Parameters.HookOrient = band.GetHookOrientation(0) == Autodesk.Revit.Structural.Enums.RebarHookOrientation.Left ? Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight : Autodesk.REX.ContentGenerator.Families.EHookOrient.eLeft;
 
-                    if (band.Hooks[1].GetAngle() < -num11)
+                    if (HookAngle(band.Hooks[1]) < -num11)
                     {
                         if (rEXFamilyType_RebarHook2.Parameters.HookOrient == Autodesk.REX.ContentGenerator.Families.EHookOrient.eRight)
                         {
@@ -1693,15 +1693,15 @@ namespace RebarPlacement2
                         }
                     }
 
-                    if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - System.Math.PI / 2.0) < num11)
+                    if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[1])) - System.Math.PI / 2.0) < num11)
                     {
                         rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e90;
                     }
-                    else if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - 2.3561944901923448) < num11)
+                    else if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[1])) - 2.3561944901923448) < num11)
                     {
                         rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e135;
                     }
-                    else if (System.Math.Abs(System.Math.Abs(band.Hooks[1].GetAngle()) - System.Math.PI) < num11)
+                    else if (System.Math.Abs(System.Math.Abs(HookAngle(band.Hooks[1])) - System.Math.PI) < num11)
                     {
                         rEXFamilyType_RebarHook2.Parameters.Angle = Autodesk.REX.ContentGenerator.Families.EHookAngles.e180;
                     }
@@ -1978,8 +1978,14 @@ namespace RebarPlacement2
 
         private bool LoadRebarCatalog(bool a)
         {
-            // Four hooks (0, 90, 135 and 180) are added before the catalogue is read. Each call to
-            // LoadRebarCatalog adds them again to the existing list.
+            // The lists are filled anew: four hooks (0, 90, 135 and 180) are added before the
+            // catalogue is read.
+            hooks.Clear();
+            barDescriptions.Clear();
+            barSpecs.Clear();
+            steelGrades.Clear();
+            barSizeNames.Clear();
+            steelNames.Clear();
             RebarHooks.RebarHook b = new RebarHooks.RebarHook("0", 0, 0.0);
             hooks.Add(b);
             b = new RebarHooks.RebarHook("90", 90, 10.0);
@@ -2095,6 +2101,14 @@ namespace RebarPlacement2
             }
 
             return xYZ2;
+        }
+
+        /// <summary>
+        /// A null hook is a straight end, angle 0.
+        /// </summary>
+        protected double HookAngle(RebarHooks.RebarHook c)
+        {
+            return null != c ? c.GetAngle() : 0.0;
         }
 
         protected double ComputeHookLength(RebarHooks.RebarHook c, double d, double k)

@@ -244,11 +244,11 @@ namespace Drawing.Styles
                 }
             }
             /// <summary>
-            /// Loaded numbers are appended, so the list holds previous entries unless cleared
-            /// first.
+            /// The loaded numbers replace the ones held before.
             /// </summary>
             public void Load(BinaryReader a)
             {
+                numbers.Clear();
                 int num = a.ReadInt32();
                 for (int i = 0; i < num; i++)
                 {

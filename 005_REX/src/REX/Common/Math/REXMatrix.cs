@@ -987,11 +987,10 @@ namespace REX.Common.Math
                 b[col] = indx;
 
                 // Divide by the pivot:
-                if (System.Math.Abs(a[col, col]) < Epsilon)
+                if (a[col, col] == 0.0)
                 {
-                    // Near-zero pivots are forced to exactly 0, so the next step divides by 0 and
-                    // the multipliers below become infinite or NaN rather than just very large.
-                    a[col, col] = 0.0;
+                    // A zero pivot is replaced by a tiny one, so the multipliers below stay finite.
+                    a[col, col] = Epsilon;
                 }
 
                 // col is always less than size inside the loop, so this branch always runs.

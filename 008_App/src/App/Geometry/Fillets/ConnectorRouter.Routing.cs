@@ -159,7 +159,7 @@ namespace App.Geometry.Fillets
 							hasExtraPoint = true;
 						}
 						else result.Add(null);
-						result.Add(ComputeCornerPointAlt(referencePoints[10], points[index.BackToeIndex], points[index.TopRightIndex], outerOffset, baseOffset, 0, diameter, spacings[1], false));
+						result.Add(ComputeCornerPointAlt(referencePoints[10], points[index.BackToeIndex], points[index.TopRightIndex], baseOffset, outerOffset, 0, diameter, spacings[1], false));
 						result.Add(ComputeCornerPointAlt(referencePoints[1], points[index.TopLeftIndex], points[index.FrontToeIndex], cover + widths[0], baseOffset, 0, diameter, spacings[0], false));
 						if (this.PointDistance(result[0], result[1]) > step) {result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.BackEdgeIndex], result[0], result[1], startOffset, 0, diameter, spacings[1], step, false, true));}
 						if (index.Corner4Merged) {
@@ -475,7 +475,7 @@ namespace App.Geometry.Fillets
 						vectors[10] = -vectors[0].Normal.Unitary * (0.5 * (widths[1] + diameter)) * (isMirrored ? -1d : 1d);
 						vectors[11] = -vectors[0].Unitary * 0.5 * diameter;
 						result.Add(new Rcad.Common.RCADPoint(referencePoints[1] + vectors[10] + vectors[11]));
-						normals.Add(vectors[11].Unitary);
+						normals.Add(vectors[10].Unitary);
 						result.Add(ComputeCornerPointAltWithNormal(points[index.BackToeIndex], points[index.BackEdgeIndex], points[index.FrontToeIndex], cover + widths[1], baseOffset, 0, diameter, spacings[1], false, ref normal));
 						normals.Add(normal);
 						result.Add(ComputeCornerPointAltWithNormal(points[index.BackEdgeIndex], points[index.BackBaseIndex], points[index.BackToeIndex], topOffset, cover + widths[1], 0, diameter, spacings[1], false, ref normal));
@@ -739,16 +739,13 @@ namespace App.Geometry.Fillets
 							{
 								if (this.PointDistance(result[0], openingPoints[1]) > step)
 								{
-									// Unlike the neighbouring spans, this one passes topOffset
-									// without subtracting width 1, so its total offset is larger
-									// by widths[1].
-									segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[0], openingPoints[1], topOffset, widths[1], diameter, spacings[1], step, false, true, ref normal);
+									segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[0], openingPoints[1], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 									result.AddRange(segment);
 									for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 								}
 								if (this.PointDistance(openingPoints[2], result[6]) > step)
 								{
-									segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], openingPoints[2], result[6], topOffset, widths[1], diameter, spacings[1], step, false, true, ref normal);
+									segment = this.SampleOffsetAlongSpanWithNormal(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], openingPoints[2], result[6], topOffset - widths[1], widths[1], diameter, spacings[1], step, false, true, ref normal);
 									result.AddRange(segment);
 									for (int k = 0; k < segment.Count; k++) normals.Add(normal);
 								}
