@@ -337,8 +337,8 @@ namespace Scientific.Tests.RetainingWall
             Assert.Equal(0, Find<System.Windows.Forms.ComboBox>(page, "cboRnfDistWallLeft").SelectedIndex);
         }
 
-        /// <summary>Generates with the main bars page's layout, its first bar and bars or bars and fabric; gives each bar's bends (y z).</summary>
-        private static List<List<string>> GenerateWithLayout(int type, int firstBar, bool fabric)
+        /// <summary>Generates with the main bars page's layout, its first (and third) bar, bars or bars and fabric (and the front hook); gives the CAD host's report.</summary>
+        private static string[] GenerateReport(int type, int firstBar, bool fabric, int thirdBar = -1, bool hooked = true)
         {
             Document document;
             ExternalCommandData data = Open(out document);
@@ -348,12 +348,24 @@ namespace Scientific.Tests.RetainingWall
             Find<System.Windows.Forms.RadioButton>(page, "rdoBar").Checked = !fabric;
             Find<System.Windows.Forms.ComboBox>(page, "cboimgRnfVerType").SelectedIndex = type;
             Find<System.Windows.Forms.ComboBox>(page, "cboRnfVerBar1").SelectedIndex = firstBar;
+            if (thirdBar >= 0)
+                Find<System.Windows.Forms.ComboBox>(page, "cboRnfVerBar3").SelectedIndex = thirdBar;
+            if (!hooked)
+                Find<System.Windows.Forms.CheckBox>(page, "chkRnfVerDistBar").Checked = false;
             application.GetExtension().OnSetData();
             application.GetExtension().OnRun();
             string report = Path.GetTempFileName();
             document.WriteReport(report);
+            string[] lines = File.ReadAllLines(report);
+            File.Delete(report);
+            return lines;
+        }
+
+        /// <summary>Generates with the main bars page's layout, its first bar and bars or bars and fabric; gives each bar's bends (y z).</summary>
+        private static List<List<string>> GenerateWithLayout(int type, int firstBar, bool fabric)
+        {
             List<List<string>> bends = new List<List<string>>();
-            foreach (string line in File.ReadAllLines(report))
+            foreach (string line in GenerateReport(type, firstBar, fabric))
                 if (line.StartsWith("Rebar "))
                     bends.Add(new List<string>());
                 else if (line.StartsWith("  line "))
@@ -362,7 +374,6 @@ namespace Scientific.Tests.RetainingWall
                         bends[bends.Count - 1].Add(Bend(line.Substring(7)));
                     bends[bends.Count - 1].Add(Bend(line.Substring(line.IndexOf("->") + 3)));
                 }
-            File.Delete(report);
             return bends;
         }
 
@@ -407,6 +418,64 @@ namespace Scientific.Tests.RetainingWall
             // the bottom bar's leg was half a bar longer than the side bar's
             List<List<string>> bars = GenerateWithLayout(0, 0, true);
             Assert.Equal(bars[0][0].Split(' ')[1], bars[2][0].Split(' ')[1]);
+        }
+
+        [Fact]
+        public void Generate_TheSecondLayoutsFirstLengthwiseBarIsTurnedAcrossTheBase()
+        {
+            // the first bar of the second bars-only layout took the base's own direction for its normal
+            string[] report = GenerateReport(1, 0, false);
+            Assert.Contains("normal (0, 0, 1)", System.Array.Find(report, l => l.StartsWith("  layout: Single")));
+        }
+
+        [Fact]
+        public void Generate_WithFabricTheSecondLayoutsBottomBarsUnderTheStemLieInOneRow()
+        {
+            // with a heel bar (20 mm) thicker than the front bar and no front hook, the corner bar took the outer cover from the base
+            List<string> bottom = new List<string>();
+            foreach (string line in GenerateReport(1, 0, true, 6, false))
+            {
+                string[] ends = line.StartsWith("  line ") ? line.Substring(7).Split(new[] { " -> " }, System.StringSplitOptions.None) : null;
+                if (ends != null && ends[0].Substring(ends[0].IndexOf(',')) == ends[1].Substring(ends[1].IndexOf(',')))
+                {
+                    string[] yz = Bend(ends[0]).Split(' ');
+                    double y = double.Parse(yz[0], System.Globalization.CultureInfo.InvariantCulture);
+                    if (System.Math.Abs(y) < 0.15 && double.Parse(yz[1], System.Globalization.CultureInfo.InvariantCulture) < -0.4)
+                        bottom.Add(yz[1]);
+                }
+            }
+            Assert.Equal(3, bottom.Count);
+            Assert.Single(new HashSet<string>(bottom));
+        }
+
+        [Fact]
+        public void Generate_RefusesAFootingWhoseEndsAreNotParallel()
+        {
+            // the check took any two lines for parallel, so a heel end sloping in was reinforced
+            string path = Path.Combine(Path.GetTempPath(), "retaining-wall-slanted-" + System.Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(path, File.ReadAllText(Model("retaining_wall.xml")).Replace("thickness=\"0.5\" cover=\"10\"/>",
+                "thickness=\"0.5\" cover=\"10\"><profile>-1.2 -0.5, 1.2 -0.5, 0.9 0, -1.2 0</profile></contFooting>"));
+            Document document;
+            ExternalCommandData data = Open(out document, path);
+            REXEnvironment.Messages.Clear();
+            Execute(data, document);
+            File.Delete(path);
+            Assert.Empty(Rebars(document));
+            Assert.Contains(REXEnvironment.Messages, m => m.Contains("wrong shape"));
+        }
+
+        [Fact]
+        public void Generate_TheStoredBarIdsAreReadOnceHoweverOftenTheDataLoads()
+        {
+            // each load of the footing's data added its bar ids to those of the load before
+            Document document;
+            ExternalCommandData data = Open(out document);
+            Execute(data, document);
+            ElementId footing = new ElementId(801);
+            REX.DReinfRetainingWall.Application reader = Create(data, document, "OperationClear", REXMode.SERIAL);
+            Assert.True(reader.GetExtension().Revit.Parameters.LoadFromHost(document.get_Element(ref footing)));
+            Assert.True(reader.GetExtension().Revit.Parameters.LoadFromHost(document.get_Element(ref footing)));
+            Assert.Equal(Rebars(document).Count, Data(reader).Catalog.NumberCount());
         }
 
         private static string Drawing(Detailing.Stub.DetailingApplication application)
