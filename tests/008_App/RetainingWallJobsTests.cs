@@ -337,11 +337,11 @@ namespace Scientific.Tests.RetainingWall
             Assert.Equal(0, Find<System.Windows.Forms.ComboBox>(page, "cboRnfDistWallLeft").SelectedIndex);
         }
 
-        /// <summary>Generates with the main bars page's layout, its first (and third) bar, bars or bars and fabric (and the front hook); gives the CAD host's report.</summary>
-        private static string[] GenerateReport(int type, int firstBar, bool fabric, int thirdBar = -1, bool hooked = true)
+        /// <summary>Generates with the main bars page's layout, its first (and third) bar, bars or bars and fabric (and the front hook), on the model given; gives the CAD host's report.</summary>
+        private static string[] GenerateReport(int type, int firstBar, bool fabric, int thirdBar = -1, bool hooked = true, string model = "retaining_wall.xml")
         {
             Document document;
-            ExternalCommandData data = Open(out document);
+            ExternalCommandData data = Open(out document, model);
             REX.DReinfRetainingWall.Application application = Create(data, document, null, REXMode.SERIAL);
             application.GetExtension().Setup();
             System.Windows.Forms.Control page = application.GetExtension().Layout.GetItem("L3").Dialog;
@@ -446,6 +446,34 @@ namespace Scientific.Tests.RetainingWall
             }
             Assert.Equal(3, bottom.Count);
             Assert.Single(new HashSet<string>(bottom));
+        }
+
+        [Fact]
+        public void Generate_WithFabricTheSecondLayoutOnAMirroredSectionLaysItsLengthwiseBarsMirrored()
+        {
+            // on the uneven sample turned the other way the extra bottom bar lay 12 mm below its row
+            string path = Path.Combine(Path.GetTempPath(), "retaining-wall-mirrored-" + System.Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(path, File.ReadAllText(Model("retaining_wall_uneven.xml")).Replace("-2.4 -0.5, 0.6 -0.5, 0.6 0, -2.4 0", "-0.6 -0.5, 2.4 -0.5, 2.4 0, -0.6 0"));
+            List<string> mirrored = Lengthwise(GenerateReport(1, 0, true, model: path), -1);
+            File.Delete(path);
+            Assert.Equal(Lengthwise(GenerateReport(1, 0, true, model: "retaining_wall_uneven.xml"), 1), mirrored);
+        }
+
+        /// <summary>The cross-section points (y z) of the bars that run along the wall, y times the sign given, sorted.</summary>
+        private static List<string> Lengthwise(string[] report, int sign)
+        {
+            List<string> bars = new List<string>();
+            foreach (string line in report)
+            {
+                string[] ends = line.StartsWith("  line ") ? line.Substring(7).Split(new[] { " -> " }, System.StringSplitOptions.None) : null;
+                if (ends != null && ends[0].Substring(ends[0].IndexOf(',')) == ends[1].Substring(ends[1].IndexOf(',')))
+                {
+                    string[] yz = Bend(ends[0]).Split(' ');
+                    bars.Add((sign * double.Parse(yz[0], System.Globalization.CultureInfo.InvariantCulture)).ToString("0.000", System.Globalization.CultureInfo.InvariantCulture) + " " + yz[1]);
+                }
+            }
+            bars.Sort(System.StringComparer.Ordinal);
+            return bars;
         }
 
         [Fact]

@@ -97,11 +97,10 @@ namespace App.Geometry.Fillets
 						}
 						else if (this.PointDistance(result[5], result[6]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontBaseIndex], points[index.FrontEdgeIndex], result[5], result[6], topOffset, 0, diameter, spacings[1], step, false, true));
 						if (this.PointDistance(result[6], result[7]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.FrontEdgeIndex], points[index.FrontToeIndex], result[6], result[7], endOffset, 0, diameter, spacings[1], step, false, true));
-						// The base span is split at openingPoints[4] and [5]. Unlike the top span,
-						// this layout also samples the stretch between those two opening points.
+						// The base span is split at openingPoints[4] and [5]. As on the top span,
+						// no points are sampled between those two opening points.
 						if (hasOpening) {
 							if (this.PointDistance(result[7], openingPoints[4]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.FrontToeIndex], result[7], openingPoints[4], baseOffset, 0, diameter, spacings[0], step, false, true));
-							if (this.PointDistance(openingPoints[4], openingPoints[5]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.FrontToeIndex], openingPoints[4], openingPoints[5], baseOffset, 0, diameter, spacings[0], step, false, true));
 							if (this.PointDistance(openingPoints[5], result[8]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.FrontToeIndex], openingPoints[5], result[8], baseOffset, 0, diameter, spacings[0], step, false, true));
 						}
 						else if (this.PointDistance(result[7], result[8]) > step) result.AddRange(this.SampleOffsetAlongSpan(points[index.BackToeIndex], points[index.FrontToeIndex], result[7], result[8], baseOffset, 0, diameter, spacings[0], step, false, true));
@@ -149,12 +148,13 @@ namespace App.Geometry.Fillets
 						// side; otherwise index 8 is null so that indices 9 and 10 stay fixed.
 						if (!isMirrored && referencePoints[30].X > referencePoints[31].X || isMirrored && referencePoints[30].X < referencePoints[31].X) {
 							// vectors[14] is half a bar diameter along the base. vectors[15] is
-							// half of (width 0 plus diameter) across it, which puts the bar centre
-							// half a bar width plus half a diameter off the reference point. For
-							// example, width 20 with diameter 12 gives 16. These results are
-							// stored back into the shared vectors array.
+							// half of (width 0 plus diameter) across it, on the side flipped for a
+							// mirrored section, which puts the bar centre half a bar width plus
+							// half a diameter off the reference point. For example, width 20 with
+							// diameter 12 gives 16. These results are stored back into the shared
+							// vectors array.
 							vectors[14] = new Rcad.Common.RCADVector(points[index.BackToeIndex], points[index.FrontToeIndex]).Unitary * 0.5 * diameter;
-							vectors[15] = -vectors[14].Normal.Unitary * (0.5 * (widths[0] + diameter));
+							vectors[15] = -vectors[14].Normal.Unitary * (0.5 * (widths[0] + diameter)) * (isMirrored ? -1d : 1d);
 							result.Add(new Rcad.Common.RCADPoint(referencePoints[3] + vectors[15] - vectors[14]));
 							hasExtraPoint = true;
 						}
