@@ -433,16 +433,12 @@ namespace Scientific.Tests.RetainingWall
         {
             // with a heel bar (20 mm) thicker than the front bar and no front hook, the corner bar took the outer cover from the base
             List<string> bottom = new List<string>();
-            foreach (string line in GenerateReport(1, 0, true, 6, false))
+            foreach (string bar in Lengthwise(GenerateReport(1, 0, true, 6, false), 1))
             {
-                string[] ends = line.StartsWith("  line ") ? line.Substring(7).Split(new[] { " -> " }, System.StringSplitOptions.None) : null;
-                if (ends != null && ends[0].Substring(ends[0].IndexOf(',')) == ends[1].Substring(ends[1].IndexOf(',')))
-                {
-                    string[] yz = Bend(ends[0]).Split(' ');
-                    double y = double.Parse(yz[0], System.Globalization.CultureInfo.InvariantCulture);
-                    if (System.Math.Abs(y) < 0.15 && double.Parse(yz[1], System.Globalization.CultureInfo.InvariantCulture) < -0.4)
-                        bottom.Add(yz[1]);
-                }
+                string[] yz = bar.Split(' ');
+                double y = double.Parse(yz[0], System.Globalization.CultureInfo.InvariantCulture);
+                if (System.Math.Abs(y) < 0.15 && double.Parse(yz[1], System.Globalization.CultureInfo.InvariantCulture) < -0.4)
+                    bottom.Add(yz[1]);
             }
             Assert.Equal(3, bottom.Count);
             Assert.Single(new HashSet<string>(bottom));
